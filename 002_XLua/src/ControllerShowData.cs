@@ -1,0 +1,28 @@
+public struct ControllerShowData
+{
+    public ControllerShowData.EventType Type;
+    /// <summary>
+    /// For the show listener this must hold a bool.
+    /// </summary>
+    public object Object;
+
+    public ControllerShowData(ControllerShowData.EventType type, object obj)
+    {
+        Type = type;
+        Object = obj;
+    }
+
+    public enum EventType
+    {
+        Default = 0,
+        /// <summary>
+        /// All makes the listener toggle every configured group.
+        /// </summary>
+        All = 100,
+        Arena = 101,
+        type1 = 102,
+        type2 = 103,
+        type3 = 104,
+        type4 = 105,
+    }
+}

@@ -1,0 +1,31 @@
+using TelneTro.Data.FashionConfiguration;
+using Engine;
+using Engine.Utility;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Table = ProtoTable;
+using DG.Tweening;
+using AssetPipeline;
+using MessageHandleCache;
+using ProtoTable;
+using UI.Fashion;
+
+/// <summary>
+/// 时装界面
+/// </summary>
+public class FashionPanelLogic : MonoBehaviour
+{
+    /// <summary>
+    /// Unity calls Start once before the first frame; it does nothing here.
+    /// </summary>
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

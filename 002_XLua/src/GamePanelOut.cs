@@ -1,0 +1,24 @@
+using UnityEngine;
+using LogicLibrary;
+using YouYiServer;
+using LxMsgDispatch;
+
+public class GamePanelOut : MonoBehaviour
+{
+    /// <summary>
+    /// Enum with a single value; the OnClick handler reads neither field.
+    /// </summary>
+    public enum PanelName
+    {
+        QUITOTHERPANEL,
+    }
+
+    public PanelName OutTarget;
+    public UIMsgReceive _UIMSG;
+
+   
+    void OnClick()
+    {
+
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using AllaNor;
+
+public class HideGameCamera : MonoBehaviour
+{
+    /// <summary>
+    /// Sends false to message 100155 while this object is enabled and true when it is disabled.
+    /// </summary>
+    void OnEnable()
+    {
+        MsgDispatch.SendMsg(100155, false);
+    }
+
+    void OnDisable()
+    {
+        MsgDispatch.SendMsg(100155, true);
+    }
+}

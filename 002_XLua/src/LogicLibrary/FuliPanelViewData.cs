@@ -1,0 +1,9 @@
+namespace LogicLibrary
+{
+	/// <summary>
+	/// Has no members of its own; everything comes from ModelBase.
+	/// </summary>
+	public class FuliPanelViewData : ModelBase
+	{
+	}
+}

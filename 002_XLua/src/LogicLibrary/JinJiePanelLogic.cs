@@ -1,0 +1,10 @@
+using AllaNor;
+namespace LogicLibrary
+{
+    /// <summary>
+    /// Empty class; carries no advancement panel logic.
+    /// </summary>
+    class JinJiePanelLogic
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace LogicLibrary
+{
+    /// <summary>
+    /// Holds no state or behaviour.
+    /// </summary>
+    public class NewPlayerTipsLogic
+    {
+        public NewPlayerTipsLogic()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using AllaNor;
+using UnityEngine;
+
+namespace LogicLibrary
+{
+    /// <summary>
+    /// Empty class; carries no team item logic.
+    /// </summary>
+    class ZuDuiItemLogic
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace LogicLibrary
+{
+    /// <summary>
+    /// Empty class; carries no team panel logic.
+    /// </summary>
+    class ZuDuiPanelLogic
+    {
+    }
+}

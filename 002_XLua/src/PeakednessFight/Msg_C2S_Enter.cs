@@ -1,0 +1,41 @@
+using PeakednessFight;
+using ProtoBuf;
+using System;
+using UnityEngine;
+using XLua;
+
+namespace PeakednessFight
+{
+    /// <summary>
+    /// Fieldless enter request, sent as an empty payload.
+    /// </summary>
+    [Serializable, ProtoContract(Name="Msg_C2S_Enter")]
+    public class Msg_C2S_Enter : IExtensible
+    {
+        private IExtension extensionObject;
+        private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
+        private static XLua.__XLua_Gen_Delegate1815 __Hotfix0_GetExtensionObject;
+
+        public Msg_C2S_Enter()
+        {
+            XLua.__XLua_Gen_Delegate0 delegate2 = _c__Hotfix0_ctor;
+            if (delegate2 != null)
+            {
+                delegate2(this);
+            }
+        }
+
+        /// <summary>
+        /// With no hook installed this goes straight to protobuf-net's default extension storage.
+        /// </summary>
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            XLua.__XLua_Gen_Delegate1815 delegate2 = __Hotfix0_GetExtensionObject;
+            if (delegate2 != null)
+            {
+                return delegate2(this, createIfMissing);
+            }
+            return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+}

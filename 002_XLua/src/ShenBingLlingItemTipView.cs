@@ -1,0 +1,895 @@
+using DG.Tweening;
+using item;
+using LogicLibrary;
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using XUtliPoolLib;
+
+public class ShenBingLLingItemTipView : MonoBehaviour
+{
+	public void PlaySound()
+	{
+		global::Global.OpenCloseSound();
+	}
+
+	private void Awake()
+	{
+		this.AddUIListeners();
+		this.AddListeners();
+	}
+
+	private void Start()
+	{
+	}
+
+	private void OnDestroy()
+	{
+		this.RemoveListeners();
+	}
+
+	public bool GetBaseAttributeIsSort
+	{
+		get
+		{
+			return this.baseAttributeIsSort;
+		}
+		set
+		{
+			this.baseAttributeIsSort = value;
+		}
+	}
+
+	public bool GetFuJiaAttributeIsSort
+	{
+		get
+		{
+			return this.fuJiaAttributeIsSort;
+		}
+		set
+		{
+			this.fuJiaAttributeIsSort = value;
+		}
+	}
+
+	public int GetGuaNum
+	{
+		get
+		{
+			return this.guaNum;
+		}
+		set
+		{
+			this.guaNum = value;
+		}
+	}
+
+	public ShenBingPracticeSpiritPanelLogic GetPanelLogic
+	{
+		get
+		{
+			bool flag = this.panelLogic == null;
+			if (flag)
+			{
+				this.panelLogic = ModelManager.Instance.Get<ShenBingPracticeSpiritPanelLogic>();
+			}
+			return this.panelLogic;
+		}
+	}
+
+	private void ShowItemInfo(int typeId = 0, long nCe = 0L)
+	{
+		this.bindTips_go.AFHide<GameObject>();
+		itemdefDB itemdefDB = JsonDB.Get_itemdefDB(typeId);
+		bool flag = itemdefDB != null;
+		if (flag)
+		{
+			UtilItemParam para = new UtilItemParam();
+			para.mTypeID = typeId;
+			para.mParent = this.itemIcon_tf;
+			para.CanClick = false;
+			para.mZipNum = 0L;
+			bool flag2 = this.itemIcon_tf.childCount > 0;
+			if (flag2)
+			{
+				GameObject gameObject = this.itemIcon_tf.GetChild(0).gameObject;
+				bool flag3 = gameObject != null;
+				if (flag3)
+				{
+					gameObject.GetComponent<PubItemView>().Create(para);
+					bool flag4 = !gameObject.activeSelf;
+					if (flag4)
+					{
+						gameObject.AFShow<GameObject>();
+					}
+				}
+			}
+			else
+			{
+				Global.uiMsgReceive.CreatPubItem(para);
+			}
+			this.itemName_lbl.text = ColorFormatHelper.GetHexColorByQuality(itemdefDB._quality, false, true) + itemdefDB._name;
+			this.typeDesc_lbl.text = itemdefDB._type_desp;
+			this.hasNum_lbl.text = Global.GetTip("LlItemTip_7", new object[]
+			{
+				InterMsg.InterItemDef.GetItemNum(typeId)
+			});
+			// The count text set just above is cleared at once, so the owned count is never shown.
+			this.hasNum_lbl.text = "";
+			this.condition_lbl.text = Global.GetTip("LlItemTip_2", new object[]
+			{
+				itemdefDB._need_level
+			});
+		}
+		this.ShowXingXingInfo();
+		this.ShowDescPanelInfo(typeId, this.selfItemData);
+	}
+
+	private void InitAttributeOtherData(int typeId = 0, ShenBingLianLingItemData itemData = null)
+	{
+		this.GetGuaNum = 0;
+		// selfItemData must already be set by InitInfoShow. The itemData parameter is not used.
+		this.otherData = this.selfItemData.extraData;
+		this.tempList = new List<ParamKeyValue>();
+		this.fuJiaAttrGuaData = new List<ParamKeyValue>();
+		this.fuJiaAttrAddValue = new List<ParamKeyValue>();
+		this.baseAttrGuaData = new List<ParamKeyValue>();
+		this.baseAttrAddValue = new List<ParamKeyValue>();
+		for (int i = 0; i < this.otherData.paramInfoList.Count; i++)
+		{
+			bool flag = this.otherData.paramInfoList[i].key == 13;
+			if (flag)
+			{
+				// This is the whole key-13 list, unfiltered. ShowAddAttribute later reads the
+				// owner name (subKey 1) and the position id (subKey 2) from it. If key 13 is
+				// missing, the list stays empty and neither is shown.
+				this.tempList = this.otherData.paramInfoList[i].kvList;
+				for (int j = 0; j < this.otherData.paramInfoList[i].kvList.Count; j++)
+				{
+					ParamKeyValue item = this.otherData.paramInfoList[i].kvList[j];
+					// subKeys 101 and 102 hold value bonuses. Every other subKey in the same list
+					// counts as symbol data.
+					bool flag2 = item.subKey == 101 || item.subKey == 102;
+					if (flag2)
+					{
+						this.GetPanelLogic.MyDebugLog("基础属性增加值==222==" + item.subKey.ToString() + "==" + item.value);
+						this.baseAttrAddValue.Add(item);
+					}
+					else
+					{
+						this.baseAttrGuaData.Add(item);
+					}
+				}
+			}
+			else
+			{
+				bool flag3 = this.otherData.paramInfoList[i].key == 14;
+				if (flag3)
+				{
+					for (int k = 0; k < this.otherData.paramInfoList[i].kvList.Count; k++)
+					{
+						ParamKeyValue item2 = this.otherData.paramInfoList[i].kvList[k];
+						bool flag4 = item2.subKey == 101 || item2.subKey == 102;
+						if (flag4)
+						{
+							this.fuJiaAttrAddValue.Add(item2);
+						}
+						else
+						{
+							this.fuJiaAttrGuaData.Add(item2);
+						}
+					}
+				}
+			}
+		}
+	}
+
+	private void InitAttributeData(int typeId = 0, ShenBingLianLingItemData itemData = null)
+	{
+		// The counters are reset on every call. Without the reset, a second call would carry on
+		// from the previous item's positions and pair attributes with the wrong rows.
+		this.fuJiaAttrGuaDataIndex = 1;
+		this.fuJiaAttrAddValueIndex = 101;
+		this.baseAttrAddValueIndex = 101;
+		ExtraAttr attrData = this.selfItemData.attrData;
+		this.baseAttrInfos = new List<ShenBingLlingItemTipAttrData>();
+		this.fuJiaAttrInfos = new List<ShenBingLlingItemTipAttrData>();
+		for (int i = 0; i < attrData.attrInfoList.Count; i++)
+		{
+			AttrInfo attrInfo = attrData.attrInfoList[i];
+			for (int j = 0; j < attrInfo.kvList.Count; j++)
+			{
+				bool flag = attrInfo.key == 13;
+				if (flag)
+				{
+					ShenBingLlingItemTipAttrData shenBingLlingItemTipAttrData = new ShenBingLlingItemTipAttrData();
+					shenBingLlingItemTipAttrData.attrId = attrInfo.kvList[j].subKey;
+					shenBingLlingItemTipAttrData.attrValue = attrInfo.kvList[j].value;
+					character_attributeDB character_attributeDB = JsonDB.Get_character_attributeDB(shenBingLlingItemTipAttrData.attrId);
+					bool flag2 = character_attributeDB != null;
+					if (flag2)
+					{
+						shenBingLlingItemTipAttrData.sortIndex = character_attributeDB._sort;
+					}
+					for (int k = 0; k < this.baseAttrAddValue.Count; k++)
+					{
+						ParamKeyValue paramKeyValue = this.baseAttrAddValue[k];
+						// Base entries pair with bonus rows by position: the first key-13
+						// attribute looks for subKey 101, the second for 102, and so on. The index
+						// advances even when no row matches, so the pairing follows the
+						// attribute's place in the list, not its id.
+						bool flag3 = paramKeyValue.subKey == this.baseAttrAddValueIndex;
+						if (flag3)
+						{
+							float num = 0f;
+							bool flag4 = !float.TryParse(paramKeyValue.value, out num);
+							if (flag4)
+							{
+								break;
+							}
+							this.GetPanelLogic.MyDebugLog(string.Concat(new string[]
+							{
+								"基础属性增加值==attrId-->",
+								shenBingLlingItemTipAttrData.attrId.ToString(),
+								"==attrValue-->",
+								shenBingLlingItemTipAttrData.attrValue.ToString(),
+								"==addAttrValueTmp-->",
+								num.ToString()
+							}));
+							// Each bonus is rounded to a whole number before adding: a parsed 12.6
+							// becomes "13" via "f0" and raises attrValue by 13. A value that fails
+							// to parse stops the search and leaves the base value unchanged.
+							shenBingLlingItemTipAttrData.attrValue += long.Parse(num.ToString("f0"));
+							break;
+						}
+					}
+					// Advanced once per base attribute whether or not a bonus row was found, so
+					// the third base attribute always looks for 103.
+					this.baseAttrAddValueIndex++;
+					this.baseAttrInfos.Add(shenBingLlingItemTipAttrData);
+				}
+				else
+				{
+					bool flag5 = attrInfo.key == 14;
+					if (flag5)
+					{
+						ShenBingLlingItemTipAttrData shenBingLlingItemTipAttrData2 = new ShenBingLlingItemTipAttrData();
+						shenBingLlingItemTipAttrData2.attrId = attrInfo.kvList[j].subKey;
+						shenBingLlingItemTipAttrData2.attrValue = attrInfo.kvList[j].value;
+						character_attributeDB character_attributeDB2 = JsonDB.Get_character_attributeDB(shenBingLlingItemTipAttrData2.attrId);
+						bool flag6 = character_attributeDB2 != null;
+						if (flag6)
+						{
+							shenBingLlingItemTipAttrData2.sortIndex = character_attributeDB2._sort;
+						}
+						for (int l = 0; l < this.fuJiaAttrGuaData.Count; l++)
+						{
+							ParamKeyValue paramKeyValue2 = this.fuJiaAttrGuaData[l];
+							// Bonus attributes pair with symbol-count rows by position, starting
+							// at subKey 1. Rows 101 and 102 were moved into fuJiaAttrAddValue
+							// earlier, so they can never match here.
+							bool flag7 = paramKeyValue2.subKey == this.fuJiaAttrGuaDataIndex;
+							if (flag7)
+							{
+								// A value that does not parse gives 0, so that attribute adds
+								// nothing to the symbol total.
+								shenBingLlingItemTipAttrData2.guaNum = AFUtil.ParseInt(paramKeyValue2.value, 0);
+								break;
+							}
+						}
+						this.fuJiaAttrGuaDataIndex++;
+						// The matching row is only parsed. attrValue is not changed here, unlike
+						// the base-attribute loop above.
+						for (int m = 0; m < this.fuJiaAttrAddValue.Count; m++)
+						{
+							ParamKeyValue paramKeyValue3 = this.fuJiaAttrAddValue[m];
+							bool flag8 = paramKeyValue3.subKey == this.fuJiaAttrAddValueIndex;
+							if (flag8)
+							{
+								int num2 = 0;
+								bool flag9 = !int.TryParse(paramKeyValue3.value, out num2);
+								if (flag9)
+								{
+									break;
+								}
+								break;
+							}
+						}
+						this.fuJiaAttrAddValueIndex++;
+						this.fuJiaAttrInfos.Add(shenBingLlingItemTipAttrData2);
+					}
+				}
+			}
+		}
+	}
+
+	private void AttributeSort()
+	{
+		bool getBaseAttributeIsSort = this.GetBaseAttributeIsSort;
+		if (getBaseAttributeIsSort)
+		{
+			// List.Sort is not stable, so attributes with equal _sort values may swap places
+			// between calls. Attributes with no table entry keep sortIndex at its default and are
+			// compared with that value.
+			this.baseAttrInfos.Sort((ShenBingLlingItemTipAttrData data1, ShenBingLlingItemTipAttrData data2) => data1.sortIndex.CompareTo(data2.sortIndex));
+		}
+		bool getFuJiaAttributeIsSort = this.GetFuJiaAttributeIsSort;
+		if (getFuJiaAttributeIsSort)
+		{
+			this.fuJiaAttrInfos.Sort((ShenBingLlingItemTipAttrData data1, ShenBingLlingItemTipAttrData data2) => data1.sortIndex.CompareTo(data2.sortIndex));
+		}
+		// The total is rebuilt from zero each time. It drives the number icon and the set-bonus
+		// lookup in ShowAddAttribute.
+		this.GetGuaNum = 0;
+		for (int i = 0; i < this.fuJiaAttrInfos.Count; i++)
+		{
+			// For example, bonus attributes with guaNum 2, 1 and 3 give a total of 6.
+			this.GetGuaNum += this.fuJiaAttrInfos[i].guaNum;
+		}
+		this.GetPanelLogic.MyDebugLog("卦象总数量==guaNum-->" + this.GetGuaNum.ToString());
+	}
+
+	private void ShowBaseAttribute(ShenBingLianLingItemData itemData = null)
+	{
+		this.baseAttrTitle_go.AFShow<GameObject>();
+		List<GameObject> list = new List<GameObject>();
+		int childCount = this.baseAttr_grid.transform.childCount;
+		int num = 0;
+		for (int i = 0; i < childCount; i++)
+		{
+			// Existing rows are hidden and then reused in order. New rows are created only when
+			// there are more attributes than children, so stale rows stay hidden.
+			GameObject gameObject = this.baseAttr_grid.transform.GetChild(i).gameObject;
+			gameObject.AFHide<GameObject>();
+			list.Add(gameObject);
+		}
+		for (int j = 0; j < this.baseAttrInfos.Count; j++)
+		{
+			GameObject gameObject2;
+			bool flag = j < list.Count;
+			if (flag)
+			{
+				gameObject2 = list[j];
+				gameObject2.AFShow<GameObject>();
+			}
+			else
+			{
+				gameObject2 = UnityEngine.Object.Instantiate<GameObject>(this.attrItemPre);
+				gameObject2.name = this.attrItemPre.name;
+				gameObject2.transform.SetParent(this.baseAttr_grid.transform, false);
+			}
+			num++;
+			gameObject2.transform.GetComponent<ShenBingLlItemTipAttrItemView>().InitInfoShow(this.baseAttrInfos[j].attrId, this.baseAttrInfos[j].attrValue, "", "");
+		}
+		this.ShowFuJiaAttribute(num, itemData);
+	}
+
+	private void ShowFuJiaAttribute(int attrNum = 0, ShenBingLianLingItemData itemData = null)
+	{
+		// Gives the Y offset of the bonus title from the number of base rows. With PosY1 = 6: 0
+		// rows gives 6, 1 row gives -54, 3 rows gives 6 - 60 - 2*22 = -98.
+		bool flag = attrNum == 1;
+		int num;
+		if (flag)
+		{
+			num = this.PosY1 - 60;
+		}
+		else
+		{
+			bool flag2 = attrNum > 1;
+			if (flag2)
+			{
+				num = this.PosY1 - 60 - (attrNum - 1) * 22;
+			}
+			else
+			{
+				num = this.PosY1;
+			}
+		}
+		this.fuJiaAttrTitle_go.transform.localPosition = new Vector2(-14f, (float)num);
+		this.fuJiaAttrTitle_go.AFShow<GameObject>();
+		List<GameObject> list = new List<GameObject>();
+		int childCount = this.fuJiaAttr_grid.transform.childCount;
+		int num2 = 0;
+		for (int i = 0; i < childCount; i++)
+		{
+			GameObject gameObject = this.fuJiaAttr_grid.transform.GetChild(i).gameObject;
+			gameObject.AFHide<GameObject>();
+			list.Add(gameObject);
+		}
+		for (int j = 0; j < this.fuJiaAttrInfos.Count; j++)
+		{
+			GameObject gameObject2;
+			bool flag3 = j < list.Count;
+			if (flag3)
+			{
+				gameObject2 = list[j];
+				gameObject2.AFShow<GameObject>();
+			}
+			else
+			{
+				gameObject2 = UnityEngine.Object.Instantiate<GameObject>(this.attrItemPre);
+				gameObject2.name = this.attrItemPre.name;
+				gameObject2.transform.SetParent(this.fuJiaAttr_grid.transform, false);
+			}
+			num2++;
+			gameObject2.transform.GetComponent<ShenBingLlItemTipAttrItemView>().InitInfoShow(this.fuJiaAttrInfos[j].attrId, this.fuJiaAttrInfos[j].attrValue, this.fuJiaAttrInfos[j].guaNum.ToString(), this.selfItemInfo.mTypeID.ToString());
+		}
+		this.ShowAddAttribute(num, num2, itemData);
+	}
+
+	private void ShowAddAttribute(int posY, int attrNum = 0, ShenBingLianLingItemData itemData = null)
+	{
+		int num = posY;
+		bool flag = attrNum == 1;
+		if (flag)
+		{
+			num -= 60;
+		}
+		else
+		{
+			bool flag2 = attrNum > 1;
+			if (flag2)
+			{
+				// The same spacing is applied again below the bonus rows. For example, posY -54
+				// with 2 bonus rows gives -54 - 60 - 22 = -136.
+				num = num - 60 - (attrNum - 1) * 22;
+			}
+		}
+		this.attrTitle3_go.transform.localPosition = new Vector2(-14f, (float)num);
+		this.attrTitle3_go.AFShow<GameObject>();
+		string text = "";
+		string text2 = "";
+		string text3 = "";
+		for (int i = 0; i < this.tempList.Count; i++)
+		{
+			ParamKeyValue paramKeyValue = this.tempList[i];
+			bool flag3 = paramKeyValue.subKey == 2;
+			if (flag3)
+			{
+				int num2 = 0;
+				bool flag4 = int.TryParse(paramKeyValue.value, out num2);
+				if (flag4)
+				{
+					this.GetPanelLogic.MyDebugLog("Item==卦位Id==" + num2.ToString());
+					// The table id combines the position id and the initial level. For example, a
+					// position id of 3 gives 3000 + GetGuaItemInitLv.
+					int id = num2 * 1000 + this.GetPanelLogic.GetGuaItemInitLv;
+					godWeapon_gossipArrayDB gossipArrayDB = this.GetPanelLogic.GetGossipArrayDB(id);
+					bool flag5 = gossipArrayDB != null;
+					if (flag5)
+					{
+						string name = gossipArrayDB._name;
+						// Takes the third ';'-separated field of _stateIcon. A value with fewer
+						// than three fields throws. The icon found here is replaced when the
+						// symbol lookup below succeeds.
+						text = gossipArrayDB._stateIcon.Split(new char[]
+						{
+							';'
+						})[2];
+					}
+				}
+			}
+			else
+			{
+				bool flag6 = paramKeyValue.subKey == 3;
+				if (flag6)
+				{
+				}
+				else
+				{
+					bool flag7 = paramKeyValue.subKey == 1;
+					if (flag7)
+					{
+						this.rolename_lbl.text = Global.GetTip("LlItemTip_1", new object[]
+						{
+							paramKeyValue.value
+						});
+					}
+				}
+			}
+		}
+		godWeapon_spiritSymbolDB symbolDB = this.GetPanelLogic.GetSymbolDB(this.selfItemData.dataItem.mTypeID);
+		bool flag8 = symbolDB != null;
+		if (flag8)
+		{
+			text = symbolDB._smallIconName;
+			godWeapon_baseDB gGodWeaponBaseDB = this.GetPanelLogic.GetgGodWeaponBaseDB(symbolDB._type);
+			bool flag9 = gGodWeaponBaseDB != null;
+			if (flag9)
+			{
+				text2 = gGodWeaponBaseDB._name;
+			}
+		}
+		this.smallNumIcon_spr.spriteName = this.GetPanelLogic.GuaNumIconName(this.GetGuaNum);
+		this.smallNumIcon_spr.MakePixelPerfect();
+		this.guaNum_lbl.text = "";
+		this.guaNum_lbl.gameObject.AFShow<GameObject>();
+		bool flag10 = false;
+		// A consignment view never checks activation, so it always uses the not-active branch.
+		bool flag11 = !this.isJiShouHang;
+		if (flag11)
+		{
+			flag10 = this.GetPanelLogic.LingFuAttributeIsActive(this.selfItemData.mPosition);
+		}
+		string addGodweaponAttr = this.GetPanelLogic.GetAddGodweaponAttr(this.GetGuaNum);
+		bool flag12 = !flag10;
+		if (flag12)
+		{
+			bool flag13 = !string.IsNullOrEmpty(addGodweaponAttr);
+			if (flag13)
+			{
+				this.guaIcon_spr.gameObject.AFHide<GameObject>();
+				this.guaIcon_spr.spriteName = text;
+				this.guaDesc_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_12", Array.Empty<object>());
+				this.samllIcon_spr.spriteName = text;
+				this.samllIcon_spr.gameObject.AFShow<GameObject>();
+				this.samllIcon_spr.MakePixelPerfect();
+				// Only the first '|' group is used here: the first level's count and value, shown
+				// as the bonus still to be reached.
+				string[] array = addGodweaponAttr.Split(new char[]
+				{
+					'|'
+				})[0].Split(new char[]
+				{
+					';'
+				});
+				// "count;value" is expected. A group without ';' makes array[1] throw.
+				int num3 = AFUtil.ParseInt(array[0], 0);
+				text3 = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array[1], 0), 1, 100f);
+				this.GetPanelLogic.MyDebugLog("属性激活==111==addAttr-->" + addGodweaponAttr + "==guaNum-->" + this.GetGuaNum.ToString());
+				this.guaDesc_1_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_6", new object[]
+				{
+					num3,
+					text2,
+					text3
+				});
+			}
+			this.guaIcon_1_spr.spriteName = text;
+			this.guaIcon_1_spr.MakePixelPerfect();
+			this.guaDesc1_go.transform.GetComponent<UIWidget>().alpha = 1f;
+		}
+		else
+		{
+			bool flag14 = !string.IsNullOrEmpty(addGodweaponAttr);
+			if (flag14)
+			{
+				this.guaIcon_spr.gameObject.AFShow<GameObject>();
+				this.guaNum_lbl.text = "";
+				this.smallNumIcon_spr.spriteName = this.GetPanelLogic.GuaNumIconName(this.GetGuaNum);
+				this.smallNumIcon_spr.MakePixelPerfect();
+				this.guaNum_lbl.gameObject.AFShow<GameObject>();
+				this.guaIcon_spr.spriteName = text;
+				this.guaIcon_spr.MakePixelPerfect();
+				this.samllIcon_spr.spriteName = text;
+				this.samllIcon_spr.gameObject.AFShow<GameObject>();
+				this.samllIcon_spr.MakePixelPerfect();
+				string[] array2 = addGodweaponAttr.Split(new char[]
+				{
+					'|'
+				});
+				string[] array3 = array2[0].Split(new char[]
+				{
+					';'
+				});
+				int num4 = AFUtil.ParseInt(array3[0], 0);
+				this.GetPanelLogic.MyDebugLog("属性激活==222==addAttr-->" + addGodweaponAttr);
+				text3 = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array3[1], 0), 1, 100f);
+				this.guaDesc_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_5", new object[]
+				{
+					num4,
+					text2,
+					text3
+				});
+				// A second '|' group is shown as the next level only when the total has not
+				// reached the maximum. Otherwise that line is made invisible through alpha rather
+				// than hidden.
+				bool flag15 = array2.Length > 1 && !this.GetPanelLogic.GuaNumIsMax(this.GetGuaNum);
+				if (flag15)
+				{
+					string[] array4 = array2[1].Split(new char[]
+					{
+						';'
+					});
+					int num5 = AFUtil.ParseInt(array4[0], 0);
+					string text4 = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array4[1], 0), 1, 100f);
+					this.guaDesc_1_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_6", new object[]
+					{
+						num5,
+						text2,
+						text4
+					});
+					this.guaIcon_1_spr.spriteName = text;
+					this.guaIcon_1_spr.MakePixelPerfect();
+					this.guaDesc1_go.transform.GetComponent<UIWidget>().alpha = 1f;
+				}
+				else
+				{
+					this.guaDesc1_go.transform.GetComponent<UIWidget>().alpha = 0f;
+				}
+			}
+		}
+	}
+
+	private void ShowDescPanelInfo(int typeId = 0, ShenBingLianLingItemData itemData = null)
+	{
+		// Order matters. The symbol and bonus rows must be split before attributes are built.
+		// Attributes must be built before sorting and summing. The total must be set before the
+		// bonus section is drawn.
+		this.InitAttributeOtherData(typeId, itemData);
+		this.InitAttributeData(typeId, itemData);
+		this.AttributeSort();
+		this.ShowBaseAttribute(itemData);
+		this.ShowGoToPanelInfo(typeId);
+		// Called after the rows and buttons are filled, so the scroll view resets against the new
+		// content.
+		this.itemDesc_sv.ResetPosition();
+		this.ShowOtherInfo(typeId);
+	}
+
+	private int GetGuaIconPosX(int guaNameLength = 0)
+	{
+		// For example, a name 4 characters long gives 150 + 2*18 = 186. Lengths under 2 move the
+		// icon left of 150.
+		return 150 + (guaNameLength - 2) * 18;
+	}
+
+	private void ShowGoToPanelInfo(int typeId = 0)
+	{
+		List<GameObject> list = new List<GameObject>();
+		int childCount = this.gotoBtn_grid.transform.childCount;
+		for (int i = 0; i < childCount; i++)
+		{
+			GameObject gameObject = this.gotoBtn_grid.transform.GetChild(i).gameObject;
+			gameObject.AFHide<GameObject>();
+			list.Add(gameObject);
+		}
+		itemdefDB itemdefDB = JsonDB.Get_itemdefDB(typeId);
+		bool flag = itemdefDB != null;
+		if (flag)
+		{
+			bool flag2 = !string.IsNullOrEmpty(itemdefDB._button_name);
+			if (flag2)
+			{
+				this.SetGoToBtnPanelShowState(true);
+				string[] array = itemdefDB._button_name.Split(new char[]
+				{
+					'|'
+				});
+				for (int j = 0; j < array.Length; j++)
+				{
+					ItemTipsGotoBtnView itemTipsGotoBtnView;
+					bool flag3 = j < list.Count;
+					if (flag3)
+					{
+						itemTipsGotoBtnView = list[j].transform.GetComponent<ItemTipsGotoBtnView>();
+						itemTipsGotoBtnView.gameObject.AFShow<GameObject>();
+					}
+					else
+					{
+						// Extra buttons are created only when the '|'-separated names outnumber
+						// the existing children.
+						itemTipsGotoBtnView = global::Global.AddWidget<ItemTipsGotoBtnView>(this.gotoBtn_grid.transform, this.ItemTipsGotoBtnPref);
+					}
+					itemTipsGotoBtnView.InitData(array[j], itemdefDB._item_id);
+				}
+				this.gotoBtn_grid.Reposition();
+			}
+			else
+			{
+				this.SetGoToBtnPanelShowState(false);
+			}
+		}
+	}
+
+	private void SetGoToBtnPanelShowState(bool showState = false)
+	{
+		bool flag = showState;
+		if (flag)
+		{
+			this.gotoBtnPanel_go.AFShow<GameObject>();
+		}
+		else
+		{
+			this.gotoBtnPanel_go.AFHide<GameObject>();
+		}
+	}
+
+	private void ShowOtherInfo(int typeId = 0)
+	{
+		this.sellPrice_lbl.gameObject.AFHide<GameObject>();
+		itemdefDB itemdefDB = JsonDB.Get_itemdefDB(typeId);
+		// "-1" marks an item with no sell entry, so the price stays hidden.
+		bool flag = itemdefDB != null && !string.IsNullOrEmpty(itemdefDB._decompose) && !itemdefDB._decompose.Equals("-1");
+		if (flag)
+		{
+			string[] array = itemdefDB._decompose.Split(new char[]
+			{
+				'|'
+			});
+			for (int i = 0; i < array.Length; i++)
+			{
+				// Only "id;amount" groups are read, and the first one whose id is a resource item
+				// sets the price.
+				bool flag2 = array[i].Contains(";");
+				if (flag2)
+				{
+					string[] array2 = array[i].Split(new char[]
+					{
+						';'
+					});
+					bool flag3 = InterMsg.InterItemDef.IsResourcesItem(StringExpand.AFToInt(array2[0], 0));
+					if (flag3)
+					{
+						this.sellPrice_lbl.gameObject.AFShow<GameObject>();
+						string text = array2[0];
+						// An atlas sprite named after the item id is preferred. Otherwise the icon
+						// texture is loaded from the goods icon path.
+						bool flag4 = this.sellIcon_spr.atlas != null && this.sellIcon_spr.atlas.GetSprite(text) != null;
+						if (flag4)
+						{
+							this.sellIcon_spr.spriteName = text;
+							this.sellIcon_spr.gameObject.AFShow<GameObject>();
+							this.sellIcon_tex.gameObject.AFHide<GameObject>();
+						}
+						else
+						{
+							UITextureParam uitextureParam = new UITextureParam(this.sellIcon_tex.gameObject);
+							uitextureParam.texturePath = AssetsManager.data_GoodIconPath + text;
+							uitextureParam.texture = this.sellIcon_tex;
+							UITextureManager.Instance.LoadTexture(uitextureParam, true);
+							this.sellIcon_tex.gameObject.AFShow<GameObject>();
+							this.sellIcon_spr.spriteName = "";
+							this.sellIcon_spr.gameObject.AFHide<GameObject>();
+						}
+						this.sellPrice_lbl.text = Global.GetTip("LlItemTip_6", new object[]
+						{
+							array2[1]
+						});
+						break;
+					}
+				}
+			}
+		}
+	}
+
+	private void AddUIListeners()
+	{
+	}
+
+	private void AddListeners()
+	{
+	}
+
+	private void RemoveListeners()
+	{
+	}
+
+	public void InitInfoShow(object param)
+	{
+		// Matches the parent panel's depth so the scroll view draws at the same layer. A parent
+		// with no UIPanel throws.
+		this.itemDesc_sv.transform.GetComponent<UIPanel>().depth = base.transform.parent.GetComponent<UIPanel>().depth;
+		// A param of another type gives null here, and the next line then throws.
+		this.selfPanelData = (param as ShenBingLlingItemTipPanelData);
+		this.selfItemData = this.selfPanelData.itemData;
+		this.selfItemInfo = this.selfItemData.dataItem;
+		this.isJiShouHang = this.selfPanelData.isJiShouHang;
+		this.ShowItemInfo(this.selfItemInfo.mTypeID, 0L);
+	}
+
+	private void ShowXingXingInfo()
+	{
+	}
+
+	private void ClosePanel(object param = null)
+	{
+		UIManager.GetInstance().Close("shenbingllingitemtippanel");
+	}
+
+	public UISprite smallNumIcon_spr;
+
+	public UISprite samllIcon_spr;
+
+	public UILabel guaNum_lbl;
+
+	public Transform itemIcon_tf;
+
+	public UIGrid xingX_grid;
+
+	public UILabel itemName_lbl;
+
+	public UILabel typeDesc_lbl;
+
+	public UILabel hasNum_lbl;
+
+	public UILabel condition_lbl;
+
+	public GameObject bindTips_go;
+
+	public UILabel rolename_lbl;
+
+	public UILabel sellPrice_lbl;
+
+	public UISprite sellIcon_spr;
+
+	public UITexture sellIcon_tex;
+
+	public UIScrollView itemDesc_sv;
+
+	public GameObject desc_go;
+
+	public GameObject baseAttrTitle_go;
+
+	public UIGrid baseAttr_grid;
+
+	public GameObject fuJiaAttrTitle_go;
+
+	public UIGrid fuJiaAttr_grid;
+
+	public GameObject attrTitle3_go;
+
+	public UILabel guaDesc_lbl;
+
+	public UISprite guaIcon_spr;
+
+	public GameObject guaDesc1_go;
+
+	public UISprite guaIcon_1_spr;
+
+	public UILabel guaDesc_1_lbl;
+
+	public GameObject gotoBtnPanel_go;
+
+	public UIGrid gotoBtn_grid;
+
+	public GameObject ItemTipsEventBtnPref;
+
+	public GameObject ItemTipsGotoBtnPref;
+
+	public GameObject attrItemPre;
+
+	public const string panelName = "shenbingllingitemtippanel";
+
+	private ShenBingPracticeSpiritPanelLogic panelLogic;
+
+	private bool baseAttributeIsSort = true;
+
+	private bool fuJiaAttributeIsSort = true;
+
+	private InterMsg.InterItem selfItemInfo;
+
+	private ShenBingLianLingItemData selfItemData;
+
+	private ShenBingLlingItemTipPanelData selfPanelData;
+
+	private bool isJiShouHang;
+
+	private int guaNum;
+
+	private ExtraData otherData;
+
+	private List<ParamKeyValue> tempList = new List<ParamKeyValue>();
+
+	private List<ParamKeyValue> fuJiaAttrGuaData = new List<ParamKeyValue>();
+
+	private List<ParamKeyValue> fuJiaAttrAddValue = new List<ParamKeyValue>();
+
+	private List<ParamKeyValue> baseAttrGuaData = new List<ParamKeyValue>();
+
+	private List<ParamKeyValue> baseAttrAddValue = new List<ParamKeyValue>();
+
+	private List<ShenBingLlingItemTipAttrData> baseAttrInfos = new List<ShenBingLlingItemTipAttrData>();
+
+	private List<ShenBingLlingItemTipAttrData> fuJiaAttrInfos = new List<ShenBingLlingItemTipAttrData>();
+
+	private int fuJiaAttrGuaDataIndex = 1;
+
+	private int fuJiaAttrAddValueIndex = 101;
+
+	private int baseAttrAddValueIndex = 101;
+
+	private int PosY1 = 6;
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Forwards to the flying hooks with JumpFlying2; those hooks currently do nothing.
+/// </summary>
+public class StateMachineFlying2: GameAniStateMachine
+{
+
+    public override void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        FlyingStateEnter(animator, AniStateMachineEnum.AniStateJumpFlyingIndex.JumpFlying2);
+    }
+
+    public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        FlyingStateExit(animator, AniStateMachineEnum.AniStateJumpFlyingIndex.JumpFlying2);
+    }
+
+}

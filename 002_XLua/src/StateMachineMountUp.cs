@@ -1,0 +1,63 @@
+using System;
+using UnityEngine;
+#if !USE_UNI_LUA
+using LuaAPI = XLua.LuaDLL.Lua;
+using RealStatePtr = System.IntPtr;
+using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
+#else
+using LuaAPI = UniLua.Lua;
+using RealStatePtr = UniLua.ILuaState;
+using LuaCSFunction = UniLua.CSharpFunctionDelegate;
+#endif
+
+using XLua;
+
+
+public class StateMachineMountUp : GameAniStateMachine
+{
+    static XLua.__XLua_Gen_Delegate1452 __Hotfix0_OnStateEnter;
+    static XLua.__XLua_Gen_Delegate1452 __Hotfix0_OnStateExit;
+
+    private void evm(UnityEngine.Animator P0, UnityEngine.AnimatorStateInfo P1, int P2)
+    {
+            base.OnStateEnter(P0, P1, P2);
+    }
+
+    private void evn(UnityEngine.Animator P0, UnityEngine.AnimatorStateInfo P1, int P2)
+    {
+            base.OnStateExit(P0, P1, P2);
+    }
+
+     public override void OnStateEnter(UnityEngine.Animator animator, UnityEngine.AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        XLua.__XLua_Gen_Delegate1452 __gen_delegate = __Hotfix0_OnStateEnter;
+        
+        if (__gen_delegate != null) {
+            __gen_delegate(this,animator,stateInfo,layerIndex);
+        } else 
+    {
+            MountUpStateEnter(animator);
+        }
+    }
+    
+     public override void OnStateExit(UnityEngine.Animator animator, UnityEngine.AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        XLua.__XLua_Gen_Delegate1452 __gen_delegate = __Hotfix0_OnStateExit;
+        
+        if (__gen_delegate != null) {
+            __gen_delegate(this,animator,stateInfo,layerIndex);
+        } else 
+    {
+            MountUpStateExit(animator);
+        }
+    }
+    
+    static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
+    
+    public StateMachineMountUp()
+    {
+        XLua.__XLua_Gen_Delegate0 __gen_delegate = _c__Hotfix0_ctor;
+        if(__gen_delegate != null)
+            __gen_delegate(this);
+    }
+}

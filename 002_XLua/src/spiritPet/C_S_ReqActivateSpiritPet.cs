@@ -1,0 +1,26 @@
+namespace spiritPet
+{
+	using System;
+	using ProtoBuf;
+	using System.Xml.Serialization;
+
+	/// <summary>
+	/// Client request to activate the spirit pet whose type is typeID; the field is required.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"C_S_ReqActivateSpiritPet")]
+	public class C_S_ReqActivateSpiritPet : IExtensible
+	{
+		private int _typeID;
+		[ProtoMember(1, IsRequired = true, Name=@"typeID", DataFormat = DataFormat.TwosComplement)]
+		public int typeID
+		{
+			get { return _typeID; }
+			set { _typeID = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+	}
+}

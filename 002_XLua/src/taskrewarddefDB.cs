@@ -1,0 +1,59 @@
+using System;
+
+using UnityEngine;
+
+/// <summary>
+/// Int-keyed pair form of a taskrewarddefDB row.
+/// </summary>
+[Serializable]
+public class taskrewarddefDBPair
+{
+	public int Key;
+	public taskrewarddefDB Value;
+
+	private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
+	/// <summary>
+	/// A patch delegate, when set, replaces construction.
+	/// </summary>
+	public taskrewarddefDBPair()
+	{
+		var hotfixDelegate = _c__Hotfix0_ctor;
+		if (null != hotfixDelegate)
+		{
+			hotfixDelegate(this);
+			return;
+		}
+	}
+}
+/// <summary>
+/// Quest row with a string _t_award and no _t_longdesp, unlike taskqdtfdefDB.
+/// </summary>
+[Serializable]
+public class taskrewarddefDB
+{
+	public int _t_id;
+	public string _t_name;
+	public int _t_needlevel;
+	public string _t_status_desp;
+	public string _t_target;
+	public int _t_target_num;
+	public string _t_award;
+	public string _dynamic_show;
+	public string _t_shortdesp;
+	public string _t_word;
+	public string _t_flyShoes;
+
+	private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
+	/// <summary>
+	/// When set, the Lua patch runs in place of this constructor.
+	/// </summary>
+	public taskrewarddefDB()
+	{
+		var hotfixDelegate = _c__Hotfix0_ctor;
+		if (null != hotfixDelegate)
+		{
+			hotfixDelegate(this);
+			return;
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class veinDetailItemData : MonoBehaviour
+{
+    [HideInInspector]
+    public Transform[] nameTfArr;
+    [HideInInspector]
+    public GameObject[] pointArr;
+
+    public Transform pointTf;
+    public Transform nameTf;
+
+    [HideInInspector]
+    public int ID;
+    [HideInInspector]
+    public StarPulseDB DB;
+
+    private void Awake()
+    {
+        
+    }
+
+    public void SetNameAndPoint()
+    {
+        // 初始化  可复用
+        if (nameTfArr[0] != null) return;
+
+        nameTfArr = new Transform[nameTf.childCount];
+        for (int i = 0; i < nameTf.childCount; i++)
+        {
+            nameTfArr[i] = nameTf.GetChild(i);
+            // pointArr is not resized, so it must already hold at least as many slots as nameTf
+            // has children.
+            pointArr[i] = pointTf.GetChild(i).GetChild(0).gameObject;
+        }
+    }
+    public void PlaySound()
+    {
+        Global.OpenCloseSound();
+    }
+    public void SetInfo(int param)
+    {
+        ID = param;
+        DB = JsonDB.Get_StarPulseDB(ID);
+    }
+}

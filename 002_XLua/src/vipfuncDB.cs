@@ -1,0 +1,50 @@
+using System;
+
+using UnityEngine;
+
+/// <summary>
+/// Int-keyed pair form of a vipfuncDB row.
+/// </summary>
+[Serializable]
+public class vipfuncDBPair
+{
+	public int Key;
+	public vipfuncDB Value;
+
+	private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
+	/// <summary>
+	/// A patch delegate, when set, replaces construction.
+	/// </summary>
+	public vipfuncDBPair()
+	{
+		var hotfixDelegate = _c__Hotfix0_ctor;
+		if (null != hotfixDelegate)
+		{
+			hotfixDelegate(this);
+			return;
+		}
+	}
+}
+/// <summary>
+/// Row with an id and one int flag, both 0 until loaded.
+/// </summary>
+[Serializable]
+public class vipfuncDB
+{
+	public int _id;
+	public int _CardIsCanSynthesis;
+
+	private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
+	/// <summary>
+	/// When set, the Lua patch replaces this constructor.
+	/// </summary>
+	public vipfuncDB()
+	{
+		var hotfixDelegate = _c__Hotfix0_ctor;
+		if (null != hotfixDelegate)
+		{
+			hotfixDelegate(this);
+			return;
+		}
+	}
+}
