@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System;
 using UnityEngine;
-using AllaNor.AFUtil;
 
 namespace AllaNor
 {
@@ -587,7 +586,7 @@ namespace AllaNor
         /// </summary>
         /// <param name="tag">Tag.</param> tag为设置的资源时候的标记，注意通常来讲需要具有唯一性
         /// <param name="isCleanDontDestroy"> 是不是清理BDontDestroy为true的，这些是项目之初预先下载的</param>
-        public void ClearManagedByTag(string tag, bool isCleanDontDestroy)
+        public void ClearManagedByTag(string tag, bool isCleanDontDestroy = false)
         {
 
             // Keys are collected first because a Dictionary cannot be changed while it is being
@@ -622,7 +621,7 @@ namespace AllaNor
         /// <summary>
         /// Drops only the references held here. The kept objects themselves are not destroyed.
         /// </summary>
-        public void ClearAllManaged(bool isCleanDontDestroy)
+        public void ClearAllManaged(bool isCleanDontDestroy = false)
         {
             if (isCleanDontDestroy)
             {

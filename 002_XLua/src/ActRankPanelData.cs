@@ -1,4 +1,3 @@
-using Snake.Unity;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
-using Snake.Unity;
 
 /// <summary>
 ///   排行榜条目

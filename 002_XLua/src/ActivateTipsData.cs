@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using DG.Tweening;
-using Logic;
 
 /// <summary>
 /// Thin shell: every lifecycle step is forwarded as a message to the hot-update logic, which does

@@ -5,7 +5,6 @@ using UnityEngine;
 using System.Diagnostics;
 using Debug = UnityEngine.Debug;
 using LogicLibrary;
-using DataTable;
 
 /// <summary>
 /// End-of-activity screen showing the title, background art, rewards and an optional countdown;

@@ -1,11 +1,9 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using InterMessage;
 using AllaNor;
 using Object = UnityEngine.Object;
 using System;
-using ResoureManager;
 using MessageLibrary;
 using XLua;
 [Hotfix]

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 using InterMsg;
-using ReadDB;
 using System;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using AF;
 using fastJSON;
 using System.Collections;
 using System.Collections.Generic;

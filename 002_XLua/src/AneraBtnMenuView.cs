@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using BrinoBexServer;
 using XLua;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using AllaNor;
-using BrinoBexServer;
 using XLua;
 
 public class AneraPanelBgView: CustomBehavior

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using YouYiMessageBase.packet;
 using ProtoBuf;
 using MessageLibrary;
 using System.Runtime.CompilerServices;

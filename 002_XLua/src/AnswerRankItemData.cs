@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using BrinoBexServer;
 
 /// <summary>
 /// Fills one answer-quiz ranking row: the top three ranks show a medal sprite, and every other rank

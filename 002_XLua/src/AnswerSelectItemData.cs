@@ -1,7 +1,5 @@
-using CSProtocol;
 using UnityEngine;
 using XLua;
-using BrinoBexServer;
 
 /// <summary>
 /// One answer choice. It sends the player's pick and later shows a tick or a cross for this choice.

@@ -4,7 +4,6 @@ using UnityEngine;
 using DG.Tweening;
 using AllaNor;
 using InterMsg;
-using GameMessage;
 using System;
 using System.Linq;
 using DataLibrary;

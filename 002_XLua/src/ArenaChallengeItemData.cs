@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using XLua;
 using AllaNor;
-using BrinoBexServer;
 
 /// <summary>
 /// Behaviour lives in the hot-patchable Lua logic. Each Unity lifecycle step is forwarded as a

@@ -1,7 +1,5 @@
 using Arena;
 using Zenvetec;
-using Role;
-using Snxxz.UI;
 using UnityEngine;
 using AllaNor;
 

@@ -1,4 +1,3 @@
-using BalanceDart;
 using UnityEngine;
 using AllaNor;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using GarteRel.SourceLoader;
-using GarteRel.StaticData;
-using tsv.language;
+using static GarteRel.StaticData;
 using UnityEngine;
 using AllaNor;
 using Object = UnityEngine.Object;

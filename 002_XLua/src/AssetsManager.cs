@@ -5,7 +5,7 @@ using System.IO;
 using UnityEngine;
 using AllaNor;
 using DG.Tweening;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 
 public class AssetsManager : MonoBehaviour
 {

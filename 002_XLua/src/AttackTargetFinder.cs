@@ -1,4 +1,3 @@
-using AppDto;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

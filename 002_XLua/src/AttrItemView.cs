@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logic;
 using AllaNor;
 using System;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Package;
 
 /// <summary>
 /// Equipment or card slot on the character screen; shows the item's upgrade stars, a quality effect

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Package;
 using System.Collections.Generic;
 using AttributeSpace;
 using AllaNor;

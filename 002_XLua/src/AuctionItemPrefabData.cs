@@ -1,4 +1,3 @@
-using Entry;
 using LogicLibrary;
 using System;
 using UnityEngine;

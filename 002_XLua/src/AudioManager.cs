@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using AllaNor;
 
 public class AudioManager : MonoBehaviour

@@ -2,7 +2,6 @@ using UnityEngine;
 using ObnoRio;
 using System;
 using System.Collections;
-using LuaInterface;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -2,7 +2,7 @@ using AwakeSysSpace;
 using cmd;
 using CommonSpace;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using System.Collections;
 using System.Collections.Generic;

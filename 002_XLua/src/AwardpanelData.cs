@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using Snake.Unity;
 
 public class AwardpanelData : MonoBehaviour
 {

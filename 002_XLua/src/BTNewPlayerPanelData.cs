@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using AllaNor;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 
 public class BTNewPlayerPanelData : MonoBehaviour
 {

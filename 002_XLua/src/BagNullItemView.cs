@@ -5,7 +5,6 @@ using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using AllaNor;
 using UnityEngine.UI.Extensions;
-using SharedMemory;
 using bagdepotsystem;
 using XLua;
 

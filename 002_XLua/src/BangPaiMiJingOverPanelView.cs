@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
 using LogicLibrary;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using Debug = UnityEngine.Debug;
 using UnityEngine;
 using AllaNor;

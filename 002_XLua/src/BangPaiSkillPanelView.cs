@@ -5,7 +5,6 @@ using AllaNor;
 using DG.Tweening;
 using LogicLibrary;
 using GuildSkill;
-using BaseData;
 
 public class BangPaiSkillPanelView : MonoBehaviour
 {

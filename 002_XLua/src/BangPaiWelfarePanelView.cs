@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using LogicLibrary;
-using BrinoBexServer;
-using YY_DataTableInfo;
-using DataTable;
 using AllaNor;
 
 //帮派福利面板

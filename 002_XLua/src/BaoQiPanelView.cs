@@ -1,7 +1,6 @@
-using Battle;
 using DG.Tweening;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using System;
 using System.Collections;

@@ -3,10 +3,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using AllaNor;
-using DataDef;
 using InterMsg;
 using LogicLibrary;
-using UIDef;
 
 /// <summary>
 /// Popup listing ways to grow stronger; hides itself after m_autoHideTime real seconds and routes

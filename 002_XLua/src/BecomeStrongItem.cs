@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using DataDef;
 
 /// <summary>
 /// One clickable row of the become-stronger popup.

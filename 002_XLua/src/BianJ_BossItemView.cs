@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Linq;
 using AllaNor;
 using LogicLibrary;
-using LogicLibrary.EventSystem;
-using DynamicActivity;
 using XLua;
 
 /// <summary>

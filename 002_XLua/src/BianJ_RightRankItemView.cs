@@ -3,8 +3,6 @@ using UnityEngine;
 using System.Linq;
 using AllaNor;
 using LogicLibrary;
-using LogicLibrary.EventSystem;
-using DynamicActivity;
 using XLua;
 
 /// <summary>

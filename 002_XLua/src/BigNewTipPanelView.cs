@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using LitJson;
 using InterMsg;
-using TableConfig;
-using UIDef;
 
 /// <summary>
 /// Major-event notice showing the event's rewards and a close countdown, and jumping to the event

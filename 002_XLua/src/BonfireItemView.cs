@@ -1,8 +1,6 @@
 using DataLibrary;
 using InterMsg;
 using LogicLibrary;
-using LuaFramework;
-using Message;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;

@@ -1,6 +1,4 @@
 using LogicLibrary;
-using LuaFramework;
-using Message;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using DataLibrary;
 using LogicLibrary;
-using LuaFramework;
-using Message;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

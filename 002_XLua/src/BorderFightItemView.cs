@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using UnityEngine;
 using AllaNor;
 

@@ -1,8 +1,6 @@
-using YouYi;
 using UnityEngine;
 using InterMsg;
 using LitJson;
-using Message;
 using System.Collections;
 using AllaNor;
 

@@ -6,7 +6,6 @@ using System.IO;
 using DisItem;
 using InterMsg;
 using UnityEngine;
-using StaticData;
 using AllaNor;
 using StringHelper = XUtliPoolLib.StringHelper;
 

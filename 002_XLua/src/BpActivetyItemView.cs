@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using AllaNor;
 using DG.Tweening;
-using Cross;
 
 public class BpActivetyItemView : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BrinoBexServer;
 using LogicLibrary;
 using AllaNor;
 

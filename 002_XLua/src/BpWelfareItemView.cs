@@ -1,8 +1,5 @@
 using UnityEngine;
 using LogicLibrary;
-using YY_DataTableInfo;
-using DataTable;
-using BrinoBexServer;
 using AllaNor;
 
 /// <summary>

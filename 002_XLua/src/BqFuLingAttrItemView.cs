@@ -2,7 +2,6 @@ using UnityEngine;
 using LogicLibrary;
 using UnityEngine.EventSystems;
 using AllaNor;
-using GameName;
 
 /// <summary>
 /// 附灵属性项

@@ -3,7 +3,6 @@ using LogicLibrary;
 using UnityEngine.EventSystems;
 using AllaNor;
 using InterMsg;
-using GameName;
 
 /// <summary>
 /// 宝器左侧项

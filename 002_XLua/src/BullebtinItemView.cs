@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using AllaNor;
 using System;
-using Logic;
 
 /// <summary>
 /// One entry in the notice list; the click carries this entry's id and data.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using AllaNor;
-using Logic;
 
 /// <summary>
 /// 界面面板UI加载后的显示设置信息，剩下业务函数等待热更端挂载

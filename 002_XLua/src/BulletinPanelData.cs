@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Bulletin;
 using UnityEngine;
 using System;
-using Snake.Unity;
 using AllaNor;
 using System.IO;
 using XLua;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BrinoBexServer;
 using AllaNor;
 using XLua;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GameConst;
 using UnityEngine;
 using AllaNor;
 

@@ -144,7 +144,7 @@ public class CampWarPanelView : MonoBehaviour
                 this.pointDic[this.Info.countryList[i].nCountryId] = nation.point_tf;
             }
 
-            var info = new CountryInfo();
+            var info = new Country.CountryInfo();
             info.allyCountryId = this.Info.countryList[i].nAllyCountryId;
             info.countryId = this.Info.countryList[i].nCountryId;
             info.remainBeDeclareNum = this.Info.countryList[i].nRemainBeDeclareNum;

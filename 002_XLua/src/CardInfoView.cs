@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CardSystem;
 using UnityEngine;
-using YouYiServerData;
 using DataLibrary;
 using AllaNor;
 

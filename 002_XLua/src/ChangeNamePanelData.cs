@@ -1,17 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Logic;
 using UnityEngine;
 using DataLibrary;
 using ObnoRio;
-using ObnoRioLua;
-using Module.Log;
 using ProtoBuf;
-using Telnefen.Plugins.Common;
-using Telnefen.Code.Logic;
 using XLua;
-using LuaV1;
 using System.Text.RegularExpressions;
 
 /// <summary>

@@ -1,6 +1,3 @@
-using Engine.Utility;
-using Engine;
-using Module.Log;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

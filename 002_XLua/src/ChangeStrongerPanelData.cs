@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using AllaNor;
 using UnityEngine;
 using LogicLibrary;
-using JsonConfig;
 
 /// <summary>
 /// Screen controller: shows power, grade and recommended power, builds category tabs from the table

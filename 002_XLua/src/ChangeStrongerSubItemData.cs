@@ -1,7 +1,6 @@
 using AllaNor;
 using UnityEngine;
 using LogicLibrary;
-using JsonConfig;
 
 /// <summary>
 /// One sub-entry row: icon, name, description and a jump button that is greyed with its unlock text

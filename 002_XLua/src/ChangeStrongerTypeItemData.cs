@@ -1,7 +1,6 @@
 using AllaNor;
 using UnityEngine;
 using LogicLibrary;
-using JsonConfig;
 
 /// <summary>
 /// A category tab. A click only broadcasts itself, and the panel handles selection and styling.

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Logic;
 
 /// <summary>
 /// Chapter intro screen: shows the chapter title and three text lines, fades out after a

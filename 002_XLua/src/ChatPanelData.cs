@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
-using im.protobuf;
 
 /// <summary>
 /// Data side of the chat window: holds the scene references and state, and forwards each user

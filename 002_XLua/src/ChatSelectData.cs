@@ -1,4 +1,3 @@
-using Com.Game.Data;
 using UnityEngine;
 using System.Collections.Generic;
 using AllaNor;

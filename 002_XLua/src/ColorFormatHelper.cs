@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using DataModel;
-using StaticData;
 using UnityEngine;
 
 /// <summary>

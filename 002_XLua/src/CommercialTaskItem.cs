@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Lua_System;
-using Mono.Xml;
 using UnityEngine;
 using UnityEngine.UI;
 using AllaNor;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ObnoRio;
-using ObnoRioServer;
 using System.Collections.Generic;
 using XLua;
 

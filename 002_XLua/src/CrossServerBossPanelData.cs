@@ -211,7 +211,7 @@ public class CrossServerBossPanelData : MonoBehaviour
                 // blank.
                 if (InterClient.mItemDesp2.ContainsKey(AFUtil.ParseInt(tmp[0], 0)))
                 {
-                    ItemDesp itemDesp = InterClient.mItemDesp2[AFUtil.ParseInt(tmp[0], 0)];
+                    InterMsg.InterItemDef itemDesp = InterClient.mItemDesp2[AFUtil.ParseInt(tmp[0], 0)];
                     UtilItemParam param = new UtilItemParam();
                     param.mParent = itemsParent_grid.transform;
                     param.mTypeID = AFUtil.ParseInt(tmp[0], 0);

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.brinobex.iosnative;
 using GuildHunt;
 using UnityEngine;
 using AllaNor;

@@ -1,5 +1,4 @@
 using DataLibrary;
-using LuaInterface;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;

@@ -1,4 +1,3 @@
-using Lua2CSharpRpcMessage;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;

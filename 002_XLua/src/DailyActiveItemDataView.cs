@@ -1,10 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ObnoRioXmlData;
-using ObnoRioPluginConfig;
 using ObnoRio;
 using LitJson;
-using ObnoRioMemoryCache;
 
 /// <summary>
 /// Reward chest for one daily-activity threshold; mState 0 is locked, 1 claimable, 2 claimed.

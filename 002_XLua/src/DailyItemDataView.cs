@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using Config;
 using System.Collections.Generic;
 using InterMsg;
-using GameStruct;
 using AllaNor;
 
 /// <summary>

@@ -1,7 +1,4 @@
-using Common;
 using LogicLibrary;
-using Protocol;
-using Protocol.ProtoType;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
 using AllaNor;
-using YouYiServerData;
 
 public class DianFengPanelData : MonoBehaviour
 {

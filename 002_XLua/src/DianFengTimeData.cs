@@ -1,14 +1,5 @@
 using UnityEngine;
-using BrinoBexServer;
-using BrinoBexServer.Module;
-using BrinoBexServer.Runtime;
-using BrinoBexServer.ExpressionRuning;
 using UnityEngine.U2D;
-using GpbProtocol;
-using LogicLibrary.DynamicActivityLogic;
-using BrinoBexCommonLibrary;
-using School;
-using albION;
 using AllaNor;
 
 /// <summary>

@@ -4,14 +4,10 @@ using UnityEngine;
 using System.Collections;
 using System.Diagnostics;
 using System.Linq;
-using com.game.data;
-using com.game.Public.Message;
-using com.game.vo;
 using DG.Tweening;
-using MuGame;
 using AllaNor;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using XLua;
 
 /// <summary>

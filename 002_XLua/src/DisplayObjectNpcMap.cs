@@ -4,7 +4,6 @@ using AllaNor;
 using XLua;
 using System.Collections.Generic;
 using DataLibrary;
-using SharedMemory;
 
 /// <summary>
 /// Thin view shell: each Unity callback and click is forwarded as a message to the

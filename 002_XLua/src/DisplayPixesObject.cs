@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Profiling;
-using GameLogic;
 using ProtoBuf.Meta;
 
 /// <summary>

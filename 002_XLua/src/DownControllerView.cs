@@ -3,7 +3,6 @@ using GamePCSDK;
 using LogicLibrary;
 using UnityEngine;
 using AllaNor;
-using YouYiServer.Net;
 
 /// <summary>
 /// 底部控制器界面
@@ -162,7 +161,7 @@ public class DownControllerView : MonoBehaviour
 
         // The sprite swaps only when no PC SDK is active; label and effect are still updated in
         // both cases.
-        if (InterfacePCsdk.PCSdkType == PcSdkType.Null)
+        if (InterfacePCsdk.PCSdkType == InterfacePCsdk.PCSdkTypeEnum.None)
         {
             mHookButtonSP.spriteName = isHook ? "btn_zjm_guajiz" : "btn_zjm_guaji";
         }

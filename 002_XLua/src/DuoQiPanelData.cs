@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using InterMsg;
 using XLua;
-using YouYi;
 using AllaNor;
 using YouYiServer;
 using GrabFlagWar;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Message.Public.Entity;
 using UnityEngine.UI;
 using UnityEngine;
 using ObnoRio;

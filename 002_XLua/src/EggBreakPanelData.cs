@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using YouYi;
 
 /// <summary>
 /// Panel data holder whose actions are delegates filled in by the scripted logic loaded in Awake;

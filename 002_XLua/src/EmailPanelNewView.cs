@@ -1,4 +1,3 @@
-using Framework;
 using LogicLibrary;
 using MessageLibrary;
 using System;

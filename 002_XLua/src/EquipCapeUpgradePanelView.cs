@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using Hotfix_UI;
 using System.Collections.Generic;
 using AllaNor;
 

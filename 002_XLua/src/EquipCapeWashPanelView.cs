@@ -5,8 +5,6 @@ using System;
 using DG.Tweening;
 using AllaNor;
 using InterMsg;
-using InterMsg.TableItem;
-using MessageLib.Message.InterMessage;
 using ProtoBuf;
 
 public class EquipCapeWashPanelView : CustomBehavior

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DataLibrary;
 using System.Linq;
-using ClientDataModel;
 using InterMsg;
 using EquipSystem;
 using LogicLibrary;

@@ -5,8 +5,7 @@ using UnityEngine;
 using DG.Tweening;
 using EquipSystem;
 using InterMsg;
-using GarteRel.StaticData;
-using Utils;
+using static GarteRel.StaticData;
 using AllaNor;
 using Logger = UnityEngine.Logger;
 

@@ -4,7 +4,6 @@ using InterMsg;
 using UnityEngine;
 using ObnoRio;
 using System.Collections.Generic;
-using ObnoRioServer;
 using System.Threading;
 using XLua;
 

@@ -1,6 +1,5 @@
 using EquipSystem;
 using LogicLibrary;
-using Module.Log;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

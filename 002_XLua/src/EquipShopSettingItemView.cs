@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using XLua;
 using AllaNor;
-using LantaZa;
 
 [Hotfix]
 public class EquipShopSettingItemView : MonoBehaviour

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AppDto;
 using DataLibrary;
 using InterMsg;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using FastBuf;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -5,8 +5,6 @@ using UnityEngine;
 using DG.Tweening;
 using InterMsg;
 using LogicLibrary;
-using ApplicationCode;
-using SystemModel;
 using AllaNor;
 
 public class FaZhenSystemPanelView : CustomBehavior

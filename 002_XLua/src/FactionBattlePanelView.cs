@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using DataLibrary;
-using HelpLib;
 using UnityEngine;
 using AllaNor;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DataLibrary;
-using HelpLib;
 using UnityEngine;
 using AllaNor;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using UnityEngine;
 using XLua;
@@ -1209,7 +1209,7 @@ public class FashionChiBangPanelView : CustomBehavior
 			return;
 		}
 		int cE = s_C_ResFashionActAllAttr.CE;
-		List<fashion.BaseAttr> attrList = s_C_ResFashionActAllAttr.attrList;
+		List<fashion.AttrData> attrList = s_C_ResFashionActAllAttr.attrList;
 	}
 
 	public void RefreshFashionInfoStars(object param)

@@ -1,15 +1,9 @@
-using TelneTro.Data.FashionConfiguration;
-using Engine;
-using Engine.Utility;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Table = ProtoTable;
 using DG.Tweening;
-using AssetPipeline;
-using MessageHandleCache;
 using ProtoTable;
-using UI.Fashion;
 
 /// <summary>
 /// 时装界面

@@ -5,7 +5,6 @@ using InterMsg;
 using LogicLibrary;
 using UnityEngine;
 using AllaNor;
-using BrinoBexServerData;
 using XLua;
 
 #pragma warning disable 0169

@@ -1,5 +1,3 @@
-using DataTable;
-using script;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;

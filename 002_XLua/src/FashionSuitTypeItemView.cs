@@ -1,7 +1,7 @@
 using UnityEngine;
 using LogicLibrary;
 using System.Collections.Generic;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using AllaNor;
 using System;
 

@@ -7,11 +7,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using fashion;
-using qxmobile.protobuf;
 using DG.Tweening;
-using GameLogicModel;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 
 public class FashionSurfacePanelView : CustomBehavior

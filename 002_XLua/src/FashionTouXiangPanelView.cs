@@ -1337,7 +1337,7 @@ public class FashionTouXiangPanelView : CustomBehavior
             }
             int getCE = msg.CE;//右上角的CE
 
-            List<fashion.FashionAttrData> fashionAttrDatasList = msg.attrList;//时装属性数据列表
+            List<fashion.AttrData> fashionAttrDatasList = msg.attrList;//时装属性数据列表
         }
 
         /// <summary>

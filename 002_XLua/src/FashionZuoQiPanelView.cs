@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using fashion;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LitJson;
 using LogicLibrary;
 using UnityEngine;

@@ -1,10 +1,7 @@
 using UnityEngine;
 using LogicLibrary;
 using AllaNor;
-using Table;
 using DG.Tweening;
-using Framework;
-using DML.Proxy;
 
 /// <summary>
 /// Row view for one attribute, either as a plain value, a value over a max, or a current value next

@@ -2,10 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using LogicLibrary;
 using AllaNor;
-using Table;
 using DG.Tweening;
-using Framework;
-using DML.Proxy;
 using XLua;
 
 /// <summary>

@@ -1,10 +1,7 @@
 using UnityEngine;
 using LogicLibrary;
 using AllaNor;
-using Table;
 using DG.Tweening;
-using Framework;
-using DML.Proxy;
 
 /// <summary>
 /// Rank title cell. Clicking it only plays the sound and writes a debug log.

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using fashion;
 using LogicLibrary;
-using Message;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;

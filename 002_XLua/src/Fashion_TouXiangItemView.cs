@@ -1,6 +1,5 @@
 using DG.Tweening;
 using fashion;
-using Message;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;

@@ -1,4 +1,3 @@
-using strange.extensions.mediation.impl;
 using UnityEngine;
 using AllaNor;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GameData;
 using UnityEngine;
 using DG.Tweening;
 

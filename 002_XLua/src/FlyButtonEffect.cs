@@ -1,5 +1,3 @@
-using global;
-using Hotfix;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Hotfix;
 using UnityEngine;
 /// <summary>
 /// 漂浮效果

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using MonthCard;
 using DataLibrary;
 using AllaNor;

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using InterMsg;
-using GarteRel.DynamicLoader;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using player_sys_eqp;
 using System;
 using System.Collections;

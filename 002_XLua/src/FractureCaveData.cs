@@ -1,4 +1,3 @@
-using ADRPetManualDefine;
 using System.Collections.Generic;
 using UnityEngine;
 

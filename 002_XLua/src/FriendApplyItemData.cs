@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using SDK.Lib;
 using AllaNor;
 using FriendProto;
 using CommonSpace;

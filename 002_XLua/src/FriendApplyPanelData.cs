@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using SDK.Lib;
 using AllaNor;
 using FriendProto;
 
@@ -59,7 +58,7 @@ using FriendProto;
 
         void CreateItem()
         {
-            foreach (PlayerFacadeInfo info in UIMsgReceive.instance.mAllReqFriendInfoDic.Values)
+            foreach (CommonSpace.PlayerFacadeInfo info in UIMsgReceive.instance.mAllReqFriendInfoDic.Values)
             {
                 Transform tf = ItemParent.transform;
                 Global.AddWidget<FriendApplyItemData>(tf, this.Item).GetData(info,this);

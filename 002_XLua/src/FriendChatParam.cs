@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using SDK.Lib;
 using InterMsg;
 
 /// <summary>

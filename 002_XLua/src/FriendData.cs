@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using AppDto;
-using MessageState;
 using LogicLibrary;
 using XLua;
 using AllaNor;

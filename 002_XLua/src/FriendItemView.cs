@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ObnoRio;
 using AllaNor;
 using System;
-using SaveData;
 using LogicLibrary;
 using FriendProto;
 

@@ -1,8 +1,5 @@
-using DuloAssetBundle;
 using InterMsg;
-using LogicModel;
 using LogicLibrary;
-using LuaInterface;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +7,6 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using XLua;
 using AllaNor;
-using txt_msg;
 
 /// <summary>
 /// 好友聊天面板视图

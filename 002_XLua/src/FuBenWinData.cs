@@ -5,13 +5,10 @@ using UnityEngine;
 using LogicLibrary;
 using InterClient;
 using System.Runtime.CompilerServices;
-using Cfg;
 using YouYiServer;
-using YouYiServerUnity.Unity.Interlayer;
-using log4net;
 using AllaNor;
 using GarteRel;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using XLua;
 
 [Hotfix]

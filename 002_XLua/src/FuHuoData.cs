@@ -2,8 +2,6 @@ using UnityEngine;
 using ObnoRio;
 using AllaNor;
 using LitJson;
-using ObnoRioXmlData;
-using ObnoRioMemoryCache;
 
 /// <summary>
 /// Death-screen view. Button handlers only forward to DataCallLogic delegates, which are expected

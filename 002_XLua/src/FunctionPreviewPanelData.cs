@@ -3,16 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Misc;
-using Client;
-using Stage;
 using LitJson;
-using GameUtils;
-using GarteRel.BehaviourControl;
-using ModelLibrary;
 using LogicLibrary;
-using Utils;
 using AllaNor;
-using ProtoMessage;
 /// <summary>
 /// 功能预告面板
 /// </summary>

@@ -1,16 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Client;
-using Stage;
 using LitJson;
-using GameUtils;
-using GarteRel.StaticData;
-using GarteRel.LoadTask;
-using GarteRel.BehaviourControl;
-using ModelLibrary;
+using static GarteRel.StaticData;
 using LogicLibrary;
-using Utils;
 using AllaNor;
 using KingKneel;
 public class GWDXTipPanelView : CustomBehavior

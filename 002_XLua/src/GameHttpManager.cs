@@ -4,12 +4,9 @@ using System.Collections.Generic;
 using AllaNor;
 using AllaNor.Loader;
 using System;
-using TorroTor.GameBase.Trace;
 using System.IO;
 using GarteRel;
-using isdk.Pay;
 using System.Text;
-using isdk;
 
 
 /// <summary>

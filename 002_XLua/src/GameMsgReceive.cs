@@ -1,11 +1,5 @@
-using Common.State;
-using DIYCharacterResSystem;
-using fogs.proto.msg;
-using HeroMission;
 using InterMsg;
 using LogicLibrary;
-using LuaInterface;
-using MarriageSystem;
 using MessageLibrary;
 using System;
 using System.Collections;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using LogicLibrary;
 using YouYiServer;
-using LxMsgDispatch;
 
 public class GamePanelOut : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using fastJSON;
-using protocol.game;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using Com.Game.Data;
 using StoneInlay;
 using System;
 using System.Collections.Generic;

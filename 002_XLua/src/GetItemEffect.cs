@@ -2,10 +2,8 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using com.game.Public.Message;
 using System;
 using AllaNor;
-using com.game.module.test;
 using System.IO;
 using ProtoBuf;
 #endregion

@@ -4,7 +4,6 @@ using DataLibrary;
 using hero;
 
 using UnityEngine;
-using LuaInterface;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,4 +1,4 @@
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

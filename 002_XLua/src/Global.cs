@@ -17,7 +17,6 @@ using System.Runtime;
 using DG.Tweening;
 using EquipSystem;
 using LogicLibrary;
-using CrossWarPlanBoss;
 using SpriteColor = UtilTools.SpriteColor;
 
 public class Global
@@ -3952,6 +3951,14 @@ public class Global
             _isOpen = true;
         }
         return _isOpen;
+    }
+
+    /// <summary>
+    /// Whether this desktop client runs for a PC channel SDK (any PCSdkType but None).
+    /// </summary>
+    public static bool isUsePCSDK()
+    {
+        return GamePCSDK.InterfacePCsdk.PCSdkType != GamePCSDK.InterfacePCsdk.PCSdkTypeEnum.None;
     }
 
     /// <summary>

@@ -5,8 +5,7 @@ using System.Text;
 using DataLibrary;
 using GodPowerEquip;
 using InterMsg;
-using GarteRel.StaticData;
-using UILib;
+using static GarteRel.StaticData;
 using AllaNor;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using Logic;
 
 /// <summary>
 /// Row for buying one item; price and item come from the buy_achieve_pointDB record.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using amulet;
 using MsgDispatch = AllaNor.MsgDispatch;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Module;
 using DG.Tweening;
 
 /// <summary>

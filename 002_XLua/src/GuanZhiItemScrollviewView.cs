@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Module;
 
 public class GuanZhiItemScrollviewView : MonoBehaviour
 {

@@ -6,7 +6,6 @@ using UnityEngine.U2D;
 using System.Collections;
 using AllaNor;
 using UnityEngine.Video;
-using SDK.Lib;
 using System.Runtime.InteropServices;
 
 

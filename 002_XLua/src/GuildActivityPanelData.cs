@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using GameActivity2;
-using LuaInterface;
 using AllaNor;
 
 /// <summary>

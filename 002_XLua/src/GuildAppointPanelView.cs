@@ -2,12 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Util;
 using ObnoRio;
 using DataLibrary;
 using System.Linq;
-using ObnoRioEngine.Logic;
-using DataLibrary.Message;
 
 /// <summary>
 /// Dialog for giving one guild member a new post. Init takes "post;name;roleID" split on ';' and

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using GuildHunt;
-using com.brinobex.circleRenderer;
 
 /// <summary>
 /// 仙盟活动界面

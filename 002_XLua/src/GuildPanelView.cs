@@ -1,4 +1,3 @@
-using COM;
 using DataLibrary;
 using System;
 using System.Collections.Generic;

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
-using Logic;
-using Logic.Core;
 using GameActivity2;
-using ObnoRioGameStory;
 using AllaNor;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using DataCenter;
 using DG.Tweening;
 using InterMsg;
 using LogicLibrary;

@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using DataLibrary;
 using DG.Tweening;
 using InterMsg;
-using Module.ZhiBao;
-using ObjectDefine;
 using UnityEngine;
 using AllaNor;
 

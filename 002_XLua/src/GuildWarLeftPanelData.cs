@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using GuildWar;
-using GuildWar.Extend;
 
 /// <summary>
 /// Side panel showing the three capture points' owners and health, the score ranking, and buttons

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using GuildWar;
-using GuildWar.Extend;
 
 /// <summary>
 /// Top banner that queues ownership-change notices and shows them one at a time for a few seconds

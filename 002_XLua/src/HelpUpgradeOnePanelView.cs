@@ -1,6 +1,5 @@
 using DG.Tweening;
 using ProtoBuf;
-using DataTable;
 using UnityEngine;
 
 

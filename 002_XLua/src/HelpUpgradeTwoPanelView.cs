@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DG.Tweening;
 using ProtoBuf;
-using DataTable;
 using UnityEngine;
 
 

@@ -1,9 +1,6 @@
-using TorroLia.Common.Object;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
-using SystemOpen;
-using Client;
 
 
 /// <summary>

@@ -5,8 +5,6 @@ using UnityEngine;
 using DG.Tweening;
 using LogicLibrary;
 using InterMsg;
-using utilpanel;
-using SharedMemory;
 using funcsystem;
 using AllaNor;
 

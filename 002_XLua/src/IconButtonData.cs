@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using DataLibrary;
-using DataContract;
 using LogicLibrary;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using AllaNor;
-using NativePluginLibrary;
 
 
 public class IconButtonData : AFBaseData

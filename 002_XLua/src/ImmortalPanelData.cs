@@ -1,10 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Logic;
 using LogicLibrary;
 using UnityEngine.UI;
-using Table;
-using Config;
 using AllaNor;
 
 /// <summary>

@@ -1,11 +1,6 @@
 using UnityEngine;
-using Table;
-using Config;
-using Logic;
 using LogicLibrary;
-using Logic.Team;
 using UnityEngine.UI;
-using Logic.Task;
 
 /// <summary>
 /// One round entry in the type list; it keeps the round it was given.

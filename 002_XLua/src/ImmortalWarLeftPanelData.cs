@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
-using Package;
 
 public class ImmortalWarLeftPanelData : MonoBehaviour
 {

@@ -124,7 +124,7 @@ public class ImmortalWarPanelData : MonoBehaviour
             if (!InterClient.mItemDesp2.ContainsKey(_typeid))
                 continue;
 
-            ItemDB _item = InterClient.mItemDesp2[_typeid];
+            InterMsg.InterItemDef _item = InterClient.mItemDesp2[_typeid];
 
             UtilItemParam _p = new UtilItemParam();
             _p.mParent = award_grid.transform;

@@ -1,4 +1,3 @@
-using DataTable;
 using System;
 using System.Collections;
 using System.Collections.Generic;

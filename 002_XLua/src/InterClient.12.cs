@@ -6,8 +6,35 @@ using UnityEngine;
 
 public partial class InterClient : MonoBehaviour
 {
+    /// <summary>
+    /// Counts mCDTime down on Text once a second; SetDownTime starts it.
+    /// </summary>
+    private IEnumerator DownTime(int mCDTime, UILabel Text)
+    {
+        zt routine = new zt(0);
+        routine.mCDTime = mCDTime;
+        routine.Text = Text;
+        return routine;
+    }
+
     private sealed partial class zt : IEnumerator<object>, IEnumerator, IDisposable
     {
+        private int ejl;
+        private object ejm;
+        public int mCDTime;
+        public UILabel Text;
+
+        [DebuggerHidden]
+        public zt(int ejl)
+        {
+            this.ejl = ejl;
+        }
+
+        [DebuggerHidden]
+        void IDisposable.Dispose()
+        {
+        }
+
         /// <summary>
         /// Each call shows one second less and waits one real second, so a countdown from 3 shows
         /// "2s", "1s", "0s" and then clears the label.

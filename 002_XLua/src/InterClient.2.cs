@@ -2,17 +2,11 @@ using System;
 using UnityEngine;
 using System.Net.Sockets;
 using AllaNor;
-using GameStruct;
-using DataCenter;
 using System.Text;
 using UnityStandardAssets.ImageEffects;
-using seenvcs;
 using DataLibrary;
-using SDK.PlayerStation;
 using InterMsg;
-using DataCenter.Tab;
 using XLua;
-using project;
 
 #region Conditional Error
 #pragma warning disable

@@ -2,14 +2,8 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using UnityEngine;
-using XRG;
-using XRGStaticVariableMsgType;
 using System.Collections.Generic;
-using Util.StreamDec;
-using UserRuleMsgSpace;
-using LuaInterface;
 using AllaNor;
-using YouYiMsgGenerator.Tools;
 using Object = UnityEngine.Object;
 
 /// <summary>

@@ -6,7 +6,6 @@ using UnityEngine;
 
 using InterMsg;
 using chart;
-using managedSharp;
 
 public partial class InterClient : UnityEngine.MonoBehaviour
 {

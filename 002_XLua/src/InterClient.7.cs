@@ -2,9 +2,7 @@
 #define ObsoleteMsg
 using InterMsg;
 using LogicLibrary;
-using Utils;
 using AllaNor;
-using YouYiServer.Msg;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,7 +10,6 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Game.UI;
 using DG.Tweening;
 public partial class InterClient : MonoBehaviour 
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
-using BrinoBexTrackSdk;
-using DataProviders.HeroListProvider;
 using UnityEngine;
 using UnityEngine.Scripting;
 

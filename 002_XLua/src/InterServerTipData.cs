@@ -1,10 +1,5 @@
 using UnityEngine;
-using ColaFramework;
-using ColaFramework.Skill;
-using SkillSystem;
 using UnityEngine.UI;
-using BrinoBexServerComponent;
-using protocol;
 #pragma warning disable 601
 
 

@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ProtoBuf;
-using ColaFramework;
-using ColaFramework.Skill;
-using SkillSystem;
 using UnityEngine.UI;
-using BrinoBexServerComponent;
-using protocol;
 using System;
 using XLua;
 using ServerInfoProto;

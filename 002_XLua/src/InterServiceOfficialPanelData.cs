@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using ColaFramework;
-using ColaFramework.Skill;
 using ServerInfoProto;
-using SkillSystem;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
-using BrinoBexServerComponent;
 
 #pragma warning disable 601
 

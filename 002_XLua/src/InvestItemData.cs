@@ -1,10 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Logic;
-using Logic.Core;
 using GameActivity;
-using ObnoRioGameStory;
 
 
 public class InvestItemData : MonoBehaviour

@@ -1,6 +1,5 @@
 using GameActivity;
 using InterMsg;
-using Spine.Unity;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using LuaInterface;
-using ObnoRioChat;
 using XLua;
 
 /// <summary>

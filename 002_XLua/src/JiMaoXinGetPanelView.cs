@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using Npc;
-using MessageLib;
-using metadata;
 using AllaNor;
 /// <summary>
 /// Dialog for taking the trade-letter task; Init expects a Buttons object whose msgBtns hold the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using story;
 
 
 public class JiMaoXinItemView : MonoBehaviour {

@@ -220,7 +220,7 @@ public class JinJiePanelData : CustomBehavior
                 int num = list[i].num;
                 if (InterClient.mItemDesp2.ContainsKey(typeId))
                 {
-                    ItemDesp itemDesp = InterClient.mItemDesp2[typeId];
+                    InterMsg.InterItemDef itemDesp = InterClient.mItemDesp2[typeId];
                     UtilItemParam utilItemParam = new UtilItemParam();
                     utilItemParam.mParent = this.mItemRewardParent.transform;
                     utilItemParam.mTypeID = typeId;

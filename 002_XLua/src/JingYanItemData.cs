@@ -1,6 +1,5 @@
 using UnityEngine;
 using LogicLibrary;
-using Cfg;
 using AllaNor;
 using XLua;
 

@@ -1,14 +1,13 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using SimpleJsonVerion2;
 using XLua;
 
 /// <summary>
 /// Jsonę°ę®ē±»åč½¬åę¹ę³
 /// </summary>
 [Hotfix]
-public class JsonCastHelper
+public static class JsonCastHelper
 {
     /// <summary>
     /// č·ååÆ¹åŗkeyēå¼
@@ -81,7 +80,7 @@ public class JsonCastHelper
     }
 
     //å¤ę­JsonDataäø­ęę å­ē¬¦äø²key
-    public static bool JsonDataContainsKey(JsonData data, string key)
+    public static bool JsonDataContainsKey(this JsonData data, string key)
     {
         bool result = false;
         if (data == null) return result;

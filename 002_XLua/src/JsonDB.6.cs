@@ -1,4 +1,3 @@
-using DataAPI;
 
 public partial class JsonDB
 {

@@ -1,4 +1,3 @@
-using DataCenter;
 
 public partial class JsonDB
 {

@@ -1,12 +1,9 @@
-using Common;
-using DataModel;
 using GamePCSDK;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using AllaNor;
-using Spirit;
 using spiritPet;
 using UnityEngine;
 

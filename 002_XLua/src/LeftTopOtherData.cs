@@ -1,5 +1,4 @@
 using UnityEngine;
-using YouYi;
 using AllaNor;
 
 //世界聊天，当前频道，工会频道，阵营频道等等

@@ -5,7 +5,6 @@ using InterMsg;
 using AllaNor;
 using NpcContentSpace;
 using UnityEngine;
-using Net.Domain;
 using LogicLibrary;
 using DataLibrary;
 using System.IO;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using InterMsg;
-using YouYiCommon;
 using AllaNor;
 using LogicLibrary;
 

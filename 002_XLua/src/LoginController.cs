@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using System.Runtime.InteropServices;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using System;
 using LitJson;
 using AllaNor;
@@ -1150,7 +1150,7 @@ public class LoginController : MonoBehaviour
         {
             StopCoroutine(bullentinCor);
         }
-        if(GamePCSDK.InterfacePCsdk.PCSdkType == GamePCSDK.GameSDKType.GST_OTHER)
+        if(GamePCSDK.InterfacePCsdk.PCSdkType == GamePCSDK.InterfacePCsdk.PCSdkTypeEnum.Other)
         {
             bullentinCor = StartCoroutine(PostBullentin());
         }

@@ -1,7 +1,7 @@
 using DG.Tweening;
 using LogicLibrary;
 using GuildActivity;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using Debug = UnityEngine.Debug;
 using UnityEngine;
 using AllaNor;

@@ -1,7 +1,6 @@
-using WXB;
 using DG.Tweening;
 using LogicLibrary;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using Debug = UnityEngine.Debug;
 using UnityEngine;
 using AllaNor;

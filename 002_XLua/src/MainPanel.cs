@@ -1,17 +1,8 @@
-using AntiAddictionUISystem.View;
-using AntiAddictionUISystem.ViewModel;
-using Common;
-using DataTable;
 using GamePCSDK;
-using LuaInterface;
 using System;
 using System.Collections.Generic;
 using AllaNor;
-using Fighting;
-using GarteRel.StaticData;
-using Make;
-using MiniJSON;
-using SocketProto;
+using static GarteRel.StaticData;
 using UnityEngine;
 
 public class MainPanel : MonoBehaviour
@@ -67,7 +58,7 @@ public class MainPanel : MonoBehaviour
 		this.controllerShowUIFun.ControllerShowUIs[1].NeedControlShowTf[0] = gameObject5;
 		// The joystick exists only without a PC SDK; otherwise slot 7 is set to null explicitly
 		// and only list 0 uses this slot.
-		if (GamePCSDK.InterfacePCsdk.PCSdkType == EnumPCSdk.None)
+		if (GamePCSDK.InterfacePCsdk.PCSdkType == InterfacePCsdk.PCSdkTypeEnum.None)
 		{
 			GameObject gameObject6 = UnityEngine.Object.Instantiate<GameObject>(this.joystickOffsetPrefab, this.bottomLeftPanel);
 			this.gamePanelController.Joystick = gameObject6.GetComponentInChildren<UIJoystickView>(true);
@@ -84,7 +75,7 @@ public class MainPanel : MonoBehaviour
 		string name = "ChatButton";
 		// The PC chat prefab nests the button under BottomLeft, so every lookup path below is
 		// built from this prefix.
-		if (GamePCSDK.InterfacePCsdk.PCSdkType != EnumPCSdk.None)
+		if (GamePCSDK.InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None)
 		{
 			original = this.littleChatPrefabPC;
 			name = "BottomLeft/ChatButton";
@@ -103,7 +94,7 @@ public class MainPanel : MonoBehaviour
 		this.gamePanelController.expPanel = UnityEngine.Object.Instantiate<GameObject>(this.expPanelPrefab, this.bottomRightPanel).transform;
 		UnityEngine.Object.Instantiate<GameObject>(this.fpsPrefab, this.bottomRightPanel);
 		GameObject original2 = this.downControllerPrefab;
-		if (GamePCSDK.InterfacePCsdk.PCSdkType != EnumPCSdk.None)
+		if (GamePCSDK.InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None)
 		{
 			original2 = this.downControllerPrefabPC;
 		}

@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Phantom;
-using Area;
-using BuildingSpace;
 using System.Text.RegularExpressions;
 using InterMsg;
 using Summon;
@@ -421,7 +418,7 @@ public class MainPanelIconNotify : MonoBehaviour
             chatHornItem.transform.localPosition = Vector3.zero;
         }
 
-        if (GamePCSDK.InterfacePCsdk.PCSdkType != GamePCSDK.PCSDKTYPE.NONE)
+        if (GamePCSDK.InterfacePCsdk.PCSdkType != GamePCSDK.InterfacePCsdk.PCSdkTypeEnum.None)
         {
             otherGrid.transform.localPosition = new Vector3(37, 124);
         }
@@ -440,7 +437,7 @@ public class MainPanelIconNotify : MonoBehaviour
         otherGrid.transform.localPosition = otherGrid.transform.localPosition + new Vector3(0, i);
         if(otherGrid.transform.localPosition.y+i < 116)
         {
-            if (GamePCSDK.InterfacePCsdk.PCSdkType != GamePCSDK.PCSDKTYPE.NONE)
+            if (GamePCSDK.InterfacePCsdk.PCSdkType != GamePCSDK.InterfacePCsdk.PCSdkTypeEnum.None)
             {
                 otherGrid.transform.localPosition = new Vector3(37, 124);
             }

@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
-using DataLoader;
 using LogicLibrary;
-using TableConfig;
 using UnityEngine;
 using AllaNor;
 

@@ -1,4 +1,3 @@
-using AF;
 using DG.Tweening;
 using InterMsg;
 using ProtoBuf;

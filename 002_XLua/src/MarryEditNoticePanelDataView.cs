@@ -1,7 +1,6 @@
 using UnityEngine;
 using LogicLibrary;
 using XLua;
-using LuaInterface;
 using AllaNor;
 
 /// <summary>

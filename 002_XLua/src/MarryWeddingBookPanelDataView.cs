@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using MarrySystem;
-using common;
 
 /// <summary>
 /// Booking panel for one wedding package; shows the slots of a single day, paging from today up to

@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using common;
 
 /// <summary>
 /// Card for one wedding package: its background, title reward, two item rewards and booking cost,

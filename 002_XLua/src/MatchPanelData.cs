@@ -1,4 +1,3 @@
-using BeautyOfFantasy.Scripts.Arena;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

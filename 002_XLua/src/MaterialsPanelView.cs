@@ -197,7 +197,7 @@ public class MaterialsPanelView : MonoBehaviour
             int num = TempList[i].num;
             if (InterClient.mItemDesp2.ContainsKey(type))
             {
-                ClientItemDesp mdesp = InterClient.mItemDesp2[type];
+                InterMsg.InterItemDef mdesp = InterClient.mItemDesp2[type];
                 UtilItemParam param = new UtilItemParam();
                 param.mParent = award_tf;
                 param.mTypeID = type;

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using BeautySystem;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using UnityEngine;
 using XLua;
 using AllaNor;

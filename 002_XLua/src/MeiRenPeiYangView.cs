@@ -1,6 +1,5 @@
-using BaseRepository;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using protocol.game;
 using System;
 using UnityEngine;
 using XLua;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
-using Lua2CSharpRpcMessage;
 
 /// <summary>
 /// One entry in the support message list; the data is handed to the logic module, which owns the

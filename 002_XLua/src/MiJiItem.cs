@@ -1,8 +1,5 @@
 using DG.Tweening;
-using GameLogic;
 using InterMsg;
-using JsonConfig;
-using Libs;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,11 +1,9 @@
-using GameMessage;
 using GuildActivity;
 using InterMsg;
 using LogicLibrary;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using XmlConfig;
 using AllaNor;
 
 public class MiJingBossPanelView : CustomBehavior

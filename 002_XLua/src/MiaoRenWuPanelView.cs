@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Activitywindow;
-using ActivityWindow;
 using DG.Tweening;
-using Google.Protobuf.Collections;
-using Hero.MessageCenter;
 using LitJson;
 using LogicLibrary.DailyPanelLogic;
-using MessagePacket;
-using MessageTable;
 using ProtoTable;
-using Thor;
-using Thor.System;
 using UnityEngine;
 using AllaNor;
 

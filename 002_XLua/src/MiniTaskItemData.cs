@@ -1,8 +1,5 @@
 using UnityEngine;
-using FairyGUI;
 using LogicLibrary;
-using Framework.Common.Utils;
-using ET;
 using AllaNor;
 
 /// <summary>

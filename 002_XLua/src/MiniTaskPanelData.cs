@@ -1,10 +1,6 @@
 using UnityEngine;
-using ET;
-using FairyGUI;
-using Framework.Common.Utils;
 using LogicLibrary;
 using DG.Tweening;
-using OutInterface.Task;
 
 /// <summary>
 /// Bridges the task panel to the script "MiniTaskPanelLogic"; Intance points to the last panel that

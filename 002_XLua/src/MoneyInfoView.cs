@@ -1,4 +1,3 @@
-using Assets.Scripts.Model.logic;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

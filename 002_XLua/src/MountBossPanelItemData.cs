@@ -1,6 +1,4 @@
-using Client;
 using DG.Tweening;
-using GameClient;
 using System;
 using System.Collections;
 using UnityEngine;

@@ -5,7 +5,7 @@ using DataLibrary;
 using DG.Tweening;
 using InterMsg;
 using GarteRel;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using Mount;
 using UnityEngine;
 using XLua;

@@ -7,7 +7,6 @@ using InterMsg;
 using System;
 using YouYiServer;
 using UnityEngine.SceneManagement;
-using Message;
 
 public class MyTeamPanelView: MonoBehaviour
 {

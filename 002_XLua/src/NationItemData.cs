@@ -1,13 +1,8 @@
 using System;
-using Logic;
 using UnityEngine;
 using DataLibrary;
 using ObnoRio;
-using ObnoRioLua;
-using Module.Log;
 using ProtoBuf;
-using Telnefen.Plugins.Common;
-using Telnefen.Code.Logic;
 using XLua;
 
 

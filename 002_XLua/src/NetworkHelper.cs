@@ -1,5 +1,4 @@
 using XLua;
-using LT.Config;
 using UnityEngine;
 using System.Net;
 using System.Net.Sockets;

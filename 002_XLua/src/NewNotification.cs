@@ -1,4 +1,3 @@
-using Cross;
 using Zenvetec;
 using System;
 using UnityEngine;

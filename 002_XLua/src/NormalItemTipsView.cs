@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DataLibrary;
-using DataTable;
 using EquipSystem;
 using InterMsg;
 using UnityEngine;

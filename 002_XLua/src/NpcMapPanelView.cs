@@ -3,12 +3,9 @@ using InterMsg;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Framework;
-using Framework.Http;
 using DataLibrary;
 using UnityEngine;
 using AllaNor;
-using Hotfix_LM;
 
 public class NpcMapPanelView : CustomBehavior
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using LogicLibrary;
-using LogicLibrary.Base;
 using UnityEngine;
 using XLua;
 using AllaNor;

@@ -1,5 +1,5 @@
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;

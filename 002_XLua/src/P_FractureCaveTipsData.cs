@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Analytics;
 
 /// <summary>
 /// Popup arguments: tier reached, text block and countdown seconds.

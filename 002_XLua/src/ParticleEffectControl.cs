@@ -1,5 +1,4 @@
 using UnityEngine;
-using ObnoRioServer;
 using AllaNor;
 using XLua;
 using System.Collections.Generic;

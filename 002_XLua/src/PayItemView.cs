@@ -1,7 +1,7 @@
 using UnityEngine;
 using RechargePanelNamespace;
 using DataLibrary;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using AllaNor;
 using XLua;
 using MonthCard;

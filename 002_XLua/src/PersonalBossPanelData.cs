@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
-using ZhBase;
 
 /// <summary>
 /// Lobby panel for solo bosses: builds one list row per boss the server reports, tracks the

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
 using AllaNor;
-using ZhBase;
 
 /// <summary>
 /// One boss row: holds the table entry and the server attempt counts that the panel reads for

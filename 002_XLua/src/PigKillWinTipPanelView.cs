@@ -1,6 +1,4 @@
-using FairyGUI;
 
-using FairyGUI.Utils;
 
 using System;
 
@@ -12,7 +10,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using AppTelsalor;
 
 using ObnoRio;
 
@@ -24,7 +21,6 @@ using UnityEngine.EventSystems;
 
 using UnityEngine.UI;
 
-using TelsalorXLuaSupport;
 
 using InterMsg;
 
@@ -73,7 +69,7 @@ public class PigKillWinTipPanelView : CustomBehavior
             RaisePigs.ItemData data = winData[i];
             int typeId = data.nItemID;
             int countId = data.nCount;
-            ITEMDEF_DB itemdefDb = JsonDB.Get_itemdefDB(typeId);
+            itemdefDB itemdefDb = JsonDB.Get_itemdefDB(typeId);
 
             UtilItemParam zip_param = new UtilItemParam();
             zip_param.mParent = winItem_grid.transform;

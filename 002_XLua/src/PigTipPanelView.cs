@@ -1,6 +1,4 @@
-using FairyGUI;
 
-using FairyGUI.Utils;
 
 
 
@@ -10,7 +8,6 @@ using FairyGUI.Utils;
 
 using UnityEngine;
 
-using AppTelsalor;
 
 using ObnoRio;
 
@@ -22,7 +19,6 @@ using UnityEngine.EventSystems;
 
 using UnityEngine.UI;
 
-using TelsalorXLuaSupport;
 
 using InterMsg;
 

@@ -1,6 +1,5 @@
 using GameAniStateMachine;
 using InterMsg;
-using LoductRes;
 using LogicLibrary;
 using MessageLibrary;
 using System;

@@ -1,15 +1,10 @@
 using AllaNor;
 using UnityEngine;
 using InterMsg;
-using Map;
 using System.Collections.Generic;
 using Item;
 using MessageLibrary;
-using Sphere.Script.GameEntry;
-using GameData;
 using DG.Tweening;
-using Skill;
-using SkillAction;
 
 public class Player3DLoadRenderComponent : MonoBehaviour
 {

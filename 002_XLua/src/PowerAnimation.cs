@@ -1,4 +1,3 @@
-using MuGame;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
 using AllaNor;
-using ZhBase;
 
 /// <summary>
 /// One layer tab; clicks are broadcast with this row as the payload so the owning panel can read

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using XLua;
-using AssetManager;
 /// <summary>
 /// Start-up root: builds the global managers and fixed UI, and exposes itself through _instance
 /// from Awake.

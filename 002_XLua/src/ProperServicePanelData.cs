@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
-using Logic;
-using Logic.Core;
 using AllaNor;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Com.Game.Data;
 using UnityEngine;
 
 // Token: 0x020000F4 RID: 244

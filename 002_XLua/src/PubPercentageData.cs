@@ -3,7 +3,7 @@ using XLua;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 
 
 [Hotfix]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DataLibrary;
-using Hotfix;
 using InterMsg;
 using AllaNor;
 

@@ -1,5 +1,4 @@
 using DataLibrary;
-using Hotfix;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using System;
-using Com.Game.Data;
 using InterMsg.InterSkill;
-using LW.Utility;
 using UnityEngine;
 using AllaNor;
 

@@ -1,4 +1,3 @@
-using Hotfix;
 using System;
 
 using XLua;

@@ -1,4 +1,3 @@
-using AF;
 using LogicLibrary;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,4 @@
 using UnityEngine;
-using metadata;
-using MessageLib;
-using Lang;
 using ObnoRio;
 using AllaNor;
 

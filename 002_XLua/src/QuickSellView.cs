@@ -4,7 +4,6 @@ using InterMsg;
 using System;
 using System.Collections.Generic;
 using AllaNor;
-using BrinoBex;
 using LogicLibrary;
 using XLua;
 

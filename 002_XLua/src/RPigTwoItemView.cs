@@ -1,6 +1,4 @@
-using FairyGUI;
 
-using FairyGUI.Utils;
 
 
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using AppTelsalor;
 
 using ObnoRio;
 
@@ -23,7 +20,6 @@ using UnityEngine.EventSystems;
 
 using UnityEngine.UI;
 
-using TelsalorXLuaSupport;
 
 using InterMsg;
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using InterMsg;
 using AllaNor;
-using UIComponent;
-using AppearanceMsg;
 
 public class Ranking3DDetailData : AttributeData
 {

@@ -1,4 +1,3 @@
-using AF;
 using UnityEngine;
 using XLua;
 

@@ -1,11 +1,9 @@
-using Battle;
 using UnityEngine;
 using System.Collections.Generic;
 using System;
 
 using InterMsg;
 
-using Vectrosity;
 
 using AllaNor;
 

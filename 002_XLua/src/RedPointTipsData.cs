@@ -142,7 +142,7 @@ public class RedPointTipsData
 		{
 			// An id with registered entry icons is decided only by those entries: an award flag of
 			// 1 or a dot on any of them.
-			Dictionary<int, IconEnterInfo>.KeyCollection keys = Global.mInterClient.iconEnterIdDic[id].Keys;
+			Dictionary<int, GameActivity.IconPic>.KeyCollection keys = Global.mInterClient.iconEnterIdDic[id].Keys;
 			foreach (int item in keys)
 			{
 				if (Global.mInterClient.iconEnterIdDic[id][item].nPanelAwardFlag == 1)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ActivityWindow;
 using UnityEngine;
 using AllaNor;
 

@@ -316,7 +316,7 @@ public class RewardTaskPanelView : CustomBehavior
         }
 
         nowTask = task;
-        taskXDefDB itaskxdef = Global.uiMsgReceive._DisplayGround.GetTaskXDef((int)nowTask.mTaskID, (int)nowTask.mState);
+        TaskXDef itaskxdef = Global.uiMsgReceive._DisplayGround.GetTaskXDef((int)nowTask.mTaskID, (int)nowTask.mState);
         // The ring reward row id is the ring type times 1000 plus the round held in mParam_4, so
         // round 7 of ring type 3 reads row 3007. If no row exists, the method returns here and the
         // title, progress and prices keep the values from the previous task.

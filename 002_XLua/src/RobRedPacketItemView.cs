@@ -1,10 +1,8 @@
-using Battle;
 using UnityEngine;
 using System.Collections.Generic;
 
 using InterMsg;
 
-using Vectrosity;
 
 using AllaNor;
 

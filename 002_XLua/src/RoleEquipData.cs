@@ -1,7 +1,6 @@
 using DataLibrary;
 using InterMsg;
-using GarteRel.StaticData;
-using Logger;
+using static GarteRel.StaticData;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System.Collections;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using UnityEngine;
 

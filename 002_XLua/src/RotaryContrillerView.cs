@@ -256,7 +256,7 @@ public class RotaryContrillerView : MonoBehaviour
     {
         if (isDragSkill)
         {
-            if (InterfacePCsdk.PCSdkType == InterfacePCsdk.E_PCSdkType.Loacl)
+            if (InterfacePCsdk.PCSdkType == InterfacePCsdk.PCSdkTypeEnum.Loacl)
             {
                 //适配Mac
                 if (Input.touchCount > 0 ||
@@ -299,7 +299,7 @@ public class RotaryContrillerView : MonoBehaviour
     public void ChangeJoyDir()
     {
         // Swapping joystick sides, like wheel dragging, works only for the Loacl SDK type.
-        if (InterfacePCsdk.PCSdkType != InterfacePCsdk.E_PCSdkType.Loacl)
+        if (InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.Loacl)
         {
             return;
         }
@@ -700,7 +700,7 @@ public class RotaryContrillerView : MonoBehaviour
         if (isMovingSkill)
             return;
 
-        if (InterfacePCsdk.PCSdkType != InterfacePCsdk.E_PCSdkType.Loacl)
+        if (InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.Loacl)
         {
             return;
         }
@@ -719,7 +719,7 @@ public class RotaryContrillerView : MonoBehaviour
 
     public void OnDragEnd()
     {
-        if (InterfacePCsdk.PCSdkType != InterfacePCsdk.E_PCSdkType.Loacl)
+        if (InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.Loacl)
         {
             return;
         }

@@ -1,4 +1,3 @@
-using Battle;
 using BossAttention;
 using DataLibrary;
 using LogicLibrary;
@@ -286,7 +285,7 @@ public class SecretBossPanelData : CustomBehavior
                 string[] strArray2 = strArray[k].Split(new char[] { '#' });
                 if (InterClient.mItemDesp2.ContainsKey(AFUtil.ParseInt(strArray2[0], 0)))
                 {
-                    ItemDesp desp = InterClient.mItemDesp2[AFUtil.ParseInt(strArray2[0], 0)];
+                    InterMsg.InterItemDef desp = InterClient.mItemDesp2[AFUtil.ParseInt(strArray2[0], 0)];
                     UtilItemParam param = new UtilItemParam();
                     param.mParent = this.itemsParent_grid.transform;
                     param.mTypeID = AFUtil.ParseInt(strArray2[0], 0);

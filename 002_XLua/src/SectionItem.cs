@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using UnityEngine;
 using AllaNor;
 

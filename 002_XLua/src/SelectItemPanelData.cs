@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common;
 using CommonSpace;
 using DisItem;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Common;
 using CommonSpace;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using BrinoBexServerData;
-using BrinoBex;
 using AllaNor;
 using DG.Tweening;
 using BrinoBexMessage;

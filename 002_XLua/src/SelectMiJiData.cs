@@ -5,10 +5,6 @@ using UnityEngine;
 using Object = UnityEngine.Object;
 using DG.Tweening;
 using InterMsg;
-using Libs;
-using AhAreaSystem;
-using JsonConfig;
-using Phantom;
 
 /// <summary>
 /// Scroll list of manual entries; entries are pooled by index and hidden rather than destroyed.

@@ -7,9 +7,7 @@ using InterMsg;
 using LogicLibrary;
 using YouYiServer;
 using XLua;
-using YouYiServer.Runtime;
 using System.Dynamic;
-using MessageLibrary.Data;
 
 [Hotfix]
 public class SelectTargetRing : MonoBehaviour

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using Language;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using LogicLibrary;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using YIMEngine;
-using YmUnityApi;
 
 public class SendGiftsPanelView : MonoBehaviour
 {

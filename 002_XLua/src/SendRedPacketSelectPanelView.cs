@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using LogicLibrary;
 using UnityEngine;
-using YouYiUnityEngine.Tools;
 
 public class SendRedPacketSelectPanelView : CustomBehavior
 {

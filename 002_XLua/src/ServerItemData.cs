@@ -1,6 +1,4 @@
 using UnityEngine;
-using Spine.Unity;
-using Spine;
 using AnimationState = Spine.AnimationState;
 using AllaNor;
 using BrinoBexMessage;

@@ -1,4 +1,3 @@
-using DataLogicRuntime;
 using LogicLibrary;
 using ProtoBuf;
 using UnityEngine;

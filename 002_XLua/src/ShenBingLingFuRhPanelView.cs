@@ -1,5 +1,3 @@
-using Client;
-using FairyGUI;
 using InterMsg;
 using LogicLibrary;
 using System;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using XUtliPoolLib;
 
 public class ShenBingLLingItemTipView : MonoBehaviour
 {

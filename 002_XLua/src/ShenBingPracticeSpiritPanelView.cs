@@ -1,5 +1,5 @@
 using GodWeapon;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using DataLibrary;
-using Protocol;
 using System.Collections.Generic;
 
 using UnityEngine;

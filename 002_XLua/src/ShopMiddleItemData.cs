@@ -1,12 +1,8 @@
-using cmstar;
 using DataLibrary;
-using Logic.TimestampMgr;
 using LogicLibrary;
-using NetProtocol;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using AllaNor;
-using DoTween.Extension;
 
 /// <summary>
 /// Plain data for one shop entry; haveTimes counts purchases made and sumTimes is the purchase

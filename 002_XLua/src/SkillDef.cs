@@ -1,5 +1,4 @@
 using System;
-using Libs;
 using System.Collections.Generic;
 using System.Collections;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using LuaFramework;
 
 /// <summary>
 /// Skill effect that either recycles into SkillEffect3DLoader's pool or destroys itself after

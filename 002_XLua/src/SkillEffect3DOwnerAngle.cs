@@ -1,5 +1,3 @@
-using GameData;
-using GameLogic;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using DG.Tweening;
-using GameData;
-using GameLogic;
 using InterMsg;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using InterMsg;
-using GarteRel.StaticData;
-using KKSG;
+using static GarteRel.StaticData;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

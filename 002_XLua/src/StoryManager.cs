@@ -1,6 +1,6 @@
 using DG.Tweening;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using System;
 using System.Collections;
 using System.Collections.Generic;

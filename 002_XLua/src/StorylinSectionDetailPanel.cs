@@ -1,19 +1,13 @@
 #region Using Directives
 
 using System;
-using DataCenter;
 using System.Text;
-using DataModel;
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using ObnoRio;
-using Engine.Utility;
 using LogicLibrary;
-using ObnoRioGame;
 using System.Linq;
-using Engine;
-using Engine.Server;
 using Process = ObnoRioGame.Process;
 
 #endregion Using Directives

@@ -1,11 +1,8 @@
-using Logic;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using Config;
-using GarteRel.StaticData;
-using Logic.Task;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using UnityEngine.UI;
 using UnityEngine;

@@ -1,4 +1,4 @@
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using shopsystem;
 using UnityEngine;
 using XLua;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using tsv;
 using UnityEngine;
 using DataLibrary;
 using LogicLibrary;
 using BossAttention;
-using SharedMemory;
 
 /// <summary>
 /// Elite boss panel: groups the server's boss list into floors (by _level), shows the bosses of the
@@ -323,7 +321,7 @@ public class SupremeBossPanelData : MonoBehaviour
             // each entry needs at least "id#flag".
             if (InterClient.mItemDesp2.ContainsKey(AFUtil.ParseInt(item_array[0], 0)))
             {
-                it2DB _it2db = InterClient.mItemDesp2[AFUtil.ParseInt(item_array[0], 0)];
+                InterMsg.InterItemDef _it2db = InterClient.mItemDesp2[AFUtil.ParseInt(item_array[0], 0)];
                 var param = new UtilItemParam();
                 param.mParent = itemsParent_grid.transform;
                 param.mTypeID = AFUtil.ParseInt(item_array[0], 0);

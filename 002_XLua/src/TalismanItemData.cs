@@ -1,7 +1,4 @@
 using DG.Tweening;
-using Lua_System;
-using Mono.Xml;
-using Package;
 using ProtoBuf;
 using UnityEngine;
 using UnityEngine.Events;

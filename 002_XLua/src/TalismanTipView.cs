@@ -1,6 +1,4 @@
 using System;
-using Lua_System;
-using Mono.Xml;
 using UnityEngine;
 using UnityEngine.UI;
 using AllaNor;

@@ -2,15 +2,11 @@ using AchieveSystem;
 using DG.Tweening;
 using JsonDBSystem;
 using LogicLibrary;
-using NetLibrary;
-using ResourceLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using AllaNor;
-using StaticDataEngineNew.Helper;
-using StaticDataEngineNew.JsonDB;
 
 public class TargetPanelData : CustomBehavior
 {
@@ -289,7 +285,7 @@ public class TargetPanelData : CustomBehavior
 	/// </summary>
 	private void CreateRewardItem(JsonDBSystem.achievement_attrDB db)
 	{
-		List<GarteRel.StaticData.CommonAwardInfo> award_firsts = Global.ParseAwardMsg(db._awards_front);
+		List<CommonAwardInfo> award_firsts = Global.ParseAwardMsg(db._awards_front);
 		for (int i = 0; i < award_firsts.Count; i++)
 		{
 			UtilItemParam param = new UtilItemParam();

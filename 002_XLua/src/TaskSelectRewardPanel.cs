@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using Common;
-using DataLoader;
 using Misc;
-using TableConfig;
 using UnityEngine;
 
 public class TaskSelectRewardPanel : CustomBehavior

@@ -1,5 +1,4 @@
 using System;
-using Engine.Utility;
 
 /// <summary>
 /// Reads task reward strings for the main character's job and level.

@@ -1,14 +1,6 @@
 using UnityEngine;
 using ObnoRio;
 using AllaNor;
-using CSProtocol;
-using Lang;
-using ExitGames.Client.Photon;
-using Sys_Team;
-using Package;
-using DataModel;
-using Cfg.EquipEnhance;
-using SoundCfg;
 
 /// <summary>
 /// logic name:队伍列表

@@ -1,6 +1,5 @@
 using UnityEngine;
 using InterMsg;
-using TableTool;
 
 /// <summary>
 /// logic name:队伍列表Item

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using ObnoRio;
 using AllaNor;
-using CSProtocol;
 
 /// <summary>
 /// logic name:编辑队伍成员

@@ -1,12 +1,6 @@
 using UnityEngine;
 using ObnoRio;
 using AllaNor;
-using CSProtocol;
-using Lang;
-using ExitGames.Client.Photon;
-using Sys_Team;
-using Package;
-using DataModel;
 
 /// <summary>
 /// logic name:队伍申请列表

@@ -1,4 +1,3 @@
-using DataLoader;
 using LogicLibrary;
 using Misc;
 using UnityEngine;

@@ -4,7 +4,6 @@ using UnityEngine;
 using AllaNor;
 
 using System.IO.Compression;
-using ModelEngine;
 using XLua;
 
 /// <summary>

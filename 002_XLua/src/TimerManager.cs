@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using DataLibrary;
 using YouYiServer;
-using YouYiServer.Runtime;
 using XLua;
 
 [Hotfix]

@@ -3,9 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using ProtoTable;
-using GameLoader.Loader;
 using System;
-using LuaInterface;
 using DG.Tweening;
 using LogicLibrary;
 

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using LogicLibrary;
-using TableGen;
-using ReadDB;
 using InterMsg;
 
 /// <summary>

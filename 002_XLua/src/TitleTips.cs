@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using LogicLibrary;
-using TableGen;
 using InterMsg;
-using ReadDB;
 
 /// <summary>
 /// Breakdown dialog for a title item: shows what the item yields and breaks one copy down on

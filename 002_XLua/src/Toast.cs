@@ -1,7 +1,6 @@
 using AllaNor;
 using UnityEngine;
 using System;
-using GarviLix;
 using DG.Tweening;
 
 

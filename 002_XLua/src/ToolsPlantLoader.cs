@@ -22,7 +22,7 @@ public class ToolsPlantLoader : MonoBehaviour
 
     void Start()
     {
-        if (InterfacePCsdk.PCSdkType != EPCSdkType.EPCSdkType_None)
+        if (InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None)
         {
             objContent.transform.AFSetXY(-118, 38);
         }

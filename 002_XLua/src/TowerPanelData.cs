@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
-using XeSDK;
 using ObnoRio;
 using AllaNor;
 using LogicLibrary;

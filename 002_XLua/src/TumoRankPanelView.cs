@@ -1,4 +1,3 @@
-using EnumerateUtility;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using DataLibrary;
-using GuariantorLibrary;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,4 @@
 using LogicLibrary;
-using LuaDBStructs;
-using MobaMessage;
-using Packet;
 using Plugin;
 using ProtoBuf;
 using System;

@@ -4,15 +4,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using ObnoRio;
-using YouYi;
 using AllaNor;
-using protoMsg;
-using YJHX;
 using DG.Tweening;
 using LitJson;
 using System.Security.Cryptography;
-using DarkTonic.MasterAudio;
-using Spine.Unity;
 using System.Diagnostics;
 
 public partial class UIMsgReceive : MonoBehaviour

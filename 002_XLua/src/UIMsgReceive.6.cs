@@ -5,8 +5,6 @@ using UnityEngine;
 using AllaNor;
 using DataLibrary;
 using System.Collections.Generic;
-using message;
-using NetWork;
 using LogicLibrary;
 using XLua;
 

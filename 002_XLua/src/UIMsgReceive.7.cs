@@ -2,20 +2,16 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using AllaNor.UnitCommonAttribute;
 using DataLibrary;
 using AllaNor;
 using LogicLibrary;
-using SocketLibrary;
-using PlayerLibrary;
 using MessageLibrary;
 using CommonSpace;
 using ProtoBuf;
 using GarteRel;
 using InterMsg;
 using GamePCSDK;
-using ZzzHelp;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 public partial class UIMsgReceive : MonoBehaviour
 {
     public class BgState
@@ -34,21 +30,7 @@ public partial class UIMsgReceive : MonoBehaviour
         public const int BACK_STATE_CONNECTAGAIN = 3;
     }
 
-    public Dictionary<int, int> mDisposeFlag = new Dictionary<int, int>();
-    public string WhoKillMe = "";
-    public Dictionary<int, string> ZhuanPanDic = new Dictionary<int, string>();
-    public bool mIfShowZhuanPanTips = true;
-    public bool mIfShowBigZhuanPanTips = true;
-    private int friendlyTipPnaelWaittingTime = int.MaxValue;
-    public Dictionary<string, PlayerFacadeInfo> mAllReqFriendInfoDic = new Dictionary<string, PlayerFacadeInfo>();
     public static List<string> mLocalEmail = new List<string>();
-    public bool mIsShowSliderUI = true;
-    public bool needPushBullentinPanel = true;
-    public Dictionary<string, UIEffectNode> mMonsterDeadEffectDic = new Dictionary<string, UIEffectNode>();
-    private Dictionary<object, object> mListPrivate = new Dictionary<object, object>();
-    private Dictionary<string, BaseManager> allManagers = new Dictionary<string, BaseManager>();
-    private Dictionary<string, BaseProxy> allProxys = new Dictionary<string, BaseProxy>();
-    private Dictionary<string, int> panelDic = new Dictionary<string, int>();
     public static bool InGameScene = false;
     public static bool NeedCheckNetword = false;
     public static bool useNetworkOutage = true;
@@ -149,7 +131,6 @@ public partial class UIMsgReceive : MonoBehaviour
         }
     }
 
-    private bool hasSendTaskEffectClip = false;
     public void SetTaskEffectClip()
     {
         // Throttle: at most one clip message per second. Calls made during the wait are dropped,
@@ -378,6 +359,4 @@ public partial class UIMsgReceive : MonoBehaviour
             MsgDispatch.SendMsg(EventEnum.NET_RECONNECT);
         }
     }
-
-    List<Dictionary<string, int>> emailDic = new List<Dictionary<string, int>>();
 }

@@ -114,7 +114,7 @@ public partial class UIMsgReceive : MonoBehaviour
     public int mShouXiRoadCtrl;
 
     private float Change_time;
-    private string WhoKillMe;
+    private string WhoKillMe = "";
     private bool AddMainPanelAlpha;
     private int mBackState;
     private int mBgState;
@@ -155,7 +155,7 @@ public partial class UIMsgReceive : MonoBehaviour
     private Coroutine summonCDTimeCountCor;
 
     [HideInInspector]
-    public Dictionary<int, int> mDisposeFlag;
+    public Dictionary<int, int> mDisposeFlag = new Dictionary<int, int>();
 
     [HideInInspector]
     public bool IsDie;
@@ -193,9 +193,9 @@ public partial class UIMsgReceive : MonoBehaviour
     [HideInInspector]
     public string mSessionCloseDesp;
     [HideInInspector]
-    public bool mIfShowZhuanPanTips;
+    public bool mIfShowZhuanPanTips = true;
     [HideInInspector]
-    public bool mIfShowBigZhuanPanTips;
+    public bool mIfShowBigZhuanPanTips = true;
 
     private float mCountStandTime;
     private float mCountAutoSittingTime;
@@ -258,7 +258,7 @@ public partial class UIMsgReceive : MonoBehaviour
         GamePCSDK.InterfacePCsdk.InitSDK ();
         // With any desktop SDK present, the hide-UI button moves to the bottom anchor and is
         // resized to 65 by 65 at offset 37, 50; without the SDK its inspector layout stays.
-        if (GamePCSDK.InterfacePCsdk.PCSdkType != GamePCSDK.SDKType.NONE) {
+        if (GamePCSDK.InterfacePCsdk.PCSdkType != GamePCSDK.InterfacePCsdk.PCSdkTypeEnum.None) {
             UIAnchor anchor =
                 hideUIBtn.transform.parent.GetComponent<UIAnchor> ();
             // Nothing is changed when the button's parent has no UIAnchor.
@@ -454,9 +454,9 @@ public partial class UIMsgReceive : MonoBehaviour
 
     public string mNpcMapFlyName;
 
-    private int friendlyTipPnaelWaittingTime;
+    private int friendlyTipPnaelWaittingTime = int.MaxValue;
 
-    public Dictionary<string, CommonSpace.PlayerFacadeInfo> mAllReqFriendInfoDic;
+    public Dictionary<string, CommonSpace.PlayerFacadeInfo> mAllReqFriendInfoDic = new Dictionary<string, CommonSpace.PlayerFacadeInfo>();
 
     [HideInInspector]
     public UIEffectNode mUIEffectNode;
@@ -466,19 +466,19 @@ public partial class UIMsgReceive : MonoBehaviour
     [HideInInspector]
     public int mAutoGroupTypeID;
     [HideInInspector]
-    public bool mIsShowSliderUI;
+    public bool mIsShowSliderUI = true;
 
-    public bool needPushBullentinPanel;
+    public bool needPushBullentinPanel = true;
 
     [HideInInspector]
     public int fourSysEquipSelectQuality;
     [HideInInspector]
     public bool todayWillOpenGYGT;
 
-    private Dictionary<string, UIEffectNode> mMonsterDeadEffectDic;
+    private Dictionary<string, UIEffectNode> mMonsterDeadEffectDic = new Dictionary<string, UIEffectNode>();
 
     [HideInInspector]
-    public Dictionary<object, object> mListPrivate;
+    public Dictionary<object, object> mListPrivate = new Dictionary<object, object>();
     [HideInInspector]
     public long mPlayerRoleId;
 }

@@ -1,20 +1,7 @@
 using UnityEngine;
-using BrinoBexServer;
-using BrinoBexServer.Module;
 using AllaNor;
-using BrinoBexServer.Runtime;
-using BrinoBexServer.ExpressionRuning;
-using BrinoBexServerComponent.Publish;
 using guildpack;
-using global;
 using LogicLibrary.UnionSystemLogic;
-using equipment.battledata;
-using BrinoBexServer.Map;
-using BrinoBexServer.Graph;
-using BrinoBexServer.Utility;
-using BrinoBexServerComponent.Network;
-using BrinoBexCommonLibrary;
-using platform;
 
 /// <summary>
 /// One selectable row in a depot auto-destroy dropdown; it carries the category and level it stands

@@ -1,24 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
-using BrinoBexServer;
-using BrinoBexServer.Module;
 using AllaNor;
-using BrinoBexServer.Runtime;
-using BrinoBexServer.ExpressionRuning;
-using BrinoBexServerComponent.Publish;
 using guildpack;
-using global;
 using LogicLibrary.UnionSystemLogic;
-using equipment.battledata;
-using BrinoBexServer.Map;
-using BrinoBexServer.Graph;
-using BrinoBexServer.Utility;
-using BrinoBexServerComponent.Network;
-using BrinoBexCommonLibrary;
-using platform;
 using System;
 using UnityEngine.UI;
-using Hotfix;
 
 /// <summary>
 /// Lets players pick a stage and quality limit for role items and a quality limit for pets, then

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Google.ProtocolBuffers;
 using AllaNor;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;

@@ -1,9 +1,7 @@
 using AllaNor;
-using SimpleDataStoreTool;
 using MessageLibrary;
 using System.Collections.Generic;
 using UnityEngine;
-using UICommonStruct;
 using System;
 using DataLibrary;
  

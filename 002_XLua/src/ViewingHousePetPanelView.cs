@@ -1,12 +1,8 @@
-using AppDto;
-using GameData;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
-using Config;
 using System.Linq;
-using Table;
 
 public class ViewingHousePetPanelView : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using DoubleLangue;
 using InterMsg;
 
 public class ViewingPalyerEqView : MonoBehaviour

@@ -1,15 +1,11 @@
 using UnityEngine;
-using AppDto;
 using System.Collections.Generic;
 using System.Linq;
-using Config;
 using Object = UnityEngine.Object;
 using System;
 using ObnoRio;
 using InterMsg;
 using DG.Tweening;
-using Table;
-using GameData;
 
 public class ViewingPlayerAttributePanelView : CustomBehavior
 {

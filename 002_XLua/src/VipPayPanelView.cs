@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DataLibrary;
 using MonthCard;
-using protobuf;
 using RechargePanelNamespace;
 using UnityEngine;
 using AllaNor;

@@ -5,9 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using AllaNor;
 using DataLibrary;
-using MapData;
 using MessageLibrary;
-using MessageLibrary.Enum;
 
 public class VoiceControllerPanelView : MonoBehaviour
 {

@@ -1,4 +1,4 @@
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using DG.Tweening;
-using Framework.Managers.Messenger;
 using InterMsg;
 using item;
 using LogicLibrary;
-using Packet;
 using UnityEngine;
 using Wing;
 using AllaNor;

@@ -1,10 +1,7 @@
 using UnityEngine;
 using LogicLibrary;
 using DG.Tweening;
-using ProtoDataLibrary;
-using uLink;
 using System.Collections.Generic;
-using Framework;
 public class WingLingFuSelectPanelView : CustomBehavior {
     public GameObject close_go;
     public Transform none_tf;

@@ -1,14 +1,9 @@
 using System.Collections.Generic;
-using Module.Log;
 using InterMsg;
-using KKSG;
 using LogicLibrary;
-using MNFramework.SystemLogic;
-using Snxxz.UI;
 using UnityEngine;
 using AllaNor;
 using DG.Tweening;
-using MNFramework;
 /// <summary>
 /// Wing upgrade screen. Server data arrives through "WinPanel_BackInfo" and drives every refresh;
 /// the view sends requests through WinPanelLogic and keeps only local toggles, such as the auto-buy

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using funcsystem;
 using InterMsg.InterSkill;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using LogicLibrary;
 using UnityEngine;
 using AllaNor;

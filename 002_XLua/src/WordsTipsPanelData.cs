@@ -2,13 +2,6 @@ using UnityEngine;
 using System.Collections;
 using AllaNor;
 using System.Collections.Generic;
-using LogicLibrary.WorldBossLogic;
-using BrinoBexServerComponent.Network;
-using BrinoBexServer.Runtime;
-using BrinoBexServer.Network;
-using global;
-using BrinoBexCommonLibrary;
-using Hotfix;
 
 /// <summary>
 /// Text tip whose body moves between its centre and a target and back, with a background fitted to

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using UnityEngine;
-using EnumerateUtility;
 using AllaNor;
 
   public class WorldBossLayerItemData : MonoBehaviour

@@ -1,4 +1,3 @@
-using Battle;
 using BossAttention;
 using Bosswindow;
 using DataLibrary;

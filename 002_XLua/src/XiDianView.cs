@@ -4,8 +4,6 @@ using UnityEngine;
 using Object = UnityEngine.Object;
 using DG.Tweening;
 using InterMsg;
-using Spine;
-using Libs;
 
 /// <summary>
 /// Amounts returned when skill points are reset, plus the ingot cost of the reset.

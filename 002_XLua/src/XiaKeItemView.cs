@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using AllaNor;
-using LoginMsg;
 using DG.Tweening;
 using UnityEngine.UI;
 using ProtoBuf;
@@ -239,8 +238,8 @@ public class XiaKeItemView : NGUIScrollItemBase {
             if(selfData != null) {
                 bool state = false;
                 HeroCfgDB heroCfgDB = JsonDB.Get_HeroCfgDB(selfData.heroId);
-                ItemCfgDB mRecuitCfgDB = heroCfgDB._actConsumeCard;
-                ItemCfgDB mSoulCfgDB = heroCfgDB._actConsumeSoulStone;
+                DBVector2 mRecuitCfgDB = heroCfgDB._actConsumeCard;
+                DBVector2 mSoulCfgDB = heroCfgDB._actConsumeSoulStone;
                 state = GetPanelLogic().IsCanActive(selfData.heroId);
                 redPoint_go.SetActive(state);
                 // The dot priority is unlock first, then star-up, then level-up; later checks run

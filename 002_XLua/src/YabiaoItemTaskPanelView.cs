@@ -1,5 +1,3 @@
-using DBDataBase;
-using DBDefine;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using DBDefine;
-using DBDataBase;
 using AllaNor;
 using XLua;
 

@@ -1,6 +1,5 @@
 using System;
 using MonthCard;
-using protobuf;
 using UnityEngine;
 
 public class YueKaItemView : MonoBehaviour

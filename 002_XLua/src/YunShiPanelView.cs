@@ -3,7 +3,6 @@ using AllaNor;
 using System.Collections.Generic;
 using System.Collections;
 using System;
-using Assets.Scripts.GX;
 using InterMsg;
 
 public class YunShiPanelView : CustomBehavior

@@ -1,7 +1,7 @@
 using UnityEngine;
 using XLua;
 using AllaNor;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using System;
 using System.Collections.Generic;
 

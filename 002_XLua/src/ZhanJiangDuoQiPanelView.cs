@@ -3,26 +3,12 @@ using System;
 using System.Collections.Generic;
 using ObnoRio;
 using DG.Tweening;
-using Hotfix_LT.UI;
 using LogicLibrary;
-using LogicLibrary.BusCore;
-using LogicLibrary.CreateRoleCore;
-using LogicLibrary.DungeonCore;
-using LogicLibrary.GameLogicCore;
-using LogicLibrary.InterCore;
-using ProPicker;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using XLua;
 using Chat;
-using Deploy.Push;
-using GameLogic;
 using GrabFlagWar;
-using MessageCommon;
-using Role;
-using ScorpionFight;
-using SimulateNetLib;
-using Story;
 
 /// <summary>
 /// Entry panel for the flag-capture event: shows opening hours and winner rewards, and sends the

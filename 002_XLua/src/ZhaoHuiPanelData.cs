@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using Activitywindow;
-using Carriage;
 using ProtoBuf;
 using UnityEngine;
 using AllaNor;

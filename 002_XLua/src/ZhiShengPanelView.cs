@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using DBDefine;
-using DBDataBase;
 using AllaNor;
 using XLua;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Zdfb;
-using SocialGroup;
 using ProtoBuf;
 using LogicLibrary;
 using AllaNor;

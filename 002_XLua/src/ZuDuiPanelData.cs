@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Zdfb;
-using SocialGroup;
 using System.Linq;
 using System;
 using System.IO;

@@ -1,6 +1,5 @@
 using AllaNor;
 using UnityEngine;
-using YouYi;
 
 /// <summary>
 /// List entry for one allied nation; clicking its background broadcasts the entry itself so the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BrinoBexServerData;
 using Object = UnityEngine.Object;
 using System;
 using DG.Tweening;

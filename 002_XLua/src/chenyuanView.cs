@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using InterMsg;
-using JSONDataBase;
 using UnityEngine;
 using S_C_reqBeautyMsg = BeautySystem.S_C_reqBeautyMsg;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using AllaNor;
 using UnityEngine;
-using YouYi;
 
 public class cityItemView : MonoBehaviour
 {

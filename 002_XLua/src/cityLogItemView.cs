@@ -1,6 +1,5 @@
 using AllaNor;
 using UnityEngine;
-using YouYi;
 
 public class cityLogItemView : MonoBehaviour
 {

@@ -1,4 +1,3 @@
-using BrinoBexServerData;
 using XLua;
 using UnityEngine;
 using System.Collections.Generic;

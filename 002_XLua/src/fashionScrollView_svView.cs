@@ -1,4 +1,3 @@
-using strange.extensions.mediation.impl;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using System.Linq;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using AllaNor;
 using InterMsg;
-using Logic;
 using System.IO;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using AllaNor;
 using InterMsg;
 using System;
-using Logic;
 using System.IO;
 
 

@@ -1,9 +1,7 @@
 using System;
-using DarkTonic.MasterAudio;
 using UnityEngine;
 using AllaNor;
 using DataLibrary;
-using xc;
 using DG.Tweening;
 
 using static AllaNor.SocketHandlers;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DarkTonic.MasterAudio;
 using UnityEngine;
 using AllaNor;
-using xc;
 using DataLibrary;
 using DG.Tweening;
 

@@ -4,16 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 
-using YouYi;
-using protocol.variant;
-using Carrier;
 using MessageLibrary;
-using PetCoreProtocol;
-using Battle;
-using Hotfix_Require;
-using LuaExtfun;
-using battleField;
-using ProtocolVariants.Global;
 using XLua;
 
 /// <summary>

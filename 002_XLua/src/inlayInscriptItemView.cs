@@ -3,7 +3,6 @@ using UnityEngine;
 
 using AllaNor;
 
-using Logic;
 using DataLibrary;
 
 /// <summary>

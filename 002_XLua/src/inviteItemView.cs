@@ -1,17 +1,8 @@
-using protocol.variant;
 using UnityEngine;
 using AllaNor;
-using YouYi;
 using DataLibrary;
 using guildpack;
-using Carrier;
 using MessageLibrary;
-using PetCoreProtocol;
-using Battle;
-using Hotfix_Require;
-using LuaExtfun;
-using battleField;
-using ProtocolVariants.Global;
 using XLua;
 
 /// <summary>

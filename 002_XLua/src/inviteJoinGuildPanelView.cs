@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
-using protocol.variant;
 using AllaNor;
 using UnityEngine;
-using YouYi;
 using DataLibrary;
 using guildpack;
 using MessageLibrary;
-using PetCoreProtocol;
-using Battle;
-using Hotfix_Require;
-using LuaExtfun;
-using battleField;
-using ProtocolVariants.Global;
 using XLua;
 
 /// <summary>

@@ -6,7 +6,6 @@ using UnityEngine;
 using AllaNor;
 using DataLibrary;
 
-using Logic;
 
 
 /// <summary>

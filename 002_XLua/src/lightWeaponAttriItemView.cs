@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using AllaNor;
-using Logic;
 using DataLibrary;
 
 using XLua;

@@ -1,6 +1,5 @@
 using DataLibrary;
 using InterMsg;
-using LightWeaponEnhance;
 using Summon;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using DataLibrary;
-using LightWeaponEnhance;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cfg;
 using DataLibrary;
 using InterMsg;
 using UnityEngine;

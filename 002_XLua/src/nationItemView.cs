@@ -1,6 +1,5 @@
 using DataLibrary;
 using DG.Tweening;
-using EntityUI;
 using UnityEngine;
 using AllaNor;
 using CampWar;

@@ -1,7 +1,6 @@
 using CampWar;
 using Country;
 using DataLibrary;
-using NW;
 using UnityEngine;
 using AllaNor;
 

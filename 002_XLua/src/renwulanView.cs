@@ -1,11 +1,6 @@
-using ActivityWindow;
 using DG.Tweening;
-using Google.Protobuf.Collections;
 using LogicLibrary.DailyPanelLogic;
-using MessagePacket;
-using MessageTable;
 using ProtoTable;
-using Thor;
 using UnityEngine;
 using AllaNor;
 

@@ -1,12 +1,10 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DataCenter;
 using System;
 using ObnoRio;
 using ProtoBuf;
 using XLua;
-using UtilGM;
 //装备和道具的单项
 [Hotfix]
 public class roleBagItemView : NGUIScrollItemBase

@@ -48,7 +48,7 @@ public class testmap : MonoBehaviour
 
         // Runs every frame, so startPoint and GameRecastManager._instance must be set before the
         // first Update.
-        Vector3 pos = GameRecastManager._instance.fixposition(startPoint.position, ref checkIdSwim);
+        float[] pos = GameRecastManager._instance.fixposition(startPoint.position, ref checkIdSwim);
         if (pos != null)
         {
             isOk = true;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using StaticCollection;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using ProtoBuf;

@@ -1,5 +1,4 @@
 using System;
-using Cfg;
 using DataLibrary;
 using InterMsg;
 using UnityEngine;

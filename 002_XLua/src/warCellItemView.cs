@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using XLua;
 using AllaNor;
-using YouYiServerData;
 
 public class warCellItemView : MonoBehaviour
 {

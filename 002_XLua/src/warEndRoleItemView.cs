@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using YouYiServerData;
 public class warEndRoleItemView : MonoBehaviour {
 
     #region Member

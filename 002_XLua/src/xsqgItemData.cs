@@ -1,4 +1,3 @@
-using Sockets;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using DG.Tweening;
-using TableConfig;
 using InterMsg;
 
 namespace AttributeSpace

@@ -1,6 +1,5 @@
 namespace Counterattack
 {
-	using Config;
 	using System.Collections.Generic;
 	using ProtoBuf;
 	using System;

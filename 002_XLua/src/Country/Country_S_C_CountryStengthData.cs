@@ -1,6 +1,5 @@
 namespace Country
 {
-	using Config;
 	using System.Collections.Generic;
 	using ProtoBuf;
 	using System.ComponentModel;
@@ -72,10 +71,10 @@ namespace Country
 		/// <summary>
 		/// CampWarStu is nested, so its own contract decides how it is read.
 		/// </summary>
-		private Config.CampWarStu _announce;
+		private CampWarStu _announce;
 		[ProtoMember(1, IsRequired = false, Name=@"announce", DataFormat = DataFormat.Default)]
 		[DefaultValue(null)]
-		public Config.CampWarStu announce
+		public CampWarStu announce
 		{
 			get { return _announce; }
 			set { _announce = value; }
@@ -121,9 +120,9 @@ namespace Country
 		/// Getter only: the deserializer fills the existing list in place, and an empty message
 		/// yields an empty list.
 		/// </summary>
-		private readonly List<Config.GuildDomainWarAdvance> _guildList = new List<Config.GuildDomainWarAdvance>();
+		private readonly List<GuildDomainWarAdvance> _guildList = new List<GuildDomainWarAdvance>();
 		[ProtoMember(1, Name=@"guildList", DataFormat = DataFormat.Default)]
-		public List<Config.GuildDomainWarAdvance> guildList
+		public List<GuildDomainWarAdvance> guildList
 		{
 			get { return _guildList; }
 		}

@@ -21,15 +21,15 @@ namespace Country
 		/// Readonly: callers fill or clear this list in place and cannot swap it. Reusing an
 		/// instance for a second merge appends to the earlier entries.
 		/// </summary>
-		private readonly global::System.Collections.Generic.List<global::RoleInfo> _atkCountryRank;
-		private readonly global::System.Collections.Generic.List<global::RoleInfo> _defCountryRank;
+		private readonly global::System.Collections.Generic.List<RoleInfo> _atkCountryRank;
+		private readonly global::System.Collections.Generic.List<RoleInfo> _defCountryRank;
         public s_c_country_war_end_panel()
         {
 			// Repeated fields (5 and 6) have no setter, so the lists must exist before
 			// deserialization; protobuf-net appends decoded items into them. An absent rank field
 			// leaves an empty list, never null.
-			this._atkCountryRank = new global::System.Collections.Generic.List<global::RoleInfo>();
-			this._defCountryRank = new global::System.Collections.Generic.List<global::RoleInfo>();
+			this._atkCountryRank = new global::System.Collections.Generic.List<RoleInfo>();
+			this._defCountryRank = new global::System.Collections.Generic.List<RoleInfo>();
         }
         
 		/// <summary>
@@ -69,13 +69,13 @@ namespace Country
 		}
 
 		[global::ProtoBuf.ProtoMemberAttribute(5, Name=@"atkCountryRank", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::RoleInfo> atkCountryRank
+		public global::System.Collections.Generic.List<RoleInfo> atkCountryRank
 		{
 			get { return _atkCountryRank; }
 		}
 
 		[global::ProtoBuf.ProtoMemberAttribute(6, Name=@"defCountryRank", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<global::RoleInfo> defCountryRank
+		public global::System.Collections.Generic.List<RoleInfo> defCountryRank
 		{
 			get { return _defCountryRank; }
 		}

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using callmaster;
-using callclient;
-using packet;
 
 namespace Country
 {

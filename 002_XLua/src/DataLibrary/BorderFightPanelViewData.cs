@@ -1,4 +1,3 @@
-using BorderFight;
 using XLua;
 using AllaNor;
 

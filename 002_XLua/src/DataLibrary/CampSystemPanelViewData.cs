@@ -1,7 +1,6 @@
 namespace DataLibrary
 {
     using System.IO;
-    using ArkCrossEngine;
     using CampWar;
     using AllaNor;
 

@@ -96,7 +96,7 @@ namespace DataLibrary
 				this.m_data.beCountryIcon_spr.gameObject.AFShow();
 				if (NationSystemPanelViewData.warInfoList != null)
 				{
-					CampWarAnnounce campWarAnnounce = NationSystemPanelViewData.warInfoList.campWarAnnounce;
+					Country.CampWarStu campWarAnnounce = NationSystemPanelViewData.warInfoList.campWarAnnounce;
 					if (campWarAnnounce != null)
 					{
 						int attackCountryId = campWarAnnounce.attackCountryId;

@@ -4,7 +4,6 @@ using System.IO;
 using AllaNor;
 using UnityEngine;
 using StoneInlay;
-using PlayerLoc;
 using EquipSystem;
 
 namespace DataLibrary

@@ -1,14 +1,7 @@
 using System;
 using System.IO;
-using BalanceDB;
-using com.youyi.framework.message;
-using ExcelDB;
-using Excel_DB_Map;
 using GuildDonate;
 using guildpack;
-using gprotopack;
-using LuaFramework;
-using resproject;
 using UnityEngine;
 using AllaNor;
 

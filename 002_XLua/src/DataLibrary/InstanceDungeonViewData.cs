@@ -1,7 +1,6 @@
 using cardCopy;
 using clfb;
 using copy;
-using DB;
 using GroupCopy;
 using jqfb;
 using JingYanFuBen;

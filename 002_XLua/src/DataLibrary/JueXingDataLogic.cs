@@ -1,11 +1,6 @@
-using XConsole;
 using MessageLibrary;
-using UnityStandardAssets.CrossPlatformInput;
-using UnityTimer;
-using FixMath.NET;
 using AllaNor;
 using System.Timers;
-using DarkTonic.MasterAudio;
 using UnityEngine;
 
 namespace DataLibrary

@@ -1,5 +1,4 @@
 using XLua;
-using DB;
 using System;
 using System.Collections.Generic;
 using LightWeaponSystem;

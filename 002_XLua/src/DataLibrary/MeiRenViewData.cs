@@ -1,6 +1,4 @@
 using BeautySystem;
-using WeldaNix;
-using WeldaNix.ClientClass;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;

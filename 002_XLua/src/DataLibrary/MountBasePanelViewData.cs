@@ -1,5 +1,3 @@
-using WeldaNix;
-using WeldaNix.ClientClass;
 using Mount;
 using System.Collections.Generic;
 using System.IO;

@@ -2,7 +2,6 @@ using Country;
 using DG.Tweening;
 using InterMsg;
 using ProtoBuf;
-using SCHotUpdateMsg;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -174,6 +174,16 @@ namespace FuBenDisplayInfo
         private void ResetstrParam0() { strParam0Specified = false; }
         
         /// <summary>
+        /// Read by the countdown rows of FBTipCtrlLogic (scene name, row type, seconds left, task
+        /// marker). No file of the program gives them a tag number, so they are not on the wire
+        /// and start at 0 or null.
+        /// </summary>
+        public int nType;
+        public int nMonsterRefrash;
+        public int nTaskAccess;
+        public string strSceneName;
+
+        /// <summary>
         /// This holds unknown fields from incoming messages so they can be written back out
         /// unchanged. It stays null until protobuf-net first needs it.
         /// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using AllaNor;
-using SimpleWebBrowser;
 using XLua;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -1,7 +1,5 @@
-using Farm.Model;
 using System;
 using UnityEngine;
-using YouYi;
 using AllaNor;
 
 namespace GarteRel

@@ -2,7 +2,6 @@ using System.Diagnostics;
 using UnityEngine;
 using AllaNor;
 using DG.Tweening;
-using SharedMemory;
 using XLua;
 
 namespace GarteRel

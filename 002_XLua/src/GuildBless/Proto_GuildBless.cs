@@ -1,8 +1,6 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using Message;
-using MessageProtocol;
 using XLua;
 using System.Runtime.CompilerServices;
 namespace GuildBless

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using Message;
-using MessageProtocol;
 using XLua;
 using System.Runtime.CompilerServices;
 namespace GuildDomainWar

@@ -1,4 +1,3 @@
-using MessageIDDefine;
 using ProtoBuf;
 
 namespace InterMsg

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Arena;
-using Att;
-using DataTable;
-using MapDatabase;
 using UnityEngine;
 using AllaNor;
 

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using AllaNor;
-using YouYiServerDataCache;
-using NetLib;
-using SunGame;
 
 namespace LogicLibrary
 {

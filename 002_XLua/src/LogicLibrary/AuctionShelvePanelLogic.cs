@@ -3,10 +3,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using AF;
 using ConsignmentAuction;
 using InterMsg;
-using MoleMole;
 using AllaNor;
 
 namespace LogicLibrary

@@ -2,13 +2,9 @@ using UnityEngine;
 
 using AllaNor;
 using LogicLibrary;
-using LuaInterface;
 using XLua;
-using LightHttp;
 
 using Stopwatch = System.Diagnostics.Stopwatch;
-using Torbedex.Bag;
-using Torbedex.Util;
 using System.IO;
 
 

@@ -4,8 +4,6 @@ using AllaNor;
 using UnityEngine;
 using DG.Tweening;
 using InterMsg;
-using protohelper;
-using SpineUI;
 
 namespace LogicLibrary
 {

@@ -7,7 +7,6 @@ using Misc;
 using UnityEngine;
 using UnityEngine.Events;
 using AllaNor;
-using YYLitJson;
 using XLua;
 
 namespace LogicLibrary

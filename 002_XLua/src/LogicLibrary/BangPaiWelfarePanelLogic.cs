@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using AllaNor;
-using tytx;
 
 namespace LogicLibrary
 {

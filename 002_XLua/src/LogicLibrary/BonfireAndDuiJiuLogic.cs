@@ -1,5 +1,4 @@
 using hero;
-using senum;
 using AllaNor;
 
 namespace LogicLibrary

@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using InterMsg;
 using DataLibrary;
-using RPCLibrary;
 using DG.Tweening;
 using AllaNor;
 

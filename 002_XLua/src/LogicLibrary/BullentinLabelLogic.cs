@@ -1,5 +1,4 @@
 using System;
-using YouYiServerData;
 
 namespace LogicLibrary
 {

@@ -1,20 +1,7 @@
-using GameLoader;
-using GameLoader.Utils;
-using GameLoader.IO;
-using GameLoader.Utils.XmlHelper;
-using GameLoader.Utils.XML;
-using GameLoader.Utils.CommonLibrary;
 using ProtoBuf;
-using SharedCode;
 using ObnoRio;
-using ObnoRioProto;
-using ObnoRioAccount;
-using SelectRoleProtocol;
 using InterMsg;
-using UI.Show;
 using DataLibrary;
-using ObnoRioEffectsManager;
-using BaseModel;
 using XLua;
 
 namespace LogicLibrary

@@ -3,15 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using DataLibrary;
-using DataStateLibrary;
 using System.Text;
 using System.Text.RegularExpressions;
 using DG.Tweening;
 using Object = UnityEngine.Object;
 using YIMEngine;
-using SA.iOS.StoreKit;
-using HedgehogTeam.EasyTouch;
-using LoggerSystem;
 using InterMsg;
 namespace LogicLibrary
 {

@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Text;
 using UnityEngine;
 using AllaNor;
-using YouYiSDK;
 
 namespace LogicLibrary
 {

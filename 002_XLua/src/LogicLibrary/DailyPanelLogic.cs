@@ -4,7 +4,6 @@ using AllaNor;
 using UnityEngine;
 using Activitywindow;
 using System.IO;
-using World;
 
 namespace LogicLibrary
 {

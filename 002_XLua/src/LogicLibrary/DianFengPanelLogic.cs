@@ -2,7 +2,6 @@ using System.IO;
 using ProtoBuf;
 using LogicLibrary;
 using PeakednessFight;
-using AF.StringEx;
 using AllaNor;
 
 namespace LogicLibrary

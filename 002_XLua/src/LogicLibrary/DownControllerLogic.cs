@@ -4,9 +4,6 @@ namespace LogicLibrary
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
-    using AlertDataLibrary;
-    using AssetPipeline;
-    using BlockbusterDLL;
     using Country;
     using DataLibrary;
     using DG.Tweening;
@@ -14,10 +11,6 @@ namespace LogicLibrary
     using HelpSystem;
     using InterMsg;
     using LitJson;
-    using MOBACoopLibrary;
-    using MOBAJJC_DB;
-    using RTLibrary;
-    using ScriptMessages;
     using UnityEngine;
     using AllaNor;
 

@@ -5,7 +5,7 @@ using UnityEngine;
 using CommonSpace;
 using GameActivity;
 using GameActivity2;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using XLua;
 using AllaNor;
 

@@ -5,7 +5,6 @@ namespace LogicLibrary
     using UnityEngine;
     using XLua;
     using AllaNor;
-    using YouYiLogicLibrary;
     
     public class EquipRoleLogic
     {

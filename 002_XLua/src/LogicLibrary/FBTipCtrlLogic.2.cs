@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using com.game.Public.Message;
 using DataLibrary;
 using UnityEngine;
 using BossMeet;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using DataLibrary;
-using ErrorCodeProtol;
 using FuBenDisplayInfo;
 using InterMsg;
 using ServerInfoProto;
-using TableConfig;
 using UnityEngine;
 using AllaNor;
 

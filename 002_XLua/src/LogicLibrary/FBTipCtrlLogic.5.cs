@@ -9,7 +9,6 @@ using UnityEngine.Experimental.PlayerLoop;
 using UnityEngine.UI;
 using ObnoRio;
 using AllaNor;
-using NetParamsSet;
 using UnityEngine.EventSystems;
 using UnityEngine.Profiling;
 using Debug = UnityEngine.Debug;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using KingdomUnity.ClientProtocol;
 using UnityEngine.UI;
 using DataLibrary;
 using LogicLibrary;

@@ -2,7 +2,6 @@ using UnityEngine;
 using AllaNor;
 using System.Collections.Generic;
 using DataLibrary;
-using StarkLibrary;
 using System;
 using DG.Tweening;
 

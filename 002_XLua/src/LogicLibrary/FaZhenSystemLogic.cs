@@ -11,7 +11,7 @@ namespace LogicLibrary
     /// <summary>
     /// 法阵系统配置
     /// </summary>
-    public class FaZhenSystemLogic : LogicLibrary.ModelBase
+    public class FaZhenSystemLogic : ModelBase
     {
         public const string SYSTEM_DATE = "FaZhenSystemLogic_SYSTEM_DATE";
         public const string AUTO_JJ_STATUS = "FaZhenSystemLogic_AUTO_JJ_STATUS";

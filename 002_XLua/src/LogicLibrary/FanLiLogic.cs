@@ -5,7 +5,7 @@ using AllaNor;
 using LogicLibrary;
 using UnityEngine;
 using LitJson;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using tehui;
 
 

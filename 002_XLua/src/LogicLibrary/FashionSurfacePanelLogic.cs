@@ -9,13 +9,9 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using YouYiServer;
-using comm_proto;
-using mission;
-using DataTable;
 using AllaNor;
 using UnityEngine.UI;
 using DG.Tweening;
-using Spine.Unity;
 
 
 namespace LogicLibrary

@@ -5,9 +5,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using YouYiServer;
-using comm_proto;
-using mission;
-using DataTable;
 using AllaNor;
 using UnityEngine.UI;
 

@@ -1,8 +1,3 @@
-using Debugger;
-using DataTable;
-using comm_proto;
-using Engine.Utility;
-using fogs.proto.msg;
 using FlowerSystem;
 using LogicLibrary;
 using ProtoBuf;
@@ -11,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using AllaNor;
 using YouYiServer;
-using YouYiServer.Runtime;
 
 namespace LogicLibrary
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using InterMsg;
-using Protocol;
 using UnityEngine;
 using AllaNor;
 

@@ -1,13 +1,9 @@
-using comm_proto;
-using fogs.proto.msg;
 using LogicLibrary;
 using ProtoBuf;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using YouYiServer;
-using mission;
-using DataTable;
 using AllaNor;
 using UnityEngine.UI;
 using System.Net.NetworkInformation;

@@ -1,8 +1,6 @@
 using System.IO;
 using UnityEngine;
-using CommonLibrary;
 using AllaNor;
-using YouYiServerTransSvrMsg;
 using AutoPushFunction;
 namespace LogicLibrary
 {

@@ -1,4 +1,3 @@
-using LogicMessage;
 using UnityEngine;
 namespace LogicLibrary
 {

@@ -1,4 +1,3 @@
-using LogicMessage;
 using System.IO;
 using GuildWar;
 namespace LogicLibrary

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using Core;
 using AllaNor;
 using protectCyHero;
 

@@ -2,12 +2,9 @@ using DataLibrary;
 using BigEvent;
 using System.IO;
 using AllaNor;
-using MessagePat;
 using HelpSystem;
 using MessageLibrary;
-using PROTO;
 using UnityEngine;
-using PassionSkill;
 namespace LogicLibrary
 {
     /// <summary>

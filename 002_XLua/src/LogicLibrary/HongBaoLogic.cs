@@ -2,13 +2,10 @@ using UnityEngine;
 using MessageLibrary;
 using System.Collections.Generic;
 using AllaNor;
-using GOEngine;
-using MessagePacker;
 using System.IO;
 using DG.Tweening;
 using SevenDayPacket;
-using GarteRel.StaticData;
-using GarteRel.Data;
+using static GarteRel.StaticData;
 
 namespace LogicLibrary
 {

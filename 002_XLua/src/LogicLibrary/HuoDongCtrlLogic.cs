@@ -1,16 +1,8 @@
 using MessageLibrary;
 using AllaNor;
-using GOEngine;
-using MessagePacker;
-using LoginPacket;
-using PvpGlory;
-using Sharedmemory;
-using CodeStage.AntiCheat.ObscuredTypes;
-using UILogicLibrary;
 using UnityEngine;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 
-using ActivityPacket;
 
 namespace LogicLibrary
 {

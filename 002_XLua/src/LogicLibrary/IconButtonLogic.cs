@@ -1,8 +1,5 @@
-using Hotfix;
 using LogicLibrary;
 using MessageLibrary;
-using TableLibrary;
-using YouYi;
 
 namespace LogicLibrary
 {

@@ -1,5 +1,4 @@
 using System.IO;
-using AF.StringEx;
 using ProtoBuf;
 using ServerInfoProto;
 

@@ -1,8 +1,6 @@
-using Torbedex.Misc;
 using UnityEngine;
 using AllaNor;
 using System.Collections.Generic;
-using LuaInterface;
 using XLua;
 
 namespace LogicLibrary

@@ -1,4 +1,3 @@
-using YouYiServerData;
 
 namespace LogicLibrary
 {

@@ -1,6 +1,5 @@
 using AllaNor;
 using UnityEngine;
-using Spine.Unity;
 
 namespace LogicLibrary
 {

@@ -2,13 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using InterMsg;
-using GarteRel.StaticData;
-using Team;
+using static GarteRel.StaticData;
 using AllaNor;
-using YouYiServerDataCache;
-using DataLinker.DataAckLib;
-using EquipLib;
-using NetLib;
 
 namespace LogicLibrary
 {

@@ -5,8 +5,6 @@ using System.Text.RegularExpressions;
 using DataLibrary;
 using UnityEngine;
 using AllaNor;
-using YY.Utility;
-using YY.Utility.OssImageDownload;
 
 namespace LogicLibrary
 {

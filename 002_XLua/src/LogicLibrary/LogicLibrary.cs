@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
-using LibNetwork;
 using UnityEngine;
-using SharedMemory;
-using Google.ProtocolBuffers;
 using AllaNor;
-using DiGi.BSON;
 using MessageLibrary;
-using ClamLibrary;
 
 namespace LogicLibrary
 {

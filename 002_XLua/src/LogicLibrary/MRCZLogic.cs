@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Snxxz.UI;
 using UnityEngine;
 using InterMsg;
 using UnityEngine.Sprites;
-using XX;
 using LogicLibrary;
-using InterAction;
 using AllaNor;
 
 namespace LogicLibrary

@@ -1,14 +1,8 @@
-using AF.UI;
 using DG.Tweening;
 using UnityEngine;
 using AllaNor;
-using InterSchema;
-using InterProtocol;
-using EquipmentInfo;
 using LogicLibrary;
 using TaskInfo;
-using XmlData;
-using MariahStore;
 
 namespace LogicLibrary
 {

@@ -9,7 +9,7 @@ namespace LogicLibrary
     /// Decodes marriage, wedding, ring and relationship messages from the server and rebroadcasts
     /// each one through MsgDispatch under the event name kept in this class.
     /// </summary>
-    public class MarrySystemLogic : LogicLibrary.ModelBase
+    public class MarrySystemLogic : ModelBase
     {
         public const string UPDATE_MARRIAGE_DATA = "MarrySystemLogic_UPDATE_MARRIAGE_DATA";
         public const string UPDATE_HALL_DATA = "MarrySystemLogic_UPDATE_HALL_DATA";

@@ -4,11 +4,7 @@ namespace LogicLibrary
     using System.Collections;
     using System.Collections.Generic;
     using AchieveSystem;
-    using Common;
-    using DB;
     using InterMsg;
-    using LuaInterface;
-    using SharedMemory;
     using UnityEngine;
     using AllaNor;
 

@@ -4,7 +4,6 @@ namespace LogicLibrary
 	using System.Collections.Generic;
 	using AllaNor;
 	using UnityEngine;
-	using AF.Lobby;
 	using DG.Tweening;
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using InterMsg;
-using YouYiServerData;
 using DiGongGuaJi;
 
 namespace LogicLibrary

@@ -1,21 +1,10 @@
 using System;
-using GameLoader;
-using GameLoader.IO;
-using GameLoader.Utils;
-using GameLoader.Utils.XML;
 using ProtoBuf;
-using SharedCode;
 using UnityEngine;
 using ObnoRio;
-using ObnoRioProto;
-using ObnoRioAccount;
-using SelectRoleProtocol;
 using InterMsg;
 using UnityEngine.SceneManagement;
-using UI.Show;
 using DataLibrary;
-using ObnoRioEffectsManager;
-using BaseLogic;
 using XLua;
 
 namespace LogicLibrary

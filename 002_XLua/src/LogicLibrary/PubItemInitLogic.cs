@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using DataLibrary;
 using DG.Tweening;
 using InterMsg;
-using GarteRel.StaticData;
+using static GarteRel.StaticData;
 using UnityEngine;
 using AllaNor;
 

@@ -1,12 +1,9 @@
-using AF.UI;
 using LogicLibrary;
 using PushPanelNamespace;
 using System.Collections;
 using UnityEngine;
-using XmlData;
 using AllaNor;
-using GarteRel.StaticData;
-using InterSchema;
+using static GarteRel.StaticData;
 
 namespace LogicLibrary
 {

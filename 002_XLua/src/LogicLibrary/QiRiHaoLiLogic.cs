@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using ProtoBuf;
-using StaticEnum;
-using FenroVanMapGridEnums;
 using UnityEngine;
 using qrhl;
 namespace LogicLibrary

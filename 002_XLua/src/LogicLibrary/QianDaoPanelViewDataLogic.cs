@@ -6,7 +6,6 @@ using YouYiServer;
 using UnityEngine.EventSystems;
 using AllaNor;
 using System.IO;
-using UI_CommonForm;
 
 namespace LogicLibrary
 {

@@ -1,24 +1,11 @@
-using GameLoader;
-using GameLoader.IO;
-using GameLoader.Utils;
-using GameLoader.Utils.XML;
 using ProtoBuf;
-using SharedCode;
 using UnityEngine;
 using ObnoRio;
-using ObnoRioProto;
-using ObnoRioAccount;
-using SelectRoleProtocol;
 using InterMsg;
 using UnityEngine.SceneManagement;
-using UI.Show;
 using DataLibrary;
-using ObnoRioEffectsManager;
-using BaseLogic;
-using BaseModel;
 using UnityEngine.UI;
 using XLua;
-using BaseUI;
 
 using System.IO;
 using AnswerQuestion;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using AutoPushFunction;
 using AllaNor;
-using YouYiServerTransSvrMsg;
-using CommonLibrary;
 
 namespace LogicLibrary
 {

@@ -1,11 +1,5 @@
 using System.IO;
-using YouYiBase;
-using YouYiCommon;
-using Google.Protobuf;
-using Framework;
 using AllaNor;
-using Google.Protobuf.Collections;
-using HotfixCore;
 using TaskRunBusiness;
 using XLua;
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using XLua;
 using System.IO;
-using Gift;
 using AllaNor;
-using AF.Unit;
 
 namespace LogicLibrary
 {

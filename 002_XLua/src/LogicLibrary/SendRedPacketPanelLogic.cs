@@ -112,7 +112,7 @@ namespace LogicLibrary
             string strSenderName = obj.strSenderName;
             string strContent = obj.strContent;
             int nSelfMoney = obj.nSelfMoney;
-            List<RedPacket.sHistoryPacketInfo> subList = obj.subList;
+            List<RedPacket.sRedPacketSubInfo> subList = obj.subList;
             // Only logs the history; nothing is dispatched to the UI from this handler.
             MyDebugLog("接受消息==查看红包领取记录==发送者==" + strSenderName + "==祝福语==" + strContent + "==自己领取的金额==" + nSelfMoney + "==领取者数量==" + subList.Count);
         }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Coffee.UIExtensions;
 using DG.Tweening;
-using message;
 using UnityEngine;
 using AllaNor;
 

@@ -1,7 +1,6 @@
 using InterMsg;
 using GodWeapon;
 using item;
-using JsonConfig;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,14 +1,8 @@
 using UnityEngine;
 using DG.Tweening;
 using InterMsg;
-using GarteRel.StaticData;
-using Team;
+using static GarteRel.StaticData;
 using AllaNor;
-using YouYiServerDataCache;
-using DataLinker.DataAckLib;
-using EquipLib;
-using NetLib;
-using SunGame;
 
 
 namespace LogicLibrary

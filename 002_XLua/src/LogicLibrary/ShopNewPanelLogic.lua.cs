@@ -2,8 +2,6 @@ namespace LogicLibrary
 {
     using System.IO;
     using XLua;
-    using LuaInterface;
-    using SLua;
     using ProtoBuf;
 
     /// <summary>

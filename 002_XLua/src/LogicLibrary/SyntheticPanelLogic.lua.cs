@@ -4,8 +4,6 @@ namespace LogicLibrary
     using System.Diagnostics;
     using System.IO;
     using XLua;
-    using LuaInterface;
-    using SLua;
     using System.Collections.Generic;
     using ProtoBuf;
 

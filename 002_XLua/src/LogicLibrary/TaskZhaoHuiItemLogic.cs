@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using CommonLibrary;
 using UnityEngine;
 using AllaNor;
-using YouYiServerTransSvrMsg;
 
 namespace LogicLibrary
 {

@@ -5,9 +5,6 @@ using System.Security;
 using UnityEngine;
 using UnityEngine.UI;
 using YouYiServer;
-using YouYiServer.Runtime;
-using YouYiServer.Business;
-using YouYiServer.Network;
 using AllaNor;
 using InterMsg;
 

@@ -1,9 +1,7 @@
-using HotfixInterface;
 using UnityEngine;
 using System.Collections.Generic;
 using InterMsg;
 using UnityEngine.UI;
-using YouYi;
 
 namespace LogicLibrary
 {

@@ -1,11 +1,6 @@
 using System.IO;
-using YouYiBase;
-using YouYiCommon;
-using Google.Protobuf;
-using Framework;
 using AllaNor;
 using Misc;
-using HotfixCore;
 using XLua;
 
 namespace LogicLibrary

@@ -1,11 +1,4 @@
-using YouYiBase;
-using YouYiCommon;
-using Google.Protobuf;
-using Framework;
 using AllaNor;
-using Google.Protobuf.Collections;
-using HotfixCore;
-using YouYiMessage;
 
 namespace LogicLibrary
 {

@@ -6,7 +6,6 @@ using InterMsg;
 using UnityEngine;
 using funcsystem;
 using XLua;
-using DBDef;
 
 namespace LogicLibrary
 {

@@ -1,4 +1,3 @@
-using DBDef;
 using funcsystem;
 using InterMsg;
 using System.Collections.Generic;

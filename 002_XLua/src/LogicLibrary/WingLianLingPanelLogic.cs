@@ -1,13 +1,8 @@
 using LitJson;
-using Net;
-using protocol;
-using protocol.c2gs_game;
-using SDK.Lib;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using InterMsg;
-using Module.Log;
 using ProtoBuf;
 using UnityEngine;
 using AllaNor;

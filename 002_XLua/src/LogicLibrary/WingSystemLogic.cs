@@ -5,8 +5,6 @@ namespace LogicLibrary
 	using AllaNor;
 	using UnityEngine;
 	using System.IO;
-	using AF.Lobby;
-	using AF.Battle;
 
 	/// <summary>
 	/// Receives wing system server messages, caches attributes and the current system definition,

@@ -5,7 +5,6 @@ using AllaNor;
 using UnityEngine;
 using WingWashSpirit;
 using DG.Tweening;
-using protocol;
 
 namespace LogicLibrary
 {

@@ -1,11 +1,7 @@
 using UnityEngine;
 using System.IO;
 using YouYiServer;
-using LogicExpression;
 using ProtoBuf;
-using Role;
-using CSProtocol;
-using Role.logic;
 using AllaNor;
 using Immortal;
 

@@ -1,4 +1,3 @@
-using EventSystem;
 using UnityEngine;
 using XLua;
 using AllaNor;

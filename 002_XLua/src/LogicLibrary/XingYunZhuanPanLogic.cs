@@ -1,5 +1,4 @@
 using ChouJiang;
-using Common;
 using DG.Tweening;
 using GameActivity;
 using LitJson;

@@ -1,14 +1,8 @@
 using System.IO;
-using DataLinker.DataAckLib;
-using EquipLib;
 using InterMsg;
-using GarteRel.StaticData;
-using NetLib;
-using SunGame;
-using Team;
+using static GarteRel.StaticData;
 using UnityEngine;
 using AllaNor;
-using YouYiServerDataCache;
 
 namespace LogicLibrary
 {

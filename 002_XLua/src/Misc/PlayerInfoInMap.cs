@@ -3,7 +3,6 @@ using ProtoBuf;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using XLua;
-using SharedMemory;
 namespace Misc
 {
 	[Serializable]

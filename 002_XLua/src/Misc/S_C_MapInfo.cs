@@ -3,7 +3,6 @@ using ProtoBuf;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using XLua;
-using SharedMemory;
 namespace Misc
 {
 	 [Serializable, ProtoContract(Name=@"S_C_MapInfo")]

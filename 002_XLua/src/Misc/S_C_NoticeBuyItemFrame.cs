@@ -2,7 +2,6 @@ using System;
 using ProtoBuf;
 using System.Xml.Serialization;
 using XLua;
-using SharedMemory;
 namespace Misc
 {
 	[Serializable]

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using XLua;
-using SharedMemory;
 namespace Misc
 {
 	[Serializable]

@@ -1,6 +1,5 @@
 namespace Mount
 {
-    using Message;
     using ProtoBuf;
     using System;
     using System.Collections.Generic;

@@ -1,5 +1,3 @@
-namespace ObnoRio
-{
     /// <summary>
     /// One award entry: item type id, amount and whether it is bound.
     /// </summary>
@@ -15,4 +13,3 @@ namespace ObnoRio
 
         public bool bind;
     }
-}

@@ -1,8 +1,6 @@
 using System.IO;
 using System.Collections.Generic;
 
-namespace Story
-{
     // Token: 0x02002B7F RID: 11135
     public class StorylineChapterInfo
     {
@@ -66,4 +64,3 @@ namespace Story
             return this.chapterRewardsInfosList;
         }
     }
-}

@@ -1,8 +1,6 @@
 using UnityEngine.Networking;
 using ObnoRio;
 
-namespace TELVABEX
-{
     /// <summary>
     /// Bulletin record; every text field starts as an empty string, never null, so callers can read
     /// it before assignment.
@@ -73,4 +71,3 @@ namespace TELVABEX
 
         private string m_Title = "";
     }
-}

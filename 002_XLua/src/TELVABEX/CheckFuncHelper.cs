@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using ObnoRio;
-using ObnoRioFram;
 using AllaNor;
 
 namespace TELVABEX

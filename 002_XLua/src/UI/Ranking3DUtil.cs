@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Engine.Utility;
 using UnityEngine.UI;
 using Table = ProtoTable;
 using DG.Tweening;

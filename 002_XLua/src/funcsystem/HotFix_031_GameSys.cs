@@ -1,4 +1,3 @@
-using BaseSLua;
 using funcsystem;
 using System;
 using System.Collections.Generic;

@@ -69,13 +69,13 @@ namespace funcsystem
 		{
 			// The list is created before the hook runs and is readonly, so deserialisation appends
 			// into it; with no entries on the wire it stays empty, never null.
-			this._list = new List<funcsystem.SoulDiscountNode>();
+			this._list = new List<SoulDiscountNode>();
 			if (_c__Hotfix0_ctor != null) { _c__Hotfix0_ctor.Invoke(this); }
 		}
 		
-		private readonly List<funcsystem.SoulDiscountNode> _list;
+		private readonly List<SoulDiscountNode> _list;
 		[ProtoMember(1, Name=@"list", DataFormat = DataFormat.Default)]
-		public List<funcsystem.SoulDiscountNode> list
+		public List<SoulDiscountNode> list
 		{
 			// No setter exists, so callers clear or add to this list rather than replace it.
 			get { return __Hotfix0_get_list != null ? __Hotfix0_get_list.Invoke(this) : _list; }

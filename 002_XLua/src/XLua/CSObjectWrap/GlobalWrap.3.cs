@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using UXGUI;
 using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua.CSObjectWrap

@@ -1,0 +1,15 @@
+namespace AFMsgDef
+{
+	/// <summary>
+	/// Ids BpActivetyItemView.cs passes through MsgDispatch as AFMsgDef.eEvent. Nothing gives the
+	/// others; they keep the order they are first met in, numbered upward from 2102000, above every id
+	/// in use, so they cannot collide with another message.
+	/// </summary>
+	public enum eEvent
+	{
+		BangPaiActivityShowRedPoint = 2102000,
+		GuildSecretInThere = 2102001,
+		OpenCommTip = 2102002,
+		GuildRaisePigs_FlyToderEarbornes = 2102003
+	}
+}

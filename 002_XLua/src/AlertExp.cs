@@ -1,0 +1,8 @@
+/// <summary>
+/// Ids UIMsgReceive.2.cs passes through MsgDispatch as AlertExp. Members whose handler another
+/// listener registers under a literal id have that id (CommonLuaMsgAlertRes 219).
+/// </summary>
+public enum AlertExp
+{
+	CommonLuaMsgAlertRes = 219
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Values of AnimationControllerType as AnimationClipPlayable.cs and its neighbours use them.
+/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum AnimationControllerType
+{
+	Bool,
+	Float,
+	Integer,
+	Trigger
+}

@@ -1,0 +1,15 @@
+namespace BigNewIcon
+{
+	/// <summary>
+	/// Values of BigNewIcon.Message as InterClient.8.cs and its neighbours use them; callers cast them
+	/// to and from int. Nothing in the client gives the numbers, so members keep the order they are
+	/// first met in.
+	/// </summary>
+	public enum Message
+	{
+		S2C_EventData,
+		S2C_EventStatus,
+		S2C_PreviewEventData,
+		S2C_PreviewEventStatus
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Values of C2GS_SetInscriptionType as lightWeaponInlayPanelView.cs and its neighbours use them.
+/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum C2GS_SetInscriptionType
+{
+	Take,
+	Set
+}

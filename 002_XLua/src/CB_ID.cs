@@ -1,0 +1,9 @@
+/// <summary>
+/// Ids CardInfoView.cs passes through MsgDispatch as CB_ID. Where nothing gives a number, members
+/// keep the order they are first met in, numbered upward from 2032000, above every id in use, so
+/// they cannot collide with another message.
+/// </summary>
+public enum CB_ID
+{
+	CB_Spirit = 2032000
+}

@@ -1,0 +1,12 @@
+namespace CharacterExFieldDef
+{
+	/// <summary>
+	/// Values of CharacterExFieldDef.BATTLE_STATE as Player3DMain.cs and its neighbours use them;
+	/// callers cast them to and from int. Nothing in the client gives the numbers, so members keep the
+	/// order they are first met in.
+	/// </summary>
+	public enum BATTLE_STATE
+	{
+		IN_BATTLE
+	}
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Ids HuoDongCtrlData.cs passes through MsgDispatch as ClientMsgID. Where nothing gives a number,
+/// members keep the order they are first met in, numbered upward from 2018000, above every id in
+/// use, so they cannot collide with another message.
+/// </summary>
+public enum ClientMsgID
+{
+	UpdateRedPoint = 2018000,
+	UpdateGuideBtnUI = 2018001
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Values of Command as XiaKePanelView.cs and its neighbours use them; callers cast them to and
+/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
+/// in.
+/// </summary>
+public enum Command
+{
+	XK_ShowDetail,
+	XK_UpgradeOfficialPosition
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// Values of CommonActivityMsgID as GuildRebatePanelData.cs and its neighbours use them; callers
+/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
+/// they are first met in.
+/// </summary>
+public enum CommonActivityMsgID
+{
+	MSG_FIND_GUILDREBATE_GETPERSONAWARDS,
+	MSG_FIND_GUILDREBATE_GETPANEL,
+	MSG_FIND_PUSH_GUILDREBATE_REMAINTIME,
+	MSG_FIND_GUILDREBATE_PERSONREBATERANK,
+	MSG_FIND_GUILDREBATE_GUILDREBATERANK,
+	MSG_FIND_ONCLICK
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// Values of CampWarSystemDefine as CampSystemPanelViewData.cs and its neighbours use them; callers
+/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
+/// they are first met in.
+/// </summary>
+public enum CampWarSystemDefine
+{
+	GetInfo,
+	GetHistroy,
+	DeclareWar,
+	EnterMap,
+	GetFightStartPanel
+}

@@ -1,0 +1,12 @@
+namespace DefineDataUIID
+{
+	/// <summary>
+	/// Values of DefineDataUIID.UIID as BecomeStrongData.cs and its neighbours use them; callers cast
+	/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
+	/// are first met in.
+	/// </summary>
+	public enum UIID
+	{
+		DailyPanel
+	}
+}

@@ -1,0 +1,14 @@
+namespace Defines
+{
+	/// <summary>
+	/// Values of Defines.GrassroundsMicType as LeftTopControllerLogic.cs and its neighbours use them;
+	/// callers cast them to and from int. Nothing in the client gives the numbers, so members keep the
+	/// order they are first met in.
+	/// </summary>
+	public enum GrassroundsMicType
+	{
+		worldCountry,
+		country,
+		guild
+	}
+}

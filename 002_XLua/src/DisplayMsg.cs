@@ -1,0 +1,12 @@
+/// <summary>
+/// Ids Player3DLoadRenderComponent.cs passes through MsgDispatch as DisplayMsg. Nothing gives the
+/// others; they keep the order they are first met in, numbered upward from 2205000, above every id
+/// in use, so they cannot collide with another message.
+/// </summary>
+public static class DisplayMsg
+{
+	public const int SETTING_PLAYER = 2205000;
+	public const int SETTING_PETLINGCHONG = 2205001;
+	public const int SETTING_EFFECTS = 2205002;
+	public const int CHANGE_NAMEINFO_SHOW = 2205003;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Ids UIMsgReceive.2.cs passes through MsgDispatch as DungeonMsgDefine. Members whose handler
+/// another listener registers under a literal id have that id (MSG_FB_CD 204).
+/// </summary>
+public enum DungeonMsgDefine
+{
+	MSG_FB_CD = 204
+}

@@ -1,0 +1,14 @@
+namespace EmailConstValue
+{
+	/// <summary>
+	/// Values of EmailConstValue.EmailSateType as EmailItemView.cs and its neighbours use them; callers
+	/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
+	/// they are first met in.
+	/// </summary>
+	public enum EmailSateType
+	{
+		HasGetFuJian,
+		UnSelect,
+		HasOpen
+	}
+}

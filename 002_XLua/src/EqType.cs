@@ -1,0 +1,8 @@
+/// <summary>
+/// Values of EqType as StoryManager.cs and its neighbours use them; callers cast them to and from
+/// int. Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum EqType
+{
+	EQ_TYPE_WING
+}

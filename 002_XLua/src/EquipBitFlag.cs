@@ -1,0 +1,18 @@
+/// <summary>
+/// Values of EquipBitFlag as DisplayMap.cs and its neighbours use them; callers cast them to and
+/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
+/// in.
+/// </summary>
+public enum EquipBitFlag
+{
+	TeXiao,
+	FrontDecoration,
+	BackDecoration,
+	Throne,
+	HunHuan,
+	HunGu,
+	Treasure,
+	GhostBroom,
+	NewMagicSoul,
+	MiJing
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Values of GameActivityIDStatus as InvestItemData.cs and its neighbours use them; callers cast
+/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
+/// are first met in.
+/// </summary>
+public enum GameActivityIDStatus
+{
+	ID_END,
+	ID_CURRENT
+}

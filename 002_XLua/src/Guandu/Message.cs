@@ -1,0 +1,19 @@
+namespace Guandu
+{
+	/// <summary>
+	/// Values of Guandu.Message as InterClient.8.cs and its neighbours use them; callers cast them to
+	/// and from int. Nothing in the client gives the numbers, so members keep the order they are first
+	/// met in.
+	/// </summary>
+	public enum Message
+	{
+		Msg_S2C_SignUpInfo,
+		S2C_SignUpStatus,
+		S2C_FieldInfo,
+		S2C_Country_Team_Number,
+		S2C_BattleEnd,
+		Msg_S2C_SignUP_Percent,
+		S2C_Open_Panel,
+		S2C_Country_First_Occupy
+	}
+}

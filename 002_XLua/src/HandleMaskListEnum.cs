@@ -1,0 +1,11 @@
+/// <summary>
+/// Values of HandleMaskListEnum as FuBenSetTexturesUnderFullShield.cs and its neighbours use them.
+/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum HandleMaskListEnum
+{
+	SetDepth,
+	SetEnable,
+	SetUnEnable,
+	SetDestroy
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// Ids NewFunctionPreviewData.cs passes through MsgDispatch as HotFuncDataType. Members whose
+/// handler another listener registers under a literal id have that id (F_SlideContent 100141).
+/// Where nothing gives a number, members keep the order they are first met in, numbered upward from
+/// 2204000, above every id in use, so they cannot collide with another message.
+/// </summary>
+public static class HotFuncDataType
+{
+	public const int F_SetFunctionPreviewActive = 2204000;
+	public const int F_SlideContent = 100141;
+	public const int F_UiManagerUpdate = 2204001;
+	public const int F_PreviewShow = 2204002;
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Values of InterGroupJionAnswerType as ShenQinPanelView.cs and its neighbours use them; callers
+/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
+/// they are first met in.
+/// </summary>
+public enum InterGroupJionAnswerType
+{
+	IGJAT_REJECT_JION,
+	IGJAT_ACCEPT_JION
+}

@@ -1,0 +1,12 @@
+namespace InterMsgDef
+{
+	/// <summary>
+	/// Values of InterMsgDef.INDEX as QuickSellLogic.cs and its neighbours use them; callers cast them
+	/// to and from int. Nothing in the client gives the numbers, so members keep the order they are
+	/// first met in.
+	/// </summary>
+	public enum INDEX
+	{
+		CL_SPIRIT_LEVEL
+	}
+}

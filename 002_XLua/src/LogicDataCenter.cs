@@ -1,0 +1,10 @@
+/// <summary>
+/// Ids NewFunctionPreviewData.cs passes through MsgDispatch as LogicDataCenter. Nothing gives the
+/// others; they keep the order they are first met in, numbered upward from 2211000, above every id
+/// in use, so they cannot collide with another message.
+/// </summary>
+public static class LogicDataCenter
+{
+	public const int LevelChangeMsg = 2211000;
+	public const int SetMapInfoActMsg = 2211001;
+}

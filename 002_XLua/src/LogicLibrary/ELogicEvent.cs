@@ -1,0 +1,9 @@
+/// <summary>
+/// Ids MiniTaskPanelLogic.cs passes through MsgDispatch as ELogicEvent. Where nothing gives a
+/// number, members keep the order they are first met in, numbered upward from 2061000, above every
+/// id in use, so they cannot collide with another message.
+/// </summary>
+public enum ELogicEvent
+{
+	RefreshRightShowCountAndShowBorderGoal = 2061000
+}

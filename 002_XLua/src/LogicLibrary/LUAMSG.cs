@@ -1,0 +1,11 @@
+/// <summary>
+/// Values of LUAMSG as HongBaoLogic.cs and its neighbours use them; callers cast them to and from
+/// int. Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum LUAMSG
+{
+	MSG_INIT,
+	MSG_SHOW,
+	MSG_UPDATE,
+	MSG_RECEIVE
+}

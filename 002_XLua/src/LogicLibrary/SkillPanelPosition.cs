@@ -1,0 +1,13 @@
+/// <summary>
+/// Values of SkillPanelPosition as GuideManagerLogic.cs and its neighbours use them; callers cast
+/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
+/// are first met in.
+/// </summary>
+public enum SkillPanelPosition
+{
+	One,
+	Two,
+	Three,
+	Four,
+	Seven
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Values of WeekSign_Msg as QianDaoPanelViewDataLogic.cs and its neighbours use them; callers cast
+/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
+/// are first met in.
+/// </summary>
+public enum WeekSign_Msg
+{
+	Msg_C_S_GetWeekSignMonthSignState
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Values of MarryChatType as MarryEditChatPanelDataView.cs and its neighbours use them. Nothing in
+/// the client gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum MarryChatType
+{
+	Flower,
+	Concern
+}

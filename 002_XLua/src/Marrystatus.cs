@@ -1,0 +1,12 @@
+/// <summary>
+/// Values of Marrystatus as MarryFanItemDataView.cs and its neighbours use them; callers cast them
+/// to and from int. Nothing in the client gives the numbers, so members keep the order they are
+/// first met in.
+/// </summary>
+public enum Marrystatus
+{
+	UNMARRIED,
+	READY_MARRY,
+	INVITAIDON_WEDDING,
+	MARRIED
+}

@@ -1,0 +1,99 @@
+/// <summary>
+/// Window ids of server messages, as InterClient.TranslateMsg switches on them. The ids 21, 33, 41,
+/// 48, 49, 51, 61, 101, 102 and 2009 are the ones the modules handling those windows check for or
+/// keep themselves. Nothing gives the others; they are numbered in the order TranslateMsg lists
+/// them, skipping the known ids, and must be checked against the server before they are relied on.
+/// </summary>
+public static class MessageTypes
+{
+	public const int MSG_TYPE_GUILD_ACTIVITY = 61;
+	public const int MSG_TYPE_WONDERFUL_ACTIVITY = 1;
+	public const int MSG_TYPE_UPGRADE_LOTTERY = 2;
+	public const int MSG_TYPE_SACRED_BEAST = 3;
+	public const int MSG_TYPE_SECRET_WEAPON = 4;
+	public const int MSG_TYPE_SOUL_WEAPON = 5;
+	public const int MSG_TYPE_CUSTOM_BUILT_WELFARE = 6;
+	public const int MSG_TYPE_INSTANCE_DUNGEON = 7;
+	public const int MSG_TYPE_BOSS_SYSTEM = 8;
+	public const int MSG_TYPE_INSTANCE_DUNGEON_CARD = 9;
+	public const int MSG_TYPE_INSTANCE_DUNGEON_GLOD = 10;
+	public const int MSG_TYPE_INSTANCE_DUNGEON_EXP = 11;
+	public const int MSG_TYPE_INSTANCE_DUNGEON_STORY = 12;
+	public const int MSG_TYPE_INSTANCE_DUNGEON_JUQING = 13;
+	public const int MSG_TYPE_NATION_SYSTEM = 14;
+	public const int MSG_TYPE_PET_SYSTEM = 15;
+	public const int MSG_TYPE_TREASURE_HUNT = 16;
+	public const int MSG_TYPE_RAISEDRAGON_SYSTEM = 17;
+	public const int MSG_TYPE_SHOP_SYSTEM = 101;
+	public const int MSG_TYPE_CARD_SYSTEM = 18;
+	public const int MSG_TYPE_MOUNT_SYSTEM = 21;
+	public const int MSG_TYPE_GOSSIP = 19;
+	public const int MSG_TYPE_WASHSPIRIT = 20;
+	public const int MSG_TYPE_HORSESYSTEM = 22;
+	public const int MSG_TYPE_WINGSYSTEM = 23;
+	public const int MSG_TYPE_FAZHEN = 24;
+	public const int MSG_TYPE_TARCESYSTEM = 25;
+	public const int MSG_TYPE_VIP = 26;
+	public const int MSG_TYPE_MATERIAL_SYSTEM = 27;
+	public const int MSG_TYPE_ACHIEVE = 28;
+	public const int MSG_TYPE_FASHION = 29;
+	public const int MSG_TYPE_TITLE = 30;
+	public const int MSG_TYPE_MEIREN = 31;
+	public const int MSG_TYPE_SKILL = 32;
+	public const int MSG_TYPE_GUILDBOSS = 34;
+	public const int MSG_TYPE_GUILDWAR = 35;
+	public const int MSG_TYPE_SOUL = 36;
+	public const int MSG_TYPE_CHIBI = 37;
+	public const int MSG_TYPE_FDT = 38;
+	public const int MSG_TYPE_LRZY = 39;
+	public const int MSG_TYPE_GUILDREADPACKET = 48;
+	public const int MSG_TYPE_NEWSEVENSIGN = 49;
+	public const int MSG_TYPE_GRADE_GIFT = 51;
+	public const int MSG_TYPE_ONLINE = 40;
+	public const int MSG_TYPE_XIANLIRECOVER = 42;
+	public const int MSG_TYPE_BIGNEWICON = 43;
+	public const int MSG_TYPE_TREANSURE_MAP = 44;
+	public const int MSG_TYPE_REALMBOSS = 45;
+	public const int MSG_TYPE_QUAN_MIN_DA_TI = 46;
+	public const int MSG_TYPE_3DSOCIAL = 47;
+	public const int MSG_TYPE_APF = 50;
+	public const int MSG_TYPE_TALISMAN = 52;
+	public const int MSG_TYPE_INNATE_SKILL = 53;
+	public const int MSG_TYPE_ATTRIBUTE = 54;
+	public const int MSG_TYPE_INTOFORWARD = 55;
+	public const int MSG_TYPE_GUILDSYSTEM = 33;
+	public const int MSG_JIUDAGE = 56;
+	public const int MSG_FLOWERS = 57;
+	public const int MSG_MARRIAGESYSTEM = 102;
+	public const int MSG_WEDDINGSYSTEM = 58;
+	public const int MSG_GODWEAPONSYSTEM = 59;
+	public const int MSG_BARRAGE = 60;
+	public const int MSG_JADESYSTEM = 62;
+	public const int MSG_PIFENGSYSTEM = 63;
+	public const int MSG_normal_SHenBing = 64;
+	public const int MSG_WARSOUL_EQUIP = 65;
+	public const int MSG_SYN = 66;
+	public const int MSG_InnateGodWeaponSystem = 67;
+	public const int MSG_BIAOCHE = 68;
+	public const int MSG_HORSE_SYSTEM = 69;
+	public const int MSG_BANGPAIDUIZHAN = 70;
+	public const int MSG_INSTANCE_RESOURCES = 71;
+	public const int MSG_INSTANCE_DUNGEON_INSTANCE = 72;
+	public const int MSG_INSTANCE_DUNGEON_NUM = 73;
+	public const int MSG_DailyTask = 74;
+	public const int MSG_GOD_SKILL = 75;
+	public const int MSG_INSTANCE_DUNGEON_REALM = 76;
+	public const int MSG_RESORT = 77;
+	public const int MSG_TASKINFO_lianyun = 78;
+	public const int MSG_CROSS_BOSS_SYSTEM = 41;
+	public const int MSG_NEW_BOSS_SYSTEM = 79;
+	public const int MSG_MRANDTASK_SECRET_BOSS = 80;
+	public const int MSG_MRANDTASK_SELECT_BOSS = 81;
+	public const int MSG_MRANDTASK_MOUNT_BOSS = 82;
+	public const int MSG_MRANDTASK_POWER_BOSS = 83;
+	public const int MSG_WD_BOSS = 84;
+	public const int MSG_SUPREME_BOSS = 85;
+	public const int MSG_HELPUPGRADE = 86;
+	public const int MSG_GUIDEMANAGER = 87;
+	public const int MSG_2009 = 2009;
+}

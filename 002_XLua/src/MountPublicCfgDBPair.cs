@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Pair record for MountPublicCfgDB, keyed by int.
+/// </summary>
+[Serializable]
+public class MountPublicCfgDBPair
+{
+    public int Key;
+    public MountPublicCfgDB Value;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Ids UIMsgReceive.2.cs passes through MsgDispatch as SceneNoticeProtoDefine. Members whose
+/// handler another listener registers under a literal id have that id (S_Scene_Leave 1073).
+/// </summary>
+public enum SceneNoticeProtoDefine
+{
+	S_Scene_Leave = 1073
+}

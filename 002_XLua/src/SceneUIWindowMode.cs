@@ -1,0 +1,11 @@
+/// <summary>
+/// Ids SceneUIManager.cs passes through MsgDispatch as SceneUIWindowMode. Where nothing gives a
+/// number, members keep the order they are first met in, numbered upward from 2024000, above every
+/// id in use, so they cannot collide with another message.
+/// </summary>
+public enum SceneUIWindowMode
+{
+	ObjectHeadInfoChange = 2024000,
+	ObjectExitWorld = 2024001,
+	ScenePlayerHeadInfoShow = 2024002
+}

@@ -1,0 +1,41 @@
+/// <summary>
+/// What the player asked to do when a cross-server hop was requested; LittleMapLogic redoes it on
+/// return. 0 is the "no request" value the field is reset to, so members start at 1; nothing else
+/// gives the numbers, so they keep the order of LittleMapLogic's switch.
+/// </summary>
+public enum ServerCrossBackEvent
+{
+	FUNC_ID_INTERSERVICE = 1,
+	FUNC_ID_GUILD_CREATE,
+	FUNC_ID_GUILD_JOIN,
+	FUNC_ID_GUILD_UNAPPLY,
+	FUNC_ID_GUILD_DONATE,
+	FUNC_ID_GUILD_UPGRADE,
+	FUNC_ID_GUILD_SET_INFO,
+	FUNC_ID_GUILD_CHANGE_TITLE,
+	FUNC_ID_GUILD_CHANGE_SET,
+	FUNC_ID_GUILD_SET_JOIN_LEVEL,
+	FUNC_ID_GUILD_SET_JOIN_CE,
+	FUNC_ID_GUILD_BOSS_HD_TIME,
+	FUNC_ID_GUILD_BLESS,
+	FUNC_ID_GUILD_WAR,
+	FUNC_ID_OPEN_HJWQ_PANEL,
+	FUNC_ID_OPEN_WILD_BOSS,
+	FUNC_ID_OPEN_HANDBOOK_PANEL,
+	FUNC_ID_TEHUI,
+	FUNC_ID_ZDFB,
+	FUNC_ID_JYFB,
+	FUNC_ID_VIPFB,
+	FUNC_ID_ARENAFB,
+	FUNC_ID_MWMK,
+	FUNC_ID_PEAKEDNESS,
+	FUNC_ID_MJDB,
+	FUNC_ID_CALBEVO,
+	FUNC_ID_GRAB_FLAG_WAR,
+	FUNC_ID_DA_TI,
+	FUNC_ID_DROP_BOX,
+	FUNC_ID_WORLD_GPS,
+	FUNC_ID_SLAVE_MINE,
+	FUNC_ID_GODHOOD_SYSTEM,
+	FUNC_ID_KING_WORSHIP
+}

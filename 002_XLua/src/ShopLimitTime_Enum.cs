@@ -1,0 +1,12 @@
+/// <summary>
+/// Values of ShopLimitTime_Enum as ShopMiddleItemView.cs and its neighbours use them; callers cast
+/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
+/// are first met in.
+/// </summary>
+public enum ShopLimitTime_Enum
+{
+	DAY,
+	WEEK,
+	MONTH,
+	FARSERVER
+}

@@ -1,0 +1,14 @@
+namespace ShopSystem
+{
+	/// <summary>
+	/// Values of ShopSystem.EShopGoodsType as InterClient.9.cs and its neighbours use them; callers
+	/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
+	/// they are first met in.
+	/// </summary>
+	public enum EShopGoodsType
+	{
+		HeadFrame,
+		Headicon,
+		ChatFrame
+	}
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Values of SkillLanType as DargLanSkill.cs and its neighbours use them. Nothing in the client
+/// gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum SkillLanType
+{
+	Aldyeqip,
+	Lock,
+	Canequip
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Values of SuiShenShopType as SystemOpenUtil.cs and its neighbours use them. Nothing in the
+/// client gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum SuiShenShopType
+{
+	YinZi,
+	RongYu,
+	Fashion,
+	MiShu,
+	WeiWang
+}

@@ -1,0 +1,17 @@
+/// <summary>
+/// Values of SystemFunctionDefine as SelfExperiencePanelView.cs and its neighbours use them;
+/// callers cast them to and from int. Nothing in the client gives the numbers, so members keep the
+/// order they are first met in.
+/// </summary>
+public enum SystemFunctionDefine
+{
+	SelfCoin,
+	SelfTower,
+	SelfCoinMix,
+	SelfCoinBoss,
+	SelfExperienceMaterial,
+	SelfCoinFairy,
+	TeamCoin,
+	TeamCoinMix,
+	TeamCoinFairy
+}

@@ -1,0 +1,12 @@
+namespace SystemUIDDef
+{
+	/// <summary>
+	/// Values of SystemUIDDef.SystemPublicConfig as NpcTalkPanelLogic.cs and its neighbours use them;
+	/// callers cast them to and from int. Nothing in the client gives the numbers, so members keep the
+	/// order they are first met in.
+	/// </summary>
+	public enum SystemPublicConfig
+	{
+		SystemUIDNpc
+	}
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Values of TALK_ID as BulletinPanelData.cs and its neighbours use them; callers cast them to and
+/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
+/// in.
+/// </summary>
+public enum TALK_ID
+{
+	GETBULLETIN,
+	RLT_BULLETIN,
+	GETREWORD
+}

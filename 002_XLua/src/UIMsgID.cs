@@ -1,0 +1,17 @@
+/// <summary>
+/// Ids FourSystemEquipPanelData.2.cs passes through MsgDispatch as UIMsgID. Members whose handler
+/// another listener registers under a literal id have that id (eOpenCommonWindow 219, WorldLeaveMap
+/// 1073). Where nothing gives a number, members keep the order they are first met in, numbered
+/// upward from 2233000, above every id in use, so they cannot collide with another message.
+/// PubItemInit is 100017: sent with a UtilItemParam, like the literal senders of 100017.
+/// </summary>
+public static class UIMsgID
+{
+	public const int PubItemInit = 100017;
+	public const int eOpenCommonWindow = 219;
+	public const int WorldLeaveMap = 1073;
+	public const int BigNewShowHappen = 2233001;
+	public const int BigNewStart = 2233002;
+	public const int BigNewEnd = 2233003;
+	public const int BuffWordPlay = 2233004;
+}

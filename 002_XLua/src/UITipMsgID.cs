@@ -1,0 +1,9 @@
+/// <summary>
+/// Ids FourSystemEquipPanelData.2.cs passes through MsgDispatch as UITipMsgID. Members whose
+/// handler another listener registers under a literal id have that id (MSG_REFRESH_RED_POINT
+/// 100121).
+/// </summary>
+public enum UITipMsgID
+{
+	MSG_REFRESH_RED_POINT = 100121
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Values of WingEventIdDefine as WingLianLingMainPanelView.cs and its neighbours use them; callers
+/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
+/// they are first met in.
+/// </summary>
+public enum WingEventIdDefine
+{
+	WingLL_PanelInfo,
+	WingLL_Change,
+	WingLL_One_Ce
+}

@@ -1,0 +1,4 @@
+namespace XLua
+{
+    public delegate System.Collections.Generic.List<FlowerSystem.RecodeInfo> __XLua_Gen_Delegate2176(object p0);
+}

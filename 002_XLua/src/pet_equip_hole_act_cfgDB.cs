@@ -1,0 +1,10 @@
+using System;
+
+/// <summary>
+/// Companion equipment slot activation row. No code here reads a column of this table, so no field is
+/// declared; rows still load through JsonDB.Init and are found by key.
+/// </summary>
+[Serializable]
+public class pet_equip_hole_act_cfgDB
+{
+}

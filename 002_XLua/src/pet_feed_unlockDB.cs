@@ -1,0 +1,10 @@
+using System;
+
+/// <summary>
+/// Companion feed unlock row. No code here reads a column of this table, so no field is
+/// declared; rows still load through JsonDB.Init and are found by key.
+/// </summary>
+[Serializable]
+public class pet_feed_unlockDB
+{
+}

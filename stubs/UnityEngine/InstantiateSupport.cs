@@ -1,0 +1,157 @@
+// Stand-in for the engine's object copier behind Object.Instantiate: copies a GameObject with its
+// components (field by field) and children; references into the copied tree are pointed at the copies.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    internal static class InstantiateSupport
+    {
+        internal static GameObject CloneHierarchy(GameObject source, Transform parent, bool worldPositionStays, Vector3? position, Quaternion? rotation, out Dictionary<Object, Object> map)
+        {
+            map = new Dictionary<Object, Object>(ReferenceComparer.Instance);
+            List<Component> copies = new List<Component>();
+            GameObject clone = CopyTree(source, map, copies);
+            clone.name = source.name + "(Clone)";
+
+            foreach (Component copy in copies)
+                RemapFields(copy, map);
+
+            Transform t = clone.transform;
+            if (parent != null)
+            {
+                if (position.HasValue)
+                {
+                    t.SetParent(parent, false);
+                    t.position = position.Value;
+                    t.rotation = rotation.Value;
+                }
+                else if (worldPositionStays)
+                {
+                    Vector3 p = source.transform.position;
+                    Quaternion r = source.transform.rotation;
+                    t.SetParent(parent, false);
+                    t.position = p;
+                    t.rotation = r;
+                }
+                else
+                {
+                    t.SetParent(parent, false);
+                }
+            }
+            else if (position.HasValue)
+            {
+                t.position = position.Value;
+                t.rotation = rotation.Value;
+            }
+            else
+            {
+                // A root copy keeps the world position and rotation of the original (and its local scale).
+                t.position = source.transform.position;
+                t.rotation = source.transform.rotation;
+            }
+
+            // The copy wakes up like a newly loaded object.
+            if (clone.activeInHierarchy)
+                clone.ActivateTree();
+            return clone;
+        }
+
+        private static GameObject CopyTree(GameObject source, Dictionary<Object, Object> map, List<Component> copies)
+        {
+            Transform sourceTransform = source.transform;
+            Transform transformCopy = (Transform)sourceTransform.ShallowCopyComponent();
+            transformCopy.m_Children.Clear();
+            transformCopy.m_Parent = null;
+            GameObject go = new GameObject(source.name, source.activeSelf, transformCopy);
+            go.layer = source.layer;
+            go.tag = source.tag;
+            map[source] = go;
+            map[sourceTransform] = transformCopy;
+
+            foreach (Component c in source.ComponentsSnapshot())
+            {
+                if (c is Transform || !Object.IsAlive(c))
+                    continue;
+                Component copy = c.ShallowCopyComponent();
+                if (copy is MonoBehaviour mb)
+                {
+                    mb.m_Awoken = false;
+                    mb.m_Started = false;
+                    mb.m_OnEnableCalled = false;
+                    mb.m_OnDestroyCalled = false;
+                }
+                go.AddCopiedComponent(copy);
+                map[c] = copy;
+                copies.Add(copy);
+            }
+
+            foreach (Transform child in sourceTransform.ChildrenSnapshot())
+            {
+                GameObject childCopy = CopyTree(child.gameObject, map, copies);
+                childCopy.transform.m_Parent = transformCopy;
+                transformCopy.m_Children.Add(childCopy.transform);
+            }
+            return go;
+        }
+
+        // Points fields (and arrays / lists of engine objects) that refer into the original tree at the copies;
+        // lists and arrays of engine objects are copied so the clone does not share them.
+        private static void RemapFields(object target, Dictionary<Object, Object> map)
+        {
+            for (Type t = target.GetType(); t != null && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly && f.FieldType.IsValueType)
+                        continue;
+                    Type ft = f.FieldType;
+                    object value = f.GetValue(target);
+                    if (value == null)
+                        continue;
+                    if (typeof(Object).IsAssignableFrom(ft) || ft == typeof(object))
+                    {
+                        if (value is Object o && map.TryGetValue(o, out Object copy))
+                            f.SetValue(target, copy);
+                    }
+                    else if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType()))
+                    {
+                        Array src = (Array)value;
+                        Array dst = (Array)src.Clone();
+                        for (int i = 0; i < dst.Length; i++)
+                        {
+                            if (dst.GetValue(i) is Object o && map.TryGetValue(o, out Object copy))
+                                dst.SetValue(copy, i);
+                        }
+                        f.SetValue(target, dst);
+                    }
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(Object).IsAssignableFrom(ft.GetGenericArguments()[0]))
+                    {
+                        IList src = (IList)value;
+                        IList dst = (IList)Activator.CreateInstance(ft);
+                        foreach (object item in src)
+                            dst.Add(item is Object o && map.TryGetValue(o, out Object copy) ? copy : item);
+                        f.SetValue(target, dst);
+                    }
+                }
+            }
+        }
+
+        private sealed class ReferenceComparer : IEqualityComparer<Object>
+        {
+            public static readonly ReferenceComparer Instance = new ReferenceComparer();
+
+            public bool Equals(Object a, Object b)
+            {
+                return ReferenceEquals(a, b);
+            }
+
+            public int GetHashCode(Object o)
+            {
+                return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
+            }
+        }
+    }
+}
