@@ -5,6 +5,7 @@ using XLua;
 using ProtoBuf;
 using System.Linq;
 using UnityEngine;
+using LitJson;
 
 
 public class AFJsonUtil

@@ -232,7 +232,7 @@ public class ActivityRewardData : CustomBehavior
             }
             else
             {
-                LoggerHelper.Info("param type error!!! param type = " + param.GetType(), isToUser: true);
+                LoggerHelper.Info("param type error!!! param type = " + param.GetType());
                 Close();
                 return;
             }
@@ -243,7 +243,7 @@ public class ActivityRewardData : CustomBehavior
         }
         catch (Exception ex)
         {
-            LoggerHelper.Info(ex.Message, isToUser: true);
+            LoggerHelper.Info(ex.Message);
             Close();
         }
 

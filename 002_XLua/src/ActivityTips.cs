@@ -81,7 +81,7 @@ public class ActivityTips : MonoBehaviour
     public void ShowAcitivityTips(string msg)
     {
 
-        string str = TipStringFilter(msg).GetShortName();
+        string str = StringHelper.GetShortName(TipStringFilter(msg));
         if (curShowLabGo == null)
         {
             label.text = ParseMsg(str);
@@ -187,7 +187,7 @@ public class ActivityTips : MonoBehaviour
         if (lab.width <= 700)
         {
             lab.pivot = UIWidget.Pivot.Center;
-            lab.transform.SetXY(0, 0);
+            TransformUtil.SetXY(lab.transform, 0, 0);
             if (delayMoveTime > 0)
             {
                 TweenPosition tp = lab.GetComponent<TweenPosition>();
@@ -195,7 +195,7 @@ public class ActivityTips : MonoBehaviour
                 {
                     tp = lab.gameObject.AddComponent<TweenPosition>();
                 }
-                lab.transform.SetY(-40);
+                TransformUtil.SetY(lab.transform, -40);
                 tp.from = lab.transform.localPosition;
                 tp.to = new Vector3(lab.transform.localPosition.x, 0);
                 tp.duration = 0.3f;
@@ -206,7 +206,7 @@ public class ActivityTips : MonoBehaviour
         else
         {
             lab.pivot = UIWidget.Pivot.Left;
-            lab.transform.SetXY(-350, 0);
+            TransformUtil.SetXY(lab.transform, -350, 0);
             leftMoveLength = lab.width - 700;
             if (delayMoveTime > 0)
             {
@@ -215,7 +215,7 @@ public class ActivityTips : MonoBehaviour
                 {
                     tp = lab.gameObject.AddComponent<TweenPosition>();
                 }
-                lab.transform.SetY(-40);
+                TransformUtil.SetY(lab.transform, -40);
                 tp.from = lab.transform.localPosition;
                 tp.to = new Vector3(lab.transform.localPosition.x, 0);
                 tp.duration = 0.3f;

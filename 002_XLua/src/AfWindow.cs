@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
+using LitJson;
 
 // afwindow
 public class AfWindow : MonoBehaviour {

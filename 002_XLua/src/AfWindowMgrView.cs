@@ -15,6 +15,13 @@ public class AfWindowMgrView : MonoBehaviour
     //半屏（原窗口样式）遮罩的预设
     public GameObject halfShieldPref;
     public AfWindow curWindow;
+    /// <summary>
+    /// The window under the one on top of AfWindowLists, null when fewer than two are open.
+    /// </summary>
+    public GameObject lastWindow
+    {
+        get { return AfWindowLists.Count > 1 ? AfWindowLists[AfWindowLists.Count - 2] : null; }
+    }
     float scaleSize = 1;
     private bool openAbility = true;
     /// <summary>

@@ -60,7 +60,7 @@ public class AuctionItemPrefabData : AFBaseData
         // The logic must be loaded before GetLogic, and the Awake message must go out after it, so
         // the logic can bind its handlers to this instance before any of them are called.
         this.LoadLogic("AuctionItemPrefabLogic");
-        this.mLogic = base.GetLogic<AuctionItemPrefabLogic>(null);
+        this.mLogic = base.GetLogic<AuctionItemPrefabLogic>();
         MsgDispatch.SendMsg("AuctionItemPrefabLogic_Awake", this, true);
         // Every live item subscribes to the same message, so one broadcast reaches all of them;
         // only an item whose callback is set does anything.

@@ -33,7 +33,7 @@ public class AuctionShelveItemData : AFBaseData
     private void Awake()
     {
         this.LoadLogic("AuctionShelveItemLogic");
-        this.mLogic = base.GetLogic<AuctionShelveItemLogic>(null);
+        this.mLogic = base.GetLogic<AuctionShelveItemLogic>();
         MsgDispatch.SendMsg("AuctionShelveItemLogic_Awake", this, true);
         AuctionShelveItemData.showTipsIs = false;
     }

@@ -1,4 +1,3 @@
-using DG.Tweening.Plugins;
 using GuildWineShop;
 using LogicLibrary;
 using System;

@@ -1824,7 +1824,7 @@ public class BaoQiPanelView : CustomBehavior
                             utilItemParam.mTypeID = num;
                             utilItemParam.mZipNum = (long)zipNum;
                             utilItemParam.mComparNum = nNum;
-                            utilItemParam.haveNum = (long)nNum;
+                            utilItemParam.haveNum = nNum;
                             utilItemParam.ShowComparNum = true;
                             utilItemParam.mAlwaysShowNum = true;
                             if (InterItemDef.IsSpiritEquip(num))

@@ -223,7 +223,7 @@ public class BarrageEditPanelData : CustomBehavior
 		}
 	}
 
-	IEnumerator<YieldInstruction> TimeCountdown(int time)
+	IEnumerator<object> TimeCountdown(int time)
 	{
 		while (time > 0)
 		{

@@ -100,7 +100,7 @@ public class BigNewTipPanelView : CustomBehavior
         DestroyItem(itemParentGrid.transform);
         // Rewards are "id;count" entries separated by '|'; entries without exactly two parts are
         // skipped.
-        List<string> mDataList = StringHelper.SplitString(rewarddata, '|');
+        string[] mDataList = StringHelper.SplitString(rewarddata, '|');
 
         foreach (var item in mDataList)
         {

@@ -266,7 +266,7 @@ public class BqItemLView : UnityEngine.MonoBehaviour
         labTip_lbl.text = "";
         weaponsName_lbl.text = "";
 
-        InterMsg.TreasureWareFusionDB tempBqFusionItem = GetPanelLogic().GetTreasureWareFusionDB(selfId);
+        TreasureWareFusionDB tempBqFusionItem = GetPanelLogic().GetTreasureWareFusionDB(selfId);
         if (tempBqFusionItem != null)
             weaponsName_lbl.text = tempBqFusionItem._baoqi_name;
 
@@ -283,7 +283,7 @@ public class BqItemLView : UnityEngine.MonoBehaviour
         // The star table key packs item id and star level; id 12 at 3 stars gives 12*100+3 = 1203.
         // Star levels of 100 or more would collide with the next id.
         int stage = selfData.nId * 100 + selfData.dataItem.nStar;
-        InterMsg.TreasureWareStarDB bqStarItem = GetPanelLogic().GetTreasureWareStarDB(stage);
+        TreasureWareStarDB bqStarItem = GetPanelLogic().GetTreasureWareStarDB(stage);
         bqLeftItemBg_spr.spriteName = EquipUtil.GetQualityBgSprName(bqStarItem._quality);
         lv_lbl.text = Global.GetTip("BaoQiPanel_Tip_2", selfData.dataItem.nLevel);
 
@@ -524,7 +524,7 @@ public class BqItemLView : UnityEngine.MonoBehaviour
             labTip_lbl.text = "";
             weaponsName_lbl.text = "";
 
-            InterMsg.TreasureWareFusionDB tempBqFusionItem = GetPanelLogic().GetTreasureWareFusionDB(selfId);
+            TreasureWareFusionDB tempBqFusionItem = GetPanelLogic().GetTreasureWareFusionDB(selfId);
             if (tempBqFusionItem != null)
                 weaponsName_lbl.text = tempBqFusionItem._baoqi_name;
             else

@@ -88,7 +88,7 @@ public class BqSelectLingZhuPanelView : CustomBehavior
                                     qualityIndex = itemdefDb._quality;
                                 }
 
-                                if (InterItemDef.GetItemNumInBag(tempList[i]) > 0)
+                                if (InterMsg.InterItemDef.GetItemNumInBag(tempList[i]) > 0)
                                 {
                                     tempSpirit.sortIndex = qualityIndex + 100;
                                 }

@@ -238,7 +238,7 @@ public class CameraEffect : MonoBehaviour
     IEnumerator DelayToDisplayGroundCloseLoading()
     {
         yield return new WaitForSecondsRealtime(0.5f);
-        Global.uiMsgReceive._DisplayGround.CloseLoading();
+        Global.uiMsgReceive._DisplayGround.CloseLoading(false);
 
     }
 

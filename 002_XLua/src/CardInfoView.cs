@@ -200,7 +200,7 @@ public class CardInfoView : CustomBehavior
 
     private void CreateFateLbl()
     {
-        var cardSysData = AllaNor.ModelManager.Instance.Get<DataLibrary.CardSystemViewData>();
+        var cardSysData = ModelManager.Instance.Get<DataLibrary.CardSystemViewData>();
         int cnt = 0;
         int i = 0;
 
@@ -400,7 +400,7 @@ public class CardInfoView : CustomBehavior
 
     private void CreateJhFateLbl()
     {
-        var cardSysData = AllaNor.ModelManager.Instance.Get<DataLibrary.CardSystemViewData>();
+        var cardSysData = ModelManager.Instance.Get<DataLibrary.CardSystemViewData>();
         int cnt = 0;
         int i = 0;
 

@@ -59,9 +59,9 @@ public class CardShopPanelView : UnityEngine.MonoBehaviour {
       return;
     } else {
       // This text is overwritten by the SetPrice call just below.
-      price_lbl.text = Global.mInterClient.mMainCharacter.mDiamondBind.GetMoneyShortNum().ToString();
+      price_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamondBind).ToString();
       int id = 19030;
-      SetPrice(id.ToString(), Global.mInterClient.mMainCharacter.mSpiritValue.GetMoneyShortNum(), priceIcon_spr, priceIcon_tex, price_lbl);
+      SetPrice(id.ToString(), StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mSpiritValue), priceIcon_spr, priceIcon_tex, price_lbl);
       id = 19009;
       // Info is only set by Update_OpenInfo, so this needs an open-info reply to have arrived
       // first.

@@ -1031,7 +1031,7 @@ public class CharacterPanelView : MonoBehaviour
         int compareNum = 20;
         if (Global.IsVietnam())
         {
-            length = newStr.GetCharNum(); //采用新的计算中文字符方法
+            length = StringHelper.GetCharNum(newStr); //采用新的计算中文字符方法
             compareNum = 40;
         }
         // By default the cap counts string Length against 20. For Vietnam, GetCharNum is used with
@@ -1040,7 +1040,7 @@ public class CharacterPanelView : MonoBehaviour
         {
             if (Global.IsVietnam())
             {
-                newStr = newStr.SubCNstring(compareNum);
+                newStr = StringHelper.SubCNstring(newStr, compareNum);
             }
             else
             {

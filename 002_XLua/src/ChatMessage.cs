@@ -22,6 +22,7 @@ using DataLibrary;
 public interface ChatEventHandler
 
 {
+    void HadleLink(string link, ChatText sender);
 }
 
 /// <summary>

@@ -6,7 +6,6 @@ using AllaNor;
 using UnityEngine.UI;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 
 /// <summary>
 /// Data side of the chat window: holds the scene references and state, and forwards each user

@@ -143,7 +143,7 @@ public class CityInfoPanelView : CustomBehavior
         }
         else
         {
-            guildName_lbl.text = Info.sCaptureDomainGuildName.GetShortName();
+            guildName_lbl.text = StringHelper.GetShortName(Info.sCaptureDomainGuildName);
         }
         dayNum_lbl.text = Info.nCaptureDays.ToString();
         

@@ -106,7 +106,7 @@ public class CjzppanelData : CustomBehavior
         select_Light_spr.gameObject.AFHide();
         // Asks the server for panel data; costs, pool, countdown and logs are all filled when
         // Rsp_InfiniteTurnplatePanel arrives in CommonLuaMsg.
-        Global.mInterClient.LuaMsg("GameActivity", (uint)GameActivity2.CommonMsgType.Req_InfiniteTurnplateByLua, "");//打开界面
+        Global.mInterClient.LuaMsg("GameActivity", (int)GameActivity2.CommonMsgType.Req_InfiniteTurnplateByLua, "");//打开界面
     }
 
     void OnClickCloseRecordBtn()
@@ -422,7 +422,7 @@ public class CjzppanelData : CustomBehavior
 
                         GameActivity2.C_S_InfiniteTurnplateLottry mMsg = new GameActivity2.C_S_InfiniteTurnplateLottry();
                         mMsg.nTimes = times;
-                        Global.SendLuaMsg<GameActivity2.C_S_InfiniteTurnplateLottry>("GameActivity", (uint)GameActivity2.CommonMsgType.Req_InfiniteTurnplateLottry, mMsg);//抽奖
+                        Global.SendLuaMsg<GameActivity2.C_S_InfiniteTurnplateLottry>("GameActivity", (int)GameActivity2.CommonMsgType.Req_InfiniteTurnplateLottry, mMsg);//抽奖
                     };
                     param1.GCallBack = SetShowTipsFlag;
                     MsgDispatch.SendMsg((int)MsgID.EPID_CommTipPanel, param1);
@@ -437,7 +437,7 @@ public class CjzppanelData : CustomBehavior
 
                     GameActivity2.C_S_InfiniteTurnplateLottry mMsg = new GameActivity2.C_S_InfiniteTurnplateLottry();
                     mMsg.nTimes = times;
-                    Global.SendLuaMsg<GameActivity2.C_S_InfiniteTurnplateLottry>("GameActivity", (uint)GameActivity2.CommonMsgType.Req_InfiniteTurnplateLottry, mMsg);//抽奖
+                    Global.SendLuaMsg<GameActivity2.C_S_InfiniteTurnplateLottry>("GameActivity", (int)GameActivity2.CommonMsgType.Req_InfiniteTurnplateLottry, mMsg);//抽奖
                 }
             }
             else
@@ -541,7 +541,7 @@ public class CjzppanelData : CustomBehavior
     void GotoCharge()
     {
         this.Close_Click();
-        SystemOpenUtil.OpenPanel((uint)WinID.EPID_PANEL_RECHARGE_TYPE, 2);
+        SystemOpenUtil.OpenPanel((int)WinID.EPID_PANEL_RECHARGE_TYPE, 2);
     }
     void SetShowTipsFlag(bool select)
     {

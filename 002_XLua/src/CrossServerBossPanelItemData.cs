@@ -2,6 +2,7 @@ using DG.Tweening;
 using System.Collections;
 using UnityEngine;
 using AllaNor;
+using XLua;
 #region Model
 /// <summary>
 /// One boss entry: static data from the table row, server refresh state, a countdown coroutine, and

@@ -1,5 +1,6 @@
 using UnityEngine;
 using AllaNor;
+using XLua;
 
 [HotFix]
 public class CrossServerPageBossItemData : MonoBehaviour

@@ -2,6 +2,7 @@ using DataLibrary;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
+using XLua;
 
 /// <summary>
 /// Side menu of boss tabs; each tab opens a boss panel, cached by uid so it is created once and

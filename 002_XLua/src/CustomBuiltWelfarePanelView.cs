@@ -91,7 +91,7 @@ public class CustomBuiltWelfarePanelView : CustomBehavior
     void GameMoneyChange(System.Object param = null)
     {
         //设置商通用钻石数
-        rightCostGold_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mElreFen, enShortNameLimit: 1000000).ToString();
+        rightCostGold_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mElreFen, 1000000L).ToString();
     }
 
     /// <summary>

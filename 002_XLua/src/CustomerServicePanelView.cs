@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System;
 using System.Security.Cryptography;
 using System.Text;
+using LitJson;
 
 public class CustomerServicePanelView : MonoBehaviour
 {    

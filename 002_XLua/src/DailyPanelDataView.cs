@@ -221,7 +221,7 @@ public class DailyPanelDataView : CustomBehavior
                 {
                     DailyItemDataView item = Global.AddWidget<DailyItemDataView>(grid_leftParent_grid.transform, Go_DailyItem);
 
-                    item.SetActivityWindowDB(db);
+                    item.SetActivityWindowDB(db, 0);
 
                     if (Int32.Parse(db._view) != 0)
                     {

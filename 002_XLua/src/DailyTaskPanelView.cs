@@ -134,7 +134,7 @@ public class DailyTaskPanelView : CustomBehavior
     /// </summary>
     private InterMsg.InterTask GetInterTaskByType( DailyTaskType taskType)
     {
-        foreach (var taskTemp in Global.mInterClient.mMainCharacter.mTasks.Values)
+        foreach (InterMsg.InterTask taskTemp in Global.mInterClient.mMainCharacter.mTasks.Values)
         {
             if ((taskType == DailyTaskType.Main && InterMsg.InterTask.IsMainTask(taskTemp.mTaskID)) ||
                 (taskType == DailyTaskType.Branch && InterMsg.InterTask.IsBranchTask(taskTemp.mTaskID) && taskTemp.mState != 0) ||

@@ -115,7 +115,7 @@ public class DeadHelpPanel : CustomBehavior
     private void ShowReward()
     {
         // Reward IDs come from config row 1 as a '|'-separated list; each is shown with count 0.
-        JsonDB.DeadHelpSysDB alv = JsonDB.Get_DeadHelpSysDB(1);
+        DeadHelpSysDB alv = JsonDB.Get_DeadHelpSysDB(1);
         string[] sArray = StringHelper.SplitString(alv._tohelpgift, '|');//奖励物品 
         for (int i = 0; i < sArray.Length; i++)
         {

@@ -9,5 +9,13 @@ public static class Define
 	public const int DOUBLEMOUNT_FOLLOWINFO_STATE_INIT = 2;
 	public const int DOUBLEMOUNT_FOLLOWINFO_STATE_CLOSE = 3;
 	public const int STATE_PICTURETITLE = 4;
-	public const int TASK_USER_STAT = 5;
+
+	/// <summary>
+	/// State of a task as the server sends it (InterTask.mState). Only TUS_HASNEW, the state of a
+	/// newly taken task, is named, and nothing gives its number, so it keeps declaration order.
+	/// </summary>
+	public enum TASK_USER_STATE
+	{
+		TUS_HASNEW
+	}
 }

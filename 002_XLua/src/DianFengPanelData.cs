@@ -389,7 +389,7 @@ public class DianFengPanelData : MonoBehaviour
                         }
                     }
                 };
-                UIEffectManager.Instance.LoadUIEffect(effParam, AllaNor.GarteRel.StaticData.SourceLoderType.EFECT);
+                UIEffectManager.Instance.LoadUIEffect(effParam, GarteRel.StaticData.SourceLoderType.EFECT);
             }
         }
     }

@@ -118,7 +118,7 @@ public class DisplayGround : MonoBehaviour
         // The near clip plane comes from config in hundredths. For example, 50 becomes 0.5.
         minDistanceAngle = (float)JsonDB.Get_camera_configDB("CameraNearClipPlane")._var.AFToFloat() / 100;
         bool flag = (bool)param;
-        if (!NetLoaderMapData.mapdata)
+        if (!GarteRel.NetLoaderMapData.mapdata)
         {
             LoggerHelper.Warning("processVDMOK---->>displayMapData is null!" + DisplayMap.mMapName);
             return;

@@ -525,7 +525,7 @@ public class EquipBagView : MonoBehaviour
                 int showType = SetShowType(bagTypeId);
 
                 p.type = showType;
-                if (InterMsg.InterClient.mItemDesp2.ContainsKey(bagTypeId))
+                if (InterClient.mItemDesp2.ContainsKey(bagTypeId))
                 {
                     p.canDepose = it._DB._decompose != "-1" && (InterItemDef.IsEquip(bagTypeId) || InterItemDef.IsPetMaterial(bagTypeId) || InterItemDef.IsSpiritEquip(bagTypeId));
 

@@ -300,7 +300,7 @@ public class EquipHardenPanelView : CustomBehavior
 			effectIndex = 2;
 		}
 		
-		effect_spr.transform.DestroyChildren();
+		NGUITools.DestroyChildren(effect_spr.transform);
 
 		effect_spr.gameObject.AFShow();
 		var uiEffectParam = new UIEffectParam

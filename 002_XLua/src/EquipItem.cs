@@ -264,7 +264,7 @@ public class EquipItem : MonoBehaviour
     void StartAsyncLoad(int iconID)
     {
         typeId = iconID;
-        EquipUtil.GetDesp(iconID, OnGetDespCallback);
+        EquipUtil.GetDesp(iconID, OnGetDespCallback, null);
     }
 
     void OnGetDespCallback(InterMsg.InterItemDef itemDef, object param)

@@ -350,7 +350,7 @@ public class EquipLevelUpPanelView : CustomBehavior
 		{
 			if (!levelUpPanel_go.gameObject.activeSelf)
 			{
-				guideManagerLogic.EndGuide(1f, 0, false);
+				guideManagerLogic.EndGuide(1, 0, false);
 				return;
 			}
 			guideManagerLogic.AddGuideAllBtnDic(10480103, lvUp_go.transform, delegate

@@ -352,13 +352,13 @@ public class EquipSignaturePanelView : CustomBehavior
         {
             EquipUpgradeViewData model = ModelManager.Instance.Get<EquipUpgradeViewData>();
             dressSoulName_lbl.text = itemDef._name;
-            dressSoulName_lbl.color = itemDef._quality.GetRBGColorByQuality(false, true);
+            dressSoulName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(itemDef._quality, false, true);
             var soulDef = JsonDB.Get_EquipSignatureDB(soul_id);
             if (soulDef != null)
             {
                 power_lbl.text = Global.GetTip("P&E_S_P&6", soulDef._ce);
                 needMoney_lbl.text = soulDef._consumeSilver.ToString();
-                needMoney_lbl.color = (Global.mInterClient.mMainCharacter.mYinzi >= soulDef._consumeSilver).GetEnoughColor(true);
+                needMoney_lbl.color = ColorFormatHelper.GetEnoughColor(Global.mInterClient.mMainCharacter.mYinzi >= soulDef._consumeSilver, true);
 
                 Dictionary<int, long> dic = new Dictionary<int, long>();
                 for (int i = 0; i < soulDef._attr.Length; i++)
@@ -479,7 +479,7 @@ public class EquipSignaturePanelView : CustomBehavior
                         }
                     }
                     suitName_lbl.text = StringHelper.BuildString(nameStr, "(", meCount, "/", needCount, ")");
-                    suitName_lbl.color = itemDef._quality.GetRBGColorByQuality(false, true);
+                    suitName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(itemDef._quality, false, true);
                     // Rows are pooled and reused, so rows left over from a suit with more tiers
                     // are hidden instead of destroyed.
                     for (int i = signSuitDBDic[soulDef._suitId].Count; i < suitItemAttrList.Count; i++)
@@ -552,7 +552,7 @@ public class EquipSignaturePanelView : CustomBehavior
                         {
                             GameObjectExpand.AFShow(soulItemViewList[count].gameObject);
                         }
-                        soulItemViewList[count].InitData(soDef._SoulId);
+                        soulItemViewList[count].InitData(soDef._SoulId, null);
                         count++;
                         soulItem_grid.Reposition();
                     }
@@ -578,7 +578,7 @@ public class EquipSignaturePanelView : CustomBehavior
         var itemView = (EquipSoulItemView)param;
         // The button is greyed when the card is not in the bag, but SignClick still runs and shows
         // the no-card tip.
-        Global.SetGreyRecursively(signClick_go, itemView.SoulId.GetItemNumInBag() <= 0);
+        Global.SetGreyRecursively(signClick_go, InterItemDef.GetItemNumInBag(itemView.SoulId) <= 0);
         soulItemSelect_tf.parent = itemView.item_tf;
         TransformExpand.AFReset(soulItemSelect_tf);
         GameObjectExpand.AFHideShow(soulItemSelect_tf.gameObject);
@@ -596,7 +596,7 @@ public class EquipSignaturePanelView : CustomBehavior
         }
         // Any card in the bag with this id passes; selectSoulIt chooses which bag stack is
         // consumed.
-        if (selectSoulId.GetItemNumInBag() > 0)
+        if (InterItemDef.GetItemNumInBag(selectSoulId) > 0)
         {
             int pos = selectEquipItem.ItemIt.mPosition;
             var model = ModelManager.Instance.Get<EquipUpgradeViewData>();
@@ -621,9 +621,9 @@ public class EquipSignaturePanelView : CustomBehavior
                         TipParam tipParam = new TipParam();
                         tipParam.Title = Global.GetTip("A_U_G_P_L_10119");
                         tipParam.Text = Global.GetTip("P&E_S_P&10",
-                            StringHelper.BuildString(oldItemDB._quality.GetHexColorByQuality(false, false), oldItemDB._name, "[-]"),
+                            StringHelper.BuildString(ColorFormatHelper.GetHexColorByQuality(oldItemDB._quality, false, false), oldItemDB._name, "[-]"),
                             soulDB._consumeSilver,
-                            StringHelper.BuildString(nowItemDB._quality.GetHexColorByQuality(false, false), nowItemDB._name, "[-]"));
+                            StringHelper.BuildString(ColorFormatHelper.GetHexColorByQuality(nowItemDB._quality, false, false), nowItemDB._name, "[-]"));
                         tipParam.RCallBack = () =>
                         {
                             ReqSingature();

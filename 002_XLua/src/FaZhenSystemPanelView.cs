@@ -840,7 +840,7 @@ public class FaZhenSystemPanelView : CustomBehavior
         // ItemNumFail still sends the break request. The server decides, and only failures of
         // other kinds show the tip.
         LogicLibrary.FaZhenSystemLogic.EBreakFailType result = ModelManager.Instance.Get<LogicLibrary.FaZhenSystemLogic>().CheckCanBreak(currentLayerNum, mTypeID);
-        if (result == LogicLibrary.FaZhenSystemLogic.EBreakFailType.Success || result == LogicLibrary.FaZhenSystemLogic.EBreakFailType.ItemNumFail)
+        if (result == LogicLibrary.FaZhenSystemLogic.EBreakFailType.None || result == LogicLibrary.FaZhenSystemLogic.EBreakFailType.ItemNumFail)
         {
             Global.mInterClient.LuaMsg("matrix", 107, "0");
         }

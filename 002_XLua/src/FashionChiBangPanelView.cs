@@ -1208,7 +1208,7 @@ public class FashionChiBangPanelView : CustomBehavior
 		{
 			return;
 		}
-		int cE = s_C_ResFashionActAllAttr.CE;
+		long cE = s_C_ResFashionActAllAttr.CE;
 		List<fashion.AttrData> attrList = s_C_ResFashionActAllAttr.attrList;
 	}
 

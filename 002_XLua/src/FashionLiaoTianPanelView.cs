@@ -1271,8 +1271,8 @@ public class FashionLiaoTianPanelView : CustomBehavior
         {
             return;
         }
-        int curAllCe = allAttrInfo.CE;
-        DBVector2[] allAttrList = allAttrInfo.attrList;
+        long curAllCe = allAttrInfo.CE;
+        var allAttrList = allAttrInfo.attrList;
     }
     /// <summary>
     /// 刷新星星

@@ -65,7 +65,7 @@ public class FashionSnatchItemData : MonoBehaviour
 		// The model is created once per entry and reused by every later LoadUIorModel call.
 		ui3DModel = UI3DModelMgr.Pool(modelParent_tf.gameObject);
 		ui3DModel.SetRotateStatus(true);
-		fashionLogic = LogicLibrary.ModelManager.Instance.Get<FashionSystemPanelLogic>();
+		fashionLogic = ModelManager.Instance.Get<FashionSystemPanelLogic>();
 
 		// Creates the power widget early with a placeholder value. FreshUIShow replaces it with
 		// the item's real power.

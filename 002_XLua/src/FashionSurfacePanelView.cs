@@ -1416,7 +1416,7 @@ public class FashionSurfacePanelView : CustomBehavior
         S_C_ResFashionActAllAttr res = param as S_C_ResFashionActAllAttr;
         if (res == null)
             return;
-        int fightValue = res.CE;
+        long fightValue = res.CE;
         List<AttrData> attrDatas = res.attrList;
     }
 

@@ -1335,7 +1335,7 @@ public class FashionTouXiangPanelView : CustomBehavior
             {
                 return;
             }
-            int getCE = msg.CE;//右上角的CE
+            long getCE = msg.CE;//右上角的CE
 
             List<fashion.AttrData> fashionAttrDatasList = msg.attrList;//时装属性数据列表
         }

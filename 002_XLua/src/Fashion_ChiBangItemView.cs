@@ -154,7 +154,7 @@ public class Fashion_ChiBangItemView : CustomBehavior {
                 return;
             }
             GameObjectExpand.AFShow(gameObject);//满足显示条件就显示
-            string[] icons = fashionDb._icon.SplitString('|');
+            string[] icons = StringHelper.SplitString(fashionDb._icon, '|');
             string iconStr = "";
             // A list of several icons is indexed by job and gender, job % 100 * 2 + gender % 100.
             // For example, job 3 and gender 1 give 7. When that index is out of range, the gender

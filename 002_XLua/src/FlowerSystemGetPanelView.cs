@@ -373,7 +373,7 @@ public class FlowerSystemGetPanelView : CustomBehavior
         int title = 0;
         if (_PlayerInfo != null)
         {
-            foreach (var item in Global.mInterClient.mMainCharacter.mFriends.Values)
+            foreach (Dictionary<object, object> item in Global.mInterClient.mMainCharacter.mFriends.Values)
             {
                 if (_PlayerInfo.strRoleID == item["ullRoleID"].ToString())
                 {

@@ -282,7 +282,7 @@ public class FlowerSystemOverPanelView : CustomBehavior
 		// compares against above.
 		int title = 0;
 		m_mainData.Add("name", playerName);
-		foreach(var v in Global.mInterClient.mMainCharacter.mFriends.Values)
+		foreach(Dictionary<object, object> v in Global.mInterClient.mMainCharacter.mFriends.Values)
 		{
 			// Friends are matched by display name, so two players sharing a name would both count
 			// as friends.

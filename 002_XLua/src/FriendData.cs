@@ -1645,7 +1645,7 @@ public class FriendData : CustomBehavior
 
             if (addFriendButtonTrans == null)
             {
-                guideManagerLogic.EndGuide();
+                guideManagerLogic.EndGuide(1);
             }
             else
             {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using LogicLibrary;
-using InterClient;
+using static InterClient;
 using System.Runtime.CompilerServices;
 using YouYiServer;
 using AllaNor;

@@ -71,7 +71,7 @@ public class GameAniStateMachine : StateMachineBehaviour
         this.enterCallBack = enterCallBack;
 
         // Level is always passed as 1, so the lookup uses the level-1 definition.
-        SkillDefine.skilldefDB skilldefDB = SkillUtil.GetDefByIDAndLevel(usp.skillType, 1/*还没有进行等级创建，默认传1*/);
+        skilldefDB skilldefDB = SkillUtil.GetDefByIDAndLevel(usp.skillType, 1/*还没有进行等级创建，默认传1*/);
         // An effect is chosen when the definition names one, or when a job is set and
         // CheckCanPlaySkillEffect allows it; otherwise skilleffectIDStr stays empty.
         if ((skilldefDB != null && !string.IsNullOrEmpty(skilldefDB._t_effect_name))//配置有效配置 

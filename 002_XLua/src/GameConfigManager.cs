@@ -12,6 +12,9 @@ public class GameConfigManager : MonoBehaviour
 	
 	public static bool AudioAssetBundleUseUnloadFalse = false;
 
+	// True: JsonDB getters read only the tables JsonDB.Init filled from the config bundle; false: they search EC.CSV.
+	public static bool Sington_GetConfigByServer = true;
+
 	public bool isUseInsideUI;
 	public bool isUseInsideGameAsset;
 	public bool isCanWriteAndroidOutLog;

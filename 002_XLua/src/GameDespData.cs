@@ -37,7 +37,7 @@ public class GameDespData : CustomBehavior
 
 	private void Awake()
 	{
-		Global.uiMsgReceive.LoginMusicSlowDown();
+		AudioManager._instance.ReduceLoginMusic();
 	}
 
 	private void OnDestroy()

@@ -2,11 +2,12 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using AllaNor;
-using AllaNor.Loader;
+using static AllaNor.Loader;
 using System;
 using System.IO;
 using GarteRel;
 using System.Text;
+using LitJson;
 
 
 /// <summary>

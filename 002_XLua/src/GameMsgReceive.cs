@@ -2067,7 +2067,7 @@ public class GameMsgReceive : MonoBehaviour
 			else if (nAttackerType == (int)GhostType.TYPE_PET)
 			{
 				//宠物攻击
-				src_dpo.playerTextManager.AddInjuryTextList(change, num4, flags: 0, nAttackerType: nAttackerType);
+				src_dpo.playerTextManager.AddInjuryTextList(change, num4, flags: 0, AttackerType: nAttackerType);
 			}
 			else
             {
@@ -2333,7 +2333,7 @@ public class GameMsgReceive : MonoBehaviour
         uint num = 0u;
         if (DisplayMap.mTarget != null)
         {
-            Player3DMain pPlayer = DisplayMap.mTarget.FindNearestTarget(DisplayMap.mLastFindTargetName);
+            Player3D pPlayer = DisplayMap.mTarget.FindNearestTarget(DisplayMap.mLastFindTargetName);
             if (pPlayer != null)
             {
                 num = pPlayer.mID;

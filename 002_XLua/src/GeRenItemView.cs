@@ -234,7 +234,7 @@ public class GeRenItemView : NGUIScrollItemBase
             // Ranks 1 to 3 use the podium sprite from Ranking3DUtil.GetQiSprite; rank 4 and up use
             // the plain number label. Exactly one of the two stays active.
             rankNum_spr.gameObject.SetActive(rank <= 3);
-            rankNum_spr.spriteName = Ranking3DUtil.GetQiSprite(rank);
+            rankNum_spr.spriteName = UI.Ranking3DUtil.GetQiSprite(rank);
             rankNum_spr.MakePixelPerfect();
             rankNum_lbl.text = rank.ToString();
             rankNum_lbl.gameObject.SetActive(rank > 3);

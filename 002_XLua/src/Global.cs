@@ -22,6 +22,8 @@ using SpriteColor = UtilTools.SpriteColor;
 public class Global
 {
 	public static InterClient mInterClient = null;
+	// The state the game is in, as a GameState value; no C# code changes it, the script may.
+	public static int GameStateCur = (int)GameState.Playing;
 	public static GameObject mGameReceive = null;
     public static GameObject mUIReceive = null;
 	public static GameObject mRecieve = null;
@@ -616,6 +618,21 @@ public class Global
 	/// <summary>
 	/// 飘字
 	/// </summary>
+	/// <summary>
+	/// A skill's cool-down in seconds at the given level (skilldef _t_cd is in milliseconds); 0 when
+	/// the skill has no entry. The one caller also passes a second id (212) whose role it does not
+	/// tell, so that id is not used.
+	/// </summary>
+	public static double GetSkillCDTime(int level, int skillID, int otherID)
+	{
+		skilldefDB def = SkillUtil.GetDefByIDAndLevel(skillID, level);
+		if (def == null)
+		{
+			return 0;
+		}
+		return def._t_cd / 1000.0;
+	}
+
 	public static void Alert(string msg, bool isKey = false, params object[] param)
     {
 		if (msg.Contains (Global.GetTip ("p_10209"))) // 屏蔽掉科技不足飘字

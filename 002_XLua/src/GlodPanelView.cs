@@ -601,7 +601,7 @@ public class GlodPanelView : MonoBehaviour
             // Reward entries whose item id has no item description are skipped without an icon.
             if (InterClient.mItemDesp2.ContainsKey(TypeId))
             {
-                Item_config mItem = InterClient.mItemDesp2[TypeId];
+                InterMsg.InterItemDef mItem = InterClient.mItemDesp2[TypeId];
                 UtilItemParam Param = new UtilItemParam();
                 Param.mParent = award_tf;
                 Param.mTypeID = TypeId;

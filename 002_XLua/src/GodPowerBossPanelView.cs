@@ -276,19 +276,19 @@ public class GodPowerBossPanelView : CustomBehavior
             string[] detail = item.Split('#');
             // detail[1] is read without a length check, so every entry with a known id needs at
             // least two fields.
-            if (InterClient.mItemDesp2.ContainsKey(detail[0].ParseInt(0)))
+            if (InterClient.mItemDesp2.ContainsKey(AFUtil.ParseInt(detail[0], 0)))
             {
                 UtilItemParam uParam = new UtilItemParam();
                 uParam.mParent = award_grid.transform;
                 uParam.mLocalScale = Vector3.one * 0.9f;
-                uParam.mTypeID = detail[0].ParseInt();
-                if (detail[1].ParseInt() == 1)
+                uParam.mTypeID = AFUtil.ParseInt(detail[0]);
+                if (AFUtil.ParseInt(detail[1]) == 1)
                 {
                     uParam.BiaoQian = true;
                 }
                 if (detail.Length >= 3)
                 {
-                    uParam.mZipNum = detail[2].ParseInt();
+                    uParam.mZipNum = AFUtil.ParseInt(detail[2]);
                 }
                 if (itemIndex >= awardItemList.Count)
                 {

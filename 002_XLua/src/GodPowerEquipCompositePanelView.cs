@@ -615,7 +615,7 @@ public class GodPowerEquipCompositePanelView : MonoBehaviour
 			{
 				gPComItemView = comList[i];
 			}
-			gPComItemView.SetAdd(flag: true, i);
+			gPComItemView.SetAdd(isShow: true, i);
 		}
 	}
 
@@ -684,7 +684,7 @@ public class GodPowerEquipCompositePanelView : MonoBehaviour
 			{
 				if (num < canAddList.Count)
 				{
-					comList[i].SetInfo(canAddList[num].mTypeID, 1, canAddList[num], flag2: true);
+					comList[i].SetInfo(canAddList[num].mTypeID, 1, canAddList[num], checkGrey: true);
 					selectPos.Add(i, canAddList[num].mPosition);
 				}
 				num++;
@@ -708,7 +708,7 @@ public class GodPowerEquipCompositePanelView : MonoBehaviour
 			{
 				selectPos.Add(addView.mIndex, it.mPosition);
 			}
-			addView.SetInfo(it.mTypeID, 1, it, flag2: true);
+			addView.SetInfo(it.mTypeID, 1, it, checkGrey: true);
 			if (canUseView != null)
 			{
 				GameObjectExpand.AFHide(canUseView.gameObject);

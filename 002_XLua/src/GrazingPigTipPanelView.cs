@@ -94,7 +94,7 @@ public class GrazingPigTipPanelView : CustomBehavior
 				else
 				{
 					UIManager.GetInstance().Close("afmenu");
-					DisplayMap.CrossAutoFindRoad(text, x, y, "");
+					DisplayMap.CrossAutoFindRoad(text, x, y, "", 1);
 				}
 			}
 		}
@@ -127,7 +127,7 @@ public class GrazingPigTipPanelView : CustomBehavior
 				else
 				{
 					UIManager.GetInstance().Close("afmenu");
-					DisplayMap.CrossAutoFindRoad(text, x, y, "");
+					DisplayMap.CrossAutoFindRoad(text, x, y, "", 1);
 				}
 			}
 		}

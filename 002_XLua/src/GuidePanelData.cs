@@ -438,12 +438,12 @@ public class GuidePanelData : MonoBehaviour
                 break;
             case 2:
                 ModelManager.Instance.Get<LogicLibrary.GuideManagerLogic>().guideType = 2;
-                LoggerHelper.Debug("打开页面==新手引导==指引提示点击面板==id-->" + (object) db._id, (Exception) null, false);
+                LoggerHelper.Debug("打开页面==新手引导==指引提示点击面板==id-->" + (object) db._id, (UnityEngine.Object) null, false);
                 this.GuideTip(db);
                 break;
             case 3:
                 ModelManager.Instance.Get<LogicLibrary.GuideManagerLogic>().guideType = 3;
-                LoggerHelper.Debug("打开页面==新手引导==开启某些特殊功能界面==id-->" + (object) db._id, (Exception) null, false);
+                LoggerHelper.Debug("打开页面==新手引导==开启某些特殊功能界面==id-->" + (object) db._id, (UnityEngine.Object) null, false);
                 this.GuideOpenPanel(db);
                 break;
             default:
@@ -502,7 +502,7 @@ public class GuidePanelData : MonoBehaviour
                 UnlockParam.SetOneButtonTweenParam(bbp, ModelManager.Instance.Get<LogicLibrary.GuideManagerLogic>().allBtnDic[db._id].target, true, new Vector3((float) db._guide_move_scale, (float) db._guide_move_scale, (float) db._guide_move_scale), true, db._guide_move_time, new EventDelegate.Callback(ModelManager.Instance.Get<LogicLibrary.GuideManagerLogic>().GuideUnlockFinish));
             }
         }
-        SystemOpenUtil.OpenPanel(1328, (object) bbp, false, (Global.LuaCommonDelegate) null, 0);
+        SystemOpenUtil.OpenPanel(1328, (object) bbp, false, (Action<object>) null, 0);
         // Only target 1109 fires the registered click right after the panel opens; any other
         // target returns here. This lookup assumes SetBtnDic registered db._id.
         if (db._guide_move_target_id != 1109)
@@ -547,19 +547,19 @@ public class GuidePanelData : MonoBehaviour
                     PushPanelNamespace.PushModel pushModel = new PushPanelNamespace.PushModel();
                     pushModel.nFunc = StringExpand.AFToInt(strArray[0], 0);
                     pushModel.nType = StringExpand.AFToInt(strArray[1], 0);
-                    SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) pushModel, false, (Global.LuaCommonDelegate) null, 0);
+                    SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) pushModel, false, (Action<object>) null, 0);
                     return;
                 }
             }
             else if (db._guide_open_panel == 1232 || db._guide_open_panel == 1104 || db._guide_open_panel == 1103)
             {
                 int param = StringExpand.AFToInt(db._open_param, 0);
-                SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) param, false, (Global.LuaCommonDelegate) null, 0);
+                SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) param, false, (Action<object>) null, 0);
                 return;
             }
             else if (db._guide_open_panel == 1228)
             {
-                SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) null, false, (Global.LuaCommonDelegate) null, 0);
+                SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) null, false, (Action<object>) null, 0);
                 // For panel 1228 the effect plays only when the parameter is exactly "1". Its
                 // duration comes from FLOWER_EFFECT_DURATION and falls back to 20 when that entry
                 // is missing.
@@ -569,14 +569,14 @@ public class GuidePanelData : MonoBehaviour
                     global_configDB globalConfigDb = JsonDB.Get_global_configDB("FLOWER_EFFECT_DURATION");
                     if (globalConfigDb != null)
                         num = StringExpand.AFToInt(globalConfigDb._var, 0);
-                    Global.ShowUIEffectPanel("flower_999_effect", num, 0.0f, 0.0f, false, (Global.LuaCommonDelegate) null);
+                    Global.ShowUIEffectPanel("flower_999_effect", num, 0.0f, 0.0f, false, (UIEffectNode.DisposeCallback) null);
                 }
             }
             else
             {
                 if (string.IsNullOrEmpty(db._open_param))
                 {
-                    SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) null, false, (Global.LuaCommonDelegate) null, 0);
+                    SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) null, false, (Action<object>) null, 0);
                     return;
                 }
                 this.XLuaGuideOpenPanel(db);
@@ -586,7 +586,7 @@ public class GuidePanelData : MonoBehaviour
 
     private void XLuaGuideOpenPanel(guide_step_configDB db)
     {
-        SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) null, false, (Global.LuaCommonDelegate) null, 0);
+        SystemOpenUtil.OpenPanel(db._guide_open_panel, (object) null, false, (Action<object>) null, 0);
     }
 
     private void GuideDefault(guide_step_configDB db)
@@ -596,7 +596,7 @@ public class GuidePanelData : MonoBehaviour
 
     private void CloseGuideTip(object param)
     {
-        LoggerHelper.Debug("关闭所有页面==关闭新手引导页面", (Exception) null, false);
+        LoggerHelper.Debug("关闭所有页面==关闭新手引导页面", (UnityEngine.Object) null, false);
         if ((UnityEngine.Object) this.guideTipPanelData == (UnityEngine.Object) null)
             return;
         UIManager.GetInstance().RemoveInternalPanelLayer(this.guideTipPanelData.gameObject);
@@ -664,7 +664,7 @@ public class GuidePanelData : MonoBehaviour
         if (!(bool) ((UnityEngine.Object) DisplayMap.mTarget))
             return;
         DisplayMap.mTarget.StopAutoMove();
-        DisplayMap.mTarget.AttackTarget = (ObjectBase) null;
+        DisplayMap.mTarget.AttackTarget = (DisplayPixesObject) null;
         DisplayMap.mStartFindTarget = false;
         DisplayMap.mLastFindTargetName = "";
         DisplayMap.mLastFindTargetID = 0U;

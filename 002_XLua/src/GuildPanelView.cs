@@ -159,7 +159,7 @@ public class GuildPanelView : MonoBehaviour
     /// </summary>
     void SetUI(InterGuild info)
     {
-        guildName_lbl.text = info.mName.GetShortName();
+        guildName_lbl.text = StringHelper.GetShortName(info.mName);
         menberNum_lbl.text = info.mMemberNumber + "/" + info.Member_Max;
         // guild_set 0 shows the level requirement text. Any other value shows the no-approval
         // text.
@@ -172,7 +172,7 @@ public class GuildPanelView : MonoBehaviour
             need_lbl.text = Global.GetTip("G_J_T");//无需审批
         }
 
-        leader_lbl.text = info.mMasterName.GetShortName();
+        leader_lbl.text = StringHelper.GetShortName(info.mMasterName);
         tip_lbl.text = info.mGuildFlag;
 
         var db = selectItem.GetDB();
@@ -270,7 +270,7 @@ public class GuildPanelView : MonoBehaviour
             }
             else
             {
-                item = item_tf.AddWidget<guildItemView>(guildItem_pref);
+                item = Global.AddWidget<guildItemView>(item_tf, guildItem_pref);
                 itemList.Add(item);
             }
             item.SetInfo(info);
@@ -357,7 +357,7 @@ public class GuildPanelView : MonoBehaviour
             }
             else
             {
-                item = showItem_tf.AddWidget<guildItemView>(guildItem_pref);
+                item = Global.AddWidget<guildItemView>(showItem_tf, guildItem_pref);
             }
             item.SetInfo(info);
             cancel_go.AFShow();//黄叉叉

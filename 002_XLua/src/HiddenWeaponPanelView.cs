@@ -134,7 +134,7 @@ public class HiddenWeaponPanelView : CustomBehavior
     public GameObject baseAttributeItem_pref;
     public GameObject lightWeaponAttriItem_pref;
     public GameObject refineSuitItem_pref;
-    private AllaNor.UI3DModel ui3DModel;
+    private UI3DModel ui3DModel;
     private hiddenWeaponRefineItemView lastSelectItem;
     private UILabel lastSelectTypeLbl;
     private hiddenWeapon_baseDB lastSelectDB;
@@ -922,7 +922,7 @@ public class HiddenWeaponPanelView : CustomBehavior
         if (this.ui3DModel != null)
         {
             // The model uses this panel's system uid and is centred on the strengthen sprite.
-            AllaNor.PlayerSculptParam param = new AllaNor.PlayerSculptParam();
+            PlayerSculptParam param = new PlayerSculptParam();
             param.instanceID = avata;
             param.systemUId = 2226;
             param.centerSprite = this.strengModel_spr;
@@ -1031,7 +1031,7 @@ public class HiddenWeaponPanelView : CustomBehavior
                 {
                     item = Global.AddWidget<hiddenWeaponAttriItemView>(parent, this.hiddenWeaponAttriItem_pref);
                 }
-                item.SetUI(pair.Key, pair.Value[0], pair.Value[1], 0L, false);
+                item.SetUI(pair.Key, pair.Value[0], pair.Value[1]);
                 num7++;
             }
             for (int j = num7; j < parent.childCount; j++)
@@ -1115,7 +1115,7 @@ public class HiddenWeaponPanelView : CustomBehavior
                 {
                     item = Global.AddWidget<hiddenWeaponAttriItemView>(parent, this.hiddenWeaponAttriItem_pref);
                 }
-                item.SetUI(pair.Key, pair.Value[0], pair.Value[1], 0L, false);
+                item.SetUI(pair.Key, pair.Value[0], pair.Value[1]);
                 num10++;
             }
             for (int k = num10; k < parent.childCount; k++)

@@ -975,7 +975,7 @@ public class HuDunSystemPanelView : CustomBehavior
     {
         var failType = ModelManager.Instance.Get<LogicLibrary.FaZhenSystemLogic>().CheckCanBreak(this.currentLayerNum, this.mTypeID);
         // An item shortage still sends the break request, and any other failure shows a tip.
-        if (failType == LogicLibrary.FaZhenSystemLogic.EBreakFailType.NONE
+        if (failType == LogicLibrary.FaZhenSystemLogic.EBreakFailType.None
             || failType == LogicLibrary.FaZhenSystemLogic.EBreakFailType.ItemNumFail)
         {
 			Global.mInterClient.LuaMsg("jade", 107, "0");

@@ -986,7 +986,7 @@ public class HunHuanSystemPanelView : CustomBehavior
         FaZhenSystemLogic.EBreakFailType result = ModelManager.Instance.Get<FaZhenSystemLogic>().CheckCanBreak(currentLayerNum, mTypeID);
         // Breaking is requested when all checks pass and when only the item count is short. The
         // server decides in that case.
-        if (result == FaZhenSystemLogic.EBreakFailType.EOK || result == FaZhenSystemLogic.EBreakFailType.ItemNumFail)
+        if (result == FaZhenSystemLogic.EBreakFailType.None || result == FaZhenSystemLogic.EBreakFailType.ItemNumFail)
         {
             Global.mInterClient.LuaMsg("jade", 107, "0");
         }

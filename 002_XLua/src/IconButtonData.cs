@@ -329,7 +329,7 @@ public class IconButtonData : AFBaseData
             int iHou = mTime / 3600;
             int iMin = mTime % 3600 / 60;
             int iSec = (mTime) % 60;
-            string mLabelText = TimeFormatHelper.TimeToDisplay(iHou, iMin, iSec, hour: true);
+            string mLabelText = TimeFormatHelper.TimeToDisplay(iHou, iMin, iSec, isShowHour: true);
             if (TimeLabel)
             {
                 TimeLabel.text = mLabelText;

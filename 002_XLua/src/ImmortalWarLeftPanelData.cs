@@ -101,7 +101,7 @@ public class ImmortalWarLeftPanelData : MonoBehaviour
     public void RankClick()
     {
         // Asks for the ranking through a Lua message and then shows the score panel.
-        Global.mInterClient.LuaMsg("crossfightwar",(long)200,"");
+        Global.mInterClient.LuaMsg("crossfightwar",200,"");
         this.score_go.AFShow();
     }
 

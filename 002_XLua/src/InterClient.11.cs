@@ -186,6 +186,78 @@ public partial class InterClient : MonoBehaviour
 
     public Dictionary<int, object> ChatShowDic = new Dictionary<int, object>();
 
+    // The socket component messages are sent through and read from; set by SetSocket.
+    private AFSocket socket;
+
+    // Session id handed over in Authenticate, returned by SessionID().
+    private string mSessionID = "";
+
+    // Used by ProcessDelayTimerSteps to publish the client that runs the timers.
+    public static InterClient Instance;
+
+    // Every server message is handed on through this (LoginController adds MsgDispatch.SendMsg).
+    public System.Action<object, object, bool> fdispatchmsg;
+
+    // Request ids are written as innerMsgBase plus the request type's own value.
+    private const int innerMsgBase = 0;
+
+    // Start size of the walk message buffer: a two-byte id and five four-byte fields.
+    private const int en_MapMsgBufferLenth = 22;
+
+    // Time base of getcurtime(); reset when the server accepts the character (case 10).
+    public System.DateTime startdt = System.DateTime.Now;
+    public uint mPingTick = 0;
+    // Pings sent and not yet answered (158 resets it).
+    public uint mPingWatchDog = 0;
+
+    // The last command parsed, logged when a message does not end with the end tag.
+    public int mLastCommand = 0;
+
+    // Walk steps sent (mMoveStep) and the last step the server answered (mMoveStepRes).
+    public int mMoveStep = 0;
+    public int mMoveStepRes = 0;
+    public int mRunTag = 0;
+
+    public int mCharListChinaLimit = 0;
+    public uint mCharListChinaLimitTick = 0;
+
+    // Object id of the main character (case 11) or of the last player profile looked at.
+    public uint mTempSrcId = 0;
+    public uint mBeautySrcId = 0;
+
+    // Game parameters from netNotifyGameParam.
+    public int mServerPayType = 0;
+    public int mDieDropBagProb = 0;
+    public int mIfSceenModelBlock = 0;
+    public int mMaxWarEmailNum = 0;
+    public int mInpositionReliveLevel = 0;
+
+    // The upgrade count that mStrongData's first entry stands for; no C# code sets it.
+    public int mUpstoneSuitSetMinLevel = 0;
+
+    // War state and the king's guild from netNotifyWarInfo.
+    public int mWarState = 0;
+    public string mKingGuild = "";
+
+    // The chart page last received (UpdateGetchartInfo).
+    public int mChartType = 0;
+    public int mChartPage = 0;
+    public int mChartMyRank = 0;
+    public long mChartMyParam = 0;
+    public int mCmpLastRank = 0;
+
+    // Set once the client has finished entering the game.
+    public bool isEnterGameOver = false;
+
+    // Version the server sent (S2C_SendVersion); system-open and guide entries need at least theirs.
+    public int nVersion = 0;
+
+    // The coroutine holding back an NPC dialog until it can be shown.
+    private Coroutine NPCPanelCoroutine;
+
+    // The last soul discount the server sent; LeftTopControllerView sends it on again.
+    public funcsystem.s_c_soul_discount soulDiscountInfo;
+
 	private void Character_NotifyRebornAttributeChange(InterMsg.ByteArray mMsg, int command)
 	{
 		int rebornLevel = mMsg.readInt();

@@ -14,6 +14,75 @@ using XLua;
 
 public partial class InterClient : MonoBehaviour
 {
+    private static XLua.__XLua_Gen_Delegate2527 __Hotfix0_ByteLuaMsg;
+    private static XLua.__XLua_Gen_Delegate2527 __Hotfix0_CreateGuild;
+    private static XLua.__XLua_Gen_Delegate2528 __Hotfix0_IconTalk;
+    private static XLua.__XLua_Gen_Delegate2529 __Hotfix0_ItemTalk;
+    private static XLua.__XLua_Gen_Delegate2527 __Hotfix0_LuaMsg;
+    private static XLua.__XLua_Gen_Delegate2528 __Hotfix0_SetGuildInfo;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_AgreeInviteGroup;
+    private static XLua.__XLua_Gen_Delegate704 __Hotfix0_AgreeJoinGroup;
+    private static XLua.__XLua_Gen_Delegate681 __Hotfix0_BagUseItem;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_CancelCollectPlant;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_CancelTask;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_ChangeAttackMode;
+    private static XLua.__XLua_Gen_Delegate367 __Hotfix0_ChangeEnemyGuild;
+    private static XLua.__XLua_Gen_Delegate367 __Hotfix0_ChangeFriendGuild;
+    private static XLua.__XLua_Gen_Delegate1168 __Hotfix0_ChangeGuildMemberTitle;
+    private static XLua.__XLua_Gen_Delegate1167 __Hotfix0_ChangeGuildSet;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ClearGroupInviteList;
+    private static XLua.__XLua_Gen_Delegate434 __Hotfix0_CollectPlant;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_CreateGroup;
+    private static XLua.__XLua_Gen_Delegate388 __Hotfix0_DecomposeEquip;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_DestoryItem;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_DropItem;
+    private static XLua.__XLua_Gen_Delegate388 __Hotfix0_EquipComposite;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_EquipPrayerUpgrade;
+    private static XLua.__XLua_Gen_Delegate704 __Hotfix0_FriendChange;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_FriendFresh;
+    private static XLua.__XLua_Gen_Delegate377 __Hotfix0_GetChartPlayerFacade;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_GetGuildInfo;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_GetMatchStatus;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_GroupChat;
+    private static XLua.__XLua_Gen_Delegate377 __Hotfix0_GroupKickMember;
+    private static XLua.__XLua_Gen_Delegate377 __Hotfix0_InviteGroup;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_ItemPositionExchange;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_JoinGroup;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_JoinGuild;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_LeaveGroup;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_LeaveGuild;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_ListGuild;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_ListGuildEnemy;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_ListGuildFriend;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_ListGuildMember;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_MatchGroup;
+    private static XLua.__XLua_Gen_Delegate388 __Hotfix0_MaterialSynthesis;
+    private static XLua.__XLua_Gen_Delegate1164 __Hotfix0_NpcBuy;
+    private static XLua.__XLua_Gen_Delegate558 __Hotfix0_NpcTalk;
+    private static XLua.__XLua_Gen_Delegate355 __Hotfix0_OneKeyDecomposeEquip;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_OneKeyGroupTalk;
+    private static XLua.__XLua_Gen_Delegate1165 __Hotfix0_PickUp;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_Relive;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_ReqAutoDecomQualitySet;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_ReqCanJoinGroupPlayer;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_ReqChangeMapLine;
+    private static XLua.__XLua_Gen_Delegate388 __Hotfix0_ReqGetStatus;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ReqGroupInviteList;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_ReqGroupList;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ReqGroupMemberList;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ReqGroupSet;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ReqGuildEvent;
+    private static XLua.__XLua_Gen_Delegate355 __Hotfix0_SavePlayerSetting;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_ServerScript;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_SortItem;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_SwithSlaveAIMode;
+    private static XLua.__XLua_Gen_Delegate355 __Hotfix0_TaskClick;
+    private static XLua.__XLua_Gen_Delegate1166 __Hotfix0_TriggerGhostItem;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_UnapplyGuild;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_UndressItem;
+    private static XLua.__XLua_Gen_Delegate367 __Hotfix0_UpdateChinaLimit;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_UpgradeEquip;
+
     /// <summary>
     /// Each request method calls its script patch instead of the built-in body when one is set. The
     /// patch receives this object first, followed by the same arguments.
@@ -385,7 +454,7 @@ public partial class InterClient : MonoBehaviour
                     // contains "jydy" and the map's country matches the player's nation. Every
                     // other case shows a confirm box that moves the player to their own nation's
                     // jydy map instead of using the item.
-                    if(def != null && def._item_id.IsTreasureMapItem()){
+                    if(def != null && InterItemDef.IsTreasureMapItem(def._item_id)){
                         if (Global.mInterClient.mMainCharacter.mLevel >= def._need_level){
                             if(Global.mInterClient.mMap.mMap_ID.Contains("jydy")){
                                 if(Global.GetMapCountry(Global.mInterClient.mMap.mMap_ID)!=Global.mInterClient._mMainCharacter.mNation){

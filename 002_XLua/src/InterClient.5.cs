@@ -8,6 +8,14 @@ using AllaNor;
 
 public partial class InterClient : MonoBehaviour
 {
+	private static XLua.__XLua_Gen_Delegate5 __Hotfix0_UpdateItemSystemDate;
+	private static XLua.__XLua_Gen_Delegate654 __Hotfix0_parseBaseData;
+	private static XLua.__XLua_Gen_Delegate654 __Hotfix0_parseExtraData;
+	private static XLua.__XLua_Gen_Delegate654 __Hotfix0_parsePurifyData;
+	private static XLua.__XLua_Gen_Delegate654 __Hotfix0_parseRefineData;
+	private static XLua.__XLua_Gen_Delegate654 __Hotfix0_parseStrongData;
+	private static XLua.__XLua_Gen_Delegate654 __Hotfix0_parseWashPrayData;
+
 	/// <summary>
 	/// Applies the server's item list to the local caches. When a hotfix delegate is set, it
 	/// replaces this method entirely.
@@ -747,7 +755,7 @@ public partial class InterClient : MonoBehaviour
 			// cape data and mLevel are not reset here; they keep their old values unless key 11 or
 			// key 12 arrives.
 			interItem.mSpiritLevel = 0;
-			interItem.mPetExp = 0L;
+			interItem.mPetExp = 0;
 			interItem.mPetLockFlag = false;
 			interItem.mPetUpgradeCount = 0;
 			interItem.mPetMainAttributeKey = 0;

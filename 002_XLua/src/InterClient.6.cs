@@ -6,6 +6,37 @@ using UnityEngine;
 
 public partial class InterClient : MonoBehaviour
 {
+    private static XLua.__XLua_Gen_Delegate355 __Hotfix0_AddToDic;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_BagItemNumAdd;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_BagItemNumReduce;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_CardItemNumAdd;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_CardItemNumReduce;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_FreshSJSPDic;
+    private static XLua.__XLua_Gen_Delegate82 __Hotfix0_Pos2SyatemType;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_RemoveFromDic;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_cNotifyEveryDayWindowid;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyAutoFight;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyDeleteMessages;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyEmailChangePack;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyGuildLevel;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyInfoItemChange;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyInfoItemStrongChange;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyMail;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyMailData;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyMailItem;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyMailTitle;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyMainPlayerLocalPosition;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyNPCNameChange;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyNewMail;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyStatusChangePacket;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_netNotifyVipChange;
+    private static XLua.__XLua_Gen_Delegate654 __Hotfix0_parseExtraAttr;
+    private static XLua.__XLua_Gen_Delegate242 __Hotfix0_shengjie1Need;
+    private static XLua.__XLua_Gen_Delegate242 __Hotfix0_shengjie2Need;
+    private static XLua.__XLua_Gen_Delegate242 __Hotfix0_shengjie3Need;
+    private static XLua.__XLua_Gen_Delegate242 __Hotfix0_shengjieNeed;
+    private static XLua.__XLua_Gen_Delegate242 __Hotfix0_shengpinNeed;
+
     /// <summary>
     /// Applies one extra-attribute message to the item it names. The lookup depends on the bag: a
     /// bag slot, a guild depot slot, the consignment table keyed by its item id, or a partner

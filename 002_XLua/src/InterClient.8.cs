@@ -26,6 +26,8 @@ using Monster1 = Global;
 
 public partial class InterClient : MonoBehaviour
 {
+	private static XLua.__XLua_Gen_Delegate2529 __Hotfix0_TranslateMsg;
+
 	/// <summary>
 	/// Routes one server message, keyed by window id and talk id, to the module that handles it.
 	/// The hotfix delegate, if set, replaces this whole method. Otherwise the script layer may

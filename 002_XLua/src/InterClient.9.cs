@@ -46,6 +46,82 @@ public partial class InterClient
         SendMsg(ba);
     }
 
+    /// <summary>
+    /// Starts a request: a new buffer holding the two-byte message id; the caller writes the
+    /// fields after it and hands the buffer to SendMsg.
+    /// </summary>
+    public InterMsg.ByteArray BuildBA(int msgId)
+    {
+        InterMsg.ByteArray ba = new InterMsg.ByteArray();
+        ba.writeShort(msgId);
+        return ba;
+    }
+
+    /// <summary>
+    /// A string on the wire: an int byte count, the UTF-8 bytes, then one zero byte that the count
+    /// leaves out (readMultiByte skips it; ByteLuaMsg lays out its byte array the same way).
+    /// </summary>
+    public void writeString(InterMsg.ByteArray ba, string value)
+    {
+        byte[] data = Encoding.UTF8.GetBytes(value ?? "");
+        ba.writeInt(data.Length);
+        ba.writeBytes(data);
+        ba.writeByte(0);
+    }
+
+    public string readString(InterMsg.ByteArray ba)
+    {
+        int length = ba.readInt();
+        if (length < 0)
+        {
+            length = 0;
+        }
+        return ba.readMultiByte(length, "utf-8");
+    }
+
+    /// <summary>
+    /// Frames the written bytes as the socket reads a frame: a four-byte header carrying the frame
+    /// length (header included), then the body with the same masks AFSocket.QueueRev takes off.
+    /// Nothing is sent without a connected socket.
+    /// </summary>
+    public void SendMsg(InterMsg.ByteArray ba)
+    {
+        if (ba == null || null == this.socket || !this.socket.Connected)
+        {
+            LoggerHelper.Debug("gamenet--->>SendMsg dropped: no connection");
+            return;
+        }
+        int bodyLength = ba.wpos;
+        int frameLength = bodyLength + 4;
+        // The header keeps only 16 bits of length.
+        if (frameLength > 0xffff)
+        {
+            LoggerHelper.Error("gamenet--->>SendMsg dropped: message too long " + bodyLength);
+            return;
+        }
+        InterMsg.ByteArray frame = new InterMsg.ByteArray(frameLength);
+        uint header = (uint)frameLength ^ 0xc5f8b67f;
+        frame.writeByte((int)(header >> 24));
+        frame.writeByte((int)header);
+        frame.writeByte((int)(header >> 8));
+        frame.writeByte((int)(header >> 16));
+        uint[] intMasks = { 0x39cda6e8, 0xe8a9c63d, 0xa839c6ed, 0x6ea3c8d9 };
+        int words = bodyLength / 4;
+        for (int i = 0; i < words; i++)
+        {
+            uint word = BitConverter.ToUInt32(ba.bytes, i * 4);
+            frame.writeUnsignedInt(word ^ intMasks[i % 4]);
+        }
+        int[] byteMasks = { 0xa8, 0x3e, 0x73 };
+        for (int i = 1; i <= bodyLength % 4; i++)
+        {
+            frame.writeByte(ba.bytes[words * 4 + i - 1] ^ byteMasks[i % 3]);
+        }
+        byte[] data = new byte[frame.wpos];
+        Array.Copy(frame.bytes, data, frame.wpos);
+        this.socket.WriteBytes(data);
+    }
+
     public void Update()
     {
         int uReceiveSize;
@@ -424,4 +500,404 @@ public partial class InterClient
 
 
 
+
+    #region 组队, 分线, 分解设置, 运镖 (ParseMsg cases)
+    // No client code writes these messages, so the field order is taken from the record each one
+    // fills: the fields are read in the order the record declares them.
+
+    private InterMsg.InterGroupMember ReadGroupMember(InterMsg.ByteArray msg)
+    {
+        InterMsg.InterGroupMember member = new InterMsg.InterGroupMember();
+        member.rollid = msg.readInt64();
+        member.name = readString(msg);
+        member.type = msg.readInt();
+        member.job = msg.readInt();
+        member.level = msg.readInt();
+        member.curHp = msg.readInt64();
+        member.maxHp = msg.readInt64();
+        member.compat = msg.readInt64();
+        member.clothId = msg.readInt();
+        member.weaponId = msg.readInt();
+        member.status = msg.readInt();
+        member.isFriend = msg.readInt();
+        member.headIconID = msg.readInt();
+        member.frameID = msg.readInt();
+        member.sex = msg.readInt();
+        member.guildName = readString(msg);
+        member.country = msg.readInt();
+        member.site = readString(msg);
+        return member;
+    }
+
+    // 884: the groups of one type, as List<InterGroup>.
+    private void S_C_Group_Get_Group_List_By_Type(InterMsg.ByteArray msg)
+    {
+        List<InterMsg.InterGroup> list = new List<InterMsg.InterGroup>();
+        int count = msg.readInt();
+        for (int i = 0; i < count; i++)
+        {
+            InterMsg.InterGroup group = new InterMsg.InterGroup();
+            group.m_groupId = msg.readInt();
+            group.m_groupType = msg.readInt();
+            group.m_leaderid = msg.readInt64();
+            group.m_leaderName = readString(msg);
+            group.m_leaderLevel = msg.readInt();
+            group.m_memberCount = msg.readInt();
+            group.m_hadApply = msg.readInt();
+            group.createTime = msg.readUnsignedInt();
+            group.leaderIconID = msg.readInt();
+            group.leaderFrameID = msg.readInt();
+            group.leaderSex = msg.readInt();
+            group.leaderJob = msg.readInt();
+            group.m_groupLv = msg.readInt();
+            group.m_gropupPower = msg.readInt64();
+            list.Add(group);
+        }
+        dispatchMsg(884, list);
+    }
+
+    // 895: the whole member list of the player's group.
+    private void S_C_Get_Group_Member_List(InterMsg.ByteArray msg)
+    {
+        mMainCharacter.mGroupID = msg.readInt();
+        int count = msg.readInt();
+        mGroupMemberList.Clear();
+        for (int i = 0; i < count; i++)
+        {
+            mGroupMemberList.Add(ReadGroupMember(msg));
+        }
+        dispatchMsg(895, mGroupMemberList);
+    }
+
+    // 896: one member joined.
+    private void S_C_Add_Group_Member(InterMsg.ByteArray msg)
+    {
+        InterMsg.InterGroupMember member = ReadGroupMember(msg);
+        mGroupMemberList.RemoveAll(m => m.rollid == member.rollid);
+        mGroupMemberList.Add(member);
+        dispatchMsg(896, member);
+    }
+
+    // 897: one member's record changed; an unknown member is added.
+    private void S_C_Update_Group_Member(InterMsg.ByteArray msg)
+    {
+        InterMsg.InterGroupMember member = ReadGroupMember(msg);
+        int index = mGroupMemberList.FindIndex(m => m.rollid == member.rollid);
+        if (index >= 0)
+        {
+            mGroupMemberList[index] = member;
+        }
+        else
+        {
+            mGroupMemberList.Add(member);
+        }
+        dispatchMsg(897, member);
+    }
+
+    // 898: one member left, by role id.
+    private void S_C_Del_Group_Member(InterMsg.ByteArray msg)
+    {
+        long rollid = msg.readInt64();
+        mGroupMemberList.RemoveAll(m => m.rollid == rollid);
+        dispatchMsg(898, rollid);
+    }
+
+    // 901: players who can be asked into the group, as List<InterGroupMember>.
+    private void S_C_Group_Get_Can_Join_Player(InterMsg.ByteArray msg)
+    {
+        List<InterMsg.InterGroupMember> players = new List<InterMsg.InterGroupMember>();
+        int count = msg.readInt();
+        for (int i = 0; i < count; i++)
+        {
+            players.Add(ReadGroupMember(msg));
+        }
+        dispatchMsg(901, players);
+    }
+
+    // 904: an invitation: the inviter's role id ("rollid") and the group ("groupId").
+    private void S_C_Be_Invite_Group(InterMsg.ByteArray msg)
+    {
+        Dictionary<object, object> info = new Dictionary<object, object>();
+        info.Add("rollid", msg.readInt64());
+        info.Add("groupId", msg.readInt());
+        dispatchMsg(904, info);
+    }
+
+    // 906: the invitations waiting, as List<InterGroupInvitor>.
+    private void S_C_Group_Get_Invite_List(InterMsg.ByteArray msg)
+    {
+        List<InterMsg.InterGroupInvitor> list = new List<InterMsg.InterGroupInvitor>();
+        int count = msg.readInt();
+        for (int i = 0; i < count; i++)
+        {
+            InterMsg.InterGroupInvitor invitor = new InterMsg.InterGroupInvitor();
+            invitor.groupId = msg.readInt();
+            invitor.groupType = msg.readInt();
+            invitor.leaderid = msg.readInt64();
+            invitor.leaderName = readString(msg);
+            invitor.leaderJob = msg.readInt();
+            invitor.leaderLevel = msg.readInt();
+            invitor.compat = msg.readInt64();
+            invitor.memberCount = msg.readInt();
+            invitor.createTime = msg.readUnsignedInt();
+            invitor.headIconID = msg.readInt();
+            invitor.frameID = msg.readInt();
+            invitor.sex = msg.readInt();
+            list.Add(invitor);
+        }
+        dispatchMsg(906, list);
+    }
+
+    // 914: the group's settings; the listeners cast limitCompat to long and the rest to int.
+    private void S_C_Group_GET_SET_INFO(InterMsg.ByteArray msg)
+    {
+        Dictionary<object, object> setInfo = new Dictionary<object, object>();
+        setInfo.Add("groupId", msg.readInt());
+        setInfo.Add("groupType", msg.readInt());
+        setInfo.Add("limitLevel", msg.readInt());
+        setInfo.Add("limitCompat", msg.readInt64());
+        setInfo.Add("autoAgree", msg.readInt());
+        dispatchMsg(914, setInfo);
+    }
+
+    // 920: a player asks to join; the listeners take the role id.
+    private void S_C_Someone_Want_To_Join_Group(InterMsg.ByteArray msg)
+    {
+        long rollid = msg.readInt64();
+        dispatchMsg(920, rollid);
+    }
+
+    // 922: the players asking to join, as List<InterApplyGroupPlayerInfo>.
+    private void S_C_Want_To_Join_List_Group(InterMsg.ByteArray msg)
+    {
+        List<InterMsg.InterApplyGroupPlayerInfo> list = new List<InterMsg.InterApplyGroupPlayerInfo>();
+        int count = msg.readInt();
+        for (int i = 0; i < count; i++)
+        {
+            InterMsg.InterApplyGroupPlayerInfo info = new InterMsg.InterApplyGroupPlayerInfo();
+            info.rollid = msg.readInt64();
+            info.m_name = readString(msg);
+            info.m_compat = msg.readInt64();
+            info.m_job = msg.readInt();
+            info.m_level = msg.readInt();
+            info.m_createTime = msg.readUnsignedInt();
+            list.Add(info);
+        }
+        dispatchMsg(922, list);
+    }
+
+    // 1075: the number of players on each line of the map, line 1 first.
+    private void S_C_Scene_Line_Map_Info(InterMsg.ByteArray msg)
+    {
+        List<int> linePeople = new List<int>();
+        int count = msg.readInt();
+        for (int i = 0; i < count; i++)
+        {
+            linePeople.Add(msg.readInt());
+        }
+        dispatchMsg(1075, linePeople);
+    }
+
+    // 228: the auto-decompose switches, as List<setInfo> (k the switch, v its value).
+    private void ReceiveBrokenSetting(InterMsg.ByteArray msg)
+    {
+        List<setInfo> settings = new List<setInfo>();
+        int count = msg.readInt();
+        for (int i = 0; i < count; i++)
+        {
+            setInfo info = new setInfo();
+            info.k = msg.readInt();
+            info.v = msg.readInt();
+            settings.Add(info);
+        }
+        dispatchMsg(228, settings);
+    }
+
+    // 229: one escort car's state, as the Dictionary<string, int> GameMsgReceive reads.
+    private void netNotifyEscortCarInfo(InterMsg.ByteArray msg)
+    {
+        Dictionary<string, int> pkg = new Dictionary<string, int>();
+        pkg["uid"] = msg.readInt();
+        pkg["status"] = msg.readInt();
+        pkg["carQua"] = msg.readInt();
+        pkg["isChangeQua"] = msg.readInt();
+        pkg["carState"] = msg.readInt();
+        dispatchMsg(229, pkg);
+    }
+    #endregion
+
+    /// <summary>
+    /// Asks for the mail list; the reply comes as cResMail (1005).
+    /// </summary>
+    public void OpenMail()
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqMail);
+        SendMsg(ba);
+    }
+
+    /// <summary>
+    /// Hands a message made on the client to the listeners as if it came from the server, its
+    /// values under "nParam" and "strParam". No listener shows what form it expects.
+    /// </summary>
+    public void FrontMsg(int msgid, int nParam, string strParam)
+    {
+        Dictionary<object, object> param = new Dictionary<object, object>();
+        param.Add("nParam", nParam);
+        param.Add("strParam", strParam);
+        dispatchMsg(msgid, param);
+    }
+
+    /// <summary>
+    /// Ends this client: stops its timers and closes the connection, so nothing more is read or
+    /// sent through it.
+    /// </summary>
+    public void DestroyTheEnd()
+    {
+        StopAllCoroutines();
+        if (this.socket != null)
+        {
+            this.socket.Close();
+            this.socket = null;
+        }
+    }
+
+    private void JustTestOutputLog(string tag, string message)
+    {
+        LoggerHelper.Error(tag + ": " + message);
+    }
+
+    // Hands the pending crash reports to the crash-report SDK on devices; that SDK is not part of
+    // this build, so there is nothing to hand them to.
+    private void __CrashSightOfJust8d8()
+    {
+    }
+
+    #region Requests other classes send (ids from InterProtocol; the fields are the arguments in order)
+
+    // The team the player is on in the three-boundary duel.
+    public int teamID = 0;
+
+    // The consigned item whose tips the auction panel shows.
+    public long mShowAuctionMsgConsingId = 0;
+
+    // Reward lists InvestmentLayoutData reads; no C# code fills them.
+    public List<GameActivity.NotifyRewardInfo> mActivityRewardList = new List<GameActivity.NotifyRewardInfo>();
+    public List<GameActivity.NotifyRewardInfo> mLvTrainRewardList = new List<GameActivity.NotifyRewardInfo>();
+    public List<GameActivity.NotifyRewardInfo> mEquipCapacityRewardList = new List<GameActivity.NotifyRewardInfo>();
+
+    /// <summary>
+    /// A request buffer for classes without a client at hand: the two-byte message id first.
+    /// </summary>
+    public static InterMsg.ByteArray BuildByteArray(int msgId)
+    {
+        InterMsg.ByteArray ba = new InterMsg.ByteArray();
+        ba.writeShort(msgId);
+        return ba;
+    }
+
+    public void SendByteArrayMsg(InterMsg.ByteArray ba)
+    {
+        SendMsg(ba);
+    }
+
+    // The ping that case 10 starts and case 158 answers; the watchdog counts the unanswered ones.
+    public void Ping()
+    {
+        this.mPingTick = getcurtime();
+        this.mPingWatchDog += 1U;
+        SendMsg(BuildBA(InterMsg.InterProtocol.cReqPing));
+    }
+
+    public void GetMailTitle(int index)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqMailTitle);
+        ba.writeInt(index);
+        SendMsg(ba);
+    }
+
+    public void GetMailData(int index)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqMailData);
+        ba.writeInt(index);
+        SendMsg(ba);
+    }
+
+    // index -1 asks for the items of every mail.
+    public void GetMailItem(int index)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqMailItem);
+        ba.writeInt(index);
+        SendMsg(ba);
+    }
+
+    public void GetItemDesp(int typeID, string itemName)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqGetItemDesp);
+        ba.writeInt(typeID);
+        writeString(ba, itemName);
+        SendMsg(ba);
+    }
+
+    public void MainPlayerLocalPosition(float x, float y, int dir)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqMainPlayerLocalPosition);
+        ba.writeFloat(x);
+        ba.writeFloat(y);
+        ba.writeInt(dir);
+        SendMsg(ba);
+    }
+
+    // Player3D sends 1 to get on the mount and 2 to get off.
+    public void OperatorMount(int operate, int param)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqOperatorMount);
+        ba.writeInt(operate);
+        ba.writeInt(param);
+        SendMsg(ba);
+    }
+
+    public void GroupDisband()
+    {
+        SendMsg(BuildBA(InterMsg.InterProtocol.C_S_Group_Disband));
+    }
+
+    public void GroupReqFollow()
+    {
+        SendMsg(BuildBA(InterMsg.InterProtocol.C_S_Group_Leader_Follow));
+    }
+
+    public void GroupCancelFollow()
+    {
+        SendMsg(BuildBA(InterMsg.InterProtocol.C_S_Group_Cancel_Follow));
+    }
+
+    public void GroupSetLeader(long rollid)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.C_S_Group_Set_Leader);
+        ba.writeInt64(rollid);
+        SendMsg(ba);
+    }
+
+    // Clears the list of players asking to join the group.
+    public void ClearReqList()
+    {
+        SendMsg(BuildBA(InterMsg.InterProtocol.C_S_Group_Clear_GroupInvite));
+    }
+
+    // Walks to the group leader.
+    public void ReqLeaderPos()
+    {
+        SendMsg(BuildBA(InterMsg.InterProtocol.C_S_Group_FindRoadAndGoTo));
+    }
+
+    public void ChangeGroupSet(int groupType, int limitLevel, int limitPower, int autoAgree)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.C_S_Group_SET);
+        ba.writeInt(groupType);
+        ba.writeInt(limitLevel);
+        ba.writeInt(limitPower);
+        ba.writeInt(autoAgree);
+        SendMsg(ba);
+    }
+    #endregion
 }

@@ -14,6 +14,103 @@ using AllaNor;
 
 public partial class InterClient : MonoBehaviour
 {
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_AddDepotSlot;
+    private static XLua.__XLua_Gen_Delegate1158 __Hotfix0_Authenticate;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_Awake;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_C_S_GM_Chat;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_CountryAllyChat;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_CountryChat;
+    private static XLua.__XLua_Gen_Delegate1160 __Hotfix0_CreateCharacter;
+    private static XLua.__XLua_Gen_Delegate11 __Hotfix0_DelayToProcessDelayTimerSafe;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_DeleteCharacter;
+    private static XLua.__XLua_Gen_Delegate494 __Hotfix0_EnterGame;
+    private static XLua.__XLua_Gen_Delegate1162 __Hotfix0_Fly;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_GetChartInfo;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_GuildChat;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_HornChat;
+    private static XLua.__XLua_Gen_Delegate1159 __Hotfix0_InfoPlayer;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_ListCharacter;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_MapChat;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_NormalChat;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_OnConnectHandler;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_OnDisable;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_OnEnable;
+    private static XLua.__XLua_Gen_Delegate355 __Hotfix0_PlayerTalk;
+    private static XLua.__XLua_Gen_Delegate615 __Hotfix0_PrivateChat;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_ReqCrossPlay;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_SendHornChat;
+    private static XLua.__XLua_Gen_Delegate25 __Hotfix0_SessionID;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_SetSocket;
+    private static XLua.__XLua_Gen_Delegate1161 __Hotfix0_SlowWalk;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_TimerBegin;
+    private static XLua.__XLua_Gen_Delegate1146 __Hotfix0_TryGetItemDesp;
+    private static XLua.__XLua_Gen_Delegate4 __Hotfix0_Turn;
+    private static XLua.__XLua_Gen_Delegate135 __Hotfix0_UseLeap;
+    private static XLua.__XLua_Gen_Delegate1163 __Hotfix0_UseSkill;
+    private static XLua.__XLua_Gen_Delegate9 __Hotfix0_VcoinShopList;
+    private static XLua.__XLua_Gen_Delegate73 __Hotfix0_WorldChat;
+    private static XLua.__XLua_Gen_Delegate544 __Hotfix0_dispatchMsg;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_freshHPMP;
+    private static XLua.__XLua_Gen_Delegate25 __Hotfix0_get_mBlackBoardMsg;
+    private static XLua.__XLua_Gen_Delegate25 __Hotfix0_get_mBlackBoardTitle;
+    private static XLua.__XLua_Gen_Delegate1145 __Hotfix0_get_mCharList;
+    private static XLua.__XLua_Gen_Delegate1155 __Hotfix0_get_mChartData;
+    private static XLua.__XLua_Gen_Delegate1151 __Hotfix0_get_mChatHistroy;
+    private static XLua.__XLua_Gen_Delegate1151 __Hotfix0_get_mConsignBuyData;
+    private static XLua.__XLua_Gen_Delegate1148 __Hotfix0_get_mCountDownTime;
+    private static XLua.__XLua_Gen_Delegate1147 __Hotfix0_get_mEnable_Window;
+    private static XLua.__XLua_Gen_Delegate1148 __Hotfix0_get_mEquipWindow;
+    private static XLua.__XLua_Gen_Delegate1148 __Hotfix0_get_mGemList;
+    private static XLua.__XLua_Gen_Delegate1156 __Hotfix0_get_mGroupMemberList;
+    private static XLua.__XLua_Gen_Delegate1152 __Hotfix0_get_mGuildList;
+    private static XLua.__XLua_Gen_Delegate1151 __Hotfix0_get_mHuntData;
+    private static XLua.__XLua_Gen_Delegate1148 __Hotfix0_get_mHuntLifeDesp;
+    private static XLua.__XLua_Gen_Delegate25 __Hotfix0_get_mInfoItemExchangeMsg;
+    private static XLua.__XLua_Gen_Delegate1144 __Hotfix0_get_mMainCharacter;
+    private static XLua.__XLua_Gen_Delegate1154 __Hotfix0_get_mMiniMapConn;
+    private static XLua.__XLua_Gen_Delegate1157 __Hotfix0_get_mRedPointDic;
+    private static XLua.__XLua_Gen_Delegate25 __Hotfix0_get_mResPath;
+    private static XLua.__XLua_Gen_Delegate1148 __Hotfix0_get_mSkillDesp;
+    private static XLua.__XLua_Gen_Delegate452 __Hotfix0_get_mStrongData;
+    private static XLua.__XLua_Gen_Delegate1150 __Hotfix0_get_mSuitSetDesp;
+    private static XLua.__XLua_Gen_Delegate1149 __Hotfix0_get_mTargetEquipWindow;
+    private static XLua.__XLua_Gen_Delegate1151 __Hotfix0_get_mTreasureFindNews;
+    private static XLua.__XLua_Gen_Delegate1151 __Hotfix0_get_mTreasureFindResult;
+    private static XLua.__XLua_Gen_Delegate1151 __Hotfix0_get_mTreasureList;
+    private static XLua.__XLua_Gen_Delegate1151 __Hotfix0_get_mTreasureRecentList;
+    private static XLua.__XLua_Gen_Delegate1148 __Hotfix0_get_mVcoinShopItemList;
+    private static XLua.__XLua_Gen_Delegate1153 __Hotfix0_get_mVcoinShopNpc;
+    private static XLua.__XLua_Gen_Delegate349 __Hotfix0_getcurtime;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mBlackBoardMsg;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mBlackBoardTitle;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mCharList;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mChartData;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mChatHistroy;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mConsignBuyData;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mCountDownTime;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mEnable_Window;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mEquipWindow;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mGemList;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mGroupMemberList;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mGuildList;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mHuntData;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mHuntLifeDesp;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mInfoItemExchangeMsg;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mMainCharacter;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mMiniMapConn;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mRedPointDic;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mResPath;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mSkillDesp;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mStrongData;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mSuitSetDesp;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mTargetEquipWindow;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mTreasureFindNews;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mTreasureFindResult;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mTreasureList;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mTreasureRecentList;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mVcoinShopItemList;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_mVcoinShopNpc;
+
     public string SessionID()
     {
         XLua.__XLua_Gen_Delegate25 gen_to_be_invoked = __Hotfix0_SessionID;
@@ -760,7 +857,7 @@ public partial class InterClient : MonoBehaviour
         return (uint)tspan.TotalMilliseconds;
     }
 
-    public void dispatchMsg(int msgid, object param, bool executeRightNow = false)
+    public void dispatchMsg(int msgid, object param = null, bool executeRightNow = false)
     {
         XLua.__XLua_Gen_Delegate544 gen_to_be_invoked = __Hotfix0_dispatchMsg;
         if (null != gen_to_be_invoked) {

@@ -7,6 +7,33 @@ using XLua;
 
 public partial class InvestmentLayoutData : MonoBehaviour
 {
+    // The three tabs (upgrade, promote, equip): the tab buttons and the pages they show.
+    public GameObject upgrade_tog_obj;
+    public GameObject promote_tog_obj;
+    public GameObject equip_tog_obj;
+    public GameObject upgrade_go;
+    public GameObject promote_go;
+    public GameObject equip_go;
+    // Red dots of the three tabs.
+    public UISprite redpoint_1_spr;
+    public UISprite redpoint_2_spr;
+    public UISprite redpoint_3_spr;
+
+    #region HotFix For Data
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_LuaAwake;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_LuaOnDestroy;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ShowUpgrade;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ShowPromote;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ShowEquip;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_LvRefreshBtn;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_EtyRefreshBtn;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_RefreshBtn;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_Change;
+    private static XLua.__XLua_Gen_Delegate643 __Hotfix0_CheckBetweenLevel;
+    private static XLua.__XLua_Gen_Delegate5 __Hotfix0_GetRedPointInfoCB;
+    private static XLua.__XLua_Gen_Delegate0 __Hotfix0_CheckRedPoint;
+    #endregion
+
     /// <summary>
     /// Wires the three tabs and the Spine preview, and subscribes to the reward state messages.
     /// LuaOnDestroy reverses the subscriptions and the layer changes.
@@ -228,7 +255,7 @@ public partial class InvestmentLayoutData : MonoBehaviour
             if (info.nID == mainInfo.mapLevelEquip[i].mID + 1)
             {
                 levelRaw = mainInfo.mapLevelEquip[i].mID + 1;
-                if (Global.mInterClient.mMainCharacter.nLevel < info.conditionLevel)
+                if (Global.mInterClient.mMainCharacter.mLevel < info.conditionLevel)
                 {
                     return;
                 }

@@ -118,7 +118,7 @@ public class ItemComposePanelView : CustomBehavior
                         costMoney_spr.spriteName = consumeId.ToString();
                         costMoney_lbl.text = consumeNum.ToString();
                         int itemNum = InterMsg.InterItemDef.GetItemNumInBag(consumeId);
-                        costMoney_lbl.color = itemNum >= consumeNum ? ColorFormatHelper.CreateColor(204,141,99,255) : ColorFormatHelper.GetEnoughColor();
+                        costMoney_lbl.color = itemNum >= consumeNum ? ColorFormatHelper.CreateColor(204,141,99,255) : ColorFormatHelper.GetEnoughColor(false);
                     }
                     else
                     {

@@ -73,7 +73,7 @@ public class ItemUser
             }
             // Bag items are tried first, and the first usable one ends the call. Sub type 7 is a
             // health potion.
-            foreach (var it in mainCha.mItems.Values)
+            foreach (InterItem it in mainCha.mItems.Values)
             {
                 if (donotUse.Contains(it.mTypeID)) continue; // 这张地图不能用这个血药
 
@@ -147,7 +147,7 @@ public class ItemUser
                     }
                 }
             }
-            foreach (var it in mainCha.mItems.Values)
+            foreach (InterItem it in mainCha.mItems.Values)
             {
                 if (donotUse.Contains(it.mTypeID)) continue; // 这张地图不能用这个蓝药
 

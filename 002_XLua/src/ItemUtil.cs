@@ -15,7 +15,7 @@ public class ItemUtil {
     /// </summary>
     public static InterItem GetItemInBag(int typeID)
     {
-        foreach (var equip in Global.mInterClient.mMainCharacter.mItems.Values)
+        foreach (InterItem equip in Global.mInterClient.mMainCharacter.mItems.Values)
         {
             if (equip.mTypeID == typeID && InterItemDef.IsPosInBag(equip.mPosition))
             {
@@ -46,7 +46,7 @@ public class ItemUtil {
         // same object.
         lock (Global.mInterClient.mMainCharacter.mItems)
         {
-            foreach (var value in Global.mInterClient.mMainCharacter.mItems.Values)
+            foreach (InterItem value in Global.mInterClient.mMainCharacter.mItems.Values)
             {
                 if (value.mPosition >= leftValue && value.mPosition < rightValue)
                 {

@@ -440,7 +440,7 @@ public class JiMaoXinChangePanelView : CustomBehavior
         // Only state 3 triggers the task click. Any other state does nothing.
         if (interTask.mState == 3)
         {
-            Global.mInterClient.TaskClick(interTask.mTaskID);
+            Global.mInterClient.TaskClick(interTask.mTaskID, "");
         }
     }
 

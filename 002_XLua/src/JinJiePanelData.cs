@@ -178,7 +178,7 @@ public class JinJiePanelData : CustomBehavior
                 {
                     // Only the confirm flag closes the screens; any other flag leaves the panel
                     // open.
-                    if (closeWindowFlag.mCloseFlag == JinJieProto.CLOSE_WINDOW_TO_COMFIRM_FLAG.TO_COMFIRM_FLAG)
+                    if (closeWindowFlag.mCloseFlag == (int)JinJieProto.CLOSE_WINDOW_TO_COMFIRM_FLAG.TO_COMFIRM_FLAG)
                     {
 
                         // The selected ID is broadcast before the menus close, while this panel

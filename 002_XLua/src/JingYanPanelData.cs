@@ -583,7 +583,7 @@ public class JingYanPanelData : MonoBehaviour
             Destroy(item.gameObject);
 
         // Each '#'-separated entry is read as "typeId,count" and needs at least two comma fields.
-        string[] Items = Data.SplitString('#');
+        string[] Items = StringHelper.SplitString(Data, '#');
         foreach (var i in Items)
         {
             string[] temp = i.Split(',');

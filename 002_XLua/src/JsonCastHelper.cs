@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using XLua;
+using LitJson;
 
 /// <summary>
 /// Jsonę°ę®ē±»åč½¬åę¹ę³

@@ -6,7 +6,8 @@ public class LoadingPanelData : MonoBehaviour
 {
     public enum MyType
     {
-        ConnectAgainTips = 0
+        ConnectAgainTips = 0,
+        UI
     }
 
     public static LoadingPanelData Instance;

@@ -145,6 +145,13 @@ public class LoggerHelper{
         }
     }
     /// <summary>
+    /// Debug message with the stack choice but no context object.
+    /// </summary>
+    public static void Debug(object message, bool isShowStack)
+    {
+        Debug(message, null, isShowStack);
+    }
+    /// <summary>
     /// 错误信息
     /// </summary>
     public static void Error(object message, UnityEngine.Object context = null, bool isShowStack = false)

@@ -76,7 +76,7 @@ public class MJBossListItemView : MonoBehaviour
             }
 
             //名字
-            roleName_lbl.text = rankData.sName.GetShortName();
+            roleName_lbl.text = StringHelper.GetShortName(rankData.sName);
             //总伤害
             totalDamage_lbl.text = rankData.nDmg.ToString();
         }

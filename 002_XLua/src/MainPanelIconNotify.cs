@@ -914,7 +914,7 @@ public class MainPanelIconNotify : MonoBehaviour
         if (param == null)
         {
             bool isNew = false;
-            Dictionary<string, Dictionary<object, object>> chatCache = Global.mInterClient.mMainCharacter.mListPrivate;
+            Dictionary<object, object> chatCache = Global.mInterClient.mMainCharacter.mListPrivate;
             foreach (Dictionary<object, object> pi in chatCache.Values)
             {
                 if (pi.ContainsKey("isNew") && (bool)pi["isNew"])

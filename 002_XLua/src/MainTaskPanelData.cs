@@ -164,13 +164,13 @@ public class MainTaskPanelData : MonoBehaviour
     {
         if (string.IsNullOrEmpty(rewardItem))
             return;
-        var rewardArray = rewardItem.SplitString('|');
+        var rewardArray = StringHelper.SplitString(rewardItem, '|');
         foreach (var reward in rewardArray)
         {
             if (TaskUtil.IsMyJobReward(reward))
             {
                 // Each reward entry is "typeID;count", so both parts must be present.
-                var temp = reward.SplitString(';');
+                var temp = StringHelper.SplitString(reward, ';');
                 int typeID = temp[0].AFToInt(); ;
                 int num = temp[1].AFToInt();
                 CreateRewardItem(typeID, num);

@@ -749,7 +749,7 @@ public class MarryCouplePanelDataView : CustomBehavior
 			dictionary["level"] = coupleInterGhost.mLevel;
 			dictionary["name"] = coupleInterGhost.mName;
 			dictionary["ullRoleID"] = coupleInterGhost.roleID;
-			dictionary["headIconID"] = coupleInterGhost.GetAppearanceID(2200u);
+			dictionary["headIconID"] = coupleInterGhost.GetAppearanceID(2200);
 			dictionary["gender"] = coupleInterGhost.mGhostGender;
 			dictionary["job"] = coupleInterGhost.mGhostJob;
 			// "head_bg_id" is only added when the partner has system 2000, so the chat panel must

@@ -386,7 +386,7 @@ public class MeiRenPanelDataView : CustomBehavior
 
         for (int i = 0; i < itemIds.Count; i++)
         {
-            if (InterItemDef.GetItemNumInBag(itemIds[i], false) < item_num[i])
+            if (InterItemDef.GetItemNumInBag(itemIds[i]) < item_num[i])
             {
                 return false;
             }
@@ -417,7 +417,7 @@ public class MeiRenPanelDataView : CustomBehavior
 
         for (int i = 0; i < itemIds.Count; i++)
         {
-            if (InterItemDef.GetItemNumInBag(itemIds[i], false) > 0)
+            if (InterItemDef.GetItemNumInBag(itemIds[i]) > 0)
             {
                 return true;
             }
@@ -927,7 +927,7 @@ public class MeiRenPanelDataView : CustomBehavior
         }
 
         var s = str.Split(';');
-        if (InterItemDef.GetItemNumInBag(Convert.ToInt32(s[0]), false) >= Convert.ToInt32(s[1]))
+        if (InterItemDef.GetItemNumInBag(Convert.ToInt32(s[0])) >= Convert.ToInt32(s[1]))
         {
             return true;
         }

@@ -1,9 +1,8 @@
 /// <summary>
-/// Values of ModuleRebornUidEnum as PubPlayerShowData.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// Values of ModuleRebornUidEnum as PubPlayerShowData.cs and its neighbours use them. Members whose
+/// names end in a number have that number.
 /// </summary>
 public enum ModuleRebornUidEnum
 {
-	TAP_3001
+	TAP_3001 = 3001
 }

@@ -38,7 +38,7 @@ public class NewRanking3DItemData : MonoBehaviour {
         // Places 1 to 3 show a flag sprite instead of the number; from 4 on only the number label
         // is shown, so exactly one of the two is visible.
         this.sprite_flagIcon_spr.gameObject.SetActive(rank <= 3 ? true : false);
-		this.sprite_flagIcon_spr.spriteName = Ranking3DUtil.GetQiSprite(this.rank);
+		this.sprite_flagIcon_spr.spriteName = UI.Ranking3DUtil.GetQiSprite(this.rank);
 		this.sprite_flagIcon_spr.MakePixelPerfect();
 		this.label_rankNum_lbl.text = rank.ToString();
 		this.label_rankNum_lbl.gameObject.SetActive(rank > 3 ? true : false);

@@ -679,7 +679,7 @@ public class NormalItemTipsView : MonoBehaviour
             item.centerSprite = model_spr;
             item.instanceID = item_db._avatar_id;
             // Avatars that depend on gender are shown with the player's own job and gender.
-            if (item_db._avatar_id.ItemTipsIsGender())
+            if (InterItemDef.ItemTipsIsGender(item_db._avatar_id))
             {
                 item.job = mChar.mJob;
                 item.gender = mChar.mGender;

@@ -2,7 +2,7 @@
 /// Values of NpcMallState as UIMsgReceive.5.cs and its neighbours use them. Nothing in the client
 /// gives the numbers, so members keep the order they are first met in.
 /// </summary>
-public enum NpcMallState
+public static class NpcMallState
 {
-	OperateShop
+	public const int OperateShop = 0;
 }

@@ -71,7 +71,7 @@ public class ObjectPool : MonoBehaviour
     else
     {
       string path = AssetsManager.ab_dir + this.prefabObjName + ".assetbundle";
-      Global.netload.LoadPanelAsset(path, new LoadCallback(this.OnLoadGameAssetDone), (object) null, (object) null, false);
+      Global.netload.LoadPanelAsset(path, new LoadCallback(this.OnLoadGameAssetDone), (object) null, null, false);
     }
   }
 

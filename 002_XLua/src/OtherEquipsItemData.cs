@@ -95,7 +95,7 @@ public class OtherEquipsItemData : MonoBehaviour
     {
         mPosition = pos;
         name = "Pos" + mPosition.ToString();
-        name_lbl.text = Global.GetEquipPosDefaultLabelName((EquipPos)mPosition);
+        name_lbl.text = Global.GetEquipPosDefaultLabelName(mPosition);
     }
 
     /// <summary>

@@ -208,7 +208,7 @@ public class PersonalBossPanelData : MonoBehaviour
             // Item ids missing from the item table are skipped silently.
             if (InterClient.mItemDesp2.ContainsKey(AFUtil.ParseInt(sItem[0], 0)))
             {
-                JsonItem jsonitem = InterClient.mItemDesp2[AFUtil.ParseInt(sItem[0], 0)];
+                InterMsg.InterItemDef jsonitem = InterClient.mItemDesp2[AFUtil.ParseInt(sItem[0], 0)];
                 UtilItemParam param = new UtilItemParam();
                 param.mParent = itemsParent_grid.transform;
                 param.mTypeID = AFUtil.ParseInt(sItem[0], 0);

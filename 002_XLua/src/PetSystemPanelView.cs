@@ -958,19 +958,19 @@ public class PetSystemPanelView : CustomBehavior
             else
             {
                 starAttr = starAttrArr[starAttrArr.Length - 1];
-                other_lbl.text = Global.GetTip("FULL_STAR").ChangeSingleUIColor(UtilUIColor.Red);
+                other_lbl.text = ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("FULL_STAR"), UtilUIColor.Red);
             }
             string[] descAttrArr = starAttr.Split(';');
-            attri_lbl.text = (Global.GetTip("S_E_P_L_11708") + (int.Parse(descAttrArr[1]) / 100) + "%").ChangeSingleUIColor(UtilUIColor.Brown_Light);
-            petName_lbl.text = fateName.ChangeSingleUIColor(UtilUIColor.Orange) + UtilUIColor.Brown_Light.GetUIColorStr(true) + Global.GetTip("Pet_star", fateItem.GetInfo().star);
+            attri_lbl.text = ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("S_E_P_L_11708") + (int.Parse(descAttrArr[1]) / 100) + "%", UtilUIColor.Brown_Light);
+            petName_lbl.text = ColorFormatHelper.ChangeSingleUIColor(fateName, UtilUIColor.Orange) + ColorFormatHelper.GetUIColorStr(UtilUIColor.Brown_Light, true) + Global.GetTip("Pet_star", fateItem.GetInfo().star);
         }
         else
         {
             starAttr = starAttrArr[starAttrArr.Length - 1];
             string[] attrArr = starAttr.Split(';');
             other_lbl.text = Global.GetTip("PET_OTHERTIP");
-            attri_lbl.text = Global.GetTip("MAX_ADD_ATTR", (int.Parse(attrArr[1]) / 100) + "%").ChangeSingleUIColor(UtilUIColor.Brown_Light);
-            petName_lbl.text = Global.GetTip("G_S_M_L_I_D_5").ChangeSingleUIColor(UtilUIColor.Brown_Light) + fateName.ChangeSingleUIColor(UtilUIColor.Orange);
+            attri_lbl.text = ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("MAX_ADD_ATTR", (int.Parse(attrArr[1]) / 100) + "%"), UtilUIColor.Brown_Light);
+            petName_lbl.text = ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("G_S_M_L_I_D_5"), UtilUIColor.Brown_Light) + ColorFormatHelper.ChangeSingleUIColor(fateName, UtilUIColor.Orange);
         }
         
         SetIcon(fateItem.GetDB()._h_id, icon_tex);
@@ -1197,7 +1197,7 @@ public class PetSystemPanelView : CustomBehavior
             }
             float rate = 1.0f * exp / tempExp;
             expBar_spr.fillAmount = rate;
-            expBar_lbl.text = exp.ToString().ChangeSingleUIColor(UtilUIColor.Orange) + UtilUIColor.Brown_Light.GetUIColorStr(true) + "/" + tempExp;
+            expBar_lbl.text = ColorFormatHelper.ChangeSingleUIColor(exp.ToString(), UtilUIColor.Orange) + ColorFormatHelper.GetUIColorStr(UtilUIColor.Brown_Light, true) + "/" + tempExp;
         }
     }
 
@@ -1573,7 +1573,7 @@ public class PetSystemPanelView : CustomBehavior
                 string[] tempArr = tempStr.Split(';');
                 int tempKey = int.Parse(tempArr[0]);
                 int val = int.Parse(tempArr[1]);
-                tt += "[0788C0]" + Global.GetDBAttriTypeName(tempKey) + "[-]   " + UtilUIColor.Green.GetUIColorStr(true) + '+' + Global.GetAttributeNum(tempKey, val) + '\n' + "[-]";
+                tt += "[0788C0]" + Global.GetDBAttriTypeName(tempKey) + "[-]   " + ColorFormatHelper.GetUIColorStr(UtilUIColor.Green, true) + '+' + Global.GetAttributeNum(tempKey, val) + '\n' + "[-]";
                 talentAttri_lbl.text = tt;
             }
         }
@@ -1630,7 +1630,7 @@ public class PetSystemPanelView : CustomBehavior
         }
         int itemNum = InterItemDef.GetItemNumInBag(itemId);
 
-        starBar_lbl.text = itemNum.ToString().ChangeSingleUIColor(UtilUIColor.Orange) + UtilUIColor.Brown_Light.GetUIColorStr(true) + "/" + need;
+        starBar_lbl.text = ColorFormatHelper.ChangeSingleUIColor(itemNum.ToString(), UtilUIColor.Orange) + ColorFormatHelper.GetUIColorStr(UtilUIColor.Brown_Light, true) + "/" + need;
 
         float rate = (1.0f * itemNum) / need;
         starBar_spr.fillAmount = rate;
@@ -1640,12 +1640,12 @@ public class PetSystemPanelView : CustomBehavior
         // The star-up button is greyed until the pet reaches the next row's level limit.
         if (SelectPetItem.GetParam().lv >= limit)
         {
-            tip = UtilUIColor.Green.GetUIColorStr(true) + Global.GetTip("PET_DOWN_TIP") + '\n' + Global.GetTip("PET_STARUP_T", limit, Global.GetTip("REACH_T"));
+            tip = ColorFormatHelper.GetUIColorStr(UtilUIColor.Green, true) + Global.GetTip("PET_DOWN_TIP") + '\n' + Global.GetTip("PET_STARUP_T", limit, Global.GetTip("REACH_T"));
             Global.SetGrey(starUp_go.GetComponent<UISprite>(), up_lbl, false, false, UILabel.Effect.None);
         }
         else
         {
-            tip = UtilUIColor.Red.GetUIColorStr(true) + Global.GetTip("PET_DOWN_TIP") + '\n' + Global.GetTip("PET_STARUP_T", limit, Global.GetTip("W_S_T_D_11570"));
+            tip = ColorFormatHelper.GetUIColorStr(UtilUIColor.Red, true) + Global.GetTip("PET_DOWN_TIP") + '\n' + Global.GetTip("PET_STARUP_T", limit, Global.GetTip("W_S_T_D_11570"));
             Global.SetGrey(starUp_go.GetComponent<UISprite>(), up_lbl, true, false, UILabel.Effect.None);
         }
         starDownTip_lbl.text = tip;

@@ -1,4 +1,4 @@
-using GameAniStateMachine;
+using static GameAniStateMachine;
 using InterMsg;
 using LogicLibrary;
 using MessageLibrary;
@@ -178,7 +178,7 @@ public class Player3D : DisplayPixesObject
     [HideInInspector]
     public long mMaxHp;
     [HideInInspector]
-    public HPBarColor hpBarColor;
+    public HpBar.HPBarColor hpBarColor;
     [HideInInspector]
     public bool ShowName_Hp;
     [HideInInspector]

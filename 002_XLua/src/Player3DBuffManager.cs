@@ -119,7 +119,7 @@ public class Player3DBuffManager
 		GameObject.Destroy (buffObj);
 	}
 
-	public static void LoadBuff(string buffName, LoadCallback callBack, object param)
+	public static void LoadBuff(string buffName, LoadCallback callBack = null, object param = null)
 	{
 		string path = buffName;
 

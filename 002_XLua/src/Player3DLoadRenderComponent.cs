@@ -2,7 +2,7 @@ using AllaNor;
 using UnityEngine;
 using InterMsg;
 using System.Collections.Generic;
-using Item;
+using static Item;
 using MessageLibrary;
 using DG.Tweening;
 
@@ -2246,7 +2246,7 @@ public class Player3DLoadRenderComponent : MonoBehaviour
         {
             return;
         }
-        if (Setting3DStatic.showCanAttack && mPlayer3d.hpBarColor == HpBarColor.STATUE_GREEN && UtilPlayer3DHelper.IsMapSupportShowCanAttack())
+        if (Setting3DStatic.showCanAttack && mPlayer3d.hpBarColor == HpBar.HPBarColor.STATUE_GREEN && UtilPlayer3DHelper.IsMapSupportShowCanAttack())
         {
             this.ShowModel();
         }

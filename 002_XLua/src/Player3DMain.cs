@@ -3,7 +3,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using AllaNor;
-using GameAniStateMachine;
+using static GameAniStateMachine;
 using UnityEngine.UI;
 using LogicLibrary;
 using InterMsg;

@@ -66,7 +66,7 @@ public class Player3DTextManager
     /// <param name="flags">标记</param>
     /// <param name="AttackerType">AttackerType(仆从类型504为仆从)</param>
     /// </summary>
-    public void AddInjuryTextList(long num, uint attacker, bool die, int flags = 0, int AttackerType = 0)
+    public void AddInjuryTextList(long num, uint attacker, bool die = false, int flags = 0, int AttackerType = 0)
     {
         // Shows the text at once; it does not go through injureQueue.
         AddInjuryText(num, attacker, die, flags, AttackerType);

@@ -39,7 +39,7 @@ public class PowerAnimation : MonoBehaviour
     {
         // Starts hidden; it is shown only when a power-change message arrives.
         Reset();
-        int panelDepth = UIManager.GetInstance().ChangeSpecificLayer(gameObject, UIManager.UILayerType.ForegroundPanel);
+        UIManager.GetInstance().ChangeSpecificLayer(gameObject, UIManager.UILayerType.ForegroundPanel);
         AllaNor.MsgDispatch.AddListener(UIEventType.OnUpdateCheckComplete, OnUpdateCheckComplete);
         AllaNor.MsgDispatch.AddListener(CombatUIEvent.PowerAnimation, PlayPowerUpAnimation);
     }

@@ -734,7 +734,7 @@ public class PubMountShowView : MonoBehaviour
     public void QualityClick(GameObject go)
     {
         PlaySound();
-        AllaNor.UIManager.GetInstance().Open("qualitysuitpanel", 2, 1000, hardenSuit_tf, null, false, AllaNor.UIManager.UILayerType.Default);
+        UIManager.GetInstance().Open("qualitysuitpanel", 2, 1000, hardenSuit_tf, null, false, UIManager.UILayerType.Default);
     }
     public void StarClick(GameObject go)
     {

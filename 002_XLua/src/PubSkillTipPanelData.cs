@@ -1,5 +1,5 @@
 using System;
-using InterMsg.InterSkill;
+using static InterMsg.InterSkill;
 using UnityEngine;
 using AllaNor;
 

@@ -87,7 +87,7 @@ public class RaiseDragonAttrItemView : MonoBehaviour
 	/// type 0 gives a left-aligned current value with the next-value part shown. Any other type
 	/// centers the current value alone and hides value_go.
 	/// </summary>
-	public void Init(string CurAttr, string NextAttr, int _showType = 0, int type = 0)
+	public void Init(string CurAttr, string NextAttr = "", int _showType = 0, int type = 0)
 	{
 		__XLua_Gen_Delegate393 __Hotfix0_Init = RaiseDragonAttrItemView.__Hotfix0_Init;
 		if (__Hotfix0_Init != null)

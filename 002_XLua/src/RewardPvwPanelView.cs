@@ -91,11 +91,11 @@ public class RewardPvwPanelView : MonoBehaviour
 		// tip.
 		if (state != 1)
 		{
-			Global.SetGrey(receive_spr, bGrey: true);
+			Global.SetGrey(receive_spr, true);
 		}
 		else
 		{
-			Global.SetGrey(receive_spr, bGrey: false);
+			Global.SetGrey(receive_spr, false);
 		}
 	}
 

@@ -409,19 +409,19 @@ public class RotaryButton : MonoBehaviour
 		{
 			return;
 		}
-		if (DisplayMap.mTarget.IsWeddingPartyMode(onlysend: true))
+		if (DisplayMap.mTarget.IsWeddingPartyMode(true))
 		{
 			return;
 		}
-		if (DisplayMap.mTarget.IsWeddingPartyFollowMode(onlysend: true))
+		if (DisplayMap.mTarget.IsWeddingPartyFollowMode(true))
 		{
 			return;
 		}
-		if (DisplayMap.mTarget.IsDoubleMountFollow(onlysend: true))
+		if (DisplayMap.mTarget.IsDoubleMountFollow(true))
 		{
 			return;
 		}
-		if (!DisplayMap.mTarget.CanAnimatorMove(isbutton: false) && !DisplayMap.mTarget.IsComboSkill() && ButtonID != 1904)
+		if (!DisplayMap.mTarget.CanAnimatorMove(false) && !DisplayMap.mTarget.IsComboSkill() && ButtonID != 1904)
 		{
 			return;
 		}
@@ -577,7 +577,7 @@ public class RotaryButton : MonoBehaviour
 			// fixpositionV3, and a result of exactly (0, 0) in x and z is treated as having no
 			// valid spot, so no skill is sent.
 			int num3 = Mathf.Abs(defByIDAndLevel._t_pos_change);
-			Vector3 dirForPlayer3 = DisplayMap.mTarget.GetDirForPlayer(needFront: false);
+			Vector3 dirForPlayer3 = DisplayMap.mTarget.GetDirForPlayer(false);
 			for (int j = 1; j <= num3; j++)
 			{
 				Vector3 position2 = DisplayMap.mTarget.GetTransformXYZ() + dirForPlayer3 * j;
@@ -588,7 +588,7 @@ public class RotaryButton : MonoBehaviour
 				}
 			}
 			Vector3 transformXYZ3 = DisplayMap.mTarget.GetTransformXYZ();
-			Vector3 dirForPlayer4 = DisplayMap.mTarget.GetDirForPlayer(needFront: false);
+			Vector3 dirForPlayer4 = DisplayMap.mTarget.GetDirForPlayer(false);
 			Vector3 position3 = transformXYZ3 + dirForPlayer4 * num3;
 			Vector3 vector = GameRecastManager._instance.fixpositionV3(position3);
 			if (vector.x != 0f || vector.z != 0f)

@@ -147,7 +147,7 @@ public class RotaryContrillerView : MonoBehaviour
             if (!DisplayMap.mTarget.isOnMounting)
             {
                 //走向目标
-                YabiaoTaskPanelViewData data = ModelManager.Instance.Get<YabiaoTaskPanelViewData>();
+                DataLibrary.YabiaoTaskPanelViewData data = ModelManager.Instance.Get<DataLibrary.YabiaoTaskPanelViewData>();
                 if (data.carPos != null)
                 {
                     // When the cart is on another map, the fly panel opens instead of starting

@@ -293,7 +293,7 @@ public class SceneHeadNameItemData : MonoBehaviour
                 AllaNor.MsgDispatch.AddListener((object)CMD_SPC.CMD_SPC_DOUBLEMOUNT_STATE_NTF, (Action<object>)processDoubleMountStateNtfy);
                 AllaNor.MsgDispatch.AddListener((object)CMD_SPC.CMD_SPC_UPDATESHIP_STATE_NTF, (Action<object>)processUpdateShipInfoNtfy);
                 AllaNor.MsgDispatch.AddListener((object)CMD_SPC.CMD_SPC_BATTLESTATE_NTF, (Action<object>)processUpdateBattleStateNtfy);
-                AllaNor.MsgDispatch.AddListener((object)GodPowerEquipPanelLogic.EnterGameSendData, new Action<object>(UpdateEnterGameSendData));
+                AllaNor.MsgDispatch.AddListener((object)GodPowerEquipPanelLogic.UPDATE_ENTERGAME_SENDDATA, new Action<object>(UpdateEnterGameSendData));
                 AllaNor.MsgDispatch.AddListener((object)UpdateQiYunOrJiMaoIconShow_Add, new Action<object>(ServeiceRefreshQiYunIcon));
                 AllaNor.MsgDispatch.AddListener((object)Nation.EventChangePlayerOfficeId, (Action<object>)ChangePlayerOfficeId);
                 if (objectType == 999)
@@ -626,7 +626,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         AllaNor.MsgDispatch.RemoveListener((object)"BossSystemViewData_UpdateBeHurtData", (Action<object>)UpdateBeHurtData);
         AllaNor.MsgDispatch.RemoveListener((object)"PigAvatarChange", (Action<object>)UpdateMonsterName);
         AllaNor.MsgDispatch.RemoveListener((object)CMD_SPC.CMD_SPC_BATTLESTATE_NTF, (Action<object>)processUpdateBattleStateNtfy);
-        AllaNor.MsgDispatch.RemoveListener((object)GodPowerEquipPanelLogic.EnterGameSendData, new Action<object>(UpdateEnterGameSendData));
+        AllaNor.MsgDispatch.RemoveListener((object)GodPowerEquipPanelLogic.UPDATE_ENTERGAME_SENDDATA, new Action<object>(UpdateEnterGameSendData));
         AllaNor.MsgDispatch.RemoveListener((object)UpdateQiYunOrJiMaoIconShow_Add, new Action<object>(ServeiceRefreshQiYunIcon));
         AllaNor.MsgDispatch.RemoveListener((object)163, (Action<object>)UpdateGhostGuildInfo);
         AllaNor.MsgDispatch.RemoveListener((object)Nation.EventChangePlayerOfficeId, (Action<object>)ChangePlayerOfficeId);
@@ -1465,7 +1465,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         RecalculateHeadInfoRect();
     }
 
-    private void UpdateHPColor(InterGhost ghost, HPBarColor hpBarColor)
+    private void UpdateHPColor(InterGhost ghost, HpBar.HPBarColor hpBarColor)
     {
     }
 
@@ -3293,7 +3293,7 @@ public class SceneHeadNameItemData : MonoBehaviour
     {
         Dictionary<string, object> data = param as Dictionary<string, object>;
         uint userTempID = (uint)data["userTempID"];
-        HPBarColor hpBarColor = (HPBarColor)data["hpBarColor"];
+        HpBar.HPBarColor hpBarColor = (HpBar.HPBarColor)data["hpBarColor"];
 
         InterGhost displayData;
         if (Global.mInterClient.mMap != null)

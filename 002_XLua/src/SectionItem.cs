@@ -438,7 +438,7 @@ public class SectionItem : MonoBehaviour
                 PlayerSculptParam psp = new PlayerSculptParam();
                 psp.instanceID = sectionInfo.SectionModelID;
                 psp.systemUId = (int)UI3DModelEnum.UI3DModelScreen.WorldOpen;
-                psp.defaultAni = (uint)RoleAnimator.Global_Victory;
+                psp.defaultAni = (int)RoleAnimator.Global_Victory;
                 psp.centerSprite = modelSprite;
                 ui3DModel.LoadOtherModel(psp);
 

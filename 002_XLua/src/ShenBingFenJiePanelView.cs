@@ -74,7 +74,7 @@ public class ShenBingFenJiePanelView : CustomBehavior
 
         // GetSelfItemData is set only in Init when the parameter parses as an int. If it is null,
         // this dereference throws.
-        YouYiServer.godWeapon_spiritSymbolDB dbData = this.GetPanelLogic.GetSymbolDB(this.GetSelfItemData.dataItem.mTypeID);
+        godWeapon_spiritSymbolDB dbData = this.GetPanelLogic.GetSymbolDB(this.GetSelfItemData.dataItem.mTypeID);
         if (dbData != null)
         {
             string[] itemsStr = dbData._decompose.Split('|');

@@ -6,18 +6,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using XLua;
 
-// 属性数据对象
-public class ShenBingLlingItemTipAttrData
-{
-    // 属性Id
-    public int attrId;
-    // 属性值（神兵灵符等级随之发生变化）
-    public long attrValue;
-    // 卦象数量
-    public int guaNum;
-    // 排序顺序
-    public int sortIndex;
-}
+// 属性数据对象: ShenBingLlingItemTipAttrData (ShenBingLlingItemTipAttrData.cs)
 
 public class ShenBingLLingItemTipPanelView : CustomBehavior
 {

@@ -221,7 +221,7 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
     void ShowLeftPanelInfo()
     {
         int itemID = selectInterItem.mTypeID;
-        ulong num = InterItemDef.GetItemNum(itemID);
+        int num = InterItemDef.GetItemNum(itemID);
         int leftNum = (int)num;
 
         UtilItemParam data = new UtilItemParam();
@@ -318,7 +318,7 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
     void RefreshLeftPanelInfo()
     {
         int itemID = selectInterItem.mTypeID;
-        ulong num = InterItemDef.GetItemNum(itemID);
+        int num = InterItemDef.GetItemNum(itemID);
         int leftNum = (int)num;
 
         UtilItemParam data = new UtilItemParam();
@@ -345,8 +345,8 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
         string hexColor = ColorFormatHelper.GetHexColorByQuality(itemData._quality, false);
         nameItem1_lbl.text = $"{hexColor}{itemData._name}[-]";
 
-        Dictionary<string, int> attrData = leftItemData.attrData;
-        Dictionary<string, int> extraData = leftItemData.extraData;
+        var attrData = leftItemData.attrData;
+        var extraData = leftItemData.extraData;
 
         ShowLeftDownAttribute();
     }
@@ -402,7 +402,7 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
                 });
             }
 
-            Dictionary<string, int> attrData = rightItemData.attrData;
+            var attrData = rightItemData.attrData;
         }
 
         ShowRightDownAttribute();
@@ -493,7 +493,7 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
             if (int.TryParse(item4[0], out int lItemID4) && int.TryParse(item4[1], out int lNum4))
             {
                 int itemID = lItemID4;
-                ulong num = InterItemDef.GetItemNum(itemID);
+                int num = InterItemDef.GetItemNum(itemID);
                 int leftNum = (int)num;
                 int needNum = lNum4;
 
@@ -562,7 +562,7 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
             if (int.TryParse(item5[0], out int lItemID5) && int.TryParse(item5[1], out int lNum5))
             {
                 int itemID = lItemID5;
-                ulong num = InterItemDef.GetItemNum(itemID);
+                int num = InterItemDef.GetItemNum(itemID);
                 int leftNum = (int)num;
                 int needNum = lNum5;
 

@@ -141,7 +141,7 @@ public class ShenBingLockPanelView : MonoBehaviour
                     LoggerHelper.Debug("神兵炼灵加成==" + AFUtil.ParseFloat(value, 0f).ToString() +"=="+ (AFUtil.ParseFloat(value, 0f) + GetSelfDataInfo.hostAttrAdd / 10000 * AFUtil.ParseFloat(value, 0f)).ToString());
                     // The bonus scales each base value by hostAttrAdd / 10000, so hostAttrAdd 2500
                     // on a base of 100 shows 125. The 10000f keeps the division in floating point.
-                    SetPowerUILabel(i == 0 ? attribute0_go : attribute1_go, id, Global.GetAttributeNum(id, AFUtil.ParseFloat(value, 0f) + GetSelfDataInfo.hostAttrAdd / 10000f * AFUtil.ParseFloat(value, 0f), isAddPercent: false, idDecimal: 2));
+                    SetPowerUILabel(i == 0 ? attribute0_go : attribute1_go, id, Global.GetAttributeNum(id, AFUtil.ParseFloat(value, 0f) + GetSelfDataInfo.hostAttrAdd / 10000f * AFUtil.ParseFloat(value, 0f), false, 2));
                     // Values are parsed as int here, so a decimal attribute value in the table
                     // adds to the fight power only through this int parse, while the label uses
                     // the float value.

@@ -452,12 +452,12 @@ public class ShenBingPanelView : MonoBehaviour
             // later upgrades replay it with AFHideShow.
             if (this.EffectVictory_go == null)
             {
-                AllaNor.UIEffectParam uiEffectData = new AllaNor.UIEffectParam();
+                UIEffectParam uiEffectData = new UIEffectParam();
                 uiEffectData.effectName = "shenbing_qianghua_success_effect";
                 uiEffectData.parentTf = Effect_spr.transform;
                 uiEffectData.uiCenterSprite = Effect_spr;
                 uiEffectData.loadDoneAction = WaitEffectBaseLoadDone;
-                AllaNor.UIEffectManager.Instance.LoadUIEffect(uiEffectData, GarteRel.StaticData.SourceLoderType.EFECT);
+                UIEffectManager.Instance.LoadUIEffect(uiEffectData, GarteRel.StaticData.SourceLoderType.EFECT);
             }
             else
             {

@@ -1,4 +1,4 @@
-using InterMsg.InterSkill;
+using static InterMsg.InterSkill;
 
 // Token: 0x02000DA5 RID: 3493
 public class SkillTipParam

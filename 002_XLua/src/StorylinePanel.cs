@@ -313,7 +313,7 @@ public class StorylinePanel : CustomBehavior
             // example, next level 5, current level 3 and 1 left gives 3.
             var canBuyNum = manager.GetNextVIPGearCanBuyNum() - manager.GetCurVIPGearCanBuyNum() + manager.GetLeftCanBuyNum();
             buyChangesTipsList[2].text = Global.GetTip("StorylinSectionDetailPanel_buyTip3",
-                (Global.mInterClient.mMainCharacter.mVip + 1).GetVipName(), canBuyNum);
+                Global.GetVipName(Global.mInterClient.mMainCharacter.mVip + 1), canBuyNum);
         }
         else
         {
@@ -336,18 +336,18 @@ public class StorylinePanel : CustomBehavior
             {
                 case 0:
                     btnGet.GetComponentInChildren<UILabel>().text = Global.GetTip("W_S_T_D_11570");
-                    btnGet.gameObject.SetGreyRecursively(true);
+                    Global.SetGreyRecursively(btnGet.gameObject, true);
                     break;
                 case 1:
                     btnGet.GetComponentInChildren<UILabel>().text = Global.GetTip("B_X_I_2");
-                    btnGet.gameObject.SetGreyRecursively(false);
+                    Global.SetGreyRecursively(btnGet.gameObject, false);
                     break;
                 case 2:
                     btnGet.GetComponentInChildren<UILabel>().text = Global.GetTip("B_X_I_1");
-                    btnGet.gameObject.SetGreyRecursively(true);
+                    Global.SetGreyRecursively(btnGet.gameObject, true);
                     break;
                 default:
-                    btnGet.gameObject.SetGreyRecursively(false);
+                    Global.SetGreyRecursively(btnGet.gameObject, false);
                     btnGet.GetComponentInChildren<UILabel>().text = Global.GetTip("B_X_I_2");
                     break;
 

@@ -183,6 +183,14 @@ public class StringHelper
         return src.Split(new char[]{c},StringSplitOptions.RemoveEmptyEntries);
     }
 
+    /// <summary>
+    /// A role id as the decimal text the string fields of requests carry.
+    /// </summary>
+    public static string ConvertToString(ulong value)
+    {
+        return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+
     public static string AddAttributeNameWithSpace(string str)
     {
         int len = str.Length;

@@ -50,7 +50,7 @@ public class SummonGetPanelView : CustomBehavior {
         summonRet = param as Summon.S_C_UseSummonRet;
         if(summonRet!=null)
         {
-            tips_lbl.text = summonRet.str1.GetShortName();
+            tips_lbl.text = StringHelper.GetShortName(summonRet.str1);
             content_lbl.text = summonRet.str2;
             UtilItemParam itemParam = new UtilItemParam();
             itemParam.mTypeID = summonRet.nItemId;

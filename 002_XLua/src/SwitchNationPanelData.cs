@@ -145,7 +145,7 @@ public class SwitchNationPanelData : CustomBehavior
     /// </summary>
     void GameMoneyChange(object param = null)
     {
-        haveMoney_lbl.text = Global.mInterClient.mMainCharacter.mDiamond.GetMoneyShortNum().ToString();
+        haveMoney_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamond).ToString();
     }
     /// <summary>
     /// nationList is indexed by cid - 1, so cids must run 1..nationList.Count; e.g. cid 3 fills

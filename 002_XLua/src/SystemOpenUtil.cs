@@ -1433,7 +1433,7 @@ public class SystemOpenUtil
                             // variant before the ranking panel opens.
                             if (JsonDB.Get_chart_infoDB(curMsgId)._country != 0)
                             {
-                                curMsgId = Ranking3DUtil.GetNameNum(curMsgId, Global.mInterClient.mMainCharacter.mNation);
+                                curMsgId = UI.Ranking3DUtil.GetNameNum(curMsgId, Global.mInterClient.mMainCharacter.mNation);
                             }
                             chartInfoMsg.Add("subID", curMsgId);
                         }
@@ -1453,7 +1453,7 @@ public class SystemOpenUtil
                             int subMsgId = (int)param;
                             if (JsonDB.Get_chart_infoDB(subMsgId)._country != 0)
                             {
-                                subMsgId = Ranking3DUtil.GetNameNum(subMsgId, Global.mInterClient.mMainCharacter.mNation);
+                                subMsgId = UI.Ranking3DUtil.GetNameNum(subMsgId, Global.mInterClient.mMainCharacter.mNation);
                             }
                             chartInfoPanelMsg.Add("subID", subMsgId);
                         }
@@ -1473,7 +1473,7 @@ public class SystemOpenUtil
                             int illusionMsgID = (int)param;
                             if (JsonDB.Get_chart_infoDB(illusionMsgID)._country != 0)
                             {
-                                illusionMsgID = Ranking3DUtil.GetNameNum(illusionMsgID, Global.mInterClient.mMainCharacter.mNation);
+                                illusionMsgID = UI.Ranking3DUtil.GetNameNum(illusionMsgID, Global.mInterClient.mMainCharacter.mNation);
                             }
                             chartInfoIllusionMsg.Add("subID", illusionMsgID);
                         }
@@ -1493,7 +1493,7 @@ public class SystemOpenUtil
                             int curlegendId = (int)param;
                             if (JsonDB.Get_chart_infoDB(curlegendId)._country != 0)
                             {
-                                curlegendId = Ranking3DUtil.GetNameNum(curlegendId, Global.mInterClient.mMainCharacter.mNation);
+                                curlegendId = UI.Ranking3DUtil.GetNameNum(curlegendId, Global.mInterClient.mMainCharacter.mNation);
                             }
                             legendMsg.Add("subID", curlegendId);
                         }
@@ -1567,7 +1567,7 @@ public class SystemOpenUtil
                     case 1076:
                         if (GuildUtil.IsInGuild())
                         {
-                            UIManager.GetInstance().Open("afmenu", new FullShieldWindowMsg(GetAfWindowPanelName(uid), Global.GetTip("S_O_U_11168"), GetAfWindowPanelId(uid), null, closeCallack));
+                            UIManager.GetInstance().Open("afmenu", new FullShieldWindowMsg(GetAfWindowPanelName(uid), Global.GetTip("S_O_U_11168"), GetAfWindowPanelId(uid), null, closeCallack, null));
                         }
                         else
                         {

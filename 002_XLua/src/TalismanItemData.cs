@@ -5,7 +5,7 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using XLua;
 using AllaNor;
-using Item;
+using static Item;
 
 /// <summary>
 /// Grid cell for one talisman: quality frame, icon, coloured name and a worn or owned badge. The

@@ -1,6 +1,5 @@
 using AchieveSystem;
 using DG.Tweening;
-using JsonDBSystem;
 using LogicLibrary;
 using System;
 using System.Collections.Generic;
@@ -205,7 +204,7 @@ public class TargetPanelData : CustomBehavior
 			int numKey = 0;
 			int numValue = 0;
 			TargetSectionItemData data = null;
-			var sectionInfoDB = JsonDBSystem.JsonDB.Get_achievement_attrDB(sectionInfo.pageid);
+			var sectionInfoDB = JsonDB.Get_achievement_attrDB(sectionInfo.pageid);
 			// Pages the player's level has not unlocked have no cached tab; they are skipped, so
 			// they add neither to chaptersTotal nor to ChapterDic. Their ChapterExp has already
 			// been added to totalexpchapter above.
@@ -283,7 +282,7 @@ public class TargetPanelData : CustomBehavior
 	/// <summary>
 	/// 创建奖励ITEM
 	/// </summary>
-	private void CreateRewardItem(JsonDBSystem.achievement_attrDB db)
+	private void CreateRewardItem(achievement_attrDB db)
 	{
 		List<CommonAwardInfo> award_firsts = Global.ParseAwardMsg(db._awards_front);
 		for (int i = 0; i < award_firsts.Count; i++)
@@ -453,8 +452,8 @@ public class TargetPanelData : CustomBehavior
 
 		// Both config rows are read before the state comparison, but they are only used when the
 		// states are equal; a missing row there throws.
-		JsonDBSystem.achievementDB db1 = JsonDBSystem.JsonDB.Get_achievementDB(left.typeid);
-		JsonDBSystem.achievementDB db2 = JsonDBSystem.JsonDB.Get_achievementDB(right.typeid);
+		achievementDB db1 = JsonDB.Get_achievementDB(left.typeid);
+		achievementDB db2 = JsonDB.Get_achievementDB(right.typeid);
 		if (leftstate > rightstate)
 		{
 			return -1;

@@ -1,3 +1,4 @@
+using LitJson;
 public class TaskRewardEffectDef
 {
 	public int key;

@@ -10,6 +10,7 @@ public class TipsLabel : MonoBehaviour
     public UILabel Label;
     public UITexture DropIcon;
     public UISprite LabelBg;
+    public UISprite Line;
 
     // Use this for initialization
     void Start()
@@ -63,6 +64,6 @@ public class TipsLabel : MonoBehaviour
     }
     private void CreateGodHoodEffect(Int32 item_id)
     {
-        itemdefbean item = JsonDB.Get_itemdefDB(item_id);
+        itemdefDB item = JsonDB.Get_itemdefDB(item_id);
     }
 }

@@ -148,7 +148,7 @@ public class UIManager
     /// "afmenu" never loads a bundle; it goes to the registered open handler, or does nothing if
     /// none is set.
     /// </summary>
-    public void Open(string name, object param, int modelZ = 0, Transform tfParent = null, OpenCallBack callback = null, bool clearOther = false, UILayerType layerT = UILayerType.Default)
+    public void Open(string name, object param = null, int modelZ = 0, Transform tfParent = null, OpenCallBack callback = null, bool clearOther = false, UILayerType layerT = UILayerType.Default)
     {
         
         if (name == "afmenu")

@@ -685,6 +685,320 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
+    //关闭屏蔽层: all closes without going back to the window opened before.
+    private void FullShiledCloseImpl(bool all)
+    {
+        if (all)
+        {
+            AfWindowMgrView.Instance.CloseWithoutRollback();
+        }
+        else
+        {
+            AfWindowMgrView.Instance.Close();
+        }
+    }
+
+    /// <summary>
+    /// Adds the gold gained to CoinNum, which the win panels show and InJinKu resets.
+    /// </summary>
+    private void Process_GameMoneyChange(object param)
+    {
+        Dictionary<object, object> changes = param as Dictionary<object, object>;
+        if (changes != null && changes.ContainsKey("gold_change"))
+        {
+            int gold = (int)changes["gold_change"];
+            if (gold > 0)
+            {
+                CoinNum += gold;
+            }
+        }
+    }
+
+    private void Process_ALERT_NOTIFY(object param)
+    {
+        if (param != null)
+        {
+            Global.Alert(param.ToString());
+        }
+    }
+
+    /// <summary>
+    /// The dungeon count-down notice ("flag", "limittime", "msg"): its text is shown when it has one.
+    /// </summary>
+    private void Process_FB_COUNT_DOWN(object param)
+    {
+        Dictionary<object, object> dict = param as Dictionary<object, object>;
+        if (dict != null && dict.ContainsKey("msg") && !string.IsNullOrEmpty(dict["msg"] as string))
+        {
+            Global.Alert((string)dict["msg"]);
+        }
+    }
+
+    /// <summary>
+    /// Remembers that the server closed the session and why; AFSocket reads both when it connects
+    /// again.
+    /// </summary>
+    private void Process_SESSION_CLOSED(object param)
+    {
+        mIsSessionClosed = true;
+        mSessionCloseDesp = param as string ?? "";
+    }
+
+    // A new mail arrived: the mail list is asked for again.
+    private void Process_INTER_NOTIFY_NEW_EMAIL(object param)
+    {
+        Global.mInterClient.OpenMail();
+    }
+
+    // The mail list ("index", "istate", "mailtime", "content_type" per mail).
+    private void Process_INTER_NOTIFY_MAIL(object param)
+    {
+        List<Dictionary<string, int>> mails = param as List<Dictionary<string, int>>;
+        if (mails != null)
+        {
+            emailDic = mails;
+        }
+    }
+
+    // Mail states changed: mail index -> new state.
+    private void OnEmailChangePack(object param)
+    {
+        Dictionary<int, int> states = param as Dictionary<int, int>;
+        if (states == null)
+        {
+            return;
+        }
+        foreach (Dictionary<string, int> mail in emailDic)
+        {
+            int state;
+            if (mail.ContainsKey("index") && states.TryGetValue(mail["index"], out state))
+            {
+                mail["istate"] = state;
+            }
+        }
+    }
+
+    // One mail's title and state ("index", "istate", "strTitle").
+    private void cResMailTitle(object param)
+    {
+        Dictionary<string, object> data = param as Dictionary<string, object>;
+        if (data == null || !data.ContainsKey("index") || !data.ContainsKey("istate"))
+        {
+            return;
+        }
+        foreach (Dictionary<string, int> mail in emailDic)
+        {
+            if (mail.ContainsKey("index") && mail["index"] == (int)data["index"])
+            {
+                mail["istate"] = (int)data["istate"];
+            }
+        }
+    }
+
+    private void CloseNewPlayerTip(object param)
+    {
+        NewPlayerTipsData tip = Windows.GetComponentInChildren<NewPlayerTipsData>(true);
+        if (tip != null)
+        {
+            tip.CloseClick();
+        }
+    }
+
+    private void OpenRevivalPanel(object param)
+    {
+        UIManager.GetInstance().Open(FuHuoData.panelName, param);
+    }
+
+    private void CloseRevivalPanel(object param = null)
+    {
+        UIManager.GetInstance().Close(FuHuoData.panelName);
+    }
+
+    // The friend request list.
+    private void AddFriend(object param)
+    {
+        UIManager.GetInstance().Open("friendapplypanel", param);
+    }
+
+    private void InviteTeam(object param)
+    {
+        UIManager.GetInstance().Open("teaminvitorpanel", param);
+    }
+
+    private void AddActivityTips(object param)
+    {
+        if (param == null || activityTipPrefab == null)
+        {
+            return;
+        }
+        if (activityTipsPanelForSystem == null)
+        {
+            activityTipsPanelForSystem = GameObject.Instantiate(activityTipPrefab);
+            activityTipsPanelForSystem.transform.parent = Windows.transform;
+            activityTipsPanelForSystem.transform.localScale = Vector3.one;
+        }
+        ActivityTips tips = activityTipsPanelForSystem.GetComponent<ActivityTips>();
+        if (tips != null)
+        {
+            tips.AddAcitivityTips(param.ToString());
+        }
+    }
+
+    // The activate tips take their data when they are shown; the message carries only the text.
+    private void AddActivateTips(object param)
+    {
+        if (param != null)
+        {
+            Global.Alert(param.ToString());
+        }
+    }
+
+    private void AddEquipTips(object param)
+    {
+        EquipTips tips = Windows.GetComponentInChildren<EquipTips>(true);
+        if (tips != null)
+        {
+            tips.ShowEquipTips(param);
+        }
+    }
+
+    private void AddTaskTips(object param)
+    {
+        TaskTips tips = Windows.GetComponentInChildren<TaskTips>(true);
+        if (tips != null)
+        {
+            tips.AddTaskTips(param);
+        }
+    }
+
+    private void AddChangeItemTips(object param)
+    {
+        if (param != null)
+        {
+            Global.Alert(param.ToString());
+        }
+    }
+
+    // 充值奖励, 福利 and 超值 panels; the id the system table opens them by is not known here.
+    private void OpenCZJL(object param)
+    {
+        UIManager.GetInstance().Open("fulipanel", param);
+    }
+
+    private void OpenFULI(object param)
+    {
+        UIManager.GetInstance().Open("fulipanel", param);
+    }
+
+    private void OpenCHAOZHIPanel(object param)
+    {
+        UIManager.GetInstance().Open("shopnewpanel", param);
+    }
+
+    private void OnAddRotary(object param)
+    {
+        if (Rotary != null)
+        {
+            Rotary.gameObject.SetActive(true);
+        }
+    }
+
+    private void OnVcoinShopList(object param)
+    {
+        UIManager.GetInstance().Open("shopnewpanel", param);
+    }
+
+    private void OnOpenOtherPlayerPanel(object param)
+    {
+        if (_PlayerAttributePanel != null)
+        {
+            _PlayerAttributePanel.gameObject.SetActive(true);
+            _PlayerAttributePanel.GetData(param);
+        }
+    }
+
+    // Not told by any caller: the map change itself goes through DisplayMap, so only the resident
+    // window list is cleared, as on leaving a map.
+    private void ChangeMap(object param)
+    {
+        Process_MAP_LEAVE(param);
+    }
+
+    private void OnConnectAgainTips(object param)
+    {
+        ShowConnectAgainTips(param is bool && (bool)param);
+    }
+
+    // 1 players, 2 monsters, anything else both.
+    private void OnTabTarget(object param)
+    {
+        if (Rotary == null)
+        {
+            return;
+        }
+        int type = param is int ? (int)param : 0;
+        if (type == 1)
+        {
+            Rotary.TabClickPlayer();
+        }
+        else if (type == 2)
+        {
+            Rotary.TabClickMonster();
+        }
+        else
+        {
+            Rotary.TabClickAll();
+        }
+    }
+
+    private void OnShowNewFunctionSpecial(object param)
+    {
+        UIManager.GetInstance().Open("newfunctiontipsspecial", param);
+    }
+
+    private void OnGameCameraShow(object param)
+    {
+        if (mainCamera != null && param is bool)
+        {
+            mainCamera.enabled = (bool)param;
+        }
+    }
+
+    // The guide voice goes to AudioManager (100206 plays a sound id).
+    private void PLAY_ZHIYIN_SOUND(object param)
+    {
+        MsgDispatch.SendMsg(100206, param);
+    }
+
+    private void ResetFriendlyTipsCountTime(object param)
+    {
+        SetFriendlyTipPanelWaittingTime();
+    }
+
+    private void BarrageTips(object param)
+    {
+        if (barragePanel == null)
+        {
+            return;
+        }
+        BarrageTipsPanelView tips = barragePanel.GetComponentInChildren<BarrageTipsPanelView>(true);
+        if (tips != null)
+        {
+            tips.ShowTips(param);
+        }
+    }
+
+    private void SoundInit()
+    {
+        AudioManager._instance.InitUserConfig();
+        AudioManager._instance.PreLoadAudio();
+    }
+
+    public void LoginMusicSlowDown()
+    {
+        AudioManager._instance.ReduceLoginMusic();
+    }
+
     //屏蔽层
     private void FullShiledOpenImpl(object param)
     {

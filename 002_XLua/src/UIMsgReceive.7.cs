@@ -238,7 +238,7 @@ public partial class UIMsgReceive : MonoBehaviour
 
     IEnumerator CountSummonCDTime()
     {
-        DataLibrary.SummonPanelViewData summonPanel = Global.GetPanelData("summon") as DataLibrary.SummonPanelViewData;
+        DataLibrary.SummonPanelViewData summonPanel = ModelManager.Instance.Get<DataLibrary.SummonPanelViewData>();
 
         if(summonPanel == null)
         {

@@ -153,6 +153,8 @@ public partial class UIMsgReceive : MonoBehaviour
     private MapCrossNameShowView mapCrossNameShow;
 
     private Coroutine summonCDTimeCountCor;
+    // The summon skill's cool-down in milliseconds, as CountSummonCDTime last worked it out.
+    private double CDTime;
 
     [HideInInspector]
     public Dictionary<int, int> mDisposeFlag = new Dictionary<int, int>();

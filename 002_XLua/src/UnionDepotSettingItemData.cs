@@ -1,7 +1,7 @@
 using UnityEngine;
 using AllaNor;
 using guildpack;
-using LogicLibrary.UnionSystemLogic;
+using static LogicLibrary.UnionSystemLogic;
 
 /// <summary>
 /// One selectable row in a depot auto-destroy dropdown; it carries the category and level it stands

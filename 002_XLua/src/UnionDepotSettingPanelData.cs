@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using guildpack;
-using LogicLibrary.UnionSystemLogic;
+using static LogicLibrary.UnionSystemLogic;
 using System;
 using UnityEngine.UI;
 
@@ -163,7 +163,7 @@ public class UnionDepotSettingPanelData : CustomBehavior
 		C_S_Depot_Auto_Destroy_Set_Req req = new C_S_Depot_Auto_Destroy_Set_Req();
 		req.info.Add(rolePickSet);
 		req.info.Add(petPickSet);
-		Global.SendLuaMsg("guild", (uint)UnionLogicNetNotifyID.DEPOT_AUTO_DESTORY_SET_REQ, req);
+		Global.SendLuaMsg("guild", (int)UnionLogicNetNotifyID.DEPOT_AUTO_DESTORY_SET_REQ, req);
 		// Closes without waiting for a server answer.
 		Close();
 	}
@@ -188,7 +188,7 @@ public class UnionDepotSettingPanelData : CustomBehavior
 		// removes both.
 		MsgDispatch.AddListener("UnionSystemLogic_UPDATE_DEPOT_SETTING_DATA", UpdateDepotSettingData);
 		MsgDispatch.AddListener("UnionSystemLogic_CLICK_SELECT_ITEM", OnDepotSettingItemSelect);
-		Global.SendLuaMsg("guild", (uint)UnionLogicNetNotifyID.DEPOT_AUTO_DESTORY_REQ, "");
+		Global.SendLuaMsg("guild", (int)UnionLogicNetNotifyID.DEPOT_AUTO_DESTORY_REQ, "");
 	}
 
 	void OnDestroy()

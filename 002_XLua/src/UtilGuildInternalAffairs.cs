@@ -1,8 +1,8 @@
 /// <summary>
 /// Values of UtilGuildInternalAffairs as InternalAffairsPanelView.cs and its neighbours use them.
-/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// Members whose names end in a number have that number.
 /// </summary>
 public enum UtilGuildInternalAffairs
 {
-	Type_1
+	Type_1 = 1
 }

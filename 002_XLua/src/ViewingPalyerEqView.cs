@@ -1,6 +1,7 @@
 using UnityEngine;
 using AllaNor;
 using InterMsg;
+using XLua;
 
 public class ViewingPalyerEqView : MonoBehaviour
 {

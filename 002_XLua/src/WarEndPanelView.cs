@@ -134,7 +134,7 @@ public class WarEndPanelView : CustomBehavior
             // later match on the defending side.
             if (mInfo == null)
             {
-                if (Global.mInterClient.mMainCharacter.roleID == list[i].roleId)
+                if (Global.mInterClient.mMainCharacter.roleID == (long)list[i].roleId)
                 {
                     mInfo = list[i];
                     // mMyRank is the zero-based list position, the same index passed to SetInfo

@@ -109,7 +109,7 @@ public class WeeklyItemDataView : MonoBehaviour
 		string[] array = jsons._despID.Split('#');
 		if (num < array.Length)
 		{
-			MsgDispatch.SendMsg("PubHelp_ShowHelp", AFUtil.ParseInt(array[num]), setHelpFramePos: true);
+			MsgDispatch.SendMsg("PubHelp_ShowHelp", AFUtil.ParseInt(array[num]), true);
 		}
 		Global.OpenCloseSound();
 	}

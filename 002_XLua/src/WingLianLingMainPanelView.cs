@@ -147,7 +147,7 @@ public class WingLianLingMainPanelView : MonoBehaviour
     private void SetPower(long powerValue = 0, bool showState = true)
     {
         // 刷新提示内容
-        mPubPowerData.SetPower(powerValue, explain_bt_show: false);
+        mPubPowerData.SetPower(powerValue, false);
         //设置显示
         power_tf.gameObject.SetActive(showState);
     }

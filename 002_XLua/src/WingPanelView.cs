@@ -387,7 +387,7 @@ public class WingPanelView : MonoBehaviour {
                         }
                         costGold_lbl.text = (shopItemDb._price * lackItemNum) + "";
                         InterItemDef itemDef = null;
-                        if (InterMsg.InterClient.mItemDesp2.TryGetValue(needItemId, out itemDef))
+                        if (InterClient.mItemDesp2.TryGetValue(needItemId, out itemDef))
                         {
                             UtilItemParam utilItemParam = new UtilItemParam();
                             utilItemParam.mTypeID = itemDef._DB._item_id;
@@ -864,7 +864,7 @@ public class WingPanelView : MonoBehaviour {
         if (SystemOpenUtil.CheckUIDOpen(fashionPanelId))
         {
             bool isOpenGainWay = false;
-            SystemOpenUtil.OpenPanel(fashionPanelId.IntParse(-1), null,isOpenGainWay,null);
+            SystemOpenUtil.OpenPanel(AFUtil.ParseInt(fashionPanelId, -1), null,isOpenGainWay,null);
         }
         else
         {

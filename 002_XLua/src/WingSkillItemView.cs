@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using funcsystem;
-using InterMsg.InterSkill;
+using static InterMsg.InterSkill;
 using static GarteRel.StaticData;
 using LogicLibrary;
 using UnityEngine;

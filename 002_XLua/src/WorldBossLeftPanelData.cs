@@ -4,6 +4,7 @@ using System.Collections;
 using System.Linq;
 using UnityEngine;
 using AllaNor;
+using XLua;
 
   public class WorldBossLayerItemData : MonoBehaviour
   {

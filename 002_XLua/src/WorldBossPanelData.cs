@@ -219,7 +219,7 @@ public class WorldBossPanelData : CustomBehavior
             // Item ids that have no entry in mItemDesp2 are skipped silently.
             if (InterClient.mItemDesp2.ContainsKey(AFUtil.ParseInt(itemData[0])))
             {
-                ItemTable mItemTable = InterClient.mItemDesp2[AFUtil.ParseInt(itemData[0])];
+                InterMsg.InterItemDef mItemTable = InterClient.mItemDesp2[AFUtil.ParseInt(itemData[0])];
                 UtilItemParam param = new UtilItemParam();
                 param.mParent = itemsParent_grid.transform;
                 param.mTypeID = AFUtil.ParseInt(itemData[0]);

@@ -146,15 +146,15 @@ public class WorldBossPanelView : MonoBehaviour {
         for (int i = 0; i < items.Length; i++)
         {
             var strs = items[i].Split('#');
-            if (InterClient.mItemDesp2.ContainsKey(strs[0].ParseInt()))
+            if (InterClient.mItemDesp2.ContainsKey(AFUtil.ParseInt(strs[0])))
             {
                 UtilItemParam uip = new UtilItemParam();
                 uip.mParent = award_tf;
-                uip.mTypeID = strs[0].ParseInt();
-                if (strs[1].ParseInt() == 1)
+                uip.mTypeID = AFUtil.ParseInt(strs[0]);
+                if (AFUtil.ParseInt(strs[1]) == 1)
                     uip.BiaoQian = true;
                 if (strs.Length >= 3)
-                    uip.mZipNum = strs[2].ParseInt();
+                    uip.mZipNum = AFUtil.ParseInt(strs[2]);
                 // Existing slots are reused by entry index i, not by the count of shown items. A
                 // skipped entry therefore leaves its slot hidden, and later entries keep their own
                 // positions.
@@ -524,7 +524,7 @@ public class WorldBossPanelView : MonoBehaviour {
                         string[] timeStr = attentionRefershTimeDB._var.Split(';');
                         if (timeStr.Length >= 2)
                         {
-                            int timeSec = timeStr[1].ParseInt();
+                            int timeSec = AFUtil.ParseInt(timeStr[1]);
                             string refreshDisplayTimeStr = "";
                             if (timeSec >= 60)
                             {

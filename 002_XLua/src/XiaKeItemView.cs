@@ -252,7 +252,7 @@ public class XiaKeItemView : NGUIScrollItemBase {
                     // The star check runs only when both the current and next star rows exist, so
                     // a hero with no next row gets no star dot from this branch.
                     if(_NextHeroUpStarDB != null && HeroUpStarDB != null) {
-                        int needHeroSoulStoneNum = HeroUpStarDB._needSoulStoneNum;
+                        int needHeroSoulStoneNum = HeroUpStarDB._needSoulStoneNum._value;
                         //显示
                         state = GetPanelLogic().IsCanUpStar(selfData.heroDataNode);
                         redPoint_go.SetActive(state);
@@ -264,7 +264,7 @@ public class XiaKeItemView : NGUIScrollItemBase {
                         HeroUpLevelDB HeroUpLevelDB = JsonDB.Get_HeroUpLevelDB(nLevelKey);
                         HeroUpLevelDB _NextHeroUpLevelDB = JsonDB.Get_HeroUpLevelDB(nLevelKey + 1);
                         if(_NextHeroUpLevelDB != null && HeroUpLevelDB != null) {
-                            int nNextLevelConsume = HeroUpLevelDB._consume;
+                            int nNextLevelConsume = HeroUpLevelDB._consume._value;
                             if(GetPanelLogic().IsCanUpOneLevel(selfData.heroDataNode)) {
                                 redPoint_go.SetActive(true);
                                 state = true;

@@ -197,7 +197,7 @@ public class ZuDuiItemData : MonoBehaviour
 
     void BuyPanel()
     {
-        AllaNor.TipParam param = new TipParam();
+        TipParam param = new TipParam();
         // The tip is filled with free attempts, assist attempts and price, in that order.
         param.Text = Global.GetTip("TIP_ANCIENTBLOOD_BUYTIMES", mfreetime, mheaptime, mPrice);
 

@@ -162,7 +162,7 @@ public class ZuDuiPanelData : CustomBehavior
 
     private void SetAward(List<CommonAwardInfo> awardInfo)
     {
-        logic.SetAwardItemList(awardGrid_grid, awardInfo, scrollBar: awardBar_sbar);
+        logic.SetAwardItemList(awardGrid_grid, awardInfo, sbar: awardBar_sbar);
     }
 
     private void SetTimes(int freeTimes, int helpTimes)

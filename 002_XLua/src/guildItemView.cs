@@ -74,7 +74,7 @@ public class guildItemView : MonoBehaviour
         }
         else
         {
-            lv_lbl.text = (ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("G_J_T"), AllaNor.UtilUIColor.Red));
+            lv_lbl.text = (ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("G_J_T"), UtilUIColor.Red));
         }
         // The level icon is shown only when a level row exists; otherwise the sprite keeps its
         // previous state.

@@ -78,7 +78,7 @@ public class guildListItemData : MonoBehaviour
     void RefreshInfo()
     {
         oldPrice_lbl.text = DB._old_price+"";
-        name_lbl.text = info.roleName.GetShortName();
+        name_lbl.text = StringHelper.GetShortName(info.roleName);
         CreatItem();
         RefreshBar(info.bargainNum);
     }

@@ -29,7 +29,7 @@ public class guildRebateRankItemData : MonoBehaviour
     {
         mInfo = info;
         num_lbl.text = info.sValue;
-        name_lbl.text = info.sName.GetShortName();
+        name_lbl.text = StringHelper.GetShortName(info.sName);
         if (type == 0)//代表天数
         {
             rank_lbl.gameObject.AFHide();

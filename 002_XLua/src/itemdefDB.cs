@@ -25,6 +25,7 @@ public class itemdefDB
 	public int _avatar_id;
 	public string _client_effect;
 	public int _sub_type;
+	public int _type_big; // big type, grouping the sub types
 	public string _use;
 	public string _decompose;
 	public int _need_job;

@@ -27,7 +27,7 @@ public class nationHonorPersonItemView : MonoBehaviour {
         // so for other ranks the sprite keeps its old name but stays hidden.
         if (rank <= 3)
         {
-            rank_spr.spriteName = Ranking3DUtil.GetQiSprite(rank);
+            rank_spr.spriteName = UI.Ranking3DUtil.GetQiSprite(rank);
             rank_lbl.text = "";
         }
         else

@@ -1,5 +1,5 @@
 using DG.Tweening;
-using LogicLibrary.DailyPanelLogic;
+using static LogicLibrary.DailyPanelLogic;
 using ProtoTable;
 using UnityEngine;
 using AllaNor;

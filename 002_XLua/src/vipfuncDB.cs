@@ -33,6 +33,9 @@ public class vipfuncDB
 {
 	public int _id;
 	public int _CardIsCanSynthesis;
+	public int Vip; // VIP level of the row
+	public float ExpScala; // experience scale at that level
+	public int BossRank; // 2 marks the row whose Vip and ExpScala the reward tip shows
 
 	private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
 	/// <summary>

@@ -144,7 +144,7 @@ public class warCellItemView : MonoBehaviour
             bg_spr.MakePixelPerfect();
         }
         // A cell in state 2 is greyed, including all of its children.
-        bg_go.SetGreyRecursively(info.state == 2 );
+        Global.SetGreyRecursively(bg_go, info.state == 2 );
     }
     public void SetInfo(object param)
     {

@@ -69,18 +69,18 @@ public class windowGameControl : MonoBehaviour
             }
             
             //婚礼宴席变身，键盘移动保持不变
-            if(DisplayMap.mTarget != null && DisplayMap.mTarget.IsWeddingPartyMode(is_bless: true))
+            if(DisplayMap.mTarget != null && DisplayMap.mTarget.IsWeddingPartyMode(true))
             {
                 return;
             }
 
-            if (DisplayMap.mTarget != null && DisplayMap.mTarget.IsWeddingPartyFollowMode(is_bless: true))
+            if (DisplayMap.mTarget != null && DisplayMap.mTarget.IsWeddingPartyFollowMode(true))
             {
                 return;
             }
 
             //还有一个父母座骑摇摆的功能，也需要保持不变
-            if(DisplayMap.mTarget != null && DisplayMap.mTarget.IsDoubleMountFollow(is_bless : true) == true)
+            if(DisplayMap.mTarget != null && DisplayMap.mTarget.IsDoubleMountFollow(true) == true)
             {
                 return;
             }

@@ -34,9 +34,8 @@ namespace Player
                 return 1;
             }
 
-            RunInitializers(program, RuntimeInitializeLoadType.BeforeSceneLoad);
             PlayerLoopStandIn.LoadFirstScene(start);
-            RunInitializers(program, RuntimeInitializeLoadType.AfterSceneLoad);
+            RunInitializers(program);
 
             int frameMs = Application.targetFrameRate > 0 ? 1000 / Application.targetFrameRate : 16;
             System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
@@ -62,8 +61,9 @@ namespace Player
             return Assembly.Load("Assembly-CSharp");
         }
 
-        // Calls the static [RuntimeInitializeOnLoadMethod] methods of the program once, as a player does.
-        private static void RunInitializers(Assembly program, RuntimeInitializeLoadType when)
+        // Calls the static [RuntimeInitializeOnLoadMethod] methods of the program once, as a player does after
+        // loading the first scene (before the first frame).
+        private static void RunInitializers(Assembly program)
         {
             List<MethodInfo> methods = new List<MethodInfo>();
             Type[] types;
@@ -80,7 +80,7 @@ namespace Player
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     RuntimeInitializeOnLoadMethodAttribute attr = m.GetCustomAttribute<RuntimeInitializeOnLoadMethodAttribute>();
-                    if (attr != null && attr.loadType == when && m.GetParameters().Length == 0 && !m.ContainsGenericParameters)
+                    if (attr != null && m.GetParameters().Length == 0 && !m.ContainsGenericParameters)
                         methods.Add(m);
                 }
             }

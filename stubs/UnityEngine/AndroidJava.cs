@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         private readonly string m_ClassName;
 
@@ -28,10 +28,6 @@ namespace UnityEngine
         public T GetStatic<T>(string fieldName)
         {
             throw NoDevice(m_ClassName + "." + fieldName);
-        }
-
-        public void Dispose()
-        {
         }
     }
 

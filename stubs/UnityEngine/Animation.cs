@@ -26,13 +26,8 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal int m_FullPath;
-        internal float m_Length;
-        internal bool m_Loop;
 
-        public float length { get { return m_Length; } }
-        public bool loop { get { return m_Loop; } }
         public int tagHash { get { return 0; } }
-
     }
 
     public class Animator : Behaviour
@@ -72,29 +67,20 @@ namespace UnityEngine
         public bool GetBool(int id) { return m_Values.TryGetValue(id, out object v) && v is bool b && b; }
         public void SetInteger(string name, int value) { m_Values[StringToHash(name)] = value; }
         public void SetInteger(int id, int value) { m_Values[id] = value; }
-        public int GetInteger(string name) { return GetInteger(StringToHash(name)); }
-        public int GetInteger(int id) { return m_Values.TryGetValue(id, out object v) && v is int i ? i : 0; }
+        public int GetInteger(string name) { return m_Values.TryGetValue(StringToHash(name), out object v) && v is int i ? i : 0; }
         public void SetFloat(string name, float value) { m_Values[StringToHash(name)] = value; }
-        public void SetFloat(int id, float value) { m_Values[id] = value; }
-        public float GetFloat(string name) { return GetFloat(StringToHash(name)); }
-        public float GetFloat(int id) { return m_Values.TryGetValue(id, out object v) && v is float f ? f : 0f; }
+        public float GetFloat(string name) { return m_Values.TryGetValue(StringToHash(name), out object v) && v is float f ? f : 0f; }
         public void SetTrigger(string name) { m_Values[StringToHash(name)] = true; }
         public void SetTrigger(int id) { m_Values[id] = true; }
-        public void ResetTrigger(string name) { m_Values.Remove(StringToHash(name)); }
         public void ResetTrigger(int id) { m_Values.Remove(id); }
 
+        // A state counts as present once it has been played (there is no controller to list the states).
         public bool HasState(int layerIndex, int stateID)
         {
             return m_States.Contains(stateID);
         }
 
-        public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
-        public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
-        public void Play(string stateName, int layer, float normalizedTime) { Play(StringToHash(stateName), layer, normalizedTime); }
-        public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
-        public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
-
-        public void Play(int stateNameHash, int layer, float normalizedTime)
+        public void Play(int stateNameHash)
         {
             m_States.Add(stateNameHash);
             m_CurrentState = stateNameHash;
@@ -102,7 +88,7 @@ namespace UnityEngine
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            return new AnimatorStateInfo { m_FullPath = m_CurrentState, m_Length = 1f };
+            return new AnimatorStateInfo { m_FullPath = m_CurrentState };
         }
 
         // No state machine runs here, so there are no state machine behaviours.
@@ -114,10 +100,6 @@ namespace UnityEngine
         public T[] GetBehaviours<T>() where T : StateMachineBehaviour
         {
             return new T[0];
-        }
-
-        public void Update(float deltaTime)
-        {
         }
     }
 
@@ -134,36 +116,18 @@ namespace UnityEngine
 
     public class AnimationClip : Object
     {
-        public float length { get; set; }
         public bool legacy { get; set; }
     }
 
-    public sealed class AnimationState
+    // Keeps its clips by name and which one plays; playing takes no time (nothing is animated).
+    public class Animation : Behaviour
     {
-        public AnimationClip clip { get; internal set; }
-        public string name { get; set; }
-        public float speed { get; set; } = 1f;
-        public float time { get; set; }
-        public bool enabled { get; set; }
-        public float weight { get; set; }
-
-        public float length
-        {
-            get { return clip != null ? clip.length : 0f; }
-        }
-    }
-
-    public class Animation : Behaviour, IEnumerable
-    {
-        private List<AnimationState> m_States = new List<AnimationState>();
-        private AnimationState m_Playing;
+        private Dictionary<string, AnimationClip> m_Clips = new Dictionary<string, AnimationClip>();
+        private string m_Playing;
 
         internal override void AfterShallowCopy()
         {
-            List<AnimationState> states = new List<AnimationState>();
-            foreach (AnimationState s in m_States)
-                states.Add(new AnimationState { clip = s.clip, name = s.name, speed = s.speed });
-            m_States = states;
+            m_Clips = new Dictionary<string, AnimationClip>(m_Clips);
             m_Playing = null;
         }
 
@@ -174,85 +138,49 @@ namespace UnityEngine
             get { return m_Playing != null; }
         }
 
-        public AnimationState this[string name]
-        {
-            get { return m_States.Find(s => s.name == name); }
-        }
-
         public void AddClip(AnimationClip clip, string newName)
         {
-            m_States.RemoveAll(s => s.name == newName);
-            m_States.Add(new AnimationState { clip = clip, name = newName });
+            m_Clips[newName] = clip;
         }
 
         public AnimationClip GetClip(string name)
         {
-            AnimationState s = this[name];
-            return s != null ? s.clip : null;
+            return m_Clips.TryGetValue(name, out AnimationClip c) ? c : null;
         }
 
         public int GetClipCount()
         {
-            return m_States.Count;
-        }
-
-        public bool IsPlaying(string name)
-        {
-            return m_Playing != null && m_Playing.name == name;
+            return m_Clips.Count;
         }
 
         public bool Play()
         {
             if (clip == null)
                 return false;
-            if (this[clip.name] == null)
+            if (!m_Clips.ContainsKey(clip.name))
                 AddClip(clip, clip.name);
             return Play(clip.name);
         }
 
         public bool Play(string animation)
         {
-            AnimationState s = this[animation];
-            if (s == null)
+            if (!m_Clips.ContainsKey(animation))
                 return false;
-            m_Playing = s;
-            s.enabled = true;
-            s.time = 0f;
+            m_Playing = animation;
             return true;
         }
 
         public void Stop()
         {
-            if (m_Playing != null)
-                m_Playing.enabled = false;
             m_Playing = null;
-        }
-
-        public void Stop(string name)
-        {
-            if (m_Playing != null && m_Playing.name == name)
-                Stop();
-        }
-
-        public void Sample()
-        {
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return m_States.ToArray().GetEnumerator();
         }
     }
 
     public struct Keyframe
     {
-        public Keyframe(float time, float value)
-        {
-            this.time = time;
-            this.value = value;
-            inTangent = 0f;
-            outTangent = 0f;
-        }
+        internal float time;
+        internal float inTangent;
+        internal float outTangent;
 
         public Keyframe(float time, float value, float inTangent, float outTangent)
         {
@@ -262,10 +190,7 @@ namespace UnityEngine
             this.outTangent = outTangent;
         }
 
-        public float time { get; set; }
         public float value { get; set; }
-        internal float inTangent;
-        internal float outTangent;
     }
 
     // Evaluates its keys with the Hermite curves the engine uses.
@@ -280,25 +205,10 @@ namespace UnityEngine
             Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time));
         }
 
-        public AnimationCurve()
-            : this(new Keyframe[0])
-        {
-        }
-
         public Keyframe[] keys
         {
             get { return (Keyframe[])m_Keys.Clone(); }
             set { m_Keys = value == null ? new Keyframe[0] : (Keyframe[])value.Clone(); Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time)); }
-        }
-
-        public int length
-        {
-            get { return m_Keys.Length; }
-        }
-
-        public Keyframe this[int index]
-        {
-            get { return m_Keys[index]; }
         }
 
         public float Evaluate(float time)
@@ -324,17 +234,6 @@ namespace UnityEngine
                 return h00 * a.value + h10 * dt * a.outTangent + h01 * b.value + h11 * dt * b.inTangent;
             }
             return last.value;
-        }
-
-        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            float tangent = timeEnd == timeStart ? 0f : (valueEnd - valueStart) / (timeEnd - timeStart);
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0f));
-        }
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Application: the player's folders (under the folder the environment variable
-// UNITY_PLAYER_DATA names, default ./PlayerData), platform, quit handling and log events.
+// UNITY_PLAYER_DATA names, default ./PlayerData), platform, version and quit handling.
 using System;
 using System.IO;
 
@@ -53,11 +53,6 @@ namespace UnityEngine
             get { return EnsureDir(RootPath + "/Persistent"); }
         }
 
-        public static string temporaryCachePath
-        {
-            get { return EnsureDir(RootPath + "/Cache"); }
-        }
-
         private static string EnsureDir(string path)
         {
             try
@@ -80,16 +75,6 @@ namespace UnityEngine
             get { return true; }
         }
 
-        public static bool isEditor
-        {
-            get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.LinuxEditor; }
-        }
-
-        public static bool isMobilePlatform
-        {
-            get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; }
-        }
-
         public static string version { get; set; } = "1.0";
 
         public static string productName { get; set; } = "Player";
@@ -100,14 +85,7 @@ namespace UnityEngine
 
         public static event Func<bool> wantsToQuit;
 
-        public static event Action quitting;
-
         public static void Quit()
-        {
-            Quit(0);
-        }
-
-        public static void Quit(int exitCode)
         {
             Func<bool> handlers = wantsToQuit;
             if (handlers != null)
@@ -119,11 +97,6 @@ namespace UnityEngine
                 }
             }
             PlayerLoopStandIn.RequestQuit();
-        }
-
-        internal static void RaiseQuitting()
-        {
-            quitting?.Invoke();
         }
 
         // No browser here: the address is written to the log.

@@ -1,14 +1,23 @@
-// Stand-in for UnityEngine.AssetBundle: the engine's bundle format cannot be read here. Data that starts
-// like a bundle gives a bundle with no readable assets; any other data gives null, as the engine does
-// for data that is not a bundle.
+// Stand-in for UnityEngine.AssetBundle: the engine's binary bundle format cannot be read here, so a bundle
+// is read from a text form (TextAssetBundle below) whose assets are objects of the program's classes. Binary
+// bundle data gives a bundle with no readable assets; data that is no bundle at all gives null, as the engine
+// does.
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
+using System.Text.Json;
 
 namespace UnityEngine
 {
     public class AssetBundle : Object
     {
         private static readonly string[] s_Signatures = { "UnityFS", "UnityWeb", "UnityRaw", "UnityArchive" };
+
+        // The text form's data, or null for a binary bundle (whose assets cannot be read).
+        private byte[] m_TextData;
 
         private AssetBundle()
         {
@@ -18,6 +27,8 @@ namespace UnityEngine
         {
             if (data == null)
                 return false;
+            if (TextAssetBundle.IsTextBundle(data))
+                return true;
             foreach (string sig in s_Signatures)
             {
                 if (data.Length >= sig.Length && Encoding.ASCII.GetString(data, 0, sig.Length) == sig)
@@ -33,7 +44,7 @@ namespace UnityEngine
                 Debug.LogError("Failed to decompress data for the AssetBundle 'Memory'.");
                 return null;
             }
-            return new AssetBundle { name = "Memory" };
+            return new AssetBundle { name = "Memory", m_TextData = TextAssetBundle.IsTextBundle(binary) ? binary : null };
         }
 
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
@@ -52,17 +63,18 @@ namespace UnityEngine
 
         public string[] GetAllAssetNames()
         {
-            return new string[0];
+            return m_TextData == null ? new string[0] : TextAssetBundle.GetAllAssetNames(m_TextData);
         }
 
         public AssetBundleRequest LoadAssetAsync(string name)
         {
-            return new AssetBundleRequest(new Object[0]);
+            Object asset = m_TextData == null ? null : TextAssetBundle.LoadAsset(m_TextData, name);
+            return new AssetBundleRequest(asset == null ? new Object[0] : new[] { asset });
         }
 
         public AssetBundleRequest LoadAllAssetsAsync()
         {
-            return new AssetBundleRequest(new Object[0]);
+            return new AssetBundleRequest(m_TextData == null ? new Object[0] : TextAssetBundle.LoadAllAssets(m_TextData));
         }
 
         public void Unload(bool unloadAllLoadedObjects)
@@ -103,6 +115,156 @@ namespace UnityEngine
         public Object[] allAssets
         {
             get { return m_Assets; }
+        }
+    }
+
+    // Bundles kept as text, the form the engine's binary bundles take in this stand-in: the first line is
+    // "UnityTextBundle", the rest is JSON {"assets":[{"name":..., "type":..., "fields":{...}}]}. "type" is the
+    // full name of the asset's class; "fields" holds its serialized fields as the engine stores them (public
+    // or [SerializeField] fields; arrays, List<T>, [Serializable] classes and structs nested). A field the JSON
+    // leaves out keeps the value its class gives it.
+    internal static class TextAssetBundle
+    {
+        internal const string Signature = "UnityTextBundle";
+
+        internal static bool IsTextBundle(byte[] data)
+        {
+            return data != null && data.Length >= Signature.Length && Encoding.ASCII.GetString(data, 0, Signature.Length) == Signature;
+        }
+
+        internal static string[] GetAllAssetNames(byte[] data)
+        {
+            List<string> names = new List<string>();
+            using (JsonDocument doc = Parse(data))
+            {
+                foreach (JsonElement asset in doc.RootElement.GetProperty("assets").EnumerateArray())
+                    names.Add(asset.GetProperty("name").GetString());
+            }
+            return names.ToArray();
+        }
+
+        // The named asset (names compare without case, as the engine's do), or null when the bundle has none.
+        internal static Object LoadAsset(byte[] data, string name)
+        {
+            using (JsonDocument doc = Parse(data))
+            {
+                foreach (JsonElement asset in doc.RootElement.GetProperty("assets").EnumerateArray())
+                {
+                    if (string.Equals(asset.GetProperty("name").GetString(), name, StringComparison.OrdinalIgnoreCase))
+                        return Make(asset);
+                }
+            }
+            return null;
+        }
+
+        internal static Object[] LoadAllAssets(byte[] data)
+        {
+            List<Object> all = new List<Object>();
+            using (JsonDocument doc = Parse(data))
+            {
+                foreach (JsonElement asset in doc.RootElement.GetProperty("assets").EnumerateArray())
+                {
+                    Object o = Make(asset);
+                    if (o != null)
+                        all.Add(o);
+                }
+            }
+            return all.ToArray();
+        }
+
+        private static JsonDocument Parse(byte[] data)
+        {
+            int start = Signature.Length;
+            return JsonDocument.Parse(new ReadOnlyMemory<byte>(data, start, data.Length - start));
+        }
+
+        private static Object Make(JsonElement asset)
+        {
+            string typeName = asset.GetProperty("type").GetString();
+            Type type = FindType(typeName);
+            if (type == null || !typeof(Object).IsAssignableFrom(type))
+            {
+                Debug.LogError("The asset's script class '" + typeName + "' cannot be loaded.");
+                return null;
+            }
+            Object o = typeof(ScriptableObject).IsAssignableFrom(type) ? ScriptableObject.CreateInstance(type) : (Object)Activator.CreateInstance(type, true);
+            JsonElement fields;
+            if (asset.TryGetProperty("fields", out fields))
+                Fill(o, type, fields);
+            string name = asset.GetProperty("name").GetString();
+            int slash = name.LastIndexOf('/');
+            int dot = name.LastIndexOf('.');
+            o.name = dot > slash ? name.Substring(slash + 1, dot - slash - 1) : name.Substring(slash + 1);
+            return o;
+        }
+
+        private static Type FindType(string fullName)
+        {
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = a.GetType(fullName, false);
+                if (t != null)
+                    return t;
+            }
+            return null;
+        }
+
+        private static void Fill(object target, Type type, JsonElement json)
+        {
+            for (Type t = type; t != null && t != typeof(object) && t != typeof(Object); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsNotSerialized || f.IsInitOnly || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null))
+                        continue;
+                    JsonElement value;
+                    if (json.TryGetProperty(f.Name, out value))
+                        f.SetValue(target, Read(value, f.FieldType));
+                }
+            }
+            ISerializationCallbackReceiver receiver = target as ISerializationCallbackReceiver;
+            if (receiver != null)
+                receiver.OnAfterDeserialize();
+        }
+
+        private static object Read(JsonElement json, Type type)
+        {
+            if (json.ValueKind == JsonValueKind.Null)
+                return type.IsValueType ? Activator.CreateInstance(type) : null;
+            if (type == typeof(string))
+                return json.ValueKind == JsonValueKind.String ? json.GetString() : json.GetRawText();
+            if (type.IsEnum)
+                return json.ValueKind == JsonValueKind.String ? Enum.Parse(type, json.GetString()) : Enum.ToObject(type, json.GetInt64());
+            if (type == typeof(bool))
+                return json.ValueKind == JsonValueKind.Number ? json.GetInt32() != 0 : json.GetBoolean();
+            if (type == typeof(float) || type == typeof(double) || type == typeof(decimal))
+                return Convert.ChangeType(json.GetDouble(), type, System.Globalization.CultureInfo.InvariantCulture);
+            if (type == typeof(ulong))
+                return json.GetUInt64();
+            if (type.IsPrimitive)
+                return Convert.ChangeType(json.GetInt64(), type, System.Globalization.CultureInfo.InvariantCulture);
+            if (type.IsArray)
+            {
+                Type element = type.GetElementType();
+                Array array = Array.CreateInstance(element, json.GetArrayLength());
+                int i = 0;
+                foreach (JsonElement item in json.EnumerateArray())
+                    array.SetValue(Read(item, element), i++);
+                return array;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                Type element = type.GetGenericArguments()[0];
+                IList list = (IList)Activator.CreateInstance(type);
+                foreach (JsonElement item in json.EnumerateArray())
+                    list.Add(Read(item, element));
+                return list;
+            }
+            object o = type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? Activator.CreateInstance(type, true)
+                : RuntimeHelpers.GetUninitializedObject(type);
+            Fill(o, type, json);
+            return o;
         }
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for the engine's script and inspector attributes (and the serialization callback interface); they mark code and carry their arguments, nothing more
-// (RequireComponent is honoured by AddComponent; RuntimeInitializeOnLoadMethod by the console player).
+// Stand-in for the engine's script and inspector attributes (and the serialization callback interface): they
+// mark code, nothing more (RequireComponent is honoured by AddComponent, RuntimeInitializeOnLoadMethod by the
+// console player).
 using System;
 
 namespace UnityEngine
@@ -8,32 +9,11 @@ namespace UnityEngine
     public sealed class RequireComponent : Attribute
     {
         internal Type m_Type0;
-        internal Type m_Type1;
-        internal Type m_Type2;
 
         public RequireComponent(Type requiredComponent)
         {
             m_Type0 = requiredComponent;
         }
-
-        public RequireComponent(Type requiredComponent, Type requiredComponent2)
-        {
-            m_Type0 = requiredComponent;
-            m_Type1 = requiredComponent2;
-        }
-
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
-        {
-            m_Type0 = requiredComponent;
-            m_Type1 = requiredComponent2;
-            m_Type2 = requiredComponent3;
-        }
-    }
-
-    public enum RuntimeInitializeLoadType
-    {
-        AfterSceneLoad = 0,
-        BeforeSceneLoad = 1
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
@@ -41,15 +21,7 @@ namespace UnityEngine
     {
         public RuntimeInitializeOnLoadMethodAttribute()
         {
-            loadType = RuntimeInitializeLoadType.AfterSceneLoad;
         }
-
-        public RuntimeInitializeOnLoadMethodAttribute(RuntimeInitializeLoadType loadType)
-        {
-            this.loadType = loadType;
-        }
-
-        public RuntimeInitializeLoadType loadType { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
@@ -63,13 +35,12 @@ namespace UnityEngine
 
     public abstract class PropertyAttribute : Attribute
     {
-        public int order { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
     public class TooltipAttribute : PropertyAttribute
     {
-        public readonly string tooltip;
+        private readonly string tooltip;
 
         public TooltipAttribute(string tooltip)
         {
@@ -80,7 +51,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = true)]
     public class HeaderAttribute : PropertyAttribute
     {
-        public readonly string header;
+        private readonly string header;
 
         public HeaderAttribute(string header)
         {
@@ -91,8 +62,8 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
     public sealed class RangeAttribute : PropertyAttribute
     {
-        public readonly float min;
-        public readonly float max;
+        private readonly float min;
+        private readonly float max;
 
         public RangeAttribute(float min, float max)
         {
@@ -110,17 +81,10 @@ namespace UnityEngine
     public sealed class AddComponentMenu : Attribute
     {
         private readonly string m_MenuName;
-        private readonly int m_Order;
 
         public AddComponentMenu(string menuName)
         {
             m_MenuName = menuName;
-        }
-
-        public AddComponentMenu(string menuName, int order)
-        {
-            m_MenuName = menuName;
-            m_Order = order;
         }
     }
 

@@ -14,40 +14,9 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        private static readonly List<Camera> s_Cameras = new List<Camera>();
-
-        public Camera()
-        {
-            s_Cameras.Add(this);
-        }
-
         internal override void AfterShallowCopy()
         {
             m_CommandBuffers = new Dictionary<Rendering.CameraEvent, List<Rendering.CommandBuffer>>();
-            s_Cameras.Add(this);
-        }
-
-        public static Camera main
-        {
-            get
-            {
-                s_Cameras.RemoveAll(c => !IsAlive(c));
-                foreach (Camera c in s_Cameras)
-                {
-                    if (c.isActiveAndEnabled && c.gameObject.tag == "MainCamera")
-                        return c;
-                }
-                return null;
-            }
-        }
-
-        public static Camera[] allCameras
-        {
-            get
-            {
-                s_Cameras.RemoveAll(c => !IsAlive(c));
-                return s_Cameras.FindAll(c => c.isActiveAndEnabled).ToArray();
-            }
         }
 
         public float fieldOfView { get; set; } = 60f;
@@ -55,7 +24,6 @@ namespace UnityEngine
         public bool orthographic { get; set; }
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
-        public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
         public DepthTextureMode depthTextureMode { get; set; }
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
@@ -68,17 +36,17 @@ namespace UnityEngine
             }
         }
 
-        public int pixelWidth
+        private int pixelWidth
         {
             get { return (int)(Screen.width * rect.width); }
         }
 
-        public int pixelHeight
+        private int pixelHeight
         {
             get { return (int)(Screen.height * rect.height); }
         }
 
-        public Matrix4x4 worldToCameraMatrix
+        private Matrix4x4 worldToCameraMatrix
         {
             get
             {
@@ -88,7 +56,7 @@ namespace UnityEngine
             }
         }
 
-        public Matrix4x4 projectionMatrix
+        private Matrix4x4 projectionMatrix
         {
             get
             {
@@ -181,10 +149,6 @@ namespace UnityEngine
         }
 
         public void ResetProjectionMatrix()
-        {
-        }
-
-        public void Render()
         {
         }
     }

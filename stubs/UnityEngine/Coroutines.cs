@@ -1,6 +1,6 @@
 // Stand-in for the engine's coroutine types: Coroutine, YieldInstruction and the waits the player loop
-// understands (WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, WaitForFixedUpdate,
-// CustomYieldInstruction, WaitUntil, WaitWhile, AsyncOperation).
+// understands (WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, CustomYieldInstruction, WaitUntil,
+// WaitWhile, AsyncOperation).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -43,10 +43,6 @@ namespace UnityEngine
     {
     }
 
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -70,12 +66,12 @@ namespace UnityEngine
     {
         private float m_WaitUntil = -1f;
 
+        private readonly float waitTime;
+
         public WaitForSecondsRealtime(float time)
         {
             waitTime = time;
         }
-
-        public float waitTime { get; set; }
 
         public override bool keepWaiting
         {
@@ -124,53 +120,20 @@ namespace UnityEngine
     // An operation that finishes later; coroutines that yield it resume once isDone is true.
     public class AsyncOperation : YieldInstruction
     {
-        internal Func<bool> m_IsDone;
-        internal Func<float> m_Progress;
-        private Action<AsyncOperation> m_Completed;
-        private bool m_CompletedFired;
+        private readonly Func<bool> m_IsDone;
 
-        public AsyncOperation()
+        internal AsyncOperation()
         {
         }
 
-        internal AsyncOperation(Func<bool> isDone, Func<float> progress)
+        internal AsyncOperation(Func<bool> isDone)
         {
             m_IsDone = isDone;
-            m_Progress = progress;
-            PlayerLoopStandIn.WatchOperation(this);
         }
 
-        public virtual bool isDone
+        public bool isDone
         {
             get { return m_IsDone == null || m_IsDone(); }
-        }
-
-        public virtual float progress
-        {
-            get { return m_Progress != null ? m_Progress() : (isDone ? 1f : 0f); }
-        }
-
-        public int priority { get; set; }
-
-        public event Action<AsyncOperation> completed
-        {
-            add
-            {
-                m_Completed += value;
-                if (m_CompletedFired)
-                    value(this);
-            }
-            remove { m_Completed -= value; }
-        }
-
-        // Called by the player loop each frame; fires completed once.
-        internal bool PollCompleted()
-        {
-            if (m_CompletedFired || !isDone)
-                return m_CompletedFired;
-            m_CompletedFired = true;
-            m_Completed?.Invoke(this);
-            return true;
         }
     }
 }

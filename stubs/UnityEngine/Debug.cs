@@ -44,17 +44,10 @@ namespace UnityEngine
         {
             Write(LogType.Exception, exception == null ? "Null" : exception.GetType().FullName + ": " + exception.Message, exception?.StackTrace);
         }
-
-        public static void LogException(Exception exception, Object context)
-        {
-            LogException(exception);
-        }
     }
 
     public class UnityException : Exception
     {
-        public UnityException() { }
         public UnityException(string message) : base(message) { }
-        public UnityException(string message, Exception innerException) : base(message, innerException) { }
     }
 }

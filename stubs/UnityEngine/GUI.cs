@@ -15,7 +15,6 @@ namespace UnityEngine
 
     public class GUIStyle
     {
-        public int fontSize { get; set; }
     }
 
     public static class GUI

@@ -70,8 +70,6 @@ namespace UnityEngine
             set { m_Tag = value; }
         }
 
-        public bool isStatic { get; set; }
-
         public bool activeSelf
         {
             get { return m_ActiveSelf; }
@@ -165,7 +163,7 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
-        public Component AddComponent(Type componentType)
+        internal Component AddComponent(Type componentType)
         {
             if (componentType == null || !typeof(Component).IsAssignableFrom(componentType) || componentType.IsAbstract)
             {
@@ -176,11 +174,8 @@ namespace UnityEngine
                 return m_Transform;
             foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (Type needed in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                {
-                    if (needed != null && GetComponent(needed) == null)
-                        AddComponent(needed);
-                }
+                if (req.m_Type0 != null && GetComponent(req.m_Type0) == null)
+                    AddComponent(req.m_Type0);
             }
             Component comp = CreateComponent(componentType);
             m_Components.Add(comp);
@@ -216,7 +211,7 @@ namespace UnityEngine
             return (T)(object)GetComponent(typeof(T));
         }
 
-        public Component GetComponent(Type type)
+        internal Component GetComponent(Type type)
         {
             foreach (Component c in m_Components)
             {
@@ -224,36 +219,6 @@ namespace UnityEngine
                     return c;
             }
             return null;
-        }
-
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_Components)
-            {
-                if (Object.IsAlive(c) && c.GetType().Name == type)
-                    return c;
-            }
-            return null;
-        }
-
-        public T[] GetComponents<T>()
-        {
-            List<T> list = new List<T>();
-            CollectComponents(typeof(T), list, false, false, true);
-            return list.ToArray();
-        }
-
-        public Component[] GetComponents(Type type)
-        {
-            List<Component> list = new List<Component>();
-            CollectComponents(type, list, false, false, true);
-            return list.ToArray();
-        }
-
-        public void GetComponents<T>(List<T> results)
-        {
-            results.Clear();
-            CollectComponents(typeof(T), results, false, false, true);
         }
 
         internal void CollectComponents<T>(Type type, List<T> list, bool recurse, bool onlyActive, bool includeSelf)
@@ -283,12 +248,7 @@ namespace UnityEngine
             return (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         }
 
-        public Component GetComponentInChildren(Type type)
-        {
-            return GetComponentInChildren(type, false);
-        }
-
-        public Component GetComponentInChildren(Type type, bool includeInactive)
+        internal Component GetComponentInChildren(Type type, bool includeInactive)
         {
             List<Component> list = new List<Component>();
             CollectComponents(type, list, true, !includeInactive, true);
@@ -307,35 +267,12 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
-        {
-            results.Clear();
-            CollectComponents(typeof(T), results, true, !includeInactive, true);
-        }
-
-        public void GetComponentsInChildren<T>(List<T> results)
-        {
-            GetComponentsInChildren(false, results);
-        }
-
-        public Component[] GetComponentsInChildren(Type type)
-        {
-            return GetComponentsInChildren(type, false);
-        }
-
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
-        {
-            List<Component> list = new List<Component>();
-            CollectComponents(type, list, true, !includeInactive, true);
-            return list.ToArray();
-        }
-
         public T GetComponentInParent<T>()
         {
             return (T)(object)GetComponentInParent(typeof(T));
         }
 
-        public Component GetComponentInParent(Type type)
+        internal Component GetComponentInParent(Type type)
         {
             for (Transform t = m_Transform; t != null; t = t.parent)
             {
@@ -473,5 +410,4 @@ namespace UnityEngine
             PlayerLoopStandIn.UnregisterGameObject(this);
         }
     }
-
 }

@@ -16,7 +16,6 @@ namespace UnityEngine
     public struct Touch
     {
         public Vector2 position { get; set; }
-        public float deltaTime { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -33,16 +32,6 @@ namespace UnityEngine
         public static int touchCount
         {
             get { return s_Touches.Length; }
-        }
-
-        public static Touch[] touches
-        {
-            get { return (Touch[])s_Touches.Clone(); }
-        }
-
-        public static bool anyKey
-        {
-            get { return s_Held.Count > 0; }
         }
 
         public static Touch GetTouch(int index)
@@ -124,7 +113,7 @@ namespace UnityEngine
     {
         public static Event current { get; set; }
 
-        public EventType type { get; set; }
+        internal EventType type;
 
         public EventType rawType
         {
@@ -132,11 +121,5 @@ namespace UnityEngine
         }
         public KeyCode keyCode { get; set; }
         public char character { get; set; }
-        public Vector2 mousePosition { get; set; }
-
-        public void Use()
-        {
-            type = EventType.Used;
-        }
     }
 }

@@ -75,14 +75,7 @@ namespace UnityEngine
             {
                 if (c is Transform || !Object.IsAlive(c))
                     continue;
-                Component copy = c.ShallowCopyComponent();
-                if (copy is MonoBehaviour mb)
-                {
-                    mb.m_Awoken = false;
-                    mb.m_Started = false;
-                    mb.m_OnEnableCalled = false;
-                    mb.m_OnDestroyCalled = false;
-                }
+                Component copy = CopyComponent(c, go);
                 go.AddCopiedComponent(copy);
                 map[c] = copy;
                 copies.Add(copy);
@@ -95,6 +88,101 @@ namespace UnityEngine
                 transformCopy.m_Children.Add(childCopy.transform);
             }
             return go;
+        }
+
+        // The engine's own components are copied whole. A script is made new (its constructor and field
+        // initialisers run, as in the engine) and then gets the serialized fields of the original: public
+        // fields and [SerializeField] ones, not [NonSerialized] ones; lists, arrays and [Serializable] objects in
+        // them are copied, not shared. Fields that stand-ins of other products declare are copied as they are.
+        private static Component CopyComponent(Component source, GameObject owner)
+        {
+            Type type = source.GetType();
+            if (type.Assembly == typeof(Object).Assembly)
+                return source.ShallowCopyComponent();
+            Component copy = owner.CreateComponent(type);
+            if (source is Behaviour sb)
+                ((Behaviour)copy).m_Enabled = sb.m_Enabled;
+            for (Type t = type; t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+            {
+                bool program = t.Assembly.GetName().Name == "Assembly-CSharp";
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsLiteral)
+                        continue;
+                    if (!program)
+                        f.SetValue(copy, f.GetValue(source));
+                    else if (IsSerialized(f))
+                        f.SetValue(copy, CopyValue(f.GetValue(source), f.FieldType, 0));
+                }
+            }
+            return copy;
+        }
+
+        // A field the engine stores with the object: public or [SerializeField], not [NonSerialized], of a
+        // type the engine can store.
+        private static bool IsSerialized(FieldInfo f)
+        {
+            if (f.IsNotSerialized || f.IsStatic)
+                return false;
+            if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)
+                return false;
+            return CanStore(f.FieldType);
+        }
+
+        private static bool CanStore(Type t)
+        {
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || typeof(Object).IsAssignableFrom(t))
+                return true;
+            if (t.IsArray)
+                return t.GetArrayRank() == 1 && CanStore(t.GetElementType());
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+                return CanStore(t.GetGenericArguments()[0]);
+            if (t.Assembly == typeof(Object).Assembly)
+                return t.IsValueType;
+            if (t.Assembly == typeof(object).Assembly || typeof(Delegate).IsAssignableFrom(t) || t.IsAbstract || t.IsGenericType)
+                return false;
+            return t.IsSerializable;
+        }
+
+        // A copy of a stored value: engine objects and plain values as they are; lists, arrays and
+        // [Serializable] objects copied (down to a depth the engine also stops at).
+        private static object CopyValue(object value, Type declared, int depth)
+        {
+            if (value == null || depth > 7)
+                return value;
+            Type t = value.GetType();
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || value is Object || t.IsValueType && t.Assembly == typeof(Object).Assembly)
+                return value;
+            if (t.IsArray)
+            {
+                Array src = (Array)value;
+                Array dst = Array.CreateInstance(t.GetElementType(), src.Length);
+                for (int i = 0; i < src.Length; i++)
+                    dst.SetValue(CopyValue(src.GetValue(i), t.GetElementType(), depth + 1), i);
+                return dst;
+            }
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList src = (IList)value;
+                IList dst = (IList)Activator.CreateInstance(t);
+                foreach (object item in src)
+                    dst.Add(CopyValue(item, t.GetGenericArguments()[0], depth + 1));
+                return dst;
+            }
+            if (!CanStore(t))
+                return value;
+            object copy = t.IsValueType || t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? Activator.CreateInstance(t, true)
+                : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
+            for (Type bt = t; bt != null && bt != typeof(object) && bt != typeof(ValueType); bt = bt.BaseType)
+            {
+                foreach (FieldInfo f in bt.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (!f.IsInitOnly && IsSerialized(f))
+                        f.SetValue(copy, CopyValue(f.GetValue(value), f.FieldType, depth + 1));
+                }
+            }
+            return copy;
         }
 
         // Points fields (and arrays / lists of engine objects) that refer into the original tree at the copies;

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.JsonUtility: JSON of an object's public fields (and properties), by System.Text.Json.
+// Stand-in for UnityEngine.JsonUtility: JSON of an object's public fields (and properties), by
+// System.Text.Json.
 using System;
 using System.Text.Json;
 

@@ -1,5 +1,5 @@
 // Stand-in for the engine's scene lighting settings (RenderSettings, LightmapSettings, LightmapData,
-// LightProbes, Light): they keep the values set on them; nothing is lit.
+// LightProbes): they keep the values set on them; nothing is lit.
 namespace UnityEngine
 {
     public enum FogMode
@@ -45,5 +45,4 @@ namespace UnityEngine
         public static LightmapData[] lightmaps { get; set; } = new LightmapData[0];
         public static LightProbes lightProbes { get; set; }
     }
-
 }

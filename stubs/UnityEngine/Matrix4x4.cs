@@ -10,13 +10,13 @@ namespace UnityEngine
         public float m02, m12, m22, m32;
         public float m03, m13, m23, m33;
 
-        public float this[int row, int column]
+        internal float this[int row, int column]
         {
             get { return this[row + column * 4]; }
             set { this[row + column * 4] = value; }
         }
 
-        public float this[int index]
+        internal float this[int index]
         {
             get
             {
@@ -42,12 +42,12 @@ namespace UnityEngine
             }
         }
 
-        public static Matrix4x4 zero
+        internal static Matrix4x4 zero
         {
             get { return new Matrix4x4(); }
         }
 
-        public static Matrix4x4 identity
+        internal static Matrix4x4 identity
         {
             get
             {
@@ -68,14 +68,14 @@ namespace UnityEngine
             return m;
         }
 
-        public static Matrix4x4 Scale(Vector3 v)
+        internal static Matrix4x4 Scale(Vector3 v)
         {
             Matrix4x4 m = new Matrix4x4();
             m.m00 = v.x; m.m11 = v.y; m.m22 = v.z; m.m33 = 1f;
             return m;
         }
 
-        public static Matrix4x4 Rotate(Quaternion q)
+        internal static Matrix4x4 Rotate(Quaternion q)
         {
             float x = q.x * 2f, y = q.y * 2f, z = q.z * 2f;
             float xx = q.x * x, yy = q.y * y, zz = q.z * z;
@@ -89,12 +89,12 @@ namespace UnityEngine
             return m;
         }
 
-        public Matrix4x4 inverse
+        internal Matrix4x4 inverse
         {
             get { return Inverse(this); }
         }
 
-        public static Matrix4x4 Inverse(Matrix4x4 m)
+        internal static Matrix4x4 Inverse(Matrix4x4 m)
         {
             // Gauss-Jordan on a row-major copy.
             float[,] aug = new float[4, 8];

@@ -98,11 +98,6 @@ namespace UnityEngine
             PlayerLoopStandIn.CancelInvokesOf(this, methodName);
         }
 
-        public bool IsInvoking()
-        {
-            return PlayerLoopStandIn.IsInvoking(this, null);
-        }
-
         public bool IsInvoking(string methodName)
         {
             return PlayerLoopStandIn.IsInvoking(this, methodName);

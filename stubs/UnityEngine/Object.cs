@@ -43,7 +43,7 @@ namespace UnityEngine
 
         public override string ToString()
         {
-            return m_Name + " (" + GetType().FullName + ")";
+            return name + " (" + GetType().FullName + ")";
         }
 
         internal static bool IsAlive(Object o)
@@ -91,11 +91,6 @@ namespace UnityEngine
         }
 
         public static void DestroyImmediate(Object obj)
-        {
-            DestroyImmediate(obj, false);
-        }
-
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
         {
             if (!IsAlive(obj))
                 return;
@@ -223,14 +218,6 @@ namespace UnityEngine
             List<T> list = new List<T>();
             foreach (Object o in PlayerLoopStandIn.EnumerateSceneObjects(typeof(T), false))
                 list.Add((T)o);
-            return list.ToArray();
-        }
-
-        public static Object[] FindObjectsOfType(Type type)
-        {
-            List<Object> list = new List<Object>();
-            foreach (Object o in PlayerLoopStandIn.EnumerateSceneObjects(type, false))
-                list.Add(o);
             return list.ToArray();
         }
     }

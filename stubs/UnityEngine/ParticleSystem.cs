@@ -2,45 +2,15 @@
 // system keeps (writes through, as in the engine); no particle is simulated.
 namespace UnityEngine
 {
-    public enum ParticleSystemCurveMode
-    {
-        Constant = 0,
-        Curve = 1,
-        TwoCurves = 2,
-        TwoConstants = 3
-    }
-
     public class ParticleSystem : Component
     {
         public struct MinMaxCurve
         {
-            public MinMaxCurve(float constant)
-            {
-                mode = ParticleSystemCurveMode.Constant;
-                constantMin = 0f;
-                constantMax = constant;
-                curveMultiplier = 0f;
-                curveMin = null;
-                curveMax = null;
-            }
-
-            public ParticleSystemCurveMode mode { get; set; }
             public float constantMin { get; set; }
             public float constantMax { get; set; }
             public float curveMultiplier { get; set; }
             public AnimationCurve curveMin { get; set; }
             public AnimationCurve curveMax { get; set; }
-
-            public float constant
-            {
-                get { return constantMax; }
-                set { constantMax = value; }
-            }
-
-            public static implicit operator MinMaxCurve(float constant)
-            {
-                return new MinMaxCurve(constant);
-            }
         }
 
         internal sealed class Data
@@ -117,28 +87,7 @@ namespace UnityEngine
         public LimitVelocityOverLifetimeModule limitVelocityOverLifetime { get { return new LimitVelocityOverLifetimeModule { d = m_Data }; } }
         public ForceOverLifetimeModule forceOverLifetime { get { return new ForceOverLifetimeModule { d = m_Data }; } }
 
-        private bool m_Playing;
-
         public float duration { get; set; } = 5f;
-
-        public bool isPlaying
-        {
-            get { return m_Playing; }
-        }
-
-        public void Play()
-        {
-            m_Playing = true;
-        }
-
-        public void Stop()
-        {
-            m_Playing = false;
-        }
-
-        public void Clear()
-        {
-        }
     }
 
     public class ParticleSystemRenderer : Renderer

@@ -1,5 +1,5 @@
-// Stand-in for the engine's physics (3D and the 2D collider): colliders keep their shape values, rays and planes hold real math,
-// and Physics.Raycast hits nothing (nothing is simulated).
+// Stand-in for the engine's physics (3D colliders and the 2D collider): colliders keep their shape values,
+// rays and planes hold real math, and Physics.Raycast hits nothing (nothing is simulated).
 using System;
 
 namespace UnityEngine
@@ -27,8 +27,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
-        public float distance { get; set; }
         public Collider collider { get; set; }
 
         public Transform transform
@@ -48,15 +46,6 @@ namespace UnityEngine
             m_Distance = -Vector3.Dot(m_Normal, inPoint);
         }
 
-        public Plane(Vector3 inNormal, float d)
-        {
-            m_Normal = inNormal.normalized;
-            m_Distance = d;
-        }
-
-        public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
-        public float distance { get { return m_Distance; } set { m_Distance = value; } }
-
         public bool Raycast(Ray ray, out float enter)
         {
             float vdot = Vector3.Dot(ray.direction, m_Normal);
@@ -69,7 +58,6 @@ namespace UnityEngine
             enter = ndot / vdot;
             return enter > 0f;
         }
-
     }
 
     public static class Physics
@@ -80,51 +68,16 @@ namespace UnityEngine
             return false;
         }
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-        {
-            hitInfo = default(RaycastHit);
-            return false;
-        }
-
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             hitInfo = default(RaycastHit);
             return false;
         }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-        {
-            hitInfo = default(RaycastHit);
-            return false;
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance)
-        {
-            hitInfo = default(RaycastHit);
-            return false;
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask)
-        {
-            return false;
-        }
-
     }
 
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-
-        public Bounds bounds
-        {
-            get { return new Bounds(transform.position, Vector3.zero); }
-        }
-
-        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-        {
-            hitInfo = default(RaycastHit);
-            return false;
-        }
     }
 
     public class BoxCollider : Collider
@@ -138,7 +91,6 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public int direction { get; set; } = 1;
     }
 
     public class Collider2D : Behaviour

@@ -1,6 +1,6 @@
 // Stand-in for the Unity player's frame loop: keeps the live GameObjects and scripts, and runs one frame
 // at a time (Start, FixedUpdate, Update, Invoke timers, coroutines, LateUpdate, end of frame, deferred
-// Destroy, quit). The console player and the tests call RunFrame / RunFrames / RunUntil.
+// Destroy, quit). The console player and the tests call LoadFirstScene, RunFrame / RunFrames / RunUntil.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +16,6 @@ namespace UnityEngine
         private static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         private static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         private static readonly List<PendingDestroy> s_PendingDestroys = new List<PendingDestroy>();
-        private static readonly List<AsyncOperation> s_Operations = new List<AsyncOperation>();
         private static readonly Queue<Action> s_MainThreadQueue = new Queue<Action>();
         private static bool s_QuitRequested;
         private static bool s_QuitDone;
@@ -76,13 +75,12 @@ namespace UnityEngine
 
             RunPendingStarts();
 
-            // FixedUpdate once a frame, then the coroutines waiting for it.
+            // FixedUpdate once a frame.
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
                 if (mb.m_Started && mb.isActiveAndEnabled)
                     CallMessage(mb, "FixedUpdate");
             }
-            ResumeCoroutines(typeof(WaitForFixedUpdate));
 
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
@@ -90,7 +88,6 @@ namespace UnityEngine
                     CallMessage(mb, "Update");
             }
             RunInvokes();
-            PollOperations();
             ResumeCoroutines(null);
             RunPendingStarts();
 
@@ -157,7 +154,6 @@ namespace UnityEngine
             s_Coroutines.Clear();
             s_Invokes.Clear();
             s_PendingDestroys.Clear();
-            s_Operations.Clear();
             lock (s_MainThreadQueue)
                 s_MainThreadQueue.Clear();
             s_QuitRequested = false;
@@ -455,20 +451,21 @@ namespace UnityEngine
         private static bool ReadyToResume(Coroutine c, Type phase)
         {
             object w = c.m_Wait;
-            if (phase == typeof(WaitForFixedUpdate))
-                return w is WaitForFixedUpdate;
             if (phase == typeof(WaitForEndOfFrame))
                 return w is WaitForEndOfFrame;
-            if (w is WaitForFixedUpdate || w is WaitForEndOfFrame)
+            if (w is WaitForEndOfFrame)
+                return false;
+            if (w is Coroutine other)
+                return other.m_Done;
+            // Every other wait lasts at least until the next frame.
+            if (c.m_StepFrame == Time.frameCount)
                 return false;
             if (w is WaitForSeconds)
                 return Time.time >= c.m_ResumeTime;
-            if (w is Coroutine other)
-                return other.m_Done;
             if (w is AsyncOperation op)
                 return op.isDone;
             // null, or anything else: the next frame.
-            return c.m_StepFrame != Time.frameCount;
+            return true;
         }
 
         private static void ResumeCoroutines(Type phase)
@@ -485,32 +482,6 @@ namespace UnityEngine
                 }
                 if (ReadyToResume(c, phase))
                     Step(c);
-            }
-        }
-
-        // ---- async operations ----
-
-        internal static void WatchOperation(AsyncOperation op)
-        {
-            s_Operations.Add(op);
-        }
-
-        private static void PollOperations()
-        {
-            foreach (AsyncOperation op in s_Operations.ToArray())
-            {
-                bool fired;
-                try
-                {
-                    fired = op.PollCompleted();
-                }
-                catch (Exception e)
-                {
-                    fired = true;
-                    ReportException(e);
-                }
-                if (fired)
-                    s_Operations.Remove(op);
             }
         }
 
@@ -548,7 +519,6 @@ namespace UnityEngine
                 if (Object.IsAlive(mb))
                     CallMessage(mb, "OnApplicationQuit");
             }
-            Application.RaiseQuitting();
             s_QuitDone = true;
         }
     }

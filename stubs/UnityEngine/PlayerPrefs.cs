@@ -102,7 +102,7 @@ namespace UnityEngine
             }
         }
 
-        public static void Save()
+        private static void Save()
         {
             lock (s_Lock)
             {

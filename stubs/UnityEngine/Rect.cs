@@ -18,47 +18,10 @@ namespace UnityEngine
             m_Height = height;
         }
 
-        public Rect(Vector2 position, Vector2 size)
-        {
-            m_XMin = position.x;
-            m_YMin = position.y;
-            m_Width = size.x;
-            m_Height = size.y;
-        }
-
-        public static Rect zero { get { return new Rect(0f, 0f, 0f, 0f); } }
-
         public float x { get { return m_XMin; } set { m_XMin = value; } }
         public float y { get { return m_YMin; } set { m_YMin = value; } }
         public float width { get { return m_Width; } set { m_Width = value; } }
         public float height { get { return m_Height; } set { m_Height = value; } }
-
-        public Vector2 position
-        {
-            get { return new Vector2(m_XMin, m_YMin); }
-            set { m_XMin = value.x; m_YMin = value.y; }
-        }
-
-        public Vector2 size
-        {
-            get { return new Vector2(m_Width, m_Height); }
-            set { m_Width = value.x; m_Height = value.y; }
-        }
-
-        public Vector2 center
-        {
-            get { return new Vector2(m_XMin + m_Width / 2f, m_YMin + m_Height / 2f); }
-            set { m_XMin = value.x - m_Width / 2f; m_YMin = value.y - m_Height / 2f; }
-        }
-
-        public Vector2 min { get { return new Vector2(xMin, yMin); } }
-        public Vector2 max { get { return new Vector2(xMax, yMax); } }
-
-        public float xMin
-        {
-            get { return m_XMin; }
-            set { float oldxmax = xMax; m_XMin = value; m_Width = oldxmax - m_XMin; }
-        }
 
         public float yMin
         {
@@ -66,26 +29,10 @@ namespace UnityEngine
             set { float oldymax = yMax; m_YMin = value; m_Height = oldymax - m_YMin; }
         }
 
-        public float xMax
-        {
-            get { return m_Width + m_XMin; }
-            set { m_Width = value - m_XMin; }
-        }
-
         public float yMax
         {
             get { return m_Height + m_YMin; }
             set { m_Height = value - m_YMin; }
-        }
-
-        public bool Contains(Vector2 point)
-        {
-            return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
-        }
-
-        public bool Contains(Vector3 point)
-        {
-            return Contains(new Vector2(point.x, point.y));
         }
 
         public static bool operator ==(Rect lhs, Rect rhs)
@@ -123,10 +70,5 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
-
-        public int xMin { get { return Math.Min(x, x + width); } }
-        public int yMin { get { return Math.Min(y, y + height); } }
-        public int xMax { get { return Math.Max(x, x + width); } }
-        public int yMax { get { return Math.Max(y, y + height); } }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the engine's rendering objects (Material, Shader, Texture, Texture2D, RenderTexture, Mesh,
-// Renderer, MeshRenderer, MeshFilter, LineRenderer, Camera, Font, Sprite): plain holders of the values set
-// on them; nothing is drawn.
+// Renderer, MeshRenderer, MeshFilter, LineRenderer, Font): plain holders of the values set on them; nothing
+// is drawn.
 using System;
 using System.Collections.Generic;
 
@@ -71,7 +71,7 @@ namespace UnityEngine
             name = shader != null ? shader.name : "";
         }
 
-        public Material(Material source)
+        internal Material(Material source)
         {
             shader = source.shader;
             name = source.name;
@@ -86,12 +86,6 @@ namespace UnityEngine
 
         public int renderQueue { get; set; } = -1;
 
-        public Color color
-        {
-            get { return GetColor("_Color"); }
-            set { SetColor("_Color", value); }
-        }
-
         public Texture mainTexture
         {
             get { return GetTexture("_MainTex"); }
@@ -104,14 +98,11 @@ namespace UnityEngine
         }
 
         public void SetColor(string name, Color value) { m_Properties[name] = value; }
-        public Color GetColor(string name) { return m_Properties.ContainsKey(name) ? Get<Color>(name) : Color.white; }
         public void SetFloat(string name, float value) { m_Properties[name] = value; }
         public float GetFloat(string name) { return Get<float>(name); }
-        public void SetInt(string name, int value) { m_Properties[name] = (float)value; }
-        public int GetInt(string name) { return (int)Get<float>(name); }
         public void SetTexture(string name, Texture value) { m_Properties[name] = value; }
-        public void SetMatrix(string name, Matrix4x4 value) { m_Properties[name] = value; }
         public void SetMatrix(int nameID, Matrix4x4 value) { m_Properties[Shader.PropertyName(nameID)] = value; }
+        public void SetTextureOffset(string name, Vector2 value) { m_Properties[name + "_ST.offset"] = value; }
 
         private HashSet<string> m_Keywords = new HashSet<string>();
         private HashSet<string> m_DisabledPasses = new HashSet<string>();
@@ -156,8 +147,8 @@ namespace UnityEngine
 
     public class Texture : Object
     {
-        protected int m_Width;
-        protected int m_Height;
+        internal int m_Width;
+        internal int m_Height;
 
         public virtual int width { get { return m_Width; } set { m_Width = value; } }
         public virtual int height { get { return m_Height; } set { m_Height = value; } }
@@ -173,11 +164,6 @@ namespace UnityEngine
         internal override void AfterShallowCopy()
         {
             m_Pixels = (Color32[])m_Pixels.Clone();
-        }
-
-        public Texture2D(int width, int height)
-            : this(width, height, TextureFormat.RGBA32, true)
-        {
         }
 
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear)
@@ -224,10 +210,6 @@ namespace UnityEngine
             }
         }
 
-        public void Apply()
-        {
-        }
-
         public void Apply(bool updateMipmaps)
         {
         }
@@ -253,7 +235,6 @@ namespace UnityEngine
             m_Pixels = new Color32[w * h];
             return true;
         }
-
     }
 
     public enum RenderTextureFormat
@@ -278,55 +259,21 @@ namespace UnityEngine
 
     public class RenderTexture : Texture
     {
-        public RenderTexture(int width, int height, int depth)
-            : this(width, height, depth, RenderTextureFormat.Default)
-        {
-        }
-
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
         {
             m_Width = width;
             m_Height = height;
-            this.depth = depth;
             this.format = format;
         }
 
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite)
-            : this(width, height, depth, format)
-        {
-        }
-
-        public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
         public bool useMipMap { get; set; }
-
-        public static RenderTexture active { get; set; }
-
-        public bool Create()
-        {
-            return true;
-        }
-
-        public void Release()
-        {
-        }
-
     }
 
     public sealed class Mesh : Object
     {
-        public Vector3[] vertices { get; set; } = new Vector3[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
-        public Bounds bounds { get; set; }
-
-        public void Clear()
-        {
-            vertices = new Vector3[0];
-            uv = new Vector2[0];
-            colors = new Color[0];
-        }
-
     }
 
     public class Renderer : Component
@@ -344,11 +291,6 @@ namespace UnityEngine
         {
             get { return m_Enabled; }
             set { m_Enabled = value; }
-        }
-
-        public bool isVisible
-        {
-            get { return false; }
         }
 
         public int sortingOrder { get; set; }
@@ -402,11 +344,6 @@ namespace UnityEngine
             get { return (Material[])m_Materials.Clone(); }
             set { m_Materials = value == null ? new Material[0] : (Material[])value.Clone(); }
         }
-
-        public Bounds bounds
-        {
-            get { return new Bounds(transform.position, Vector3.zero); }
-        }
     }
 
     public class MeshRenderer : Renderer
@@ -415,45 +352,26 @@ namespace UnityEngine
 
     public sealed class MeshFilter : Component
     {
-        public Mesh mesh { get; set; }
         public Mesh sharedMesh { get; set; }
     }
 
     public sealed class LineRenderer : Renderer
     {
-        private Vector3[] m_Positions = new Vector3[0];
+        private Dictionary<int, Vector3> m_Positions = new Dictionary<int, Vector3>();
 
         internal override void AfterShallowCopy()
         {
             base.AfterShallowCopy();
-            m_Positions = (Vector3[])m_Positions.Clone();
+            m_Positions = new Dictionary<int, Vector3>(m_Positions);
         }
-
-        public int positionCount
-        {
-            get { return m_Positions.Length; }
-            set { Array.Resize(ref m_Positions, value); }
-        }
-
-        public Color startColor { get; set; } = Color.white;
 
         public void SetPosition(int index, Vector3 position)
         {
             m_Positions[index] = position;
         }
-
-    }
-
-    public sealed class Sprite : Object
-    {
-        public Texture2D texture { get; set; }
-        public Rect rect { get; set; }
     }
 
     public sealed class Font : Object
     {
-        public Material material { get; set; }
-        public int fontSize { get; set; }
-        public bool dynamic { get; set; } = true;
     }
 }

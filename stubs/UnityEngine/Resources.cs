@@ -13,14 +13,9 @@ namespace UnityEngine
     {
         private readonly byte[] m_Bytes;
 
-        public TextAsset()
-            : this("")
+        private TextAsset()
         {
-        }
-
-        public TextAsset(string text)
-        {
-            m_Bytes = Encoding.UTF8.GetBytes(text ?? "");
+            m_Bytes = new byte[0];
         }
 
         internal TextAsset(byte[] bytes, string name)

@@ -5,12 +5,12 @@ namespace UnityEngine
 {
     public class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject
+        internal static T CreateInstance<T>() where T : ScriptableObject
         {
             return (T)CreateInstance(typeof(T));
         }
 
-        public static ScriptableObject CreateInstance(Type type)
+        internal static ScriptableObject CreateInstance(Type type)
         {
             ScriptableObject o = (ScriptableObject)Activator.CreateInstance(type, true);
             PlayerLoopStandIn.CallScriptableMessage(o, "Awake");

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.SystemInfo: what this machine can tell (name, OS, memory, processors); the
+// Stand-in for UnityEngine.SystemInfo: what this machine can tell (name, OS, memory); the
 // graphics facts describe a player with no graphics device.
 using System;
 

@@ -73,13 +73,6 @@ namespace UnityEngine
             z = newZ;
         }
 
-        public void Scale(Vector3 scale)
-        {
-            x *= scale.x;
-            y *= scale.y;
-            z *= scale.z;
-        }
-
         private static Vector3 Normalize(Vector3 value)
         {
             float mag = value.magnitude;
@@ -149,11 +142,6 @@ namespace UnityEngine
         public override string ToString()
         {
             return "(" + x.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ", " + y.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ", " + z.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ")";
-        }
-
-        public string ToString(string format)
-        {
-            return "(" + x.ToString(format, System.Globalization.CultureInfo.InvariantCulture) + ", " + y.ToString(format, System.Globalization.CultureInfo.InvariantCulture) + ", " + z.ToString(format, System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
     }
 }

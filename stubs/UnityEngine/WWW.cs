@@ -19,12 +19,7 @@ namespace UnityEngine
             m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
         }
 
-        public void AddField(string fieldName, int i)
-        {
-            AddField(fieldName, i.ToString(System.Globalization.CultureInfo.InvariantCulture));
-        }
-
-        public byte[] data
+        internal byte[] data
         {
             get
             {
@@ -39,7 +34,7 @@ namespace UnityEngine
             }
         }
 
-        public Dictionary<string, string> headers
+        internal Dictionary<string, string> headers
         {
             get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; }
         }
@@ -49,12 +44,10 @@ namespace UnityEngine
     {
         private static readonly HttpClient s_Http = new HttpClient();
 
-        private readonly string m_Url;
         private readonly CancellationTokenSource m_Cancel = new CancellationTokenSource();
         private readonly Task m_Task;
         private byte[] m_Bytes;
         private string m_Error;
-        private Dictionary<string, string> m_Headers = new Dictionary<string, string>();
         private bool m_Disposed;
 
         public WWW(string url)
@@ -67,31 +60,15 @@ namespace UnityEngine
         {
         }
 
-        public WWW(string url, byte[] postData)
-            : this(url, postData, null)
+        private WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-        }
-
-        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
-        {
-            m_Url = url;
             CancellationToken token = m_Cancel.Token;
             m_Task = Task.Run(() => Fetch(url, postData, headers, token));
-        }
-
-        public string url
-        {
-            get { return m_Url; }
         }
 
         public bool isDone
         {
             get { return m_Task.IsCompleted; }
-        }
-
-        public float progress
-        {
-            get { return isDone ? 1f : 0f; }
         }
 
         public override bool keepWaiting
@@ -114,11 +91,6 @@ namespace UnityEngine
             }
         }
 
-        public int bytesDownloaded
-        {
-            get { return isDone && m_Bytes != null ? m_Bytes.Length : 0; }
-        }
-
         public string text
         {
             get
@@ -130,16 +102,11 @@ namespace UnityEngine
             }
         }
 
-        public Dictionary<string, string> responseHeaders
-        {
-            get { return isDone ? m_Headers : new Dictionary<string, string>(); }
-        }
-
         public Texture2D texture
         {
             get
             {
-                Texture2D tex = new Texture2D(2, 2);
+                Texture2D tex = new Texture2D(2, 2, TextureFormat.RGBA32, false);
                 tex.LoadImage(bytes);
                 return tex;
             }
@@ -222,13 +189,6 @@ namespace UnityEngine
                         }
                         using (HttpResponseMessage response = await s_Http.SendAsync(request, token).ConfigureAwait(false))
                         {
-                            Dictionary<string, string> h = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                            h["STATUS"] = "HTTP/" + response.Version + " " + (int)response.StatusCode + " " + response.ReasonPhrase;
-                            foreach (var kv in response.Headers)
-                                h[kv.Key.ToUpperInvariant()] = string.Join(", ", kv.Value);
-                            foreach (var kv in response.Content.Headers)
-                                h[kv.Key.ToUpperInvariant()] = string.Join(", ", kv.Value);
-                            m_Headers = h;
                             m_Bytes = await response.Content.ReadAsByteArrayAsync(token).ConfigureAwait(false);
                             if (!response.IsSuccessStatusCode)
                                 m_Error = (int)response.StatusCode + " " + response.ReasonPhrase;

@@ -74,7 +74,7 @@ namespace Bosswindow
     private bool ShouldSerializestrCountDown() { return strCountDownSpecified; }
     private void ResetstrCountDown() { strCountDownSpecified = false; }
     private IExtension extensionObject;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
@@ -101,7 +101,7 @@ namespace Bosswindow
     }
   
     private IExtension extensionObject;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
@@ -120,7 +120,7 @@ namespace Bosswindow
     }
   
     private IExtension extensionObject;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
@@ -205,7 +205,7 @@ namespace Bosswindow
       set { _nBossId = value; }
     }
     private IExtension extensionObject;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }

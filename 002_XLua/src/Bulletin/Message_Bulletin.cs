@@ -31,7 +31,7 @@ namespace Bulletin
       set { _nBulletinid = value; }
     }
     private IExtension extensionObject;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
@@ -55,7 +55,7 @@ namespace Bulletin
       set { _nBulletinid = value; }
     }
     private IExtension extensionObject;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }

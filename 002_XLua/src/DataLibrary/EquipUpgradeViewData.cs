@@ -182,7 +182,7 @@ namespace DataLibrary
                     {
                         foreach (InterMsg.InterItem itemData in Global.mInterClient.BagItemDic.Values)
                         {
-                            if (itemData._DB!=null&&itemData._DB._sub_type == (int)InterItemDef.SubType.SignatureSoul)
+                            if (itemData._DB!=null&&itemData._DB._sub_type == (int)InterMsg.InterItemDef.SubType.SignatureSoul)
                             {
                                 EquipSignatureDB eqpSignDB = JsonDB.Get_EquipSignatureDB(itemData._DB._item_id);
                                 if (itemData._DB._need_level <= Global.mInterClient.mMainCharacter.mLevel && (eqpSignDB._eqpDressPos == eqpInterItem.mPosition))
@@ -628,7 +628,7 @@ namespace DataLibrary
                 InterMsg.InterItem eqpInterItem = Global.mInterClient.mMainCharacter.mItems[pos] as InterMsg.InterItem;
                 foreach (InterMsg.InterItem itemData in Global.mInterClient.BagItemDic.Values)
                 {
-                    if (itemData._DB != null && itemData._DB._sub_type == (int)InterItemDef.SubType.SignatureSoul)
+                    if (itemData._DB != null && itemData._DB._sub_type == (int)InterMsg.InterItemDef.SubType.SignatureSoul)
                     {
                         EquipSignatureDB eqpSignDB = JsonDB.Get_EquipSignatureDB(itemData._DB._item_id);
                         if (eqpSignDB._eqpDressPos == eqpInterItem.mPosition && itemData._DB._need_level <= Global.mInterClient.mMainCharacter.mLevel)

@@ -138,7 +138,7 @@ namespace DataLibrary
 		/// Adds a false entry for an unseen id, so calling this before a Send method keeps that
 		/// method's dictionary lookup from throwing.
 		/// </summary>
-		public bool GetBuyAutoDic(int id, bool isRefineBool)
+		public bool GetBuyAutoDic(int id, bool isRefineBool = false)
 		{
 			Dictionary<int, bool> dic = isRefineBool ? this.RefineAutoDic : this.LockAutoDic;
 			if (!dic.ContainsKey(id))

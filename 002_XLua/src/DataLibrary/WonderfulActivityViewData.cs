@@ -5,6 +5,7 @@ using ProtoBuf;
 using QiTianLe;
 using UnityEngine;
 using AllaNor;
+using XLua;
 
 namespace DataLibrary
 {

@@ -3,6 +3,7 @@ using InterMsg;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using XLua;
 
 namespace DataLibrary
 {
@@ -19,7 +20,7 @@ namespace DataLibrary
         public const string ResEventPopWindow = "YabiaoTaskPanelViewData_ResEventPopWindow";
 
         // 任务组
-        public TaskInfo taskInfo;
+        public EscortItem.TaskInfo taskInfo;
         // 镖车位置
         public EscortCarPos carPos;
         // 镖车信息

@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using AllaNor;
+using SimpleWebBrowser;
 using XLua;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using System.Security.Cryptography;
+using LitJson;
 
 namespace GamePCSDK
 {

@@ -56,9 +56,6 @@ namespace GamePCSDK
                     }
                     sdkInitSucceed = true;
                     break;
-                case PCSdkTypeEnum.Pc9151SDk:
-                    sdkInitSucceed = true;
-                    break;
             }
         }
 

@@ -16,7 +16,7 @@ namespace GarteRel
         /// The callback gets the caller's param as it is, with no NetloadParam wrapper, so no local
         /// cache record is written for this load.
         /// </summary>
-        public void LoadUrl(string url, LoadCallback loadCompleted, object param)
+        public void LoadUrl(string url, LoadCallback loadCompleted, object param = null)
         {
             LoadInfo info = new LoadInfo(url, WWWEnum.WWW, 7);
             info.Callback = loadCompleted;
@@ -266,7 +266,7 @@ namespace GarteRel
         /// becomes ab_dir + "tree.assetbundle". The callback may run at once from this method or
         /// later from LoadGameAssetDone, never from both for the same result shown here.
         /// </summary>
-        public object LoadGameAsset(string url, LoadCallback loadCompleted, object param, string manageTag = "", bool DontDestroy = false, bool needDecode = true, StaticData.SourceLoderType sourceLoderType = StaticData.SourceLoderType.AFASSET)
+        public object LoadGameAsset(string url, LoadCallback loadCompleted, object param = null, string manageTag = "", bool DontDestroy = false, bool needDecode = true, StaticData.SourceLoderType sourceLoderType = StaticData.SourceLoderType.AFASSET)
         {
             // UseInsideGameAsset always returns false, so execution always continues to the real
             // load.
@@ -505,7 +505,7 @@ namespace GarteRel
         /// The url is loaded as given, with no ".bytes" suffix and no path resolution.
         /// unpackAssetsData stays null, so SetLocalCache does nothing for these loads.
         /// </summary>
-        public void LoadTextureNoBytes(string url, LoadCallback loadCompleted, object param)
+        public void LoadTextureNoBytes(string url, LoadCallback loadCompleted, object param = null)
         {
             LoggerHelper.Debug("LoadTextureNoBytes--->path:" + url);
             if (!string.IsNullOrEmpty(url))
@@ -600,7 +600,7 @@ namespace GarteRel
         /// A filtered url returns without invoking loadCompleted. An unresolved path also gives no
         /// callback.
         /// </summary>
-        public void LoadTexture(string url, LoadCallback loadCompleted, object param, string manageTag = null)
+        public void LoadTexture(string url, LoadCallback loadCompleted, object param = null, string manageTag = null)
         {
             if (FilterNullTex(url))
                 return;

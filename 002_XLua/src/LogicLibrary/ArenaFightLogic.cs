@@ -202,7 +202,7 @@ namespace LogicLibrary
 			this.ArenaFightDataMono.ArenaVsItems[0].Name.text = StringHelper.GetShortName(Global.mInterClient.mMainCharacter.mName);
 			this.ArenaFightDataMono.ArenaVsItems[0].HP.fillAmount = 1f;
 			int appearanceID = Global.mInterClient.mMainCharacter.GetAppearanceID(2200);
-			byte mGender = Global.mInterClient.mMainCharacter.mGender;
+			int mGender = Global.mInterClient.mMainCharacter.mGender;
 			int mJob = Global.mInterClient.mMainCharacter.mJob;
 			this.ArenaFightDataMono.ArenaVsItems[0].Icon.spriteName = Global.GetPlayerHeadIconName(appearanceID, (int)mGender, mJob, false);
 

@@ -475,7 +475,7 @@ namespace LogicLibrary
             if (itemConfig != null)
             {
                 mData.mItemNameLab.text = itemConfig._name;
-                mData.mItemNameLab.color = itemConfig._quality.GetRBGColorByQuality(false, true);
+                mData.mItemNameLab.color = ColorFormatHelper.GetRBGColorByQuality(itemConfig._quality, false, true);
                 // The per-item floor is scaled by the chosen count when the price keyboard opens.
                 mSystemMinPrice = itemConfig._consign_price;
                 mSystemSuggestPrice = itemConfig._consign_max_price;

@@ -446,7 +446,7 @@ namespace LogicLibrary
             UITextureManager.Instance.LoadTexture(iCON);
             EquipUtil.AddItemEffect(BuySell.mQua, mInterItemDef._DB._quality);
             itemdefDB itemId = JsonDB.Get_itemdefDB(tempSellItem.consumeItemId);
-            IAtlas atlas = BuySell.mPriceType.atlas;
+            UIAtlas atlas = BuySell.mPriceType.atlas;
             SettingGoldIcon(itemId._item_id.ToString());
             BuySell.mPrice.color = ColorFormatHelper.NewGetPanelColor(NewPanelColor.black_dark_13);
             if (limitNum < 1)

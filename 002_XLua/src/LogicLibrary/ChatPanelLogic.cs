@@ -577,7 +577,7 @@ namespace LogicLibrary
             if (null == mData)
             { return; }
 
-            MainChatChannelType chatche = Global.GetMainChatChannelType((NewChatType)mNowType);
+            int chatche = Global.GetMainChatChannelType((NewChatType)mNowType);
             Global.ChannelSendMsgCondition(chatche);
 
             float time = 0;
@@ -1573,7 +1573,7 @@ namespace LogicLibrary
         {
             //语音聊天权限
 
-            MainChatChannelType chatche = Global.GetMainChatChannelType((NewChatType)mNowType);
+            int chatche = Global.GetMainChatChannelType((NewChatType)mNowType);
             Global.ChannelSendMsgCondition(chatche);
 
             Dictionary<string, object> dic = new Dictionary<string, object>();   //普通

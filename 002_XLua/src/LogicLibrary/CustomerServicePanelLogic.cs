@@ -5,6 +5,7 @@ using System.Security.Cryptography;
 using System.Text;
 using UnityEngine;
 using AllaNor;
+using LitJson;
 
 namespace LogicLibrary
 {

@@ -184,15 +184,15 @@ namespace LogicLibrary
 
                 mObjs[temid].name = temid.ToString();
 
-                mObjs[temid].GetComponentInChild<UILabel>("0_Level").text = Global.GetTip("FULI_LEVEL", Global.GetTotalLevelString(obj._level, true));
-                UIEventListener.Get(mObjs[temid].GetComponentInChild<UIButton>("2_Button").gameObject).onClick =
+                Global.GetComponentInChild<UILabel>(mObjs[temid], "0_Level").text = Global.GetTip("FULI_LEVEL", Global.GetTotalLevelString(obj._level, true));
+                UIEventListener.Get(Global.GetComponentInChild<UIButton>(mObjs[temid], "2_Button").gameObject).onClick =
                     (go) =>
                     {
                         ButtonSound();
                         SendLuaMsg(101, temid.ToString());
                     };
 
-                CreatItems(mObjs[temid].GetComponentInChild<Transform>("1_ItemTran"), obj._reward);
+                CreatItems(Global.GetComponentInChild<Transform>(mObjs[temid], "1_ItemTran"), obj._reward);
 
                 // Every row starts as state 0 until the server's state list arrives.
                 FreshButton(temid, 0);
@@ -264,11 +264,11 @@ namespace LogicLibrary
             try
             {
                 var item = mObjs[id];
-                var btn = item.GetComponentInChild<Transform>("2_Button").GetComponent<BoxCollider>();
-                var btnsp = item.GetComponentInChild<UISprite>("3_ButtonBG");
-                var btnlb = item.GetComponentInChild<UILabel>("4_ButtonFont");
-                var ylqsp = item.GetComponentInChild<UISprite>("ylq_bg");
-                var red = item.GetComponentInChild<UISprite>("RedPoint");
+                var btn = Global.GetComponentInChild<Transform>(item, "2_Button").GetComponent<BoxCollider>();
+                var btnsp = Global.GetComponentInChild<UISprite>(item, "3_ButtonBG");
+                var btnlb = Global.GetComponentInChild<UILabel>(item, "4_ButtonFont");
+                var ylqsp = Global.GetComponentInChild<UISprite>(item, "ylq_bg");
+                var red = Global.GetComponentInChild<UISprite>(item, "RedPoint");
                 // The state is stored on the row component so the sort and talkid 2 handling can
                 // read it later.
                 item.GetComponent<DengjilibaoItemPrefabData>().m_State = state;

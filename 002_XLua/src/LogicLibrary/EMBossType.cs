@@ -1,10 +1,9 @@
 /// <summary>
-/// Values of EMBossType as BossHeadControllerLogic.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// Values of EMBossType as BossHeadControllerLogic.cs and its neighbours use them. Members whose
+/// names end in a number have that number.
 /// </summary>
 public enum EMBossType
 {
-	BOSS_TYPE_4,
-	BOSS_TYPE_7
+	BOSS_TYPE_4 = 4,
+	BOSS_TYPE_7 = 7
 }

@@ -279,9 +279,9 @@ namespace LogicLibrary
         IEnumerator playerReposition()
         {
             yield return new WaitForEndOfFrame();
-            FBTipCtrl.UIGrid.repositionNow = true;
+            FBTipCtrl.playerGrid.repositionNow = true;
             yield return new WaitForSeconds(0.01f);
-            FBTipCtrl.PlayerPanel.GetComponent<UIScrollView>().ResetPosition();
+            FBTipCtrl.RightDrag.GetComponent<UIScrollView>().ResetPosition();
         }
         /// <summary>
         /// Destroys every member row and clears the page map; the drag handler is unhooked so no

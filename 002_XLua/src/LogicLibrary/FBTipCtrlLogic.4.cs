@@ -11,11 +11,45 @@ namespace LogicLibrary
 {
 	public partial class FBTipCtrlLogic
 	{
+		#region HotFix For Logic
+		private static XLua.__XLua_Gen_Delegate25 __Hotfix0_get_StringDesp;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_set_StringDesp;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_FreshLabels;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_SetDownAward;
+		private static XLua.__XLua_Gen_Delegate56 __Hotfix0_TextPaiBan;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_Update;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ClearLabels;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ReSetRightDrag;
+		private static XLua.__XLua_Gen_Delegate238 __Hotfix0_SetRightDrag;
+		private static XLua.__XLua_Gen_Delegate55 __Hotfix0_get_ShowState;
+		private static XLua.__XLua_Gen_Delegate4 __Hotfix0_set_ShowState;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ChangeLeftInfo;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ShowStateChange;
+		private static XLua.__XLua_Gen_Delegate1 __Hotfix0_get_isInScreen;
+		private static XLua.__XLua_Gen_Delegate24 __Hotfix0_set_isInScreen;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_InOutScreen;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_PlayAnim;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_Button_Click;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_Button1_Click;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_Button2_Click;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_TaskTopClick;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_Arrow_Click;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_Label_Click;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_GWGCLabel_Click;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_GWGCButton_Click;
+		private static XLua.__XLua_Gen_Delegate4 __Hotfix0_InitHotSpringData;
+		private static XLua.__XLua_Gen_Delegate56 __Hotfix0_HotSpringLoadDone;
+		private static XLua.__XLua_Gen_Delegate0 __Hotfix0_ClearHotSpringData;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_HotSpringUpdateMainInfo;
+		private static XLua.__XLua_Gen_Delegate1 __Hotfix0_ChecInkHotSpringMap;
+		private static XLua.__XLua_Gen_Delegate5 __Hotfix0_HotSpringUpdateExpInfo;
+		#endregion
+
 		private string StringDesp
 		{
 			get
 			{
-				XLua.__XLua_Gen_Delegate25 hotfix0_get_StringDesp = this.__Hotfix0_get_StringDesp;
+				XLua.__XLua_Gen_Delegate25 hotfix0_get_StringDesp = __Hotfix0_get_StringDesp;
 				string result;
 				if (hotfix0_get_StringDesp != null)
 				{
@@ -29,7 +63,7 @@ namespace LogicLibrary
 			}
 			set
 			{
-				XLua.__XLua_Gen_Delegate5 hotfix0_set_StringDesp = this.__Hotfix0_set_StringDesp;
+				XLua.__XLua_Gen_Delegate5 hotfix0_set_StringDesp = __Hotfix0_set_StringDesp;
 				if (hotfix0_set_StringDesp != null)
 				{
 					hotfix0_set_StringDesp.Invoke(this, value);
@@ -63,7 +97,7 @@ namespace LogicLibrary
 
 		private void FreshLabels()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_FreshLabels = this.__Hotfix0_FreshLabels;
+			XLua.__XLua_Gen_Delegate0 hotfix0_FreshLabels = __Hotfix0_FreshLabels;
 			if (hotfix0_FreshLabels != null)
 			{
 				hotfix0_FreshLabels.Invoke(this);
@@ -129,7 +163,7 @@ namespace LogicLibrary
 
 		private void SetDownAward()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_SetDownAward = this.__Hotfix0_SetDownAward;
+			XLua.__XLua_Gen_Delegate0 hotfix0_SetDownAward = __Hotfix0_SetDownAward;
 			if (hotfix0_SetDownAward != null)
 			{
 				hotfix0_SetDownAward.Invoke(this);
@@ -157,7 +191,7 @@ namespace LogicLibrary
 		/// </summary>
 		private void TextPaiBan(UILabel label, string input)
 		{
-			XLua.__XLua_Gen_Delegate56 hotfix0_TextPaiBan = this.__Hotfix0_TextPaiBan;
+			XLua.__XLua_Gen_Delegate56 hotfix0_TextPaiBan = __Hotfix0_TextPaiBan;
 			if (hotfix0_TextPaiBan != null)
 			{
 				hotfix0_TextPaiBan.Invoke(this, label, input);
@@ -209,7 +243,7 @@ namespace LogicLibrary
 
 		private void Update(object param = null)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_Update = this.__Hotfix0_Update;
+			XLua.__XLua_Gen_Delegate5 hotfix0_Update = __Hotfix0_Update;
 			if (hotfix0_Update != null)
 			{
 				hotfix0_Update.Invoke(this, param);
@@ -285,7 +319,7 @@ namespace LogicLibrary
 
 		private void ClearLabels()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_ClearLabels = this.__Hotfix0_ClearLabels;
+			XLua.__XLua_Gen_Delegate0 hotfix0_ClearLabels = __Hotfix0_ClearLabels;
 			if (hotfix0_ClearLabels != null)
 			{
 				hotfix0_ClearLabels.Invoke(this);
@@ -306,7 +340,7 @@ namespace LogicLibrary
 
 		private void ReSetRightDrag()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_ReSetRightDrag = this.__Hotfix0_ReSetRightDrag;
+			XLua.__XLua_Gen_Delegate0 hotfix0_ReSetRightDrag = __Hotfix0_ReSetRightDrag;
 			if (hotfix0_ReSetRightDrag != null)
 			{
 				hotfix0_ReSetRightDrag.Invoke(this);
@@ -327,7 +361,7 @@ namespace LogicLibrary
 
 		private void SetRightDrag(Vector4 vec)
 		{
-			XLua.__XLua_Gen_Delegate238 hotfix0_SetRightDrag = this.__Hotfix0_SetRightDrag;
+			XLua.__XLua_Gen_Delegate238 hotfix0_SetRightDrag = __Hotfix0_SetRightDrag;
 			if (hotfix0_SetRightDrag != null)
 			{
 				hotfix0_SetRightDrag.Invoke(this, vec);
@@ -343,7 +377,7 @@ namespace LogicLibrary
 		{
 			get
 			{
-				XLua.__XLua_Gen_Delegate55 hotfix0_get_ShowState = this.__Hotfix0_get_ShowState;
+				XLua.__XLua_Gen_Delegate55 hotfix0_get_ShowState = __Hotfix0_get_ShowState;
 				int result;
 				if (hotfix0_get_ShowState != null)
 				{
@@ -357,7 +391,7 @@ namespace LogicLibrary
 			}
 			set
 			{
-				XLua.__XLua_Gen_Delegate4 hotfix0_set_ShowState = this.__Hotfix0_set_ShowState;
+				XLua.__XLua_Gen_Delegate4 hotfix0_set_ShowState = __Hotfix0_set_ShowState;
 				if (hotfix0_set_ShowState != null)
 				{
 					hotfix0_set_ShowState.Invoke(this, value);
@@ -372,7 +406,7 @@ namespace LogicLibrary
 
 		private void ChangeLeftInfo()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_ChangeLeftInfo = this.__Hotfix0_ChangeLeftInfo;
+			XLua.__XLua_Gen_Delegate0 hotfix0_ChangeLeftInfo = __Hotfix0_ChangeLeftInfo;
 			if (hotfix0_ChangeLeftInfo != null)
 			{
 				hotfix0_ChangeLeftInfo.Invoke(this);
@@ -441,7 +475,7 @@ namespace LogicLibrary
 
 		private void ShowStateChange()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_ShowStateChange = this.__Hotfix0_ShowStateChange;
+			XLua.__XLua_Gen_Delegate0 hotfix0_ShowStateChange = __Hotfix0_ShowStateChange;
 			if (hotfix0_ShowStateChange != null)
 			{
 				hotfix0_ShowStateChange.Invoke(this);
@@ -583,7 +617,7 @@ namespace LogicLibrary
 		{
 			get
 			{
-				XLua.__XLua_Gen_Delegate1 hotfix0_get_isInScreen = this.__Hotfix0_get_isInScreen;
+				XLua.__XLua_Gen_Delegate1 hotfix0_get_isInScreen = __Hotfix0_get_isInScreen;
 				bool result;
 				if (hotfix0_get_isInScreen != null)
 				{
@@ -599,7 +633,7 @@ namespace LogicLibrary
 			{
 				// isInAnim is cleared even when the value does not change, so that any assignment
 				// re-enables the arrow.
-				XLua.__XLua_Gen_Delegate24 hotfix0_set_isInScreen = this.__Hotfix0_set_isInScreen;
+				XLua.__XLua_Gen_Delegate24 hotfix0_set_isInScreen = __Hotfix0_set_isInScreen;
 				if (hotfix0_set_isInScreen != null)
 				{
 					hotfix0_set_isInScreen.Invoke(this, value);
@@ -618,7 +652,7 @@ namespace LogicLibrary
 
 		private void InOutScreen()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_InOutScreen = this.__Hotfix0_InOutScreen;
+			XLua.__XLua_Gen_Delegate0 hotfix0_InOutScreen = __Hotfix0_InOutScreen;
 			if (hotfix0_InOutScreen != null)
 			{
 				hotfix0_InOutScreen.Invoke(this);
@@ -633,7 +667,7 @@ namespace LogicLibrary
 
 		private void PlayAnim()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_PlayAnim = this.__Hotfix0_PlayAnim;
+			XLua.__XLua_Gen_Delegate0 hotfix0_PlayAnim = __Hotfix0_PlayAnim;
 			if (hotfix0_PlayAnim != null)
 			{
 				hotfix0_PlayAnim.Invoke(this);
@@ -650,12 +684,12 @@ namespace LogicLibrary
 				// The frame slides to the opposite side of where it is now. A panel that is on
 				// screen moves to KuangOutPos.
 				var to = new Vector3((this.isInScreen ? this.KuangOutPos : this.KuangInPos), FBTipCtrl.mObj.transform.localPosition.y);
-				TweenPosition tweenPosition = TweenPosition.Begin(FBTipCtrl.mObj, this.AnimTime, to);
+				TweenPosition tweenPosition = TweenPosition.Begin(FBTipCtrl.mObj, AnimTime, to);
 				tweenPosition.from = from;
 				tweenPosition.to = to;
 				tweenPosition.delay = 0f;
 				tweenPosition.style = UITweener.Style.Once;
-				FBTipCtrl.StartCoroutine(this.AnimOver());
+				FBTipCtrl.StartCoroutine(this.SetPanelPos());
 				// The mini team bar is told to move in the same direction as the panel, left when
 				// the panel leaves the screen.
 				MsgDispatch.SendMsg(this.isInScreen ? "miniTeam_MoveLeft" : "miniTeam_MoveRight", null, true);
@@ -664,7 +698,7 @@ namespace LogicLibrary
 
 		private void Button_Click(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_Button_Click = this.__Hotfix0_Button_Click;
+			XLua.__XLua_Gen_Delegate5 hotfix0_Button_Click = __Hotfix0_Button_Click;
 			if (hotfix0_Button_Click != null)
 			{
 				hotfix0_Button_Click.Invoke(this, param);
@@ -691,7 +725,7 @@ namespace LogicLibrary
 
 		private void Button1_Click(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_Button1_Click = this.__Hotfix0_Button1_Click;
+			XLua.__XLua_Gen_Delegate5 hotfix0_Button1_Click = __Hotfix0_Button1_Click;
 			if (hotfix0_Button1_Click != null)
 			{
 				hotfix0_Button1_Click.Invoke(this, param);
@@ -717,7 +751,7 @@ namespace LogicLibrary
 
 		private void Button2_Click(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_Button2_Click = this.__Hotfix0_Button2_Click;
+			XLua.__XLua_Gen_Delegate5 hotfix0_Button2_Click = __Hotfix0_Button2_Click;
 			if (hotfix0_Button2_Click != null)
 			{
 				hotfix0_Button2_Click.Invoke(this, param);
@@ -742,7 +776,7 @@ namespace LogicLibrary
 
 		private void TaskTopClick(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_TaskTopClick = this.__Hotfix0_TaskTopClick;
+			XLua.__XLua_Gen_Delegate5 hotfix0_TaskTopClick = __Hotfix0_TaskTopClick;
 			if (hotfix0_TaskTopClick != null)
 			{
 				hotfix0_TaskTopClick.Invoke(this, param);
@@ -780,7 +814,7 @@ namespace LogicLibrary
 
 		private void Arrow_Click(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_Arrow_Click = this.__Hotfix0_Arrow_Click;
+			XLua.__XLua_Gen_Delegate5 hotfix0_Arrow_Click = __Hotfix0_Arrow_Click;
 			if (hotfix0_Arrow_Click != null)
 			{
 				hotfix0_Arrow_Click.Invoke(this, param);
@@ -794,7 +828,7 @@ namespace LogicLibrary
 
 		private void Label_Click(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_Label_Click = this.__Hotfix0_Label_Click;
+			XLua.__XLua_Gen_Delegate5 hotfix0_Label_Click = __Hotfix0_Label_Click;
 			if (hotfix0_Label_Click != null)
 			{
 				hotfix0_Label_Click.Invoke(this, param);
@@ -811,7 +845,7 @@ namespace LogicLibrary
 
 		private void GWGCLabel_Click(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_GWGCLabel_Click = this.__Hotfix0_GWGCLabel_Click;
+			XLua.__XLua_Gen_Delegate5 hotfix0_GWGCLabel_Click = __Hotfix0_GWGCLabel_Click;
 			if (hotfix0_GWGCLabel_Click != null)
 			{
 				hotfix0_GWGCLabel_Click.Invoke(this, param);
@@ -846,7 +880,7 @@ namespace LogicLibrary
 
 		private void GWGCButton_Click(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_GWGCButton_Click = this.__Hotfix0_GWGCButton_Click;
+			XLua.__XLua_Gen_Delegate5 hotfix0_GWGCButton_Click = __Hotfix0_GWGCButton_Click;
 			if (hotfix0_GWGCButton_Click != null)
 			{
 				hotfix0_GWGCButton_Click.Invoke(this, param);
@@ -887,7 +921,7 @@ namespace LogicLibrary
 
 		private void InitHotSpringData(int key)
 		{
-			XLua.__XLua_Gen_Delegate4 hotfix0_InitHotSpringData = this.__Hotfix0_InitHotSpringData;
+			XLua.__XLua_Gen_Delegate4 hotfix0_InitHotSpringData = __Hotfix0_InitHotSpringData;
 			if (hotfix0_InitHotSpringData != null)
 			{
 				hotfix0_InitHotSpringData.Invoke(this, key);
@@ -900,7 +934,7 @@ namespace LogicLibrary
 
 		private void HotSpringLoadDone(object retVal, object param)
 		{
-			XLua.__XLua_Gen_Delegate56 hotfix0_HotSpringLoadDone = this.__Hotfix0_HotSpringLoadDone;
+			XLua.__XLua_Gen_Delegate56 hotfix0_HotSpringLoadDone = __Hotfix0_HotSpringLoadDone;
 			if (hotfix0_HotSpringLoadDone != null)
 			{
 				hotfix0_HotSpringLoadDone.Invoke(this, retVal, param);
@@ -958,7 +992,7 @@ namespace LogicLibrary
 
 		private void ClearHotSpringData()
 		{
-			XLua.__XLua_Gen_Delegate0 hotfix0_ClearHotSpringData = this.__Hotfix0_ClearHotSpringData;
+			XLua.__XLua_Gen_Delegate0 hotfix0_ClearHotSpringData = __Hotfix0_ClearHotSpringData;
 			if (hotfix0_ClearHotSpringData != null)
 			{
 				hotfix0_ClearHotSpringData.Invoke(this);
@@ -974,7 +1008,7 @@ namespace LogicLibrary
 
 		private void HotSpringUpdateMainInfo(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_HotSpringUpdateMainInfo = this.__Hotfix0_HotSpringUpdateMainInfo;
+			XLua.__XLua_Gen_Delegate5 hotfix0_HotSpringUpdateMainInfo = __Hotfix0_HotSpringUpdateMainInfo;
 			if (hotfix0_HotSpringUpdateMainInfo != null)
 			{
 				hotfix0_HotSpringUpdateMainInfo.Invoke(this, param);
@@ -1004,7 +1038,7 @@ namespace LogicLibrary
 
 		private bool ChecInkHotSpringMap()
 		{
-			XLua.__XLua_Gen_Delegate1 hotfix0_ChecInkHotSpringMap = this.__Hotfix0_ChecInkHotSpringMap;
+			XLua.__XLua_Gen_Delegate1 hotfix0_ChecInkHotSpringMap = __Hotfix0_ChecInkHotSpringMap;
 			bool result;
 			if (hotfix0_ChecInkHotSpringMap != null)
 			{
@@ -1028,7 +1062,7 @@ namespace LogicLibrary
 
 		private void HotSpringUpdateExpInfo(object param)
 		{
-			XLua.__XLua_Gen_Delegate5 hotfix0_HotSpringUpdateExpInfo = this.__Hotfix0_HotSpringUpdateExpInfo;
+			XLua.__XLua_Gen_Delegate5 hotfix0_HotSpringUpdateExpInfo = __Hotfix0_HotSpringUpdateExpInfo;
 			if (hotfix0_HotSpringUpdateExpInfo != null)
 			{
 				hotfix0_HotSpringUpdateExpInfo.Invoke(this, param);

@@ -105,6 +105,11 @@ namespace LogicLibrary
         Dictionary<int, List<CampNumberData>> CampDicList = new Dictionary<int, List<CampNumberData>>();
         int CoinNum;
         string BossName;
+        /// <summary>
+        /// Per monster group: refresh countdown and remaining count, shown for left tip type 27.
+        /// Nothing in the client fills it yet, so that tip keeps its last text.
+        /// </summary>
+        List<HuoDongShiFengInfo> mHuoDongShiFengInfo = new List<HuoDongShiFengInfo>();
         List<FuBenDisplayInfo.sLeftTipsInfo> GWGCList = new List<FuBenDisplayInfo.sLeftTipsInfo>();
         Dictionary<int, Transform> GWGCDic = new Dictionary<int, Transform>();
         Dictionary<int, Coroutine> CoroutineDic = new Dictionary<int, Coroutine>();

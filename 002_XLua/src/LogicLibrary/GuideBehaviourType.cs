@@ -2,7 +2,7 @@
 /// Values of GuideBehaviourType as ArenaPanelLogic.cs and its neighbours use them. Nothing in the
 /// client gives the numbers, so members keep the order they are first met in.
 /// </summary>
-public enum GuideBehaviourType
+public static class GuideBehaviourType
 {
-	DirectNext
+	public const int DirectNext = 0;
 }

@@ -262,13 +262,13 @@ namespace LogicLibrary
                             // Greyed and without a red dot by default. Both are undone only if
                             // some level has freeState 1, so an empty stateList leaves the button
                             // greyed.
-                            Global.SetGreyRecursively(data.getVip_go, true, false);
+                            Global.SetGreyRecursively(data.getVip_go, true);
                             data.vipRp_spr.gameObject.AFHide();
                             for (int i = 0; i < msg.stateList.Count; i++)
                             {
                                 if (msg.stateList[i].freeState == 1)
                                 {
-                                    Global.SetGreyRecursively(data.getVip_go, false, false);
+                                    Global.SetGreyRecursively(data.getVip_go, false);
                                     data.vipRp_spr.gameObject.AFShow();
                                     break;
                                 }
@@ -281,7 +281,7 @@ namespace LogicLibrary
                         if (data.tiyanVip_go.activeSelf)
                         {
                             Vipwindow.s_c_vip_get_level_award msg = Global.ProtoDeserialize<Vipwindow.s_c_vip_get_level_award>(stream);
-                            Global.SetGreyRecursively(data.getVip_go, true, false);
+                            Global.SetGreyRecursively(data.getVip_go, true);
                             data.vipRp_spr.gameObject.AFHide();
                             // VipAdStates is only set by an earlier s_c_vip_info_res. If an award
                             // reply comes first, this loop throws, and the catch at the end only
@@ -298,7 +298,7 @@ namespace LogicLibrary
                                 // msg.newInfo.
                                 if (VipAdStates[i].freeState == 1)
                                 {
-                                    Global.SetGreyRecursively(data.getVip_go, false, false);
+                                    Global.SetGreyRecursively(data.getVip_go, false);
                                     data.vipRp_spr.gameObject.AFShow();
                                     break;
                                 }
@@ -502,7 +502,7 @@ namespace LogicLibrary
                 // The speaker counts as holding the mic only when this broadcast names the local
                 // role and its type is operation. Any other role or type means the mic is
                 // released.
-                isGraspMicorphone = broadcast.roleId == Global.mInterClient.mMainCharacter.roleID? (broadcast.tp == (int)Defines.GrabMicType.operation) : false;
+                isGraspMicorphone = (long)broadcast.roleId == Global.mInterClient.mMainCharacter.roleID? (broadcast.tp == (int)Defines.GrabMicType.operation) : false;
                 if (isGraspMicorphone)
                 {
                     labaSpr.spriteName = "img_zjm_yysy1";
@@ -655,13 +655,13 @@ namespace LogicLibrary
             // A mic held on a channel other than the current one is released. The guild case is
             // checked first, so only one release is sent per call.
             if (NationSystemPanelViewData.channelId != (int)Defines.NationType.Guild &&
-                NationSystemPanelViewData.GuildMcId == Global.mInterClient.mMainCharacter.roleID)
+                (long)NationSystemPanelViewData.GuildMcId == Global.mInterClient.mMainCharacter.roleID)
             {
                 ModelManager.Instance.Get<NationSystemPanelViewData>().Send_GrabMic(
                     (int) Defines.NationType.Guild, 0);
             }
             else if (NationSystemPanelViewData.channelId != (int)Defines.NationType.Nation &&
-                     NationSystemPanelViewData.NationMcId == Global.mInterClient.mMainCharacter.roleID)
+                     (long)NationSystemPanelViewData.NationMcId == Global.mInterClient.mMainCharacter.roleID)
             {
                 ModelManager.Instance.Get<NationSystemPanelViewData>().Send_GrabMic((int) Defines.NationType.Nation, 0);
             }
@@ -958,8 +958,8 @@ namespace LogicLibrary
         /// </summary>
         private void SetPortrait()
         {
-            sbyte playersex = Global.mInterClient.mMainCharacter.mGender;
-            sbyte playerjob = Global.mInterClient.mMainCharacter.mJob;
+            int playersex = Global.mInterClient.mMainCharacter.mGender;
+            int playerjob = Global.mInterClient.mMainCharacter.mJob;
             int appearanceId = Global.mInterClient.mMainCharacter.GetAppearanceID((int) RoleAppearance.head);
             data.headIcon_spr.spriteName = Global.GetPlayerHeadIconName(appearanceId, playersex, playerjob);
             string headbkname = Global.GetPlayerHeadIconBgName(Global.mInterClient.mMainCharacter.GetAppearanceID((int) RoleAppearance.headbk));

@@ -99,7 +99,7 @@ namespace LogicLibrary
                         // Only the UI load type ends itself here: it stops ticking, releases the
                         // load controller, restores the camera and opens login. Other types stay
                         // full until closed elsewhere.
-                        if (loadingPanel.mType == LoadingPanelData.LoadType.UI)
+                        if (loadingPanel.mType == LoadingPanelData.MyType.UI)
                         {
                             StartProcess = false;
                             Global.uiMsgReceive.loadController = null;
@@ -125,12 +125,12 @@ namespace LogicLibrary
                 return;
             }
             // mType and mHid are read but not used. The branch below tests the panel's own mType.
-            var mType = (LoadingPanelData.LoadType)dict["Type"];
+            var mType = (LoadingPanelData.MyType)dict["Type"];
             var mHid = (bool)dict["hide"];
 
             GameObjectExpand.AFShow(loadingPanel.gameObject);
                 
-            if (loadingPanel.mType == LoadingPanelData.LoadType.UI)
+            if (loadingPanel.mType == LoadingPanelData.MyType.UI)
             {
                 GameObjectExpand.AFShow(loadingPanel.LoadingType.gameObject);
                 loadingPanel.LoadingType.text = Global.GetTip("L_P_L_10822");

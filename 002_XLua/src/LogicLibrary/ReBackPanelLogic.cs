@@ -136,7 +136,7 @@ namespace LogicLibrary
                 itemdata.mParent = DataClass.GoodsParent.transform;
                 itemdata.mLocalPos = new Vector3(0, 0);
                 itemdata.mTypeID = msg.nItemId[i];
-                itemdata.mZipNum = msg.nCount[i];
+                itemdata.mZipNum = (long)msg.nCount[i];
                 MsgDispatch.SendMsg((int)MsgDef.MsgDef_Data.uiCreatPubItem, itemdata);
             }
             DataClass.GoodsParent.Reposition();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using LitJson;
 namespace LogicLibrary
 {
     using AllaNor;
@@ -296,7 +297,7 @@ namespace LogicLibrary
         public void ChangeServer(ServerItem serverData)
         {
             Global.OpenCloseSound();
-            Global.server = LogicLibrary.config.serverVerify;
+            Global.server = config.serverVerify;
             Global.serverIP = serverData.ip;
             Global.serverPort = serverData.port;
 
@@ -307,7 +308,7 @@ namespace LogicLibrary
         private void OnLastClick(GameObject obj)
         {
             Global.OpenCloseSound();
-            Global.server = LogicLibrary.config.serverVerify;
+            Global.server = config.serverVerify;
             Global.serverIP = lastData.ip;
             Global.serverPort = lastData.port;
 

@@ -479,7 +479,7 @@ namespace LogicLibrary
                 //在线人数
                 if (guildData != null && guildData.mRealMembers != null)
                 {
-                    foreach (var member in guildData.mRealMembers.Values)
+                    foreach (Dictionary<object, object> member in guildData.mRealMembers.Values)
                     {
                         // The GuildMember object is only used for parsing and the debug line; it
                         // is not stored anywhere.

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using InterMsg;
 using UnityEngine.UI;
+using XLua;
 
 namespace LogicLibrary
 {

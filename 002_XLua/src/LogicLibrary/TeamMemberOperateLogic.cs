@@ -486,7 +486,7 @@ namespace LogicLibrary
             // makes the cast throw.
             long roleid = (long)infoDic["rollid"];
             int teamSetKey = (int)infoDic["groupId"];
-            int cachingTeamsetKey = Global.GetTeamSetKey();
+            string cachingTeamsetKey = Global.GetTeamSetKey();
             if (Data != null)
             {
                 Data.Init2(roleid, teamSetKey);

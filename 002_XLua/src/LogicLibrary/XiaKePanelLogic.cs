@@ -248,7 +248,7 @@ namespace LogicLibrary
             {
                 return;
             }
-            List<int> list = msg.list;//0单抽 1十抽 2自选单抽 3自选十抽
+            var list = msg.list;//0单抽 1十抽 2自选单抽 3自选十抽
             MyDebugLog("招募页面数据返回");
             if (XiaKeZhaoMuPanelView.openIs)
             {

@@ -285,7 +285,7 @@ namespace LogicLibrary
                                 int jpCount = data.Count;
                                 for (int i = 0; i < jpCount; ++i)
                                 {
-                                    InterMsg.InterItemDef item = InterMsg.InterClient.mItemDesp2[AFUtil.ParseInt(data[i]["itemid"].ToString())];
+                                    InterMsg.InterItemDef item = InterClient.mItemDesp2[AFUtil.ParseInt(data[i]["itemid"].ToString())];
                                     UtilItemParam param2 = new UtilItemParam();
                                     // jpdef entry i is placed under mItemParentList[i], so there
                                     // must not be more entries than parents.
@@ -343,10 +343,10 @@ namespace LogicLibrary
                 GameObject.Destroy(mSelectEffectList[i]);
             }
             mSelectEffectList.Clear();
-            string Account = AllaNor.DisplayMap.mLoginName;
+            string Account = DisplayMap.mLoginName;
             string RoleID = Global.mInterClient.mMainCharacter.roleID.ToString();
             string RoleName = Global.mInterClient.mMainCharacter.mName;
-            string ServerID = AllaNor.DisplayMap.mServerId;
+            string ServerID = DisplayMap.mServerId;
             string TimeStamp = mHelper.GetTimeStamp(true);
             string MultiTag = "0";
             // MultiTag is "1" for any draw with more than one spin. It is part of both the signed
@@ -634,7 +634,7 @@ namespace LogicLibrary
                 string itemName = "";
                 // This assumes the item table returns null for an unknown id, in which case a
                 // fallback name is shown.
-                InterMsg.InterItemDef item = InterMsg.InterClient.mItemDesp2[itemId];
+                InterMsg.InterItemDef item = InterClient.mItemDesp2[itemId];
                 if (item != null)
                 {
                     itemName = StringHelper.BuildString(ColorFormatHelper.GetHexColorByQuality(item._DB._quality), "【", item._DB._name, "】[-]");
@@ -677,7 +677,7 @@ namespace LogicLibrary
 
         void CreateLog(string RoleName, int itemId, int Count)
         {
-            InterMsg.InterItemDef item = InterMsg.InterClient.mItemDesp2[itemId];
+            InterMsg.InterItemDef item = InterClient.mItemDesp2[itemId];
             string itemName = "";
             if (item != null)
             {

@@ -1,12 +1,11 @@
 namespace PublicEnumLib
 {
 	/// <summary>
-	/// Values of PublicEnumLib.UI_SYSTEM_ID as MaterialSystemPanelData.cs and its neighbours use them;
-	/// callers cast them to and from int. Nothing in the client gives the numbers, so members keep the
-	/// order they are first met in.
+	/// Values of PublicEnumLib.UI_SYSTEM_ID as MaterialSystemPanelData.cs and its neighbours use them.
+	/// ID_1047 is 1047, the number its name ends with.
 	/// </summary>
-	public enum UI_SYSTEM_ID
+	public static class UI_SYSTEM_ID
 	{
-		ID_1047
+		public const int ID_1047 = 1047;
 	}
 }

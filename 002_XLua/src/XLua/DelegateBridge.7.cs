@@ -7,6 +7,7 @@ using LuaAPI = XLua.LuaDLL.Lua;
 #endif
 
 using System;
+using LitJson;
 
 
 namespace XLua

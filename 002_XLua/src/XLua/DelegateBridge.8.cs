@@ -163,7 +163,7 @@ namespace XLua
             }
         }
         
-        public HPBarColor __Gen_Delegate_Imp1448(object p0)
+        public HpBar.HPBarColor __Gen_Delegate_Imp1448(object p0)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -175,7 +175,7 @@ namespace XLua
                 int __gen_error = PCall(L, 1, 1, errFunc);
                 // An enum return is converted by the translator, which accepts what its Get for
                 // this enum accepts.
-                HPBarColor __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
+                HpBar.HPBarColor __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
                 
                 LuaAPI.lua_settop(L, errFunc - 1);
                 
@@ -183,7 +183,7 @@ namespace XLua
             }
         }
         
-        public HPBarColor __Gen_Delegate_Imp1449(object p0, object p1)
+        public HpBar.HPBarColor __Gen_Delegate_Imp1449(object p0, object p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -194,7 +194,7 @@ namespace XLua
                 translator.PushAny(L, p1);
                 
                 int __gen_error = PCall(L, 2, 1, errFunc);
-                HPBarColor __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
+                HpBar.HPBarColor __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
                 
                 LuaAPI.lua_settop(L, errFunc - 1);
                 

@@ -25,15 +25,6 @@ namespace UnityEngine.Networking
             get { return null; }
         }
 
-        public virtual string text
-        {
-            get
-            {
-                byte[] d = data;
-                return d == null ? null : Encoding.UTF8.GetString(d);
-            }
-        }
-
         internal abstract void Begin(long? resumeFrom);
         internal abstract void Receive(byte[] buffer, int count);
 
@@ -77,11 +68,6 @@ namespace UnityEngine.Networking
         private readonly bool m_Append;
         private FileStream m_File;
 
-        public DownloadHandlerFile(string path)
-            : this(path, false)
-        {
-        }
-
         public DownloadHandlerFile(string path, bool append)
         {
             m_Path = path;
@@ -123,17 +109,13 @@ namespace UnityEngine.Networking
         {
             m_Data = data;
         }
-
     }
 
     public class UnityWebRequestAsyncOperation : AsyncOperation
     {
-        public UnityWebRequest webRequest { get; internal set; }
-
         internal UnityWebRequestAsyncOperation(UnityWebRequest request)
-            : base(() => request.isDone, () => request.downloadProgress)
+            : base(() => request.isDone)
         {
-            webRequest = request;
         }
     }
 
@@ -157,7 +139,6 @@ namespace UnityEngine.Networking
         private CancellationTokenSource m_Cancel;
         private Task m_Task;
         private long m_Downloaded;
-        private long m_Expected = -1;
         private volatile Result m_Result = Result.InProgress;
         private volatile string m_Error;
 
@@ -190,14 +171,14 @@ namespace UnityEngine.Networking
             return new UnityWebRequest(uri, "PUT", new DownloadHandlerBuffer(), new UploadHandlerRaw(bodyData));
         }
 
-        public string url { get; set; }
-        public string method { get; set; }
+        private readonly string url;
+        private readonly string method;
         public int timeout { get; set; }
         public DownloadHandler downloadHandler { get; set; }
         internal UploadHandlerRaw uploadHandler;
         private long responseCode;
 
-        public bool isDone
+        internal bool isDone
         {
             get { return m_Task != null && m_Task.IsCompleted; }
         }
@@ -215,17 +196,6 @@ namespace UnityEngine.Networking
         public ulong downloadedBytes
         {
             get { return (ulong)Interlocked.Read(ref m_Downloaded); }
-        }
-
-        public float downloadProgress
-        {
-            get
-            {
-                if (isDone)
-                    return 1f;
-                long expected = Interlocked.Read(ref m_Expected);
-                return expected > 0 ? (float)downloadedBytes / expected : 0f;
-            }
         }
 
         public void SetRequestHeader(string name, string value)
@@ -306,8 +276,6 @@ namespace UnityEngine.Networking
                         foreach (var kv in response.Content.Headers)
                             h[kv.Key] = string.Join(", ", kv.Value);
                         m_ResponseHeaders = h;
-                        if (response.Content.Headers.ContentLength.HasValue)
-                            Interlocked.Exchange(ref m_Expected, response.Content.Headers.ContentLength.Value);
                         if (handler != null && method != "HEAD")
                         {
                             handler.Begin(null);

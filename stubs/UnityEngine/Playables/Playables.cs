@@ -36,7 +36,7 @@ namespace UnityEngine.Playables
             m_Node = node;
         }
 
-        public static Playable Null
+        internal static Playable Null
         {
             get { return new Playable(null); }
         }
@@ -127,7 +127,7 @@ namespace UnityEngine.Playables
     {
         public abstract Playable CreatePlayable(PlayableGraph graph, GameObject owner);
 
-        public virtual double duration
+        internal virtual double duration
         {
             get { return double.PositiveInfinity; }
         }

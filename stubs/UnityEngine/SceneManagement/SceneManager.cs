@@ -18,16 +18,6 @@ namespace UnityEngine.SceneManagement
         {
             get { return m_Name; }
         }
-
-        public bool isLoaded
-        {
-            get { return m_Handle != 0; }
-        }
-
-        public int buildIndex
-        {
-            get { return 0; }
-        }
     }
 
     public static class SceneManager

@@ -1,0 +1,13 @@
+namespace BossTarget
+{
+	/// <summary>
+	/// Values of BossTarget.TaskState as BossTargetTaskItemData.cs and its neighbours use them. Nothing
+	/// in the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum TaskState
+	{
+		Underway,
+		CanGet,
+		Finish
+	}
+}

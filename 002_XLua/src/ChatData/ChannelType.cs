@@ -1,0 +1,11 @@
+namespace ChatData
+{
+	/// <summary>
+	/// Values of ChatData.ChannelType as LittleChatPanelData.cs and its neighbours use them. Nothing in
+	/// the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum ChannelType
+	{
+		Guild
+	}
+}

@@ -1,0 +1,11 @@
+namespace Country
+{
+	/// <summary>
+	/// Values of Country.SodierOnlineEnum as liftguardItemView.cs and its neighbours use them. Nothing
+	/// in the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum SodierOnlineEnum
+	{
+		OnLine
+	}
+}

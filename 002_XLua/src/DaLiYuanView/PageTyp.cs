@@ -1,0 +1,11 @@
+namespace DaLiYuanView
+{
+	/// <summary>
+	/// Values of DaLiYuanView.PageTyp as EquipDepotLogic.cs and its neighbours use them. Nothing in the
+	/// client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum PageTyp
+	{
+		JinBi
+	}
+}

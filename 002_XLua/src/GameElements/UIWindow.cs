@@ -1,0 +1,11 @@
+namespace GameElements
+{
+	/// <summary>
+	/// Values of GameElements.UIWindow as RechargeActivityLogic.cs and its neighbours use them. Nothing
+	/// in the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum UIWindow
+	{
+		RechargeUI
+	}
+}

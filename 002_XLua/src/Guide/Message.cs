@@ -1,0 +1,11 @@
+namespace Guide
+{
+	/// <summary>
+	/// Values of Guide.Message as InterClient.8.cs and its neighbours use them. Nothing in the client
+	/// gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum Message
+	{
+		Msg_S2C_GuideDataInfo
+	}
+}

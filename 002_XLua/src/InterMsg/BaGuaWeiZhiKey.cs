@@ -1,0 +1,13 @@
+namespace InterMsg
+{
+	/// <summary>
+	/// Values of InterMsg.BaGuaWeiZhiKey as LLingItemTipPanelView.cs and its neighbours use them.
+	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum BaGuaWeiZhiKey
+	{
+		BaGuaWeiZhiPos,
+		BaGuaLingFuLeiXing,
+		OwnerRole
+	}
+}

@@ -1,0 +1,11 @@
+namespace InterMsg
+{
+	/// <summary>
+	/// Values of InterMsg.TaskRunBusinessType as AuctionItemPrefabLogic.cs and its neighbours use them.
+	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum TaskRunBusinessType
+	{
+		TaskBusiness_Count
+	}
+}

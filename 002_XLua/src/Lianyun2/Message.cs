@@ -1,0 +1,11 @@
+namespace Lianyun2
+{
+	/// <summary>
+	/// Values of Lianyun2.Message as InterClient.8.cs and its neighbours use them. Nothing in the
+	/// client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum Message
+	{
+		S_C_Send_Donate_Data
+	}
+}

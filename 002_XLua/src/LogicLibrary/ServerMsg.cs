@@ -1,0 +1,11 @@
+namespace LogicLibrary
+{
+	/// <summary>
+	/// Values of LogicLibrary.ServerMsg as SystemOpenUtil.cs and its neighbours use them. Nothing in
+	/// the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum ServerMsg
+	{
+		MJPREPARE
+	}
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Values of Quality as MarryFanItemDataView.cs and its neighbours use them. Nothing in the client
+/// gives the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum Quality
+{
+	white
+}

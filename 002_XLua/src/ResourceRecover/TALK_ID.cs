@@ -1,0 +1,11 @@
+namespace ResourceRecover
+{
+	/// <summary>
+	/// Values of ResourceRecover.TALK_ID as MainPanelIconNotify.cs and its neighbours use them. Nothing
+	/// in the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum TALK_ID
+	{
+		WINDOW_CLIENT_NTF_SHOW_ICON
+	}
+}

@@ -1,0 +1,11 @@
+namespace Summon
+{
+	/// <summary>
+	/// Values of Summon.TALK_ID as MainPanelIconNotify.cs and its neighbours use them. Nothing in the
+	/// client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum TALK_ID
+	{
+		S_C_Ntfy_DisSummonIcon
+	}
+}

@@ -1,0 +1,13 @@
+namespace cmd
+{
+	/// <summary>
+	/// Ids AwakePanelData.cs passes through MsgDispatch as cmd.CMD. Where nothing gives a number,
+	/// members keep the order they are first met in, numbered upward from 2902000, above every id in
+	/// use, so they cannot collide with another message.
+	/// </summary>
+	public enum CMD
+	{
+		UIMSG_CREATE_COMMTIP = 2902000,
+		MSG_INTER_SERVER_PLAYER_GRADE_CHANGE = 2902001
+	}
+}

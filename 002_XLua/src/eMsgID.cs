@@ -1,0 +1,20 @@
+/// <summary>
+/// Ids Player3DMain.cs passes through MsgDispatch as eMsgID. Members whose handler another listener
+/// registers under a literal id have that id (NtyMapEnter 1071). Where nothing gives a number,
+/// members keep the order they are first met in, numbered upward from 2700000, above every id in
+/// use, so they cannot collide with another message.
+/// </summary>
+public enum eMsgID
+{
+	ShowBtn_Pet = 2700000,
+	Change_Follow_OBJ_ID = 2700001,
+	FollowTargetMove = 2700002,
+	PlayTPEffect = 2700003,
+	OnBeforeFlyCheckResult = 2700004,
+	NtyMapEnter = 1071,
+	OnShowTopTip = 2700005,
+	FindRoadAttack = 2700006,
+	ShouldResetTransform = 2700007,
+	CameraChangeEnd = 2700008,
+	CameraChangeStart = 2700009
+}

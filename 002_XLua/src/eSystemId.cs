@@ -1,0 +1,10 @@
+/// <summary>
+/// Values of eSystemId as EquipBagView.cs and its neighbours use them. Nothing in the client gives
+/// the numbers, so members keep the order they are first met in.
+/// </summary>
+public enum eSystemId
+{
+	Market,
+	SingleSell,
+	ChongZhi
+}

@@ -1,0 +1,11 @@
+namespace shopsystem
+{
+	/// <summary>
+	/// Values of shopsystem.eShopBusiness as SuiShenShopItemView.cs and its neighbours use them.
+	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum eShopBusiness
+	{
+		CS_BUY_ITEM
+	}
+}
