@@ -73,4 +73,15 @@ public class AFUtil
 	{
 		return new Color(r / 255, g / 255, b / 255, a / 255);
 	}
+
+	/// <summary>
+	/// Sub-tabs of the forge panel, as the bag's "type" field names them. Nothing gives the
+	/// numbers, so members keep the order they are first met in.
+	/// </summary>
+	public enum SubTab
+	{
+		gs_tab_qianghua,
+		gs_tab_dazao,
+		gs_tab_hunshi
+	}
 }

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using AllaNor;
-using UnityEngine.UI.Extensions;
 using XLua;
 
 /// <summary>

@@ -6,4 +6,8 @@ public class AutoFightState
     public const int AUTO_NONE = 0;
     public const int AUTO_HOOKING = 1;
     public const int AUTO_FIGHTING = 2;
+    /// <summary>
+    /// Set when path-finding takes over (the treasure map): auto fight is stopped, as AUTO_NONE.
+    /// </summary>
+    public const int OnFind = AUTO_NONE;
 }

@@ -7,7 +7,6 @@ using DisItem;
 using InterMsg;
 using UnityEngine;
 using AllaNor;
-using StringHelper = XUtliPoolLib.StringHelper;
 
 public class BossTargetTreasurePanelData : CustomBehavior
 {

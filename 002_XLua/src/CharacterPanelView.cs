@@ -1210,6 +1210,18 @@ public class CharacterPanelView : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The create-character failures GetErrorDesp names (100 is success). Nothing in the client gives
+    /// their numbers, so they keep declaration order.
+    /// </summary>
+    enum ErrorCode
+    {
+        NameError,
+        NameDuplicate,
+        NumMax,
+        NumberisLimitArea,
+    }
+
     //创建角色
     private void CreatRole_Click()
     {

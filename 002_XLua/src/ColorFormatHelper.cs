@@ -202,7 +202,7 @@ public class ColorFormatHelper
         return Color.white;
     }
 
-    public static string NewChangeSingleColor(string font,int Sharp)
+    public static string NewChangeSingleColor(string font,int Sharp = 16)
     {
         string str = null;
         // Even when this check fails, str is still overwritten by the switch below, so an empty
@@ -712,5 +712,15 @@ public class ColorFormatHelper
         }
 
         return str;
+    }
+
+    /// <summary>
+    /// Colour ids for NewChangeSingleColor: Red is 4 ([CB0A05], red_light_4); Normal is 1, the
+    /// plain white the id list starts with (0 is no colour and gives no text).
+    /// </summary>
+    public enum ColorType
+    {
+        Normal = 1,
+        Red = 4
     }
 }

@@ -787,4 +787,13 @@ public class CommTipData : MonoBehaviour
     public delegate void ButtonClick();
 
     public delegate void GouClick(bool gou);
+
+    /// <summary>
+    /// MsgDispatch ids of the confirm tip: OPEN_PANEL is 100095, the id pubConfirm listens on
+    /// (sent with a TipParam).
+    /// </summary>
+    public enum CommTipEvent
+    {
+        OPEN_PANEL = 100095
+    }
 }

@@ -1,14 +1,17 @@
 /// <summary>
-/// Ids InterClient.9.cs passes through MsgDispatch as CommandID. Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2010000, above every id in
-/// use, so they cannot collide with another message.
+/// Ids InterClient.9.cs passes through MsgDispatch or writes on the wire as CommandID.
+/// C_S_DELET_EMAIL is InterMsg.InterProtocol.C_S_Delete_Mail; S_C_CHANGE_NAME is
+/// InterProtocol.S_C_ChangeName, the id the name-change listeners hear; VIEW_OPEN_PUB_BG is the
+/// id every other sender of a PubBgPrefabParam uses. Where nothing gives a number, a member takes
+/// its place in the declaration (S_C_PLAYER_END, the two-byte end tag read after each message,
+/// has to fit in a short).
 /// </summary>
 public enum CommandID
 {
-	C_S_DELET_EMAIL = 2010000,
-	S_C_PLAYER_END = 2010001,
-	S_C_CHANGE_NAME = 2010002,
-	C_S_SELF_PLAYER_CHAT_MSG_RES = 2010003,
-	S_C_PLAYER_CHAT_MSG = 2010004,
-	VIEW_OPEN_PUB_BG = 2010005
+	C_S_DELET_EMAIL = 1002,
+	S_C_PLAYER_END = 1,
+	S_C_CHANGE_NAME = 132,
+	C_S_SELF_PLAYER_CHAT_MSG_RES = 3,
+	S_C_PLAYER_CHAT_MSG = 4,
+	VIEW_OPEN_PUB_BG = 100202
 }

@@ -24,5 +24,9 @@ public struct ControllerShowData
         type2 = 103,
         type3 = 104,
         type4 = 105,
+        // The arena fight sends Friend for PK type 1 and Guild otherwise; nothing gives their
+        // numbers, so they follow on in the order they are first met in.
+        Friend = 106,
+        Guild = 107,
     }
 }

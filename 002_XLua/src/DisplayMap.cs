@@ -6,6 +6,7 @@ using Object = UnityEngine.Object;
 using UnityEngine;
 using InterMsg;
 using DG.Tweening;
+using HpBar;
 
 public class DisplayMap
 {
@@ -1404,5 +1405,26 @@ public class DisplayMap
     {
         lastEnermyCountryLoadData.Reset();
         mContinuFindRoud = "";
+    }
+
+    /// <summary>
+    /// mAutoFightState when auto fight is off: IDLE is 0 (the hook controller tests != 0 for the
+    /// same check). Nothing gives ANTIADDICTION_IDLE; it takes the next value after the states in
+    /// use (0 to 2).
+    /// </summary>
+    public enum AUTOFIGHTSTATE
+    {
+        IDLE = 0,
+        ANTIADDICTION_IDLE = 3
+    }
+
+    /// <summary>
+    /// mAutoFightState while auto fight runs: 1 searching for a target, 2 fighting one (the camera
+    /// and hook controller test == 2 || == 1 for the same check).
+    /// </summary>
+    public static class AutoFightState
+    {
+        public const int AUTO_FIGHT_SEARCH = 1;
+        public const int AUTO_FIGHT_LOCK = 2;
     }
 }

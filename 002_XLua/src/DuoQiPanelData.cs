@@ -5,7 +5,6 @@ using UnityEngine;
 using InterMsg;
 using XLua;
 using AllaNor;
-using YouYiServer;
 using GrabFlagWar;
 
 public class DuoQiPanelData : MonoBehaviour

@@ -7,7 +7,6 @@ using EquipSystem;
 using InterMsg;
 using static GarteRel.StaticData;
 using AllaNor;
-using Logger = UnityEngine.Logger;
 
 public class EquipHardenPanelView : CustomBehavior
 {

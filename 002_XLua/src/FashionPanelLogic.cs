@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Table = ProtoTable;
 using DG.Tweening;
 using ProtoTable;
 

@@ -1,7 +1,6 @@
 /// <summary>
 ///  角色页面控制脚本
 /// </summary>
-using YouYiServer;
 using AllaNor;
 using System.Collections.Generic;
 using UnityEngine;

@@ -5,7 +5,6 @@ using UnityEngine;
 using LogicLibrary;
 using static InterClient;
 using System.Runtime.CompilerServices;
-using YouYiServer;
 using AllaNor;
 using GarteRel;
 using static GarteRel.StaticData;

@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using XLua;
 using AllaNor;
+using HpBar;
 
 [LuaCallCSharp]
 public class GameMsgReceive : MonoBehaviour

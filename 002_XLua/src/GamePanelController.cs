@@ -1,5 +1,4 @@
 using UnityEngine;
-using YouYiServer;
 using System.Collections;
 using System.Collections.Generic;
 using LogicLibrary;

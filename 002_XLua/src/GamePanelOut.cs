@@ -1,6 +1,5 @@
 using UnityEngine;
 using LogicLibrary;
-using YouYiServer;
 
 public class GamePanelOut : MonoBehaviour
 {

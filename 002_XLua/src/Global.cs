@@ -17,11 +17,56 @@ using System.Runtime;
 using DG.Tweening;
 using EquipSystem;
 using LogicLibrary;
-using SpriteColor = UtilTools.SpriteColor;
 
-public class Global
+public partial class Global
 {
 	public static InterClient mInterClient = null;
+	// escortCarStatus while the player escorts a car (GameMsgReceive: status 2 means escorting).
+	public const int CARSTATUS_IN_CAR = 2;
+	// The script system the shop messages go to (the shop panels send to "shop").
+	public const string MODULE_SHOP = "shop";
+
+	private static Global instance;
+
+	/// <summary>
+	/// An instance for the panels that ask through it whether the script side takes part.
+	/// </summary>
+	public static Global Instance
+	{
+		get
+		{
+			if (instance == null)
+			{
+				instance = new Global();
+			}
+			return instance;
+		}
+	}
+
+	/// <summary>
+	/// Whether the script side is up: the Lua manager has not been torn down.
+	/// </summary>
+	public bool IsXLuaRunning(object caller)
+	{
+		return !NewLuaManager.Destroyed;
+	}
+
+	/// <summary>
+	/// True when the script side has taken over the named method of caller, so its C# body must not
+	/// run. Script patches reach C# through the __Hotfix fields and nothing registers take-overs
+	/// here, so the C# body always runs.
+	/// </summary>
+	public bool XLuaCallCSharp(object caller, string method, params object[] args)
+	{
+		return false;
+	}
+
+	public bool XLuaCallCSharp(object caller, string method, out string result)
+	{
+		result = null;
+		return false;
+	}
+
 	// The state the game is in, as a GameState value; no C# code changes it, the script may.
 	public static int GameStateCur = (int)GameState.Playing;
 	public static GameObject mGameReceive = null;

@@ -1,6 +1,9 @@
 /// <summary>
-/// Values of GlobalDefine as Player3DLoadRenderComponent.cs and its neighbours use them. Nothing in
-/// the client gives the numbers, so members keep the order they are first met in.
+/// Values of GlobalDefine as Player3DLoadRenderComponent.cs and its neighbours use them. The ghost
+/// types and INVALID_ID are numbers that nothing in the client gives, so they keep the order they are
+/// first met in. The POOL constants are the names of object pools that PoolManager.Spawn and Recycle
+/// take: SwimEffectControl recycles its object into "SwimEffectPool", and the other pool names follow
+/// that pattern.
 /// </summary>
 public static class GlobalDefine
 {
@@ -8,10 +11,10 @@ public static class GlobalDefine
 	public const int GHOST_TYPE_MONSTER = 1;
 	public const int INVALID_ID = 2;
 	public const int GHOST_TYPE_PLAYER = 3;
-	public const int POOL_MODEL_LOADING = 4;
+	public const string POOL_MODEL_LOADING = "ModelLoadingPool";
 	public const int GHOST_TYPE_PLANT = 5;
-	public const int POOL_BANNER = 6;
-	public const int POOL_BOSS_GRAVESTONE = 7;
-	public const int SWIM_EFFECT_POOL = 8;
-	public const int BAOKAI_EFFECT_POOL = 9;
+	public const string POOL_BANNER = "BannerPool";
+	public const string POOL_BOSS_GRAVESTONE = "BossGravestonePool";
+	public const string SWIM_EFFECT_POOL = "SwimEffectPool";
+	public const string BAOKAI_EFFECT_POOL = "BaoKaiEffectPool";
 }

@@ -2,7 +2,6 @@ using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using UnityEngine.U2D;
 using System.Collections;
 using AllaNor;
 using UnityEngine.Video;

@@ -509,7 +509,7 @@ public class GuildPanelView : MonoBehaviour
             // application changes.
             foreach (var info in unionInfos)
             {
-                Global.mInterClient.JoinGuild(info.mName);
+                Global.mInterClient.JoinGuild(info.mName, 0);
             }
         }
     }
@@ -527,7 +527,7 @@ public class GuildPanelView : MonoBehaviour
     void Awake()
     {
         join_spr = join_go.GetComponent<UISprite>();
-        Global.mInterClient.ListGuild();
+        Global.mInterClient.ListGuild(0);
         AddUIListeners();
         AddListeners();
         ModelManager.Instance.Get<GuildSystemViewData>().Send_GuildList();
@@ -615,7 +615,7 @@ public class GuildPanelView : MonoBehaviour
                 }
                 else
                 {
-                    Global.mInterClient.JoinGuild(selectItem.GetInfo().mName);
+                    Global.mInterClient.JoinGuild(selectItem.GetInfo().mName, 0);
                     join_lbl.text = Global.GetTip("U_L_L_11104"); // 已申请
                     join_spr.spriteName = "btn_anniu2";
                     join_lbl.effectColor = AFUtil.BuildColor(58f, 71f, 110f, 255f);

@@ -344,7 +344,7 @@ public partial class InterClient : MonoBehaviour
     /// <summary>
     /// 队伍聊天
     /// </summary>
-    public void GroupChat(string msg, int pos)
+    public void GroupChat(string msg, int pos = Int32.MaxValue)
     {
         if (__Hotfix0_GroupChat != null)
         {
@@ -408,7 +408,7 @@ public partial class InterClient : MonoBehaviour
                         {
                             Summon.C_S_ReqSummonCanUse reqCanUseSummon = new Summon.C_S_ReqSummonCanUse();
                             reqCanUseSummon.nItemId = type_id;
-                            Global.SendLuaMsg(Summon.SummonLuaSys, (int)Summon.Server2ClientMsg.S_C_AckCanUseSummon, reqCanUseSummon);
+                            Global.SendLuaMsg("Summon", (int)Summon.Server2ClientMsg.S_C_AckCanUseSummon, reqCanUseSummon);
                         }
                         else
                         {

@@ -12,16 +12,12 @@ using Lianyun2;
 using MessageLibrary;
 using StarPulse;
 using Type = System.Type;
-using Variant = Privirex.XDLUA.Variant;
-using variant = Privirex.XDLUA.Variant<System.Type, float>;
-using dxTimer = UnityEngine.Timer;
 using Misc;
 using Action = System.Action;
 using AfBase;
 using ChangeName;
 using RedPacket;
 using funcsystem;
-using JDShop = ActivityPanel.JDShop;
 using Monster1 = Global;
 
 public partial class InterClient : MonoBehaviour

@@ -890,6 +890,30 @@ public partial class InterClient
         SendMsg(BuildBA(InterMsg.InterProtocol.C_S_Group_FindRoadAndGoTo));
     }
 
+    // 申请人的列表: the players asking to join the group; the answer comes as 922.
+    public void ReqGroupList()
+    {
+        SendMsg(BuildBA(InterMsg.InterProtocol.C_S_Want_To_Join_List_Group));
+    }
+
+    // Sorts the treasure depot; the server answers with S_C_Sort_Item_Begin and _End.
+    public void SortTreasureDepot(int flags)
+    {
+        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqSortItem);
+        ba.writeInt(flags);
+        SendMsg(ba);
+    }
+
+    // 抢红包: goes out through the red packet panel logic's script message.
+    public void GrabRedPacket(int redPacketId)
+    {
+        LogicLibrary.SendRedPacketPanelLogic logic = ModelManager.Instance.Get<LogicLibrary.SendRedPacketPanelLogic>();
+        if (logic != null)
+        {
+            logic.SendMsg(RedPacket.MsgID.Msg_C2S_RedPacket_Notify_Get_VALUE, redPacketId);
+        }
+    }
+
     public void ChangeGroupSet(int groupType, int limitLevel, int limitPower, int autoAgree)
     {
         InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.C_S_Group_SET);

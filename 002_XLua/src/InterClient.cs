@@ -991,7 +991,7 @@ public partial class InterClient : MonoBehaviour
     }
 
     //客户端->服务端 聊天频道
-    public void NormalChat(string msg, int pos)
+    public void NormalChat(string msg, int pos = Int32.MaxValue)
     {
         XLua.__XLua_Gen_Delegate73 gen_to_be_invoked = __Hotfix0_NormalChat;
         if (null != gen_to_be_invoked) {
@@ -1030,7 +1030,7 @@ public partial class InterClient : MonoBehaviour
     }
 
     //客户端->服务端 聊天频道
-    public void PrivateChat(Int64 roleid, string msg, int pos)
+    public void PrivateChat(Int64 roleid, string msg, int pos = Int32.MaxValue)
     {
         XLua.__XLua_Gen_Delegate615 gen_to_be_invoked = __Hotfix0_PrivateChat;
         if (null != gen_to_be_invoked) {
@@ -1062,7 +1062,7 @@ public partial class InterClient : MonoBehaviour
     }
 
     //客户端->服务端 世界聊天频道
-    public void WorldChat(string msg, int pos)
+    public void WorldChat(string msg, int pos = Int32.MaxValue)
     {
         XLua.__XLua_Gen_Delegate73 gen_to_be_invoked = __Hotfix0_WorldChat;
         if (null != gen_to_be_invoked) {
@@ -1081,7 +1081,7 @@ public partial class InterClient : MonoBehaviour
     }
 
     //客户端->服务端 国家聊天
-    public void CountryChat(string msg, int pos)
+    public void CountryChat(string msg, int pos = Int32.MaxValue)
     {
         XLua.__XLua_Gen_Delegate73 gen_to_be_invoked = __Hotfix0_CountryChat;
         if (null != gen_to_be_invoked) {
@@ -1100,7 +1100,7 @@ public partial class InterClient : MonoBehaviour
     }
 
     //客户端->服务端 国家联盟聊天
-    public void CountryAllyChat(string msg, int pos)
+    public void CountryAllyChat(string msg, int pos = Int32.MaxValue)
     {
         XLua.__XLua_Gen_Delegate73 gen_to_be_invoked = __Hotfix0_CountryAllyChat;
         if (null != gen_to_be_invoked) {
@@ -1148,7 +1148,7 @@ public partial class InterClient : MonoBehaviour
     }
 
     //公会聊天
-    public void GuildChat(string msg, int pos)
+    public void GuildChat(string msg, int pos = Int32.MaxValue)
     {
         XLua.__XLua_Gen_Delegate73 gen_to_be_invoked = __Hotfix0_GuildChat;
         if (null != gen_to_be_invoked) {

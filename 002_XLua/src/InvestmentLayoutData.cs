@@ -67,9 +67,9 @@ public partial class InvestmentLayoutData : MonoBehaviour
         {
             // Removes the scene-container layer from the main camera and moves UIMask onto that
             // layer so it stops rendering while this panel is open. LuaOnDestroy restores both.
-            Global._MainCamera.cullingMask &= ~(1 << LayerMask.NameToLayer(Global.LAYER_SCENE_CONTAINER));
+            CameraManager.MainCamera.cullingMask &= ~(1 << LayerMask.NameToLayer(Global.LAYER_SCENE_CONTAINER));
             GameObject.Find("UIMask").layer = LayerMask.NameToLayer(Global.LAYER_SCENE_CONTAINER);
-            modelPreviewTexture.SkeletonDataAsset = Global.LoadAsset<SkeletonDataAsset>(StringHelper.StringAppend(Global.ResSpine, "Panel/SpineJinHuaTaiYang/UI_SpineJinHuaTaiYang_SkeletonData"));
+            modelPreviewTexture.SkeletonDataAsset = Global.LoadAsset<SkeletonDataAsset>(StringHelper.BuildString(Global.ResSpine, "Panel/SpineJinHuaTaiYang/UI_SpineJinHuaTaiYang_SkeletonData"));
             modelPreviewTexture.Initialize(false);
             modelPreviewTexture.AnimationName = "animation";
             modelPreviewTexture.Skeleton.SetSlotsToSetupPose();
@@ -96,7 +96,7 @@ public partial class InvestmentLayoutData : MonoBehaviour
         AllaNor.MsgDispatch.RemoveListener(ActivityMessageDefine.SERVER_REWARD_CHANGE, Change);
         AllaNor.MsgDispatch.RemoveListener(ActivityMessageDefine.GameActivity, GetRedPointInfoCB);
         GameObject.Find("UIMask").layer = LayerMask.NameToLayer("UI");
-        Global._MainCamera.cullingMask |= 1 << LayerMask.NameToLayer(Global.LAYER_SCENE_CONTAINER);
+        CameraManager.MainCamera.cullingMask |= 1 << LayerMask.NameToLayer(Global.LAYER_SCENE_CONTAINER);
     }
 
     private void ShowUpgrade()

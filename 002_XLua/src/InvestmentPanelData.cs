@@ -337,6 +337,17 @@ public class InvestmentPanelData : CustomBehavior
     }
 
     /// <summary>
+    /// The award states that ChangeStateNum puts in order. Nothing in the client gives
+    /// their numbers, so they keep declaration order.
+    /// </summary>
+    enum ButtonState
+    {
+        ECAN_GET,
+        EFINISH,
+        ERECEIVED,
+    }
+
+    /// <summary>
     /// Any state not listed maps to 2, which places it between finished and received.
     /// </summary>
     private int ChangeStateNum(int state)

@@ -24,7 +24,7 @@ public class JiNengLan : MonoBehaviour {
 	/// Each call sends one slot update to the server at position lanId plus one; id 0 empties the
 	/// slot.
 	/// </summary>
-	public void SetJiNengLan(int Skillid, bool isZ)
+	public void SetJiNengLan(int Skillid, bool isZ = true)
 	{
 		skillid = Skillid;
 		isZhuangbei = isZ;
@@ -37,7 +37,7 @@ public class JiNengLan : MonoBehaviour {
 		Global.SendLuaMsg("SkillUpgrade", 104, quickPos);
 	}
 
-	public void SetIcon(int skillTypeID, bool iszhu)
+	public void SetIcon(int skillTypeID, bool iszhu = true)
 	{
 		if (skillIcon != null) {
 			skillIcon.spriteName = GetSkillIcon(skillTypeID);

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
-using EventHandler = InterMsg.EventHandler;
 
 /// <summary>
 /// Result screen shown after an arena loss: opponent name and country icon, a countdown that closes

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
 using InterMsg;
-using EventHandler = InterMsg.EventHandler;
 
 /// <summary>
 /// Result screen shown after an arena win; same flow as the loss screen, plus spirit-equip reward

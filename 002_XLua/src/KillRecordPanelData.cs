@@ -1,5 +1,4 @@
 using UnityEngine;
-using YouYiServer;
 
 /// <summary>
 /// Panel view whose behaviour is supplied by the "KillrecordLogic" script; each Unity and button

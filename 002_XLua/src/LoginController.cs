@@ -147,7 +147,7 @@ public class LoginController : MonoBehaviour
 			DestroyImmediate(nInter);
 		}
 		nInter = mRecieve.AddComponent<InterClient>();
-		nInter.socket = nsocket;
+		nInter.SetSocket(nsocket);
 
         GameHttpReportedManager._instance.ReportedLoginGameServerLogBegin();
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using YouYiServer;
 using LogicLibrary;
 using AllaNor;
 

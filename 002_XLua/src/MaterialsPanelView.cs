@@ -1,10 +1,8 @@
-using Attribute;
 using clfb;
 using DataLibrary;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using YouYiServer;
 using AllaNor;
 using System;
 

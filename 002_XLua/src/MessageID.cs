@@ -3,10 +3,12 @@
 /// listener registers under a literal id have that id (RP_WingLianLingPanel_GwUpPanel_UpBtn
 /// 100121). Where nothing gives a number, members keep the order they are first met in, numbered
 /// upward from 2960000, above every id in use, so they cannot collide with another message.
+/// Item_Add is 1000003: InterClient sends it with the position/typeID/show_flags/clientmsg
+/// dictionary that every Process_Item_Change listener of 1000003 reads.
 /// </summary>
 public static class MessageID
 {
-	public const int Item_Add = 2960000;
+	public const int Item_Add = 1000003;
 	public const int Item_Strong_Update = 2960001;
 	public const int Item_WashPray_Update = 2960002;
 	public const int Item_Purify_Update = 2960003;

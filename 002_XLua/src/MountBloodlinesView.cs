@@ -5,6 +5,7 @@ using UnityEngine;
 using System.Linq;
 using DataLibrary;
 using AllaNor;
+using InterMsg;
 
 /// <summary>
 /// 坐骑血脉界面

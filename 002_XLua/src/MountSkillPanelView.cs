@@ -10,7 +10,6 @@ using Mount;
 using UnityEngine;
 using XLua;
 using AllaNor;
-using YouYiServer;
 
 /// <summary>
 /// 坐骑技能主界面

@@ -1,35 +1,39 @@
 /// <summary>
 /// Ids passed through MsgDispatch as Msg. MsgID_Common_LuaMessage is 219, the Lua-module id its
-/// handler listens on elsewhere. Nothing gives the others; they keep the order they are first met
-/// in, numbered upward from 2709000, above every id in use, so they cannot collide with another
-/// message.
+/// handler listens on elsewhere. MsgID_ResInfoPlayer is 118 and MsgID_NotifyPlayerSystemInfo 221,
+/// InterProtocol.cResInfoPlayer and cNotifyPlayerSystemInfo, the ids InterClient dispatches those
+/// replies under (and other player-info listeners hear 118). Nothing gives the others; they keep
+/// the order they are first met in, numbered upward from 2709000, above every id in use, so they
+/// cannot collide with another message.
 /// </summary>
 public static class Msg
 {
-	public const int MsgID_ResInfoPlayer = 2709000;
-	public const int MsgID_NotifyPlayerSystemInfo = 2709001;
+	public const int MsgID_ResInfoPlayer = 118;
+	public const int MsgID_NotifyPlayerSystemInfo = 221;
 	public const int MsgID_Common_LuaMessage = 219;
 
 	/// <summary>
 	/// Ids InterClient passes to dispatchMsg (and so through MsgDispatch) after reading a server
-	/// packet. Nothing gives the numbers; they keep the order InterClient first sends them in,
-	/// numbered upward from 2709100, above every id in use.
+	/// packet. A packet's handler dispatches under the packet's own InterProtocol number, which the
+	/// listeners hear (200 the VIP change, 206, 208, and the mail replies 1003 to 1011). Nothing
+	/// gives the others; they keep the order InterClient first sends them in, numbered upward from
+	/// 2709100, above every id in use.
 	/// </summary>
 	public enum MSGID
 	{
-		MCS_BUFF_LIST = 2709100,
+		MCS_BUFF_LIST = 120,
 		BATTLE_TAP_PAUSE_STATE = 2709101,
 		MCS_MAIL_CHANG_ID = 2709102,
-		MMSG_VIP_UP = 2709103,
+		MMSG_VIP_UP = 200,
 		MMSG_GUILD_LEVEL_CHANGED = 2709104,
-		MCS_EVERYDAY_UPDATE_SHOWUP = 2709105,
-		MMSG_UPDATE_MAIN_PLAYER_POSITION_ROT = 2709106,
-		MCS_GET_NEW_MAIL = 2709107,
-		MCS_DELETE = 2709108,
-		MCS_CLIENT_MES = 2709109,
-		MCS_SINGLE_TITLE = 2709110,
-		MCS_SINGLE_MAIL = 2709111,
-		MCS_GET_ITEM = 2709112,
-		MSG_UPDATE_CONTAINER_NAME = 2709113
+		MCS_EVERYDAY_UPDATE_SHOWUP = 206,
+		MMSG_UPDATE_MAIN_PLAYER_POSITION_ROT = 208,
+		MCS_GET_NEW_MAIL = 1001,
+		MCS_DELETE = 1003,
+		MCS_CLIENT_MES = 1005,
+		MCS_SINGLE_TITLE = 1007,
+		MCS_SINGLE_MAIL = 1009,
+		MCS_GET_ITEM = 1011,
+		MSG_UPDATE_CONTAINER_NAME = 1093
 	}
 }

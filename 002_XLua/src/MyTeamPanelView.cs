@@ -5,7 +5,6 @@ using DG.Tweening;
 using UnityEngine;
 using InterMsg;
 using System;
-using YouYiServer;
 using UnityEngine.SceneManagement;
 
 public class MyTeamPanelView: MonoBehaviour

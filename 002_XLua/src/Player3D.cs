@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using AllaNor;
+using HpBar;
 
 public class Player3D : DisplayPixesObject
 {
@@ -2272,5 +2273,18 @@ public class Player3D : DisplayPixesObject
         this.mIsCollect = false;
         this.mPlayer3DRenderComponent.ShowWeaponActive(true);
         this.mPlayer3DRenderComponent.ShowCollectingEffect(false);
+    }
+
+    /// <summary>
+    /// Base profession of a job number: NONE is 0, no job (it alone gets no base weapon); jobs are
+    /// numbered from 1 (JobManager.Job), and the rest keep declaration order.
+    /// </summary>
+    public enum ProfessionBase
+    {
+        NONE = 0,
+        WARRIOR = 1,
+        MAGICOR = 2,
+        ASSASINER = 3,
+        TASO = 4
     }
 }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using PowerBoss;
-using EventDelegate = AFUIWidgets.EventDelegate;
 using BossAttention;
 using DataLibrary;
 using AllaNor;

@@ -1,9 +1,8 @@
 /// <summary>
-/// Ids GWDespData.cs passes through MsgDispatch as RefreshUiMsgType. Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2050000, above every id in
-/// use, so they cannot collide with another message.
+/// Ids GWDespData.cs passes through MsgDispatch as RefreshUiMsgType. RefrshUIMsgType_PubBg is
+/// 100202: sent with a PubBgPrefabParam, like every literal sender of 100202.
 /// </summary>
 public enum RefreshUiMsgType
 {
-	RefrshUIMsgType_PubBg = 2050000
+	RefrshUIMsgType_PubBg = 100202
 }

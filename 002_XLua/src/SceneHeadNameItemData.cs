@@ -11,6 +11,7 @@ using DataLibrary;
 using BossMeet;
 using DG.Tweening;
 using LogicLibrary;
+using HpBar;
 
 public class SceneHeadNameItemData : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using DataLibrary;
-using YouYiServer;
 using DG.Tweening;
 using System.Linq;
 using InterMsg;

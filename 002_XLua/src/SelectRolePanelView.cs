@@ -187,7 +187,7 @@ public class SelectRolePanelView : MonoBehaviour
         param.systemUId = 3023;
         param.objlayer = 6;
         param.createAniPre = 999000000;
-        param.sourceLoderType = SourceLoderType.OTHERS;
+        param.sourceLoderType = (int)SourceLoderType.OTHERS;
         param.centerSprite = model_tf.GetComponent<UISprite>();
         param.modelLoadAction = ModelLoadCallback;
         

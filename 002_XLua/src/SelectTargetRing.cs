@@ -5,7 +5,6 @@ using AllaNor;
 using DataLibrary;
 using InterMsg;
 using LogicLibrary;
-using YouYiServer;
 using XLua;
 using System.Dynamic;
 

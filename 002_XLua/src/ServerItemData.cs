@@ -1,5 +1,4 @@
 using UnityEngine;
-using AnimationState = Spine.AnimationState;
 using AllaNor;
 using BrinoBexMessage;
 

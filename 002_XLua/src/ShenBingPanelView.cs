@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using YouYiServer;
 using UnityEngine.EventSystems;
 using System.Runtime.CompilerServices;
 using DataLibrary;

@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using AllaNor;
-using UnityEngine.UI.Extensions;
 using XLua;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using LogicLibrary;
-using YouYiServer;
 using AllaNor;
 using UnityEngine;
 using System.Collections.Generic;

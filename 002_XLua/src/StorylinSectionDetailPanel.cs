@@ -8,7 +8,6 @@ using System.Collections;
 using ObnoRio;
 using LogicLibrary;
 using System.Linq;
-using Process = ObnoRioGame.Process;
 
 #endregion Using Directives
 

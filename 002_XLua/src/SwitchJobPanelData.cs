@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using XLua;
 using AllaNor;
-using Misc = ProtoTable.Misc;
 
 [Hotfix]
 public class SwitchJobPanelData : CustomBehavior

@@ -3181,4 +3181,24 @@ public class SystemOpenUtil
         }
         return npcPos;
     }
+
+    /// <summary>
+    /// Panel ids passed to OpenPanel as ints: the rank container is 1059, the id the other
+    /// panels' rank buttons open with their rank type.
+    /// </summary>
+    public static class SysPanelEnum
+    {
+        public const int PanelID_RankContainer = 1059;
+    }
+
+    /// <summary>
+    /// System ids for OpenPanel and GetUIDOPenLevel. Nothing gives the numbers; they keep
+    /// declaration order above the panel ids in use (as SystemOpenID does), so no other panel is
+    /// taken for them.
+    /// </summary>
+    public enum System
+    {
+        National_Move_Tuen_Out = 2308000,
+        Auto_Use_Equipment = 2308001
+    }
 }

@@ -73,4 +73,11 @@ public class Task:MonoBehaviour
     {
         bg.spriteName = "zuoan_hei";
     }
+
+    // Talk ids of the task system's server messages (InterClient.TranslateMsg). Nothing gives the
+    // numbers, so they keep the order they are first met in.
+    public const int Msg_S_C_Reward_Task_Gather = 0;
+    public const int Msg_S_C_Guild_Task = 1;
+    public const int Msg_S_C_Story_Task_Update = 2;
+    public const int Msg_Active_Task = 3;
 }

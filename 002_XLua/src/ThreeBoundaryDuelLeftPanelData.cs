@@ -181,7 +181,7 @@ public class ThreeBoundaryDuelLeftPanelData : MonoBehaviour
         // Unparsable coordinates become 0.
         if (Global.mInterClient.mMainCharacter.ThreeBoundaryFlag == 1)
         {
-            DisplayMap.CrossAutoFindRoad(this.sBornMapId, StringExpand.AFToFloat(this.sX, 0f), StringExpand.AFToFloat(this.sY, 0f));
+            DisplayMap.CrossAutoFindRoad(this.sBornMapId, StringExpand.AFToFloat(this.sX, 0f), StringExpand.AFToFloat(this.sY, 0f), "", 1);
         }
         else
         {

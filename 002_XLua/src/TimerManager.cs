@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using DataLibrary;
-using YouYiServer;
 using XLua;
 
 [Hotfix]

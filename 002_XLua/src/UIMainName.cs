@@ -1,9 +1,8 @@
 /// <summary>
-/// Ids FactionBanditRankView.cs passes through MsgDispatch as UIMainName. Where nothing gives a
-/// number, members keep the order they are first met in, numbered upward from 2049000, above every
-/// id in use, so they cannot collide with another message.
+/// Ids FactionBanditRankView.cs passes through MsgDispatch as UIMainName. aoiPubUiViewBgPanel is
+/// 100202: sent with a PubBgPrefabParam, like every literal sender of 100202.
 /// </summary>
 public enum UIMainName
 {
-	aoiPubUiViewBgPanel = 2049000
+	aoiPubUiViewBgPanel = 100202
 }

@@ -788,4 +788,49 @@ public class UIManager
         }
     }
     #endregion
+
+    /// <summary>
+    /// Depth and Z values callers pass as ints: Default is 10, the default depth of
+    /// ChangeInternalLayer; FlyText is 1000, the modelZ every other opener of the item tip panel
+    /// passes. Nothing gives Main; it keeps its place, first in the declaration.
+    /// </summary>
+    public enum UILayer
+    {
+        Main = 0,
+        Default = 10,
+        FlyText = 1000
+    }
+
+    /// <summary>
+    /// modelZ passed to Open. Nothing gives Normal; it keeps declaration order.
+    /// </summary>
+    public enum Order
+    {
+        Normal
+    }
+
+    /// <summary>
+    /// modelZ the story panels open with: the normal one, Open's own default of 0.
+    /// </summary>
+    public static class UILayerNum
+    {
+        public const int NormalLayer = 0;
+    }
+
+    /// <summary>
+    /// modelZ of a shown tip panel: 1000, as every other opener of the item tip panel passes.
+    /// </summary>
+    public static class ShowOptions
+    {
+        public const int SHOW = 1000;
+    }
+
+    /// <summary>
+    /// zInterval of an inner pop-up panel: 1000, AddInternalPanelLayer's default and the value its
+    /// other callers pass.
+    /// </summary>
+    public static class PanelLayer
+    {
+        public const int PopUI = 1000;
+    }
 }

@@ -1,10 +1,10 @@
 /// <summary>
-/// Ids SystemOpenUtil.cs passes through MsgDispatch as UIMsgDef. Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2029000, above every id in
-/// use, so they cannot collide with another message.
+/// Ids SystemOpenUtil.cs passes through MsgDispatch as UIMsgDef. UIMSG_OPENALERT_PANEL is 100095:
+/// sent with a TipParam, like every literal sender of 100095. UIMSG_OPENCOMMONTIP_PANEL is 100095:
+/// sent with a TipParam, like every literal sender of 100095.
 /// </summary>
 public enum UIMsgDef
 {
-	UIMSG_OPENCOMMONTIP_PANEL = 2029000,
-	UIMSG_OPENALERT_PANEL = 2029001
+	UIMSG_OPENCOMMONTIP_PANEL = 100095,
+	UIMSG_OPENALERT_PANEL = 100095
 }

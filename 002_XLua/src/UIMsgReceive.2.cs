@@ -844,12 +844,13 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
-    // The activate tips take their data when they are shown; the message carries only the text.
     private void AddActivateTips(object param)
     {
-        if (param != null)
+        ActivateTipsData tips = Windows.GetComponentInChildren<ActivateTipsData>(true);
+        if (tips != null)
         {
-            Global.Alert(param.ToString());
+            tips.gameObject.SetActive(true);
+            tips.Init(param);
         }
     }
 
@@ -871,6 +872,7 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
+    // No view of its own shows item-change notices, so the text floats up like other alerts.
     private void AddChangeItemTips(object param)
     {
         if (param != null)
@@ -879,10 +881,10 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
-    // 充值奖励, 福利 and 超值 panels; the id the system table opens them by is not known here.
+    // 充值奖励 (the recharge panel), 福利 and the 超值 shop.
     private void OpenCZJL(object param)
     {
-        UIManager.GetInstance().Open("fulipanel", param);
+        UIManager.GetInstance().Open("mrczpanel", param);
     }
 
     private void OpenFULI(object param)
@@ -988,7 +990,7 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
-    private void SoundInit()
+    public void SoundInit()
     {
         AudioManager._instance.InitUserConfig();
         AudioManager._instance.PreLoadAudio();

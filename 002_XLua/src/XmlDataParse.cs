@@ -278,6 +278,7 @@ public class XmlDataParse : MonoBehaviour
         }
         mTaskHtml = text;
         mSec = 0f;
+        DisplayMap.mIsDoingTask = true;
         DisplayMap.mIsDoingTaskID = taskID;
         string link = GetUrl(text);
         if (!string.IsNullOrEmpty(link))
@@ -319,8 +320,9 @@ public class XmlDataParse : MonoBehaviour
     /// Carries out a link. "event:local_goto_..." and "event:local_gotopos_..." route the
     /// character; "event:talk_..." and "event:itemtalk_..." answer the NPC or the item in use
     /// ("||n" appended gives a count); "openui_..." and "submitTask_..." open a panel or hand in
-    /// a task; any other "event:" goes to the server as the NPC's talk. Client-side "local_"
-    /// events with no handler here do nothing. Every caller passes false for both flags.
+    /// a task; any other "event:" goes to the server as the NPC's talk. Client-side "local_",
+    /// "lua_" and "redpacket_" events with no handler here do nothing. Every caller passes false
+    /// for both flags, and the shown text is not needed to carry a link out.
     /// </summary>
     public void ParseLinkText(string link, string text = "", bool flag = false, int seed = 0, bool flag2 = false)
     {
@@ -372,9 +374,11 @@ public class XmlDataParse : MonoBehaviour
                 Global.mInterClient.NpcTalk(mCurNpcID, ev.Substring("talk_".Length) + count);
             }
         }
-        else if (ev.StartsWith("local_"))
+        else if (ev.StartsWith("local_") || ev.StartsWith("lua_") || ev.StartsWith("redpacket_"))
         {
-            // Client-side events whose handling no caller tells (guide, item tips, ...).
+            // Client-side events: "lua_" goes to the tip's Lua callback and red packets are
+            // opened by their chat bubble; no caller tells what the other "local_" ones (guide,
+            // item tips, ...) do here.
         }
         else if (body.StartsWith("event:"))
         {

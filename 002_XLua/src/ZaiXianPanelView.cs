@@ -82,7 +82,7 @@ public class ZaiXianPanelView : MonoBehaviour
         // Add throws if the same id is created twice; creation must happen once per id between
         // resets.
         mDic_Items.Add(mtuple.Item1, obj.GetComponent<JiangLiItemView>());
-        obj.GetComponent<JiangLiItemView>().Init(mtuple.Item1, mtuple.Item2, ItemBtnAction);
+        obj.GetComponent<JiangLiItemView>().Init(mtuple.Item1, mtuple.Item2, ItemBtnAction, 0);
         SetChildPos(mDic_Items[mtuple.Item1]);
     }
 

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using AllaNor;
 using DataLibrary;
-using static AllaNor.SocketHandlers;
 
 public class beastBeadItemView : MonoBehaviour
 {

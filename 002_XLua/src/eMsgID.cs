@@ -3,6 +3,7 @@
 /// registers under a literal id have that id (NtyMapEnter 1071). Where nothing gives a number,
 /// members keep the order they are first met in, numbered upward from 2700000, above every id in
 /// use, so they cannot collide with another message.
+/// OnShowTopTip is 100095: sent with a TipParam, like every literal sender of 100095.
 /// </summary>
 public enum eMsgID
 {
@@ -12,7 +13,7 @@ public enum eMsgID
 	PlayTPEffect = 2700003,
 	OnBeforeFlyCheckResult = 2700004,
 	NtyMapEnter = 1071,
-	OnShowTopTip = 2700005,
+	OnShowTopTip = 100095,
 	FindRoadAttack = 2700006,
 	ShouldResetTransform = 2700007,
 	CameraChangeEnd = 2700008,

@@ -1,10 +1,10 @@
 /// <summary>
-/// Values of en_Con_Request_Type as InterClient.cs and its neighbours use them. Nothing in the
-/// client gives the numbers, so members keep the order they are first met in.
+/// Request ids InterClient.cs sends (innerMsgBase is 0, so the value is the id on the wire), as
+/// InterMsg.InterProtocol numbers them: cReqGetChartInfo, cReqAddDepotSlot and cReqCrossPlay.
 /// </summary>
 public static class en_Con_Request_Type
 {
-	public const int eReqChartInfo = 0;
-	public const int eReqAddDepotSlot = 1;
-	public const int eReqCrossPlay = 2;
+	public const int eReqChartInfo = 160;
+	public const int eReqAddDepotSlot = 155;
+	public const int eReqCrossPlay = 14;
 }

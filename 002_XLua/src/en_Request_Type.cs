@@ -1,9 +1,9 @@
 /// <summary>
-/// Values of en_Request_Type as InterClient.cs and its neighbours use them. Nothing in the client
-/// gives the numbers, so members keep the order they are first met in.
+/// Request ids of the character requests InterClient.cs sends (innerMsgBase is 0, so the value is
+/// the id on the wire): InterMsg.InterProtocol.cReqCreateCharacter and cReqDeleteCharacter.
 /// </summary>
 public static class en_Request_Type
 {
-	public const int eReqCreateChar = 0;
-	public const int eReqDeleteChar = 1;
+	public const int eReqCreateChar = 5;
+	public const int eReqDeleteChar = 7;
 }

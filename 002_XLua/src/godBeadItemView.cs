@@ -4,7 +4,6 @@ using AllaNor;
 using DataLibrary;
 using DG.Tweening;
 
-using static AllaNor.SocketHandlers;
 
 public class godBeadItemView : MonoBehaviour
 {

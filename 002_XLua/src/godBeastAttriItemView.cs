@@ -3,7 +3,6 @@ using UnityEngine;
 using AllaNor;
 using DataLibrary;
 
-using static AllaNor.SocketHandlers;
 
 public class godBeastAttriItemView : MonoBehaviour
 {

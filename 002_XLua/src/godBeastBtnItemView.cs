@@ -1,6 +1,5 @@
 using UnityEngine;
 using AllaNor;
-using static AllaNor.SocketHandlers;
 
 public class godBeastBtnItemView : MonoBehaviour
 {

@@ -5,8 +5,6 @@ using AllaNor;
 using DataLibrary;
 using DG.Tweening;
 
-using static AllaNor.SocketHandlers;
-using static AllaNor.AndroidAndIosHelper;
 
 
 public class godBeastRfreshPanelView : CustomBehavior

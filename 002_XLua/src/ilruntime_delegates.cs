@@ -567,6 +567,16 @@ using System;
 	public int _sort;
 	public int _show_percent;
 	public int _view;
+
+	/// <summary>
+	/// Attribute keys (the _id of a row) as ShenJiangPeiYangPanelView compares them. Nothing in the
+	/// client gives their numbers, so they keep declaration order.
+	/// </summary>
+	public enum eCharAttrName
+	{
+		SAType_ATK,
+		SAType_DEF,
+	}
 	
 	private static global::XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor=null;
 	public  character_attributeDB() 

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using ProtoBuf;
-using static Game.Table;
 using DG.Tweening;
 using AllaNor;
 public class treasureHuntRecordPanelView : CustomBehavior

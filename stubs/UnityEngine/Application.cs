@@ -43,9 +43,14 @@ namespace UnityEngine
             get { return RootPath + "/Data"; }
         }
 
+        /// <summary>$UNITY_STREAMING_ASSETS, or StreamingAssets under the data folder.</summary>
         public static string streamingAssetsPath
         {
-            get { return dataPath + "/StreamingAssets"; }
+            get
+            {
+                string env = Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS");
+                return string.IsNullOrEmpty(env) ? dataPath + "/StreamingAssets" : Path.GetFullPath(env).Replace('\\', '/').TrimEnd('/');
+            }
         }
 
         public static string persistentDataPath

@@ -194,5 +194,25 @@ namespace DataLibrary
 				MsgDispatch.SendMsg("Dragon_Power", s_C_Dragon_data);
 			}
 		}
+
+		/// <summary>
+		/// nType of a bead request (Send_HandleBead): the bead tooltip sends 1 for its up button,
+		/// 3 to take a bead down and 4 to break it up, and the lair item sends these names for the
+		/// same buttons.
+		/// </summary>
+		public enum EnumHandleBead
+		{
+			装备 = 1,
+			拆除 = 3,
+			分解 = 4
+		}
+
+		/// <summary>
+		/// btnType of the tab shown: beads are dragged only on the lair tab, 131602.
+		/// </summary>
+		public enum BtnType
+		{
+			JianPan = 131602
+		}
 	}
 }

@@ -28,6 +28,31 @@ namespace DataLibrary
             get { return panelData; }
             set { panelData = value; }
         }
+
+        /// <summary>
+        /// The summon skill as UIMsgReceive.RefreshSummonCDTime reads it: its profession skill level
+        /// picks the cooldown row. Nothing else fills it, so the level stays 0 until set.
+        /// </summary>
+        public class SummonSkillModle
+        {
+            public int Ref_ProfSkillLevel;
+        }
+
+        public SummonSkillModle SummonModle = new SummonSkillModle();
+
+        /// <summary>The summon skill's cooldown in seconds, set by UIMsgReceive.RefreshSummonCDTime.</summary>
+        public float CDTime;
+
+        /// <summary>
+        /// The cooldown info of the last refresh: [0], [1], the cooldown in milliseconds at [2] (when
+        /// one runs) and whether one runs at [3].
+        /// </summary>
+        public object[] CDInfo;
+
+        public void SetCDInfo(object[] info)
+        {
+            CDInfo = info;
+        }
         /// <summary>
         /// Opens the use panel only when the server allows it and both officer limits pass;
         /// otherwise alerts with the item name.

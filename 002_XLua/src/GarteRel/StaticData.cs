@@ -25,6 +25,14 @@ namespace GarteRel
             ATLAS,
             EFECT,
 			MP3,
+			// The load queues callers name besides; nothing gives their numbers, so they follow
+			// in the order they are first met in.
+			DEPENDENCY,
+			ASSETEXTERNAL,
+			MapAsset,
+			NETWORKDATA,
+			MP3DATA,
+			OTHERS,
 
 		}
 

@@ -1511,5 +1511,32 @@ namespace InterMsg
             JianDing = 8,
             TimeLimit = 0x10
         }
+
+        /// <summary>
+        /// Bag type of an item message: 1 the bag, 2 the guild depot, 3 the trading house, 4 items
+        /// a ghost on the map carries (InterClient.parseExtraData switches on the same numbers).
+        /// </summary>
+        public enum ItemType
+        {
+            ITEM_TYPE_BAG = 1,
+            ITEM_TYPE_GUILD = 2,
+            ITEM_TYPE_CONSIGN = 3,
+            ITEM_TYPE_PARTNER = 4
+        }
+
+        /// <summary>
+        /// itemdef sub_type values: SignatureSoul is 0x41, as IsSignatureSoulItem tests.
+        /// </summary>
+        public enum SubType
+        {
+            SignatureSoul = 0x41
+        }
+
+        // Money kinds of the daily salary icon. Nothing gives the numbers; they keep declaration
+        // order (the icon name is the number in every case).
+        public const int BIND_GOLD = 0;
+        public const int GOLD = 1;
+        public const int SILVER_COINS = 2;
+        public const int XIANGGONG = 3;
     }
 }

@@ -551,5 +551,18 @@ namespace InterMsg
 		public string mDesp;
 
 		public int taskTime;
+
+		/// <summary>
+		/// mState values: 0 not taken, 2 in progress, 3 done and waiting to be handed in (the task
+		/// panels show their doing and finish buttons for 2 and 3). Nothing tells which of the two
+		/// submit names is 3; they keep the order they are first met in over the values left.
+		/// </summary>
+		public enum TaskState
+		{
+			TASK_NOT_ACCEPT = 0,
+			TASK_CAN_SUBMIT = 1,
+			TASK_HAS_ACCEPT = 2,
+			TASK_READY_SUBMIT = 3
+		}
 	}
 }

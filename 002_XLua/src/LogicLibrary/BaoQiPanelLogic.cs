@@ -1345,5 +1345,14 @@ namespace LogicLibrary
         {
             LoggerHelper.Error(debugLogTitle + content);
         }
+
+        /// <summary>
+        /// Message ids for SendMsg: the spirit inlay request is msgId_2, the request that carries a
+        /// type, a treasure id, auto-buy and the inlay list.
+        /// </summary>
+        public enum EnumSendMsg
+        {
+            聖靈鑲嵌請求 = msgId_2
+        }
     }
 }

@@ -17,7 +17,6 @@ namespace LogicLibrary
 	using UnityEngine.Video;
 	using UnityEngine.UI;
 	using DG.Tweening;
-	using UnityEngine.SocialPlatforms;
 	using Debug = UnityEngine.Debug;
 	using IO = System.IO;
 	

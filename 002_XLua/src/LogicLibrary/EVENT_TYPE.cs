@@ -1,12 +1,15 @@
 /// <summary>
-/// Values of EVENT_TYPE as XingYunZhuanPanLogic.cs and its neighbours use them. Nothing in the
-/// client gives the numbers, so members keep the order they are first met in.
+/// MsgDispatch ids XingYunZhuanPanLogic.cs listens on and sends. Each is the id the other
+/// listeners or senders of the same handler or payload use: LUA_MSG 219 (the Lua-module message
+/// the CommonLuaMsg handlers hear), GAME_MONEYCHANGE 175 (InterProtocol.cNotifyGameMoneyChange,
+/// which the other money listeners hear), SHOW_TIP 100095 (a TipParam), UPDATE_PUB_ITEM 100017 (a
+/// UtilItemParam) and SHOW_GETTIP 100203 (a typeId/num dictionary).
 /// </summary>
 public static class EVENT_TYPE
 {
-	public const int LUA_MSG = 0;
-	public const int GAME_MONEYCHANGE = 1;
-	public const int SHOW_TIP = 2;
-	public const int UPDATE_PUB_ITEM = 3;
-	public const int SHOW_GETTIP = 4;
+	public const int LUA_MSG = 219;
+	public const int GAME_MONEYCHANGE = 175;
+	public const int SHOW_TIP = 100095;
+	public const int UPDATE_PUB_ITEM = 100017;
+	public const int SHOW_GETTIP = 100203;
 }

@@ -934,5 +934,21 @@ namespace LogicLibrary
             return 0;
         }
         #endregion
+
+        /// <summary>
+        /// Left entries of the personal experience panel, as the click message carries their type
+        /// id: trial, tower, palace and dream are EXPERIENCE_SELF_TRAIL to EXPERIENCE_SELF_DREAM.
+        /// Nothing gives JinJieButton and Team; they follow in declaration order above every type
+        /// id in use, so no other entry (104 is the story copy) is taken for them.
+        /// </summary>
+        public enum ExperienceSelfType
+        {
+            TrialButton = EXPERIENCE_SELF_TRAIL,
+            TowerButton = EXPERIENCE_SELF_TOWER,
+            PalaceButton = EXPERIENCE_SELF_PALACE,
+            DreamButton = EXPERIENCE_SELF_DREAM,
+            JinJieButton = 2500000,
+            Team = 2500001
+        }
     }
 }

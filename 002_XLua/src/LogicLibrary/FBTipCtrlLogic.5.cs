@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.Collections;
-using UnityEngine.Experimental.PlayerLoop;
 using UnityEngine.UI;
 using ObnoRio;
 using AllaNor;

@@ -4,7 +4,6 @@ using ProtoBuf;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
-using YouYiServer;
 using AllaNor;
 using UnityEngine.UI;
 

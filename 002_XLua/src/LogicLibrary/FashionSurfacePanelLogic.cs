@@ -8,7 +8,6 @@ using System;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
-using YouYiServer;
 using AllaNor;
 using UnityEngine.UI;
 using DG.Tweening;

@@ -5,7 +5,6 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
-using YouYiServer;
 using AllaNor;
 using UnityEngine.UI;
 

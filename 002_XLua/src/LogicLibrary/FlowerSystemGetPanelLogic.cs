@@ -2,7 +2,6 @@ using FlowerSystem;
 using LogicLibrary;
 using ProtoBuf;
 using AllaNor;
-using YouYiServer;
 
 namespace LogicLibrary
 {

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using AllaNor;
-using YouYiServer;
 
 namespace LogicLibrary
 {

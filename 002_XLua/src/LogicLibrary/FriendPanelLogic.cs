@@ -3,7 +3,6 @@ using ProtoBuf;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
-using YouYiServer;
 using AllaNor;
 using UnityEngine.UI;
 using System.Net.NetworkInformation;

@@ -727,5 +727,16 @@ namespace LogicLibrary
             Tip         = 2,
             OpenPanel   = 3
         }
+
+        /// <summary>
+        /// Guide step ids of the title tip's use and close buttons. Nothing gives the numbers; like
+        /// the client's own godSkillGuild and flyShoesGuide they sit apart from the configured step
+        /// ids, in declaration order.
+        /// </summary>
+        public static class TitleBtnGuideID
+        {
+            public const int ITEM_USE_BTN = 99999990;
+            public const int ITEM_USE_BTN_CLOSE = 99999991;
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using InterMsg;
-using UnityEngine.Sprites;
 using LogicLibrary;
 using AllaNor;
 

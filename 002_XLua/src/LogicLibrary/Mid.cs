@@ -1,6 +1,8 @@
 /// <summary>
 /// Ids mTeamLogic.cs passes through MsgDispatch as Mid. Members whose handler another listener
-/// registers under a literal id have that id (S_C_GROUP_GET_SET_INFO_RES 914, S_C_GROUP_SET_SUCC
+/// registers under a literal id, or whose packet handler dispatches a literal id, have that id
+/// (S_C_REFRESH_GROUP_MEMBER 895, S_C_ADD_GROUP_MEMBER 896, S_C_DEL_GROUP_MEMBER 898,
+/// S_C_GROUP_GET_SET_INFO_RES 914, S_C_GROUP_SET_SUCC
 /// 916, S_C_SOMEONE_WANT_TO_JOIN_GROUP 920, S_C_AGREE_SB_JOINGROUP 891, S_C_GROUP_WANT_TO_JOIN_LIST
 /// 922). Where nothing gives a number, members keep the order they are first met in, numbered
 /// upward from 2200000, above every id in use, so they cannot collide with another message.
@@ -8,9 +10,9 @@
 /// </summary>
 public static class Mid
 {
-	public const int S_C_REFRESH_GROUP_MEMBER = 2200000;
-	public const int S_C_ADD_GROUP_MEMBER = 2200001;
-	public const int S_C_DEL_GROUP_MEMBER = 2200002;
+	public const int S_C_REFRESH_GROUP_MEMBER = 895;
+	public const int S_C_ADD_GROUP_MEMBER = 896;
+	public const int S_C_DEL_GROUP_MEMBER = 898;
 	public const int S_C_OTHER_MEMBER_BE_APPOINTED = 2200003;
 	public const int S_C_APPOINTED_GROUP_TO_YOU = 2200004;
 	public const int S_C_GROUP_GET_SET_INFO_RES = 914;

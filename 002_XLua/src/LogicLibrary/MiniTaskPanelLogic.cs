@@ -865,7 +865,7 @@ namespace LogicLibrary
                     {
                         if (value._guide_type == (int)GuideStepType.WIDGET && value._guide_move_target_id == 1109)
                         {
-                            guideMgr.AddGuideAllBtnDic(value._id, itemLogicList[i].data.transform);
+                            guideMgr.AddGuideAllBtnDic(value._id, itemLogicList[i].data.transform, null);
                             break;
                         }
                     }

@@ -1,12 +1,13 @@
 /// <summary>
 /// Ids of network-side messages passed through MsgDispatch. MSG_RESET_GAMEDATA is 100033 and
 /// MSG_LOAD_COMPLETELY 100002, the reset and load-done ids of LocalMsgType that the same handlers
-/// listen on. Nothing gives the others; they keep the order they are first met in, numbered upward
+/// listen on. MSG_S_C_NPCProtoTalk is 703, InterProtocol.S_C_NPCProtoTalk, the id InterClient
+/// dispatches the NPC dialog under. Nothing gives the others; they keep the order they are first met in, numbered upward
 /// from 2101000, above every id in use, so they cannot collide with another message.
 /// </summary>
 public static class NetMsg
 {
-	public const int MSG_S_C_NPCProtoTalk = 2101010;
+	public const int MSG_S_C_NPCProtoTalk = 703;
 	public const int MSG_S_C_NpcTalk = 2101011;
 	public const int MSG_RESET_GAMEDATA = 100033;
 	public const int MSG_LOAD_COMPLETELY = 100002;

@@ -707,7 +707,7 @@ namespace LogicLibrary
                 else
                 {
                     numStr = StringHelper.BuildString(
-                              ColorFormatHelper.GetEnoughColorHex(),
+                              ColorFormatHelper.GetEnoughColorHex(false),
                               this.mParam.mComparNum,
                               "[-]/",
                               mParam.mZipNum);

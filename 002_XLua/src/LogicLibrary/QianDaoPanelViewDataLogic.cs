@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using YouYiServer;
 using UnityEngine.EventSystems;
 using AllaNor;
 using System.IO;

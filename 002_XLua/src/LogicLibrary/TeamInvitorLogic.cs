@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Security;
 using UnityEngine;
 using UnityEngine.UI;
-using YouYiServer;
 using AllaNor;
 using InterMsg;
 

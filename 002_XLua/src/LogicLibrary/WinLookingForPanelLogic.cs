@@ -232,5 +232,15 @@ namespace LogicLibrary
         {
             XyDebug.DebugError(this, debugLogTitle + content);
         }
+
+        /// <summary>
+        /// Message ids the item views pass as SendMsg's first argument (read back through
+        /// ToString, so they are plain ints): GetOrBuyResBack claims one resource with an id and a
+        /// click type, msgId_2.
+        /// </summary>
+        public static class MSGSendType
+        {
+            public const int GetOrBuyResBack = msgId_2;
+        }
     }
 }

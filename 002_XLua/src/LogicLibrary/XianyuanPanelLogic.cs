@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.IO;
-using YouYiServer;
 using ProtoBuf;
 using AllaNor;
 using Immortal;

@@ -4,6 +4,7 @@
 /// MSG_DIS_CONNECT_SERVER 1000001). Where nothing gives a number, members keep the order they are
 /// first met in, numbered upward from 2800000, above every id in use, so they cannot collide with
 /// another message.
+/// MSG_CREATE_DAOJU is 100017: sent with a UtilItemParam, like every literal sender of 100017.
 /// </summary>
 public enum eMsgType
 {
@@ -15,7 +16,7 @@ public enum eMsgType
 	MSG_MALE_SWITCH_LINE_BEGIN = 2800003,
 	MSG_START_CHANGE_ROLE = 2800004,
 	MSG_CLOSE_OTHER_WINDOW = 2800005,
-	MSG_CREATE_DAOJU = 2800006,
+	MSG_CREATE_DAOJU = 100017,
 	InterMsg_IS_ChangeBagItemNum = 2800007,
 	MSG_FEMALE_GAME_OBJ_INIT_FINISH = 2800008,
 	MSG_OPEN_LOGINPANEL = 2800009,

@@ -1,13 +1,13 @@
 namespace MsgDef
 {
 	/// <summary>
-	/// Ids ReBackPanelLogic.cs passes through MsgDispatch as MsgDef.MsgDef_Data. Nothing gives the
-	/// others; they keep the order they are first met in, numbered upward from 2103000, above every id
-	/// in use, so they cannot collide with another message.
+	/// Ids ReBackPanelLogic.cs passes through MsgDispatch as MsgDef.MsgDef_Data.
+	/// uiCreatPubBgPrefab is 100202: sent with a PubBgPrefabParam, like every literal sender of 100202.
+	/// uiCreatPubItem is 100017: sent with a UtilItemParam, like every literal sender of 100017.
 	/// </summary>
 	public enum MsgDef_Data
 	{
-		uiCreatPubItem = 2103000,
-		uiCreatPubBgPrefab = 2103001
+		uiCreatPubItem = 100017,
+		uiCreatPubBgPrefab = 100202
 	}
 }

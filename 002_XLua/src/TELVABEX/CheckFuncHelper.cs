@@ -1,3 +1,6 @@
+// About fifty files call CheckFuncHelper unqualified without importing TELVABEX, so the namespace
+// is imported for the whole assembly.
+global using TELVABEX;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LuaAPI = XLua.LuaDLL.Lua;
+using HpBar;
 
 namespace XLua
 {

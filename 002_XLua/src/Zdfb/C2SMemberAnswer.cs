@@ -20,5 +20,16 @@ namespace Zdfb
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+
+        /// <summary>
+        /// nAnswer values the tip window's buttons send. Nothing gives the numbers, so members keep
+        /// the order they are first met in.
+        /// </summary>
+        public enum ENUM_ANSWER
+        {
+            EAA_Refuse,
+            EAA_Yes,
+            EAA_Buy
+        }
     }
 }

@@ -1,11 +1,11 @@
 namespace shopsystem
 {
 	/// <summary>
-	/// Values of shopsystem.eShopBusiness as SuiShenShopItemView.cs and its neighbours use them.
-	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+	/// Message ids of the shop script system. CS_BUY_ITEM carries a c_s_pShop_buy, which the card
+	/// shop sends as 202.
 	/// </summary>
 	public enum eShopBusiness
 	{
-		CS_BUY_ITEM
+		CS_BUY_ITEM = 202
 	}
 }

@@ -75,6 +75,10 @@ namespace shopsystem
   public class c_s_pShop_buy : IExtensible
   {
     public c_s_pShop_buy() {}
+    /// <summary>
+    /// Message id of this request to the shop script system: 202, as the card shop sends it.
+    /// </summary>
+    public const int ID = 202;
     #region Fields
     private int _shopType;
     [ProtoMember(1, IsRequired = true, Name=@"shopType", DataFormat = DataFormat.TwosComplement)]

@@ -1,0 +1,27 @@
+using UnityEngine;
+using Xunit;
+
+public class ViewLogicTests
+{
+    [Fact]
+    public void AViewsAwakeCreatesItsLogicByNameAndTheLogicFillsTheViewsHooks()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = new GameObject("teamlistpanel");
+        go.SetActive(false);
+        TeamListData view = go.AddComponent<TeamListData>();
+        view.NullTeam = new GameObject("NullTeam");
+        Assert.Null(view.LogicAFUIInit);
+
+        // Awake runs when the panel is shown: HotInterface builds LogicLibrary.TeamListLogic by
+        // name, and the logic answers TeamList_Awake by filling the view's Logic* hooks.
+        go.SetActive(true);
+        Assert.NotNull(view.LogicAFUIInit);
+        Assert.NotNull(view.LogicOnDestroy);
+        Assert.NotNull(view.LogicGou_Click);
+        Assert.NotNull(view.LogicButton1_Click);
+        Assert.False(view.NullTeam.activeSelf);
+
+        Object.DestroyImmediate(go);
+    }
+}
