@@ -18,6 +18,31 @@ public partial class InvestmentLayoutData : MonoBehaviour
     public UISprite redpoint_1_spr;
     public UISprite redpoint_2_spr;
     public UISprite redpoint_3_spr;
+    // Rows of the promote (levelNodeData_list), upgrade (levelNodeData_list2) and equip lists.
+    public List<NodeData> levelNodeData_list = new List<NodeData>();
+    public List<NodeData> levelNodeData_list2 = new List<NodeData>();
+    public List<NodeData> equipNodeData_list = new List<NodeData>();
+    // Spine preview shown while the panel is open.
+    public SkeletonAnimation modelPreviewTexture;
+
+    // One list row: its object and the row script of its list (level rows or task rows).
+    public class NodeData
+    {
+        public GameObject gameObject;
+        public LevelWidget level_widget;
+        public InvestmentAwardItemData task_widget;
+    }
+
+    // Row script of the level lists: an award row that also takes the grade change of its row.
+    public class LevelWidget : InvestmentAwardItemData
+    {
+        public NotifyLevelGradeInfo mGradeInfo;
+
+        public void InitData(NotifyLevelGradeInfo info)
+        {
+            mGradeInfo = info;
+        }
+    }
 
     #region HotFix For Data
     private static XLua.__XLua_Gen_Delegate0 __Hotfix0_LuaAwake;

@@ -1,5 +1,5 @@
-// Stand-in for the web browser's message library: the input event kinds that the program's generated
-// XLua bridges name in their signatures. No member is used.
+// Stand-in for the web browser's message library: the input and dialog event kinds that the program's
+// generated XLua bridges name in their signatures. No member is used.
 namespace MessageLibrary
 {
     public enum KeyboardEventType
@@ -11,6 +11,10 @@ namespace MessageLibrary
     }
 
     public enum MouseEventType
+    {
+    }
+
+    public enum DialogEventType
     {
     }
 }

@@ -1,0 +1,21 @@
+// Stand-ins for the types of XLua's tutorial samples that the generated hot-fix delegates of
+// XLuaTemplateCfg name. The program uses them only as delegate parameter and return types, so
+// they carry no members.
+namespace Tutorial
+{
+    public class Param1
+    {
+    }
+
+    public class DerivedClass
+    {
+    }
+
+    public enum TestEnum
+    {
+    }
+
+    public interface ICalc
+    {
+    }
+}
