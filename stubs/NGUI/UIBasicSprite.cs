@@ -32,7 +32,6 @@ public abstract class UIBasicSprite : UIWidget
 	protected Type mType = Type.Simple;
 	protected FillDirection mFillDirection = FillDirection.Radial360;
 	protected float mFillAmount = 1f;
-	protected bool mInvert = false;
 	protected Flip mFlip = Flip.Nothing;
 
 	public Type type
@@ -58,11 +57,5 @@ public abstract class UIBasicSprite : UIWidget
 	{
 		get { return mFillAmount; }
 		set { mFillAmount = Mathf.Clamp01(value); }
-	}
-
-	public bool invert
-	{
-		get { return mInvert; }
-		set { mInvert = value; }
 	}
 }

@@ -26,17 +26,6 @@ public class UIToggle : UIWidgetContainer
 		set { Set(value); }
 	}
 
-	/// <summary>The checked toggle of a group, or null.</summary>
-	public static UIToggle GetActiveToggle(int group)
-	{
-		for (int i = 0; i < list.Count; i++)
-		{
-			UIToggle t = list[i];
-			if (t != null && t.group == group && t.mValue) return t;
-		}
-		return null;
-	}
-
 	protected virtual void Awake()
 	{
 		if (!list.Contains(this)) list.Add(this);

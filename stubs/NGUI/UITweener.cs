@@ -45,13 +45,6 @@ public abstract class UITweener : MonoBehaviour
 	private float mFactor = 0f;
 	private float mAmountSign = 1f;
 
-	/// <summary>Where the tween is, 0 (from) to 1 (to), before easing.</summary>
-	public float tweenFactor
-	{
-		get { return mFactor; }
-		set { mFactor = Mathf.Clamp01(value); }
-	}
-
 	private float amountPerDelta
 	{
 		get { return duration > 0f ? 1f / duration : 1000f; }

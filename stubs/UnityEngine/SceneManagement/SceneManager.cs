@@ -26,11 +26,6 @@ namespace UnityEngine.SceneManagement
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
-        public static Scene GetActiveScene()
-        {
-            return s_Active;
-        }
-
         // Called by the player when it has loaded its first scene.
         internal static void RaiseSceneLoaded()
         {
