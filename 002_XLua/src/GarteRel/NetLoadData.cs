@@ -78,7 +78,7 @@ namespace GarteRel
                 return;
             }
 
-            LoadInfo info = new LoadInfo(finalPath, WWWEnum.ASSETBUNDLE, (int)StaticData.SourceLoderType.ASSET);
+            LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)StaticData.SourceLoderType.ASSET);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = null;
             netparam.param = null;
@@ -211,7 +211,7 @@ namespace GarteRel
             string finalPath;
 
             UnpackAssetsData unpackAssetsData = AssetsManager._instance.CheckAssetUrl(url, out finalPath, out isSaveFile);
-            LoadInfo info = new LoadInfo(finalPath, WWWEnum.ASSETBUNDLE, (int)StaticData.SourceLoderType.ASSETEXTERNAL);
+            LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)StaticData.SourceLoderType.ASSETEXTERNAL);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = loadCompleted;
             netparam.param = param;
@@ -281,7 +281,7 @@ namespace GarteRel
             UnpackAssetsData unpackAssetsData = AssetsManager._instance.CheckAssetUrl(tempUrl, out finalPath, out isSaveFile);
             if (string.IsNullOrEmpty(finalPath))
                 return null;
-            LoadInfo info = new LoadInfo(finalPath, WWWEnum.ASSETBUNDLE, (int)sourceLoderType);
+            LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)sourceLoderType);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = loadCompleted;
             netparam.param = param;
@@ -344,7 +344,7 @@ namespace GarteRel
             string finalPath;
             UnpackAssetsData unpackAssetsData = AssetsManager._instance.CheckAssetUrl(url, out finalPath, out isSaveFile);
             LoggerHelper.Debug("LoadPanelAsset-------------finalPath>>" + finalPath);
-            LoadInfo info = new LoadInfo(finalPath, WWWEnum.ASSETBUNDLE, (int)StaticData.SourceLoderType.ASSET);
+            LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)StaticData.SourceLoderType.ASSET);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = loadCompleted;
             netparam.param = param;
@@ -425,7 +425,7 @@ namespace GarteRel
             bool isSaveFile = false;
 
             UnpackAssetsData unpackAssetsData = AssetsManager._instance.CheckAssetUrl(mapFile, out finalPath, out isSaveFile);
-            LoadInfo info = new LoadInfo(finalPath, WWWEnum.ASSETBUNDLE, (int)StaticData.SourceLoderType.MapAsset);
+            LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)StaticData.SourceLoderType.MapAsset);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = setMapItem;
             netparam.param = param;
@@ -699,7 +699,7 @@ namespace GarteRel
             UnpackAssetsData unpackAssetsData = AssetsManager._instance.CheckAssetUrl(tempUrl, out finalPath, out isSaveFile);
             if (string.IsNullOrEmpty(finalPath))
                 return null;
-            LoadInfo info = new LoadInfo(finalPath, WWWEnum.ASSETBUNDLE, (int)sourceLoderType);
+            LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)sourceLoderType);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = loadCompleted;
             netparam.param = param;
@@ -798,12 +798,12 @@ namespace GarteRel
             }
         }
         /// <summary>
-        /// This is loaded as TEXT under the NETWORKDATA loader type. Unlike LoadUrl, it defaults to
+        /// This is loaded as BYTES under the NETWORKDATA loader type. Unlike LoadUrl, it defaults to
         /// saving the file.
         /// </summary>
         public object LoadNetworkData(string url, LoadCallback loadCompleted, object param, bool isSaveFile = true, bool DownloadNow = false)
         {
-            LoadInfo info = new LoadInfo(url, WWWEnum.TEXT, (int)StaticData.SourceLoderType.NETWORKDATA);
+            LoadInfo info = new LoadInfo(url, WWWEnum.BYTES, (int)StaticData.SourceLoderType.NETWORKDATA);
             info.Callback = loadCompleted;
             info.DownloadNow = DownloadNow;
             info.IsSaveFile = isSaveFile;
@@ -815,7 +815,7 @@ namespace GarteRel
         /// </summary>
         public object LoadMP3Data(string url, LoadCallback loadCompleted, object param, bool isSaveFile = true, bool DownloadNow = false)
         {
-            LoadInfo info = new LoadInfo(url, WWWEnum.TEXT, (int)StaticData.SourceLoderType.MP3DATA);
+            LoadInfo info = new LoadInfo(url, WWWEnum.BYTES, (int)StaticData.SourceLoderType.MP3DATA);
             info.Callback = loadCompleted;
             info.DownloadNow = DownloadNow;
             info.IsSaveFile = isSaveFile;
