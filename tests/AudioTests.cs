@@ -24,6 +24,16 @@ public class AudioTests
         throw new InvalidOperationException("no StreamingAssets folder holds ab/audio_1003.assetbundle");
     }
 
+    /// <summary>Points the program's asset list at the shipped audio bundles of these clips.</summary>
+    static void ListShippedBundles(params string[] clips)
+    {
+        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "audio-tests"));
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        foreach (string clip in clips)
+            AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/" + clip + ".assetbundle" } });
+    }
+
     [Fact]
     public void LoginMusicPlaysFromItsBundleAndFadesOutWhenTheMapMusicStarts()
     {
@@ -31,14 +41,7 @@ public class AudioTests
         PlayerLoopStandIn.FixedFrameTime = 0.1f;
         try
         {
-            Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "audio-tests"));
-            GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
-            AssetsManager._instance.ClearServerUnpackAssetsDic();
-            AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[]
-            {
-                new UnpackAssetsData { p = "ab/audio_1003.assetbundle" },
-                new UnpackAssetsData { p = "ab/audio_1001.assetbundle" },
-            });
+            ListShippedBundles("audio_1003", "audio_1001");
             Setting3DStatic.openMusic = true;
             Setting3DStatic.musicValue = 0.5f;
             AudioManager manager = AudioManager._instance;
@@ -74,6 +77,45 @@ public class AudioTests
             // Stopped at volume 0, then set back to full for the next login track.
             Assert.Equal(1f, login.volume);
             Assert.True(background.isPlaying);
+        }
+        finally
+        {
+            PlayerLoopStandIn.FixedFrameTime = 0f;
+        }
+    }
+
+    [Fact]
+    public void AButtonSoundPlaysOnOnePoolSourceAndThatSourceIsReusedOnceTheClipEnds()
+    {
+        PlayerLoopStandIn.Reset();
+        PlayerLoopStandIn.FixedFrameTime = 0.1f;
+        try
+        {
+            ListShippedBundles("audio_clickbutton");
+            Setting3DStatic.openSound = true;
+            Setting3DStatic.soundValue = 0.5f;
+            AudioManager manager = AudioManager._instance;
+            Func<AudioSource[]> pool = () => Array.FindAll(manager.GetComponentsInChildren<AudioSource>(),
+                s => s.name != "loginSource" && s.name != "backgroundSource" && s.name != "npcSource");
+
+            // The first send loads the clip and plays it as an effect once it is there.
+            Global.OpenCloseSound();
+            Assert.True(PlayerLoopStandIn.RunUntil(() => pool().Length == 1 && pool()[0].isPlaying, 500, 2));
+            AudioSource effect = pool()[0];
+            Assert.Equal("audio_clickbutton", effect.clip.name);
+            Assert.Equal(0.5f, effect.volume);
+
+            // Sent again while it plays: the same source starts it over, no second source.
+            PlayerLoopStandIn.RunFrames(3);
+            Global.OpenCloseSound();
+            Assert.Single(pool());
+            Assert.Equal(0f, effect.time);
+
+            // The clip ends after its length; the idle source takes the next send.
+            Assert.True(PlayerLoopStandIn.RunUntil(() => !effect.isPlaying, 50));
+            Global.OpenCloseSound();
+            Assert.Single(pool());
+            Assert.True(effect.isPlaying);
         }
         finally
         {

@@ -92,7 +92,7 @@ namespace UnityEngine
             m_Playing = true;
             m_Paused = false;
             m_Mark = Time.unscaledTime;
-            Debug.Log("AudioSource " + name + ": plays " + m_Clip.name + (loop ? " (loop, volume " : " (volume ") + m_Volume.ToString("0.##", CultureInfo.InvariantCulture) + ")");
+            Debug.Log("[Audio] " + name + " plays " + m_Clip.name + (loop ? " (loop, volume " : " (volume ") + m_Volume.ToString("0.##", CultureInfo.InvariantCulture) + ")");
         }
 
         public void PlayOneShot(AudioClip clip)
@@ -115,13 +115,13 @@ namespace UnityEngine
             float end = Time.unscaledTime + clip.length;
             if (end > m_OneShotEnd)
                 m_OneShotEnd = end;
-            Debug.Log("AudioSource " + name + ": plays once " + clip.name + " (volume " + (m_Volume * volumeScale).ToString("0.##", CultureInfo.InvariantCulture) + ")");
+            Debug.Log("[Audio] " + name + " plays once " + clip.name + " (volume " + (m_Volume * volumeScale).ToString("0.##", CultureInfo.InvariantCulture) + ")");
         }
 
         public void Stop()
         {
             if (isPlaying)
-                Debug.Log("AudioSource " + name + ": stops " + (m_Clip == null ? "its one-shots" : m_Clip.name));
+                Debug.Log("[Audio] " + name + " stops " + (m_Clip == null ? "its one-shots" : m_Clip.name));
             m_Playing = false;
             m_Paused = false;
             m_Position = 0f;
