@@ -74,26 +74,24 @@ public class SevenDayItemData : MonoBehaviour
         Dictionary<string, object> Data = new Dictionary<string, object>();
         Data.Add("target", target);
         Data.Add("pos", pos);
-        // From here on the method name comes before the type name, the reverse of the order used
-        // in Awake, Start and Update.
-        HotInterface.CallMethod(typeObj, "init", "LogicLibrary.SevenDayItemLogic", Data);
+        HotInterface.CallMethod(typeObj, "LogicLibrary.SevenDayItemLogic", "init", Data);
     }
 
     void OnClick()
     {
-        HotInterface.CallMethod(typeObj, "On_Click", "LogicLibrary.SevenDayItemLogic", null);
+        HotInterface.CallMethod(typeObj, "LogicLibrary.SevenDayItemLogic", "On_Click", null);
     }
     public void Selected()
     {
-        HotInterface.CallMethod(typeObj, "On_Selected", "LogicLibrary.SevenDayItemLogic", null);
+        HotInterface.CallMethod(typeObj, "LogicLibrary.SevenDayItemLogic", "On_Selected", null);
     }
     public void PlaySound()
     {
-        HotInterface.CallMethod(typeObj, "ButtonSound", "LogicLibrary.SevenDayItemLogic", null);
+        HotInterface.CallMethod(typeObj, "LogicLibrary.SevenDayItemLogic", "ButtonSound", null);
     }
 
     public void ClearItemObj()
     {
-        HotInterface.CallMethod(typeObj, "ClearItemObj", "LogicLibrary.SevenDayItemLogic", null);
+        HotInterface.CallMethod(typeObj, "LogicLibrary.SevenDayItemLogic", "ClearItemObj", null);
     }
 }

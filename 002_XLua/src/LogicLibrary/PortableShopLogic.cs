@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using AllaNor;
+
+namespace LogicLibrary
+{
+    /// <summary>
+    /// Logic of the portable shop: a sell tab and a buy tab, a buy-count panel and a repair
+    /// prompt. The view sends "portableShop_" messages with itself, or a "this"/"param"
+    /// dictionary, as the payload.
+    /// </summary>
+    internal class PortableShopLogic
+    {
+        private PortableShopData DataClass;
+
+        /// <summary>
+        /// The entry the buy-count panel was opened for.
+        /// </summary>
+        private PortableShopBuyItem mBuyItem;
+
+        private int mBuyNum;
+
+        public PortableShopLogic()
+        {
+            MsgDispatch.AddListener("portableShop_Awake", new Action<object>(Awake));
+            MsgDispatch.AddListener("portableShop_OnDestroy", new Action<object>(OnDestroy));
+            MsgDispatch.AddListener("portableShop_Tab_SellPanel", new Action<object>(Tab_SellPanel));
+            MsgDispatch.AddListener("portableShop_Tab_BuyPanel", new Action<object>(Tab_BuyPanel));
+            MsgDispatch.AddListener("portableShop_BuyPanel", new Action<object>(BuyPanel));
+            MsgDispatch.AddListener("portableShop_AddBuyNum", new Action<object>(AddBuyNum));
+            MsgDispatch.AddListener("portableShop_CutBuyNum", new Action<object>(CutBuyNum));
+            MsgDispatch.AddListener("portableShop_RepairPanel", new Action<object>(RepairPanel));
+            MsgDispatch.AddListener("portableShop_CancelRepair", new Action<object>(CancelRepair));
+            MsgDispatch.AddListener("portableShop_PlaySound", new Action<object>(PlaySound));
+        }
+
+        private void Awake(object param)
+        {
+            if (this.DataClass == null)
+            {
+                this.DataClass = (PortableShopData)param;
+                // The shop opens on the sell tab; the buy-count panel and the repair prompt open
+                // from their buttons.
+                this.ShowTab(true);
+                this.DataClass.mBuyNumPanel.AFHide();
+                this.DataClass.mRepairPanel.AFHide();
+            }
+        }
+
+        private void OnDestroy(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            MsgDispatch.RemoveListener("portableShop_Awake", new Action<object>(Awake));
+            MsgDispatch.RemoveListener("portableShop_OnDestroy", new Action<object>(OnDestroy));
+            MsgDispatch.RemoveListener("portableShop_Tab_SellPanel", new Action<object>(Tab_SellPanel));
+            MsgDispatch.RemoveListener("portableShop_Tab_BuyPanel", new Action<object>(Tab_BuyPanel));
+            MsgDispatch.RemoveListener("portableShop_BuyPanel", new Action<object>(BuyPanel));
+            MsgDispatch.RemoveListener("portableShop_AddBuyNum", new Action<object>(AddBuyNum));
+            MsgDispatch.RemoveListener("portableShop_CutBuyNum", new Action<object>(CutBuyNum));
+            MsgDispatch.RemoveListener("portableShop_RepairPanel", new Action<object>(RepairPanel));
+            MsgDispatch.RemoveListener("portableShop_CancelRepair", new Action<object>(CancelRepair));
+            MsgDispatch.RemoveListener("portableShop_PlaySound", new Action<object>(PlaySound));
+        }
+
+        private void Tab_SellPanel(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            this.ShowTab(true);
+        }
+
+        private void Tab_BuyPanel(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            this.ShowTab(false);
+        }
+
+        /// <summary>
+        /// Shows one tab's panel and hides the other's; the one-key sell button belongs to the
+        /// sell tab.
+        /// </summary>
+        private void ShowTab(bool sell)
+        {
+            this.DataClass.mSellPanel.SetActive(sell);
+            this.DataClass.OneKeySellButton.SetActive(sell);
+            this.DataClass.mBuyPanel.SetActive(!sell);
+        }
+
+        /// <summary>
+        /// Opens the buy-count panel for the chosen entry with a count of one.
+        /// </summary>
+        private void BuyPanel(object param)
+        {
+            Dictionary<string, object> dic = (Dictionary<string, object>)param;
+            if (this.DataClass != (PortableShopData)dic["this"])
+            {
+                return;
+            }
+            this.mBuyItem = (PortableShopBuyItem)dic["param"];
+            this.DataClass.mBuyItemName.text = this.mBuyItem.mItemName.text;
+            this.DataClass.mBuyItemPrice.text = this.mBuyItem.mPrice.ToString();
+            this.DataClass.mBuyItemTexture.mainTexture = this.mBuyItem.mItemIcon.mainTexture;
+            this.SetBuyNum(1);
+            this.DataClass.mBuyNumPanel.AFShow();
+        }
+
+        private void AddBuyNum(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            this.SetBuyNum(this.mBuyNum + 1);
+        }
+
+        /// <summary>
+        /// The count never goes below one.
+        /// </summary>
+        private void CutBuyNum(object param)
+        {
+            if (this.DataClass != (PortableShopData)param || this.mBuyNum <= 1)
+            {
+                return;
+            }
+            this.SetBuyNum(this.mBuyNum - 1);
+        }
+
+        private void SetBuyNum(int num)
+        {
+            this.mBuyNum = num;
+            this.DataClass.mBuyItemNum.text = num.ToString();
+            this.DataClass.mBuyItemTotal.text = (num * this.mBuyItem.mPrice).ToString();
+        }
+
+        private void RepairPanel(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            this.DataClass.mRepairPanel.AFShow();
+        }
+
+        private void CancelRepair(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            this.DataClass.mRepairPanel.AFHide();
+        }
+
+        private void PlaySound(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            Global.OpenCloseSound();
+        }
+    }
+}
