@@ -1,0 +1,417 @@
+using System.Collections.Generic;
+using AllaNor;
+using UnityEngine;
+using Xunit;
+
+// Each test builds a panel as the program does (a GameObject with the view component and the
+// widgets its fields name, activated so Awake builds the logic by name) and runs one click to what
+// it shows.
+public class PanelLogicTests
+{
+    static T Widget<T>(string name, Transform parent = null) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null)
+        {
+            go.transform.parent = parent;
+        }
+        return go.AddComponent<T>();
+    }
+
+    static GameObject Child(string name, Transform parent)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent;
+        return go;
+    }
+
+    static GameObject Inactive(string name)
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        return go;
+    }
+
+    static SDTButtonData GoalButton(string label, Transform column)
+    {
+        SDTButtonData button = Widget<SDTButtonData>(label, column);
+        button.mBoxLight = Widget<UISprite>("BoxLight", button.transform);
+        button.mLabel = Widget<UILabel>("Label", button.transform);
+        button.mLabel.text = label;
+        button.mLock = Child("Lock", button.transform);
+        button.mLock.SetActive(false);
+        return button;
+    }
+
+    static SDTDragObjData GoalEntry(Transform list)
+    {
+        SDTDragObjData entry = Widget<SDTDragObjData>("DragObj", list);
+        entry.SelectedEffect = Widget<UISprite>("SelectedEffect", entry.transform);
+        return entry;
+    }
+
+    [Fact]
+    public void SevenDayGoalButtonLightsItselfAndTitlesThePanelAndAnEntryClickMovesTheMark()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("sevendaytargetpanel");
+        SevenDayTargetData panel = go.AddComponent<SevenDayTargetData>();
+        panel.mTitleLabel = Widget<UILabel>("Title", go.transform);
+        panel.mLButtonTran = Child("LButtons", go.transform).transform;
+        panel.mTButtonTran = Child("TButtons", go.transform).transform;
+        panel.mDragTran = Child("Drag", go.transform).transform;
+        SDTButtonData day1 = GoalButton("day1", panel.mLButtonTran);
+        SDTButtonData day2 = GoalButton("day2", panel.mLButtonTran);
+        SDTButtonData day3 = GoalButton("day3", panel.mLButtonTran);
+        day3.mLock.SetActive(true);
+        SDTDragObjData entry1 = GoalEntry(panel.mDragTran);
+        SDTDragObjData entry2 = GoalEntry(panel.mDragTran);
+
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(day1.mBoxLight.gameObject.activeSelf);
+        Assert.False(entry1.SelectedEffect.gameObject.activeSelf);
+
+        day1.Button_Click();
+        day2.Button_Click();
+        Assert.False(day1.mBoxLight.gameObject.activeSelf);
+        Assert.True(day2.mBoxLight.gameObject.activeSelf);
+        Assert.Equal("day2", panel.mTitleLabel.text);
+
+        // A locked day stays unselected.
+        day3.Button_Click();
+        Assert.True(day2.mBoxLight.gameObject.activeSelf);
+        Assert.False(day3.mBoxLight.gameObject.activeSelf);
+        Assert.Equal("day2", panel.mTitleLabel.text);
+
+        // An entry's click (its button message passes the clicked object) marks it alone.
+        entry2.gameObject.SendMessage("Selected_Click", entry2.gameObject);
+        Assert.True(entry2.SelectedEffect.gameObject.activeSelf);
+        Assert.False(entry1.SelectedEffect.gameObject.activeSelf);
+        Object.DestroyImmediate(go);
+    }
+
+    public class SevenDayItemReceiver : MonoBehaviour
+    {
+        public SevenDayItemData clicked;
+
+        void OnItemClick(SevenDayItemData item)
+        {
+            clicked = item;
+        }
+    }
+
+    static SevenDayItemData RewardItem(Transform row)
+    {
+        SevenDayItemData item = Widget<SevenDayItemData>("Item", row);
+        item.HideSelect = Child("HideSelect", item.transform);
+        item.Loading = Child("Loading", item.transform);
+        item.ItemTex = Widget<UITexture>("Tex", item.transform);
+        return item;
+    }
+
+    [Fact]
+    public void SevenDayItemClickCallsItsTargetAndSelectionFramesItAlone()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("sevenday");
+        SevenDayItemReceiver target = go.AddComponent<SevenDayItemReceiver>();
+        SevenDayItemData first = RewardItem(go.transform);
+        SevenDayItemData second = RewardItem(go.transform);
+        second.CallBackMeth = "OnItemClick";
+
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(second.HideSelect.activeSelf);
+
+        second.init(go, 2);
+        second.gameObject.SendMessage("OnClick");
+        Assert.Same(second, target.clicked);
+        Assert.Equal(2, second.Pos);
+
+        first.Selected();
+        second.Selected();
+        Assert.True(second.HideSelect.activeSelf);
+        Assert.False(first.HideSelect.activeSelf);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void ShopItemShowsItsRowAndItsClickOpensTheBuyWindowForIt()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("shopitem");
+        ShopItemData item = go.AddComponent<ShopItemData>();
+        item.mNameLabel = Widget<UILabel>("Name", go.transform);
+        item.mValueLabel = Widget<UILabel>("Value", go.transform);
+        item.mValueType = Widget<UISprite>("ValueType", go.transform);
+        item.NumObj = Child("Num", go.transform);
+        item.NumLabel = Widget<UILabel>("NumLabel", item.NumObj.transform);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+
+        item.InitGood(new shop_itemDB { _name = "herb", _price = 30, _moneyid = 2, _itemid = 1001, _shopid = 7, _buypile = 5 });
+        Assert.Equal("herb", item.mNameLabel.text);
+        Assert.Equal("30", item.mValueLabel.text);
+        Assert.Equal("5", item.NumLabel.text);
+
+        object opened = null;
+        System.Action<object> onOpen = p => opened = p;
+        MsgDispatch.AddListener(MessageDefine.MSG_BUYSELLITEM_WINDOW, onOpen);
+        item.On_Click();
+        MsgDispatch.RemoveListener(MessageDefine.MSG_BUYSELLITEM_WINDOW, onOpen);
+        Assert.Equal("1001_7", opened);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void VipPagesMoveTheBarAndTheLitPointAndTheAlertsCancelClosesIt()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("vippanel");
+        VIPData vip = go.AddComponent<VIPData>();
+        vip.TipPanel = Child("TipPanel", go.transform);
+        vip.TipLabel = Widget<UILabel>("TipLabel", vip.TipPanel.transform);
+        vip.Point1 = Widget<UISprite>("Point1", go.transform);
+        vip.Point1.spriteName = "lit";
+        vip.Point2 = Widget<UISprite>("Point2", go.transform);
+        vip.Point2.spriteName = "dim";
+        vip.mScroll = Widget<UIScrollBar>("Scroll", go.transform);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(vip.TipPanel.activeSelf);
+
+        vip.Page2_Click();
+        Assert.Equal(1f, vip.mScroll.value);
+        Assert.Equal("dim", vip.Point1.spriteName);
+        Assert.Equal("lit", vip.Point2.spriteName);
+
+        go.SendMessage("Buy_Click");
+        Assert.True(vip.TipPanel.activeSelf);
+        Assert.Equal("68", vip.TipLabel.text);
+
+        GameObject alertGo = Inactive("vipalert");
+        VIPAlertData alert = alertGo.AddComponent<VIPAlertData>();
+        alertGo.SetActive(true);
+        alertGo.SendMessage("quxiao");
+        PlayerLoopStandIn.RunFrame();
+        Assert.True(alert == null);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void PortableShopTabsSwapPanelsAndTheBuyCountSetsTheTotal()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("portableshop");
+        PortableShopData shop = go.AddComponent<PortableShopData>();
+        shop.OneKeySellButton = Child("OneKeySell", go.transform);
+        shop.mSellPanel = Child("Sell", go.transform);
+        shop.mBuyPanel = Child("Buy", go.transform);
+        shop.mRepairPanel = Child("Repair", go.transform);
+        shop.mBuyNumPanel = Child("BuyNum", go.transform);
+        shop.mBuyItemName = Widget<UILabel>("Name", shop.mBuyNumPanel.transform);
+        shop.mBuyItemPrice = Widget<UILabel>("Price", shop.mBuyNumPanel.transform);
+        shop.mBuyItemTotal = Widget<UILabel>("Total", shop.mBuyNumPanel.transform);
+        shop.mBuyItemNum = Widget<UILabel>("Num", shop.mBuyNumPanel.transform);
+        shop.mBuyItemTexture = Widget<UITexture>("Tex", shop.mBuyNumPanel.transform);
+        PortableShopBuyItem entry = Widget<PortableShopBuyItem>("Entry", shop.mBuyPanel.transform);
+        entry.mItemName = Widget<UILabel>("Name", entry.transform);
+        entry.mItemPrice = Widget<UILabel>("Price", entry.transform);
+        entry.mItemIcon = Widget<UITexture>("Icon", entry.transform);
+        entry.mLoading = Child("Loading", entry.transform);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.True(shop.mSellPanel.activeSelf);
+        Assert.False(shop.mBuyPanel.activeSelf);
+
+        shop.Tab_BuyPanel();
+        Assert.True(shop.mBuyPanel.activeSelf);
+        Assert.False(shop.mSellPanel.activeSelf);
+        Assert.False(shop.OneKeySellButton.activeSelf);
+
+        entry.Init(1001, "herb", 15, 1, null, shop);
+        shop.BuyPanel(entry);
+        shop.AddBuyNum();
+        shop.AddBuyNum();
+        shop.CutBuyNum();
+        Assert.True(shop.mBuyNumPanel.activeSelf);
+        Assert.Equal("herb", shop.mBuyItemName.text);
+        Assert.Equal("2", shop.mBuyItemNum.text);
+        Assert.Equal("30", shop.mBuyItemTotal.text);
+        Object.DestroyImmediate(go);
+    }
+
+    static RankData RankRow(string player, Transform grid, GameObject panel)
+    {
+        RankData row = Widget<RankData>(player, grid);
+        row.playerName = Widget<UILabel>("Name", row.transform);
+        row.playerName.text = player;
+        row.BG1 = Widget<UISprite>("BG1", row.transform);
+        row.BG2 = Widget<UISprite>("BG2", row.transform);
+        row.BG3 = Widget<UISprite>("BG3", row.transform);
+        row.init(panel);
+        return row;
+    }
+
+    [Fact]
+    public void RankingRowClickSelectsItAloneAndOpensThePlayerMenu()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("rankingpanel");
+        RankingData ranking = go.AddComponent<RankingData>();
+        ranking.OperatePanel = Child("Operate", go.transform);
+        ranking.DUQUZHONG = Child("Loading", go.transform);
+        ranking.grid = Widget<UIGrid>("Grid", go.transform);
+        RankData first = RankRow("alpha", ranking.grid.transform, go);
+        RankData second = RankRow("beta", ranking.grid.transform, go);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(ranking.OperatePanel.activeSelf);
+
+        first.OnClick();
+        second.OnClick();
+        Assert.True(second.BG1.gameObject.activeSelf);
+        Assert.False(first.BG1.gameObject.activeSelf);
+        Assert.Equal("beta", ranking.rankingName);
+        Assert.True(ranking.OperatePanel.activeSelf);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void MountClickFramesThatMountAloneAndWingLevelUpOpensItsPart()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("mountandwing");
+        MountAndWingData view = go.AddComponent<MountAndWingData>();
+        view.levelupWing = Child("LevelUpWing", go.transform);
+        view.scrollGrid = Widget<UIGrid>("Grid", go.transform);
+        List<MountAndWingItem> items = new List<MountAndWingItem>();
+        for (int id = 1; id <= 2; id++)
+        {
+            MountAndWingItem item = Widget<MountAndWingItem>("Mount" + id, view.scrollGrid.transform);
+            item.mMountID = id;
+            item.controller = view;
+            item.frame = Child("Frame", item.transform);
+            items.Add(item);
+        }
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(view.levelupWing.activeSelf);
+
+        items[1].gameObject.SendMessage("OnClick");
+        Assert.True(items[1].frame.activeSelf);
+        Assert.False(items[0].frame.activeSelf);
+
+        view.WingLevelUp();
+        Assert.True(view.levelupWing.activeSelf);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void UnionDonateItemClickMovesTheFrameAndCloseRemovesThePanel()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("uniondonate");
+        UnionDonateData view = go.AddComponent<UnionDonateData>();
+        view.Selected = Child("Selected", go.transform).transform;
+        GameObject item = Child("Item", go.transform);
+        item.transform.position = new Vector3(3f, 4f, 0f);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(view.Selected.gameObject.activeSelf);
+
+        view.Item_Click(item);
+        Assert.True(view.Selected.gameObject.activeSelf);
+        Assert.Equal(new Vector3(3f, 4f, 0f), view.Selected.position);
+
+        view.Close_Click();
+        PlayerLoopStandIn.RunFrame();
+        Assert.True(view == null);
+    }
+
+    [Fact]
+    public void OfflineRewardClickPutsOutBothChoices()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("offline");
+        OfflineData view = go.AddComponent<OfflineData>();
+        view.buttonSingle = Widget<UISprite>("Single", go.transform);
+        view.buttonDouble = Widget<UISprite>("Double", go.transform);
+        view.mEffect1 = Widget<ButtonEffectData>("Effect1", view.buttonSingle.transform);
+        view.mEffect2 = Widget<ButtonEffectData>("Effect2", view.buttonDouble.transform);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+
+        view.OnDoubleExpClick();
+        Assert.False(view.mEffect1.gameObject.activeSelf);
+        Assert.False(view.mEffect2.gameObject.activeSelf);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void MailAttachmentClickOpensTheItemTipOverIt()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("email");
+        EmailControllerData view = go.AddComponent<EmailControllerData>();
+        view.mItemTip = Child("ItemTip", go.transform).transform;
+        GameObject attachment = Child("Attachment", go.transform);
+        attachment.transform.position = new Vector3(5f, 6f, 0f);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(view.mItemTip.gameObject.activeSelf);
+
+        view.ShowItemTips(attachment);
+        Assert.True(view.mItemTip.gameObject.activeSelf);
+        Assert.Equal(new Vector3(5f, 6f, 0f), view.mItemTip.position);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void PubBgInitSizesTheBackgroundAndPinsTheTitle()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("pubbg");
+        PubBGData view = go.AddComponent<PubBGData>();
+        view.BG = Widget<UISprite>("BG", go.transform);
+        view.TitleBG = Widget<UISprite>("TitleBG", go.transform);
+        go.SetActive(true);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+
+        view.Init(new PubBgPrefabParam("title", null, null) { Width = 600, Height = 400 });
+        Assert.Equal(600, view.BG.width);
+        Assert.Equal(400, view.BG.height);
+        Assert.Equal(162f, view.TitleBG.transform.localPosition.y);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void ChatOptionsPanelOpensWithItsLogicAndShowsTheSavedTicks()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("chatselectpanel");
+        ChatSelectData view = go.AddComponent<ChatSelectData>();
+        view.content3_go = Child("Content3", go.transform);
+        view.mask_go = Child("Mask", go.transform);
+        view.ZhuBo_go = Child("ZhuBo", go.transform);
+        view.allGouObjs_1 = new List<GameObject>();
+        view.allGouObjs_2 = new List<GameObject>();
+        view.allGouObjs_3 = new List<GameObject>();
+        for (int i = 0; i < 6; i++) view.allGouObjs_1.Add(Child("Gou1_" + i, go.transform));
+        for (int i = 0; i < 8; i++) view.allGouObjs_2.Add(Child("Gou2_" + i, go.transform));
+        for (int i = 0; i < 2; i++) view.allGouObjs_3.Add(Child("Gou3_" + i, go.transform));
+        PlayerPrefs.SetInt(ChatSelectData.little_chat_world, 0);
+        PlayerPrefs.SetInt(ChatSelectData.little_chat_guild, 1);
+
+        // Awake builds the logic by name; Start, in the next frame, shows the saved choices.
+        go.SetActive(true);
+        PlayerLoopStandIn.RunFrame();
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.False(view.allGouObjs_2[0].activeSelf);
+        Assert.True(view.allGouObjs_2[3].activeSelf);
+        Object.DestroyImmediate(go);
+    }
+}
