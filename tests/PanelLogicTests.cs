@@ -165,7 +165,7 @@ public class PanelLogicTests
     }
 
     [Fact]
-    public void VipPagesMoveTheBarAndTheLitPointAndTheAlertsCancelClosesIt()
+    public void VipPagesMoveTheBarAndTheLitPointTheTimeCountsAndTheAlertsCancelClosesIt()
     {
         PlayerLoopStandIn.Reset();
         GameObject go = Inactive("vippanel");
@@ -177,6 +177,7 @@ public class PanelLogicTests
         vip.Point2 = Widget<UISprite>("Point2", go.transform);
         vip.Point2.spriteName = "dim";
         vip.mScroll = Widget<UIScrollBar>("Scroll", go.transform);
+        vip.VIPTime = Widget<UILabel>("VIPTime", go.transform);
         go.SetActive(true);
         Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         Assert.False(vip.TipPanel.activeSelf);
@@ -194,8 +195,11 @@ public class PanelLogicTests
         VIPAlertData alert = alertGo.AddComponent<VIPAlertData>();
         alertGo.SetActive(true);
         alertGo.SendMessage("quxiao");
+        VIPData.VIPTIME = 3725;
         PlayerLoopStandIn.RunFrame();
+        VIPData.VIPTIME = 0;
         Assert.True(alert == null);
+        Assert.Equal("01:02:05", vip.VIPTime.text);
         Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         Object.DestroyImmediate(go);
     }
@@ -236,6 +240,12 @@ public class PanelLogicTests
         shop.AddBuyNum();
         shop.AddBuyNum();
         shop.CutBuyNum();
+        Assert.Equal("2", shop.mBuyItemNum.text);
+        shop.mBuyItemNum.text = "x";
+        shop.BuyItemNumChange();
+        Assert.Equal("1", shop.mBuyItemNum.text);
+        shop.mBuyItemNum.text = "2";
+        shop.BuyItemNumChange();
         Assert.True(shop.mBuyNumPanel.activeSelf);
         Assert.Equal("herb", shop.mBuyItemName.text);
         Assert.Equal("2", shop.mBuyItemNum.text);

@@ -29,6 +29,7 @@ namespace LogicLibrary
             MsgDispatch.AddListener("portableShop_BuyPanel", new Action<object>(BuyPanel));
             MsgDispatch.AddListener("portableShop_AddBuyNum", new Action<object>(AddBuyNum));
             MsgDispatch.AddListener("portableShop_CutBuyNum", new Action<object>(CutBuyNum));
+            MsgDispatch.AddListener("portableShop_BuyItemNumChange", new Action<object>(BuyItemNumChange));
             MsgDispatch.AddListener("portableShop_RepairPanel", new Action<object>(RepairPanel));
             MsgDispatch.AddListener("portableShop_CancelRepair", new Action<object>(CancelRepair));
             MsgDispatch.AddListener("portableShop_PlaySound", new Action<object>(PlaySound));
@@ -60,6 +61,7 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("portableShop_BuyPanel", new Action<object>(BuyPanel));
             MsgDispatch.RemoveListener("portableShop_AddBuyNum", new Action<object>(AddBuyNum));
             MsgDispatch.RemoveListener("portableShop_CutBuyNum", new Action<object>(CutBuyNum));
+            MsgDispatch.RemoveListener("portableShop_BuyItemNumChange", new Action<object>(BuyItemNumChange));
             MsgDispatch.RemoveListener("portableShop_RepairPanel", new Action<object>(RepairPanel));
             MsgDispatch.RemoveListener("portableShop_CancelRepair", new Action<object>(CancelRepair));
             MsgDispatch.RemoveListener("portableShop_PlaySound", new Action<object>(PlaySound));
@@ -131,6 +133,24 @@ namespace LogicLibrary
                 return;
             }
             this.SetBuyNum(this.mBuyNum - 1);
+        }
+
+        /// <summary>
+        /// A typed count is taken as typed; text that is no count, or a count below one, becomes
+        /// one.
+        /// </summary>
+        private void BuyItemNumChange(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            int num;
+            if (!int.TryParse(this.DataClass.mBuyItemNum.text, out num) || num < 1)
+            {
+                num = 1;
+            }
+            this.SetBuyNum(num);
         }
 
         private void SetBuyNum(int num)

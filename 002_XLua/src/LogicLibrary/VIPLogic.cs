@@ -21,6 +21,7 @@ namespace LogicLibrary
         {
             MsgDispatch.AddListener("vIP_Awake", new Action<object>(Awake));
             MsgDispatch.AddListener("vIP_OnDestroy", new Action<object>(OnDestroy));
+            MsgDispatch.AddListener("vIP_Update", new Action<object>(Update));
             MsgDispatch.AddListener("vIP_Buy_Click", new Action<object>(Buy_Click));
             MsgDispatch.AddListener("vIP_Cancel_Click", new Action<object>(Cancel_Click));
             MsgDispatch.AddListener("vIP_Page1_Click", new Action<object>(Page1_Click));
@@ -46,12 +47,26 @@ namespace LogicLibrary
             }
             MsgDispatch.RemoveListener("vIP_Awake", new Action<object>(Awake));
             MsgDispatch.RemoveListener("vIP_OnDestroy", new Action<object>(OnDestroy));
+            MsgDispatch.RemoveListener("vIP_Update", new Action<object>(Update));
             MsgDispatch.RemoveListener("vIP_Buy_Click", new Action<object>(Buy_Click));
             MsgDispatch.RemoveListener("vIP_Cancel_Click", new Action<object>(Cancel_Click));
             MsgDispatch.RemoveListener("vIP_Page1_Click", new Action<object>(Page1_Click));
             MsgDispatch.RemoveListener("vIP_Page2_Click", new Action<object>(Page2_Click));
             MsgDispatch.RemoveListener("vIP_OnDragFinished", new Action<object>(OnDragFinished));
             MsgDispatch.RemoveListener("vIP_PlaySound", new Action<object>(PlaySound));
+        }
+
+        /// <summary>
+        /// Shows the VIP time left (VIPData.VIPTIME, kept by the main screen) as "hh:mm:ss"; a
+        /// spent VIP time shows as zero.
+        /// </summary>
+        private void Update(object param)
+        {
+            if (this.DataClass != (VIPData)param)
+            {
+                return;
+            }
+            this.DataClass.VIPTime.text = TimeFormatHelper.Second2Display(VIPData.VIPTIME, true);
         }
 
         /// <summary>
