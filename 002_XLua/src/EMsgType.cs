@@ -5,9 +5,9 @@
 /// </summary>
 public enum EMsgType
 {
-    /// <summary>No caller shows its number; counted down from -1 so it meets no id in use.</summary>
-    EMSG_SETMAPTARGET_OK = -1,
-    /// <summary>No caller shows its number; counted down from -1 so it meets no id in use.</summary>
+    /// <summary>LocalMsgType.SELECTCHARACTERPANEL: no role yet, the role panel opens (UIMsgReceive.loadChar).</summary>
+    EMSG_SETMAPTARGET_OK = 100059,
+    /// <summary>No file holds another side of it; a number of its own, below every id in use.</summary>
     EMSG_CONNECT_GAMESERVER_FAILED = -2,
 
     /// <summary>Server message 2: the login result code (100 ok, 101..106 failures).</summary>

@@ -1,13 +1,12 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as GuildMailProtoDefine. Members whose handler
-/// another listener registers under a literal id have that id (SC_SYN 1005). Nothing gives the
-/// others; they keep the order they are first met in, numbered upward from 2020000, above every id
-/// in use, so they cannot collide with another message.
+/// Ids UIMsgReceive.2.cs passes through MsgDispatch as GuildMailProtoDefine: the mail replies'
+/// server numbers InterClient dispatches (InterProtocol cNotifyNewMail 1001, cResMail 1005,
+/// cResMailTitle 1007; CSON and CSOF both name the mail-title reply).
 /// </summary>
 public enum GuildMailProtoDefine
 {
-	SCNEW = 2020000,
+	SCNEW = 1001,
 	SC_SYN = 1005,
-	CSON = 2020001,
-	CSOF = 2020002
+	CSON = 1007,
+	CSOF = 1007
 }

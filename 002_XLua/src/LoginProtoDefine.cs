@@ -1,9 +1,8 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as LoginProtoDefine. Where nothing gives a
-/// number, members keep the order they are first met in, numbered upward from 2055000, above every
-/// id in use, so they cannot collide with another message.
+/// Ids UIMsgReceive.2.cs passes through MsgDispatch as LoginProtoDefine: the server's message
+/// number (InterProtocol.cNotifySessionClosed 17, which AFSocket also sends with the reason).
 /// </summary>
 public enum LoginProtoDefine
 {
-	S_C_Online_Timeout = 2055000
+	S_C_Online_Timeout = 17
 }

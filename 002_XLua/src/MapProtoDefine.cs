@@ -1,9 +1,8 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as MapProtoDefine. Where nothing gives a
-/// number, members keep the order they are first met in, numbered upward from 2058000, above every
-/// id in use, so they cannot collide with another message.
+/// Ids UIMsgReceive.2.cs passes through MsgDispatch as MapProtoDefine: the server's message
+/// number that InterClient dispatches (InterProtocol.cNotifyCharacterLoad 11).
 /// </summary>
 public enum MapProtoDefine
 {
-	MC_CHARACTERLOAD_CALLBACK = 2058000
+	MC_CHARACTERLOAD_CALLBACK = 11
 }

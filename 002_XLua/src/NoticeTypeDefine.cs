@@ -1,16 +1,15 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as NoticeTypeDefine. Members whose handler
-/// another listener registers under a literal id have that id (AnnounceAttributeChange 100098,
-/// AnnounceGameMoneyChange 175). Where nothing gives a number, members keep the order they are
-/// first met in, numbered upward from 2012000, above every id in use, so they cannot collide with
-/// another message.
+/// Ids UIMsgReceive.2.cs passes through MsgDispatch as NoticeTypeDefine: the server's message
+/// numbers InterClient dispatches (InterProtocol cNotGuildStateChange 800, cNotifyAlert 182,
+/// cNotifyPlayerTalk 194, cNotifyLevelChange 179, cNotifyGameMoneyChange 175) or the id other
+/// listeners of the same handler use (AnnounceAttributeChange 100098).
 /// </summary>
 public enum NoticeTypeDefine
 {
-	AnnounceGuildStateChange = 2012000,
+	AnnounceGuildStateChange = 800,
 	AnnounceAttributeChange = 100098,
 	AnnounceGameMoneyChange = 175,
-	AnnounceAlert = 2012001,
-	AnnouncePLAYER_TALK = 2012002,
-	AnnounceLevelChange = 2012003
+	AnnounceAlert = 182,
+	AnnouncePLAYER_TALK = 194,
+	AnnounceLevelChange = 179
 }

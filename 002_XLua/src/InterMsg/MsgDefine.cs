@@ -4,8 +4,8 @@ namespace InterMsg
 	/// Ids InterClient passes to dispatchMsg (and so through MsgDispatch) when a server packet has been
 	/// read. A packet's handler dispatches under the packet's own InterProtocol number (the listeners
 	/// registered under those literal numbers, e.g. 171 processPlayerChange, 1083, 174, 144, 224, 131,
-	/// 185, 204, 191, 121, 161, hear them), except LOST_CONNECTION, 1000001, the id the disconnect
-	/// handlers listen on, and BAT_REMOVEITEM, 1000003, sent with the position/typeID/show_flags/
+	/// 185, 204, 191, 121, 161, hear them; LOST_CONNECTION is cNotifySessionClosed 17, the id
+	/// AFSocket sends the close reason under), except BAT_REMOVEITEM, 1000003, sent with the position/typeID/show_flags/
 	/// clientmsg dictionary that every item-change listener of 1000003 reads.
 	/// </summary>
 	public static class MsgDefine
@@ -17,7 +17,7 @@ namespace InterMsg
 		public const int BAGSLOTADD_UPDATE = 191;
 		public const int MAP_OPTION_CHANGE = 1084;
 		public const int WAR_STATE_CHANGE = 190;
-		public const int LOST_CONNECTION = 1000001;
+		public const int LOST_CONNECTION = 17;
 		public const int PLAY_EFFECT = 187;
 		public const int SYSTEM_COWNDOWN = 186;
 		public const int FB_COWNDOWN = 204;
