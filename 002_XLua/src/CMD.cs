@@ -7,6 +7,6 @@
 public static class CMD
 {
 	public const int ResCommonLuaMsg = 219;
-	public const int UpdateMoney = 2235000;
+	public const int UpdateMoney = 175;
 	public const int MSG_INTER_SERVER_PLAYER_GRADE_CHANGE = 2235001;
 }

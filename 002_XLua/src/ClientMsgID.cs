@@ -5,6 +5,6 @@
 /// </summary>
 public enum ClientMsgID
 {
-	UpdateRedPoint = 2018000,
+	UpdateRedPoint = 100151,
 	UpdateGuideBtnUI = 2018001
 }

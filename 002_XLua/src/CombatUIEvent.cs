@@ -5,5 +5,5 @@
 /// </summary>
 public static class CombatUIEvent
 {
-	public const int PowerAnimation = 2229000;
+	public const int PowerAnimation = 100220;
 }

@@ -6,5 +6,5 @@
 public static class CommonMsgEnum
 {
 	public const int FightStateChanged = 2220000;
-	public const int ChangeHkStatus = 2220001;
+	public const int ChangeHkStatus = 100217;
 }

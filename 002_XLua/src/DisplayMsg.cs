@@ -5,8 +5,8 @@
 /// </summary>
 public static class DisplayMsg
 {
-	public const int SETTING_PLAYER = 2205000;
-	public const int SETTING_PETLINGCHONG = 2205001;
-	public const int SETTING_EFFECTS = 2205002;
+	public const int SETTING_PLAYER = 100148;
+	public const int SETTING_PETLINGCHONG = 100153;
+	public const int SETTING_EFFECTS = 100160;
 	public const int CHANGE_NAMEINFO_SHOW = 2205003;
 }

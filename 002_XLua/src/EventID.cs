@@ -7,6 +7,6 @@
 public static class EventID
 {
 	public const int INTER_Task_Change = 177;
-	public const int INTER_Game_money_change_Notify = 2206000;
-	public const int TITLE_SYNC_SYSTEM_ATTRIBUTE = 2206001;
+	public const int INTER_Game_money_change_Notify = 175;
+	public const int TITLE_SYNC_SYSTEM_ATTRIBUTE = 201;
 }

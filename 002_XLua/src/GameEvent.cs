@@ -7,5 +7,5 @@ public static class GameEvent
 {
 	public const int EVENT_ENTER_CITY_COMMON_SHOP = 2213000;
 	public const int MODEL_PLAY_MODEL = 2213001;
-	public const int GAMEEVENT_PLAYSOUND = 2213002;
+	public const int GAMEEVENT_PLAYSOUND = 100206;
 }

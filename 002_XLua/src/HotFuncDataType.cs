@@ -6,8 +6,8 @@
 /// </summary>
 public static class HotFuncDataType
 {
-	public const int F_SetFunctionPreviewActive = 2204000;
+	public const int F_SetFunctionPreviewActive = 100177;
 	public const int F_SlideContent = 100141;
 	public const int F_UiManagerUpdate = 2204001;
-	public const int F_PreviewShow = 2204002;
+	public const int F_PreviewShow = 100183;
 }

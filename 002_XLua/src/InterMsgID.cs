@@ -7,5 +7,5 @@
 public enum InterMsgID
 {
 	msg_taskChg = 177,
-	msg_claimMoney = 2016000
+	msg_claimMoney = 175
 }

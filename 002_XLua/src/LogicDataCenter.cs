@@ -5,6 +5,6 @@
 /// </summary>
 public static class LogicDataCenter
 {
-	public const int LevelChangeMsg = 2211000;
+	public const int LevelChangeMsg = 179;
 	public const int SetMapInfoActMsg = 2211001;
 }

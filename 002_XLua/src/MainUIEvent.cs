@@ -7,5 +7,5 @@
 public static class MainUIEvent
 {
 	public const int CreatPubBgPrefab = 100202;
-	public const int OpenNumkeyboard = 2226001;
+	public const int OpenNumkeyboard = 100114;
 }

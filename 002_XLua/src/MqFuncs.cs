@@ -5,5 +5,5 @@
 /// </summary>
 public enum MqFuncs
 {
-	MQ_JJC_RED_POT = 2030000
+	MQ_JJC_RED_POT = 100151
 }

@@ -10,7 +10,7 @@ public static class MsgID
 	public const int MsgIDHandleLansSkillChange = 2000000;
 	public const int MsgIDTeamInfoChanged = 2000001;
 	public const int MsgIDSelEntity = 2000002;
-	public const int NOTIFY_ATTACK_MODE = 2000003;
+	public const int NOTIFY_ATTACK_MODE = 134;
 	public const int NOTIFY_SKILL_Start = 2000004;
 	public const int NOTIFY_ActiveWork_END = 2000005;
 	public const int MaintenanceNotice = 2000006;

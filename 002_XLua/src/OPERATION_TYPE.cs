@@ -5,5 +5,5 @@
 /// </summary>
 public enum OPERATION_TYPE
 {
-	UpdateRedPointTip = 2038000
+	UpdateRedPointTip = 100151
 }

@@ -7,5 +7,5 @@
 public enum ProtoDef
 {
 	NPC_TALK_WINDOW = 704,
-	OP_ADD_FRIEND = 2023000
+	OP_ADD_FRIEND = 100023
 }

@@ -5,7 +5,7 @@
 /// </summary>
 public enum SceneUIWindowMode
 {
-	ObjectHeadInfoChange = 2024000,
-	ObjectExitWorld = 2024001,
+	ObjectHeadInfoChange = 100212,
+	ObjectExitWorld = 100213,
 	ScenePlayerHeadInfoShow = 2024002
 }

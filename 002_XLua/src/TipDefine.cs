@@ -11,6 +11,6 @@ public static class TipDefine
 	public const int MSG_SORT_ITEM_START = 141;
 	public const int MSG_SORT_ITEM = 142;
 	public const int MSG_EXTENT_BAG_SLOT = 191;
-	public const int EST_ITEM_EXTRA_PARAM_COMMON_CHANGE_NTFY = 2234000;
+	public const int EST_ITEM_EXTRA_PARAM_COMMON_CHANGE_NTFY = 1000007;
 	public const int EST_COMMON_LUA_MSG = 2234001;
 }

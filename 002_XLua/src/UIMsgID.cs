@@ -10,8 +10,8 @@ public static class UIMsgID
 	public const int PubItemInit = 100017;
 	public const int eOpenCommonWindow = 219;
 	public const int WorldLeaveMap = 1073;
-	public const int BigNewShowHappen = 2233001;
-	public const int BigNewStart = 2233002;
-	public const int BigNewEnd = 2233003;
-	public const int BuffWordPlay = 2233004;
+	public const int BigNewShowHappen = 100253;
+	public const int BigNewStart = 100242;
+	public const int BigNewEnd = 100252;
+	public const int BuffWordPlay = 100164;
 }

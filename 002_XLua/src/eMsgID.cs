@@ -8,10 +8,10 @@
 public enum eMsgID
 {
 	ShowBtn_Pet = 2700000,
-	Change_Follow_OBJ_ID = 2700001,
-	FollowTargetMove = 2700002,
+	Change_Follow_OBJ_ID = 919,
+	FollowTargetMove = 100093,
 	PlayTPEffect = 2700003,
-	OnBeforeFlyCheckResult = 2700004,
+	OnBeforeFlyCheckResult = 100161,
 	NtyMapEnter = 1071,
 	OnShowTopTip = 100095,
 	FindRoadAttack = 2700006,

@@ -11,7 +11,7 @@ namespace AllaNor
 	{
 		ShowCommTips = 100095,
 		PubBgPrefabView_SetBg = 100202,
-		Numkeyboard = 2505002,
+		Numkeyboard = 100114,
 		ARMReplaceBybarbarian_ButtonClick = 2505003
 	}
 }

@@ -7,7 +7,7 @@ namespace BrinoBexMessage
 	/// </summary>
 	public enum PushMsg
 	{
-		PUSH_PLAY_MOVIE = 2903000,
-		PUSH_SITE_BULLENTIN = 2903001
+		PUSH_PLAY_MOVIE = 100168,
+		PUSH_SITE_BULLENTIN = 100131
 	}
 }

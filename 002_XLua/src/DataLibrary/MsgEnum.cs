@@ -7,6 +7,6 @@ namespace DataLibrary
 	/// </summary>
 	public enum MsgEnum
 	{
-		OnGameMoneyChange = 2503000
+		OnGameMoneyChange = 175
 	}
 }

@@ -6,6 +6,6 @@ namespace Function
 	/// </summary>
 	public static class CMD_SPC
 	{
-		public const int CMD_SPC_USEFUNC_NTF = 2001200;
+		public const int CMD_SPC_USEFUNC_NTF = 704;
 	}
 }

@@ -6,5 +6,5 @@
 public enum EventTypes
 {
 	TeamInvitor_State_Change = 2022000,
-	GroupChaner_Players = 2022001
+	GroupChaner_Players = 901
 }

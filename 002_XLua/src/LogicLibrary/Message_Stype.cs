@@ -5,5 +5,5 @@
 /// </summary>
 public enum Message_Stype
 {
-	SYSTEM_DYNAMIC_INFO_N2C = 2048000
+	SYSTEM_DYNAMIC_INFO_N2C = 130
 }

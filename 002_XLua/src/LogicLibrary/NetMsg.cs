@@ -12,7 +12,7 @@ public static class NetMsg
 	public const int MSG_RESET_GAMEDATA = 100033;
 	public const int MSG_LOAD_COMPLETELY = 100002;
 	public const int MSG_RESET_INPUTJOYSTICK = 2101012;
-	public const int MSG_PLAY_VOICE = 2101013;
+	public const int MSG_PLAY_VOICE = 100256;
 	public const int MSG_NPCTALK_CLOSE = 2101014;
 
 	/// <summary>

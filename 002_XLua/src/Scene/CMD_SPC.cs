@@ -7,8 +7,8 @@ namespace Scene
 	/// </summary>
 	public static class CMD_SPC
 	{
-		public const int CMD_SPC_STATUS = 2001100;
-		public const int EventOnSettingTitleActive = 2001101;
-		public const int EventOnSettingNameActive = 2001102;
+		public const int CMD_SPC_STATUS = 121;
+		public const int EventOnSettingTitleActive = 100154;
+		public const int EventOnSettingNameActive = 100157;
 	}
 }
