@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids InvestmentLayoutData.cs passes through MsgDispatch as ActivityMessageDefine. Nothing gives
 /// the others; they keep the order they are first met in, numbered upward from 2202000, above every
-/// id in use, so they cannot collide with another message.
+/// id in use; no file sends or hears them under another number.
 /// </summary>
 public static class ActivityMessageDefine
 {

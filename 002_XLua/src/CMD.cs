@@ -2,7 +2,7 @@
 /// Ids xsqgpanelData.cs passes through MsgDispatch as CMD. Members whose handler another listener
 /// registers under a literal id have that id (ResCommonLuaMsg 219). Where nothing gives a number,
 /// members keep the order they are first met in, numbered upward from 2235000, above every id in
-/// use, so they cannot collide with another message.
+/// use; no file sends or hears them under another number.
 /// </summary>
 public static class CMD
 {

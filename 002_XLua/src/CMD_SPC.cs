@@ -2,7 +2,7 @@
 /// Scene notification ids passed through MsgDispatch, plus the skill type EST_BATTLE_TEAMTOKENSKILL.
 /// 118, 704, 1089, 1098 and 1099 are the ids that other listeners of the same handlers use. Nothing
 /// gives the rest; they keep the order SceneHeadNameItemData first names them in, numbered upward
-/// from 2001000, above every id in use, so they cannot collide with another message.
+/// from 2001000, above every id in use; no file sends or hears them under another number.
 /// </summary>
 public static class CMD_SPC
 {

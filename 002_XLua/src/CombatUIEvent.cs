@@ -1,7 +1,6 @@
 /// <summary>
-/// Ids PowerAnimation.cs passes through MsgDispatch as CombatUIEvent. Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2229000, above every id in
-/// use, so they cannot collide with another message.
+/// Ids PowerAnimation.cs passes through MsgDispatch as CombatUIEvent: the LocalMsgType id of the
+/// same message (PLAY_POWER_UP_ANIMATION).
 /// </summary>
 public static class CombatUIEvent
 {

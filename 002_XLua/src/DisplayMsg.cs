@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids Player3DLoadRenderComponent.cs passes through MsgDispatch as DisplayMsg. Nothing gives the
 /// others; they keep the order they are first met in, numbered upward from 2205000, above every id
-/// in use, so they cannot collide with another message.
+/// in use; no file sends or hears them under another number.
 /// </summary>
 public static class DisplayMsg
 {

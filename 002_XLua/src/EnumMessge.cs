@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids MountSkillPanelView.cs passes through MsgDispatch as EnumMessge. Where nothing gives a
 /// number, members keep the order they are first met in, numbered upward from 2207000, above every
-/// id in use, so they cannot collide with another message.
+/// id in use; no file sends or hears them under another number.
 /// </summary>
 public static class EnumMessge
 {

@@ -1,8 +1,8 @@
 /// <summary>
 /// Ids GuildTaskPanelView.cs passes through MsgDispatch as EventID. Members whose handler another
-/// listener registers under a literal id have that id (INTER_Task_Change 177). Nothing gives the
-/// others; they keep the order they are first met in, numbered upward from 2206000, above every id
-/// in use, so they cannot collide with another message.
+/// listener registers under a literal id, or the server's message InterClient dispatches, have that
+/// id (INTER_Task_Change 177, INTER_Game_money_change_Notify 175, TITLE_SYNC_SYSTEM_ATTRIBUTE
+/// InterProtocol.cNotifyTitleSysAttributeChange 201).
 /// </summary>
 public static class EventID
 {

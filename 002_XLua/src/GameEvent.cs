@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids FlyShoeButton.cs passes through MsgDispatch as GameEvent. Where nothing gives a number,
 /// members keep the order they are first met in, numbered upward from 2213000, above every id in
-/// use, so they cannot collide with another message.
+/// use; no file sends or hears them under another number.
 /// </summary>
 public static class GameEvent
 {

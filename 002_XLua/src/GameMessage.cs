@@ -1,7 +1,6 @@
 /// <summary>
-/// Ids GameYimManager.cs passes through MsgDispatch as GameMessage. Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2701000, above every id in
-/// use, so they cannot collide with another message.
+/// Ids GameYimManager.cs passes through MsgDispatch as GameMessage: the LocalMsgType ids that
+/// VoiceController listens on (SEND_VOIDE_MAG_TO_SERVER, RECV_YM_MESSAGE, DOWN_VOIDE_FINIDH).
 /// </summary>
 public enum GameMessage
 {

@@ -1,7 +1,6 @@
 /// <summary>
-/// Ids BatchUseItemPanelView.cs passes through MsgDispatch as MainUIEvent. Nothing gives the
-/// others; they keep the order they are first met in, numbered upward from 2226000, above every id
-/// in use, so they cannot collide with another message.
+/// Ids BatchUseItemPanelView.cs passes through MsgDispatch as MainUIEvent. OpenNumkeyboard is
+/// LocalMsgType.NUM_KEY_BOARD, sent with the keyboard's dictionary like its literal senders.
 /// CreatPubBgPrefab is 100202: sent with a PubBgPrefabParam, like the literal senders of 100202.
 /// </summary>
 public static class MainUIEvent

@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids InterClient.2.cs passes through MsgDispatch as MenuType. Where nothing gives a number,
 /// members keep the order they are first met in, numbered upward from 2212000, above every id in
-/// use, so they cannot collide with another message. MenuType_ConfirmBox is 100095: sent with a
+/// use; no file sends or hears them under another number. MenuType_ConfirmBox is 100095: sent with a
 /// TipParam, like every literal sender of 100095.
 /// </summary>
 public static class MenuType

@@ -2,7 +2,7 @@
 /// Ids InterClient.5.cs passes through MsgDispatch as MessageID. Members whose handler another
 /// listener registers under a literal id have that id (RP_WingLianLingPanel_GwUpPanel_UpBtn
 /// 100121). Where nothing gives a number, members keep the order they are first met in, numbered
-/// upward from 2960000, above every id in use, so they cannot collide with another message.
+/// upward from 2960000, above every id in use; no file sends or hears them under another number.
 /// Item_Add is 1000003: InterClient sends it with the position/typeID/show_flags/clientmsg
 /// dictionary that every Process_Item_Change listener of 1000003 reads.
 /// </summary>

@@ -1,7 +1,6 @@
 /// <summary>
-/// Ids AneraBtnMenuView.cs passes through MsgDispatch as MqFuncs. Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2030000, above every id in
-/// use, so they cannot collide with another message.
+/// Ids AneraBtnMenuView.cs passes through MsgDispatch as MqFuncs: the id the other
+/// OnUpdateRedPointTip listeners hear (LocalMsgType.BAGSLOTCHANGE 100151).
 /// </summary>
 public enum MqFuncs
 {

@@ -3,7 +3,7 @@
 /// LocalMsgType. Where a listener or sender elsewhere uses the same handler or payload with a
 /// literal id, the member has that id (several names can share one). The rest are not given by
 /// any caller; they are numbered in the order they are first met, upward from 2000000, above
-/// every id in use, so they cannot collide with another message.
+/// every id in use; no file sends or hears them under another number.
 /// </summary>
 public static class MsgID
 {

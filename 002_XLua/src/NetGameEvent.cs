@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids NewDialogControllerSpecial.cs passes through MsgDispatch as NetGameEvent. Nothing gives the
 /// others; they keep the order they are first met in, numbered upward from 2051000, above every id
-/// in use, so they cannot collide with another message.
+/// in use; no file sends or hears them under another number.
 /// </summary>
 public enum NetGameEvent
 {

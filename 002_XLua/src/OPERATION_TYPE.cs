@@ -1,7 +1,6 @@
 /// <summary>
-/// Ids XiaKeBgPanelView.cs passes through MsgDispatch as OPERATION_TYPE. Where nothing gives a
-/// number, members keep the order they are first met in, numbered upward from 2038000, above every
-/// id in use, so they cannot collide with another message.
+/// Ids XiaKeBgPanelView.cs passes through MsgDispatch as OPERATION_TYPE: the id the other
+/// OnUpdateRedPointTip listeners hear (LocalMsgType.BAGSLOTCHANGE 100151).
 /// </summary>
 public enum OPERATION_TYPE
 {

@@ -2,7 +2,7 @@
 /// Ids of client messages UIMsgReceive sends through MsgDispatch to open panels and pass clicks.
 /// OpenCommTip carries a TipParam like every sender of 100095 (the confirm window). Nothing gives
 /// the other numbers; they keep the order they are first met in, numbered upward from
-/// 2001300, above every id in use, so they cannot collide with another message.
+/// 2001300, above every id in use; no file sends or hears them under another number.
 /// </summary>
 public static class ProtoConst
 {

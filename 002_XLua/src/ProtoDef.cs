@@ -1,8 +1,7 @@
 /// <summary>
 /// Ids JiJin.cs passes through MsgDispatch as ProtoDef. Members whose handler another listener
-/// registers under a literal id have that id (NPC_TALK_WINDOW 704). Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2023000, above every id in
-/// use, so they cannot collide with another message.
+/// registers under a literal id have that id (NPC_TALK_WINDOW 704); OP_ADD_FRIEND is
+/// LocalMsgType.ADDFRIEND 100023, sent like its literal senders.
 /// </summary>
 public enum ProtoDef
 {

@@ -1,8 +1,8 @@
 /// <summary>
 /// Ids FourSystemEquipPanelData.2.cs passes through MsgDispatch as UIMsgID. Members whose handler
 /// another listener registers under a literal id have that id (eOpenCommonWindow 219, WorldLeaveMap
-/// 1073). Where nothing gives a number, members keep the order they are first met in, numbered
-/// upward from 2233000, above every id in use, so they cannot collide with another message.
+/// 1073, BuffWordPlay LocalMsgType.PLAY_BUFF_WORD 100164; the big-event messages are the ids their
+/// listeners use: BigNewStart UPDATABIGNEW 100242, BigNewShowHappen 100253, BigNewEnd 100252).
 /// PubItemInit is 100017: sent with a UtilItemParam, like the literal senders of 100017.
 /// </summary>
 public static class UIMsgID

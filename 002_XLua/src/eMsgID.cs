@@ -2,7 +2,7 @@
 /// Ids Player3DMain.cs passes through MsgDispatch as eMsgID. Members whose handler another listener
 /// registers under a literal id have that id (NtyMapEnter 1071). Where nothing gives a number,
 /// members keep the order they are first met in, numbered upward from 2700000, above every id in
-/// use, so they cannot collide with another message.
+/// use; no file sends or hears them under another number.
 /// OnShowTopTip is 100095: sent with a TipParam, like every literal sender of 100095.
 /// </summary>
 public enum eMsgID

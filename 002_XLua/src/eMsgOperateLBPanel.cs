@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids BTNewPlayerPanelData.cs passes through MsgDispatch as eMsgOperateLBPanel. Where nothing
 /// gives a number, members keep the order they are first met in, numbered upward from 2707000,
-/// above every id in use, so they cannot collide with another message.
+/// above every id in use; no file sends or hears them under another number.
 /// </summary>
 public enum eMsgOperateLBPanel
 {

@@ -2,7 +2,7 @@
 /// Ids schlpanelData.cs passes through MsgDispatch as enumMsgID. Members whose handler another
 /// listener registers under a literal id have that id (LUA_COMMON_MSGBOX 219). Where nothing gives
 /// a number, members keep the order they are first met in, numbered upward from 2703000, above
-/// every id in use, so they cannot collide with another message.
+/// every id in use; no file sends or hears them under another number.
 /// </summary>
 public enum enumMsgID
 {

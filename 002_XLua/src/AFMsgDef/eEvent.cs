@@ -3,7 +3,7 @@ namespace AFMsgDef
 	/// <summary>
 	/// Ids BpActivetyItemView.cs passes through MsgDispatch as AFMsgDef.eEvent. Nothing gives the
 	/// others; they keep the order they are first met in, numbered upward from 2102000, above every id
-	/// in use, so they cannot collide with another message.
+	/// in use; no file sends or hears them under another number.
 	/// OpenCommTip is 100095: sent with a TipParam, like every literal sender of 100095.
 	/// </summary>
 	public enum eEvent

@@ -3,7 +3,7 @@ namespace AllaNor
 	/// <summary>
 	/// Ids DisplayMap.cs passes through MsgDispatch as ENUM_GameEvent. Where nothing gives a number,
 	/// members keep the order they are first met in, numbered upward from 2236000, above every id in
-	/// use, so they cannot collide with another message. ENUM_Event_ShowCommonTip is 100095: sent with
+	/// use; no file sends or hears them under another number. ENUM_Event_ShowCommonTip is 100095: sent with
 	/// a TipParam, like every literal sender of 100095.
 	/// </summary>
 	public static class ENUM_GameEvent

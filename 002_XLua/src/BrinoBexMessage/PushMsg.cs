@@ -1,9 +1,8 @@
 namespace BrinoBexMessage
 {
 	/// <summary>
-	/// Ids NewLoginData.cs passes through MsgDispatch as BrinoBexMessage.PushMsg. Where nothing gives a
-	/// number, members keep the order they are first met in, numbered upward from 2903000, above every
-	/// id in use, so they cannot collide with another message.
+	/// Ids NewLoginData.cs passes through MsgDispatch as BrinoBexMessage.PushMsg: the LocalMsgType ids
+	/// LoginController listens on (PLAY_GAME_MOVIE, OPENMAINBULLENTIN).
 	/// </summary>
 	public enum PushMsg
 	{

@@ -1,8 +1,8 @@
 namespace Function
 {
 	/// <summary>
-	/// Function-module notification ids passed through MsgDispatch. Nothing gives the number; it is
-	/// put at 2001200, above every id in use.
+	/// Function-module notification ids passed through MsgDispatch. CMD_SPC_USEFUNC_NTF opens the NPC
+	/// talk window, InterProtocol.cResNPCTalkWindow 704, which the other NpcTalkWindow listeners hear.
 	/// </summary>
 	public static class CMD_SPC
 	{

@@ -2,8 +2,8 @@
 /// Ids NpcTalkPanelLogic.cs passes through MsgDispatch as CommonDefine. Members whose handler
 /// another listener registers under a literal id have that id (ASYNCUPDATE_COMPLETESTATR 100239,
 /// MSG_QUITMAPLOADING 100184). Where nothing gives a number, members keep the order they are first
-/// met in, numbered upward from 2208000, above every id in use, so they cannot collide with another
-/// message.
+/// met in, numbered upward from 2208000, above every id in use; no file sends or hears them
+/// under another number.
 /// </summary>
 public static class CommonDefine
 {

@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids TeamInvitorLogic.cs passes through MsgDispatch as EventTypes. Where nothing gives a number,
 /// members keep the order they are first met in, numbered upward from 2022000, above every id in
-/// use, so they cannot collide with another message.
+/// use; no file sends or hears them under another number.
 /// </summary>
 public enum EventTypes
 {

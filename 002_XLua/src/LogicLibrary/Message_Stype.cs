@@ -1,7 +1,6 @@
 /// <summary>
-/// Ids BossHeadControllerLogic.cs passes through MsgDispatch as Message_Stype. Nothing gives the
-/// others; they keep the order they are first met in, numbered upward from 2048000, above every id
-/// in use, so they cannot collide with another message.
+/// Ids BossHeadControllerLogic.cs passes through MsgDispatch as Message_Stype: the server's message
+/// InterClient dispatches (InterProtocol.S_C_DynamicOwnerInfoChange 130).
 /// </summary>
 public enum Message_Stype
 {

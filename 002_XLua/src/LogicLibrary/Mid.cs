@@ -5,7 +5,7 @@
 /// S_C_GROUP_GET_SET_INFO_RES 914, S_C_GROUP_SET_SUCC
 /// 916, S_C_SOMEONE_WANT_TO_JOIN_GROUP 920, S_C_AGREE_SB_JOINGROUP 891, S_C_GROUP_WANT_TO_JOIN_LIST
 /// 922). Where nothing gives a number, members keep the order they are first met in, numbered
-/// upward from 2200000, above every id in use, so they cannot collide with another message.
+/// upward from 2200000, above every id in use; no file sends or hears them under another number.
 /// OPEN_TIP_PANEL is 100095: sent with a TipParam, like every literal sender of 100095.
 /// </summary>
 public static class Mid

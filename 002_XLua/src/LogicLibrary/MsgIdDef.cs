@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids TeamMemberLogic.cs passes through MsgDispatch as MsgIdDef. Where nothing gives a number,
 /// members keep the order they are first met in, numbered upward from 2005000, above every id in
-/// use, so they cannot collide with another message.
+/// use; no file sends or hears them under another number.
 /// </summary>
 public enum MsgIdDef
 {

@@ -3,12 +3,12 @@
 /// MSG_LOAD_COMPLETELY 100002, the reset and load-done ids of LocalMsgType that the same handlers
 /// listen on. MSG_S_C_NPCProtoTalk is 703, InterProtocol.S_C_NPCProtoTalk, the id InterClient
 /// dispatches the NPC dialog under. Nothing gives the others; they keep the order they are first met in, numbered upward
-/// from 2101000, above every id in use, so they cannot collide with another message.
+/// from 2101000, above every id in use; no file sends or hears them under another number.
 /// </summary>
 public static class NetMsg
 {
 	public const int MSG_S_C_NPCProtoTalk = 703;
-	public const int MSG_S_C_NpcTalk = 2101011;
+	public const int MSG_S_C_NpcTalk = 219;
 	public const int MSG_RESET_GAMEDATA = 100033;
 	public const int MSG_LOAD_COMPLETELY = 100002;
 	public const int MSG_RESET_INPUTJOYSTICK = 2101012;

@@ -2,7 +2,7 @@
 /// Ids TeamInFBTipLogic.cs passes through MsgDispatch as SharedMemoryID. Members whose handler
 /// another listener registers under a literal id have that id (PartnerBattleID1 219, DisConnectID
 /// 1000001). Where nothing gives a number, members keep the order they are first met in, numbered
-/// upward from 2003000, above every id in use, so they cannot collide with another message.
+/// upward from 2003000, above every id in use; no file sends or hears them under another number.
 /// </summary>
 public enum SharedMemoryID
 {

@@ -2,8 +2,8 @@
 /// Ids ZaiXianJiangLiLogic.cs passes through MsgDispatch as eMsgType. Members whose handler another
 /// listener registers under a literal id have that id (MSG_COMMON_RECEIVE_LUA_MSG 219,
 /// MSG_DIS_CONNECT_SERVER 1000001). Where nothing gives a number, members keep the order they are
-/// first met in, numbered upward from 2800000, above every id in use, so they cannot collide with
-/// another message.
+/// first met in, numbered upward from 2800000, above every id in use; no file sends or hears
+/// them under another number.
 /// MSG_CREATE_DAOJU is 100017: sent with a UtilItemParam, like every literal sender of 100017.
 /// </summary>
 public enum eMsgType

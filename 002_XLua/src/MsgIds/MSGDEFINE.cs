@@ -2,7 +2,7 @@
 /// Ids CameraEffect.cs passes through MsgDispatch as MSGDEFINE. Members whose handler another
 /// listener registers under a literal id have that id (OPENMAPLOADING 100067, QUITMAPLOADING
 /// 100184). Where nothing gives a number, members keep the order they are first met in, numbered
-/// upward from 2006000, above every id in use, so they cannot collide with another message.
+/// upward from 2006000, above every id in use; no file sends or hears them under another number.
 /// </summary>
 public enum MSGDEFINE
 {

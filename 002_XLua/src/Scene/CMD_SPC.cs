@@ -1,9 +1,9 @@
 namespace Scene
 {
 	/// <summary>
-	/// Scene-module notification ids passed through MsgDispatch. Nothing gives the numbers; they keep
-	/// the order SceneHeadNameItemData first names them in, numbered upward from 2001100, above every
-	/// id in use.
+	/// Scene-module notification ids passed through MsgDispatch: the server's status change
+	/// (InterProtocol.cNotifyStatusChange 121) and the LocalMsgType ids the settings send
+	/// (SETTING_TITLE_ACTIVE, SETTING_OTHER_NAME_ACTIVE).
 	/// </summary>
 	public static class CMD_SPC
 	{

@@ -5,8 +5,8 @@ namespace Typedef
 	/// another listener registers under a literal id have that id (MSGID_LevelUp_Bind 100018,
 	/// MSGID_Socket_DisConnect 1000001, MSGID_Item_Change 1000003, MSGID_Item_Sort_Begin 141,
 	/// MSGID_Item_Sort_End 142). Where nothing gives a number, members keep the order they are first
-	/// met in, numbered upward from 2100000, above every id in use, so they cannot collide with
-	/// another message.
+	/// met in, numbered upward from 2100000, above every id in use; no file sends or hears
+	/// them under another number.
 	/// </summary>
 	public enum MSGID
 	{

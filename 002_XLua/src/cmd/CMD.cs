@@ -3,7 +3,7 @@ namespace cmd
 	/// <summary>
 	/// Ids AwakePanelData.cs passes through MsgDispatch as cmd.CMD. Where nothing gives a number,
 	/// members keep the order they are first met in, numbered upward from 2902000, above every id in
-	/// use, so they cannot collide with another message.
+	/// use; no file sends or hears them under another number.
 	/// UIMSG_CREATE_COMMTIP is 100095: sent with a TipParam, like every literal sender of 100095.
 	/// </summary>
 	public enum CMD

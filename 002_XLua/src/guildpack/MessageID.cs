@@ -3,7 +3,7 @@ namespace guildpack
 	/// <summary>
 	/// Ids UnionDepotPanelData.cs passes through MsgDispatch as guildpack.MessageID. Where nothing
 	/// gives a number, members keep the order they are first met in, numbered upward from 2501000,
-	/// above every id in use, so they cannot collide with another message.
+	/// above every id in use; no file sends or hears them under another number.
 	/// </summary>
 	public enum MessageID
 	{
