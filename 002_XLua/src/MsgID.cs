@@ -7,7 +7,7 @@
 /// </summary>
 public static class MsgID
 {
-	public const int MsgIDHandleLansSkillChange = 2000000;
+	public const int MsgIDHandleLansSkillChange = 172;
 	public const int MsgIDTeamInfoChanged = 2000001;
 	public const int MsgIDSelEntity = 2000002;
 	public const int NOTIFY_ATTACK_MODE = 134;
