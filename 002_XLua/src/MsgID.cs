@@ -3,14 +3,14 @@
 /// LocalMsgType. Where a listener or sender elsewhere uses the same handler or payload with a
 /// literal id, the member has that id (several names can share one). The rest are not given by
 /// any caller; they are numbered in the order they are first met, upward from 2000000, above
-/// every id in use, so they cannot collide with another message.
+/// every id in use; no file sends or hears them under another number.
 /// </summary>
 public static class MsgID
 {
-	public const int MsgIDHandleLansSkillChange = 2000000;
+	public const int MsgIDHandleLansSkillChange = 172;
 	public const int MsgIDTeamInfoChanged = 2000001;
 	public const int MsgIDSelEntity = 2000002;
-	public const int NOTIFY_ATTACK_MODE = 2000003;
+	public const int NOTIFY_ATTACK_MODE = 134;
 	public const int NOTIFY_SKILL_Start = 2000004;
 	public const int NOTIFY_ActiveWork_END = 2000005;
 	public const int MaintenanceNotice = 2000006;
