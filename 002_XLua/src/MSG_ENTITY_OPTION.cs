@@ -1,10 +1,10 @@
 /// <summary>
 /// Values of MSG_ENTITY_OPTION as StoryManager.cs and its neighbours use them; callers cast them to
-/// and from int. Nothing in the client gives the numbers, so members keep the order they are first
-/// met in.
+/// and from int. Each member has the gender number that StoryManager.SetBindingObjs matches it with
+/// in a track name ("_200", "_201").
 /// </summary>
 public enum MSG_ENTITY_OPTION
 {
-	ENTITY_OPTION_FEMALE_WARRIOR,
-	ENTITY_OPTION_FEMALE_MAGE
+	ENTITY_OPTION_FEMALE_WARRIOR = 200,
+	ENTITY_OPTION_FEMALE_MAGE = 201
 }

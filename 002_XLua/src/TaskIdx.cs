@@ -1,8 +1,8 @@
 /// <summary>
 /// Values of TaskIdx as StoryManager.cs and its neighbours use them; callers cast them to and from
-/// int. Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// int. Task_Type_main is the main task line's id, 150, as the task panels and StartToDoTask(150) use it.
 /// </summary>
 public enum TaskIdx
 {
-	Task_Type_main
+	Task_Type_main = 150
 }

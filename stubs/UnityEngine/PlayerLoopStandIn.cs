@@ -1,5 +1,5 @@
 // Stand-in for the Unity player's frame loop: keeps the live GameObjects and scripts, and runs one frame
-// at a time (Start, FixedUpdate, Update, Invoke timers, coroutines, LateUpdate, end of frame, deferred
+// at a time (Start, FixedUpdate, Update, Invoke timers, coroutines, directors, LateUpdate, end of frame, deferred
 // Destroy, quit). The console player and the tests call LoadFirstScene, RunFrame / RunFrames / RunUntil.
 using System;
 using System.Collections;
@@ -90,6 +90,8 @@ namespace UnityEngine
             RunInvokes();
             ResumeCoroutines(null);
             RunPendingStarts();
+            // The directors' update (timelines), after Update and before LateUpdate.
+            Playables.PlayableDirector.UpdateAll();
 
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
@@ -163,6 +165,7 @@ namespace UnityEngine
                 Resources.s_Registered.Clear();
             Time.ResetClock();
             Input.ResetStandIn();
+            Playables.PlayableDirector.ResetStandIn();
             SceneManagement.SceneManager.ResetStandIn();
         }
 

@@ -1,6 +1,8 @@
 // Stand-in for UnityEngine.Playables: a graph's nodes hold a behaviour, inputs, weights, play state and
-// duration; PlayableDirector keeps its asset, bindings and whether it is playing. Nothing is evaluated over
-// time (no animation or audio runs).
+// duration; PlayableDirector keeps its asset (the serialized field m_PlayableAsset) and bindings, and while
+// it plays, the player loop advances its time by Time.deltaTime and evaluates its graph once a frame, after
+// Update and before LateUpdate, as the engine's director update does; it stops by itself at the asset's
+// duration. Nothing is rendered, animated or heard.
 using System;
 using System.Collections.Generic;
 
@@ -41,12 +43,58 @@ namespace UnityEngine.Playables
             get { return new Playable(null); }
         }
 
+        internal bool IsNull
+        {
+            get { return m_Node == null; }
+        }
+
         public PlayableGraph GetGraph() { return new PlayableGraph(m_Node.Graph); }
         public int GetInputCount() { return m_Node.Inputs.Count; }
         public Playable GetInput(int inputPort) { return m_Node.Inputs[inputPort]; }
         public float GetInputWeight(int inputIndex) { return m_Node.Weights[inputIndex]; }
         public PlayState GetPlayState() { return m_Node.State; }
         public double GetDuration() { return m_Node.Duration; }
+
+        internal void SetInput(int inputIndex, Playable input, float weight)
+        {
+            m_Node.Inputs[inputIndex] = input;
+            m_Node.Weights[inputIndex] = weight;
+        }
+
+        internal void SetInputWeight(int inputIndex, float weight)
+        {
+            m_Node.Weights[inputIndex] = weight;
+        }
+
+        // The engine's play and pause of a playable: the state changes and the behaviour hears of it.
+        internal void Play()
+        {
+            if (m_Node == null || m_Node.State == PlayState.Playing)
+                return;
+            m_Node.State = PlayState.Playing;
+            if (m_Node.Behaviour != null)
+                m_Node.Behaviour.OnBehaviourPlay(this, new FrameData());
+        }
+
+        internal void Pause()
+        {
+            if (m_Node == null || m_Node.State != PlayState.Playing)
+                return;
+            m_Node.State = PlayState.Paused;
+            if (m_Node.Behaviour != null)
+                m_Node.Behaviour.OnBehaviourPause(this, new FrameData());
+        }
+
+        internal void ProcessFrame(object playerData)
+        {
+            if (m_Node != null && m_Node.Behaviour != null)
+                m_Node.Behaviour.ProcessFrame(this, new FrameData(), playerData);
+        }
+
+        internal PlayableBehaviour Behaviour
+        {
+            get { return m_Node == null ? null : m_Node.Behaviour; }
+        }
     }
 
     public struct ScriptPlayable<T> where T : PlayableBehaviour, new()
@@ -95,6 +143,11 @@ namespace UnityEngine.Playables
             m_Data = data;
         }
 
+        internal static PlayableGraph Create()
+        {
+            return new PlayableGraph(new GraphData());
+        }
+
         internal PlayableNode NewNode(int inputCount, PlayableBehaviour behaviour)
         {
             if (m_Data == null)
@@ -115,6 +168,15 @@ namespace UnityEngine.Playables
         public virtual void OnBehaviourPlay(Playable playable, FrameData info) { }
         public virtual void OnBehaviourPause(Playable playable, FrameData info) { }
         public virtual void ProcessFrame(Playable playable, FrameData info, object playerData) { }
+    }
+
+    // A behaviour the director drives by time (the timeline's root playable): evaluated at each frame's time,
+    // and told when the director stops.
+    internal abstract class TimeDrivenBehaviour : PlayableBehaviour
+    {
+        internal abstract void Evaluate(double time, PlayableDirector director);
+
+        internal abstract void Stop();
     }
 
     public struct PlayableBinding
@@ -138,18 +200,32 @@ namespace UnityEngine.Playables
         }
     }
 
-    // Keeps its asset, bindings and whether it plays; time is not advanced (nothing is played back).
     public class PlayableDirector : Behaviour
     {
+        // The directors that play, in the order they started.
+        private static readonly List<PlayableDirector> s_Playing = new List<PlayableDirector>();
+
+        [SerializeField]
+        private PlayableAsset m_PlayableAsset;
+
         private Dictionary<Object, Object> m_Bindings = new Dictionary<Object, Object>();
-        private bool m_Playing;
+        private Playable m_Root;
+        private double m_Time;
+        private bool m_Evaluated;
 
         internal override void AfterShallowCopy()
         {
             m_Bindings = new Dictionary<Object, Object>(m_Bindings);
+            m_Root = Playable.Null;
+            m_Time = 0;
+            m_Evaluated = false;
         }
 
-        public PlayableAsset playableAsset { get; set; }
+        public PlayableAsset playableAsset
+        {
+            get { return m_PlayableAsset; }
+            set { m_PlayableAsset = value; }
+        }
 
         public double duration
         {
@@ -162,14 +238,29 @@ namespace UnityEngine.Playables
             }
         }
 
+        // Builds the asset's graph through its CreatePlayable and starts the time at 0; the first evaluation
+        // comes with the next director update.
         public void Play()
         {
-            m_Playing = true;
+            if (s_Playing.Contains(this) || playableAsset == null)
+                return;
+            m_Root = playableAsset.CreatePlayable(PlayableGraph.Create(), gameObject);
+            m_Time = 0;
+            m_Evaluated = false;
+            s_Playing.Add(this);
         }
 
+        // Pauses whatever plays (its behaviours hear OnBehaviourPause) and drops the graph; the time goes
+        // back to 0.
         public void Stop()
         {
-            m_Playing = false;
+            if (!s_Playing.Remove(this))
+                return;
+            TimeDrivenBehaviour root = m_Root.Behaviour as TimeDrivenBehaviour;
+            m_Root = Playable.Null;
+            m_Time = 0;
+            if (root != null)
+                root.Stop();
         }
 
         public void SetGenericBinding(Object key, Object value)
@@ -177,6 +268,46 @@ namespace UnityEngine.Playables
             if (key == null)
                 return;
             m_Bindings[key] = value;
+        }
+
+        internal Object Binding(Object key)
+        {
+            Object value;
+            return key != null && m_Bindings.TryGetValue(key, out value) ? value : null;
+        }
+
+        // One director update: each playing director's time goes on by the frame's delta time and its graph
+        // is evaluated there; at the asset's duration it stops. A director destroyed while playing stops.
+        internal static void UpdateAll()
+        {
+            foreach (PlayableDirector d in s_Playing.ToArray())
+            {
+                if (!s_Playing.Contains(d))
+                    continue;
+                if (!IsAlive(d))
+                {
+                    d.Stop();
+                    continue;
+                }
+                if (!d.isActiveAndEnabled)
+                    continue;
+                if (d.m_Evaluated)
+                    d.m_Time += Time.deltaTime;
+                d.m_Evaluated = true;
+                if (d.m_Time >= d.duration)
+                {
+                    d.Stop();
+                    continue;
+                }
+                TimeDrivenBehaviour root = d.m_Root.Behaviour as TimeDrivenBehaviour;
+                if (root != null)
+                    root.Evaluate(d.m_Time, d);
+            }
+        }
+
+        internal static void ResetStandIn()
+        {
+            s_Playing.Clear();
         }
     }
 }
