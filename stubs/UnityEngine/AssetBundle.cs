@@ -119,7 +119,8 @@ namespace UnityEngine
     }
 
     // Bundles kept as text, the form the engine's binary bundles take in this stand-in: the first line is
-    // "UnityTextBundle", the rest is JSON {"assets":[{"name":..., "type":..., "fields":{...}}]}. "type" is the
+    // "UnityTextBundle", the rest is JSON {"assets":[{"name":..., "type":..., "fields":{...}}]}; a GameObject
+    // asset has "prefab": {node} instead of "fields" (the node form is described in PrefabText.cs). "type" is the
     // full name of the asset's class; "fields" holds its serialized fields as the engine stores them (public
     // or [SerializeField] fields; arrays, List<T>, [Serializable] classes and structs nested). A field the JSON
     // leaves out keeps the value its class gives it.
@@ -180,6 +181,23 @@ namespace UnityEngine
 
         private static Object Make(JsonElement asset)
         {
+            JsonElement prefab;
+            if (asset.TryGetProperty("prefab", out prefab))
+                return PrefabText.Read(prefab, AssetName(asset.GetProperty("name").GetString()));
+            return MakeObject(asset, AssetName(asset.GetProperty("name").GetString()));
+        }
+
+        // "assets/ab/loginpanel.prefab" -> "loginpanel", as the engine names a loaded asset.
+        internal static string AssetName(string name)
+        {
+            int slash = name.LastIndexOf('/');
+            int dot = name.LastIndexOf('.');
+            return dot > slash ? name.Substring(slash + 1, dot - slash - 1) : name.Substring(slash + 1);
+        }
+
+        // An asset of a kind other than a prefab: {"type": ..., "fields": {...}}.
+        internal static Object MakeObject(JsonElement asset, string name)
+        {
             string typeName = asset.GetProperty("type").GetString();
             Type type = FindType(typeName);
             if (type == null || !typeof(Object).IsAssignableFrom(type))
@@ -189,16 +207,14 @@ namespace UnityEngine
             }
             Object o = typeof(ScriptableObject).IsAssignableFrom(type) ? ScriptableObject.CreateInstance(type) : (Object)Activator.CreateInstance(type, true);
             JsonElement fields;
-            if (asset.TryGetProperty("fields", out fields))
-                Fill(o, type, fields);
-            string name = asset.GetProperty("name").GetString();
-            int slash = name.LastIndexOf('/');
-            int dot = name.LastIndexOf('.');
-            o.name = dot > slash ? name.Substring(slash + 1, dot - slash - 1) : name.Substring(slash + 1);
+            if (!asset.TryGetProperty("fields", out fields))
+                fields = default(JsonElement);
+            Fill(o, type, fields, null);
+            o.name = name;
             return o;
         }
 
-        private static Type FindType(string fullName)
+        internal static Type FindType(string fullName)
         {
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
@@ -209,8 +225,13 @@ namespace UnityEngine
             return null;
         }
 
-        private static void Fill(object target, Type type, JsonElement json)
+        // Sets the serialized fields the JSON object names (json may be default: no fields). A field it is
+        // silent on keeps its class's initial value, except that a null string, array or List<T> of a kind
+        // the engine stores becomes empty and a null [Serializable] class becomes a new object, as the
+        // engine's deserializer gives them. root is the prefab a {"ref"} value points into (null outside one).
+        internal static void Fill(object target, Type type, JsonElement json, GameObject root, int depth = 0)
         {
+            bool hasJson = json.ValueKind == JsonValueKind.Object;
             for (Type t = type; t != null && t != typeof(object) && t != typeof(Object); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -218,8 +239,10 @@ namespace UnityEngine
                     if (f.IsNotSerialized || f.IsInitOnly || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null))
                         continue;
                     JsonElement value;
-                    if (json.TryGetProperty(f.Name, out value))
-                        f.SetValue(target, Read(value, f.FieldType));
+                    if (hasJson && json.TryGetProperty(f.Name, out value))
+                        f.SetValue(target, Read(value, f.FieldType, root, depth));
+                    else if (f.GetValue(target) == null && depth < 7 && InstantiateSupport.CanStore(f.FieldType))
+                        f.SetValue(target, EmptyValue(f.FieldType, root, depth));
                 }
             }
             ISerializationCallbackReceiver receiver = target as ISerializationCallbackReceiver;
@@ -227,10 +250,37 @@ namespace UnityEngine
                 receiver.OnAfterDeserialize();
         }
 
-        private static object Read(JsonElement json, Type type)
+        // The value the engine's deserializer gives a serialized field it has no data for (null for an
+        // engine object).
+        private static object EmptyValue(Type type, GameObject root, int depth)
+        {
+            if (type == typeof(string))
+                return "";
+            if (type.IsArray)
+                return Array.CreateInstance(type.GetElementType(), 0);
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+                return Activator.CreateInstance(type);
+            if (type.IsValueType || typeof(Object).IsAssignableFrom(type))
+                return null;
+            object o = NewPlain(type);
+            Fill(o, type, default(JsonElement), root, depth + 1);
+            return o;
+        }
+
+        private static object NewPlain(Type type)
+        {
+            return type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? Activator.CreateInstance(type, true)
+                : RuntimeHelpers.GetUninitializedObject(type);
+        }
+
+        private static object Read(JsonElement json, Type type, GameObject root, int depth)
         {
             if (json.ValueKind == JsonValueKind.Null)
                 return type.IsValueType ? Activator.CreateInstance(type) : null;
+            if (typeof(Object).IsAssignableFrom(type) && json.ValueKind == JsonValueKind.Object
+                && (json.TryGetProperty("ref", out _) || json.TryGetProperty("asset", out _)))
+                return PrefabText.ReadReference(json, type, root);
             if (type == typeof(string))
                 return json.ValueKind == JsonValueKind.String ? json.GetString() : json.GetRawText();
             if (type.IsEnum)
@@ -249,7 +299,7 @@ namespace UnityEngine
                 Array array = Array.CreateInstance(element, json.GetArrayLength());
                 int i = 0;
                 foreach (JsonElement item in json.EnumerateArray())
-                    array.SetValue(Read(item, element), i++);
+                    array.SetValue(Read(item, element, root, depth + 1), i++);
                 return array;
             }
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
@@ -257,13 +307,11 @@ namespace UnityEngine
                 Type element = type.GetGenericArguments()[0];
                 IList list = (IList)Activator.CreateInstance(type);
                 foreach (JsonElement item in json.EnumerateArray())
-                    list.Add(Read(item, element));
+                    list.Add(Read(item, element, root, depth + 1));
                 return list;
             }
-            object o = type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
-                ? Activator.CreateInstance(type, true)
-                : RuntimeHelpers.GetUninitializedObject(type);
-            Fill(o, type, json);
+            object o = NewPlain(type);
+            Fill(o, type, json, root, depth + 1);
             return o;
         }
     }

@@ -52,6 +52,39 @@ namespace UnityEngine
             PlayerLoopStandIn.RegisterGameObject(this);
         }
 
+        // A GameObject of a loaded prefab asset (PrefabText.cs): not in the scene, never active in the
+        // hierarchy, its scripts not woken, until Instantiate copies it.
+        internal bool m_IsAsset;
+
+        private GameObject(string name, bool activeSelf, bool asset)
+        {
+            this.name = name;
+            m_ActiveSelf = activeSelf;
+            m_IsAsset = asset;
+            m_Transform = (Transform)CreateComponent(typeof(Transform));
+            m_Components.Add(m_Transform);
+        }
+
+        internal static GameObject CreateAsset(string name, bool activeSelf)
+        {
+            return new GameObject(name, activeSelf, true);
+        }
+
+        // A component of a prefab asset, with the components it requires; it is not run.
+        internal Component AddAssetComponent(Type componentType)
+        {
+            if (componentType == typeof(Transform))
+                return m_Transform;
+            foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                if (req.m_Type0 != null && GetComponent(req.m_Type0) == null)
+                    AddAssetComponent(req.m_Type0);
+            }
+            Component comp = CreateComponent(componentType);
+            m_Components.Add(comp);
+            return comp;
+        }
+
         public Transform transform
         {
             get { return m_Transform; }
@@ -79,7 +112,7 @@ namespace UnityEngine
         {
             get
             {
-                if (m_Destroyed || !m_ActiveSelf)
+                if (m_Destroyed || !m_ActiveSelf || m_IsAsset)
                     return false;
                 Transform p = m_Transform.parent;
                 return p == null || p.gameObject.activeInHierarchy;

@@ -129,7 +129,7 @@ namespace UnityEngine
             return CanStore(f.FieldType);
         }
 
-        private static bool CanStore(Type t)
+        internal static bool CanStore(Type t)
         {
             if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || typeof(Object).IsAssignableFrom(t))
                 return true;

@@ -161,6 +161,8 @@ namespace UnityEngine
             ScriptExceptions.Clear();
             lock (Resources.s_Registered)
                 Resources.s_Registered.Clear();
+            lock (Resources.s_Loaded)
+                Resources.s_Loaded.Clear();
             Time.ResetClock();
             Input.ResetStandIn();
             SceneManagement.SceneManager.ResetStandIn();

@@ -1,7 +1,9 @@
-// Stand-in for UnityEngine.Resources and TextAsset: Resources.Load reads text assets (.txt, .bytes, .json,
-// .xml, .csv, ...) from the folder the environment variable UNITY_RESOURCES names (default: Resources under
-// Application.dataPath). Other asset kinds (prefabs, materials, atlases) have no file form here: they are
-// found only if a test has put them in with PlayerLoopStandIn.AddResource.
+// Stand-in for UnityEngine.Resources and TextAsset: Resources.Load reads the folder the environment variable
+// UNITY_RESOURCES names (default: Resources under Application.dataPath): <path>.prefab is a prefab in the text
+// form PrefabText.cs describes (loaded as an asset, not in the scene), <path>.asset holds one object of
+// another kind as {"type": "UnityEngine.Material", "fields": {...}}, and text files (.txt, .bytes, .json,
+// .xml, .csv, ...) are TextAssets. A loaded prefab or asset is kept, so loading the path again gives the same
+// object. A test may also put an object in with PlayerLoopStandIn.AddResource.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,6 +51,7 @@ namespace UnityEngine
     {
         private static readonly string[] s_TextExtensions = { ".txt", ".bytes", ".json", ".xml", ".csv", ".html", ".htm", ".yaml", ".fnt" };
         internal static readonly Dictionary<string, Object> s_Registered = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
+        internal static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>The Resources folder: $UNITY_RESOURCES, or Application.dataPath + "/Resources".</summary>
         internal static string Folder
@@ -80,6 +83,9 @@ namespace UnityEngine
                 if (s_Registered.TryGetValue(path, out Object registered) && Object.IsAlive(registered) && systemTypeInstance.IsInstanceOfType(registered))
                     return registered;
             }
+            Object loaded = LoadObjectFile(path, systemTypeInstance);
+            if (loaded != null)
+                return loaded;
             if (systemTypeInstance.IsAssignableFrom(typeof(TextAsset)))
             {
                 string baseName = Folder + "/" + path;
@@ -90,6 +96,35 @@ namespace UnityEngine
                 }
             }
             return null;
+        }
+
+        // A .prefab (for a GameObject or a component type: the root's component) or a .asset file.
+        private static Object LoadObjectFile(string path, Type type)
+        {
+            bool wantsPrefab = type.IsAssignableFrom(typeof(GameObject)) || typeof(Component).IsAssignableFrom(type);
+            string file = Folder + "/" + path + (wantsPrefab && File.Exists(Folder + "/" + path + ".prefab") ? ".prefab" : ".asset");
+            if (!File.Exists(file))
+                return null;
+            Object asset;
+            lock (s_Loaded)
+            {
+                if (!s_Loaded.TryGetValue(file, out asset))
+                {
+                    if (file.EndsWith(".prefab"))
+                    {
+                        asset = PrefabText.Read(File.ReadAllBytes(file), Path.GetFileName(path));
+                    }
+                    else
+                    {
+                        using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(File.ReadAllBytes(file)))
+                            asset = TextAssetBundle.MakeObject(doc.RootElement, Path.GetFileName(path));
+                    }
+                    s_Loaded[file] = asset;
+                }
+            }
+            if (asset is GameObject go && typeof(Component).IsAssignableFrom(type))
+                return go.GetComponent(type);
+            return type.IsInstanceOfType(asset) ? asset : null;
         }
 
         public static AsyncOperation UnloadUnusedAssets()
