@@ -1,5 +1,5 @@
 // Stand-in for the Unity player's frame loop: keeps the live GameObjects and scripts, and runs one frame
-// at a time (Start, FixedUpdate, Update, Invoke timers, coroutines, directors, LateUpdate, end of frame, deferred
+// at a time (Start, FixedUpdate, Update, Invoke timers, coroutines, LateUpdate, end of frame, deferred
 // Destroy, quit). The console player and the tests call LoadFirstScene, RunFrame / RunFrames / RunUntil.
 using System;
 using System.Collections;
