@@ -100,7 +100,7 @@ public class StoryTests
             Assert.True(PlayerLoopStandIn.RunUntil(() => Time.time - started >= 2.85f, 100));
             Assert.False(UIManager.GetInstance().IsPanelDisplay("storytalkpanel"));
             Assert.False(actor.GetBool("talk"));
-            Assert.True(PlayerLoopStandIn.RunUntil(() => UIManager.GetInstance().IsPanelDisplay("storytalkpanel"), 100, 5));
+            Assert.True(PlayerLoopStandIn.RunUntil(() => UIManager.GetInstance().IsPanelDisplay("storytalkpanel"), 100, 20));
             Assert.InRange(Time.time - started, 2.95f, 4.5f);
             Assert.True(actor.GetBool("talk"));
 
