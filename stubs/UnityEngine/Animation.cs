@@ -193,11 +193,36 @@ namespace UnityEngine
         public float value { get; set; }
     }
 
-    // Evaluates its keys with the Hermite curves the engine uses.
+    // Evaluates its keys with the Hermite curves the engine uses. Read from a prefab or asset as the engine
+    // stores it: {"m_Curve": [{"time": 0, "value": 0, "inSlope": 0, "outSlope": 0}, ...]}.
     [Serializable]
-    public class AnimationCurve
+    public class AnimationCurve : ISerializationCallbackReceiver
     {
         private Keyframe[] m_Keys;
+
+        [Serializable]
+        private struct SerializedKey
+        {
+            public float time;
+            public float value;
+            public float inSlope;
+            public float outSlope;
+        }
+
+        [SerializeField]
+        private SerializedKey[] m_Curve;
+
+        void ISerializationCallbackReceiver.OnBeforeSerialize()
+        {
+        }
+
+        void ISerializationCallbackReceiver.OnAfterDeserialize()
+        {
+            Keyframe[] read = new Keyframe[m_Curve == null ? 0 : m_Curve.Length];
+            for (int i = 0; i < read.Length; i++)
+                read[i] = new Keyframe(m_Curve[i].time, m_Curve[i].value, m_Curve[i].inSlope, m_Curve[i].outSlope);
+            keys = read;
+        }
 
         public AnimationCurve(params Keyframe[] keys)
         {
