@@ -40,7 +40,7 @@ public class StoryTests
         PlayerLoopStandIn.FixedFrameTime = 0.1f;
         try
         {
-            // The shipped streaming assets, with a bare dialog panel beside them (the panel's own job is not
+            // The shipped streaming assets, with bare story panels beside them (the panels' own jobs are not
             // this test's).
             string pc = Path.Combine(Path.GetTempPath(), "story-test-" + Guid.NewGuid().ToString("N")).Replace('\\', '/');
             Directory.CreateDirectory(pc + "/json");
@@ -48,15 +48,18 @@ public class StoryTests
             string[] files = { "json/jsondb.assetbundle", "ab/story_opening.assetbundle", "ab/story_opening_actor.assetbundle" };
             foreach (string f in files)
                 File.Copy(data + "/StreamingAssets/pc/" + f, pc + "/" + f);
-            File.WriteAllText(pc + "/ab/storytalkpanel.assetbundle", "UnityTextBundle\n{\"assets\":[{\"name\":\"assets/ab/storytalkpanel.prefab\",\"type\":\"UnityEngine.GameObject\",\"prefab\":{}}]}");
+            List<UnpackAssetsData> shipped = new List<UnpackAssetsData>();
+            foreach (string f in files)
+                shipped.Add(new UnpackAssetsData { p = f });
+            foreach (string panel in new[] { "storyfadepanel", "storynarrationpanel", "storytalkpanel", "storybosspicturepanel" })
+            {
+                File.WriteAllText(pc + "/ab/" + panel + ".assetbundle", "UnityTextBundle\n{\"assets\":[{\"name\":\"assets/ab/" + panel + ".prefab\",\"type\":\"UnityEngine.GameObject\",\"prefab\":{}}]}");
+                shipped.Add(new UnpackAssetsData { p = "ab/" + panel + ".assetbundle" });
+            }
             Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "story-tests"));
             GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + pc + "/";
             AssetsManager._instance.ClearServerUnpackAssetsDic();
-            AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[]
-            {
-                new UnpackAssetsData { p = files[0] }, new UnpackAssetsData { p = files[1] },
-                new UnpackAssetsData { p = files[2] }, new UnpackAssetsData { p = "ab/storytalkpanel.assetbundle" }
-            });
+            AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(shipped.ToArray());
             AssetsManager.FinishParseJsonDB = false;
             GameHttpManager._instance.LoadJsonsDB();
             Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000, 2));
