@@ -90,6 +90,8 @@ namespace UnityEngine
             RunInvokes();
             ResumeCoroutines(null);
             RunPendingStarts();
+            // The directors' update (timelines), after Update and before LateUpdate.
+            Playables.PlayableDirector.UpdateAll();
 
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
@@ -161,8 +163,11 @@ namespace UnityEngine
             ScriptExceptions.Clear();
             lock (Resources.s_Registered)
                 Resources.s_Registered.Clear();
+            lock (Resources.s_Loaded)
+                Resources.s_Loaded.Clear();
             Time.ResetClock();
             Input.ResetStandIn();
+            Playables.PlayableDirector.ResetStandIn();
             SceneManagement.SceneManager.ResetStandIn();
         }
 
