@@ -12,7 +12,7 @@ namespace Player
     public static class Program
     {
         // The program's start component, looked up by name so the player builds whatever is in the program.
-        private const string StartComponentName = "GameConfigManager";
+        private const string StartComponentName = "FirstScene";
 
         public static int Main(string[] args)
         {

@@ -214,6 +214,8 @@ namespace UnityEngine
             return o;
         }
 
+        // A class of the loaded assemblies or of the assemblies they reference (loaded on demand, as the
+        // libraries a scene's scripts live in are not loaded before their first use).
         internal static Type FindType(string fullName)
         {
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
@@ -221,6 +223,23 @@ namespace UnityEngine
                 Type t = a.GetType(fullName, false);
                 if (t != null)
                     return t;
+            }
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                foreach (AssemblyName reference in a.GetReferencedAssemblies())
+                {
+                    Type t;
+                    try
+                    {
+                        t = Assembly.Load(reference).GetType(fullName, false);
+                    }
+                    catch (System.IO.IOException)
+                    {
+                        continue;
+                    }
+                    if (t != null)
+                        return t;
+                }
             }
             return null;
         }
