@@ -1,6 +1,7 @@
 // Stand-in for the Unity player: runs the program's [RuntimeInitializeOnLoadMethod] methods, then, as a
 // player loading the first scene, creates one GameObject with the program's start component and runs
-// frames until Application.Quit or the frame count given as the first argument.
+// frames until Application.Quit or the frame count given as the first argument (none: until quit); lines
+// typed on standard input are the mouse and keyboard (TypedInput.cs).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -36,6 +37,7 @@ namespace Player
 
             PlayerLoopStandIn.LoadFirstScene(start);
             RunInitializers(program);
+            TypedInput.Start();
 
             int frameMs = Application.targetFrameRate > 0 ? 1000 / Application.targetFrameRate : 16;
             System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
@@ -45,6 +47,7 @@ namespace Player
                 long frameStart = clock.ElapsedMilliseconds;
                 PlayerLoopStandIn.RunFrame();
                 frames++;
+                TypedInput.FrameDone();
                 if (PlayerLoopStandIn.FixedFrameTime <= 0f)
                 {
                     int wait = (int)(frameMs - (clock.ElapsedMilliseconds - frameStart));
