@@ -6,7 +6,7 @@
 //   type <object path> <text>   sets the UIInput's value on that object, then submits it
 //   list                        the active panels (UIPanel) and their clickable objects, with their paths
 //   frames <n>                  lets n frames run before the next command is read
-//   quit                        Application.Quit
+//   quit                        Application.Quit (the program may refuse it)
 // An object path is the names from the root object down, separated by '/' (as GameObject.Find takes it).
 using System;
 using System.Collections.Generic;
@@ -70,13 +70,24 @@ namespace Player
                         PlayerLoopStandIn.Post(List);
                         break;
                     case "quit":
-                        PlayerLoopStandIn.Post(Application.Quit);
+                        PlayerLoopStandIn.Post(Quit);
                         break;
                     default:
                         Console.WriteLine("input: unknown command '" + parts[0] + "' (click, type, list, frames, quit)");
                         break;
                 }
             }
+        }
+
+        // Application.Quit, as closing the window asks; the program may refuse it (Application.wantsToQuit).
+        private static void Quit()
+        {
+            Application.Quit();
+            PlayerLoopStandIn.Post(() =>
+            {
+                if (!PlayerLoopStandIn.QuitRequested)
+                    Console.WriteLine("input: the program refused to quit (Application.wantsToQuit); Ctrl+C ends the player");
+            });
         }
 
         private static GameObject FindActive(string path)
