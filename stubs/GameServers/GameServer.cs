@@ -1,0 +1,246 @@
+// Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
+// 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record and
+// 1071 map enter; 157 ping -> 158), keeps the roles created while it runs, and logs every other request with
+// its id and length. Nothing more: it is not a game server.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace GameServers
+{
+    public sealed class GameServer
+    {
+        // The map a character enters: its id (as the map tables key it), line, file and name, and where on it.
+        public const string MapId = "1001";
+        public const int MapLine = 1;
+        public const string MapFile = "1001";
+        public const string MapName = "1001";
+        public const float EnterX = 118f;
+        public const float EnterY = 82f;
+
+        // The server id the init answer lists this server under.
+        public const int ServerId = 1;
+
+        // The window and talk id of the finished-story record (a protobuf body with one repeated int field).
+        private const int LuaMessageId = 219;
+        private const int MiscWindowId = 2009;
+        private const int StoryRecordTalkId = 105;
+
+        private sealed class Role
+        {
+            public long RoleId;
+            public uint ObjectId;
+            public string Name;
+            public int Job;
+            public int Gender;
+            public int Country;
+            public uint CreateTime;
+        }
+
+        private readonly int m_Port;
+        private TcpListener m_Listener;
+        private Thread m_Thread;
+        private readonly object m_Lock = new object();
+        private readonly Dictionary<string, List<Role>> m_Roles = new Dictionary<string, List<Role>>();
+        private long m_NextRoleId = 10001;
+
+        public GameServer(int port)
+        {
+            m_Port = port;
+        }
+
+        public int Port
+        {
+            get { return ((IPEndPoint)m_Listener.LocalEndpoint).Port; }
+        }
+
+        public void Start()
+        {
+            m_Listener = new TcpListener(IPAddress.Loopback, m_Port);
+            m_Listener.Start();
+            m_Thread = new Thread(AcceptLoop) { IsBackground = true, Name = "game server" };
+            m_Thread.Start();
+        }
+
+        public void Stop()
+        {
+            m_Listener.Stop();
+        }
+
+        /// <summary>Whether the user has a role here (the server record answer lists this server then).</summary>
+        public bool HasRoles(string userId)
+        {
+            lock (m_Lock)
+            {
+                List<Role> roles;
+                return m_Roles.TryGetValue(userId ?? "", out roles) && roles.Count > 0;
+            }
+        }
+
+        private void AcceptLoop()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = m_Listener.AcceptTcpClient();
+                }
+                catch (SocketException)
+                {
+                    return;
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                Thread session = new Thread(() => Serve(client)) { IsBackground = true, Name = "game session" };
+                session.Start();
+            }
+        }
+
+        private void Serve(TcpClient client)
+        {
+            Program.Log("game: client connected from " + client.Client.RemoteEndPoint);
+            string userId = null;
+            try
+            {
+                using (client)
+                using (NetworkStream stream = client.GetStream())
+                {
+                    while (true)
+                    {
+                        byte[] body = Wire.ReadFrame(stream);
+                        if (body == null)
+                            break;
+                        BodyReader request = new BodyReader(body);
+                        int id = request.Short();
+                        foreach (Reply reply in Answer(id, body.Length, request, ref userId))
+                        {
+                            byte[] frame = Wire.Frame(reply.Body());
+                            stream.Write(frame, 0, frame.Length);
+                        }
+                    }
+                }
+            }
+            catch (IOException)
+            {
+            }
+            catch (InvalidDataException e)
+            {
+                Program.Log("game: " + e.Message);
+            }
+            Program.Log("game: client disconnected");
+        }
+
+        private IEnumerable<Reply> Answer(int id, int length, BodyReader request, ref string userId)
+        {
+            List<Reply> replies = new List<Reply>();
+            switch (id)
+            {
+                case 1:
+                {
+                    int authType = request.Int();
+                    request.String();
+                    userId = request.String();
+                    request.Int();
+                    string plat = request.String();
+                    Program.Log("game: 1 authenticate user " + userId + " (type " + authType + ", plat " + plat + ") -> 2 (100)");
+                    replies.Add(new Reply(2).Int(100));
+                    break;
+                }
+                case 3:
+                {
+                    List<Role> roles = RolesOf(userId);
+                    Program.Log("game: 3 list characters -> 4 (" + roles.Count + " roles)");
+                    Reply list = new Reply(4).Int(0).Int(roles.Count);
+                    foreach (Role role in roles)
+                    {
+                        list.Long(role.RoleId).Int(1).Int(role.Job).Int(role.Gender).Int(0).String(role.Name)
+                            .Int(ServerId).Int(0).Int(0).Int(0).Int(0).Int(0).Int(0).Int(role.Country).String("").Long(0);
+                    }
+                    list.Int(0);
+                    replies.Add(list);
+                    break;
+                }
+                case 5:
+                {
+                    Role role = new Role();
+                    role.Name = request.String();
+                    role.Job = request.Int();
+                    role.Gender = request.Int();
+                    role.Country = request.Int();
+                    role.CreateTime = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    lock (m_Lock)
+                    {
+                        role.RoleId = m_NextRoleId++;
+                        role.ObjectId = (uint)role.RoleId;
+                        RolesOf(userId).Add(role);
+                    }
+                    Program.Log("game: 5 create character " + role.Name + " (job " + role.Job + ", gender " + role.Gender + ") -> 6 (100, role " + role.RoleId + ")");
+                    replies.Add(new Reply(6).Long(role.RoleId).Int(100).String(role.Name).UInt(role.CreateTime)
+                        .Int(role.Job).Int(role.Gender).Int(1).Int(role.Country));
+                    break;
+                }
+                case 9:
+                {
+                    long roleId = request.Long();
+                    string name = request.String();
+                    Role role = RolesOf(userId).Find(r => r.RoleId == roleId || r.Name == name);
+                    if (role == null)
+                    {
+                        Program.Log("game: 9 enter game as unknown role " + roleId + " " + name + " -> 10 (0)");
+                        replies.Add(new Reply(10).Int(0));
+                        break;
+                    }
+                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), 1071 map enter " + MapId + "#" + MapLine);
+                    replies.Add(new Reply(10).Int(100));
+                    replies.Add(CharacterLoad(role));
+                    // An empty list of finished stories is an empty protobuf body.
+                    replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(StoryRecordTalkId).Int(0));
+                    replies.Add(new Reply(1071).String(MapId + "#" + MapLine).Float(EnterX).Float(EnterY).Int(0)
+                        .Int(0).String(MapFile).String(MapName).Int(3).Int(0));
+                    break;
+                }
+                case 157:
+                    replies.Add(new Reply(158));
+                    break;
+                default:
+                    Program.Log("game: request " + id + " (" + length + " bytes)");
+                    break;
+            }
+            return replies;
+        }
+
+        private static Reply CharacterLoad(Role role)
+        {
+            return new Reply(11)
+                .Long(role.RoleId).String(role.Name).UInt(role.ObjectId)
+                .Float(EnterX).Float(EnterY).Int(0)
+                .Int(0).Int(0).Int(0)                  // cloth, weapon, hair
+                .Long(0).Int(1)                        // experience, level
+                .Long(100).Long(100).Long(100).Long(100) // hp, max hp, mp, max mp
+                .Int(role.Job).Int(role.Gender)
+                .Int(0).Int(0).Int(0).Int(0)           // effect, equipment effect, diamond total, vip level
+                .Int(0).UInt(role.CreateTime).Int(ServerId)  // load time, creation time, home server
+                .Int(role.Country).Int(0).Int(0);      // nation, office, ally nation
+        }
+
+        private List<Role> RolesOf(string userId)
+        {
+            lock (m_Lock)
+            {
+                List<Role> roles;
+                if (!m_Roles.TryGetValue(userId ?? "", out roles))
+                {
+                    roles = new List<Role>();
+                    m_Roles[userId ?? ""] = roles;
+                }
+                return roles;
+            }
+        }
+    }
+}
