@@ -13,13 +13,14 @@ namespace GameServers
 {
     public sealed class GameServer
     {
-        // The map a character enters: its id (as the map tables key it), line, file and name, and where on it.
+        // The map a character enters: its id (as the map tables key it), line, file, mini map and name, and where on it.
         public const string MapId = "1001";
         public const int MapLine = 1;
         public const string MapFile = "1001";
-        public const string MapName = "1001";
-        public const float EnterX = 118f;
-        public const float EnterY = 82f;
+        public const int MiniMapId = 1001;
+        public const string MapName = "Green Valley";
+        public const float EnterX = 60f;
+        public const float EnterY = 40f;
 
         // The server id the init answer lists this server under.
         public const int ServerId = 1;
@@ -202,7 +203,7 @@ namespace GameServers
                     // An empty list of finished stories is an empty protobuf body.
                     replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(StoryRecordTalkId).Int(0));
                     replies.Add(new Reply(1071).String(MapId + "#" + MapLine).Float(EnterX).Float(EnterY).Int(0)
-                        .Int(0).String(MapFile).String(MapName).Int(3).Int(0));
+                        .Int(MiniMapId).String(MapFile).String(MapName).Int(3).Int(0));
                     break;
                 }
                 case 157:

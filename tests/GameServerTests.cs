@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using AllaNor;
+using GameServers;
+using UnityEngine;
+using Xunit;
+
+public class GameServerTests
+{
+    static string RepoDir([CallerFilePath] string thisFile = "")
+    {
+        return Path.GetDirectoryName(Path.GetDirectoryName(thisFile));
+    }
+
+    static int FreePort()
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
+    }
+
+    /// <summary>
+    /// The login path through LoginController, AFSocket and InterClient against the stand-in servers: the
+    /// channel's sign-in, login verify over HTTP, connect, authenticate (2), list (4, none at first), create,
+    /// list again (4, the new role), enter (10, then 11 and 1071).
+    /// </summary>
+    [Fact]
+    public void LoginPathConnectsAuthenticatesListsCreatesAndEnters()
+    {
+        PlayerLoopStandIn.Reset();
+        string repo = RepoDir();
+        GameServer game = new GameServer(0);
+        game.Start();
+        int httpPort = FreePort();
+        HttpServer http = new HttpServer(httpPort, game.Port, Path.Combine(repo, "002_XLua", "StreamingAssets"),
+            Path.Combine(repo, "stubs", "GameServers", "update"), "20261201000000", game);
+        http.Start();
+        GameObject receive = null;
+        try
+        {
+            Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "game-server-test-" + Guid.NewGuid().ToString("N")) + "/cache");
+            // INTERIM: the UI root until its prefab ships.
+            GameObject uiRoot = new GameObject("UI Root");
+            uiRoot.SetActive(false);
+            UIMsgReceive ui = uiRoot.AddComponent<UIMsgReceive>();
+            ui._ChatMessage = uiRoot.AddComponent<ChatMessage>();
+            typeof(UIMsgReceive).GetProperty("instance").SetValue(null, ui);
+            Global.uiMsgReceive = ui;
+            UIMsgReceive.InGameScene = false;
+
+            // What the init answer and the login panel's server choice hand over.
+            config.serverVerify = "http://127.0.0.1:" + httpPort + "/verify";
+            config.serverThisID = GameServer.ServerId;
+            Global.server = config.serverVerify;
+            Global.serverIP = "127.0.0.1";
+            Global.serverPort = game.Port;
+
+            receive = new GameObject("AF_Recieve");
+            new GameObject("Login").AddComponent<LoginController>();
+
+            List<int> heard = new List<int>();
+            Dictionary<int, object> last = new Dictionary<int, object>();
+            foreach (int id in new[] { 2, 4, 6, 10, 11, 1071 })
+            {
+                int key = id;
+                MsgDispatch.AddListener(key, p => { heard.Add(key); last[key] = p; });
+            }
+
+            // The channel SDK reports a sign-in to the SDK manager; the program verifies it over HTTP.
+            GameSdkManager sdk = GameSdkManager._instance;
+            Zenvetec.ChannelAgentEvent.LoginEvent("{\"uid\":\"tester\"}");
+            Assert.True(sdk.mLoginSucceed);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => sdk.LoginVerifySucceed, 500, 5));
+
+            MsgDispatch.SendMsg(EMsgType.EMSG_START_CONNECT_GAMESERVER, null);
+            // checkLogin (2) asks for the list; a new user has no role.
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(4), 500, 5));
+            Assert.Equal(new[] { 2, 4 }, heard);
+            Assert.Equal(100, last[2]);
+            Assert.Equal(0, last[4]);
+
+            Global.mInterClient.CreateCharacter("Hero", 1, 1, 0, "", 1);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(6), 500, 5));
+            Assert.Equal(100, ((Dictionary<string, object>)last[6])["result"]);
+
+            // Listed again, the role is entered: Process_LIST_CHARACTER keeps its name and id for the enter request.
+            Global.mInterClient.ListCharacter(0);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.FindAll(i => i == 4).Count == 2, 500, 5));
+            Assert.Equal(1, last[4]);
+            MsgDispatch.SendMsg(EMsgType.EMSG_REQ_USER_ENTERGAME_OK, null);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(1071), 500, 5));
+
+            Assert.Equal(100, last[10]);
+            Assert.True(UIMsgReceive.InGameScene);
+            Assert.Equal("Hero", Global.mInterClient.mMainCharacter.mName);
+            Assert.Equal(GameServer.MapId, Global.mInterClient.mMap.mMap_ID);
+            Assert.True(game.HasRoles(sdk.login_user.user_id));
+        }
+        finally
+        {
+            if (receive != null)
+                UnityEngine.Object.DestroyImmediate(receive);
+            http.Stop();
+            game.Stop();
+        }
+    }
+}
