@@ -1845,7 +1845,8 @@ public partial class InterClient : MonoBehaviour
 							{
 								Misc.Msg_S_C_Send_Finish_Story_ID finishStory =
 									Global.ProtoDeserialize<Misc.Msg_S_C_Send_Finish_Story_ID>(msg);
-								StoryManager._instance.GetStoryRecord(finishStory.idList);
+								// An empty record comes with no body, so no message is read from it.
+								StoryManager._instance.GetStoryRecord(finishStory != null ? finishStory.idList : null);
 								break;
 							}
 						case myMsg.ThirdPartySkipAddr:
