@@ -26,6 +26,69 @@ public class GameServerTests
     }
 
     /// <summary>
+    /// The update check against the HTTP stand-in: the local lists and channel settings are read, the init
+    /// answer is parsed, the update list names the hot-fix patch with an MD5 the shipped list lacks, so it is
+    /// downloaded into the cache, and LoadPatch hands it to NewLuaManager.
+    /// </summary>
+    [Fact]
+    public void UpdateCheckDownloadsThePatchIntoTheCacheAndRunsIt()
+    {
+        PlayerLoopStandIn.Reset();
+        string repo = RepoDir();
+        string playerData = Path.Combine(Path.GetTempPath(), "game-server-update-" + Guid.NewGuid().ToString("N"));
+        string[] names = { "UNITY_PLAYER_DATA", "UNITY_STREAMING_ASSETS", "UNITY_RESOURCES" };
+        string[] saved = Array.ConvertAll(names, Environment.GetEnvironmentVariable);
+        Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerData);
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(repo, "002_XLua", "StreamingAssets"));
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(repo, "002_XLua", "Resources"));
+        GameServer game = new GameServer(0);
+        game.Start();
+        int httpPort = FreePort();
+        HttpServer http = new HttpServer(httpPort, game.Port, Path.Combine(repo, "002_XLua", "StreamingAssets"),
+            Path.Combine(repo, "stubs", "GameServers", "update"), "20261201000000", game);
+        http.Start();
+        TextWriter console = Console.Out;
+        StringWriter captured = new StringWriter();
+        try
+        {
+            // INTERIM: the start scene's managers until the start scene ships.
+            new GameObject("GameConfigManager").AddComponent<GameConfigManager>();
+            new GameObject("AssetsCacheManager").AddComponent<AssetsCacheManager>();
+            bool initDone = false;
+            GameHttpManager._instance.Init(() => initDone = true);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => initDone, 500, 2));
+            Assert.Equal("20261101000000", config.assetsVersion);
+            Assert.Equal("pc", Zenvetec.ChannelAgent.GetChannelID());
+            Assert.False(GameConfigManager.IS_AF_DEMO());
+            Assert.Equal("OK", AssetsManager._instance.GetPreLoadConfigConfig("Sure"));
+            // The shipped setting names the default port; this test's server has its own.
+            Zenvetec.ChannelAgent.mPcInitUrl = "http://127.0.0.1:" + httpPort + "/init";
+
+            Console.SetOut(captured);
+            GameHttpManager._instance.Get_Http_InitInfo();
+            string cached = Path.Combine(playerData, "Data", "cache", "patch", "patch_p1.lua.txt");
+            bool applied = PlayerLoopStandIn.RunUntil(() => captured.ToString().Contains("patch_p1: hot-fix patch applied"), 1000, 5);
+            Console.SetOut(console);
+            Assert.True(applied, captured.ToString());
+
+            Assert.Equal("127.0.0.1", GameHttpManager.ServerInfoList[0].server_list[0].ip);
+            Assert.Equal(game.Port, GameHttpManager.ServerInfoList[0].server_list[0].port);
+            Assert.Equal(File.ReadAllText(Path.Combine(repo, "stubs", "GameServers", "update", "patch", "patch_p1.lua.txt")), File.ReadAllText(cached));
+            Assert.Equal("20261201000000", config.assetsVersion);
+            // The shipped table bundle matches the server's list, so it is read from the package, not downloaded.
+            Assert.False(File.Exists(Path.Combine(playerData, "Data", "cache", "json", "jsondb.assetbundle")));
+        }
+        finally
+        {
+            Console.SetOut(console);
+            for (int i = 0; i < names.Length; i++)
+                Environment.SetEnvironmentVariable(names[i], saved[i]);
+            http.Stop();
+            game.Stop();
+        }
+    }
+
+    /// <summary>
     /// The login path through LoginController, AFSocket and InterClient against the stand-in servers: the
     /// channel's sign-in, login verify over HTTP, connect, authenticate (2), list (4, none at first), create,
     /// list again (4, the new role), enter (10, then 11 and 1071).
