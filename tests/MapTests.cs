@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using AllaNor;
+using UnityEngine;
+using Xunit;
+
+[Collection("ConfigTables")]
+public class MapTests
+{
+    /// <summary>The main code's streaming-assets platform folder, where the map data ships.</summary>
+    static string ShippedPlatformFolder([CallerFilePath] string thisFile = "")
+    {
+        for (string dir = Path.GetDirectoryName(thisFile); !string.IsNullOrEmpty(dir); dir = Path.GetDirectoryName(dir))
+        {
+            string folder = Path.Combine(dir, "002_XLua", "StreamingAssets", "pc");
+            if (File.Exists(Path.Combine(folder, "data/vdm/1001.bin")))
+                return folder.Replace('\\', '/');
+        }
+        throw new InvalidOperationException("no StreamingAssets folder holds the first map");
+    }
+
+    static string ShippedResourcesFolder([CallerFilePath] string thisFile = "")
+    {
+        return Path.Combine(Path.GetDirectoryName(ShippedPlatformFolder(thisFile)), "..", "Resources");
+    }
+
+    /// <summary>The shipped package as the player sees it: its files listed, its tables loaded, an empty cache.</summary>
+    static void StartWithShippedPackage()
+    {
+        string cache = Path.Combine(Path.GetTempPath(), "map-tests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(cache);
+        Loader.Instance.Init(cache + "/cache/");
+        GameConfigManager.APP_PATH_D = cache + "/";
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", ShippedResourcesFolder());
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[]
+        {
+            new UnpackAssetsData { p = "json/jsondb.assetbundle" },
+            new UnpackAssetsData { p = "data/vdm/1001.bin" },
+            new UnpackAssetsData { p = "ab/map1001.assetbundle" },
+        });
+        AssetsManager.FinishParseJsonDB = false;
+        GameHttpManager._instance.LoadJsonsDB();
+        Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000, 5));
+    }
+
+    [Fact]
+    public void MapEnterPlacesTheHeroOnTheShippedMapAndTheCameraFollowsIt()
+    {
+        PlayerLoopStandIn.Reset();
+        StartWithShippedPackage();
+        if (Resources.Load("GameController/Player/Hero") == null)
+        {
+            // Built as the prefab files describe them, until prefabs are read from their files.
+            GameObject heroPrefab = new GameObject("Hero");
+            heroPrefab.SetActive(false);
+            Transform target = new GameObject("CameraTarget").transform;
+            target.parent = heroPrefab.transform;
+            heroPrefab.AddComponent<Player3DMain>().CameraTarget = target;
+            heroPrefab.SetActive(true);
+            PlayerLoopStandIn.AddResource("GameController/Player/Hero", heroPrefab);
+            GameObject ring = new GameObject("TargetRing");
+            ring.SetActive(false);
+            SelectTargetRing select = ring.AddComponent<SelectTargetRing>();
+            select.objRed = new GameObject("Red");
+            select.objRed.transform.parent = ring.transform;
+            select.objBlue = new GameObject("Blue");
+            select.objBlue.transform.parent = ring.transform;
+            PlayerLoopStandIn.AddResource("GameController/Player/TargetRing", ring);
+            GameObject shadow = new GameObject("ProjectShadow");
+            shadow.AddComponent<ProjectorShadow>();
+            PlayerLoopStandIn.AddResource("ProjectShadow", shadow);
+        }
+        if (UIMsgReceive.instance == null)
+        {
+            // INTERIM: the UI root until its prefab ships.
+            GameObject uiRoot = new GameObject("UI Root");
+            uiRoot.SetActive(false);
+            UIMsgReceive ui = uiRoot.AddComponent<UIMsgReceive>();
+            ui.littleMap = uiRoot.AddComponent<LittleMapData>();
+            typeof(UIMsgReceive).GetProperty("instance").SetValue(null, ui);
+            Global.uiMsgReceive = ui;
+        }
+
+        // The scene objects as the game scene holds them.
+        GameObject cameraGo = new GameObject("Main Camera");
+        cameraGo.tag = "MainCamera";
+        cameraGo.AddComponent<Camera>();
+        Transform mapItem = new GameObject("MapItem").transform;
+        mapItem.parent = cameraGo.transform;
+        cameraGo.AddComponent<DisplayGround>().mMapItem = mapItem;
+        CameraController cameraController = cameraGo.AddComponent<CameraController>();
+        new GameObject("Game").AddComponent<GameMsgReceive>();
+
+        GameObject clientGo = new GameObject("InterClient");
+        clientGo.SetActive(false);
+        Global.mInterClient = clientGo.AddComponent<InterClient>();
+
+        // What InterClient reads from the server's message 1071 for the first map.
+        InterMsg.InterMap map = Global.mInterClient.mMap;
+        map.mMap_ID = "1001";
+        map.mLine = 1;
+        map.mMapFile = "1001";
+        map.mName = "Green Valley";
+        Global.mInterClient.mMainCharacter.mX = 60f;
+        Global.mInterClient.mMainCharacter.mY = 40f;
+        MsgDispatch.SendMsg(1071, map);
+
+        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500, 2));
+        PlayerLoopStandIn.RunFrames(2);
+
+        Player3DMain hero = DisplayMap.mTarget;
+        Assert.NotNull(hero);
+        Assert.Equal("map1001(Clone)", mapItem.GetChild(0).name);
+        Assert.True(GarteRel.NetLoaderMapData.mapdata);
+        Assert.Equal(new Vector3(60f, 0f, 40f), hero.transform.position);
+        Assert.Same(hero.CameraTarget, cameraController.cameraTarget);
+        Assert.Same(hero.transform, hero.CameraTarget.parent);
+    }
+}
