@@ -6,8 +6,13 @@ using UnityEngine;
 using Xunit;
 
 [Collection("ConfigTables")]
-public class MapTests
+public class MapTests : IDisposable
 {
+    public void Dispose()
+    {
+        PlayerLoopStandIn.FixedFrameTime = 0f;
+    }
+
     /// <summary>The main code's streaming-assets platform folder, where the map data ships.</summary>
     static string ShippedPlatformFolder([CallerFilePath] string thisFile = "")
     {
@@ -46,10 +51,11 @@ public class MapTests
         Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000, 5));
     }
 
-    [Fact]
-    public void MapEnterPlacesTheHeroOnTheShippedMapAndTheCameraFollowsIt()
+    /// <summary>Enters the first map through GameMsgReceive as message 1071 gives it; the map item root.</summary>
+    static Transform EnterFirstMap(out CameraController cameraController)
     {
         PlayerLoopStandIn.Reset();
+        PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
         StartWithShippedPackage();
         if (Resources.Load("GameController/Player/Hero") == null)
         {
@@ -91,8 +97,10 @@ public class MapTests
         Transform mapItem = new GameObject("MapItem").transform;
         mapItem.parent = cameraGo.transform;
         cameraGo.AddComponent<DisplayGround>().mMapItem = mapItem;
-        CameraController cameraController = cameraGo.AddComponent<CameraController>();
-        new GameObject("Game").AddComponent<GameMsgReceive>();
+        cameraController = cameraGo.AddComponent<CameraController>();
+        GameObject game = new GameObject("Game");
+        game.AddComponent<GameMsgReceive>().GameCamera = cameraGo.GetComponent<Camera>();
+        game.AddComponent<Model3DLoader>();
 
         GameObject clientGo = new GameObject("InterClient");
         clientGo.SetActive(false);
@@ -106,10 +114,21 @@ public class MapTests
         map.mName = "Green Valley";
         Global.mInterClient.mMainCharacter.mX = 60f;
         Global.mInterClient.mMainCharacter.mY = 40f;
+        // The walking speed the character data gives: 5 units a second.
+        Global.mInterClient.mMainCharacter.mWalkSpeed = 88;
         MsgDispatch.SendMsg(1071, map);
 
         Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500, 2));
         PlayerLoopStandIn.RunFrames(2);
+
+        return mapItem;
+    }
+
+    [Fact]
+    public void MapEnterPlacesTheHeroOnTheShippedMapAndAGotoLinkWalksItWithTheCamera()
+    {
+        CameraController cameraController;
+        Transform mapItem = EnterFirstMap(out cameraController);
 
         Player3DMain hero = DisplayMap.mTarget;
         Assert.NotNull(hero);
@@ -118,5 +137,17 @@ public class MapTests
         Assert.Equal(new Vector3(60f, 0f, 40f), hero.transform.position);
         Assert.Same(hero.CameraTarget, cameraController.cameraTarget);
         Assert.Same(hero.transform, hero.CameraTarget.parent);
+        Vector3 cameraBefore = cameraController.transform.position;
+
+        // The link a task or chat line carries for "go to this spot on this map": the hero walks
+        // the nav path there, and the camera keeps its place behind it.
+        DisplayMap.DoGotoCommand("event:local_gotopos_100_40_".Split('_'));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => hero.transform.position.x > 70f, 300));
+        Assert.Equal(40f, hero.transform.position.z, 2);
+        Assert.True(PlayerLoopStandIn.RunUntil(() => Vector3.Distance(hero.transform.position, new Vector3(100f, 0f, 40f)) < 0.01f, 600));
+        PlayerLoopStandIn.RunFrames(2);
+        Vector3 moved = cameraController.transform.position - cameraBefore;
+        Assert.Equal(40f, moved.x, 2);
+        Assert.Equal(0f, moved.z, 2);
     }
 }
