@@ -57,28 +57,6 @@ public class MapTests : IDisposable
         PlayerLoopStandIn.Reset();
         PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
         StartWithShippedPackage();
-        if (Resources.Load("GameController/Player/Hero") == null)
-        {
-            // Built as the prefab files describe them, until prefabs are read from their files.
-            GameObject heroPrefab = new GameObject("Hero");
-            heroPrefab.SetActive(false);
-            Transform target = new GameObject("CameraTarget").transform;
-            target.parent = heroPrefab.transform;
-            heroPrefab.AddComponent<Player3DMain>().CameraTarget = target;
-            heroPrefab.SetActive(true);
-            PlayerLoopStandIn.AddResource("GameController/Player/Hero", heroPrefab);
-            GameObject ring = new GameObject("TargetRing");
-            ring.SetActive(false);
-            SelectTargetRing select = ring.AddComponent<SelectTargetRing>();
-            select.objRed = new GameObject("Red");
-            select.objRed.transform.parent = ring.transform;
-            select.objBlue = new GameObject("Blue");
-            select.objBlue.transform.parent = ring.transform;
-            PlayerLoopStandIn.AddResource("GameController/Player/TargetRing", ring);
-            GameObject shadow = new GameObject("ProjectShadow");
-            shadow.AddComponent<ProjectorShadow>();
-            PlayerLoopStandIn.AddResource("ProjectShadow", shadow);
-        }
         if (UIMsgReceive.instance == null)
         {
             // INTERIM: the UI root until its prefab ships.
