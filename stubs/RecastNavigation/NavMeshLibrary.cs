@@ -113,33 +113,33 @@ namespace RecastNavigation
             s_Maps.Clear();
         }
 
-        // The nearest point on the ground; null: no such map.
+        // The point on the ground below or above pos; null: no such map, or pos is off the ground.
         public static float[] FixPosition(int mapId, float[] pos)
         {
             NavMap map;
             if (!s_Maps.TryGetValue(mapId, out map))
                 return null;
-            return Snap(map, pos);
+            return OnGround(map, pos);
         }
 
-        private static float[] Snap(NavMap map, float[] pos)
+        private static float[] OnGround(NavMap map, float[] pos)
         {
-            return new float[]
-            {
-                Math.Clamp(pos[0], map.Min[0], map.Max[0]),
-                map.Min[1],
-                Math.Clamp(pos[2], map.Min[2], map.Max[2]),
-            };
+            if (pos[0] < map.Min[0] || pos[0] > map.Max[0] || pos[2] < map.Min[2] || pos[2] > map.Max[2])
+                return null;
+            return new float[] { pos[0], map.Min[1], pos[2] };
         }
 
+        // False when either point is off the ground.
         public static bool FindPath(int mapId, float[] start, float[] end)
         {
             NavMap map;
             if (!s_Maps.TryGetValue(mapId, out map))
                 return false;
-            map.Path = new List<float[]> { Snap(map, start), Snap(map, end) };
+            float[] from = OnGround(map, start);
+            float[] to = OnGround(map, end);
+            map.Path = from == null || to == null ? null : new List<float[]> { from, to };
             map.SmoothPath = null;
-            return true;
+            return map.Path != null;
         }
 
         // Points along the last path, stepSize apart, ending at its end; slop is the distance that counts
