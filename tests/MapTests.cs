@@ -8,37 +8,41 @@ using Xunit;
 [Collection("ConfigTables")]
 public class MapTests : IDisposable
 {
+    readonly string resourcesBefore = Environment.GetEnvironmentVariable("UNITY_RESOURCES");
+    readonly string streamingBefore = Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS");
+
     public void Dispose()
     {
         PlayerLoopStandIn.FixedFrameTime = 0f;
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", resourcesBefore);
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streamingBefore);
     }
 
-    /// <summary>The main code's streaming-assets platform folder, where the map data ships.</summary>
-    static string ShippedPlatformFolder([CallerFilePath] string thisFile = "")
+    /// <summary>The folder of the program's shipped data (002_XLua).</summary>
+    static string ProgramData([CallerFilePath] string thisFile = "")
     {
         for (string dir = Path.GetDirectoryName(thisFile); !string.IsNullOrEmpty(dir); dir = Path.GetDirectoryName(dir))
         {
-            string folder = Path.Combine(dir, "002_XLua", "StreamingAssets", "pc");
-            if (File.Exists(Path.Combine(folder, "data/vdm/1001.bin")))
-                return folder.Replace('\\', '/');
+            string folder = Path.Combine(dir, "002_XLua");
+            if (File.Exists(Path.Combine(folder, "StreamingAssets", "pc", "data", "vdm", "1001.bin")))
+                return folder;
         }
-        throw new InvalidOperationException("no StreamingAssets folder holds the first map");
+        throw new InvalidOperationException("no 002_XLua folder holds the first map");
     }
 
-    static string ShippedResourcesFolder([CallerFilePath] string thisFile = "")
+    /// <summary>
+    /// Starts the first scene on the shipped data, loads the config tables as the update's end does, and
+    /// enters the first map through GameMsgReceive as message 1071 gives it; the map item root.
+    /// </summary>
+    static Transform EnterFirstMap(out CameraController cameraController)
     {
-        return Path.Combine(Path.GetDirectoryName(ShippedPlatformFolder(thisFile)), "..", "Resources");
-    }
+        PlayerLoopStandIn.Reset();
+        PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(ProgramData(), "Resources"));
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(ProgramData(), "StreamingAssets"));
+        PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => Global.mGameMsgReceive != null && UIMsgReceive.instance != null, 100));
 
-    /// <summary>The shipped package as the player sees it: its files listed, its tables loaded, an empty cache.</summary>
-    static void StartWithShippedPackage()
-    {
-        string cache = Path.Combine(Path.GetTempPath(), "map-tests-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(cache);
-        Loader.Instance.Init(cache + "/cache/");
-        GameConfigManager.APP_PATH_D = cache + "/";
-        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
-        Environment.SetEnvironmentVariable("UNITY_RESOURCES", ShippedResourcesFolder());
         AssetsManager._instance.ClearServerUnpackAssetsDic();
         AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[]
         {
@@ -48,37 +52,7 @@ public class MapTests : IDisposable
         });
         AssetsManager.FinishParseJsonDB = false;
         GameHttpManager._instance.LoadJsonsDB();
-        Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000, 5));
-    }
-
-    /// <summary>Enters the first map through GameMsgReceive as message 1071 gives it; the map item root.</summary>
-    static Transform EnterFirstMap(out CameraController cameraController)
-    {
-        PlayerLoopStandIn.Reset();
-        PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
-        StartWithShippedPackage();
-        if (UIMsgReceive.instance == null)
-        {
-            // INTERIM: the UI root until its prefab ships.
-            GameObject uiRoot = new GameObject("UI Root");
-            uiRoot.SetActive(false);
-            UIMsgReceive ui = uiRoot.AddComponent<UIMsgReceive>();
-            ui.littleMap = uiRoot.AddComponent<LittleMapData>();
-            typeof(UIMsgReceive).GetProperty("instance").SetValue(null, ui);
-            Global.uiMsgReceive = ui;
-        }
-
-        // The scene objects as the game scene holds them.
-        GameObject cameraGo = new GameObject("Main Camera");
-        cameraGo.tag = "MainCamera";
-        cameraGo.AddComponent<Camera>();
-        Transform mapItem = new GameObject("MapItem").transform;
-        mapItem.parent = cameraGo.transform;
-        cameraGo.AddComponent<DisplayGround>().mMapItem = mapItem;
-        cameraController = cameraGo.AddComponent<CameraController>();
-        GameObject game = new GameObject("Game");
-        game.AddComponent<GameMsgReceive>().GameCamera = cameraGo.GetComponent<Camera>();
-        game.AddComponent<Model3DLoader>();
+        Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000));
 
         GameObject clientGo = new GameObject("InterClient");
         clientGo.SetActive(false);
@@ -96,9 +70,10 @@ public class MapTests : IDisposable
         Global.mInterClient.mMainCharacter.mWalkSpeed = 88;
         MsgDispatch.SendMsg(1071, map);
 
-        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500, 2));
+        Transform mapItem = CameraManager.MainCamera.GetComponent<DisplayGround>().mMapItem;
+        cameraController = CameraController._instance;
+        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500));
         PlayerLoopStandIn.RunFrames(2);
-
         return mapItem;
     }
 
