@@ -137,7 +137,7 @@ public class PanelLogicTests
     }
 
     [Fact]
-    public void ShopItemShowsItsRowAndItsClickOpensTheBuyWindowForIt()
+    public void ShopItemShowsItsRowItsClickOpensTheBuyWindowAndItsIconTheItemTip()
     {
         PlayerLoopStandIn.Reset();
         GameObject go = Inactive("shopitem");
@@ -161,6 +161,13 @@ public class PanelLogicTests
         item.On_Click();
         MsgDispatch.RemoveListener(MessageDefine.MSG_BUYSELLITEM_WINDOW, onOpen);
         Assert.Equal("1001_7", opened);
+
+        object tip = null;
+        System.Action<object> onTip = p => tip = p;
+        MsgDispatch.AddListener("ItemTipsViewData_ShowTips", onTip);
+        item.Item_Click();
+        MsgDispatch.RemoveListener("ItemTipsViewData_ShowTips", onTip);
+        Assert.Equal(1001, ((Dictionary<string, object>)tip)["typeid"]);
         Object.DestroyImmediate(go);
     }
 
@@ -205,7 +212,7 @@ public class PanelLogicTests
     }
 
     [Fact]
-    public void PortableShopTabsSwapPanelsAndTheBuyCountSetsTheTotal()
+    public void PortableShopTabsSwapPanelsAndTheBuyCountAndSliderSetTheTotal()
     {
         PlayerLoopStandIn.Reset();
         GameObject go = Inactive("portableshop");
@@ -250,6 +257,16 @@ public class PanelLogicTests
         Assert.Equal("herb", shop.mBuyItemName.text);
         Assert.Equal("2", shop.mBuyItemNum.text);
         Assert.Equal("30", shop.mBuyItemTotal.text);
+
+        // The slider runs over the goods' stock: 0.395 of 10 is within 0.1 of 4, so 4, and the
+        // slider snaps to 0.4.
+        shop.mBuySlider = Widget<UISlider>("Slider", shop.mBuyNumPanel.transform);
+        entry.mInterGoods = new InterMsg.InterGoods { number = 10 };
+        shop.mBuySlider.value = 0.395f;
+        shop.OnSliderChange();
+        Assert.Equal("4", shop.mBuyItemNum.text);
+        Assert.Equal("60", shop.mBuyItemTotal.text);
+        Assert.Equal(0.4f, shop.mBuySlider.value, 3);
         Object.DestroyImmediate(go);
     }
 
@@ -290,7 +307,7 @@ public class PanelLogicTests
     }
 
     [Fact]
-    public void MountClickFramesThatMountAloneAndWingLevelUpOpensItsPart()
+    public void MountClickFramesThatMountAloneWingLevelUpOpensItsPartAndHelpAndGuideCloseAreAsked()
     {
         PlayerLoopStandIn.Reset();
         GameObject go = Inactive("mountandwing");
@@ -316,6 +333,19 @@ public class PanelLogicTests
 
         view.WingLevelUp();
         Assert.True(view.levelupWing.activeSelf);
+
+        object help = null;
+        bool guideClosed = false;
+        System.Action<object> onHelp = p => help = p;
+        System.Action<object> onGuide = p => guideClosed = true;
+        MsgDispatch.AddListener("PubHelp_ShowHelp", onHelp);
+        MsgDispatch.AddListener("GuidePanelData_CloseGuideTip", onGuide);
+        view.OnHelpClick();
+        go.SendMessage("Close_Guide");
+        MsgDispatch.RemoveListener("PubHelp_ShowHelp", onHelp);
+        MsgDispatch.RemoveListener("GuidePanelData_CloseGuideTip", onGuide);
+        Assert.Equal(73, help);
+        Assert.True(guideClosed);
         Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         Object.DestroyImmediate(go);
     }

@@ -33,6 +33,8 @@ namespace LogicLibrary
             MsgDispatch.AddListener("portableShop_RepairPanel", new Action<object>(RepairPanel));
             MsgDispatch.AddListener("portableShop_CancelRepair", new Action<object>(CancelRepair));
             MsgDispatch.AddListener("portableShop_PlaySound", new Action<object>(PlaySound));
+            MsgDispatch.AddListener("portableShop_ItemTip", new Action<object>(ItemTip));
+            MsgDispatch.AddListener("portableShop_OnSliderChange", new Action<object>(OnSliderChange));
         }
 
         private void Awake(object param)
@@ -65,6 +67,8 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("portableShop_RepairPanel", new Action<object>(RepairPanel));
             MsgDispatch.RemoveListener("portableShop_CancelRepair", new Action<object>(CancelRepair));
             MsgDispatch.RemoveListener("portableShop_PlaySound", new Action<object>(PlaySound));
+            MsgDispatch.RemoveListener("portableShop_ItemTip", new Action<object>(ItemTip));
+            MsgDispatch.RemoveListener("portableShop_OnSliderChange", new Action<object>(OnSliderChange));
         }
 
         private void Tab_SellPanel(object param)
@@ -185,6 +189,49 @@ namespace LogicLibrary
                 return;
             }
             Global.OpenCloseSound();
+        }
+
+        /// <summary>
+        /// Shows the tip of a goods entry's item.
+        /// </summary>
+        private void ItemTip(object param)
+        {
+            Dictionary<string, object> dic = (Dictionary<string, object>)param;
+            if (this.DataClass != (PortableShopData)dic["this"])
+            {
+                return;
+            }
+            Global.ShowItemTips((int)dic["itemType"]);
+        }
+
+        /// <summary>
+        /// The slider runs over the goods' stock, as in the buy window of the shop's goods: the
+        /// count rounds down unless within 0.1 of the next one, stays between one and the stock,
+        /// and the slider snaps to it.
+        /// </summary>
+        private void OnSliderChange(object param)
+        {
+            if (this.DataClass != (PortableShopData)param)
+            {
+                return;
+            }
+            int limit = this.mBuyItem.mInterGoods.number;
+            float value = this.DataClass.mBuySlider.value * limit;
+            int num = (int)value;
+            if (value - num > 0.9f)
+            {
+                num++;
+            }
+            if (num < 1)
+            {
+                num = 1;
+            }
+            else if (num > limit)
+            {
+                num = limit;
+            }
+            this.SetBuyNum(num);
+            this.DataClass.mBuySlider.value = limit == 0 ? 0f : (float)num / limit;
         }
     }
 }

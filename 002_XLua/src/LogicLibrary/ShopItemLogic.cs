@@ -23,6 +23,7 @@ namespace LogicLibrary
             MsgDispatch.AddListener("ShopItem_OnDestroy", new Action<object>(OnDestroy));
             MsgDispatch.AddListener("ShopItem_InitGood", new Action<object>(InitGood));
             MsgDispatch.AddListener("ShopItem_On_Click", new Action<object>(On_Click));
+            MsgDispatch.AddListener("ShopItem_Item_Click", new Action<object>(Item_Click));
         }
 
         private void Awake(object param)
@@ -43,6 +44,7 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("ShopItem_OnDestroy", new Action<object>(OnDestroy));
             MsgDispatch.RemoveListener("ShopItem_InitGood", new Action<object>(InitGood));
             MsgDispatch.RemoveListener("ShopItem_On_Click", new Action<object>(On_Click));
+            MsgDispatch.RemoveListener("ShopItem_Item_Click", new Action<object>(Item_Click));
         }
 
         /// <summary>
@@ -82,6 +84,19 @@ namespace LogicLibrary
             }
             Global.OpenCloseSound();
             MsgDispatch.SendMsg(MessageDefine.MSG_BUYSELLITEM_WINDOW, this.mGood._itemid + "_" + this.mGood._shopid, true);
+        }
+
+        /// <summary>
+        /// The icon shows the tip of the row's item.
+        /// </summary>
+        private void Item_Click(object param)
+        {
+            if (this.DataClass != (ShopItemData)param)
+            {
+                return;
+            }
+            Global.OpenCloseSound();
+            Global.ShowItemTips(this.mGood._itemid);
         }
     }
 }

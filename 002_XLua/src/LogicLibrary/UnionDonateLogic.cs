@@ -1,4 +1,5 @@
 using System;
+using DataLibrary;
 using UnityEngine;
 using AllaNor;
 
@@ -18,6 +19,10 @@ namespace LogicLibrary
             MsgDispatch.AddListener("UnionDonate_OnDestroy", new Action<object>(OnDestroy));
             MsgDispatch.AddListener("UnionDonate_Item_Click", new Action<object>(Item_Click));
             MsgDispatch.AddListener("UnionDonate_Close_Click", new Action<object>(Close_Click));
+            MsgDispatch.AddListener("UnionDonate_GoldDonate_Click", new Action<object>(GoldDonate_Click));
+            MsgDispatch.AddListener("UnionDonate_DiamondDonate_Click", new Action<object>(DiamondDonate_Click));
+            MsgDispatch.AddListener("UnionDonate_ItemDonate_Click", new Action<object>(ItemDonate_Click));
+            MsgDispatch.AddListener("UnionDonate_LevelUp_Click", new Action<object>(LevelUp_Click));
         }
 
         private void Awake(object param)
@@ -36,6 +41,10 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("UnionDonate_OnDestroy", new Action<object>(OnDestroy));
             MsgDispatch.RemoveListener("UnionDonate_Item_Click", new Action<object>(Item_Click));
             MsgDispatch.RemoveListener("UnionDonate_Close_Click", new Action<object>(Close_Click));
+            MsgDispatch.RemoveListener("UnionDonate_GoldDonate_Click", new Action<object>(GoldDonate_Click));
+            MsgDispatch.RemoveListener("UnionDonate_DiamondDonate_Click", new Action<object>(DiamondDonate_Click));
+            MsgDispatch.RemoveListener("UnionDonate_ItemDonate_Click", new Action<object>(ItemDonate_Click));
+            MsgDispatch.RemoveListener("UnionDonate_LevelUp_Click", new Action<object>(LevelUp_Click));
         }
 
         /// <summary>
@@ -52,6 +61,37 @@ namespace LogicLibrary
         {
             Global.CloseButtonSound();
             UnityEngine.Object.Destroy(this.DataClass.gameObject);
+        }
+
+        /// <summary>
+        /// The donation kinds are numbered as the guild's donation info counts them: gold 1,
+        /// diamond 2, item 3.
+        /// </summary>
+        private void GoldDonate_Click(object param)
+        {
+            Global.OpenCloseSound();
+            ModelManager.Instance.Get<GuildSystemViewData>().Send_GuildDonation(1);
+        }
+
+        private void DiamondDonate_Click(object param)
+        {
+            Global.OpenCloseSound();
+            ModelManager.Instance.Get<GuildSystemViewData>().Send_GuildDonation(2);
+        }
+
+        private void ItemDonate_Click(object param)
+        {
+            Global.OpenCloseSound();
+            ModelManager.Instance.Get<GuildSystemViewData>().Send_GuildDonation(3);
+        }
+
+        /// <summary>
+        /// Raises the guild itself, the interior affairs' type 1.
+        /// </summary>
+        private void LevelUp_Click(object param)
+        {
+            Global.OpenCloseSound();
+            ModelManager.Instance.Get<GuildSystemViewData>().Send_InteriorUpLv(1);
         }
     }
 }

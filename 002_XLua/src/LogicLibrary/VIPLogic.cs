@@ -28,6 +28,7 @@ namespace LogicLibrary
             MsgDispatch.AddListener("vIP_Page2_Click", new Action<object>(Page2_Click));
             MsgDispatch.AddListener("vIP_OnDragFinished", new Action<object>(OnDragFinished));
             MsgDispatch.AddListener("vIP_PlaySound", new Action<object>(PlaySound));
+            MsgDispatch.AddListener("vIP_LQ_Click", new Action<object>(LQ_Click));
         }
 
         private void Awake(object param)
@@ -54,6 +55,7 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("vIP_Page2_Click", new Action<object>(Page2_Click));
             MsgDispatch.RemoveListener("vIP_OnDragFinished", new Action<object>(OnDragFinished));
             MsgDispatch.RemoveListener("vIP_PlaySound", new Action<object>(PlaySound));
+            MsgDispatch.RemoveListener("vIP_LQ_Click", new Action<object>(LQ_Click));
         }
 
         /// <summary>
@@ -144,6 +146,27 @@ namespace LogicLibrary
                 return;
             }
             Global.OpenCloseSound();
+        }
+
+        /// <summary>
+        /// A VIP reward is claimed in the VIP window (1108), which opens while its reward mark is
+        /// up, as the main screen's claim button does.
+        /// </summary>
+        private void LQ_Click(object param)
+        {
+            if (this.DataClass != (VIPData)param)
+            {
+                return;
+            }
+            Global.OpenCloseSound();
+            if (RedPointTipsData.HasRedPoint(1108))
+            {
+                SystemOpenUtil.OpenPanel(1108);
+            }
+            else
+            {
+                Global.Alert("没有可领取奖励");
+            }
         }
     }
 }
