@@ -137,7 +137,7 @@ public class PanelLogicTests
     }
 
     [Fact]
-    public void ShopItemShowsItsRowItsClickOpensTheBuyWindowAndItsIconTheItemTip()
+    public void ShopItemShowsItsRowItsClickOpensTheBuyWindowItsIconTheItemTipAndADragPagesTheShop()
     {
         PlayerLoopStandIn.Reset();
         GameObject go = Inactive("shopitem");
@@ -168,6 +168,17 @@ public class PanelLogicTests
         item.Item_Click();
         MsgDispatch.RemoveListener("ItemTipsViewData_ShowTips", onTip);
         Assert.Equal(1001, ((Dictionary<string, object>)tip)["typeid"]);
+
+        // A drag to the left over the row pages the shop down.
+        bool pagedDown = false;
+        System.Action<object> onPage = p => pagedDown = true;
+        MsgDispatch.AddListener("EquipShop_PageDown", onPage);
+        Input.SetMousePositionStandIn(new Vector3(100f, 0f, 0f));
+        item.On_DragStart();
+        Input.SetMousePositionStandIn(new Vector3(40f, 0f, 0f));
+        item.On_DragEnd();
+        MsgDispatch.RemoveListener("EquipShop_PageDown", onPage);
+        Assert.True(pagedDown);
         Object.DestroyImmediate(go);
     }
 

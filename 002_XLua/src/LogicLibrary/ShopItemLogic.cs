@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 using AllaNor;
 
 namespace LogicLibrary
@@ -17,6 +18,8 @@ namespace LogicLibrary
         /// </summary>
         private shop_itemDB mGood;
 
+        private float StartDragPosX;
+
         public ShopItemLogic()
         {
             MsgDispatch.AddListener("ShopItem_Awake", new Action<object>(Awake));
@@ -24,6 +27,8 @@ namespace LogicLibrary
             MsgDispatch.AddListener("ShopItem_InitGood", new Action<object>(InitGood));
             MsgDispatch.AddListener("ShopItem_On_Click", new Action<object>(On_Click));
             MsgDispatch.AddListener("ShopItem_Item_Click", new Action<object>(Item_Click));
+            MsgDispatch.AddListener("ShopItem_On_DragStart", new Action<object>(On_DragStart));
+            MsgDispatch.AddListener("ShopItem_On_DragEnd", new Action<object>(On_DragEnd));
         }
 
         private void Awake(object param)
@@ -45,6 +50,8 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("ShopItem_InitGood", new Action<object>(InitGood));
             MsgDispatch.RemoveListener("ShopItem_On_Click", new Action<object>(On_Click));
             MsgDispatch.RemoveListener("ShopItem_Item_Click", new Action<object>(Item_Click));
+            MsgDispatch.RemoveListener("ShopItem_On_DragStart", new Action<object>(On_DragStart));
+            MsgDispatch.RemoveListener("ShopItem_On_DragEnd", new Action<object>(On_DragEnd));
         }
 
         /// <summary>
@@ -97,6 +104,77 @@ namespace LogicLibrary
             }
             Global.OpenCloseSound();
             Global.ShowItemTips(this.mGood._itemid);
+        }
+
+        /// <summary>
+        /// A drag over a row pages the shop, as a drag over the bag's items does while it sells.
+        /// </summary>
+        private void On_DragStart(object param)
+        {
+            if (this.DataClass != (ShopItemData)param)
+            {
+                return;
+            }
+            if (Input.touchCount == 0)
+            {
+                this.StartDragPosX = Input.mousePosition.x;
+            }
+            else if (Input.touchCount == 1)
+            {
+                this.StartDragPosX = Input.GetTouch(0).position.x;
+            }
+            else
+            {
+                for (int i = 0; i < Input.touchCount; i++)
+                {
+                    if (Input.GetTouch(i).phase == TouchPhase.Began)
+                    {
+                        this.StartDragPosX = Input.GetTouch(i).position.x;
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A drag to the right pages up, one to the left pages down.
+        /// </summary>
+        private void On_DragEnd(object param)
+        {
+            if (this.DataClass != (ShopItemData)param)
+            {
+                return;
+            }
+            float EndDragPosX = 0;
+            if (Input.touchCount == 0)
+            {
+                EndDragPosX = Input.mousePosition.x;
+            }
+            else if (Input.touchCount == 1)
+            {
+                EndDragPosX = Input.GetTouch(0).position.x;
+            }
+            else
+            {
+                for (int i = 0; i < Input.touchCount; i++)
+                {
+                    if (Input.GetTouch(i).phase == TouchPhase.Ended)
+                    {
+                        EndDragPosX = Input.GetTouch(i).position.x;
+                        break;
+                    }
+                }
+            }
+            string dir = "";
+            if (EndDragPosX > this.StartDragPosX)
+            {
+                dir = "PageUp";
+            }
+            else if (EndDragPosX < this.StartDragPosX)
+            {
+                dir = "PageDown";
+            }
+            MsgDispatch.SendMsg("EquipShop_" + dir, null, true);
         }
     }
 }
