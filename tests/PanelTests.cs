@@ -24,28 +24,32 @@ public class PanelTests
     }
 
     [Fact]
-    public void TheServerListPanelOpensFromItsBundleAndItsCloseButtonClosesIt()
+    public void TheRoleCreationPanelOpensFromItsBundleAndItsPrefabWiredInputButtonCutsTheName()
     {
         PlayerLoopStandIn.Reset();
         Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-tests"));
         GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
         AssetsManager._instance.ClearServerUnpackAssetsDic();
-        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/serverlistpanel.assetbundle" } });
-        Transform windows = new GameObject("Windows").transform;
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/characterpanel.assetbundle" } });
+        Transform login = new GameObject("Login").transform;
 
-        UIManager.GetInstance().Open("serverlistpanel", null, 0, windows);
+        UIManager.GetInstance().Open("characterpanel", null, 0, login);
 
-        Assert.True(PlayerLoopStandIn.RunUntil(() => windows.Find("serverlistpanel") != null, 500, 2));
-        GameObject panel = windows.Find("serverlistpanel").gameObject;
-        SelectListPanelData view = panel.GetComponent<SelectListPanelData>();
+        Assert.True(PlayerLoopStandIn.RunUntil(() => login.Find("characterpanel") != null, 500, 2));
+        PlayerLoopStandIn.RunFrames(2);
+        GameObject panel = login.Find("characterpanel").gameObject;
+        CharacterPanelView view = panel.GetComponent<CharacterPanelView>();
         Assert.NotNull(view);
         Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.Equal("", view.inputName.value);
 
-        // The close button is wired on the prefab (UIButtonMessage → SelectListPanelData.Close), which
-        // closes the panel by the name it was opened under.
-        panel.transform.Find("Btn_Close").gameObject.SendMessage("OnClick");
-        PlayerLoopStandIn.RunFrames(2);
-        Assert.Null(windows.Find("serverlistpanel"));
-        Assert.Equal("", UIManager.GetInstance().GetPanelName(panel));
+        // The name button is wired on the prefab (UIButtonMessage → CharacterPanelView.InputClick): a
+        // name longer than 20 characters is cut to 20, in the input and in its label.
+        view.inputName.value = "abcdefghijklmnopqrstuvwxy";
+        panel.transform.Find("Btn_InputClick").gameObject.SendMessage("OnClick");
+        Assert.Equal("abcdefghijklmnopqrst", view.inputName.value);
+        Assert.Equal("abcdefghijklmnopqrst", view.inputName.label.text);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        UnityEngine.Object.DestroyImmediate(login.gameObject);
     }
 }
