@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using AllaNor;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Panels open by name from their shipped bundles, and their prefab-wired buttons reach the logic.</summary>
+[Collection("ConfigTables")]
+public class PanelTests
+{
+    static string ShippedPlatformFolder([CallerFilePath] string thisFile = "")
+    {
+        foreach (string start in new[] { Path.GetDirectoryName(thisFile), AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
+        {
+            for (string dir = start; !string.IsNullOrEmpty(dir); dir = Path.GetDirectoryName(dir))
+            {
+                string folder = Path.Combine(dir, "002_XLua", "StreamingAssets", "pc");
+                if (File.Exists(Path.Combine(folder, "ab", "serverlistpanel.assetbundle")))
+                    return folder.Replace('\\', '/');
+            }
+        }
+        throw new InvalidOperationException("no StreamingAssets folder holds the panel bundles");
+    }
+
+    [Fact]
+    public void TheRoleCreationPanelOpensFromItsBundleAndItsPrefabWiredInputButtonCutsTheName()
+    {
+        PlayerLoopStandIn.Reset();
+        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-tests"));
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/characterpanel.assetbundle" } });
+        Transform login = new GameObject("Login").transform;
+
+        UIManager.GetInstance().Open("characterpanel", null, 0, login);
+
+        Assert.True(PlayerLoopStandIn.RunUntil(() => login.Find("characterpanel") != null, 500, 2));
+        PlayerLoopStandIn.RunFrames(2);
+        GameObject panel = login.Find("characterpanel").gameObject;
+        CharacterPanelView view = panel.GetComponent<CharacterPanelView>();
+        Assert.NotNull(view);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Assert.Equal("", view.inputName.value);
+
+        // The name button is wired on the prefab (UIButtonMessage → CharacterPanelView.InputClick): a
+        // name longer than 20 characters is cut to 20, in the input and in its label.
+        view.inputName.value = "abcdefghijklmnopqrstuvwxy";
+        panel.transform.Find("Btn_InputClick").gameObject.SendMessage("OnClick");
+        Assert.Equal("abcdefghijklmnopqrst", view.inputName.value);
+        Assert.Equal("abcdefghijklmnopqrst", view.inputName.label.text);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        UnityEngine.Object.DestroyImmediate(login.gameObject);
+    }
+}
