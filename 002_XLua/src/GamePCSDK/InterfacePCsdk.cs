@@ -7,8 +7,9 @@ namespace GamePCSDK
     /// <summary>
     /// The desktop client's entry to its channel SDK: PCSdkType names the channel this build runs
     /// for, and each call is handed to that channel's class (Interface2144sdk, Interface360sdk,
-    /// Interface9151sdk). Without a channel (None, Loacl) there is no sign-in and no payment: login
-    /// answers "not signed in" and payment answers unpaid.
+    /// Interface9151sdk). Without a channel (None, Loacl) sign-in is a plain stand-in for the channel's
+    /// sign-in service that signs in this device's account, so the game's own login can run; there is
+    /// no payment: payment answers unpaid.
     /// </summary>
     public class InterfacePCsdk
     {
@@ -60,7 +61,8 @@ namespace GamePCSDK
         }
 
         /// <summary>
-        /// Only the 2144 channel has a sign-in; every other answers at once with false (not signed in).
+        /// Only the 2144 channel has a sign-in of its own; without a channel the device's account is
+        /// signed in at once (true), and the other channels answer at once with false (not signed in).
         /// </summary>
         public static void OpenLogin(Action<bool> loginCallback)
         {
@@ -71,7 +73,7 @@ namespace GamePCSDK
             }
             if (loginCallback != null)
             {
-                loginCallback(false);
+                loginCallback(PCSdkType == PCSdkTypeEnum.None || PCSdkType == PCSdkTypeEnum.Loacl);
             }
         }
 
@@ -106,6 +108,9 @@ namespace GamePCSDK
                     return Interface2144sdk.GetUserID();
                 case PCSdkTypeEnum.Pc9151SDk:
                     return Interface9151sdk.GetGameParamByKey("uid");
+                case PCSdkTypeEnum.None:
+                case PCSdkTypeEnum.Loacl:
+                    return UnityEngine.SystemInfo.deviceUniqueIdentifier;
             }
             return "";
         }
