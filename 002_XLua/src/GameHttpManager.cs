@@ -1692,6 +1692,7 @@ public class GameHttpManager : MonoBehaviour
     {
         GameTimeWatchLog.GameUpdateLoadWatchPrint("调用GameHttpManager方法OpenLogin0");
         LoggerHelper.Debug("发送检测完更新资源流程");
+        AssetsManager.FinishUpdateProcess = true;
         MsgDispatch.SendMsg(100239, null, true);
 
         LuaCallFun();
