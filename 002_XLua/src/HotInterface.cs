@@ -30,14 +30,14 @@ public class HotInterface : MonoBehaviour
             //每个对象，第一次调用方法都是系统去反射拿到这个method，缓存起来
             if (!cacheD.TryGetValue(function, out mi))
             {
-                mi = t.GetMethod(function, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public);
+                mi = t.GetMethod(function, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                 cacheD.Add(function, mi);
             }
         }
         else
         {
             cacheD = new Dictionary<string, MethodInfo>(1);
-            mi = t.GetMethod(function, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public);
+            mi = t.GetMethod(function, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             cacheD.Add(function, mi);
             _cacheDictionary.Add(t, cacheD);
         }
