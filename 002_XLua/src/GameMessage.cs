@@ -1,11 +1,10 @@
 /// <summary>
-/// Ids GameYimManager.cs passes through MsgDispatch as GameMessage. Where nothing gives a number,
-/// members keep the order they are first met in, numbered upward from 2701000, above every id in
-/// use, so they cannot collide with another message.
+/// Ids GameYimManager.cs passes through MsgDispatch as GameMessage: the LocalMsgType ids that
+/// VoiceController listens on (SEND_VOIDE_MAG_TO_SERVER, RECV_YM_MESSAGE, DOWN_VOIDE_FINIDH).
 /// </summary>
 public enum GameMessage
 {
-	GM_YM_FINSIH_SPEACH = 2701000,
-	GM_YM_RECV_MSG = 2701001,
-	GM_YM_DOWN_VOIDE_FINIDH = 2701002
+	GM_YM_FINSIH_SPEACH = 100303,
+	GM_YM_RECV_MSG = 100300,
+	GM_YM_DOWN_VOIDE_FINIDH = 100304
 }

@@ -90,6 +90,8 @@ namespace UnityEngine
             RunInvokes();
             ResumeCoroutines(null);
             RunPendingStarts();
+            // The directors' update (timelines), after Update and before LateUpdate.
+            Playables.PlayableDirector.UpdateAll();
 
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
@@ -165,6 +167,7 @@ namespace UnityEngine
                 Resources.s_Loaded.Clear();
             Time.ResetClock();
             Input.ResetStandIn();
+            Playables.PlayableDirector.ResetStandIn();
             SceneManagement.SceneManager.ResetStandIn();
         }
 

@@ -1,13 +1,12 @@
 namespace BrinoBexMessage
 {
 	/// <summary>
-	/// Ids NewLoginData.cs passes through MsgDispatch as BrinoBexMessage.PushMsg. Where nothing gives a
-	/// number, members keep the order they are first met in, numbered upward from 2903000, above every
-	/// id in use, so they cannot collide with another message.
+	/// Ids NewLoginData.cs passes through MsgDispatch as BrinoBexMessage.PushMsg: the LocalMsgType ids
+	/// LoginController listens on (PLAY_GAME_MOVIE, OPENMAINBULLENTIN).
 	/// </summary>
 	public enum PushMsg
 	{
-		PUSH_PLAY_MOVIE = 2903000,
-		PUSH_SITE_BULLENTIN = 2903001
+		PUSH_PLAY_MOVIE = 100168,
+		PUSH_SITE_BULLENTIN = 100131
 	}
 }

@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using AllaNor;
+using UnityEngine;
+using Xunit;
+
+[Collection("ConfigTables")]
+public class MapTests : IDisposable
+{
+    readonly string resourcesBefore = Environment.GetEnvironmentVariable("UNITY_RESOURCES");
+    readonly string streamingBefore = Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS");
+
+    public void Dispose()
+    {
+        PlayerLoopStandIn.FixedFrameTime = 0f;
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", resourcesBefore);
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streamingBefore);
+    }
+
+    /// <summary>The folder of the program's shipped data (002_XLua).</summary>
+    static string ProgramData([CallerFilePath] string thisFile = "")
+    {
+        for (string dir = Path.GetDirectoryName(thisFile); !string.IsNullOrEmpty(dir); dir = Path.GetDirectoryName(dir))
+        {
+            string folder = Path.Combine(dir, "002_XLua");
+            if (File.Exists(Path.Combine(folder, "StreamingAssets", "pc", "data", "vdm", "1001.bin")))
+                return folder;
+        }
+        throw new InvalidOperationException("no 002_XLua folder holds the first map");
+    }
+
+    /// <summary>
+    /// Starts the first scene on the shipped data, loads the config tables as the update's end does, and
+    /// enters the first map through GameMsgReceive as message 1071 gives it; the map item root.
+    /// </summary>
+    static Transform EnterFirstMap(out CameraController cameraController)
+    {
+        PlayerLoopStandIn.Reset();
+        PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(ProgramData(), "Resources"));
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(ProgramData(), "StreamingAssets"));
+        PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => Global.mGameMsgReceive != null && UIMsgReceive.instance != null, 100));
+
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[]
+        {
+            new UnpackAssetsData { p = "json/jsondb.assetbundle" },
+            new UnpackAssetsData { p = "data/vdm/1001.bin" },
+            new UnpackAssetsData { p = "ab/map1001.assetbundle" },
+        });
+        AssetsManager.FinishParseJsonDB = false;
+        GameHttpManager._instance.LoadJsonsDB();
+        Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000));
+
+        GameObject clientGo = new GameObject("InterClient");
+        clientGo.SetActive(false);
+        Global.mInterClient = clientGo.AddComponent<InterClient>();
+
+        // What InterClient reads from the server's message 1071 for the first map.
+        InterMsg.InterMap map = Global.mInterClient.mMap;
+        map.mMap_ID = "1001";
+        map.mLine = 1;
+        map.mMapFile = "1001";
+        map.mName = "Green Valley";
+        Global.mInterClient.mMainCharacter.mX = 60f;
+        Global.mInterClient.mMainCharacter.mY = 40f;
+        // The walking speed the character data gives: 5 units a second.
+        Global.mInterClient.mMainCharacter.mWalkSpeed = 88;
+        MsgDispatch.SendMsg(1071, map);
+
+        Transform mapItem = CameraManager.MainCamera.GetComponent<DisplayGround>().mMapItem;
+        cameraController = CameraController._instance;
+        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500));
+        PlayerLoopStandIn.RunFrames(2);
+        return mapItem;
+    }
+
+    [Fact]
+    public void MapEnterPlacesTheHeroOnTheShippedMapAndAGotoLinkWalksItWithTheCamera()
+    {
+        CameraController cameraController;
+        Transform mapItem = EnterFirstMap(out cameraController);
+
+        Player3DMain hero = DisplayMap.mTarget;
+        Assert.NotNull(hero);
+        Assert.Equal("map1001(Clone)", mapItem.GetChild(0).name);
+        Assert.True(GarteRel.NetLoaderMapData.mapdata);
+        Assert.Equal(new Vector3(60f, 0f, 40f), hero.transform.position);
+        Assert.Same(hero.CameraTarget, cameraController.cameraTarget);
+        Assert.Same(hero.transform, hero.CameraTarget.parent);
+        Vector3 cameraBefore = cameraController.transform.position;
+
+        // The link a task or chat line carries for "go to this spot on this map": the hero walks
+        // the nav path there, and the camera keeps its place behind it.
+        DisplayMap.DoGotoCommand("event:local_gotopos_100_40_".Split('_'));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => hero.transform.position.x > 70f, 300));
+        Assert.Equal(40f, hero.transform.position.z, 2);
+        Assert.True(PlayerLoopStandIn.RunUntil(() => Vector3.Distance(hero.transform.position, new Vector3(100f, 0f, 40f)) < 0.01f, 600));
+        PlayerLoopStandIn.RunFrames(2);
+        Vector3 moved = cameraController.transform.position - cameraBefore;
+        Assert.Equal(40f, moved.x, 2);
+        Assert.Equal(0f, moved.z, 2);
+    }
+}
