@@ -52,7 +52,7 @@ public class MapTests : IDisposable
         });
         AssetsManager.FinishParseJsonDB = false;
         GameHttpManager._instance.LoadJsonsDB();
-        Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishParseJsonDB, 1000, 2));
 
         GameObject clientGo = new GameObject("InterClient");
         clientGo.SetActive(false);
@@ -72,7 +72,7 @@ public class MapTests : IDisposable
 
         Transform mapItem = CameraManager.MainCamera.GetComponent<DisplayGround>().mMapItem;
         cameraController = CameraController._instance;
-        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500, 5));
         PlayerLoopStandIn.RunFrames(2);
         return mapItem;
     }
