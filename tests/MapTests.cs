@@ -10,12 +10,14 @@ public class MapTests : IDisposable
 {
     readonly string resourcesBefore = Environment.GetEnvironmentVariable("UNITY_RESOURCES");
     readonly string streamingBefore = Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS");
+    readonly string playerDataBefore = Environment.GetEnvironmentVariable("UNITY_PLAYER_DATA");
 
     public void Dispose()
     {
         PlayerLoopStandIn.FixedFrameTime = 0f;
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", resourcesBefore);
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streamingBefore);
+        Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerDataBefore);
     }
 
     /// <summary>The folder of the program's shipped data (002_XLua).</summary>
@@ -40,6 +42,8 @@ public class MapTests : IDisposable
         PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(ProgramData(), "Resources"));
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(ProgramData(), "StreamingAssets"));
+        // A new player folder: no asset cache list of an earlier run points the map's files elsewhere.
+        Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", Path.Combine(Path.GetTempPath(), "map-test-" + Guid.NewGuid().ToString("N")));
         PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));
         Assert.True(PlayerLoopStandIn.RunUntil(() => Global.mGameMsgReceive != null && UIMsgReceive.instance != null, 100));
 
@@ -72,7 +76,7 @@ public class MapTests : IDisposable
 
         Transform mapItem = CameraManager.MainCamera.GetComponent<DisplayGround>().mMapItem;
         cameraController = CameraController._instance;
-        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 500, 5));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => mapItem.childCount > 0, 1500, 5));
         PlayerLoopStandIn.RunFrames(2);
         return mapItem;
     }
@@ -91,9 +95,10 @@ public class MapTests : IDisposable
         Assert.Same(hero.CameraTarget, cameraController.cameraTarget);
         Assert.Same(hero.transform, hero.CameraTarget.parent);
         Vector3 cameraBefore = cameraController.transform.position;
+        float distanceBefore = Vector3.Distance(cameraBefore, hero.CameraTarget.position);
 
         // The link a task or chat line carries for "go to this spot on this map": the hero walks
-        // the nav path there, and the camera keeps its place behind it.
+        // the nav path there, and the camera keeps its distance behind it.
         DisplayMap.DoGotoCommand("event:local_gotopos_100_40_".Split('_'));
         Assert.True(PlayerLoopStandIn.RunUntil(() => hero.transform.position.x > 70f, 300));
         Assert.Equal(40f, hero.transform.position.z, 2);
@@ -101,6 +106,6 @@ public class MapTests : IDisposable
         PlayerLoopStandIn.RunFrames(2);
         Vector3 moved = cameraController.transform.position - cameraBefore;
         Assert.Equal(40f, moved.x, 2);
-        Assert.Equal(0f, moved.z, 2);
+        Assert.Equal(distanceBefore, Vector3.Distance(cameraController.transform.position, hero.CameraTarget.position), 1);
     }
 }

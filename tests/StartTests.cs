@@ -42,8 +42,11 @@ public class StartTests
         File.WriteAllText(Path.Combine(streaming, "pc", "version.txt"), "3.2.1");
         string resources = Environment.GetEnvironmentVariable("UNITY_RESOURCES");
         string streamingBefore = Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS");
+        string playerDataBefore = Environment.GetEnvironmentVariable("UNITY_PLAYER_DATA");
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(data, "Resources"));
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streaming);
+        // A new player folder: no cached version from an earlier run stands before the shipped one.
+        Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", streaming + "-player");
         try
         {
             config.assetsVersion = "0";
@@ -60,6 +63,7 @@ public class StartTests
         {
             Environment.SetEnvironmentVariable("UNITY_RESOURCES", resources);
             Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streamingBefore);
+            Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerDataBefore);
         }
     }
 }
