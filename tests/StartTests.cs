@@ -47,11 +47,16 @@ public class StartTests
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streaming);
         // A new player folder: no cached version from an earlier run stands before the shipped one.
         Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", streaming + "-player");
+        // Exceptions that the start logs (a handler's, or one the player loop catches) go to standard error.
+        TextWriter errorBefore = Console.Error;
+        StringWriter errors = new StringWriter();
+        Console.SetError(errors);
         try
         {
             config.assetsVersion = "0";
             PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));
             Assert.True(PlayerLoopStandIn.RunUntil(() => config.assetsVersion == "3.2.1", 300, 5));
+            Assert.DoesNotContain("Exception", errors.ToString());
 
             Assert.NotNull(ProjectRoot._instance);
             Assert.NotNull(UIMsgReceive.instance);
@@ -61,6 +66,7 @@ public class StartTests
         }
         finally
         {
+            Console.SetError(errorBefore);
             Environment.SetEnvironmentVariable("UNITY_RESOURCES", resources);
             Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streamingBefore);
             Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerDataBefore);

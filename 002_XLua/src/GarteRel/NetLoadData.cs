@@ -344,6 +344,8 @@ namespace GarteRel
             string finalPath;
             UnpackAssetsData unpackAssetsData = AssetsManager._instance.CheckAssetUrl(url, out finalPath, out isSaveFile);
             LoggerHelper.Debug("LoadPanelAsset-------------finalPath>>" + finalPath);
+            if (string.IsNullOrEmpty(finalPath))
+                return null;
             LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)StaticData.SourceLoderType.ASSET);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = loadCompleted;
