@@ -2,9 +2,11 @@
 // duration; PlayableDirector keeps its asset (the serialized field m_PlayableAsset) and bindings, and while
 // it plays, the player loop advances its time by Time.deltaTime and evaluates its graph once a frame, after
 // Update and before LateUpdate, as the engine's director update does; it stops by itself at the asset's
-// duration. Nothing is rendered, animated or heard.
+// duration. Its play and stop are logged ("[Timeline] <director> plays <asset> (6 s)", "... stops at 6 s").
+// Nothing is rendered, animated or heard.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine.Playables
 {
@@ -176,7 +178,7 @@ namespace UnityEngine.Playables
     {
         internal abstract void Evaluate(double time, PlayableDirector director);
 
-        internal abstract void Stop();
+        internal abstract void Stop(double time, PlayableDirector director);
     }
 
     public struct PlayableBinding
@@ -248,6 +250,7 @@ namespace UnityEngine.Playables
             m_Time = 0;
             m_Evaluated = false;
             s_Playing.Add(this);
+            Debug.Log("[Timeline] " + name + " plays " + playableAsset.name + " (" + duration.ToString("0.##", CultureInfo.InvariantCulture) + " s)");
         }
 
         // Pauses whatever plays (its behaviours hear OnBehaviourPause) and drops the graph; the time goes
@@ -257,10 +260,12 @@ namespace UnityEngine.Playables
             if (!s_Playing.Remove(this))
                 return;
             TimeDrivenBehaviour root = m_Root.Behaviour as TimeDrivenBehaviour;
+            double time = m_Time;
             m_Root = Playable.Null;
             m_Time = 0;
+            Debug.Log("[Timeline] " + name + " stops at " + time.ToString("0.##", CultureInfo.InvariantCulture) + " s");
             if (root != null)
-                root.Stop();
+                root.Stop(time, this);
         }
 
         public void SetGenericBinding(Object key, Object value)

@@ -4,9 +4,10 @@
 // CreatePlayable and each track's mixer through CreateTrackMixer, and at each time plays the clips the time
 // is in (OnBehaviourPlay as it enters one, OnBehaviourPause as it leaves or the director stops) with weight 1
 // in their mixer, the others at 0, then runs ProcessFrame on the playing clips and the mixer with the track's
-// binding.
+// binding. Each clip's play and pause is logged ("[Timeline] <director>: <clip> plays at 3 s").
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine.Playables;
 
 namespace UnityEngine.Timeline
@@ -242,7 +243,7 @@ namespace UnityEngine.Timeline
                     if (i < track.Mixer.GetInputCount())
                         track.Mixer.SetInputWeight(i, inside ? 1f : 0f);
                     if (!inside)
-                        track.Playables[i].Pause();
+                        SetPlaying(track, i, false, time, director);
                 }
             }
             foreach (RuntimeTrack track in Tracks)
@@ -250,7 +251,7 @@ namespace UnityEngine.Timeline
                 for (int i = 0; i < track.Clips.Count; i++)
                 {
                     if (time >= track.Clips[i].start && time < track.Clips[i].end)
-                        track.Playables[i].Play();
+                        SetPlaying(track, i, true, time, director);
                 }
             }
             foreach (RuntimeTrack track in Tracks)
@@ -265,14 +266,29 @@ namespace UnityEngine.Timeline
             }
         }
 
-        internal override void Stop()
+        internal override void Stop(double time, PlayableDirector director)
         {
             foreach (RuntimeTrack track in Tracks)
             {
-                foreach (Playable playable in track.Playables)
-                    playable.Pause();
+                for (int i = 0; i < track.Clips.Count; i++)
+                    SetPlaying(track, i, false, time, director);
                 track.Mixer.Pause();
             }
+        }
+
+        // A clip's playable plays or pauses (its behaviour hears of it), with a log line as the state changes.
+        private static void SetPlaying(RuntimeTrack track, int i, bool play, double time, PlayableDirector director)
+        {
+            Playable playable = track.Playables[i];
+            if (playable.IsNull || (playable.GetPlayState() == PlayState.Playing) == play)
+                return;
+            Object clip = track.Clips[i].asset;
+            string name = string.IsNullOrEmpty(track.Clips[i].displayName) && clip != null ? clip.name : track.Clips[i].displayName;
+            Debug.Log("[Timeline] " + director.name + ": " + name + (play ? " plays" : " pauses") + " at " + time.ToString("0.##", CultureInfo.InvariantCulture) + " s");
+            if (play)
+                playable.Play();
+            else
+                playable.Pause();
         }
     }
 }
