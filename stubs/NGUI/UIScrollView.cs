@@ -36,8 +36,8 @@ public class UIScrollView : MonoBehaviour
 	/// <summary>How far one unit of Scroll moves the content.</summary>
 	public float scrollWheelFactor = 0.25f;
 
-	protected UIProgressBar mHorizontal;
-	protected UIProgressBar mVertical;
+	public UIProgressBar horizontalScrollBar;
+	public UIProgressBar verticalScrollBar;
 	private bool mIgnoreCallbacks = false;
 
 	public UIPanel panel
@@ -45,26 +45,9 @@ public class UIScrollView : MonoBehaviour
 		get { return GetComponent<UIPanel>(); }
 	}
 
-	public UIProgressBar horizontalScrollBar
-	{
-		get { return mHorizontal; }
-		set { Unhook(mHorizontal); mHorizontal = value; Hook(mHorizontal); }
-	}
-
-	public UIProgressBar verticalScrollBar
-	{
-		get { return mVertical; }
-		set { Unhook(mVertical); mVertical = value; Hook(mVertical); }
-	}
-
 	private void Hook(UIProgressBar bar)
 	{
 		if (bar != null) EventDelegate.Add(bar.onChange, OnScrollBar);
-	}
-
-	private void Unhook(UIProgressBar bar)
-	{
-		if (bar != null) EventDelegate.Remove(bar.onChange, OnScrollBar);
 	}
 
 	/// <summary>The bounds of the content's widgets in the panel's space.</summary>
@@ -113,8 +96,8 @@ public class UIScrollView : MonoBehaviour
 
 	protected virtual void Start()
 	{
-		Hook(mHorizontal);
-		Hook(mVertical);
+		Hook(horizontalScrollBar);
+		Hook(verticalScrollBar);
 	}
 
 	/// <summary>Moves the content by the given amount in the panel's space.</summary>
@@ -225,8 +208,8 @@ public class UIScrollView : MonoBehaviour
 	public void UpdatePosition()
 	{
 		Vector2 pv = NGUIMath.GetPivotOffset(contentPivot);
-		float x = mHorizontal != null ? mHorizontal.value : pv.x;
-		float y = mVertical != null ? mVertical.value : 1f - pv.y;
+		float x = horizontalScrollBar != null ? horizontalScrollBar.value : pv.x;
+		float y = verticalScrollBar != null ? verticalScrollBar.value : 1f - pv.y;
 		SetDragAmount(x, y, false);
 		UpdateScrollbars(true);
 	}
@@ -242,7 +225,7 @@ public class UIScrollView : MonoBehaviour
 		if (mIgnoreCallbacks) return;
 		UIPanel p = panel;
 		if (p == null) return;
-		if (mHorizontal == null && mVertical == null) return;
+		if (horizontalScrollBar == null && verticalScrollBar == null) return;
 		Bounds b = bounds;
 		Vector4 cr = p.finalClipRegion;
 		float hx = cr.z * 0.5f;
@@ -250,13 +233,13 @@ public class UIScrollView : MonoBehaviour
 		mIgnoreCallbacks = true;
 		try
 		{
-			if (mHorizontal != null)
+			if (horizontalScrollBar != null)
 			{
-				UpdateBar(mHorizontal, b.min.x, b.max.x, cr.x - hx, cr.x + hx, false);
+				UpdateBar(horizontalScrollBar, b.min.x, b.max.x, cr.x - hx, cr.x + hx, false);
 			}
-			if (mVertical != null)
+			if (verticalScrollBar != null)
 			{
-				UpdateBar(mVertical, b.min.y, b.max.y, cr.y - hy, cr.y + hy, true);
+				UpdateBar(verticalScrollBar, b.min.y, b.max.y, cr.y - hy, cr.y + hy, true);
 			}
 		}
 		finally
@@ -292,8 +275,8 @@ public class UIScrollView : MonoBehaviour
 		mIgnoreCallbacks = true;
 		try
 		{
-			float x = mHorizontal != null ? mHorizontal.value : 0f;
-			float y = mVertical != null ? mVertical.value : 0f;
+			float x = horizontalScrollBar != null ? horizontalScrollBar.value : 0f;
+			float y = verticalScrollBar != null ? verticalScrollBar.value : 0f;
 			SetDragAmount(x, y, false);
 		}
 		finally
