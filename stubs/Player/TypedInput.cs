@@ -4,12 +4,18 @@
 //                               OnClick sent to it, as NGUI's event camera does (UIEventListener.onClick,
 //                               UIButton.onClick, UIButtonMessage and any script's OnClick receive it)
 //   type <object path> <text>   sets the UIInput's value on that object, then submits it
+//   drag <object path> <dx> <dy> the NGUI drag a mouse gives: the left button pressed on that object (OnPress(true)),
+//                               the pointer moved dx, dy screen pixels from the object's screen point (OnDrag);
+//                               the button stays held, frames run, until `release`
+//   release                     lets the held button go: OnPress(false) to the object the drag pressed
+//   where <object path>         prints the object's world position
 //   list                        the active panels (UIPanel) and their clickable objects, with their paths
 //   frames <n>                  lets n frames run before the next command is read
 //   quit                        Application.Quit (the program may refuse it)
 // An object path is the names from the root object down, separated by '/' (as GameObject.Find takes it).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -22,6 +28,8 @@ namespace Player
         private static int s_Frames;
         private static Type s_PanelType;
         private static Type s_InputType;
+        private static Type s_EventCameraType;
+        private static GameObject s_Pressed;
 
         /// <summary>Counts a frame that has run (called by the frame loop).</summary>
         internal static void FrameDone()
@@ -66,6 +74,25 @@ namespace Player
                         string[] pathText = rest.Split(new[] { ' ' }, 2);
                         PlayerLoopStandIn.Post(() => Type(pathText[0], pathText.Length > 1 ? pathText[1] : ""));
                         break;
+                    case "drag":
+                        string[] pathDelta = rest.Split(' ');
+                        int count = pathDelta.Length;
+                        float dx, dy;
+                        if (count < 3 || !float.TryParse(pathDelta[count - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out dx)
+                            || !float.TryParse(pathDelta[count - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out dy))
+                        {
+                            Console.WriteLine("input: drag <object path> <dx> <dy>");
+                            break;
+                        }
+                        string dragPath = string.Join(" ", pathDelta, 0, count - 2);
+                        PlayerLoopStandIn.Post(() => Drag(dragPath, dx, dy));
+                        break;
+                    case "release":
+                        PlayerLoopStandIn.Post(Release);
+                        break;
+                    case "where":
+                        PlayerLoopStandIn.Post(() => Where(rest));
+                        break;
                     case "list":
                         PlayerLoopStandIn.Post(List);
                         break;
@@ -73,7 +100,7 @@ namespace Player
                         PlayerLoopStandIn.Post(Quit);
                         break;
                     default:
-                        Console.WriteLine("input: unknown command '" + parts[0] + "' (click, type, list, frames, quit)");
+                        Console.WriteLine("input: unknown command '" + parts[0] + "' (click, type, drag, release, where, list, frames, quit)");
                         break;
                 }
             }
@@ -108,6 +135,49 @@ namespace Player
             go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
             if (go.activeInHierarchy)
                 go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        }
+
+        // The mouse on NGUI's event camera: the pointer at the object's screen point plus (dx, dy), the left button
+        // down on that object, one move (OnDrag with the pointer's delta); the button stays held.
+        private static void Drag(string path, float dx, float dy)
+        {
+            GameObject go = FindActive(path);
+            if (go == null)
+                return;
+            Release();
+            Type eventCameraType = FindType(ref s_EventCameraType, "UICamera");
+            Camera camera = (Camera)eventCameraType.GetProperty("currentCamera").GetValue(null);
+            Vector3 start = camera.WorldToScreenPoint(go.transform.position);
+            Vector2 delta = new Vector2(dx, dy);
+            Vector2 end = new Vector2(start.x + dx, start.y + dy);
+            Console.WriteLine("input: drag " + PathOf(go.transform) + " by " + dx + ", " + dy);
+            Input.SetMousePositionStandIn(start);
+            eventCameraType.GetField("lastEventPosition").SetValue(null, new Vector2(start.x, start.y));
+            Input.SetKeyStandIn(KeyCode.Mouse0, true);
+            s_Pressed = go;
+            go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+            Input.SetMousePositionStandIn(end);
+            eventCameraType.GetField("lastEventPosition").SetValue(null, end);
+            if (go.activeInHierarchy)
+                go.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
+        }
+
+        private static void Release()
+        {
+            if (s_Pressed == null)
+                return;
+            GameObject go = s_Pressed;
+            s_Pressed = null;
+            Console.WriteLine("input: release " + PathOf(go.transform));
+            Input.SetKeyStandIn(KeyCode.Mouse0, false);
+            go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+        }
+
+        private static void Where(string path)
+        {
+            GameObject go = FindActive(path);
+            if (go != null)
+                Console.WriteLine("input: where " + PathOf(go.transform) + " " + go.transform.position);
         }
 
         private static void Type(string path, string text)

@@ -21,7 +21,14 @@ namespace UnityEngine
 
         public float fieldOfView { get; set; } = 60f;
         public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; }
+        [SerializeField]
+        private bool m_Orthographic;
+
+        public bool orthographic
+        {
+            get { return m_Orthographic; }
+            set { m_Orthographic = value; }
+        }
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
         public int cullingMask { get; set; } = -1;
