@@ -108,4 +108,37 @@ public class MapTests : IDisposable
         Assert.Equal(40f, moved.x, 2);
         Assert.Equal(distanceBefore, Vector3.Distance(cameraController.transform.position, hero.CameraTarget.position), 1);
     }
+
+    [Fact]
+    public void AJoystickDragWalksTheHeroTheWayTheStickIsPushedAndTheCameraFollows()
+    {
+        CameraController cameraController;
+        EnterFirstMap(out cameraController);
+        Player3DMain hero = DisplayMap.mTarget;
+        // The UI camera's size the login sets; a level-1 hero (no mount tip over the stick); the main
+        // panel's joystick, as the main panel adds it.
+        Global.SetUICameraSize(1f);
+        Global.mInterClient.mMainCharacter.mLevel = 1;
+        GameObject joystickGo = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Panels/MainPanel/joystickOffsetPrefab"), UIMsgReceive.instance.outputPanel);
+        UIJoystickView joystick = joystickGo.GetComponentInChildren<UIJoystickView>(true);
+        PlayerLoopStandIn.RunFrames(2);
+        Vector3 heroBefore = hero.transform.position;
+        Vector3 cameraBefore = cameraController.transform.position;
+
+        // The mouse pressed on the stick and moved 60 pixels to the right, held there.
+        Vector3 stick = UICamera.currentCamera.WorldToScreenPoint(joystick.transform.position);
+        UICamera.lastEventPosition = new Vector2(stick.x + 60f, stick.y);
+        joystick.gameObject.SendMessage("OnPress", true);
+        joystick.gameObject.SendMessage("OnDrag", new Vector2(60f, 0f));
+        Assert.True(PlayerLoopStandIn.RunUntil(() => hero.transform.position.x > heroBefore.x + 2f, 300));
+        joystick.gameObject.SendMessage("OnPress", false);
+        PlayerLoopStandIn.RunFrames(10);
+        Vector3 heroStopped = hero.transform.position;
+        PlayerLoopStandIn.RunFrames(10);
+
+        // Let go, the hero stops where it is; it walked straight along x, and the camera with it.
+        Assert.Equal(heroStopped, hero.transform.position);
+        Assert.Equal(heroBefore.z, hero.transform.position.z, 2);
+        Assert.Equal(hero.transform.position.x - heroBefore.x, cameraController.transform.position.x - cameraBefore.x, 1);
+    }
 }
