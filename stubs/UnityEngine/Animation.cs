@@ -131,7 +131,15 @@ namespace UnityEngine
             m_Playing = null;
         }
 
-        public AnimationClip clip { get; set; }
+        // The default clip, under the name the engine serializes it with (a prefab's Animation names it).
+        [SerializeField]
+        private AnimationClip m_Animation;
+
+        public AnimationClip clip
+        {
+            get { return m_Animation; }
+            set { m_Animation = value; }
+        }
 
         public bool isPlaying
         {
