@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of GhostType as GameMsgReceive.cs and its neighbours use them; callers cast them to and
-/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
-/// in.
+/// from int. TYPE_PET is the pet's ghost type 504, as Player3DTextManager.cs compares the attacker
+/// type.
 /// </summary>
 public enum GhostType
 {
-	TYPE_PET
+	TYPE_PET = 504
 }

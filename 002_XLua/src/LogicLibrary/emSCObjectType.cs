@@ -1,9 +1,10 @@
 /// <summary>
-/// Values of emSCObjectType as BossHeadControllerLogic.cs and its neighbours use them. Nothing in
-/// the client gives the numbers, so members keep the order they are first met in.
+/// Values of emSCObjectType as BossHeadControllerLogic.cs and its neighbours use them: the ghost
+/// types that the other files compare mObjectType with, 501 a player and 502 the server's npc, the
+/// monster whose boss blood flag the boss head checks.
 /// </summary>
 public enum emSCObjectType
 {
-	emSCObjectTypePlayer,
-	emSCObjectTypeNpc
+	emSCObjectTypePlayer = 501,
+	emSCObjectTypeNpc = 502
 }
