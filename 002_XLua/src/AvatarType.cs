@@ -1,11 +1,11 @@
 /// <summary>
 /// Values of AvatarType as ChatMessage.cs and its neighbours use them; callers cast them to and
-/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
-/// in.
+/// from int. They are GetAppearanceID keys, as Global.cs reads the head frame at 2000, the chat
+/// bubble at 2100 and the head icon at 2200.
 /// </summary>
 public enum AvatarType
 {
-	Frame,
-	Bubble,
-	Head
+	Frame = 2000,
+	Bubble = 2100,
+	Head = 2200
 }

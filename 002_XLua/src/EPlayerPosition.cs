@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of EPlayerPosition as FashionSnatchItemData.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// them to and from int. Weapon is the GetAppearanceID key that the head icon name is read at,
+/// 2200 (Global.cs, ChatPanelLogic.cs calls it weaponId).
 /// </summary>
 public enum EPlayerPosition
 {
-	Weapon
+	Weapon = 2200
 }

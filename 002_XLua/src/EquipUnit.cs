@@ -1,10 +1,10 @@
 /// <summary>
 /// Values of EquipUnit as GMChatItemData.cs and its neighbours use them; callers cast them to and
-/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
-/// in.
+/// from int. They are GetAppearanceID keys: the head icon name is read at 2200 and the head frame
+/// at 2000 (Global.cs, FriendChatItemData.cs), as GMChatItemData uses RoleOut and Head.
 /// </summary>
 public enum EquipUnit
 {
-	RoleOut,
-	Head
+	RoleOut = 2200,
+	Head = 2000
 }

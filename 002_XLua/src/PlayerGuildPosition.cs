@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of PlayerGuildPosition as GuildRebatePanelData.cs and its neighbours use them; callers
-/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
-/// they are first met in.
+/// cast them to and from int. Chairman is guild title 213, the one title that may disband the guild
+/// or declare war (GuildMemberPanelView.cs, CityInfoPanelView.cs).
 /// </summary>
 public enum PlayerGuildPosition
 {
-	Chairman
+	Chairman = 213
 }

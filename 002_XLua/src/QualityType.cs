@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of QualityType as dragonBagItemView.cs and its neighbours use them; callers cast them to
-/// and from int. Nothing in the client gives the numbers, so members keep the order they are first
-/// met in.
+/// and from int. Yellow is quality 4, as DragonBeadTipsView.cs asks the same dismantle question of
+/// the same dragon item quality.
 /// </summary>
 public enum QualityType
 {
-	Yellow
+	Yellow = 4
 }

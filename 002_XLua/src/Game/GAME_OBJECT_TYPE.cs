@@ -1,17 +1,19 @@
 namespace Game
 {
 	/// <summary>
-	/// Values of Game.GAME_OBJECT_TYPE as UtilPlayer3DHelper.cs and its neighbours use them. Nothing in
-	/// the client gives the numbers, so members keep the order they are first met in.
+	/// Values of Game.GAME_OBJECT_TYPE as UtilPlayer3DHelper.cs and its neighbours use them. They are
+	/// compared with mObjectType, the ghost type: 500 an npc, 501 a player, 502 a monster, 507 the
+	/// plant that is gathered (GameMsgReceive.cs, IgnitionLoadingView.cs); nothing gives the others,
+	/// which keep the order they are first met in.
 	/// </summary>
 	public enum GAME_OBJECT_TYPE
 	{
-		OT_NPC,
-		OT_MONSTER,
-		OT_PLAYER,
 		OT_TRANSPORT,
 		OT_OFFLINE_HANGUP,
-		OT_PLANT,
-		OT_CLONE
+		OT_CLONE,
+		OT_NPC = 500,
+		OT_MONSTER = 502,
+		OT_PLAYER = 501,
+		OT_PLANT = 507
 	}
 }

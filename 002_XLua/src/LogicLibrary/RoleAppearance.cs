@@ -1,10 +1,10 @@
 /// <summary>
 /// Values of RoleAppearance as LeftTopControllerLogic.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// them to and from int. They are GetAppearanceID keys, as Global.cs reads the head icon at 2200
+/// and the head frame at 2000.
 /// </summary>
 public enum RoleAppearance
 {
-	head,
-	headbk
+	head = 2200,
+	headbk = 2000
 }

@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of TeamMemberType as TeamMemberOperateLogic.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// them to and from int. Commander is member type 1, the leader (InterGroupMember.mIsCommder,
+/// MiniMemberData.cs).
 /// </summary>
 public enum TeamMemberType
 {
-	Commander
+	Commander = 1
 }
