@@ -1,10 +1,10 @@
 /// <summary>
 /// Values of EnumCTGGuildSubMsgId as UnionBagItemData.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// them to and from int. They are the "guild" talk ids UnionDepotOperatePanelData.cs sends the same
+/// requests with: 112 deposit, 113 extract.
 /// </summary>
 public enum EnumCTGGuildSubMsgId
 {
-	NetMsgNid_C_S_Depot_Deposit_Item_Req,
-	NetMsgNid_C_S_Depot_Extract_Item_Req
+	NetMsgNid_C_S_Depot_Deposit_Item_Req = 112,
+	NetMsgNid_C_S_Depot_Extract_Item_Req = 113
 }

@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of FriendStatus as FlowerSystemGetPanelView.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// them to and from int. MUTUALLYFRIENDS is friend status 100, as FlowerSystemOverPanelView.cs
+/// compares GetFriendStatus for the same batch prompt.
 /// </summary>
 public enum FriendStatus
 {
-	MUTUALLYFRIENDS
+	MUTUALLYFRIENDS = 100
 }

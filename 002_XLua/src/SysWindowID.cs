@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of SysWindowID as AddFriendPanelView.cs and its neighbours use them; callers cast them to
-/// and from int. Nothing in the client gives the numbers, so members keep the order they are first
-/// met in.
+/// and from int. AddFriend is Lua window 63, whose talk 100 AddFriendPanelData.cs reads the same
+/// way.
 /// </summary>
 public enum SysWindowID
 {
-	AddFriend
+	AddFriend = 63
 }

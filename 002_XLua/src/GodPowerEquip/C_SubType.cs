@@ -2,10 +2,11 @@ namespace GodPowerEquip
 {
 	/// <summary>
 	/// Values of GodPowerEquip.C_SubType as GodPowerLeftPanelView.cs and its neighbours use them.
-	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+	/// BuyEnergy is the "GodPowerEquip" talk 105 that GodPowerBossPanelView.cs sends from the same
+	/// energy purchase prompt.
 	/// </summary>
 	public enum C_SubType
 	{
-		BuyEnergy
+		BuyEnergy = 105
 	}
 }

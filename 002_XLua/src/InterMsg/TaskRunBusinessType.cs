@@ -2,10 +2,11 @@ namespace InterMsg
 {
 	/// <summary>
 	/// Values of InterMsg.TaskRunBusinessType as AuctionItemPrefabLogic.cs and its neighbours use them.
-	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+	/// TaskBusiness_Count is run-business task type 4, the task that asks for items
+	/// (CommercialTaskPanel.cs, DressEquipTipData.cs).
 	/// </summary>
 	public enum TaskRunBusinessType
 	{
-		TaskBusiness_Count
+		TaskBusiness_Count = 4
 	}
 }

@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of GuideStepType as MiniTaskPanelLogic.cs and its neighbours use them; callers cast them
-/// to and from int. Nothing in the client gives the numbers, so members keep the order they are
-/// first met in.
+/// to and from int. WIDGET is guide type 1, as MiniTaskControllerData.cs and GuidePanelData.cs
+/// compare _guide_type with the move target.
 /// </summary>
 public enum GuideStepType
 {
-	WIDGET
+	WIDGET = 1
 }

@@ -2,10 +2,11 @@ namespace Skillupgrade
 {
 	/// <summary>
 	/// Values of Skillupgrade.luaToClient as RotaryContrillerView.cs and its neighbours use them.
-	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
+	/// RES_QUICK_POS_CHANGE is the "SkillUpgrade" talk 104 that DargLanSkill.cs sends
+	/// c_s_change_skill_quickPos with.
 	/// </summary>
 	public enum luaToClient
 	{
-		RES_QUICK_POS_CHANGE
+		RES_QUICK_POS_CHANGE = 104
 	}
 }
