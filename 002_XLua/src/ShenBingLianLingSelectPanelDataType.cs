@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of ShenBingLianLingSelectPanelDataType as ShenBingLingFuRhPanelView.cs and its neighbours
-/// use them; callers cast them to and from int. Nothing in the client gives the numbers, so members
-/// keep the order they are first met in.
+/// use them; callers cast them to and from int. RongHeType is msgId_Type 1, as
+/// ShenBingLingFuSelectPanelView.cs checks it with msgId 107.
 /// </summary>
 public enum ShenBingLianLingSelectPanelDataType
 {
-	RongHeType
+	RongHeType = 1
 }

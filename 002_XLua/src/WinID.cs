@@ -1,9 +1,11 @@
 /// <summary>
 /// Values of WinID as CjzppanelData.cs and its neighbours use them; callers cast them to and from
-/// int. Nothing in the client gives the numbers, so members keep the order they are first met in.
+/// int. EPID_PANEL_RECHARGE_TYPE is system 1108, the recharge panel the other files open on tab 2
+/// (ChangeNamePanelData.cs, QianDaoPanelView.cs); nothing gives the user centre window, which keeps
+/// the order it is first met in.
 /// </summary>
 public enum WinID
 {
 	EPID_USERCENTER_GROUP,
-	EPID_PANEL_RECHARGE_TYPE
+	EPID_PANEL_RECHARGE_TYPE = 1108
 }

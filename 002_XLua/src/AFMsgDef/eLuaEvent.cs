@@ -1,12 +1,11 @@
 namespace AFMsgDef
 {
 	/// <summary>
-	/// Values of AFMsgDef.eLuaEvent as BpActivetyItemView.cs and its neighbours use them; callers cast
-	/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-	/// are first met in.
+	/// Values of AFMsgDef.eLuaEvent as BpActivetyItemView.cs and its neighbours use them. HttpEvent is
+	/// the "enterguildmap" talk 100 that SystemOpenUtil.cs and UnionHallPanelData.cs send.
 	/// </summary>
 	public enum eLuaEvent
 	{
-		HttpEvent
+		HttpEvent = 100
 	}
 }

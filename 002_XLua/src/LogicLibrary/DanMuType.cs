@@ -1,9 +1,8 @@
 /// <summary>
 /// Values of DanMuType as BarrageLogic.cs and its neighbours use them; callers cast them to and
-/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
-/// in.
+/// from int. Barrage is danmu row 1, the row BarrageLogic.cs reads elsewhere too.
 /// </summary>
 public enum DanMuType
 {
-	Barrage
+	Barrage = 1
 }

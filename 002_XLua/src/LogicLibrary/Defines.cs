@@ -8,13 +8,13 @@ public static class Defines
 
 	/// <summary>
 	/// Values of Defines.GrabMicType as LeftTopControllerLogic.cs and its neighbours use them; callers
-	/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
-	/// they are first met in.
+	/// cast them to and from int. They are Send_GrabMic's tp: 1 takes the microphone, 0 releases it
+	/// (NationSystemPanelViewData.cs, VoiceControllerPanelView.cs).
 	/// </summary>
 	public enum GrabMicType
 	{
-		operation,
-		outOperation
+		operation = 1,
+		outOperation = 0
 	}
 
 	/// <summary>
@@ -41,26 +41,27 @@ public static class Defines
 
 	/// <summary>
 	/// Values of Defines.NationType as LeftTopControllerLogic.cs and its neighbours use them; callers
-	/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
-	/// they are first met in.
+	/// cast them to and from int. They are microphone channels: 9 the nation, 2 the guild, as
+	/// NationSystemPanelViewData.ChangeOffice releases them; nothing gives the others, which follow
+	/// (0 is no channel).
 	/// </summary>
 	public enum NationType
 	{
-		Guild,
-		Nation,
+		Guild = 2,
+		Nation = 9,
 		ChinaWide,
 		Team
 	}
 
 	/// <summary>
 	/// Values of Defines.VipWindowTalkId as LeftTopControllerLogic.cs and its neighbours use them;
-	/// callers cast them to and from int. Nothing in the client gives the numbers, so members keep the
-	/// order they are first met in.
+	/// callers cast them to and from int. The numbers are the ones the comments beside each branch of
+	/// LeftTopControllerLogic.cs give: 1 the vip info, 3 the level award, 5 the free vip grade info.
 	/// </summary>
 	public enum VipWindowTalkId
 	{
-		s_c_vip_info_res,
-		s_c_vip_get_level_award,
-		s_c_free_vip_grad_info
+		s_c_vip_info_res = 1,
+		s_c_vip_get_level_award = 3,
+		s_c_free_vip_grad_info = 5
 	}
 }

@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of ESwitchMapType as FuBenWinLogic.cs and its neighbours use them; callers cast them to
-/// and from int. Nothing in the client gives the numbers, so members keep the order they are first
-/// met in.
+/// and from int. SMT_NORMAL is 1, as JingJiWinPanelView.cs and BattleFieldReportView.cs leave with
+/// Fly("any", 0, 0, 1).
 /// </summary>
 public enum ESwitchMapType
 {
-	SMT_NORMAL
+	SMT_NORMAL = 1
 }

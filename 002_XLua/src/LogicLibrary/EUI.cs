@@ -1,9 +1,9 @@
 /// <summary>
-/// Values of EUI as GuildWarPanelLogic.cs and its neighbours use them; callers cast them to and
-/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
-/// in.
+/// Values of EUI as GuildWarPanelLogic.cs and its neighbours use them; callers cast them to and from
+/// int. FortuneBonusPopPanel is system 992, the reward popup the other files open with the same
+/// "rewards", "time" and "otherTip" keys (AnswerPanelData.cs, ExperiencePanelLogic.cs).
 /// </summary>
 public enum EUI
 {
-	FortuneBonusPopPanel
+	FortuneBonusPopPanel = 992
 }
