@@ -1,13 +1,12 @@
 namespace DengJiLB
 {
 	/// <summary>
-	/// Values of DengJiLB.Message as InterClient.8.cs and its neighbours use them; callers cast them to
-	/// and from int. Nothing in the client gives the numbers, so members keep the order they are first
-	/// met in.
+	/// Values of DengJiLB.Message as InterClient.8.cs and its neighbours use them: the talks of the
+	/// level gift window 51 as DengJiLiBaoLogic.cs reads them, 1 all level states, 2 one level's state.
 	/// </summary>
 	public enum Message
 	{
-		S2C_LevelState,
-		S2C_SendOneLevelState
+		S2C_LevelState = 1,
+		S2C_SendOneLevelState = 2
 	}
 }

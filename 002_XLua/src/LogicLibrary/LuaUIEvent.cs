@@ -1,9 +1,8 @@
 /// <summary>
 /// Ids MiniTaskPanelLogic.cs passes through MsgDispatch as LuaUIEvent. Members whose handler
 /// another listener registers under a literal id have that id (MouseEvent 100110, EnterGameOver
-/// 100173, ProcessLuaMsg 219, ResetGameData 100033, PlayerLevelUp 100018). Nothing gives the
-/// others; they keep the order they are first met in, numbered upward from 2004000, above every id
-/// in use; no file sends or hears them under another number.
+/// 100173, ProcessLuaMsg 219, ResetGameData 100033, PlayerLevelUp 100018). TASKPANEL is the Lua
+/// window 1002 whose talks 10 and 11 MiniTaskControllerData.cs reads the same way.
 /// </summary>
 public enum LuaUIEvent
 {
@@ -12,5 +11,5 @@ public enum LuaUIEvent
 	ProcessLuaMsg = 219,
 	ResetGameData = 100033,
 	PlayerLevelUp = 100018,
-	TASKPANEL = 2004000
+	TASKPANEL = 1002
 }
