@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of RIGHTBTNCLICK as ProperServicePanelData.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// them to and from int. RIGHT_CODE_RECHARGE is system 1108, the recharge panel the other files
+/// open (IconsManagerLogic.cs, ChangeNamePanelData.cs).
 /// </summary>
 public enum RIGHTBTNCLICK
 {
-	RIGHT_CODE_RECHARGE
+	RIGHT_CODE_RECHARGE = 1108
 }

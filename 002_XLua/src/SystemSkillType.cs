@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of SystemSkillType as HunHuanSystemPanelView.cs and its neighbours use them; callers cast
-/// them to and from int. Nothing in the client gives the numbers, so members keep the order they
-/// are first met in.
+/// them to and from int. FAZHEN_SYSTEM is system 300, which FaZhenSystemPanelView.cs passes to the
+/// same skill tip (costId_13).
 /// </summary>
 public enum SystemSkillType
 {
-	FAZHEN_SYSTEM
+	FAZHEN_SYSTEM = 300
 }

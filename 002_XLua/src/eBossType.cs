@@ -1,13 +1,14 @@
 /// <summary>
-/// Values of eBossType as BossAttertionNoticeTipData.cs and its neighbours use them. Nothing in the
-/// client gives the numbers, so members keep the order they are first met in.
+/// Values of eBossType as BossAttertionNoticeTipData.cs and its neighbours use them: the boss type
+/// codes of NewBossViewData.lua.cs (1 world, 2 cross-server, 3 secret, 4 mount, 7 god power), which
+/// name the same notice type; nothing gives the fly boss, which keeps the order it is first met in.
 /// </summary>
 public enum eBossType
 {
-	eBossType_World,
-	eBossType_SecrectBoss,
-	eBossType_SecretBoss,
 	eBossType_FlyBoss,
-	eBossType_GodPowerBoss,
-	eBossType_MountBoss
+	eBossType_World = 1,
+	eBossType_SecrectBoss = 2,
+	eBossType_SecretBoss = 3,
+	eBossType_GodPowerBoss = 7,
+	eBossType_MountBoss = 4
 }

@@ -1,9 +1,9 @@
 /// <summary>
 /// Values of OpenSytemID as BuySellLogic.cs and its neighbours use them; callers cast them to and
-/// from int. Nothing in the client gives the numbers, so members keep the order they are first met
-/// in.
+/// from int. ChongZhi is system 1108, the recharge panel the other files open (IconsManagerLogic.cs,
+/// ChangeNamePanelData.cs).
 /// </summary>
 public enum OpenSytemID
 {
-	ChongZhi
+	ChongZhi = 1108
 }

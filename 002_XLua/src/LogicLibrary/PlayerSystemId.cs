@@ -1,15 +1,15 @@
 /// <summary>
-/// Values of PlayerSystemId as PubItemInitLogic.cs and its neighbours use them; callers cast them
-/// to and from int. Nothing in the client gives the numbers, so members keep the order they are
-/// first met in.
+/// Values of PlayerSystemId as PubItemInitLogic.cs and its neighbours use them; callers cast them to
+/// and from int. They are the mPlayerSystemLevelDic system ids, the UtilPlayerSystemType numbers of
+/// UtilItemParam.cs, which FaZhenSystemPanelView.cs (300) and TraceSystemPanelView.cs (401) read.
 /// </summary>
 public enum PlayerSystemId
 {
-	WING,
-	HORSE,
-	AT_FAZHEN,
-	FOOTPRINT,
-	AT_JADE,
-	CLOAK,
-	AT_TRUMP
+	WING = 100,
+	HORSE = 200,
+	AT_FAZHEN = 300,
+	FOOTPRINT = 401,
+	AT_JADE = 407,
+	CLOAK = 408,
+	AT_TRUMP = 409
 }
