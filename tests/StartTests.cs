@@ -7,7 +7,7 @@ using Xunit;
 public class StartTests
 {
     /// <summary>The folder of the program's shipped data (002_XLua).</summary>
-    static string ProgramData([CallerFilePath] string thisFile = "")
+    internal static string ProgramData([CallerFilePath] string thisFile = "")
     {
         foreach (string start in new[] { Path.GetDirectoryName(thisFile), AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
         {

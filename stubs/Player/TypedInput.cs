@@ -63,9 +63,7 @@ namespace Player
                             Console.WriteLine("input: frames <n>");
                             break;
                         }
-                        int until = Volatile.Read(ref s_Frames) + n;
-                        while (Volatile.Read(ref s_Frames) < until && !PlayerLoopStandIn.QuitRequested)
-                            Thread.Sleep(5);
+                        WaitFrames(Volatile.Read(ref s_Frames) + n);
                         break;
                     case "click":
                         PlayerLoopStandIn.Post(() => Click(rest));
@@ -97,7 +95,7 @@ namespace Player
                         PlayerLoopStandIn.Post(List);
                         break;
                     case "quit":
-                        PlayerLoopStandIn.Post(Quit);
+                        Quit();
                         break;
                     default:
                         Console.WriteLine("input: unknown command '" + parts[0] + "' (click, type, drag, release, where, list, frames, quit)");
@@ -106,15 +104,21 @@ namespace Player
             }
         }
 
+        private static void WaitFrames(int until)
+        {
+            while (Volatile.Read(ref s_Frames) < until && !PlayerLoopStandIn.QuitRequested)
+                Thread.Sleep(5);
+        }
+
         // Application.Quit, as closing the window asks; the program may refuse it (Application.wantsToQuit).
+        // The request is handled at the end of the frame that takes it, at the latest the second from now.
         private static void Quit()
         {
-            Application.Quit();
-            PlayerLoopStandIn.Post(() =>
-            {
-                if (!PlayerLoopStandIn.QuitRequested)
-                    Console.WriteLine("input: the program refused to quit (Application.wantsToQuit); Ctrl+C ends the player");
-            });
+            int asked = Volatile.Read(ref s_Frames);
+            PlayerLoopStandIn.Post(Application.Quit);
+            WaitFrames(asked + 2);
+            if (!PlayerLoopStandIn.QuitRequested)
+                Console.WriteLine("input: the program refused to quit (Application.wantsToQuit); Ctrl+C ends the player");
         }
 
         private static GameObject FindActive(string path)

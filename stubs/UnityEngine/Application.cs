@@ -90,7 +90,14 @@ namespace UnityEngine
 
         public static event Func<bool> wantsToQuit;
 
+        // The request is handled at the end of the frame: OnApplicationQuit goes to the scripts first, then
+        // wantsToQuit is raised (the engine's order of this code's years); any handler's false cancels it.
         public static void Quit()
+        {
+            PlayerLoopStandIn.RequestQuit();
+        }
+
+        internal static bool RaiseWantsToQuit()
         {
             Func<bool> handlers = wantsToQuit;
             if (handlers != null)
@@ -98,10 +105,10 @@ namespace UnityEngine
                 foreach (Func<bool> h in handlers.GetInvocationList())
                 {
                     if (!h())
-                        return;
+                        return false;
                 }
             }
-            PlayerLoopStandIn.RequestQuit();
+            return true;
         }
 
         // No browser here: the address is written to the log.

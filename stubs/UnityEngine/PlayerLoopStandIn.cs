@@ -517,14 +517,17 @@ namespace UnityEngine
             s_QuitRequested = true;
         }
 
+        // OnApplicationQuit to the live scripts, then Application.wantsToQuit: the player quits only if every
+        // handler accepts; a script may ask again (Application.Quit) for a later frame.
         private static void FinishQuit()
         {
+            s_QuitRequested = false;
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
                 if (Object.IsAlive(mb))
                     CallMessage(mb, "OnApplicationQuit");
             }
-            s_QuitDone = true;
+            s_QuitDone = Application.RaiseWantsToQuit();
         }
     }
 

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class QuitTests
+{
+    /// <summary>
+    /// The program's quit after the start: OnApplicationQuit reaches AssetsManager before wantsToQuit is
+    /// raised, so the first Application.Quit opens the exit tip and is refused; the tip's OK button quits.
+    /// </summary>
+    [Fact]
+    public void QuitOpensTheExitTipAndItsOkButtonEndsThePlayer()
+    {
+        PlayerLoopStandIn.Reset();
+        string data = StartTests.ProgramData();
+        string[] names = { "UNITY_PLAYER_DATA", "UNITY_STREAMING_ASSETS", "UNITY_RESOURCES" };
+        string[] saved = Array.ConvertAll(names, Environment.GetEnvironmentVariable);
+        Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", Path.Combine(Path.GetTempPath(), "quit-test-" + Guid.NewGuid().ToString("N")));
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(data, "StreamingAssets"));
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(data, "Resources"));
+        try
+        {
+            // The program's [RuntimeInitializeOnLoadMethod], as the player runs it: the quit hook.
+            typeof(AssetsManager).GetMethod("RunOnStart", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));
+            // The start ends on its network error tip (no servers here).
+            CommTipData tips = null;
+            Assert.True(PlayerLoopStandIn.RunUntil(() =>
+            {
+                GameObject panel = GameObject.Find("UI/Camera/longstandingWindow/CommonTipsPanel");
+                tips = panel == null ? null : panel.GetComponent<CommTipData>();
+                return tips != null && tips.content_lbl.text != "";
+            }, 500, 5));
+
+            Application.Quit();
+            PlayerLoopStandIn.RunFrames(10);
+            Assert.False(PlayerLoopStandIn.QuitRequested);
+            Assert.EndsWith(AssetsManager._instance.GetPreLoadConfigConfig("Exit_Game"), tips.content_lbl.text);
+
+            // The OK button, clicked as the player's click does.
+            GameObject ok = tips.lButton_tf.gameObject;
+            ok.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+            ok.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+            ok.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+            PlayerLoopStandIn.RunFrame();
+            Assert.True(PlayerLoopStandIn.QuitRequested);
+        }
+        finally
+        {
+            for (int i = 0; i < names.Length; i++)
+                Environment.SetEnvironmentVariable(names[i], saved[i]);
+        }
+    }
+}
