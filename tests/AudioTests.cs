@@ -54,9 +54,12 @@ public class AudioTests
             Assert.Equal("audio_1003", login.clip.name);
             Assert.Equal(0.5f, login.volume);
 
-            // Entering the map: its music starts and the login music is slowed down.
+            // Entering the map: its music starts and the map entry slows the login music down
+            // through the UI root (GameMsgReceive's 1071 calls it).
             MsgDispatch.SendMsg(100208, "1001");
-            manager.ReduceLoginMusic();
+            GameObject uiRoot = new GameObject("UI");
+            uiRoot.SetActive(false);
+            uiRoot.AddComponent<UIMsgReceive>().LoginMusicSlowDown();
             Assert.True(PlayerLoopStandIn.RunUntil(() => background.isPlaying, 500, 2));
             Assert.Equal("audio_1001", background.clip.name);
 

@@ -74,6 +74,7 @@ public class ConfigTableTests
     [Fact]
     public void MissingKeyGivesNullAndMissingBundleLeavesParsingUnfinished()
     {
+        Assert.True(LoadTables(ShippedPlatformFolder(), 1000));
         Assert.Null(JsonDB.Get_pet_baseDB(-1));
         Assert.Null(JsonDB.Get_mondefDB(-1));
         Assert.Null(JsonDB.Get_mongenDB("no such spawn"));

@@ -16,7 +16,7 @@ public class GameServerTests
         return Path.GetDirectoryName(Path.GetDirectoryName(thisFile));
     }
 
-    static int FreePort()
+    internal static int FreePort()
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -51,7 +51,6 @@ public class GameServerTests
         StringWriter captured = new StringWriter();
         try
         {
-            // INTERIM: the start scene's managers until the start scene ships.
             new GameObject("GameConfigManager").AddComponent<GameConfigManager>();
             new GameObject("AssetsCacheManager").AddComponent<AssetsCacheManager>();
             bool initDone = false;
@@ -108,7 +107,6 @@ public class GameServerTests
         try
         {
             Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "game-server-test-" + Guid.NewGuid().ToString("N")) + "/cache");
-            // INTERIM: the UI root until its prefab ships.
             GameObject uiRoot = new GameObject("UI Root");
             uiRoot.SetActive(false);
             UIMsgReceive ui = uiRoot.AddComponent<UIMsgReceive>();

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Net.Http;
 using System.Runtime.CompilerServices;
 using AllaNor;
+using GameServers;
 using UnityEngine;
 using Xunit;
 
@@ -11,9 +13,11 @@ public class MapTests : IDisposable
     readonly string resourcesBefore = Environment.GetEnvironmentVariable("UNITY_RESOURCES");
     readonly string streamingBefore = Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS");
     readonly string playerDataBefore = Environment.GetEnvironmentVariable("UNITY_PLAYER_DATA");
+    HttpServer http;
 
     public void Dispose()
     {
+        http?.Stop();
         PlayerLoopStandIn.FixedFrameTime = 0f;
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", resourcesBefore);
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streamingBefore);
@@ -26,7 +30,7 @@ public class MapTests : IDisposable
         for (string dir = Path.GetDirectoryName(thisFile); !string.IsNullOrEmpty(dir); dir = Path.GetDirectoryName(dir))
         {
             string folder = Path.Combine(dir, "002_XLua");
-            if (File.Exists(Path.Combine(folder, "StreamingAssets", "pc", "data", "vdm", "1001.bin")))
+            if (File.Exists(Path.Combine(folder, "StreamingAssets", "pc", "ab", "map1001.assetbundle")))
                 return folder;
         }
         throw new InvalidOperationException("no 002_XLua folder holds the first map");
@@ -34,9 +38,11 @@ public class MapTests : IDisposable
 
     /// <summary>
     /// Starts the first scene on the shipped data, loads the config tables as the update's end does, and
-    /// enters the first map through GameMsgReceive as message 1071 gives it; the map item root.
+    /// enters the first map through GameMsgReceive as message 1071 gives it; the map item root. The map's
+    /// nav data is not in the package: the stand-in's update server lists it, so entering the map
+    /// downloads it into the cache, where the nav mesh is read from.
     /// </summary>
-    static Transform EnterFirstMap(out CameraController cameraController)
+    Transform EnterFirstMap(out CameraController cameraController)
     {
         PlayerLoopStandIn.Reset();
         PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
@@ -47,11 +53,19 @@ public class MapTests : IDisposable
         PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));
         Assert.True(PlayerLoopStandIn.RunUntil(() => Global.mGameMsgReceive != null && UIMsgReceive.instance != null, 100));
 
+        int port = GameServerTests.FreePort();
+        http = new HttpServer(port, 0, Path.Combine(ProgramData(), "StreamingAssets"),
+            Path.Combine(Path.GetDirectoryName(ProgramData()), "stubs", "GameServers", "update"), "20261201000000", null);
+        http.Start();
+        config.assetsURL = "http://127.0.0.1:" + port + "/update/";
+        GameConfigManager.SetServerPath();
+        string updateList = new HttpClient().GetStringAsync(config.assetsURL + "unpackServer.json").Result;
         AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddServerUnpackAssetsDic(Array.FindAll(new JsonParse().Parse<UnpackAssetsData[]>(updateList),
+            data => data.p == "data/vdm/1001.bin"));
         AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[]
         {
             new UnpackAssetsData { p = "json/jsondb.assetbundle" },
-            new UnpackAssetsData { p = "data/vdm/1001.bin" },
             new UnpackAssetsData { p = "ab/map1001.assetbundle" },
         });
         AssetsManager.FinishParseJsonDB = false;

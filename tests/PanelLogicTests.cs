@@ -447,25 +447,6 @@ public class PanelLogicTests
     }
 
     [Fact]
-    public void OfflineRewardClickPutsOutBothChoices()
-    {
-        PlayerLoopStandIn.Reset();
-        GameObject go = Inactive("offline");
-        OfflineData view = go.AddComponent<OfflineData>();
-        view.buttonSingle = Widget<UISprite>("Single", go.transform);
-        view.buttonDouble = Widget<UISprite>("Double", go.transform);
-        view.mEffect1 = Widget<ButtonEffectData>("Effect1", view.buttonSingle.transform);
-        view.mEffect2 = Widget<ButtonEffectData>("Effect2", view.buttonDouble.transform);
-        go.SetActive(true);
-        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
-
-        view.OnDoubleExpClick();
-        Assert.False(view.mEffect1.gameObject.activeSelf);
-        Assert.False(view.mEffect2.gameObject.activeSelf);
-        Object.DestroyImmediate(go);
-    }
-
-    [Fact]
     public void MailAttachmentClickOpensTheItemTipOverIt()
     {
         PlayerLoopStandIn.Reset();

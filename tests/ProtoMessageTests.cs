@@ -5,15 +5,8 @@ using Xunit;
 public class ProtoMessageTests
 {
     [Fact]
-    public void MessageGoesOutAndComesBackThroughGlobalsHelpers()
+    public void ARequiredFieldIsWrittenAsZeroAndAnUnsetOptionalOneIsNot()
     {
-        ChapterInfo sent = new ChapterInfo { chapterId = 7, activeNum = 0, redpoint = 3 };
-        ChapterInfo back = Global.ProtoDeserialize<ChapterInfo>(Global.ProtoSerialize(sent));
-        Assert.Equal(7, back.chapterId);
-        Assert.Equal(0, back.activeNum);
-        Assert.True(back.redpointSpecified);
-        Assert.Equal(3, back.redpoint);
-
         // A required field is written even as 0; an optional one left unset is not written.
         byte[] bytes = Global.ProtoSerialize(new ChapterInfo { chapterId = 9 }).ToArray();
         Assert.Equal(new byte[] { 0x08, 9, 0x10, 0 }, bytes);

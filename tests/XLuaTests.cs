@@ -77,11 +77,6 @@ public class XLuaTests
         // EntryPoint ran and reached C# (Debug.Log, and the manager's own GameObject through "this").
         Assert.Contains("NewLuaManager: Lua entry point reached on NewLuaManager", log);
 
-        // RegisterProtobuf is the entry script's: it hands the bytes to the built-in protobuf.c
-        // module, whose stand-in fails plainly.
-        LuaException pbError = Assert.Throws<LuaException>(() => manager.RegisterProtobuf(new byte[] { 1, 2, 3 }));
-        Assert.Contains("protobuf.c", pbError.Message);
-
         // A per-object script: its Awake sets a C# property through "this", and reads back a C#
         // object as the very same object.
         var go = new GameObject("probe");

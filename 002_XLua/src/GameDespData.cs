@@ -37,7 +37,7 @@ public class GameDespData : CustomBehavior
 
 	private void Awake()
 	{
-		AudioManager._instance.ReduceLoginMusic();
+		Global.uiMsgReceive.LoginMusicSlowDown();
 	}
 
 	private void OnDestroy()

@@ -68,7 +68,7 @@ public class GameRecastManager : MonoBehaviour
     /// </summary>
     public bool LoadNavMesh(string fileName)
     {
-        string path = AssetsManager._instance.ForceParsePathIngoreServer(AssetsManager.data_vdm + fileName + ".bin").Replace("file:///", "");        
+        string path = (GameConfigManager.APP_PATH_D + GameConfigManager.ASSET_CACHE_NAME_D + AssetsManager.data_vdm + fileName + ".bin").Replace("file:///", "");        
         Debug.Log("LoadNavMesh--->>>" + path);
         if (!cacheMapID.ContainsKey(fileName))
         {
@@ -244,7 +244,7 @@ public class GameRecastManager : MonoBehaviour
     }
     bool LoadOtherNavMesh(string fileName)
     {
-        string path = AssetsManager._instance.ForceParsePathIngoreServer(AssetsManager.data_vdm + fileName + ".bin").Replace("file:///", "");
+        string path = (GameConfigManager.APP_PATH_D + GameConfigManager.ASSET_CACHE_NAME_D + AssetsManager.data_vdm + fileName + ".bin").Replace("file:///", "");
         Debug.Log("LoadOtherNavMesh--->>>" + path);
         if (!cacheMapID.ContainsKey(fileName))
         {

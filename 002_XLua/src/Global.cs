@@ -661,9 +661,6 @@ public partial class Global
 	}
 
 	/// <summary>
-	/// 飘字
-	/// </summary>
-	/// <summary>
 	/// A skill's cool-down in seconds at the given level (skilldef _t_cd is in milliseconds); 0 when
 	/// the skill has no entry. The one caller also passes a second id (212) whose role it does not
 	/// tell, so that id is not used.
@@ -678,6 +675,9 @@ public partial class Global
 		return def._t_cd / 1000.0;
 	}
 
+	/// <summary>
+	/// 飘字
+	/// </summary>
 	public static void Alert(string msg, bool isKey = false, params object[] param)
     {
 		if (msg.Contains (Global.GetTip ("p_10209"))) // 屏蔽掉科技不足飘字

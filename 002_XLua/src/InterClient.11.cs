@@ -186,8 +186,8 @@ public partial class InterClient : MonoBehaviour
 
     public Dictionary<int, object> ChatShowDic = new Dictionary<int, object>();
 
-    // The socket component messages are sent through and read from; set by SetSocket.
-    private AFSocket socket;
+    // The socket component messages are sent through and read from; LoginController sets it.
+    public AFSocket socket;
 
     // Session id handed over in Authenticate, returned by SessionID().
     private string mSessionID = "";

@@ -147,7 +147,7 @@ public class LoginController : MonoBehaviour
 			DestroyImmediate(nInter);
 		}
 		nInter = mRecieve.AddComponent<InterClient>();
-		nInter.SetSocket(nsocket);
+		nInter.socket = nsocket;
 
         GameHttpReportedManager._instance.ReportedLoginGameServerLogBegin();
 

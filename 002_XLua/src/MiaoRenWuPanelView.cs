@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Activitywindow;
 using DG.Tweening;
 using LitJson;
-using static LogicLibrary.DailyPanelLogic;
+using LogicLibrary;
 using ProtoTable;
 using UnityEngine;
 using AllaNor;
@@ -75,14 +75,14 @@ public class MiaoRenWuPanelView : MonoBehaviour
 
 	private void AddListeners()
 	{
-		MsgDispatch.AddListener(LogicLibrary.DailyPanelLogic.DailyPanel_Data, OnDialyPanelMiaorenWuData);
-		MsgDispatch.AddListener(LogicLibrary.DailyPanelLogic.SomeActivity_Data, OnChangeActivityData);
+		MsgDispatch.AddListener(DailyPanelLogic.DailyPanel_Data, OnDialyPanelMiaorenWuData);
+		MsgDispatch.AddListener(DailyPanelLogic.SomeActivity_Data, OnChangeActivityData);
 	}
 
 	private void RemoveListeners()
 	{
-		MsgDispatch.RemoveListener(LogicLibrary.DailyPanelLogic.DailyPanel_Data, OnDialyPanelMiaorenWuData);
-		MsgDispatch.RemoveListener(LogicLibrary.DailyPanelLogic.SomeActivity_Data, OnChangeActivityData);
+		MsgDispatch.RemoveListener(DailyPanelLogic.DailyPanel_Data, OnDialyPanelMiaorenWuData);
+		MsgDispatch.RemoveListener(DailyPanelLogic.SomeActivity_Data, OnChangeActivityData);
 	}
 
 	private void SendMsg(int id, string msg)
@@ -96,7 +96,7 @@ public class MiaoRenWuPanelView : MonoBehaviour
 	public void InitRenwulans()
 	{
 		list_renwulans.Clear();
-		if (LogicLibrary.DailyPanelLogic.MiaoRenwuList.Count <= 0)
+		if (DailyPanelLogic.MiaoRenwuList.Count <= 0)
 		{
 			if (None_go == null)
 			{
@@ -110,9 +110,9 @@ public class MiaoRenWuPanelView : MonoBehaviour
 			}
 			return;
 		}
-		for (int i = 0; i < LogicLibrary.DailyPanelLogic.MiaoRenwuList.Count; i++)
+		for (int i = 0; i < DailyPanelLogic.MiaoRenwuList.Count; i++)
 		{
-			DailyItemDataView renwu = LogicLibrary.DailyPanelLogic.MiaoRenwuList[i];
+			DailyItemDataView renwu = DailyPanelLogic.MiaoRenwuList[i];
 			// Entries with mType 0 are kept only at or above their table level; other types skip
 			// the level check. int.Parse throws on a non-numeric _level.
 			if (renwu.mType != 0 || Global.mInterClient.mMainCharacter.mLevel >= int.Parse(renwu.mActivityWindowDB._level))

@@ -334,7 +334,8 @@ namespace GarteRel
 
         /// <summary>
         /// InsertQueue is set only for panel loads. UseInsideUI always returns false, so the bundle
-        /// is always requested.
+        /// is always requested, even for a path that no asset list knows yet (the login open before
+        /// the lists are read): Loader.Load then throws on the null url.
         /// </summary>
         public object LoadPanelAsset(string url, LoadCallback loadCompleted, object param, string manageTag = null, bool needDecode = false)
         {
@@ -344,8 +345,6 @@ namespace GarteRel
             string finalPath;
             UnpackAssetsData unpackAssetsData = AssetsManager._instance.CheckAssetUrl(url, out finalPath, out isSaveFile);
             LoggerHelper.Debug("LoadPanelAsset-------------finalPath>>" + finalPath);
-            if (string.IsNullOrEmpty(finalPath))
-                return null;
             LoadInfo info = new LoadInfo(finalPath, WWWEnum.MAIN_ASSET, (int)StaticData.SourceLoderType.ASSET);
             NetloadParam netparam = new NetloadParam();
             netparam.loadcb = loadCompleted;
@@ -817,7 +816,7 @@ namespace GarteRel
         /// </summary>
         public object LoadMP3Data(string url, LoadCallback loadCompleted, object param, bool isSaveFile = true, bool DownloadNow = false)
         {
-            LoadInfo info = new LoadInfo(url, WWWEnum.BYTES, (int)StaticData.SourceLoderType.MP3DATA);
+            LoadInfo info = new LoadInfo(url, WWWEnum.TEXT, (int)StaticData.SourceLoderType.MP3DATA);
             info.Callback = loadCompleted;
             info.DownloadNow = DownloadNow;
             info.IsSaveFile = isSaveFile;

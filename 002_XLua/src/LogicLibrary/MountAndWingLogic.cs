@@ -13,22 +13,12 @@ namespace LogicLibrary
     {
         private MountAndWingData DataClass;
 
-        /// <summary>
-        /// Whether an up-star spends diamonds for missing items ("1" in the request).
-        /// </summary>
-        private bool mUseVcoin;
-
         public MountAndWingLogic()
         {
             MsgDispatch.AddListener("mountAndWing_Awake", new Action<object>(Awake));
             MsgDispatch.AddListener("mountAndWing_OnDestroy", new Action<object>(OnDestroy));
             MsgDispatch.AddListener("mountAndWing_WingLevelUp", new Action<object>(WingLevelUp));
             MsgDispatch.AddListener("mountAndWing_MountItem_Click", new Action<object>(MountItem_Click));
-            MsgDispatch.AddListener("mountAndWing_Up", new Action<object>(Up));
-            MsgDispatch.AddListener("mountAndWing_OnkeyUp", new Action<object>(OnkeyUp));
-            MsgDispatch.AddListener("mountAndWing_MountOnekeyUp", new Action<object>(MountOnekeyUp));
-            MsgDispatch.AddListener("mountAndWing_LevelUp", new Action<object>(LevelUp));
-            MsgDispatch.AddListener("mountAndWing_SelectVcoin", new Action<object>(SelectVcoin));
             MsgDispatch.AddListener("mountAndWing_OnHelpClick", new Action<object>(OnHelpClick));
             MsgDispatch.AddListener("mountAndWing_Close_Guide", new Action<object>(Close_Guide));
         }
@@ -53,11 +43,6 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("mountAndWing_OnDestroy", new Action<object>(OnDestroy));
             MsgDispatch.RemoveListener("mountAndWing_WingLevelUp", new Action<object>(WingLevelUp));
             MsgDispatch.RemoveListener("mountAndWing_MountItem_Click", new Action<object>(MountItem_Click));
-            MsgDispatch.RemoveListener("mountAndWing_Up", new Action<object>(Up));
-            MsgDispatch.RemoveListener("mountAndWing_OnkeyUp", new Action<object>(OnkeyUp));
-            MsgDispatch.RemoveListener("mountAndWing_MountOnekeyUp", new Action<object>(MountOnekeyUp));
-            MsgDispatch.RemoveListener("mountAndWing_LevelUp", new Action<object>(LevelUp));
-            MsgDispatch.RemoveListener("mountAndWing_SelectVcoin", new Action<object>(SelectVcoin));
             MsgDispatch.RemoveListener("mountAndWing_OnHelpClick", new Action<object>(OnHelpClick));
             MsgDispatch.RemoveListener("mountAndWing_Close_Guide", new Action<object>(Close_Guide));
         }
@@ -91,71 +76,6 @@ namespace LogicLibrary
                     item.gameObject.SendMessage(item.mMountID == mountID ? "Select" : "UnSelect");
                 }
             }
-        }
-
-        /// <summary>
-        /// Up-stars the mount once, as the system panels ask it: request 101 of the "mount"
-        /// system, with "1" when diamonds may stand in for missing items.
-        /// </summary>
-        private void Up(object param)
-        {
-            if (this.DataClass != (MountAndWingData)param)
-            {
-                return;
-            }
-            Global.OpenCloseSound();
-            this.SendUp("mount", 101);
-        }
-
-        /// <summary>
-        /// Request 102 is the automatic (one-key) up-star of the same system.
-        /// </summary>
-        private void MountOnekeyUp(object param)
-        {
-            if (this.DataClass != (MountAndWingData)param)
-            {
-                return;
-            }
-            Global.OpenCloseSound();
-            this.SendUp("mount", 102);
-        }
-
-        /// <summary>
-        /// Raises the wing a level: request 101 of the "wing" system.
-        /// </summary>
-        private void LevelUp(object param)
-        {
-            if (this.DataClass != (MountAndWingData)param)
-            {
-                return;
-            }
-            Global.OpenCloseSound();
-            this.SendUp("wing", 101);
-        }
-
-        private void OnkeyUp(object param)
-        {
-            if (this.DataClass != (MountAndWingData)param)
-            {
-                return;
-            }
-            Global.OpenCloseSound();
-            this.SendUp("wing", 102);
-        }
-
-        private void SendUp(string system, int msgid)
-        {
-            Global.mInterClient.LuaMsg(system, msgid, this.mUseVcoin ? "1" : "0");
-        }
-
-        private void SelectVcoin(object param)
-        {
-            Dictionary<string, object> dic = (Dictionary<string, object>)param;
-            if (this.DataClass != (MountAndWingData)dic["this"])
-            {
-                return;
-            }
-            this.mUseVcoin = ((UIToggle)dic["param"]).value;
         }
 
         /// <summary>

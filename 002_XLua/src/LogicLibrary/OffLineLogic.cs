@@ -16,8 +16,6 @@ namespace LogicLibrary
         {
             MsgDispatch.AddListener("OffLine_Awake", new Action<object>(Awake));
             MsgDispatch.AddListener("OffLine.OnDestroy", new Action<object>(OnDestroy));
-            MsgDispatch.AddListener("OffLine_OnSingleExpClick", new Action<object>(TakeReward));
-            MsgDispatch.AddListener("OffLine_OnDoubleExpClick", new Action<object>(TakeReward));
         }
 
         private void Awake(object param)
@@ -36,25 +34,6 @@ namespace LogicLibrary
             }
             MsgDispatch.RemoveListener("OffLine_Awake", new Action<object>(Awake));
             MsgDispatch.RemoveListener("OffLine.OnDestroy", new Action<object>(OnDestroy));
-            MsgDispatch.RemoveListener("OffLine_OnSingleExpClick", new Action<object>(TakeReward));
-            MsgDispatch.RemoveListener("OffLine_OnDoubleExpClick", new Action<object>(TakeReward));
-        }
-
-        /// <summary>
-        /// Both buttons take the offline reward, which is taken once, single or double: both
-        /// buttons grey out and lose their glow.
-        /// </summary>
-        private void TakeReward(object param)
-        {
-            if (this.DataClass != (OfflineData)param)
-            {
-                return;
-            }
-            Global.OpenCloseSound();
-            Global.SetGrey(this.DataClass.buttonSingle, true);
-            Global.SetGrey(this.DataClass.buttonDouble, true);
-            this.DataClass.mEffect1.gameObject.AFHide();
-            this.DataClass.mEffect2.gameObject.AFHide();
         }
     }
 }
