@@ -4,11 +4,12 @@
 public class ChatData
 {
 	/// <summary>
-	/// Values of ChatData.ChannelType as LittleChatPanelData.cs and its neighbours use them. Nothing in
-	/// the client gives the numbers, so members keep the order they are first met in.
+	/// Values of ChatData.ChannelType as LittleChatPanelData.cs and its neighbours use them: the channel
+	/// numbers a chat line's showTypes hold, as ChatMessage.FreshRecieveMessage adds them (2 the guild,
+	/// NewChatType.GUILD).
 	/// </summary>
 	public enum ChannelType
 	{
-		Guild
+		Guild = 2
 	}
 }

@@ -1,7 +1,8 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record and
-// 1071 map enter; 157 ping -> 158), keeps the roles created while it runs, and logs every other request with
-// its id and length. Nothing more: it is not a game server.
+// 1071 map enter; 157 ping -> 158; 619 world chat -> 623, the line handed back to its sender), keeps the roles
+// created while it runs, and logs every other request with its id and length. Nothing more: it is not a game
+// server.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,6 +47,8 @@ namespace GameServers
         private Thread m_Thread;
         private readonly object m_Lock = new object();
         private readonly Dictionary<string, List<Role>> m_Roles = new Dictionary<string, List<Role>>();
+        // The role each user entered the game as.
+        private readonly Dictionary<string, Role> m_Entered = new Dictionary<string, Role>();
         private long m_NextRoleId = 10001;
 
         public GameServer(int port)
@@ -191,6 +194,8 @@ namespace GameServers
                     long roleId = request.Long();
                     string name = request.String();
                     Role role = RolesOf(userId).Find(r => r.RoleId == roleId || r.Name == name);
+                    lock (m_Lock)
+                        m_Entered[userId ?? ""] = role;
                     if (role == null)
                     {
                         Program.Log("game: 9 enter game as unknown role " + roleId + " " + name + " -> 10 (0)");
@@ -209,6 +214,20 @@ namespace GameServers
                 case 157:
                     replies.Add(new Reply(158));
                     break;
+                case 619:
+                {
+                    // A world chat line and the bag position of the item it links. The chat server hands each
+                    // line to everyone in the channel; its sender gets it as the reply to its own line (its
+                    // title, server, the line and the nation of the role it entered as).
+                    string line = request.String();
+                    request.Int();
+                    Role role;
+                    lock (m_Lock)
+                        m_Entered.TryGetValue(userId ?? "", out role);
+                    Program.Log("game: request 619 world chat from " + (role != null ? role.Name : "no role") + ": " + line + " -> 623");
+                    replies.Add(new Reply(623).Int(0).Int(ServerId).String(line).Int(role != null ? role.Country : 0));
+                    break;
+                }
                 default:
                     Program.Log("game: request " + id + " (" + length + " bytes)");
                     break;

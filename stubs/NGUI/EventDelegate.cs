@@ -1,8 +1,11 @@
-// Stand-in for NGUI's EventDelegate: a callback, either a delegate or a method named on a target behaviour, kept in
-// lists that Add/Set/Remove edit and Execute runs (one-shot entries are dropped after running).
+// Stand-in for NGUI's EventDelegate: a callback, either a delegate or a method named on a target behaviour (a
+// prefab's delegate names its target and method), kept in lists that Add/Set/Remove edit and Execute runs (one-shot
+// entries are dropped after running). A named method's parameters get what a parameter with no object set gives:
+// null, or a value type's default.
 using System.Collections.Generic;
 using System.Reflection;
 
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
@@ -12,7 +15,9 @@ public class EventDelegate
 	{
 	}
 
+	[UnityEngine.SerializeField]
 	private UnityEngine.MonoBehaviour mTarget;
+	[UnityEngine.SerializeField]
 	private string mMethodName;
 	private Callback mCachedCallback;
 
@@ -54,13 +59,19 @@ public class EventDelegate
 			MethodInfo mi = null;
 			for (System.Type t = mTarget.GetType(); t != null && mi == null; t = t.BaseType)
 			{
-				mi = t.GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
-					null, System.Type.EmptyTypes, null);
+				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (m.Name == mMethodName && !m.IsGenericMethodDefinition && (mi == null || m.GetParameters().Length == 0)) mi = m;
+				}
 			}
 			if (mi == null) return false;
+			ParameterInfo[] ps = mi.GetParameters();
+			object[] args = new object[ps.Length];
+			for (int i = 0; i < ps.Length; i++)
+				args[i] = ps[i].ParameterType.IsValueType ? System.Activator.CreateInstance(ps[i].ParameterType) : null;
 			try
 			{
-				mi.Invoke(mTarget, null);
+				mi.Invoke(mTarget, args);
 			}
 			catch (TargetInvocationException e)
 			{

@@ -9,6 +9,7 @@
 //                               the button stays held, frames run, until `release`
 //   release                     lets the held button go: OnPress(false) to the object the drag pressed
 //   where <object path>         prints the object's world position
+//   text <object path>          prints the text of each active label (UILabel) on that object and under it
 //   list                        the active panels (UIPanel) and their clickable objects, with their paths
 //   frames <n>                  lets n frames run before the next command is read
 //   quit                        Application.Quit (the program may refuse it)
@@ -28,6 +29,7 @@ namespace Player
         private static int s_Frames;
         private static Type s_PanelType;
         private static Type s_InputType;
+        private static Type s_LabelType;
         private static Type s_EventCameraType;
         private static GameObject s_Pressed;
 
@@ -93,6 +95,9 @@ namespace Player
                     case "where":
                         PlayerLoopStandIn.Post(() => Where(rest));
                         break;
+                    case "text":
+                        PlayerLoopStandIn.Post(() => Text(rest));
+                        break;
                     case "list":
                         PlayerLoopStandIn.Post(List);
                         break;
@@ -100,7 +105,7 @@ namespace Player
                         PlayerLoopStandIn.Post(Quit);
                         break;
                     default:
-                        Console.WriteLine("input: unknown command '" + parts[0] + "' (click, type, drag, release, where, list, frames, quit)");
+                        Console.WriteLine("input: unknown command '" + parts[0] + "' (click, type, drag, release, where, text, list, frames, quit)");
                         break;
                 }
             }
@@ -178,6 +183,19 @@ namespace Player
             GameObject go = FindActive(path);
             if (go != null)
                 Console.WriteLine("input: where " + PathOf(go.transform) + " " + go.transform.position);
+        }
+
+        private static void Text(string path)
+        {
+            GameObject go = FindActive(path);
+            Type labelType = FindType(ref s_LabelType, "UILabel");
+            if (go == null || labelType == null)
+                return;
+            foreach (Component label in go.GetComponentsInChildren<Component>())
+            {
+                if (labelType.IsInstanceOfType(label))
+                    Console.WriteLine("input: text " + PathOf(label.transform) + " \"" + labelType.GetProperty("text").GetValue(label) + "\"");
+            }
         }
 
         private static void Type(string path, string text)

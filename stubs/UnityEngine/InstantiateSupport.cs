@@ -186,8 +186,9 @@ namespace UnityEngine
         }
 
         // Points fields (and arrays / lists of engine objects) that refer into the original tree at the copies;
-        // lists and arrays of engine objects are copied so the clone does not share them.
-        private static void RemapFields(object target, Dictionary<Object, Object> map)
+        // lists and arrays of engine objects are copied so the clone does not share them. The [Serializable]
+        // objects copied with a component (and lists / arrays of them) are pointed at the copies too.
+        private static void RemapFields(object target, Dictionary<Object, Object> map, int depth = 0)
         {
             for (Type t = target.GetType(); t != null && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
             {
@@ -222,6 +223,14 @@ namespace UnityEngine
                         foreach (object item in src)
                             dst.Add(item is Object o && map.TryGetValue(o, out Object copy) ? copy : item);
                         f.SetValue(target, dst);
+                    }
+                    else if (depth < 7 && ft.IsClass && ft != typeof(string) && IsSerialized(f))
+                    {
+                        foreach (object item in value is IList items ? items : new[] { value })
+                        {
+                            if (item != null && item.GetType().IsClass && !(item is Object) && !(item is string) && CanStore(item.GetType()))
+                                RemapFields(item, map, depth + 1);
+                        }
                     }
                 }
             }

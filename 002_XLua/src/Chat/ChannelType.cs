@@ -1,11 +1,12 @@
 namespace Chat
 {
 	/// <summary>
-	/// Values of Chat.ChannelType as InterClient.9.cs and its neighbours use them. Nothing in the
-	/// client gives the numbers, so members keep the order they are first met in.
+	/// Values of Chat.ChannelType as InterClient.9.cs and its neighbours use them: the channel numbers a
+	/// chat line's showTypes hold, as ChatMessage.FreshRecieveMessage adds them and ChatPanelLogic compares
+	/// them with its NewChatType channel (1 the world).
 	/// </summary>
 	public enum ChannelType
 	{
-		World
+		World = 1
 	}
 }
