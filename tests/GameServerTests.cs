@@ -11,18 +11,47 @@ using Xunit;
 
 public class GameServerTests
 {
-    static string RepoDir([CallerFilePath] string thisFile = "")
+    internal static string RepoDir([CallerFilePath] string thisFile = "")
     {
         return Path.GetDirectoryName(Path.GetDirectoryName(thisFile));
     }
 
-    static int FreePort()
+    internal static int FreePort()
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         int port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
         return port;
+    }
+
+    /// <summary>
+    /// The stand-in servers on free ports, the HTTP one listing the given streaming assets and this tree's
+    /// update files; Dispose stops them and puts back the player settings (UNITY_*) a test changed.
+    /// </summary>
+    internal sealed class StandInServers : IDisposable
+    {
+        static readonly string[] s_Settings = { "UNITY_PLAYER_DATA", "UNITY_STREAMING_ASSETS", "UNITY_RESOURCES" };
+        readonly string[] m_Saved = Array.ConvertAll(s_Settings, Environment.GetEnvironmentVariable);
+        readonly HttpServer m_Http;
+        public readonly GameServer Game = new GameServer(0);
+        public readonly int HttpPort = FreePort();
+
+        public StandInServers(string streaming)
+        {
+            Game.Start();
+            m_Http = new HttpServer(HttpPort, Game.Port, streaming, Path.Combine(RepoDir(), "stubs", "GameServers", "update"),
+                "20261201000000", Game);
+            m_Http.Start();
+        }
+
+        public void Dispose()
+        {
+            m_Http.Stop();
+            Game.Stop();
+            for (int i = 0; i < s_Settings.Length; i++)
+                Environment.SetEnvironmentVariable(s_Settings[i], m_Saved[i]);
+        }
     }
 
     /// <summary>
@@ -36,17 +65,12 @@ public class GameServerTests
         PlayerLoopStandIn.Reset();
         string repo = RepoDir();
         string playerData = Path.Combine(Path.GetTempPath(), "game-server-update-" + Guid.NewGuid().ToString("N"));
-        string[] names = { "UNITY_PLAYER_DATA", "UNITY_STREAMING_ASSETS", "UNITY_RESOURCES" };
-        string[] saved = Array.ConvertAll(names, Environment.GetEnvironmentVariable);
+        StandInServers servers = new StandInServers(Path.Combine(repo, "002_XLua", "StreamingAssets"));
+        GameServer game = servers.Game;
+        int httpPort = servers.HttpPort;
         Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerData);
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(repo, "002_XLua", "StreamingAssets"));
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(repo, "002_XLua", "Resources"));
-        GameServer game = new GameServer(0);
-        game.Start();
-        int httpPort = FreePort();
-        HttpServer http = new HttpServer(httpPort, game.Port, Path.Combine(repo, "002_XLua", "StreamingAssets"),
-            Path.Combine(repo, "stubs", "GameServers", "update"), "20261201000000", game);
-        http.Start();
         TextWriter console = Console.Out;
         StringWriter captured = new StringWriter();
         try
@@ -81,10 +105,7 @@ public class GameServerTests
         finally
         {
             Console.SetOut(console);
-            for (int i = 0; i < names.Length; i++)
-                Environment.SetEnvironmentVariable(names[i], saved[i]);
-            http.Stop();
-            game.Stop();
+            servers.Dispose();
         }
     }
 
@@ -97,13 +118,9 @@ public class GameServerTests
     public void LoginPathConnectsAuthenticatesListsCreatesAndEnters()
     {
         PlayerLoopStandIn.Reset();
-        string repo = RepoDir();
-        GameServer game = new GameServer(0);
-        game.Start();
-        int httpPort = FreePort();
-        HttpServer http = new HttpServer(httpPort, game.Port, Path.Combine(repo, "002_XLua", "StreamingAssets"),
-            Path.Combine(repo, "stubs", "GameServers", "update"), "20261201000000", game);
-        http.Start();
+        StandInServers servers = new StandInServers(Path.Combine(RepoDir(), "002_XLua", "StreamingAssets"));
+        GameServer game = servers.Game;
+        int httpPort = servers.HttpPort;
         GameObject receive = null;
         try
         {
@@ -169,8 +186,7 @@ public class GameServerTests
         {
             if (receive != null)
                 UnityEngine.Object.DestroyImmediate(receive);
-            http.Stop();
-            game.Stop();
+            servers.Dispose();
         }
     }
 }

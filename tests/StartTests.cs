@@ -21,7 +21,7 @@ public class StartTests
         throw new InvalidOperationException("no 002_XLua folder holds Resources/ProjectRoot.prefab");
     }
 
-    static void CopyFolder(string from, string to)
+    internal static void CopyFolder(string from, string to)
     {
         Directory.CreateDirectory(to);
         foreach (string file in Directory.GetFiles(from))
