@@ -42,8 +42,11 @@ namespace GameServers
         }
 
         // The systems message 222 opens on entering the game (the main panel's pet, forge, friend, vip, meal and
-        // discovery buttons).
-        public const string DefaultOpenSystems = "1087,1048,1055,1108,1300,2101";
+        // discovery buttons; the function icons' systems, with the wonderful activity's 133101 and the come-back
+        // gift's 133301 that those two icons show by).
+        public const string DefaultOpenSystems = "1087,1048,1055,1108,1300,2101,"
+            + "1060,1059,1160,1236,1227,10001,10003,1031,1203,1331,133101,1333,133301,2222,133102,1072,1131,10007,1033,"
+            + "10010,10000,2221,2224,222204";
 
         /// <summary>The system ids message 222 sends open (state 1) on entering the game.</summary>
         public int[] OpenSystems = ParseSystems(DefaultOpenSystems);
