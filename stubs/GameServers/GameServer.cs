@@ -1,7 +1,8 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
-// 1071 map enter and 222 the open systems; 157 ping -> 158), keeps the roles created while it runs, and logs every other request with
-// its id and length. Nothing more: it is not a game server.
+// the big player draw's state, 1071 map enter and 222 the open systems; 157 ping -> 158), keeps the roles created
+// while it runs, and logs every other request with its id and length (a system request 218 with the system's name
+// and talk id). Nothing more: it is not a game server.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,6 +30,12 @@ namespace GameServers
         private const int LuaMessageId = 219;
         private const int MiscWindowId = 2009;
         private const int StoryRecordTalkId = 105;
+        // The big player draw's state (S_C_DaWanJiaState: required field 1, nState 0, the draw not blocked).
+        private const int DaWanJiaStateTalkId = 30;
+        private static readonly byte[] DaWanJiaOpen = { 0x08, 0x00 };
+
+        // The client's request to a server-side system (Client2Server_LuaMsg): the system's name, the talk id, the body.
+        private const int LuaRequestId = 218;
 
         private sealed class Role
         {
@@ -43,10 +50,11 @@ namespace GameServers
 
         // The systems message 222 opens on entering the game (the main panel's pet, forge, friend, vip, meal and
         // discovery buttons; the function icons' systems, with the wonderful activity's 133101 and the come-back
-        // gift's 133301 that those two icons show by).
+        // gift's 133301 that those two icons show by, the first tabs of the icons' menus, 1104, 120301, 113100 and
+        // 1276, and the boss window's world boss page 1103).
         public const string DefaultOpenSystems = "1087,1048,1055,1108,1300,2101,"
             + "1060,1059,1160,1236,1227,10001,10003,1031,1203,1331,133101,1333,133301,2222,133102,1072,1131,10007,1033,"
-            + "10010,10000,2221,2224,222204";
+            + "10010,10000,2221,2224,222204,1104,1103,120301,113100,1276";
 
         /// <summary>The system ids message 222 sends open (state 1) on entering the game.</summary>
         public int[] OpenSystems = ParseSystems(DefaultOpenSystems);
@@ -207,11 +215,12 @@ namespace GameServers
                         replies.Add(new Reply(10).Int(0));
                         break;
                     }
-                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), 1071 map enter " + MapId + "#" + MapLine + ", 222 open systems " + string.Join(",", OpenSystems));
+                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), big player draw state (0), 1071 map enter " + MapId + "#" + MapLine + ", 222 open systems " + string.Join(",", OpenSystems));
                     replies.Add(new Reply(10).Int(100));
                     replies.Add(CharacterLoad(role));
                     // An empty list of finished stories is an empty protobuf body.
                     replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(StoryRecordTalkId).Int(0));
+                    replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(DaWanJiaStateTalkId).Int(DaWanJiaOpen.Length).Bytes(DaWanJiaOpen));
                     replies.Add(new Reply(1071).String(MapId + "#" + MapLine).Float(EnterX).Float(EnterY).Int(0)
                         .Int(MiniMapId).String(MapFile).String(MapName).Int(3).Int(0));
                     Reply systems = new Reply(222).Int(OpenSystems.Length);
@@ -223,6 +232,12 @@ namespace GameServers
                 case 157:
                     replies.Add(new Reply(158));
                     break;
+                case LuaRequestId:
+                {
+                    string system = request.String();
+                    Program.Log("game: request " + id + " " + system + " " + request.Int() + " (" + length + " bytes)");
+                    break;
+                }
                 default:
                     Program.Log("game: request " + id + " (" + length + " bytes)");
                     break;
