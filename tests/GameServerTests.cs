@@ -11,12 +11,12 @@ using Xunit;
 
 public class GameServerTests
 {
-    static string RepoDir([CallerFilePath] string thisFile = "")
+    internal static string RepoDir([CallerFilePath] string thisFile = "")
     {
         return Path.GetDirectoryName(Path.GetDirectoryName(thisFile));
     }
 
-    static int FreePort()
+    internal static int FreePort()
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -80,12 +80,18 @@ public class GameServerTests
         }
         finally
         {
-            Console.SetOut(console);
-            for (int i = 0; i < names.Length; i++)
-                Environment.SetEnvironmentVariable(names[i], saved[i]);
-            http.Stop();
-            game.Stop();
+            Restore(console, names, saved, http, game);
         }
+    }
+
+    /// <summary>Puts back the console and the settings a test changed, and stops its stand-in servers.</summary>
+    internal static void Restore(TextWriter console, string[] names, string[] saved, HttpServer http, GameServer game)
+    {
+        Console.SetOut(console);
+        for (int i = 0; i < names.Length; i++)
+            Environment.SetEnvironmentVariable(names[i], saved[i]);
+        http.Stop();
+        game.Stop();
     }
 
     /// <summary>

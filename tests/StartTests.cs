@@ -7,7 +7,7 @@ using Xunit;
 public class StartTests
 {
     /// <summary>The folder of the program's shipped data (002_XLua).</summary>
-    static string ProgramData([CallerFilePath] string thisFile = "")
+    internal static string ProgramData([CallerFilePath] string thisFile = "")
     {
         foreach (string start in new[] { Path.GetDirectoryName(thisFile), AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
         {
@@ -21,7 +21,7 @@ public class StartTests
         throw new InvalidOperationException("no 002_XLua folder holds Resources/ProjectRoot.prefab");
     }
 
-    static void CopyFolder(string from, string to)
+    internal static void CopyFolder(string from, string to)
     {
         Directory.CreateDirectory(to);
         foreach (string file in Directory.GetFiles(from))
