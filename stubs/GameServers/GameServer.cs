@@ -1,6 +1,6 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
-// 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record and
-// 1071 map enter; 157 ping -> 158), keeps the roles created while it runs, and logs every other request with
+// 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
+// 1071 map enter and 222 the open systems; 157 ping -> 158), keeps the roles created while it runs, and logs every other request with
 // its id and length. Nothing more: it is not a game server.
 using System;
 using System.Collections.Generic;
@@ -40,6 +40,13 @@ namespace GameServers
             public int Country;
             public uint CreateTime;
         }
+
+        // The systems message 222 opens on entering the game (the main panel's pet, forge, friend, vip, meal and
+        // discovery buttons).
+        public const string DefaultOpenSystems = "1087,1048,1055,1108,1300,2101";
+
+        /// <summary>The system ids message 222 sends open (state 1) on entering the game.</summary>
+        public int[] OpenSystems = ParseSystems(DefaultOpenSystems);
 
         private readonly int m_Port;
         private TcpListener m_Listener;
@@ -197,13 +204,17 @@ namespace GameServers
                         replies.Add(new Reply(10).Int(0));
                         break;
                     }
-                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), 1071 map enter " + MapId + "#" + MapLine);
+                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), 1071 map enter " + MapId + "#" + MapLine + ", 222 open systems " + string.Join(",", OpenSystems));
                     replies.Add(new Reply(10).Int(100));
                     replies.Add(CharacterLoad(role));
                     // An empty list of finished stories is an empty protobuf body.
                     replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(StoryRecordTalkId).Int(0));
                     replies.Add(new Reply(1071).String(MapId + "#" + MapLine).Float(EnterX).Float(EnterY).Int(0)
                         .Int(MiniMapId).String(MapFile).String(MapName).Int(3).Int(0));
+                    Reply systems = new Reply(222).Int(OpenSystems.Length);
+                    foreach (int system in OpenSystems)
+                        systems.Int(system).Int(1);
+                    replies.Add(systems);
                     break;
                 }
                 case 157:
@@ -214,6 +225,12 @@ namespace GameServers
                     break;
             }
             return replies;
+        }
+
+        /// <summary>A comma-separated list of system ids.</summary>
+        public static int[] ParseSystems(string list)
+        {
+            return Array.ConvertAll(list.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries), int.Parse);
         }
 
         private static Reply CharacterLoad(Role role)

@@ -4,7 +4,9 @@
 // Settings (environment variables): GAME_HTTP_PORT (default 18080), GAME_SERVER_PORT (default 18081),
 // GAME_STREAMING_ASSETS (the client's StreamingAssets folder, default 002_XLua/StreamingAssets),
 // GAME_UPDATE_DIR (the files the update server has newer than the client, default stubs/GameServers/update),
-// GAME_ASSETS_VERSION (the assets version the init answer names, default 20261201000000).
+// GAME_ASSETS_VERSION (the assets version the init answer names, default 20261201000000), GAME_OPEN_SYSTEMS (the
+// system ids the game server's message 222 opens on entering the game, comma-separated, default
+// GameServer.DefaultOpenSystems).
 using System;
 using System.IO;
 using System.Threading;
@@ -22,6 +24,7 @@ namespace GameServers
             string version = Setting("GAME_ASSETS_VERSION", "20261201000000");
 
             GameServer game = new GameServer(gamePort);
+            game.OpenSystems = GameServer.ParseSystems(Setting("GAME_OPEN_SYSTEMS", GameServer.DefaultOpenSystems));
             HttpServer http = new HttpServer(httpPort, gamePort, Path.GetFullPath(streaming), Path.GetFullPath(update), version, game);
             game.Start();
             http.Start();
