@@ -36,7 +36,7 @@ public class MapTests : IDisposable
     /// Starts the first scene on the shipped data, loads the config tables as the update's end does, and
     /// enters the first map through GameMsgReceive as message 1071 gives it; the map item root.
     /// </summary>
-    static Transform EnterFirstMap(out CameraController cameraController)
+    internal static Transform EnterFirstMap(out CameraController cameraController)
     {
         PlayerLoopStandIn.Reset();
         PlayerLoopStandIn.FixedFrameTime = 1f / 30f;

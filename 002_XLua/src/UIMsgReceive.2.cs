@@ -714,11 +714,12 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
+    // The server's notice ("lv", "flags", "msg"): the chat shows it where its lv and flags route it.
     private void Process_ALERT_NOTIFY(object param)
     {
         if (param != null)
         {
-            Global.Alert(param.ToString());
+            _ChatMessage.ShowSystemMessage(param);
         }
     }
 
@@ -840,7 +841,7 @@ public partial class UIMsgReceive : MonoBehaviour {
         ActivityTips tips = activityTipsPanelForSystem.GetComponent<ActivityTips>();
         if (tips != null)
         {
-            tips.AddAcitivityTips(param.ToString());
+            tips.AddAcitivityTips((string)((Dictionary<string, object>)param)["msg"]);
         }
     }
 
@@ -863,13 +864,10 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
+    // The floating tip ("msg", "flag"): the tips window reads it and closes itself.
     private void AddTaskTips(object param)
     {
-        TaskTips tips = Windows.GetComponentInChildren<TaskTips>(true);
-        if (tips != null)
-        {
-            tips.AddTaskTips(param);
-        }
+        UIManager.GetInstance().Open("tasktipspanel", param);
     }
 
     // No view of its own shows item-change notices, so the text floats up like other alerts.
@@ -899,10 +897,7 @@ public partial class UIMsgReceive : MonoBehaviour {
 
     private void OnAddRotary(object param)
     {
-        if (Rotary != null)
-        {
-            Rotary.gameObject.SetActive(true);
-        }
+        AddRotary(param);
     }
 
     private void OnVcoinShopList(object param)
@@ -931,7 +926,7 @@ public partial class UIMsgReceive : MonoBehaviour {
         ShowConnectAgainTips(param is bool && (bool)param);
     }
 
-    // 1 players, 2 monsters, anything else both.
+    // The ghost type of the tab (RotarySlider): 501 players, 502 monsters, anything else both.
     private void OnTabTarget(object param)
     {
         if (Rotary == null)
@@ -939,11 +934,11 @@ public partial class UIMsgReceive : MonoBehaviour {
             return;
         }
         int type = param is int ? (int)param : 0;
-        if (type == 1)
+        if (type == 501)
         {
             Rotary.TabClickPlayer();
         }
-        else if (type == 2)
+        else if (type == 502)
         {
             Rotary.TabClickMonster();
         }
