@@ -42,7 +42,7 @@ public class MapTests : IDisposable
     /// nav data is not in the package: the stand-in's update server lists it, so entering the map
     /// downloads it into the cache, where the nav mesh is read from.
     /// </summary>
-    Transform EnterFirstMap(out CameraController cameraController)
+    internal Transform EnterFirstMap(out CameraController cameraController)
     {
         PlayerLoopStandIn.Reset();
         PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
