@@ -40,10 +40,7 @@ public class QuitTests
             Assert.EndsWith(AssetsManager._instance.GetPreLoadConfigConfig("Exit_Game"), tips.content_lbl.text);
 
             // The OK button, clicked as the player's click does.
-            GameObject ok = tips.lButton_tf.gameObject;
-            ok.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
-            ok.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
-            ok.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+            LoginFlow.Click("UI/Camera/longstandingWindow/CommonTipsPanel/mObj_go/lButton_tf");
             PlayerLoopStandIn.RunFrame();
             Assert.True(PlayerLoopStandIn.QuitRequested);
         }
