@@ -69,7 +69,7 @@ public class GameServerTests
         GameServer game = servers.Game;
         int httpPort = servers.HttpPort;
         Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerData);
-        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(repo, "002_XLua", "StreamingAssets"));
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", LoginFlow.ShippedStreamingAssets(httpPort));
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(repo, "002_XLua", "Resources"));
         TextWriter console = Console.Out;
         StringWriter captured = new StringWriter();
@@ -84,8 +84,6 @@ public class GameServerTests
             Assert.Equal("pc", Zenvetec.ChannelAgent.GetChannelID());
             Assert.False(GameConfigManager.IS_AF_DEMO());
             Assert.Equal("OK", AssetsManager._instance.GetPreLoadConfigConfig("Sure"));
-            // The shipped setting names the default port; this test's server has its own.
-            Zenvetec.ChannelAgent.mPcInitUrl = "http://127.0.0.1:" + httpPort + "/init";
 
             Console.SetOut(captured);
             GameHttpManager._instance.Get_Http_InitInfo();

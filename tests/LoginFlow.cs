@@ -23,16 +23,26 @@ static class LoginFlow
     }
 
     /// <summary>
+    /// A copy of the shipped streaming assets whose init URL names this port (the test's own HTTP server, or a
+    /// free port where none listens), so that servers running on the shipped settings' port change no result.
+    /// </summary>
+    internal static string ShippedStreamingAssets(int httpPort)
+    {
+        string streaming = Path.Combine(Path.GetTempPath(), "streaming-" + Guid.NewGuid().ToString("N"));
+        StartTests.CopyFolder(Path.Combine(StartTests.ProgramData(), "StreamingAssets"), streaming);
+        string settings = Path.Combine(streaming, "channelassets", "assetsconfig.json");
+        File.WriteAllText(settings, File.ReadAllText(settings).Replace("127.0.0.1:18080", "127.0.0.1:" + httpPort));
+        return streaming;
+    }
+
+    /// <summary>
     /// On a copy of the shipped data whose init URL names this test's HTTP server: the server list's stand-in
     /// server, Enter (sign-in and verify, the verify tip's OK), Enter again, a role "Hero" created, the game
     /// entered.
     /// </summary>
     internal static void EnterGame(int httpPort)
     {
-        string streaming = Path.Combine(Path.GetTempPath(), "login-flow-" + Guid.NewGuid().ToString("N"));
-        StartTests.CopyFolder(Path.Combine(StartTests.ProgramData(), "StreamingAssets"), streaming);
-        string settings = Path.Combine(streaming, "channelassets", "assetsconfig.json");
-        File.WriteAllText(settings, File.ReadAllText(settings).Replace("127.0.0.1:18080", "127.0.0.1:" + httpPort));
+        string streaming = ShippedStreamingAssets(httpPort);
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(StartTests.ProgramData(), "Resources"));
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streaming);
         Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", streaming + "-player");

@@ -47,7 +47,8 @@ public class MapTests : IDisposable
         PlayerLoopStandIn.Reset();
         PlayerLoopStandIn.FixedFrameTime = 1f / 30f;
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(ProgramData(), "Resources"));
-        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(ProgramData(), "StreamingAssets"));
+        // No server answers the start's init URL: the map is entered as the server's messages give it below.
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", LoginFlow.ShippedStreamingAssets(GameServerTests.FreePort()));
         // A new player folder: no asset cache list of an earlier run points the map's files elsewhere.
         Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", Path.Combine(Path.GetTempPath(), "map-test-" + Guid.NewGuid().ToString("N")));
         PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));

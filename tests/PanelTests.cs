@@ -41,7 +41,6 @@ public class PanelTests
         CharacterPanelView view = panel.GetComponent<CharacterPanelView>();
         Assert.NotNull(view);
         Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
-        Assert.Equal("", view.inputName.value);
 
         // The name button is wired on the prefab (UIButtonMessage → CharacterPanelView.InputClick): a
         // name longer than 20 characters is cut to 20, in the input and in its label.

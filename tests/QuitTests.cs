@@ -18,7 +18,7 @@ public class QuitTests
         string[] names = { "UNITY_PLAYER_DATA", "UNITY_STREAMING_ASSETS", "UNITY_RESOURCES" };
         string[] saved = Array.ConvertAll(names, Environment.GetEnvironmentVariable);
         Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", Path.Combine(Path.GetTempPath(), "quit-test-" + Guid.NewGuid().ToString("N")));
-        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", Path.Combine(data, "StreamingAssets"));
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", LoginFlow.ShippedStreamingAssets(GameServerTests.FreePort()));
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(data, "Resources"));
         try
         {

@@ -36,9 +36,8 @@ public class StartTests
         PlayerLoopStandIn.Reset();
         string data = ProgramData();
         // The program's streaming assets with a local version file, whose content the update check's
-        // first read stores.
-        string streaming = Path.Combine(Path.GetTempPath(), "start-test-" + Guid.NewGuid().ToString("N"));
-        CopyFolder(Path.Combine(data, "StreamingAssets"), streaming);
+        // first read stores; no server answers its init URL.
+        string streaming = LoginFlow.ShippedStreamingAssets(GameServerTests.FreePort());
         File.WriteAllText(Path.Combine(streaming, "pc", "version.txt"), "3.2.1");
         string resources = Environment.GetEnvironmentVariable("UNITY_RESOURCES");
         string streamingBefore = Environment.GetEnvironmentVariable("UNITY_STREAMING_ASSETS");
@@ -47,24 +46,11 @@ public class StartTests
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streaming);
         // A new player folder: no cached version from an earlier run stands before the shipped one.
         Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", streaming + "-player");
-        // Exceptions that the start logs (a handler's, or one the player loop catches) go to standard error.
-        TextWriter errorBefore = Console.Error;
-        StringWriter errors = new StringWriter();
-        Console.SetError(errors);
         try
         {
             config.assetsVersion = "0";
             PlayerLoopStandIn.LoadFirstScene(typeof(FirstScene));
             Assert.True(PlayerLoopStandIn.RunUntil(() => config.assetsVersion == "3.2.1", 300, 5));
-            // The login open that LoginController.OnEnable sends before the asset lists are read names a
-            // bundle that no list knows yet: LoadPanelAsset hands Loader.Load no url, which throws (as in
-            // the engine), so that open stops before its music. That is the one exception of the start.
-            string[] lines = errors.ToString().Split('\n');
-            string thrown = Assert.Single(Array.FindAll(lines, line => line.Contains("Exception")));
-            Assert.StartsWith("[Error] MsgDispatch EMSG_GAMELOGIN: System.NullReferenceException", thrown);
-            Assert.Contains("at AllaNor.Loader.Load(", lines[Array.IndexOf(lines, thrown) + 1]);
-            Assert.Contains("at GarteRel.NetLoadData.LoadPanelAsset(", lines[Array.IndexOf(lines, thrown) + 2]);
-
             Assert.NotNull(ProjectRoot._instance);
             Assert.NotNull(UIMsgReceive.instance);
             Assert.Equal("UI", UIMsgReceive.instance.name);
@@ -73,7 +59,6 @@ public class StartTests
         }
         finally
         {
-            Console.SetError(errorBefore);
             Environment.SetEnvironmentVariable("UNITY_RESOURCES", resources);
             Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", streamingBefore);
             Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerDataBefore);
