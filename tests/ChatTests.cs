@@ -10,21 +10,21 @@ public class ChatTests
     /// From the first scene on the stand-in servers, the login flow (server list, sign-in and verify, a new
     /// role "Hero", the game entered), then the little chat's chat button opens the chat window on the world
     /// channel; a line typed into its input and sent reaches the game server (619) and comes back as the
-    /// sender's own line: in the window's list with the role's name, and in the little chat. Sending the
-    /// emptied input then sends nothing.
+    /// world chat reply (620): in the window's list with the role's name, and in the little chat's lines, with
+    /// no exception. Sending the emptied input then sends nothing.
     /// </summary>
     [Fact]
     public void ALineSentFromTheChatWindowComesBackInItsListAndTheLittleChat()
     {
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        TextWriter console = Console.Out;
-        StringWriter log = new StringWriter();
-        Console.SetOut(TextWriter.Synchronized(log));
+        TextWriter console = Console.Error;
+        StringWriter errors = new StringWriter();
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
             Assert.True(PlayerLoopStandIn.RunUntil(() => LittleChatPanelData.Instance != null && UIMsgReceive.InGameScene, 2000, 5));
+            Console.SetError(TextWriter.Synchronized(errors));
 
             LoginFlow.Click("UI/Camera/outputPanel/MainPanel/bottomPanel/littleChatPrefab(Clone)/ChatButton");
             ChatPanelData chat = LoginFlow.Find("UI/Camera/Windows/chatpanel").GetComponent<ChatPanelData>();
@@ -33,25 +33,25 @@ public class ChatTests
             LoginFlow.Find("UI/Camera/Windows/chatpanel/bgAndContent/mDownPanel/mKeyBoardType/mInputMsg").GetComponent<UIInput>().value = "Hello world";
             LoginFlow.Click("UI/Camera/Windows/chatpanel/bgAndContent/mDownPanel/mKeyBoardType/Btn_SendMsgButton");
             Assert.True(PlayerLoopStandIn.RunUntil(() => chat.mMsgItemParent.childCount == 1, 500, 5));
-            Assert.Contains("request 619 world chat from Hero: Hello world", log.ToString());
             Transform line = chat.mMsgItemParent.GetChild(0);
             Assert.Equal("Hero", line.Find("mContent/mNameLabel").GetComponent<UILabel>().text);
             Assert.Contains("Hello world", line.Find("mContent/mMsg").GetComponent<UILabel>().text);
             Assert.Equal("", chat.mInputMsg.value);
-            UILabel horn = littleChat.GetComponentInChildren<ChatHornItemData>(true).mMsgLab;
-            Assert.Contains("Hero", horn.text);
-            Assert.Contains("Hello world", horn.text);
+            ChatText little = Assert.Single(littleChat.GetComponentsInChildren<ChatText>(true), t => t.gameObject.activeSelf);
+            Assert.Contains("Hero", little.label.text);
+            Assert.Contains("Hello world", little.label.text);
 
-            // The emptied input sent again: the program's check answers with its alert, nothing reaches the server.
+            // The emptied input sent again: the program's check answers with its alert, nothing is sent and nothing comes back.
             LoginFlow.Click("UI/Camera/Windows/chatpanel/bgAndContent/mDownPanel/mKeyBoardType/Btn_SendMsgButton");
             Assert.True(PlayerLoopStandIn.RunUntil(() => UIMsgReceive.instance.Windows.GetComponentInChildren<TaskTips>() != null, 500, 5));
             Assert.Contains("Type something to send", UIMsgReceive.instance.Windows.GetComponentInChildren<TaskTips>().TaskLabel.text);
-            Assert.False(PlayerLoopStandIn.RunUntil(() => log.ToString().Split("request 619").Length > 2, 60, 5));
-            Assert.Equal(1, chat.mMsgItemParent.childCount);
+            Assert.False(PlayerLoopStandIn.RunUntil(() => chat.mMsgItemParent.childCount > 1, 60, 5));
+            Assert.Single(littleChat.GetComponentsInChildren<ChatText>(true), t => t.gameObject.activeSelf);
+            Assert.DoesNotContain("Exception", errors.ToString());
         }
         finally
         {
-            Console.SetOut(console);
+            Console.SetError(console);
             servers.Dispose();
         }
     }

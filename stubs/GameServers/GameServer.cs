@@ -1,6 +1,6 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
-// the big player draw's state, 1071 map enter and 222 the open systems; 157 ping -> 158; 619 world chat -> 623,
+// the big player draw's state, 1071 map enter and 222 the open systems; 157 ping -> 158; 619 world chat -> 620,
 // the line handed back to its sender), keeps the roles created while it runs, and logs every other request with
 // its id and length (a system request 218 with the system's name and talk id). Nothing more: it is not a game
 // server.
@@ -240,15 +240,15 @@ namespace GameServers
                 case 619:
                 {
                     // A world chat line and the bag position of the item it links. The chat server hands each
-                    // line to everyone in the channel; its sender gets it as the reply to its own line (its
-                    // title, server, the line and the nation of the role it entered as).
+                    // line to everyone in the channel; its sender gets it as the world chat reply to its own
+                    // line (its title, the line, a flag, the nation of the role it entered as and its office).
                     string line = request.String();
                     request.Int();
                     Role role;
                     lock (m_Lock)
                         m_Entered.TryGetValue(userId ?? "", out role);
-                    Program.Log("game: request 619 world chat from " + (role != null ? role.Name : "no role") + ": " + line + " -> 623");
-                    replies.Add(new Reply(623).Int(0).Int(ServerId).String(line).Int(role != null ? role.Country : 0));
+                    Program.Log("game: request 619 world chat from " + (role != null ? role.Name : "no role") + ": " + line + " -> 620");
+                    replies.Add(new Reply(620).Int(0).String(line).Int(0).Int(role != null ? role.Country : 0).Int(0));
                     break;
                 }
                 case LuaRequestId:
