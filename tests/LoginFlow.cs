@@ -25,9 +25,9 @@ static class LoginFlow
     /// <summary>
     /// On a copy of the shipped data whose init URL names this test's HTTP server: the server list's stand-in
     /// server, Enter (sign-in and verify, the verify tip's OK), Enter again, a role "Hero" created, the game
-    /// entered.
+    /// entered. rolePanel runs on the role panel before the name is typed.
     /// </summary>
-    internal static void EnterGame(int httpPort)
+    internal static void EnterGame(int httpPort, Action rolePanel = null)
     {
         string streaming = Path.Combine(Path.GetTempPath(), "login-flow-" + Guid.NewGuid().ToString("N"));
         StartTests.CopyFolder(Path.Combine(StartTests.ProgramData(), "StreamingAssets"), streaming);
@@ -49,6 +49,7 @@ static class LoginFlow
         Click("UI/Camera/Login/login/mStartFunction");
         // The role panel picks its job once the dependencies it preloads are in.
         Assert.True(PlayerLoopStandIn.RunUntil(() => DisplayMap.CrtDependency, 3000, 2));
+        rolePanel?.Invoke();
         UIInput name = Find("UI/Camera/Login/characterpanel/inputName").GetComponent<UIInput>();
         name.value = "Hero";
         name.Submit();

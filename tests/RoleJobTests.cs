@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class RoleJobTests
+{
+    /// <summary>
+    /// On the role panel of the login flow, each job button (100 to 105) clicked in turn shows that job's
+    /// description; the role created after job 103 reaches the game server as job 103 and enters the game.
+    /// </summary>
+    [Fact]
+    public void EachJobButtonShowsItsJobAndTheRoleIsCreatedWithTheLastOne()
+    {
+        PlayerLoopStandIn.Reset();
+        GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(TextWriter.Synchronized(log));
+        try
+        {
+            LoginFlow.EnterGame(servers.HttpPort, () =>
+            {
+                foreach (int job in new[] { 100, 101, 102, 104, 105, 103 })
+                {
+                    LoginFlow.Click("UI/Camera/Login/characterpanel/job_" + job + "_go");
+                    PlayerLoopStandIn.RunFrames(5);
+                    Assert.Equal(Global.GetJobParam(job).mDesc1, LoginFlow.Find("UI/Camera/Login/characterpanel/desc_lbl").GetComponent<UILabel>().text);
+                }
+            });
+            Assert.DoesNotContain("KeyNotFoundException", log.ToString());
+            Assert.Contains("create character Hero (job 103, gender 200)", log.ToString());
+            // The character load (11) of the role entered.
+            Assert.True(PlayerLoopStandIn.RunUntil(() => Global.mInterClient.mMainCharacter.mJob == 103, 500, 5));
+        }
+        finally
+        {
+            Console.SetOut(console);
+            servers.Dispose();
+        }
+    }
+}
