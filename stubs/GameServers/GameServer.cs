@@ -275,7 +275,7 @@ namespace GameServers
             return new Reply(11)
                 .Long(role.RoleId).String(role.Name).UInt(role.ObjectId)
                 .Float(EnterX).Float(EnterY).Int(0)
-                .Int(0).Int(0).Int(0)                  // cloth, weapon, hair
+                .Int(-1).Int(0).Int(0)                 // cloth (-1: the job's base cloth), weapon, hair
                 .Long(0).Int(1)                        // experience, level
                 .Long(100).Long(100).Long(100).Long(100) // hp, max hp, mp, max mp
                 .Int(role.Job).Int(role.Gender)

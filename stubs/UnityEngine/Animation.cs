@@ -1,5 +1,6 @@
 // Stand-in for the engine's animation parts (Animator, Animation, AnimationClip, AnimationCurve,
-// StateMachineBehaviour ...): they keep the parameters, states and clips set on them; nothing is animated.
+// StateMachineBehaviour ...): they keep the parameters, states and clips set on them; nothing is animated. An
+// Animator's trigger is logged.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,15 +20,24 @@ namespace UnityEngine
         public int nameHash { get { return Animator.StringToHash(name); } }
     }
 
+    // A controller asset names its parameters ("fields": {"m_Parameters": ["idle"]}); it holds no states.
     public class RuntimeAnimatorController : Object
     {
+        [SerializeField]
+        private string[] m_Parameters = new string[0];
+
+        internal AnimatorControllerParameter[] Parameters
+        {
+            get { return Array.ConvertAll(m_Parameters, n => new AnimatorControllerParameter { name = n }); }
+        }
     }
 
     public struct AnimatorStateInfo
     {
         internal int m_FullPath;
 
-        public int tagHash { get { return 0; } }
+        // With no state list to read tags from, a state's tag is its name.
+        public int tagHash { get { return m_FullPath; } }
     }
 
     public class Animator : Behaviour
@@ -46,7 +56,11 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public AnimatorCullingMode cullingMode { get; set; }
 
-        public AnimatorControllerParameter[] parameters { get; set; } = new AnimatorControllerParameter[0];
+        // The controller's parameters.
+        public AnimatorControllerParameter[] parameters
+        {
+            get { return runtimeAnimatorController != null ? runtimeAnimatorController.Parameters : new AnimatorControllerParameter[0]; }
+        }
 
         // The engine's hash of a state or parameter name (a CRC32 of its text).
         public static int StringToHash(string name)
@@ -70,8 +84,15 @@ namespace UnityEngine
         public int GetInteger(string name) { return m_Values.TryGetValue(StringToHash(name), out object v) && v is int i ? i : 0; }
         public void SetFloat(string name, float value) { m_Values[StringToHash(name)] = value; }
         public float GetFloat(string name) { return m_Values.TryGetValue(StringToHash(name), out object v) && v is float f ? f : 0f; }
-        public void SetTrigger(string name) { m_Values[StringToHash(name)] = true; }
-        public void SetTrigger(int id) { m_Values[id] = true; }
+        public void SetTrigger(string name) { SetTrigger(StringToHash(name)); }
+
+        // Logged with the parameter's name where the controller names it ("[Animator] Hero trigger attack1").
+        public void SetTrigger(int id)
+        {
+            m_Values[id] = true;
+            AnimatorControllerParameter named = Array.Find(parameters, p => p.nameHash == id);
+            Debug.Log("[Animator] " + name + " trigger " + (named != null ? named.name : id.ToString()));
+        }
         public void ResetTrigger(int id) { m_Values.Remove(id); }
 
         // A state counts as present once it has been played (there is no controller to list the states).
