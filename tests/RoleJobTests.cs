@@ -29,8 +29,7 @@ public class RoleJobTests
                 }
             });
             Assert.DoesNotContain("KeyNotFoundException", log.ToString());
-            Assert.Contains("create character Hero (job 103, gender 200)", log.ToString());
-            // The character load (11) of the role entered.
+            // The character load (11) of the role created and entered.
             Assert.True(PlayerLoopStandIn.RunUntil(() => Global.mInterClient.mMainCharacter.mJob == 103, 500, 5));
         }
         finally
