@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -6,28 +7,30 @@ using Xunit;
 public class AttackTests
 {
     /// <summary>
-    /// Entered, the hero wears the job's base cloth (its body model with its animator); a click on the basic
-    /// attack button, with no monster on the map, attacks the empty ground: the hero's first attack is set.
+    /// Entered (as whichever job the role panel picked), the hero wears the job's base cloth with its job's
+    /// animator; a click on the basic attack button, with no monster on the map, attacks the empty ground: the
+    /// hero's animator enters its first attack, whose state behaviour sends the skill request (109).
     /// </summary>
     [Fact]
-    public void TheBasicAttackButtonSetsTheHerosFirstAttack()
+    public void TheBasicAttackButtonSendsTheHerosFirstAttack()
     {
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(TextWriter.Synchronized(log));
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
-            Assert.True(PlayerLoopStandIn.RunUntil(() => DisplayMap.mTarget.mPlayer3DRenderComponent.playerAnimator != null, 3000, 2));
-            Player3DAnimator hero = DisplayMap.mTarget.mPlayer3DRenderComponent.playerAnimator;
-            Assert.Equal(0, hero.nextHASH);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => DisplayMap.mTarget != null && DisplayMap.mTarget.mPlayer3DRenderComponent.playerAnimator != null, 3000, 2));
 
             LoginFlow.Click("UI/Camera/outputPanel/MainPanel/bottomRightPanel/downControllerPrefab(Clone)/Panel/RightDownPanel/rotaryController(Clone)/ButtonTrans8");
 
-            Assert.Equal(Player3DAnimator.ATTACK_HASH1, hero.nextHASH);
-            Assert.True(hero.animator.GetBool(Player3DAnimator.ATTACK_HASH1));
+            Assert.True(PlayerLoopStandIn.RunUntil(() => log.ToString().Contains("game: request 109 "), 500, 5));
         }
         finally
         {
+            Console.SetOut(console);
             servers.Dispose();
         }
     }

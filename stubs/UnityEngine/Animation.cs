@@ -1,6 +1,7 @@
 // Stand-in for the engine's animation parts (Animator, Animation, AnimationClip, AnimationCurve,
 // StateMachineBehaviour ...): they keep the parameters, states and clips set on them; nothing is animated. An
-// Animator's trigger is logged.
+// Animator runs its controller's state machine (states, their behaviours, transitions on parameters, a state's
+// clip length) once a frame; an Animator's trigger is logged.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,11 +21,20 @@ namespace UnityEngine
         public int nameHash { get { return Animator.StringToHash(name); } }
     }
 
-    // A controller asset names its parameters ("fields": {"m_Parameters": ["idle"]}); it holds no states.
+    // A controller asset: its parameters and its layer's states, the first state being the default one:
+    // "fields": {"m_Parameters": ["idle", "attack1"], "m_States": [
+    //     {"m_Name": "idle", "m_Tag": "idle", "m_Transitions": [{"m_Condition": "attack1", "m_DstState": "attack1"}]},
+    //     {"m_Name": "attack1", "m_Tag": "attack1", "m_Length": 0.5,
+    //      "m_Behaviours": [{"type": "SomeBehaviour", "fields": {...}}]}]}
+    // A transition is taken when its parameter (a bool or trigger) is set; a state with a clip length returns to
+    // the default state when its clip ends.
     public class RuntimeAnimatorController : Object
     {
         [SerializeField]
         private string[] m_Parameters = new string[0];
+
+        [SerializeField]
+        internal AnimatorState[] m_States = new AnimatorState[0];
 
         internal AnimatorControllerParameter[] Parameters
         {
@@ -32,27 +42,70 @@ namespace UnityEngine
         }
     }
 
+    [Serializable]
+    internal class AnimatorState
+    {
+        public string m_Name;
+        public string m_Tag;
+        public float m_Length;
+        public string[] m_Behaviours = new string[0];
+        public AnimatorTransition[] m_Transitions = new AnimatorTransition[0];
+    }
+
+    [Serializable]
+    internal class AnimatorTransition
+    {
+        public string m_Condition;
+        public string m_DstState;
+    }
+
     public struct AnimatorStateInfo
     {
-        internal int m_FullPath;
+        internal int m_Tag;
 
-        // With no state list to read tags from, a state's tag is its name.
-        public int tagHash { get { return m_FullPath; } }
+        public int tagHash { get { return m_Tag; } }
     }
 
     public class Animator : Behaviour
     {
+        private static readonly List<Animator> s_Running = new List<Animator>();
+
         private Dictionary<int, object> m_Values = new Dictionary<int, object>();
-        private HashSet<int> m_States = new HashSet<int>();
+        private HashSet<int> m_Triggers = new HashSet<int>();
+        private RuntimeAnimatorController m_Controller;
+        // Each Animator has its own copies of its controller's state behaviours.
+        private StateMachineBehaviour[][] m_Behaviours = new StateMachineBehaviour[0][];
+        private int m_Current = -1;
+        private float m_Time;
 
         internal override void AfterShallowCopy()
         {
             m_Values = new Dictionary<int, object>(m_Values);
-            m_States = new HashSet<int>(m_States);
+            m_Triggers = new HashSet<int>(m_Triggers);
+            runtimeAnimatorController = m_Controller;
         }
-        private int m_CurrentState;
 
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public RuntimeAnimatorController runtimeAnimatorController
+        {
+            get { return m_Controller; }
+            set
+            {
+                m_Controller = value;
+                AnimatorState[] states = value != null ? value.m_States : new AnimatorState[0];
+                m_Behaviours = Array.ConvertAll(states, s => Array.ConvertAll(s.m_Behaviours, MakeBehaviour));
+                m_Current = states.Length > 0 ? 0 : -1;
+                m_Time = 0f;
+                if (m_Current >= 0 && !s_Running.Contains(this))
+                    s_Running.Add(this);
+            }
+        }
+
+        private static StateMachineBehaviour MakeBehaviour(string json)
+        {
+            using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(json))
+                return (StateMachineBehaviour)TextAssetBundle.MakeObject(doc.RootElement, "");
+        }
+
         public float speed { get; set; } = 1f;
         public AnimatorCullingMode cullingMode { get; set; }
 
@@ -90,37 +143,114 @@ namespace UnityEngine
         public void SetTrigger(int id)
         {
             m_Values[id] = true;
+            m_Triggers.Add(id);
             AnimatorControllerParameter named = Array.Find(parameters, p => p.nameHash == id);
             Debug.Log("[Animator] " + name + " trigger " + (named != null ? named.name : id.ToString()));
         }
-        public void ResetTrigger(int id) { m_Values.Remove(id); }
+        public void ResetTrigger(int id) { m_Values.Remove(id); m_Triggers.Remove(id); }
 
-        // A state counts as present once it has been played (there is no controller to list the states).
+        private AnimatorState[] States
+        {
+            get { return m_Controller != null ? m_Controller.m_States : new AnimatorState[0]; }
+        }
+
         public bool HasState(int layerIndex, int stateID)
         {
-            return m_States.Contains(stateID);
+            return Array.FindIndex(States, s => StringToHash(s.m_Name) == stateID) >= 0;
         }
 
         public void Play(int stateNameHash)
         {
-            m_States.Add(stateNameHash);
-            m_CurrentState = stateNameHash;
+            int state = Array.FindIndex(States, s => StringToHash(s.m_Name) == stateNameHash);
+            if (state < 0)
+                Debug.LogWarning("Animator.GotoState: State could not be found");
+            else
+                GoTo(state);
         }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            return new AnimatorStateInfo { m_FullPath = m_CurrentState };
+            return new AnimatorStateInfo { m_Tag = m_Current >= 0 ? StringToHash(States[m_Current].m_Tag) : 0 };
         }
 
-        // No state machine runs here, so there are no state machine behaviours.
         public T GetBehaviour<T>() where T : StateMachineBehaviour
         {
-            return null;
+            T[] all = GetBehaviours<T>();
+            return all.Length > 0 ? all[0] : null;
         }
 
         public T[] GetBehaviours<T>() where T : StateMachineBehaviour
         {
-            return new T[0];
+            List<T> found = new List<T>();
+            foreach (StateMachineBehaviour[] list in m_Behaviours)
+                foreach (StateMachineBehaviour b in list)
+                    if (b is T t)
+                        found.Add(t);
+            return found.ToArray();
+        }
+
+        // Leaves the current state (its behaviours' OnStateExit) and enters another (their OnStateEnter); a
+        // behaviour's exception is logged, as a script's is.
+        private void GoTo(int state)
+        {
+            if (m_Current >= 0)
+                foreach (StateMachineBehaviour b in m_Behaviours[m_Current])
+                    Call(() => b.OnStateExit(this, GetCurrentAnimatorStateInfo(0), 0));
+            m_Current = state;
+            m_Time = 0f;
+            foreach (StateMachineBehaviour b in m_Behaviours[m_Current])
+                Call(() => b.OnStateEnter(this, GetCurrentAnimatorStateInfo(0), 0));
+        }
+
+        private static void Call(Action hook)
+        {
+            try
+            {
+                hook();
+            }
+            catch (Exception e)
+            {
+                PlayerLoopStandIn.ReportException(e);
+            }
+        }
+
+        // One frame of the state machine: a transition whose parameter is set (a trigger is used up by it), or
+        // the default state once the clip has played.
+        private void Step(float deltaTime)
+        {
+            AnimatorState current = States[m_Current];
+            m_Time += deltaTime * speed;
+            foreach (AnimatorTransition t in current.m_Transitions)
+            {
+                int id = StringToHash(t.m_Condition);
+                int to = Array.FindIndex(States, s => s.m_Name == t.m_DstState);
+                if (GetBool(id) && to >= 0)
+                {
+                    if (m_Triggers.Remove(id))
+                        m_Values.Remove(id);
+                    GoTo(to);
+                    return;
+                }
+            }
+            if (current.m_Length > 0f && m_Time >= current.m_Length)
+                GoTo(0);
+        }
+
+        // The animation update of a frame (after the scripts' Update).
+        internal static void UpdateAll()
+        {
+            foreach (Animator a in s_Running.ToArray())
+            {
+                if (!IsAlive(a))
+                    s_Running.Remove(a);
+                else if (a.isActiveAndEnabled && a.m_Current >= 0)
+                    a.Step(Time.deltaTime);
+            }
+        }
+
+        internal static void ResetStandIn()
+        {
+            s_Running.Clear();
         }
     }
 

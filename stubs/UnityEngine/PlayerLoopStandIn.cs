@@ -92,6 +92,8 @@ namespace UnityEngine
             RunPendingStarts();
             // The directors' update (timelines), after Update and before LateUpdate.
             Playables.PlayableDirector.UpdateAll();
+            // The animators' update (state machines), likewise.
+            Animator.UpdateAll();
 
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
@@ -168,6 +170,7 @@ namespace UnityEngine
             Time.ResetClock();
             Input.ResetStandIn();
             Playables.PlayableDirector.ResetStandIn();
+            Animator.ResetStandIn();
             SceneManagement.SceneManager.ResetStandIn();
         }
 
