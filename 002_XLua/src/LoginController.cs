@@ -734,6 +734,8 @@ public class LoginController : MonoBehaviour
             }
             GameTimeWatchLog.GameEnterMapWatchPrint("调用LoginController方法Process_ENTER_GAME 1");
             AllaNor.MsgDispatch.SendMsg(EMsgType.EMSG_NEWLOGIN_PROCESSENTERGAME, param);
+            // The UI's part of entering (UIMsgReceive.processUIentergame) takes the same result code.
+            AllaNor.MsgDispatch.SendMsg(MessageDefine.MSG_UI_ENTERGAME, param);
 
             GameHttpReportedManager._instance.ReportedJoinSceneLog();
 

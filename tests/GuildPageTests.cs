@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.IO;
+using AllaNor;
+using GameActivity2;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The windows loaded by name outside UIManager's own callers, after entering the game with the stand-in servers.</summary>
+public class GuildPageTests
+{
+    /// <summary>
+    /// Entering loads the friendly tips under Windows; the guild activity window (opened as the activity icon
+    /// 10076 opens it), given the server's tab list (window 61, talk 70), opens the help page in its panel_tf,
+    /// and the rebate tab closes it and opens the rebate page there.
+    /// </summary>
+    [Fact]
+    public void TheFriendlyTipsLoadOnEnteringAndTheGuildTabsOpenTheirPages()
+    {
+        PlayerLoopStandIn.Reset();
+        GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
+        try
+        {
+            LoginFlow.EnterGame(servers.HttpPort);
+            Assert.NotNull(LoginFlow.Find("UI/Camera/Windows/friendlytipspanel(Clone)").GetComponent<FriendlyTipsPanelData>());
+
+            UIManager.GetInstance().Open("guildactivitypanel", 10076);
+            GuildActivityPanelData window = LoginFlow.Find("UI/Camera/Windows/guildactivitypanel").GetComponent<GuildActivityPanelData>();
+            S_C_GuildPrivilegeActList tabs = new S_C_GuildPrivilegeActList();
+            tabs.list.Add(new GuildPrivilegeActListNode { nActType = 20136, sActName = "rebate" });
+            tabs.list.Add(new GuildPrivilegeActListNode { nActType = 20134, sActName = "help" });
+            MemoryStream body = new MemoryStream();
+            ProtoBuf.Serializer.Serialize(body, tabs);
+            body.Position = 0;
+            MsgDispatch.SendMsg(219, new Dictionary<object, object> { { "windowid", 61 }, { "talkid", 70 }, { "msg", body } });
+
+            Transform pages = window.panel_tf;
+            Assert.True(PlayerLoopStandIn.RunUntil(() => pages.Find("guildhelppanel") != null, 500, 2));
+            Assert.NotNull(pages.Find("guildhelppanel").GetComponent<GuildHelpPanelData>());
+
+            foreach (guildBtnData tab in window.btn_grid.GetComponentsInChildren<guildBtnData>())
+                if (tab.mId == 20136)
+                    tab.gameObject.SendMessage("OnClick");
+            Assert.True(PlayerLoopStandIn.RunUntil(() => pages.Find("guildrebatepanel") != null && pages.Find("guildhelppanel") == null, 500, 2));
+            Assert.NotNull(pages.Find("guildrebatepanel").GetComponent<GuildRebatePanelData>());
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        }
+        finally
+        {
+            servers.Dispose();
+        }
+    }
+}
