@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Reflection;
+using AllaNor;
+using LogicLibrary;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The dungeon and activity side panels that FBTipCtrlLogic loads by name, after entering the game.</summary>
+public class SidePanelTests
+{
+    /// <summary>
+    /// Each name goes through FBTipCtrlLogic.LoadLeftPanelAssetBundle (lower-cased, its bundle path, the panel
+    /// load); its callback adds the loaded prefab as the logic's callbacks do (Global.AddWidget: the left panels
+    /// on the left side, the top panels on the main panel's top panel), and the copy carries its view.
+    /// </summary>
+    [Fact]
+    public void EachSidePanelLoadsFromItsBundleWithItsView()
+    {
+        PlayerLoopStandIn.Reset();
+        GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
+        try
+        {
+            LoginFlow.EnterGame(servers.HttpPort);
+            LoginFlow.Find("UI/Camera/outputPanel/MainPanel");
+            FBTipCtrlLogic logic = (FBTipCtrlLogic)HotInterface.InitObject("LogicLibrary.FBTipCtrlLogic");
+            MethodInfo load = typeof(FBTipCtrlLogic).GetMethod("LoadLeftPanelAssetBundle", BindingFlags.Instance | BindingFlags.NonPublic);
+            Transform left = new GameObject("LeftObj").transform;
+            left.parent = MainPanel._instance.transform;
+            Transform top = MainPanel._instance.topPanel;
+            (string, Type, Transform)[] panels =
+            {
+                ("hotspringleftpanel", typeof(HotSpringLeftPanelData), left),
+                ("fairymagichegemonyleftpanel", typeof(FairyMagicHegemonyLeftPanelData), left),
+                ("threeboundaryduelleftpanel", typeof(ThreeBoundaryDuelLeftPanelData), left),
+                ("panguleftpanel", typeof(PanguLeftPanelData), left),
+                ("campwarleftpanel", typeof(CampWarLeftPanelView), left),
+                ("secretbossleftpanel", typeof(SecretBossLeftPanelData), left),
+                ("TumoBossLeftPanel", typeof(TumoBossLeftPanelView), left),
+                ("worldbossleftpanel", typeof(WorldBossLeftPanelView), left),
+                ("GodPowerLeftPanel", typeof(GodPowerLeftPanelView), left),
+                ("immortalwarleftpanel", typeof(ImmortalWarLeftPanelData), left),
+                ("immortalwartoppanel", typeof(ImmortalWarTopPanelData), top),
+                ("guildwarleftpanel", typeof(GuildWarLeftPanelData), left),
+                ("guildwartoppanel", typeof(GuildWarTopPanelData), top),
+                ("weddingleftpanel", typeof(WeddingLeftPanelData), left),
+                ("weddingtoppanel", typeof(WeddingTopPanelData), top),
+            };
+            foreach ((string name, Type view, Transform parent) in panels)
+            {
+                object added = null;
+                LoadCallback done = (retVal, param) => added = typeof(Global).GetMethod("AddWidget").MakeGenericMethod(view).Invoke(null, new object[] { parent, retVal as GameObject });
+                load.Invoke(logic, new object[] { name, done, 0 });
+
+                Assert.True(PlayerLoopStandIn.RunUntil(() => added != null, 500, 2), name);
+                Assert.True(((Component)added).gameObject.activeInHierarchy, name);
+            }
+            PlayerLoopStandIn.RunFrames(5);
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        }
+        finally
+        {
+            servers.Dispose();
+        }
+    }
+}
