@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,10 +11,12 @@ public class MainPanelIconTests
 
     /// <summary>
     /// Entered, the game server's open systems (222) show the ranking icon; its click opens the ranking
-    /// window, whose chart button asks the game server for the chart (request 160, GetChartInfo).
+    /// window (RankingPanelView) with a category per ranking_base row, which opens the icon's category (1080)
+    /// on its first page and asks the game server for that chart (request 160, GetChartInfo); its close
+    /// (GuanBi) closes it.
     /// </summary>
     [Fact]
-    public void TheRankingIconOpensTheRankingWindowWhoseChartRequestReachesTheGameServer()
+    public void TheRankingIconOpensTheRankingCategoriesWhoseChartRequestReachesTheGameServer()
     {
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
@@ -31,9 +34,14 @@ public class MainPanelIconTests
 
             LoginFlow.Click(rankIcon);
             Assert.True(PlayerLoopStandIn.RunUntil(() => UIManager.GetInstance().IsPanelDisplay("rankingpanel"), 1000, 2));
-            Assert.DoesNotContain("game: request 160", written());
-            LoginFlow.Click("UI/Camera/Windows/rankingpanel/Btn_ZL_Click");
+            RankingPanelView ranking = UnityEngine.Object.FindObjectOfType<RankingPanelView>();
+            Assert.Equal(new[] { "Personal", "Nation", "Faction", "Arena" },
+                ranking.GetComponentsInChildren<RankingItemView>().Select(item => item.btnName_lbl.text));
             Assert.True(PlayerLoopStandIn.RunUntil(() => written().Contains("game: request 160 ("), 1000, 2));
+
+            LoginFlow.Click("UI/Camera/Windows/rankingpanel/Btn_GuanBi");
+            Assert.True(PlayerLoopStandIn.RunUntil(() => !UIManager.GetInstance().IsPanelDisplay("rankingpanel"), 100, 2));
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }
         finally
         {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.CompilerServices;
 using AllaNor;
 using UnityEngine;
 using Xunit;
@@ -317,67 +315,6 @@ public class PanelLogicTests
         Assert.Equal("beta", ranking.rankingName);
         Assert.True(ranking.OperatePanel.activeSelf);
         Object.DestroyImmediate(go);
-    }
-
-    static string ShippedPlatformFolder([CallerFilePath] string thisFile = "")
-    {
-        for (string dir = Path.GetDirectoryName(thisFile); !string.IsNullOrEmpty(dir); dir = Path.GetDirectoryName(dir))
-        {
-            string folder = Path.Combine(dir, "002_XLua", "StreamingAssets", "pc");
-            if (File.Exists(Path.Combine(folder, "ab", "rankingpanel.assetbundle")))
-                return folder.Replace('\\', '/');
-        }
-        throw new System.InvalidOperationException("no StreamingAssets folder holds the panel bundles");
-    }
-
-    [Fact]
-    public void RankingPrivateChatFindsTheChosenNameAmongTheChartRowsAndOpensThePrivateChat()
-    {
-        PlayerLoopStandIn.Reset();
-        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-logic-tests"));
-        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
-        AssetsManager._instance.ClearServerUnpackAssetsDic();
-        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/rankingpanel.assetbundle" } });
-        InterClient client = new GameObject("net").AddComponent<InterClient>();
-        Global.mInterClient = client;
-        // The server's switch opens the private chat (menu 1282) for the role.
-        client.serverSystemOpenDic[1282] = 1;
-        // The rows of the chart the ranking asked for, as the chart reply leaves them.
-        client.mChartData = new List<Dictionary<object, object>>();
-        foreach (string name in new[] { "alpha", "beta" })
-        {
-            client.mChartData.Add(new Dictionary<object, object>
-            {
-                { "DDName", name }, { "DDRoleID", name == "beta" ? 42L : 7L }, { "DDJob", 1 }, { "DDLevel", 30 },
-                { "DDNewGuildName", "" }, { "DDGender", 0 }, { "DDHeadId", 0 }, { "DDHeadBgId", 0 },
-            });
-        }
-        Transform windows = new GameObject("Windows").transform;
-        UIManager.GetInstance().Open("rankingpanel", null, 0, windows);
-        Assert.True(PlayerLoopStandIn.RunUntil(() => windows.Find("rankingpanel") != null, 500, 2));
-        GameObject go = windows.Find("rankingpanel").gameObject;
-        RankingData ranking = go.GetComponent<RankingData>();
-        RankRow("beta", ranking.grid.transform, go).OnClick();
-        Assert.True(ranking.OperatePanel.activeSelf);
-
-        // The UI root opens the menu windows; here the test takes its place.
-        FullShieldWindowMsg opened = null;
-        UIManager.GetInstance().SetFullShiledOpenImpl(p => opened = (FullShieldWindowMsg)p);
-        try
-        {
-            go.transform.Find("Btn_PrivateChat").gameObject.SendMessage("OnClick");
-        }
-        finally
-        {
-            UIManager.GetInstance().SetFullShiledOpenImpl(null);
-            Global.mInterClient = null;
-        }
-        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
-        Dictionary<object, object> role = (Dictionary<object, object>)opened.param;
-        Assert.Equal(42L, role["ullRoleID"]);
-        Assert.Equal("beta", role["name"]);
-        Assert.False(ranking.OperatePanel.activeSelf);
-        Object.DestroyImmediate(windows.gameObject);
     }
 
     [Fact]

@@ -241,12 +241,6 @@ public class RankingData : CustomBehavior
         MsgDispatch.SendMsg("Ranking_PlaySound", this, true);
     }
 
-    //关闭
-    void GuanBi()
-    {
-        SystemOpenUtil.ClosePanel((int)SystemOpenManager.SYSTEM_TYPE.RANKING_PANEL);
-    }
-
    //添加好友点击后发送给主进程
 	public static void AddFriend(string name)
 	{

@@ -5,6 +5,7 @@ using UnityEngine;
 public class UISprite : UIBasicSprite
 {
 	protected UIAtlas mAtlas;
+	[SerializeField]
 	protected string mSpriteName;
 
 	/// <summary>Set by the dynamic atlas code: how many times this sprite has been moved into a dynamic atlas.</summary>

@@ -21,7 +21,6 @@ namespace LogicLibrary
             MsgDispatch.AddListener("Ranking_Select", new Action<object>(Select));
             MsgDispatch.AddListener("Ranking_RankingName_Click", new Action<object>(RankingName_Click));
             MsgDispatch.AddListener("Ranking_PlaySound", new Action<object>(PlaySound));
-            MsgDispatch.AddListener("Ranking_PrivateChat", new Action<object>(PrivateChat));
         }
 
         private void Awake(object param)
@@ -47,7 +46,6 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("Ranking_Select", new Action<object>(Select));
             MsgDispatch.RemoveListener("Ranking_RankingName_Click", new Action<object>(RankingName_Click));
             MsgDispatch.RemoveListener("Ranking_PlaySound", new Action<object>(PlaySound));
-            MsgDispatch.RemoveListener("Ranking_PrivateChat", new Action<object>(PrivateChat));
         }
 
         /// <summary>
@@ -104,41 +102,6 @@ namespace LogicLibrary
             }
             this.DataClass.rankingName = ((Getnameandpos)dic["param"]).name;
             this.DataClass.OperatePanel.AFShow();
-        }
-
-        /// <summary>
-        /// Opens the private chat with the chosen player: the ranking keeps only the name, so the
-        /// role is found by name among the chart rows its request brought (DDName, DDRoleID), and
-        /// the chat gets the role dictionary the other rankings' rows give it.
-        /// </summary>
-        private void PrivateChat(object param)
-        {
-            if (this.DataClass != (RankingData)param || this.DataClass.rankingName == null)
-            {
-                return;
-            }
-            foreach (Dictionary<object, object> row in Global.mInterClient.mChartData)
-            {
-                if (row["DDName"].ToString() != this.DataClass.rankingName)
-                {
-                    continue;
-                }
-                this.DataClass.OperatePanel.AFHide();
-                ChatMessage.OpenPrivatePanel(new Dictionary<object, object>()
-                {
-                    { "job", row["DDJob"] },
-                    { "level", row["DDLevel"] },
-                    { "name", row["DDName"] },
-                    { "ullRoleID", row["DDRoleID"] },
-                    { "title", 0 },
-                    { "guildName", row["DDNewGuildName"] },
-                    { "isNear", false },
-                    { "gender", row["DDGender"] },
-                    { "head_icon", row["DDHeadId"] },
-                    { "head_bg_id", row["DDHeadBgId"] },
-                });
-                return;
-            }
         }
 
         private void PlaySound(object param)
