@@ -13,7 +13,7 @@ public class MainPanelIconTests
     /// Entered, the game server's open systems (222) show the ranking icon; its click opens the ranking
     /// window (RankingPanelView) with a category per ranking_base row, which opens the icon's category (1080)
     /// on its first page and asks the game server for that chart (request 160, GetChartInfo); its close
-    /// (GuanBi) closes it.
+    /// (GuanBi) closes it. A category's click folds it up.
     /// </summary>
     [Fact]
     public void TheRankingIconOpensTheRankingCategoriesWhoseChartRequestReachesTheGameServer()
@@ -38,6 +38,10 @@ public class MainPanelIconTests
             Assert.Equal(new[] { "Personal", "Nation", "Faction", "Arena" },
                 ranking.GetComponentsInChildren<RankingItemView>().Select(item => item.btnName_lbl.text));
             Assert.True(PlayerLoopStandIn.RunUntil(() => written().Contains("game: request 160 ("), 1000, 2));
+
+            // A category's click (its button's delegate hands OnBtnClick the row's rankId) folds the open one up.
+            LoginFlow.Click("UI/Camera/Windows/rankingpanel/paiHangBang_sv/rankTale_tb/RankItem_pref(Clone)");
+            Assert.False(ranking.GetComponentsInChildren<RankingItemView>()[0].isSelect);
 
             LoginFlow.Click("UI/Camera/Windows/rankingpanel/Btn_GuanBi");
             Assert.True(PlayerLoopStandIn.RunUntil(() => !UIManager.GetInstance().IsPanelDisplay("rankingpanel"), 100, 2));

@@ -1,7 +1,7 @@
 // Stand-in for NGUI's EventDelegate: a callback, either a delegate or a method named on a target behaviour (a
 // prefab's delegate names its target and method), kept in lists that Add/Set/Remove edit and Execute runs (one-shot
-// entries are dropped after running). A named method's parameters get what a parameter with no object set gives:
-// null, or a value type's default.
+// entries are dropped after running). A named method's parameters get their delegate's parameters (an object, or
+// its field or property that the parameter names); one with no object set gives null, or a value type's default.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -10,15 +10,33 @@ public class EventDelegate
 {
 	public delegate void Callback();
 
-	/// <summary>One argument passed to a named method.</summary>
+	/// <summary>One argument passed to a named method: the object, or its field or property named by field.</summary>
+	[System.Serializable]
 	public class Parameter
 	{
+		public UnityEngine.Object obj;
+		public string field;
+
+		public object value
+		{
+			get
+			{
+				if (obj == null || string.IsNullOrEmpty(@field)) return obj;
+				const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				FieldInfo f = obj.GetType().GetField(@field, flags);
+				if (f != null) return f.GetValue(obj);
+				PropertyInfo p = obj.GetType().GetProperty(@field, flags);
+				return p != null ? p.GetValue(obj, null) : null;
+			}
+		}
 	}
 
 	[UnityEngine.SerializeField]
 	private UnityEngine.MonoBehaviour mTarget;
 	[UnityEngine.SerializeField]
 	private string mMethodName;
+	[UnityEngine.SerializeField]
+	private Parameter[] mParameters;
 	private Callback mCachedCallback;
 
 	/// <summary>When set, the delegate is removed from its list after it runs once.</summary>
@@ -68,7 +86,10 @@ public class EventDelegate
 			ParameterInfo[] ps = mi.GetParameters();
 			object[] args = new object[ps.Length];
 			for (int i = 0; i < ps.Length; i++)
-				args[i] = ps[i].ParameterType.IsValueType ? System.Activator.CreateInstance(ps[i].ParameterType) : null;
+			{
+				args[i] = mParameters != null && i < mParameters.Length ? mParameters[i].value : null;
+				if (args[i] == null && ps[i].ParameterType.IsValueType) args[i] = System.Activator.CreateInstance(ps[i].ParameterType);
+			}
 			try
 			{
 				mi.Invoke(mTarget, args);

@@ -16,6 +16,8 @@
 //   {"ref": "Bg/Title"}   a node of the same prefab by its path of child names from the root ("" is the root);
 //                         the field's type picks the node's GameObject, its Transform or its component of
 //                         that type. Instantiate points these at the copies.
+//   {"ref": "Bg", "component": "UILabel"}   that node's component of the named type, for a field of a wider type
+//                         (an engine Object, as an NGUI delegate's parameter holds one)
 //   {"asset": "a/b"}      Resources.Load("a/b", field type): another prefab (a/b.prefab), another asset
 //                         (a/b.asset) or a text file (TextAsset).
 // A field the file is silent on keeps its class's initial value, but serialized strings, arrays and lists
@@ -140,6 +142,8 @@ namespace UnityEngine
                 Debug.LogError("Prefab " + root.name + ": no node '" + path + "' for a {\"ref\"} value.");
                 return null;
             }
+            if (json.TryGetProperty("component", out value))
+                return t.gameObject.GetComponent(TextAssetBundle.FindType(value.GetString()));
             if (type.IsAssignableFrom(typeof(GameObject)))
                 return t.gameObject;
             if (typeof(Component).IsAssignableFrom(type))
