@@ -1,7 +1,7 @@
 // Stand-in for NGUI's EventDelegate: a callback, either a delegate or a method named on a target behaviour (a
 // prefab's delegate names its target and method), kept in lists that Add/Set/Remove edit and Execute runs (one-shot
 // entries are dropped after running). A named method's parameters get their delegate's parameters (an object, or
-// its field or property that the parameter names); one with no object set gives null, or a value type's default.
+// its field that the parameter names); one with no object set gives null, or a value type's default.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -10,7 +10,7 @@ public class EventDelegate
 {
 	public delegate void Callback();
 
-	/// <summary>One argument passed to a named method: the object, or its field or property named by field.</summary>
+	/// <summary>One argument passed to a named method: the object, or its field named by field.</summary>
 	[System.Serializable]
 	public class Parameter
 	{
@@ -24,9 +24,7 @@ public class EventDelegate
 				if (obj == null || string.IsNullOrEmpty(@field)) return obj;
 				const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 				FieldInfo f = obj.GetType().GetField(@field, flags);
-				if (f != null) return f.GetValue(obj);
-				PropertyInfo p = obj.GetType().GetProperty(@field, flags);
-				return p != null ? p.GetValue(obj, null) : null;
+				return f != null ? f.GetValue(obj) : null;
 			}
 		}
 	}
