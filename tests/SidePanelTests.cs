@@ -10,9 +10,10 @@ using Xunit;
 public class SidePanelTests
 {
     /// <summary>
-    /// Each name goes through FBTipCtrlLogic.LoadLeftPanelAssetBundle (lower-cased, its bundle path, the panel
-    /// load); its callback adds the loaded prefab as the logic's callbacks do (Global.AddWidget: the left panels
-    /// on the left side, the top panels on the main panel's top panel), and the copy carries its view.
+    /// Each name goes through the LoadLeftPanelAssetBundle (lower-cased, its bundle path, the panel load) of the
+    /// logic that the dungeon tip placed beside the task list started; its callback adds the loaded prefab as the
+    /// logic's callbacks do (Global.AddWidget: the left panels on the tip's left side, the top panels on the main
+    /// panel's top panel), and the copy carries its view.
     /// </summary>
     [Fact]
     public void EachSidePanelLoadsFromItsBundleWithItsView()
@@ -22,11 +23,12 @@ public class SidePanelTests
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
-            LoginFlow.Find("UI/Camera/outputPanel/MainPanel");
-            FBTipCtrlLogic logic = (FBTipCtrlLogic)HotInterface.InitObject("LogicLibrary.FBTipCtrlLogic");
+            FBTipCtrlData tip = LoginFlow.Find("UI/Camera/outputPanel/MainPanel/topLeftPanel/leftTopControllerPrefab(Clone)/rolePanel_go/FBTipCtrl").GetComponent<FBTipCtrlData>();
+            FBTipCtrlLogic logic = (FBTipCtrlLogic)tip.LogicUpdate.Target;
             MethodInfo load = typeof(FBTipCtrlLogic).GetMethod("LoadLeftPanelAssetBundle", BindingFlags.Instance | BindingFlags.NonPublic);
-            Transform left = new GameObject("LeftObj").transform;
-            left.parent = MainPanel._instance.transform;
+            Transform left = tip.LeftObj.transform;
+            // The logic's own loads show the tip's content first (FBTipCtrl.mObj), which is hidden outside dungeons.
+            tip.mObj.SetActive(true);
             Transform top = MainPanel._instance.topPanel;
             (string, Type, Transform)[] panels =
             {
