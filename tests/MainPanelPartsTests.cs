@@ -11,7 +11,8 @@ public class MainPanelPartsTests
     /// <summary>
     /// The hero's head name comes from the head name pool, the experience bar is under the main panel, the task
     /// list's team tab shows the mini team, and a camp war left-panel message, sent as CampSystemPanelViewData sends
-    /// it, loads its side panel into the dungeon tip beside the task list.
+    /// it, loads its side panel into the dungeon tip beside the task list; a UI effect (as the new player panel shows
+    /// its red packet) comes from the UI effect pool.
     /// </summary>
     [Fact]
     public void PartsAreInPlaceAfterEnteringTheGame()
@@ -29,6 +30,7 @@ public class MainPanelPartsTests
 
             MsgDispatch.SendMsg(DataLibrary.CampSystemPanelViewData.CampSystem_UpdateLeftPanel, new CampWar.S_C_LeftPanel());
             Assert.NotNull(LoginFlow.Find(TopLeft + "leftTopControllerPrefab(Clone)/rolePanel_go/FBTipCtrl/mObj/LeftObj/campwarleftpanel(Clone)").GetComponent<CampWarLeftPanelView>());
+            Assert.NotNull(Global.ShowUIEffectPanel("hongbao_effect", 10f));
             PlayerLoopStandIn.RunFrames(5);
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }
