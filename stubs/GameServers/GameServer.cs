@@ -52,10 +52,12 @@ namespace GameServers
         // The systems message 222 opens on entering the game (the main panel's pet, forge, friend, vip, meal,
         // discovery and blockbuster buttons; the function icons' systems, with the wonderful activity's 133101 and the come-back
         // gift's 133301 that those two icons show by, the first tabs of the icons' menus, 1104, 120301, 113100 and
-        // 1276, and the boss window's world boss page 1103).
+        // 1276, and the boss window's world boss page 1103; the menus' further tabs, the auction's shelve 1275 and the
+        // boss menu's 123601-123604).
         public const string DefaultOpenSystems = "1087,1048,1055,1108,1300,2101,1326,"
             + "1060,1059,1160,1236,1227,10001,10003,1031,1203,1331,133101,1333,133301,2222,133102,1072,1131,10007,1033,"
-            + "10010,10000,2221,2224,222204,1104,1103,120301,113100,1276";
+            + "10010,10000,2221,2224,222204,1104,1103,120301,113100,1276"
+            + ",1275,123601,123602,123603,123604";
 
         /// <summary>The system ids message 222 sends open (state 1) on entering the game.</summary>
         public int[] OpenSystems = ParseSystems(DefaultOpenSystems);
