@@ -421,10 +421,24 @@ namespace UnityEngine
                 return;
             if (activeInHierarchy)
                 DeactivateTree();
+            // As in the engine, every OnDestroy of the tree runs before any of its objects counts as destroyed,
+            // so a parent's OnDestroy still reaches its children.
+            RunTreeOnDestroy();
             DestroyTreeParts();
             if (m_Transform.m_Parent != null)
                 m_Transform.m_Parent.m_Children.Remove(m_Transform);
             m_Transform.m_Parent = null;
+        }
+
+        private void RunTreeOnDestroy()
+        {
+            foreach (Transform child in m_Transform.ChildrenSnapshot())
+                child.gameObject.RunTreeOnDestroy();
+            foreach (Component c in m_Components.ToArray())
+            {
+                if (c is MonoBehaviour mb)
+                    mb.RunOnDestroy();
+            }
         }
 
         private void DestroyTreeParts()
@@ -432,11 +446,6 @@ namespace UnityEngine
             foreach (Transform child in m_Transform.ChildrenSnapshot())
                 child.gameObject.DestroyTreeParts();
             Component[] parts = m_Components.ToArray();
-            foreach (Component c in parts)
-            {
-                if (c is MonoBehaviour mb)
-                    mb.RunOnDestroy();
-            }
             foreach (Component c in parts)
                 c.m_Destroyed = true;
             m_Destroyed = true;
