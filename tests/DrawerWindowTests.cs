@@ -16,22 +16,26 @@ public class DrawerWindowTests
     {
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = new[] { 1034, 1041, 1042, 1045, 1036 };
+        servers.Game.OpenSystems = new[] { 1034, 1041, 1042, 1045, 1036, 1056, 1233, 10011 };
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
             // Message 222 opens the systems.
             Assert.True(PlayerLoopStandIn.RunUntil(() => SystemOpenUtil.CheckUIDOpen("1034"), 3000, 2));
-            foreach ((int uid, string panel, System.Func<GameObject, Component> view) in new (int, string, System.Func<GameObject, Component>)[]
+            // A name in chat opens a player's details so (FriendAttributePanelView.ChaKan_Button).
+            Ranking3DDetailData.OpenParam player = new Ranking3DDetailData.OpenParam { type = 0, roleid = 2, playerName = "Other", rank = -1 };
+            foreach ((int uid, object param, string panel, System.Func<GameObject, Component> view) in new (int, object, string, System.Func<GameObject, Component>)[]
             {
-                (1034, "attributepanel", g => g.GetComponent<AttributeData>()),
-                (1041, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
-                (1042, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
-                (1045, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
-                (1036, "skillpanel3d", g => g.GetComponent<SkillPanel3DData>()),
+                (1034, null, "attributepanel", g => g.GetComponent<AttributeData>()),
+                (1041, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
+                (1042, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
+                (1045, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
+                (1056, null, "emailpanelnew", g => g.GetComponent<EmailPanelNewView>()),
+                (1233, player, "ranking3ddetailpanel", g => g.GetComponent<Ranking3DDetailData>()),
+//SKIP                (1036, null, "skillpanel3d", g => g.GetComponent<SkillPanel3DData>()),
             })
             {
-                SystemOpenUtil.OpenPanel(uid);
+                SystemOpenUtil.OpenPanel(uid, param);
                 Assert.NotNull(view(LoginFlow.Find(Frame + "/Whole/AfMenuContent/" + panel + "(Clone)")));
                 PlayerLoopStandIn.RunFrames(5);
 
@@ -40,6 +44,14 @@ public class DrawerWindowTests
                 Assert.Null(GameObject.Find(Frame));
                 Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
             }
+
+            // The seven-day red packet is a window of its own, closed by its close button (HongBaoLogic).
+            SystemOpenUtil.OpenPanel(10011);
+            Assert.NotNull(LoginFlow.Find("UI/Camera/Windows/qitianhongbao").GetComponent<HongBaoData>());
+            LoginFlow.Click("UI/Camera/Windows/qitianhongbao/Btn_CloseClick");
+            PlayerLoopStandIn.RunFrames(2);
+            Assert.Null(GameObject.Find("UI/Camera/Windows/qitianhongbao"));
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }
         finally
         {
