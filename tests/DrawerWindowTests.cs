@@ -16,7 +16,7 @@ public class DrawerWindowTests
     {
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = new[] { 1034, 1041, 1042, 1045, 1036, 1056, 1233, 10011 };
+        servers.Game.OpenSystems = new[] { 1034, 1041, 1042, 1045, 1056, 1233, 10011 };
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
@@ -32,7 +32,6 @@ public class DrawerWindowTests
                 (1045, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
                 (1056, null, "emailpanelnew", g => g.GetComponent<EmailPanelNewView>()),
                 (1233, player, "ranking3ddetailpanel", g => g.GetComponent<Ranking3DDetailData>()),
-//SKIP                (1036, null, "skillpanel3d", g => g.GetComponent<SkillPanel3DData>()),
             })
             {
                 SystemOpenUtil.OpenPanel(uid, param);
