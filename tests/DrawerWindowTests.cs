@@ -37,6 +37,15 @@ public class DrawerWindowTests
                 SystemOpenUtil.OpenPanel(uid, param);
                 Assert.NotNull(view(LoginFlow.Find(Frame + "/Whole/AfMenuContent/" + panel + "(Clone)")));
                 PlayerLoopStandIn.RunFrames(5);
+                if (uid == 1233)
+                {
+                    // The details' wing and pet tabs show that player's pages in the same menu.
+                    foreach ((string tab, string page) in new[] { ("123303", "viewingwingpanel"), ("123304", "viewinghousepetpanel") })
+                    {
+                        LoginFlow.Click(Frame + "/Whole/AfMenuBg/BGParent/Type_0Pref(Clone)/itemParent_tf/" + tab + "/btn_spr");
+                        LoginFlow.Find(Frame + "/Whole/AfMenuContent/" + page + "(Clone)");
+                    }
+                }
 
                 LoginFlow.Click(Frame + "/Whole/AfMenuBg/BGParent/Type_0Pref(Clone)/close_go");
                 PlayerLoopStandIn.RunFrames(2);
