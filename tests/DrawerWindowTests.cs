@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -17,6 +18,12 @@ public class DrawerWindowTests
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
         servers.Game.OpenSystems = new[] { 1034, 1041, 1042, 1045, 1056, 1233, 10011 };
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        TextWriter captured = TextWriter.Synchronized(log);
+        Console.SetOut(captured);
+        // What the servers (on their own threads) and the program have written so far.
+        Func<string> written = () => { lock (captured) return log.ToString(); };
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
@@ -24,19 +31,22 @@ public class DrawerWindowTests
             Assert.True(PlayerLoopStandIn.RunUntil(() => SystemOpenUtil.CheckUIDOpen("1034"), 3000, 2));
             // A name in chat opens a player's details so (FriendAttributePanelView.ChaKan_Button).
             Ranking3DDetailData.OpenParam player = new Ranking3DDetailData.OpenParam { type = 0, roleid = 2, playerName = "Other", rank = -1 };
-            foreach ((int uid, object param, string panel, System.Func<GameObject, Component> view) in new (int, object, string, System.Func<GameObject, Component>)[]
+            foreach ((int uid, object param, string panel, Func<GameObject, Component> view, string request) in new (int, object, string, Func<GameObject, Component>, string)[]
             {
-                (1034, null, "attributepanel", g => g.GetComponent<AttributeData>()),
-                (1041, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
-                (1042, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
-                (1045, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>()),
-                (1056, null, "emailpanelnew", g => g.GetComponent<EmailPanelNewView>()),
-                (1233, player, "ranking3ddetailpanel", g => g.GetComponent<Ranking3DDetailData>()),
+                (1034, null, "attributepanel", g => g.GetComponent<AttributeData>(), null),
+                (1041, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>(), null),
+                (1042, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>(), null),
+                (1045, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>(), null),
+                (1056, null, "emailpanelnew", g => g.GetComponent<EmailPanelNewView>(), "game: request 1004 ("),
+                (1233, player, "ranking3ddetailpanel", g => g.GetComponent<Ranking3DDetailData>(), "game: request 117 ("),
             })
             {
+                int sent = Count(written(), request);
                 SystemOpenUtil.OpenPanel(uid, param);
                 Assert.NotNull(view(LoginFlow.Find(Frame + "/Whole/AfMenuContent/" + panel + "(Clone)")));
                 PlayerLoopStandIn.RunFrames(5);
+                // The window's opening request reaches the game server.
+                Assert.True(request == null || PlayerLoopStandIn.RunUntil(() => Count(written(), request) > sent, 1000, 2), request);
                 if (uid == 1233)
                 {
                     // The details' wing and pet tabs show that player's pages in the same menu.
@@ -56,6 +66,7 @@ public class DrawerWindowTests
             // The seven-day red packet is a window of its own, closed by its close button (HongBaoLogic).
             SystemOpenUtil.OpenPanel(10011);
             Assert.NotNull(LoginFlow.Find("UI/Camera/Windows/qitianhongbao").GetComponent<HongBaoData>());
+            Assert.True(PlayerLoopStandIn.RunUntil(() => written().Contains("game: request 218 SevenDayRedPacket 0 ("), 1000, 2));
             LoginFlow.Click("UI/Camera/Windows/qitianhongbao/Btn_CloseClick");
             PlayerLoopStandIn.RunFrames(2);
             Assert.Null(GameObject.Find("UI/Camera/Windows/qitianhongbao"));
@@ -63,7 +74,13 @@ public class DrawerWindowTests
         }
         finally
         {
-            servers.Dispose();
+            Console.SetOut(console);
+                        servers.Dispose();
         }
+    }
+
+    static int Count(string text, string part)
+    {
+        return part == null ? 0 : (text.Length - text.Replace(part, "").Length) / part.Length;
     }
 }
