@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The drawer's systems of issue 53, opened after entering the game with the stand-in servers.</summary>
+public class DrawerWindowTests
+{
+    const string Close = "UI/Camera/Windows/FullShield(Clone)/Whole/AfMenuBg/BGParent/Type_0Pref(Clone)/close_go";
+
+    /// <summary>
+    /// Each system, opened from the entered main panel by its uid through SystemOpenUtil.OpenPanel as the drawer's
+    /// button opens it, shows its window with its view; a menu closes with the menu frame's close_go, the divine
+    /// beast window (no menu) with its own close_go.
+    /// </summary>
+    [Fact]
+    public void EachDrawerSystemOpensItsWindowAndCloses()
+    {
+        object[][] systems =
+        {
+            new object[] { 221701, typeof(ShenBingPanelView) },
+            new object[] { 1317, typeof(GodBeastPanelView) },
+        };
+        PlayerLoopStandIn.Reset();
+        GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
+        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(new[] { 221701, 1317 }).ToArray();
+        try
+        {
+            LoginFlow.EnterGame(servers.HttpPort);
+            foreach (object[] system in systems)
+            {
+                Type view = (Type)system[1];
+                SystemOpenUtil.OpenPanel((int)system[0]);
+                Assert.True(PlayerLoopStandIn.RunUntil(() => UnityEngine.Object.FindObjectOfType(view) != null, 1000, 2), system[0] + " shows no " + view.Name);
+                if ((int)system[0] == 1317)
+                    LoginFlow.Click("UI/Camera/Windows/godbeastpanel/close_go");
+                else
+                    LoginFlow.Click(Close);
+                PlayerLoopStandIn.RunFrames(2);
+                Assert.Null(UnityEngine.Object.FindObjectOfType(view));
+                Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+            }
+        }
+        finally
+        {
+            servers.Dispose();
+        }
+    }
+}
