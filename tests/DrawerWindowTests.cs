@@ -21,13 +21,18 @@ public class DrawerWindowTests
         {
             new object[] { 221701, typeof(ShenBingPanelView) },
             new object[] { 1317, typeof(GodBeastPanelView) },
+            new object[] { 1234, typeof(WingPanelView) },
+            new object[] { 123402, typeof(WingLianLingMainPanelView) },
+            new object[] { 123403, typeof(WingWashSpiritPanelView) },
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(new[] { 221701, 1317 }).ToArray();
+        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401 })).ToArray();
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
+            // Message 222 (the open systems) follows the enter.
+            Assert.True(PlayerLoopStandIn.RunUntil(() => SystemOpenUtil.CheckUIDOpen(systems[0][0].ToString()), 1000, 2));
             foreach (object[] system in systems)
             {
                 Type view = (Type)system[1];
