@@ -24,6 +24,8 @@ public class DrawerWindowTests
             new object[] { 1234, typeof(WingPanelView) },
             new object[] { 123402, typeof(WingLianLingMainPanelView) },
             new object[] { 123403, typeof(WingWashSpiritPanelView) },
+            new object[] { 1039, typeof(FaZhenSystemPanelView) },
+            new object[] { 1146, typeof(TraceSystemPanelView) },
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
@@ -38,6 +40,8 @@ public class DrawerWindowTests
                 Type view = (Type)system[1];
                 SystemOpenUtil.OpenPanel((int)system[0]);
                 Assert.True(PlayerLoopStandIn.RunUntil(() => UnityEngine.Object.FindObjectOfType(view) != null, 1000, 2), system[0] + " shows no " + view.Name);
+                // The window's opening requests go out in its first frames.
+                PlayerLoopStandIn.RunFrames(5);
                 if ((int)system[0] == 1317)
                     LoginFlow.Click("UI/Camera/Windows/godbeastpanel/close_go");
                 else
