@@ -26,10 +26,16 @@ public class DrawerWindowTests
             new object[] { 123403, typeof(WingWashSpiritPanelView) },
             new object[] { 1039, typeof(FaZhenSystemPanelView) },
             new object[] { 1146, typeof(TraceSystemPanelView) },
+            new object[] { 1240, typeof(VeinPanelView) },
+            new object[] { 1058, typeof(GuildPanelView) },
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401 })).ToArray();
+        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401, 1284 })).ToArray();
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        TextWriter captured = TextWriter.Synchronized(log);
+        Console.SetOut(captured);
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
@@ -50,9 +56,14 @@ public class DrawerWindowTests
                 Assert.Null(UnityEngine.Object.FindObjectOfType(view));
                 Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
             }
+            // A failure in a menu window's Init is caught and logged by the panel loader.
+            lock (captured)
+                Assert.DoesNotContain("LoadPanelAssetDone e.Message", log.ToString());
         }
         finally
         {
+            Console.SetOut(console);
+            console.Write(log.ToString());
             servers.Dispose();
         }
     }
