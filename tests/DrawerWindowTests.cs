@@ -28,10 +28,15 @@ public class DrawerWindowTests
             new object[] { 1146, typeof(TraceSystemPanelView) },
             new object[] { 1240, typeof(VeinPanelView) },
             new object[] { 1058, typeof(GuildPanelView) },
+            new object[] { 1035, typeof(FashionSurfacePanelView) },
+            new object[] { 103502, typeof(FashionZuoQiPanelView) },
+            new object[] { 103503, typeof(FashionChiBangPanelView) },
+            new object[] { 103504, typeof(FashionLiaoTianPanelView) },
+            new object[] { 103505, typeof(FashionTouXiangPanelView) },
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401, 1284 })).ToArray();
+        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401, 1284, 103501, 1224 })).ToArray();
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
         TextWriter captured = TextWriter.Synchronized(log);
