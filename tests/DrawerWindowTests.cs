@@ -33,10 +33,13 @@ public class DrawerWindowTests
             new object[] { 103503, typeof(FashionChiBangPanelView) },
             new object[] { 103504, typeof(FashionLiaoTianPanelView) },
             new object[] { 103505, typeof(FashionTouXiangPanelView) },
+            new object[] { 1167, typeof(MarryCouplePanelDataView) },
+            new object[] { 1208, typeof(MarryHallPanelDataView) },
+            new object[] { 1209, typeof(MarryWeddingPanelDataView) },
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401, 1284, 103501, 1224 })).ToArray();
+        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401, 1284, 103501, 1224, 1207, 1210 })).ToArray();
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
         TextWriter captured = TextWriter.Synchronized(log);
