@@ -39,7 +39,7 @@ public class DrawerWindowTests
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0]).Concat(new[] { 123505, 123401, 1284, 103501, 1224, 1207, 1210 })).ToArray();
+        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0])).ToArray();
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
         TextWriter captured = TextWriter.Synchronized(log);
