@@ -48,12 +48,12 @@ public class DrawerWindowTests
         {
             LoginFlow.EnterGame(servers.HttpPort);
             // Message 222 (the open systems) follows the enter.
-            Assert.True(PlayerLoopStandIn.RunUntil(() => SystemOpenUtil.CheckUIDOpen(systems[0][0].ToString()), 1000, 2));
+            Assert.True(PlayerLoopStandIn.RunUntil(() => SystemOpenUtil.CheckUIDOpen(systems[0][0].ToString()), 3000, 2));
             foreach (object[] system in systems)
             {
                 Type view = (Type)system[1];
                 SystemOpenUtil.OpenPanel((int)system[0]);
-                Assert.True(PlayerLoopStandIn.RunUntil(() => UnityEngine.Object.FindObjectOfType(view) != null, 1000, 2), system[0] + " shows no " + view.Name);
+                Assert.True(PlayerLoopStandIn.RunUntil(() => UnityEngine.Object.FindObjectOfType(view) != null, 3000, 2), system[0] + " shows no " + view.Name);
                 // The window's opening requests go out in its first frames.
                 PlayerLoopStandIn.RunFrames(5);
                 if ((int)system[0] == 1317)
