@@ -17,7 +17,7 @@ public class DrawerWindowTests
     {
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = new[] { 1034, 1041, 1042, 1045, 1056, 1233, 10011 };
+        servers.Game.OpenSystems = new[] { 1034, 1036, 1041, 1042, 1045, 1056, 1233, 10011 };
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
         TextWriter captured = TextWriter.Synchronized(log);
@@ -34,6 +34,8 @@ public class DrawerWindowTests
             foreach ((int uid, object param, string panel, Func<GameObject, Component> view, string request) in new (int, object, string, Func<GameObject, Component>, string)[]
             {
                 (1034, null, "attributepanel", g => g.GetComponent<AttributeData>(), null),
+                // The skill window's bars send each slot's skill (JiNengLan.SetJiNengLan).
+                (1036, null, "skillpanel3d", g => g.GetComponent<SkillPanel3DData>(), "game: request 218 SkillUpgrade 104 ("),
                 (1041, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>(), null),
                 (1042, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>(), null),
                 (1045, null, "equipbagsystempanel", g => g.GetComponent<EquipBagSystemView>(), null),
