@@ -29,6 +29,9 @@ public class LeftTopClickTests
 
             LoginFlow.Click(LeftTop + "/attackModeBg_spr");
             LoginFlow.Find(LeftTop + "/attackmodepanel/itemGrid");
+            PlayerLoopStandIn.RunFrames(10);
+            // The map's enter message lists its modes, and the window shows a button for each.
+            Assert.NotNull(GameObject.Find(LeftTop + "/attackmodepanel/itemGrid/101"));
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }
         finally

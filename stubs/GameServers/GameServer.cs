@@ -23,6 +23,8 @@ namespace GameServers
         public const string MapName = "Green Valley";
         public const float EnterX = 60f;
         public const float EnterY = 40f;
+        // The attack modes the map allows (the map enter's mode list).
+        public static readonly int[] PkModes = { 100, 101, 102, 103, 105 };
 
         // The server id the init answer lists this server under.
         public const int ServerId = 1;
@@ -228,8 +230,11 @@ namespace GameServers
                     // An empty list of finished stories is an empty protobuf body.
                     replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(StoryRecordTalkId).Int(0));
                     replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(DaWanJiaStateTalkId).Int(DaWanJiaOpen.Length).Bytes(DaWanJiaOpen));
-                    replies.Add(new Reply(1071).String(MapId + "#" + MapLine).Float(EnterX).Float(EnterY).Int(0)
-                        .Int(MiniMapId).String(MapFile).String(MapName).Int(3).Int(0));
+                    Reply enter = new Reply(1071).String(MapId + "#" + MapLine).Float(EnterX).Float(EnterY).Int(0)
+                        .Int(MiniMapId).String(MapFile).String(MapName).Int(3).Int(PkModes.Length);
+                    foreach (int mode in PkModes)
+                        enter.Int(mode);
+                    replies.Add(enter);
                     Reply systems = new Reply(222).Int(OpenSystems.Length);
                     foreach (int system in OpenSystems)
                         systems.Int(system).Int(1);
