@@ -1,6 +1,6 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
-// the big player draw's state, 1071 map enter and 222 the open systems; 157 ping -> 158; 619 world chat -> 620,
+// the big player draw's state, the hero's mount, 1071 map enter and 222 the open systems; 157 ping -> 158; 619 world chat -> 620,
 // the line handed back to its sender), keeps the roles created while it runs, and logs every other request with
 // its id and length (a system request 218 with the system's name and talk id). Nothing more: it is not a game
 // server.
@@ -34,6 +34,10 @@ namespace GameServers
         // The big player draw's state (S_C_DaWanJiaState: required field 1, nState 0, the draw not blocked).
         private const int DaWanJiaStateTalkId = 30;
         private static readonly byte[] DaWanJiaOpen = { 0x08, 0x00 };
+        // The hero's mount (window 21, talk 0 MSG_S_C_MyMountInfo, an S_C_MountData for the entered role's object id):
+        // a plain first mount, level 1, grade 1 star 1, no name, model, attributes or skills, no main bloodline.
+        private const int MountWindowId = 21;
+        private const int MyMountInfoTalkId = 0;
 
         // The client's request to a server-side system (Client2Server_LuaMsg): the system's name, the talk id, the body.
         private const int LuaRequestId = 218;
@@ -222,12 +226,14 @@ namespace GameServers
                         replies.Add(new Reply(10).Int(0));
                         break;
                     }
-                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), big player draw state (0), 1071 map enter " + MapId + "#" + MapLine + ", 222 open systems " + string.Join(",", OpenSystems));
+                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), big player draw state (0), mount info, 1071 map enter " + MapId + "#" + MapLine + ", 222 open systems " + string.Join(",", OpenSystems));
                     replies.Add(new Reply(10).Int(100));
                     replies.Add(CharacterLoad(role));
                     // An empty list of finished stories is an empty protobuf body.
                     replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(StoryRecordTalkId).Int(0));
                     replies.Add(new Reply(LuaMessageId).Int(MiscWindowId).Int(DaWanJiaStateTalkId).Int(DaWanJiaOpen.Length).Bytes(DaWanJiaOpen));
+                    byte[] mount = MyMountInfo(role.ObjectId);
+                    replies.Add(new Reply(LuaMessageId).Int(MountWindowId).Int(MyMountInfoTalkId).Int(mount.Length).Bytes(mount));
                     replies.Add(new Reply(1071).String(MapId + "#" + MapLine).Float(EnterX).Float(EnterY).Int(0)
                         .Int(MiniMapId).String(MapFile).String(MapName).Int(3).Int(0));
                     Reply systems = new Reply(222).Int(OpenSystems.Length);
@@ -270,6 +276,26 @@ namespace GameServers
         public static int[] ParseSystems(string list)
         {
             return Array.ConvertAll(list.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries), int.Parse);
+        }
+
+        /// <summary>The protobuf body of S_C_MountData for a plain first mount of the object.</summary>
+        private static byte[] MyMountInfo(uint objectId)
+        {
+            List<byte> body = new List<byte> { 0x08 };
+            for (uint value = objectId; ; value >>= 7)
+            {
+                if (value < 0x80)
+                {
+                    body.Add((byte)value);
+                    break;
+                }
+                body.Add((byte)(value & 0x7f | 0x80));
+            }
+            // sMountName "", nCE 0, nFacadeId 0, nLevel 1, nExp 0, nGrade 1, nStar 1, mainBlooblineInfo (type, quality
+            // and exp 0), sDefauleMountName "".
+            body.AddRange(new byte[] { 0x12, 0x00, 0x18, 0x00, 0x20, 0x00, 0x28, 0x01, 0x30, 0x00, 0x38, 0x01, 0x40, 0x01,
+                0x72, 0x06, 0x08, 0x00, 0x10, 0x00, 0x18, 0x00, 0x7a, 0x00 });
+            return body.ToArray();
         }
 
         private static Reply CharacterLoad(Role role)
