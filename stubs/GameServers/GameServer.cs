@@ -35,7 +35,7 @@ namespace GameServers
         private const int DaWanJiaStateTalkId = 30;
         private static readonly byte[] DaWanJiaOpen = { 0x08, 0x00 };
         // The hero's mount (window 21, talk 0 MSG_S_C_MyMountInfo, an S_C_MountData for the entered role's object id):
-        // a plain first mount, level 1, grade 1 star 1, no name, model, attributes or skills, no main bloodline.
+        // a plain first mount, level 1, grade 1 star 1, one empty skill slot, no name, model or attributes, no main bloodline.
         private const int MountWindowId = 21;
         private const int MyMountInfoTalkId = 0;
 
@@ -291,10 +291,10 @@ namespace GameServers
                 }
                 body.Add((byte)(value & 0x7f | 0x80));
             }
-            // sMountName "", nCE 0, nFacadeId 0, nLevel 1, nExp 0, nGrade 1, nStar 1, mainBlooblineInfo (type, quality
-            // and exp 0), sDefauleMountName "".
+            // sMountName "", nCE 0, nFacadeId 0, nLevel 1, nExp 0, nGrade 1, nStar 1, one skill slot (nPos 0, nSkillId 0:
+            // none learned), mainBlooblineInfo (type, quality and exp 0), sDefauleMountName "".
             body.AddRange(new byte[] { 0x12, 0x00, 0x18, 0x00, 0x20, 0x00, 0x28, 0x01, 0x30, 0x00, 0x38, 0x01, 0x40, 0x01,
-                0x72, 0x06, 0x08, 0x00, 0x10, 0x00, 0x18, 0x00, 0x7a, 0x00 });
+                0x6a, 0x04, 0x08, 0x00, 0x10, 0x00, 0x72, 0x06, 0x08, 0x00, 0x10, 0x00, 0x18, 0x00, 0x7a, 0x00 });
             return body.ToArray();
         }
 
