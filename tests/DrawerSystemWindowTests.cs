@@ -36,6 +36,11 @@ public class DrawerSystemWindowTests
             new object[] { 1167, typeof(MarryCouplePanelDataView) },
             new object[] { 1208, typeof(MarryHallPanelDataView) },
             new object[] { 1209, typeof(MarryWeddingPanelDataView) },
+            new object[] { 1235, typeof(MountBasePanelView) },
+            new object[] { 123501, typeof(MountAdvancePanelView) },
+            new object[] { 123502, typeof(MountSkillPanelView) },
+            new object[] { 123503, typeof(MountBloodlinesView) },
+            new object[] { 123504, typeof(MountWashPanelView) },
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
