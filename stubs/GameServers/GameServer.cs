@@ -1,9 +1,9 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
-// the big player draw's state, the hero's mount, 1071 map enter (with its attack modes) and 222 the open systems; 157 ping -> 158; 619 world chat -> 620,
-// the line handed back to its sender), keeps the roles created while it runs, and logs every other request with
-// its id and length (a system request 218 with the system's name and talk id). Nothing more: it is not a game
-// server.
+// the big player draw's state, the hero's mount, 1071 map enter (with its attack modes) and 222 the open systems;
+// 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender), keeps the roles created while it
+// runs, and logs every other request with its id and length (a system request 218 with the system's name and
+// talk id). Nothing more: it is not a game server.
 using System;
 using System.Collections.Generic;
 using System.IO;
