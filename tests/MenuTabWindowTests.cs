@@ -44,6 +44,12 @@ public class MenuTabWindowTests
                     GameObject window = LoginFlow.Find(Content + panel + "(Clone)");
                     Assert.NotNull(view(window));
                     Assert.Equal(uid, AfWindowMgrView.Instance.curWindow.curMainMenuUid);
+                    // The stand-in lists a world boss for each nation 1-3: the page shows the hero's, and follows it.
+                    if (uid == "123601" && Global.mInterClient.mMainCharacter.mNation <= 3)
+                    {
+                        LoginFlow.Find(Content + panel + "(Clone)/item_sv/item_tf/bossItem_pref(Clone)");
+                        LoginFlow.Click(Content + panel + "(Clone)/attention_go");
+                    }
                 }
                 LoginFlow.Click(Tabs + "close_go");
                 PlayerLoopStandIn.RunFrames(2);

@@ -1,7 +1,8 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
 // the big player draw's state, the hero's mount, 1071 map enter (with its attack modes) and 222 the open systems;
-// 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender), keeps the roles created while it
+// 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender; the world boss window's request
+// WorldBoss 100 -> its boss list), keeps the roles created while it
 // runs, and logs every other request with its id and length (a system request 218 with the system's name and
 // talk id). Nothing more: it is not a game server.
 using System;
@@ -43,6 +44,14 @@ namespace GameServers
 
         // The client's request to a server-side system (Client2Server_LuaMsg): the system's name, the talk id, the body.
         private const int LuaRequestId = 218;
+        // The world boss window's request (WorldBoss 100) is answered on window 94 (MSG_WD_BOSS), talk 0
+        // (S2C_Boss_Panel_World_Boss) with a Msg_S2C_WorldBoss_Notify_WorldBossInfo: the world_boss rows 1-3, one boss
+        // (the mondef boss 2001) for each nation the window's pages list (1-3), alive (revive time 0) at full health
+        // (10000), and world level 0.
+        private const int WorldBossWindowId = 94;
+        private const int WorldBossInfoTalkId = 0;
+        private static readonly byte[] WorldBossInfo = { 0x0a, 0x07, 0x08, 0x01, 0x10, 0x00, 0x18, 0x90, 0x4e,
+            0x0a, 0x07, 0x08, 0x02, 0x10, 0x00, 0x18, 0x90, 0x4e, 0x0a, 0x07, 0x08, 0x03, 0x10, 0x00, 0x18, 0x90, 0x4e, 0x10, 0x00 };
 
         private sealed class Role
         {
@@ -267,7 +276,14 @@ namespace GameServers
                 case LuaRequestId:
                 {
                     string system = request.String();
-                    Program.Log("game: request " + id + " " + system + " " + request.Int() + " (" + length + " bytes)");
+                    int talk = request.Int();
+                    if (system == "WorldBoss" && talk == 100)
+                    {
+                        Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes) -> " + LuaMessageId + " world boss list");
+                        replies.Add(new Reply(LuaMessageId).Int(WorldBossWindowId).Int(WorldBossInfoTalkId).Int(WorldBossInfo.Length).Bytes(WorldBossInfo));
+                        break;
+                    }
+                    Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes)");
                     break;
                 }
                 default:
