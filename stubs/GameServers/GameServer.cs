@@ -1,8 +1,8 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
 // the big player draw's state, the hero's mount, 1071 map enter (with its attack modes) and 222 the open systems;
-// 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender; the world boss window's request
-// WorldBoss 100 -> its boss list), keeps the roles created while it
+// 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender; the world and border boss windows'
+// requests WorldBoss 100 and BorderBoss 100 -> their boss lists), keeps the roles created while it
 // runs, and logs every other request with its id and length (a system request 218 with the system's name and
 // talk id). Nothing more: it is not a game server.
 using System;
@@ -52,6 +52,11 @@ namespace GameServers
         private const int WorldBossInfoTalkId = 0;
         private static readonly byte[] WorldBossInfo = { 0x0a, 0x07, 0x08, 0x01, 0x10, 0x00, 0x18, 0x90, 0x4e,
             0x0a, 0x07, 0x08, 0x02, 0x10, 0x00, 0x18, 0x90, 0x4e, 0x0a, 0x07, 0x08, 0x03, 0x10, 0x00, 0x18, 0x90, 0x4e, 0x10, 0x00 };
+        // The border boss window's request (BorderBoss 100) is answered on window 1026, talk 1 with a
+        // Msg_S2C_Notify_BroderBossInfo: the border_boss row's boss 2001 (its id and border boss id), in state 1 (up).
+        private const int BorderBossWindowId = 1026;
+        private const int BorderBossInfoTalkId = 1;
+        private static readonly byte[] BorderBossInfo = { 0x0a, 0x08, 0x08, 0xd1, 0x0f, 0x10, 0xd1, 0x0f, 0x18, 0x01 };
 
         private sealed class Role
         {
@@ -281,6 +286,12 @@ namespace GameServers
                     {
                         Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes) -> " + LuaMessageId + " world boss list");
                         replies.Add(new Reply(LuaMessageId).Int(WorldBossWindowId).Int(WorldBossInfoTalkId).Int(WorldBossInfo.Length).Bytes(WorldBossInfo));
+                        break;
+                    }
+                    if (system == "BorderBoss" && talk == 100)
+                    {
+                        Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes) -> " + LuaMessageId + " border boss list");
+                        replies.Add(new Reply(LuaMessageId).Int(BorderBossWindowId).Int(BorderBossInfoTalkId).Int(BorderBossInfo.Length).Bytes(BorderBossInfo));
                         break;
                     }
                     Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes)");
