@@ -53,7 +53,7 @@ namespace GameServers
         private static readonly byte[] WorldBossInfo = { 0x0a, 0x07, 0x08, 0x01, 0x10, 0x00, 0x18, 0x90, 0x4e,
             0x0a, 0x07, 0x08, 0x02, 0x10, 0x00, 0x18, 0x90, 0x4e, 0x0a, 0x07, 0x08, 0x03, 0x10, 0x00, 0x18, 0x90, 0x4e, 0x10, 0x00 };
         // The border boss window's request (BorderBoss 100) is answered on window 1026, talk 1 with a
-        // Msg_S2C_Notify_BroderBossInfo: the border_boss row's boss 2001 (its id and border boss id), in state 1 (up).
+        // Msg_S2C_Notify_BroderBossInfo: the BorderBoss row's boss 2001 (its id and border boss id), in state 1 (up).
         private const int BorderBossWindowId = 1026;
         private const int BorderBossInfoTalkId = 1;
         private static readonly byte[] BorderBossInfo = { 0x0a, 0x08, 0x08, 0xd1, 0x0f, 0x10, 0xd1, 0x0f, 0x18, 0x01 };
