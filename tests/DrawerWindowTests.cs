@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -49,6 +51,17 @@ public class DrawerWindowTests
                 PlayerLoopStandIn.RunFrames(5);
                 // The window's opening request reaches the game server.
                 Assert.True(request == null || PlayerLoopStandIn.RunUntil(() => Count(written(), request) > sent, 1000, 2), request);
+                if (uid == 1036)
+                {
+                    // Each of the job's skills (_skill_type) shows in one slot only, and the main panel's bar holds none
+                    // twice, nor does the list it places them from (SkillSort over the shared lockSkillLv).
+                    int[] jobSkills = Array.ConvertAll(JsonDB.Get_jobskilldefDB(Global.mInterClient.mMainCharacter.mJob)._skill_type.Split('#', ';'), int.Parse);
+                    SkillPanel3DData window = LoginFlow.Find(Frame + "/Whole/AfMenuContent/skillpanel3d(Clone)").GetComponent<SkillPanel3DData>();
+                    Assert.Equal(jobSkills.OrderBy(id => id), window.skillParentsList.Select(p => p.GetComponentInChildren<SkillPanelItem3DData>().skillId).OrderBy(id => id));
+                    RotaryContrillerView bar = UnityEngine.Object.FindObjectOfType<RotaryContrillerView>();
+                    foreach (List<int> skills in new[] { bar.SkillSort(new List<int>(jobSkills)), bar.ButtonTrans.Take(8).Select(b => b.ButtonID).Where(id => id != 0).ToList() })
+                        Assert.Equal(skills.Distinct().Count(), skills.Count);
+                }
                 if (uid == 1233)
                 {
                     // The details' wing and pet tabs show that player's pages in the same menu.
