@@ -2,7 +2,8 @@
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
 // the big player draw's state, the hero's mount, 1071 map enter (with its attack modes) and 222 the open systems;
 // 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender; the world and border boss windows'
-// requests WorldBoss 100 and BorderBoss 100 -> their boss lists), keeps the roles created while it
+// requests WorldBoss 100 and BorderBoss 100 -> their boss lists; the sit and stand-up requests onLineMeditation 100
+// and 200 -> 126 the hero's sitting state), keeps the roles created while it
 // runs, and logs every other request with its id and length (a system request 218 with the system's name and
 // talk id). Nothing more: it is not a game server.
 using System;
@@ -57,6 +58,11 @@ namespace GameServers
         private const int BorderBossWindowId = 1026;
         private const int BorderBossInfoTalkId = 1;
         private static readonly byte[] BorderBossInfo = { 0x0a, 0x08, 0x08, 0xd1, 0x0f, 0x10, 0xd1, 0x0f, 0x18, 0x01 };
+        // The meditation requests (onLineMeditation 100 sit, 200 stand up) are answered with 126, the hero's sitting state.
+        private const string MeditationSystem = "onLineMeditation";
+        private const int SitTalkId = 100;
+        private const int StandTalkId = 200;
+        private const int SittingStateId = 126;
 
         private sealed class Role
         {
@@ -292,6 +298,17 @@ namespace GameServers
                     {
                         Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes) -> " + LuaMessageId + " border boss list");
                         replies.Add(new Reply(LuaMessageId).Int(BorderBossWindowId).Int(BorderBossInfoTalkId).Int(BorderBossInfo.Length).Bytes(BorderBossInfo));
+                        break;
+                    }
+                    if (system == MeditationSystem && (talk == SitTalkId || talk == StandTalkId))
+                    {
+                        // The hero's sitting state changes: 126 with its object id and status 1 (sitting) or 0 (standing).
+                        Role role;
+                        lock (m_Lock)
+                            m_Entered.TryGetValue(userId ?? "", out role);
+                        int status = talk == SitTalkId ? 1 : 0;
+                        Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes) -> " + SittingStateId + " sitting state " + status);
+                        replies.Add(new Reply(SittingStateId).UInt(role != null ? role.ObjectId : 0).Int(status));
                         break;
                     }
                     Program.Log("game: request " + id + " " + system + " " + talk + " (" + length + " bytes)");
