@@ -1,7 +1,8 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
-// the big player draw's state, the hero's mount, 1071 map enter (with its attack modes) and 222 the open systems;
-// 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender; the world and border boss windows'
+// the big player draw's state, the hero's mount, 1071 map enter (with its attack modes), 222 the open systems and
+// 134 the hero's attack mode; 157 ping -> 158; 133 change attack mode -> 134 with the mode asked for; 619 world
+// chat -> 620, the line handed back to its sender; the world and border boss windows'
 // requests WorldBoss 100 and BorderBoss 100 -> their boss lists), keeps the roles created while it
 // runs, and logs every other request with its id and length (a system request 218 with the system's name and
 // talk id). Nothing more: it is not a game server.
@@ -26,6 +27,8 @@ namespace GameServers
         public const float EnterY = 40f;
         // The attack modes the map allows (the map enter's mode list).
         public static readonly int[] PkModes = { 100, 101, 102, 103, 105 };
+        // The attack mode a role enters with (MsgID.NOTIFY_ATTACK_MODE 134): 101, peace.
+        public const int EnterAttackMode = 101;
 
         // The server id the init answer lists this server under.
         public const int ServerId = 1;
@@ -67,14 +70,15 @@ namespace GameServers
             public int Gender;
             public int Country;
             public uint CreateTime;
+            public int AttackMode = EnterAttackMode;
         }
 
         // The systems message 222 opens on entering the game (the main panel's pet, forge, friend, vip, meal,
-        // discovery and blockbuster buttons; the function icons' systems, with the wonderful activity's 133101 and the come-back
+        // discovery and blockbuster buttons and its attack-mode window 1112; the function icons' systems, with the wonderful activity's 133101 and the come-back
         // gift's 133301 that those two icons show by, the first tabs of the icons' menus, 1104, 120301, 113100 and
         // 1276, and the boss window's world boss page 1103; the menus' further tabs, the auction's shelve 1275 and the
         // boss menu's 123601-123604).
-        public const string DefaultOpenSystems = "1087,1048,1055,1108,1300,2101,1326,"
+        public const string DefaultOpenSystems = "1087,1048,1055,1108,1300,2101,1326,1112,"
             + "1060,1059,1160,1236,1227,10001,10003,1031,1203,1331,133101,1333,133301,2222,133102,1072,1131,10007,1033,"
             + "10010,10000,2221,2224,222204,1104,1103,120301,113100,1276"
             + ",1275,123601,123602,123603,123604";
@@ -242,7 +246,7 @@ namespace GameServers
                         replies.Add(new Reply(10).Int(0));
                         break;
                     }
-                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), big player draw state (0), mount info, 1071 map enter " + MapId + "#" + MapLine + ", 222 open systems " + string.Join(",", OpenSystems));
+                    Program.Log("game: 9 enter game as " + role.Name + " -> 10 (100), 11 character load, story record (none), big player draw state (0), mount info, 1071 map enter " + MapId + "#" + MapLine + ", 222 open systems " + string.Join(",", OpenSystems) + ", 134 attack mode " + role.AttackMode);
                     replies.Add(new Reply(10).Int(100));
                     replies.Add(CharacterLoad(role));
                     // An empty list of finished stories is an empty protobuf body.
@@ -259,11 +263,25 @@ namespace GameServers
                     foreach (int system in OpenSystems)
                         systems.Int(system).Int(1);
                     replies.Add(systems);
+                    replies.Add(new Reply(134).Int(role.AttackMode));
                     break;
                 }
                 case 157:
                     replies.Add(new Reply(158));
                     break;
+                case 133:
+                {
+                    // The hero's attack mode change: the server takes the mode asked for and notifies it (134).
+                    int mode = request.Int();
+                    Role role;
+                    lock (m_Lock)
+                        m_Entered.TryGetValue(userId ?? "", out role);
+                    if (role != null)
+                        role.AttackMode = mode;
+                    Program.Log("game: request 133 change attack mode " + mode + " -> 134 (" + mode + ")");
+                    replies.Add(new Reply(134).Int(mode));
+                    break;
+                }
                 case 619:
                 {
                     // A world chat line and the bag position of the item it links. The chat server hands each

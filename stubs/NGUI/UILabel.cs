@@ -32,6 +32,7 @@ public class UILabel : UIWidget
 	/// <summary>An emoticon code in chat text: '#', one to five word characters, then '$'.</summary>
 	private static readonly Regex EmotionCode = new Regex("#\\w{1,5}\\$");
 
+	[SerializeField]
 	protected string mText = "";
 	protected int mFontSize = 16;
 	protected UIFont mFont;
