@@ -1,16 +1,10 @@
 // Stand-in for the game server (TCP): answers the login path the way the client expects (1 authenticate -> 2,
 // 3 list characters -> 4, 5 create -> 6, 9 enter game -> 10, 11 character load, the finished-story record,
-<<<<<<< HEAD
-// the big player draw's state, the hero's mount, 1071 map enter (with its attack modes) and 222 the open systems;
-// 157 ping -> 158; 619 world chat -> 620, the line handed back to its sender; the world and border boss windows'
-// requests WorldBoss 100 and BorderBoss 100 -> their boss lists; the sit and stand-up requests onLineMeditation 100
-// and 200 -> 126 the hero's sitting state), keeps the roles created while it
-=======
 // the big player draw's state, the hero's mount, 1071 map enter (with its attack modes), 222 the open systems and
 // 134 the hero's attack mode; 157 ping -> 158; 133 change attack mode -> 134 with the mode asked for; 619 world
 // chat -> 620, the line handed back to its sender; the world and border boss windows'
-// requests WorldBoss 100 and BorderBoss 100 -> their boss lists), keeps the roles created while it
->>>>>>> issue-57
+// requests WorldBoss 100 and BorderBoss 100 -> their boss lists; the sit and stand-up requests onLineMeditation 100
+// and 200 -> 126 the hero's sitting state), keeps the roles created while it
 // runs, and logs every other request with its id and length (a system request 218 with the system's name and
 // talk id). Nothing more: it is not a game server.
 using System;
