@@ -51,6 +51,13 @@ public class DrawerWindowTests
                 PlayerLoopStandIn.RunFrames(5);
                 // The window's opening request reaches the game server.
                 Assert.True(request == null || PlayerLoopStandIn.RunUntil(() => Count(written(), request) > sent, 1000, 2), request);
+                if (uid == 1034)
+                {
+                    // The rows read their names: type 1 is HP, not one of the attack's ends (PropertyDefine).
+                    AttributeData character = LoginFlow.Find(Frame + "/Whole/AfMenuContent/attributepanel(Clone)").GetComponent<AttributeData>();
+                    Assert.EndsWith("HP", character.hpType.text);
+                    Assert.EndsWith("Attack", character.atkType.text);
+                }
                 if (uid == 1036)
                 {
                     // Each of the job's skills (_skill_type) shows in one slot only, and the main panel's bar holds none
@@ -61,6 +68,12 @@ public class DrawerWindowTests
                     RotaryContrillerView bar = UnityEngine.Object.FindObjectOfType<RotaryContrillerView>();
                     foreach (List<int> skills in new[] { bar.SkillSort(new List<int>(jobSkills)), bar.ButtonTrans.Take(8).Select(b => b.ButtonID).Where(id => id != 0).ToList() })
                         Assert.Equal(skills.Distinct().Count(), skills.Count);
+                    // A click on the last slot shows that skill's name.
+                    LoginFlow.Click(Frame + "/Whole/AfMenuContent/skillpanel3d(Clone)/skillParents/9/itemPrefab(Clone)/Btn_ClickSkill");
+                    PlayerLoopStandIn.RunFrames(2);
+                    string name = JsonDB.Get_skilldefDB(window.skillParentsList[9].GetComponentInChildren<SkillPanelItem3DData>().skillId)._t_name;
+                    Assert.NotEmpty(name);
+                    Assert.Equal(name, window.label_SkillName.text);
                 }
                 if (uid == 1233)
                 {
