@@ -102,9 +102,9 @@ namespace AllaNor
                 mQueue.RemoveFirst();
             }
             mQueue.Clear();
-            // Requests with ClearStillCallback are appended from last to first, so their order
-            // ends reversed.
-            for (int i = stillExist.Count - 1; i >= 0; --i)
+            // Requests with ClearStillCallback are appended from first to last, so their order
+            // is kept.
+            for (int i = 0; i < stillExist.Count; ++i)
             {
                 mQueue.AddLast(stillExist[i]);
             }
