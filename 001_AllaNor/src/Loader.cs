@@ -275,14 +275,14 @@ namespace AllaNor
                     if (!info.NeedDecode)
                     {
                         AssetBundle tempAssetBundle = www.assetBundle;
-                        string[] assetNames = tempAssetBundle.GetAllAssetNames();
+                        string[] assetNames = tempAssetBundle != null ? tempAssetBundle.GetAllAssetNames() : null;
                         if (assetNames != null && assetNames.Length > 0)
                         {
                             AssetBundleRequest request = tempAssetBundle.LoadAssetAsync(assetNames[0]);
                             yield return request;
                             result = request.asset;
                         }
-                        if (info.AssetBundleUnloadFalse)
+                        if (tempAssetBundle != null && info.AssetBundleUnloadFalse)
                         {
                             tempAssetBundle.Unload(false);
                         }
