@@ -51,9 +51,8 @@ public class AFAttachUILabel : MonoBehaviour {
             case UIWidget.Pivot.Left:
             case UIWidget.Pivot.BottomLeft:
                 {
-                    if (isLeft)
-                        posX -= size;
-                    else
+                    // 左对齐时label左边缘即为其位置
+                    if (!isLeft)
                         posX += size;
                     break;
                 }
