@@ -23,9 +23,9 @@ public class AFLoading : MonoBehaviour
 
     private void Update()
     {
-        // Dividing by timeScale keeps the spin independent of game speed. A timeScale of 0 makes
-        // time infinite, and the icon still turns once per frame.
-        time += Time.deltaTime / Time.timeScale;
+        // Unscaled time keeps the spin independent of game speed. With a timeScale of 0
+        // the icon still turns once per frame.
+        time += Time.unscaledDeltaTime;
         // Since 0.01 s is below one frame at normal rates, this in practice rotates -8° about Z
         // every frame.
         if (time >= 0.01f)
