@@ -185,4 +185,42 @@ public class GameServerTests
             servers.Dispose();
         }
     }
+
+    /// <summary>
+    /// AFSocket's reassembly of frames that TCP splits: a read that ends two bytes into the next frame's
+    /// header keeps those two bytes, and the next read completes that frame without decoding the first again.
+    /// </summary>
+    [Fact]
+    public void AFrameSplitInsideTheNextHeaderIsDecodedOnce()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject uiRoot = new GameObject("UI Root");
+        uiRoot.SetActive(false);
+        typeof(UIMsgReceive).GetProperty("instance").SetValue(null, uiRoot.AddComponent<UIMsgReceive>());
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        try
+        {
+            AFSocket socket = new GameObject("net").AddComponent<AFSocket>();
+            socket.OnStartConnect_Click("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            using (TcpClient peer = listener.AcceptTcpClient())
+            {
+                // Two frames of an 8-byte body each: the header holds the frame length (12) under the mask.
+                uint header = 12u ^ 0xc5f8b67f;
+                byte[] frame = { (byte)(header >> 24), (byte)header, (byte)(header >> 8), (byte)(header >> 16), 0, 0, 0, 0, 0, 0, 0, 0 };
+                NetworkStream stream = peer.GetStream();
+                stream.Write(frame, 0, frame.Length);
+                stream.Write(frame, 0, 2);
+                Assert.True(PlayerLoopStandIn.RunUntil(() => socket.msgBuffer != null && socket.msgBuffer.Count == 1, 500, 5));
+                stream.Write(frame, 2, frame.Length - 2);
+                Assert.True(PlayerLoopStandIn.RunUntil(() => socket.msgBuffer.Count > 1, 500, 5));
+                PlayerLoopStandIn.RunFrames(5);
+                Assert.Equal(2, socket.msgBuffer.Count);
+            }
+        }
+        finally
+        {
+            listener.Stop();
+        }
+    }
 }

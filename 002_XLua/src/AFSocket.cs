@@ -77,7 +77,7 @@ public class AFSocket : MonoBehaviour
         }
         else
         {
-            InitSocket(_ip, _port, GetSocketIPArray(_ip));
+            InitSocket(_ip, _port, null);
         }
     }
     /// <summary>
@@ -201,7 +201,7 @@ public class AFSocket : MonoBehaviour
                     cacheBuffer.Dequeue();
                     InterMsg.ByteArray nextRev = cacheBuffer.Peek();
 
-                    int readStart = 0;
+                    int readStart = currRev.rpos;
                     if (mMsgLengthReaded && currRev.rpos >= 4)
                     {
                         readStart = currRev.rpos - 4;
@@ -450,7 +450,7 @@ public class GameUnityWebRequest : MonoBehaviour
             //下载文件 
             yield return webRequest.SendWebRequest();
             //判断下载状态
-            if (webRequest.result == UnityWebRequest.Result.ConnectionError)
+            if (webRequest.result != UnityWebRequest.Result.Success)
             {
                 LoggerHelper.Error("Download Error:" + webRequest.error);
                 if (loadCompleted != null)
@@ -480,7 +480,7 @@ public class GameUnityWebRequest : MonoBehaviour
             //发送web请求
             yield return webRequest.SendWebRequest();
             //根据返回状态进行回调
-            if (webRequest.result == UnityWebRequest.Result.ConnectionError)
+            if (webRequest.result != UnityWebRequest.Result.Success)
             {
                 LoggerHelper.Error("Upload Sound!" + webRequest.error);
                 if (loadCompleted != null)
