@@ -109,9 +109,8 @@ public class AddFriendPanelData : MonoBehaviour
     /// </summary>
     public void SendMsg()
     {
-        // Sends the window name with a trailing space, unlike the "friendwnd" used in Start and
-        // ChangeFriends.
-        Global.mInterClient.LuaMsg("friendwnd ", 100, "");
+        // Sends the same window name, "friendwnd", used in Start and ChangeFriends.
+        Global.mInterClient.LuaMsg("friendwnd", 100, "");
     }
 
     /// <summary>
