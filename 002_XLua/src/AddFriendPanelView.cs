@@ -122,6 +122,7 @@ public class AddFriendPanelView : MonoBehaviour
                         //销毁所有item
                         foreach (Transform node in mFriendItemParant_grid.transform)
                         {
+                            node.gameObject.SetActive(false);
                             Destroy(node.gameObject);
                         }
                         //创建推荐好友
@@ -155,6 +156,7 @@ public class AddFriendPanelView : MonoBehaviour
                         var feed = fie.recommends;
                         foreach (Transform node in mFriendItemParant_grid.transform)
                         {
+                            node.gameObject.SetActive(false);
                             Destroy(node.gameObject);
                         }
                         foreach (var item in feed)
@@ -178,7 +180,7 @@ public class AddFriendPanelView : MonoBehaviour
     public void SendMsg()
     {
         //请求推荐好友的数据
-        Global.mInterClient.LuaMsg("friendwnd ", 100, "");
+        Global.mInterClient.LuaMsg("friendwnd", 100, "");
     }
     void CreateRecommendFriends(FriendWndMsg.MSG_S2C_FriendRecommendNode node)
     {
