@@ -249,14 +249,14 @@ public class AfMenuControllerView : MonoBehaviour
             else
             {
                 int uid = 0;
+                string source = item._DB._button_name;
                 //如果是外部跳转则UIID"#"后面为需要外部参数
-                if (item._DB._button_name.Contains("#"))
+                if (source.Contains("#"))
                 {
-                    // This writes the cut value back into the shared item definition, so the "#"
-                    // part is gone for every later reader.
-                    item._DB._button_name = item._DB._button_name.Split('#')[0];
+                    // The cut value is kept in a local copy; the shared item definition is left as is.
+                    source = source.Split('#')[0];
                 }
-                if (int.TryParse(item._DB._button_name, out uid))
+                if (int.TryParse(source, out uid))
                 {
                     if (afFullShield.curMenu.Contain(SystemOpenUtil.GetAfWindowPanelId(uid)))
                     {
@@ -342,12 +342,13 @@ public class AfMenuControllerView : MonoBehaviour
             else
             {
                 int uid = 0;
+                string source = item._DB._button_name;
                 //如果是外部跳转则UIID"#"后面为需要外部参数
-                if (item._DB._button_name.Contains("#"))
+                if (source.Contains("#"))
                 {
-                    item._DB._button_name = item._DB._button_name.Split('#')[0];
+                    source = source.Split('#')[0];
                 }
-                if (int.TryParse(item._DB._button_name, out uid))
+                if (int.TryParse(source, out uid))
                 {
                     if (afFullShield.curMenu.Contain(SystemOpenUtil.GetAfWindowPanelId(uid)))
                     {
