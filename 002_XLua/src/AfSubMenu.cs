@@ -29,6 +29,7 @@ public class AfSubMenu : MonoBehaviour {
         }
         subNames.Clear();
         subBtns.Clear();
+        curNameIndex = -1;
     }
 
     /// <summary>
@@ -81,8 +82,8 @@ public class AfSubMenu : MonoBehaviour {
             box.size = new Vector2 (uiwidth, 149.9f);
             box.center = new Vector2 (box.center.x, -15.7f);
 
-            // curNameIndex is set only when a name equals hightlight. If none match, it keeps the
-            // index from the previous show.
+            // curNameIndex is set only when a name equals hightlight. If none match, it stays at
+            // -1 as set by Close.
             if (names[i] == hightlight) {
                 GuildUtil.SelectButtonSprite (sp);
                 curNameIndex = i;
@@ -134,8 +135,8 @@ public class AfSubMenu : MonoBehaviour {
             box.size = new Vector2 (uiwidth, 149.9f);
             box.center = new Vector2 (box.center.x, -15.7f);
 
-            // curNameIndex is set only on a match with hightlight. Otherwise the previous index
-            // remains and may suppress a click.
+            // curNameIndex is set only on a match with hightlight. Otherwise it stays at -1 as
+            // set by Close.
             if (names[i] == hightlight) {
                 GuildUtil.SelectButtonSprite (sp);
                 curNameIndex = i;
