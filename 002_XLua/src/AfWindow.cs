@@ -118,10 +118,14 @@ public class AfWindow : MonoBehaviour {
             LoggerHelper.Error("CheckValid fun ---> msg is null!");
         }
         msg = CheckMenuAndJsonFile(msg, out menuInfo);
+        if (msg == null) {
+            return null;
+        }
 
         var curMenuItem = menuInfo.Get(msg.menuUid);
         if (curMenuItem == null) {
             LoggerHelper.Debug("子菜单===值有误==="+ msg.menuUid);
+            return null;
         }
 
         if (!curMenuItem.HasSub()) {
@@ -344,7 +348,7 @@ public class AfWindow : MonoBehaviour {
         menu.nolist = (bool)data[Menu.KEY_NOLIST];
         if (data.ContainsKey (Menu.KEY_PANELTYPE))
         {
-            menu.panelType = (int)data[Menu.KEY_PANELTYPE];
+            menu.panelType = System.Convert.ToInt32(data[Menu.KEY_PANELTYPE]);
         }
         else
         {

@@ -170,6 +170,10 @@ public class AfWindowMgrView : MonoBehaviour
         // CheckValid returns the message to use from here on and fills extend_menu through the out
         // parameter.
         FullShieldWindowMsg shieldMsg = AfWindow.CheckValid(msg, out extend_menu);
+        if (shieldMsg == null)
+        {
+            return;
+        }
         extend_menu = MenuFilter(extend_menu, shieldMsg.option.jsonFileName);
 
         if (extend_menu.nolist && string.IsNullOrEmpty(extend_menu.title))
