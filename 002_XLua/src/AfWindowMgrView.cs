@@ -242,6 +242,11 @@ public class AfWindowMgrView : MonoBehaviour
             curWindow = obj.AddComponent<AfWindow>();
             InitFullShiled(curWindow);
         }
+        else
+        {
+            LoggerHelper.Debug("error, 不支持的菜单样式:" + item.Style);
+            return;
+        }
 
         // LastTitle is updated before the window is shown, so the next Show compares against this
         // menu.
