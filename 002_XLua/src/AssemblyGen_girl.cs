@@ -303,8 +303,7 @@ public class PowerBossPanelItemData : UnityEngine.MonoBehaviour
             this.downtime += this.ts.Hours * 3600;
             this.downtime += this.ts.Minutes * 60;
             this.downtime += this.ts.Seconds;
-            // Once elapsed time passes mtime, nothing is written and the loop keeps yielding each
-            // frame, leaving the last text in place until the coroutine is stopped.
+            // Once elapsed time passes mtime, the refresh text is written and the coroutine ends.
             if (mtime >= this.downtime)
             {
                 this.lefttime = mtime - this.downtime;
@@ -343,6 +342,11 @@ public class PowerBossPanelItemData : UnityEngine.MonoBehaviour
                         this.displaysec
                     });
                 }
+            }
+            else
+            {
+                this.fresh_lbl.text = refreshText;
+                yield break;
             }
             yield return null;
         }
