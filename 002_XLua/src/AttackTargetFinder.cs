@@ -57,6 +57,10 @@ public class AttackTargetFinder
         }
 
         int index = Player3DMoveUtil.FindMinIndex(distList);
+        if (distList[index] >= 99999f)
+        {
+            return null;
+        }
         return candList[index];
     }
 
