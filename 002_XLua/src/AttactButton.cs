@@ -38,7 +38,7 @@ public class AttactButton : MonoBehaviour
         }
         if (rotaryButton.mCDBegin)
         {
-            rotaryButton.mCurCDTime += Time.deltaTime / Time.timeScale;
+            rotaryButton.mCurCDTime += Time.unscaledDeltaTime;
             // Fill goes from 0 to 1 over mCDTime seconds, 10 by default; at half time it is 0.5.
             rotaryButton.SetCDFillAMount(rotaryButton.mCurCDTime / mCDTime);
             if (rotaryButton.spriteCD.fillAmount >= 1)
