@@ -31,6 +31,11 @@ public class AttributeChangePanelData : MonoBehaviour
 		MsgDispatch.AddListener(100098, new Action<object>(this.OnAttributeChange));
 	}
 
+	private void OnDestroy()
+	{
+		MsgDispatch.RemoveListener(100098, new Action<object>(this.OnAttributeChange));
+	}
+
 	private void OnAttributeChange(object param)
 	{
 		bool isEnterGameOver = Global.mInterClient.isEnterGameOver;
