@@ -17,6 +17,7 @@ public class AudioManager : MonoBehaviour
 	private string curLoginAudioID = "";
 	private string curBgAudioID = "";
 	private string curNpcAudioID = "";
+	private HashSet<string> pendingMusicIDList = new HashSet<string>();
 	private Coroutine npcCor;
 	private bool reduceLoginMusic = false;
 	/// <summary>
@@ -299,8 +300,9 @@ public class AudioManager : MonoBehaviour
 	    {
 	        this.audioDic.Add(clipName, clip);
 	    }
+	    bool requestedAsMusic = pendingMusicIDList.Remove(clipName);
 	    // Checks pending login, then background, then NPC ids in that order. A clip matching none
-	    // of them is played as a sound effect.
+	    // of them is played as a sound effect unless it was requested as music.
 	    if (curLoginAudioID.Equals(clipName))
 	    {
 	        curLoginAudioID = "";
@@ -316,6 +318,10 @@ public class AudioManager : MonoBehaviour
 	    {
 	        this.curNpcAudioID = "";
 	        this.PlayNPCTalkVoice(clipName);
+	    }
+	    else if (requestedAsMusic)
+	    {
+	        // A newer music request replaced this one; the clip stays cached and is not played.
 	    }
 	    else
 	    {
@@ -375,6 +381,7 @@ public class AudioManager : MonoBehaviour
 	        if (!hasLoadAudioIDList.Contains(id))
 	        {
 	            curBgAudioID = id;
+	            pendingMusicIDList.Add(id);
 	            hasLoadAudioIDList.Add(id);
 	            Global.netload.LoadGameAudioAsset(id, LoadAudioDone, null, "audio", true, true, SourceLoderType.STREAM);
 	            return;
@@ -458,6 +465,7 @@ public class AudioManager : MonoBehaviour
 	            // Unlike the music paths there is no return here, but the else branch is skipped
 	            // anyway.
 	            curNpcAudioID = id;
+	            pendingMusicIDList.Add(id);
 	            hasLoadAudioIDList.Add(id);
 	            Global.netload.LoadGameAudioAsset(id, LoadAudioDone, null, "audio", true, true, SourceLoderType.STREAM);
 	        }
