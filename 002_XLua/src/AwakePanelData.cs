@@ -329,6 +329,7 @@ public class AwakePanelData : MonoBehaviour
                     //转生BOSS推荐战力
                     suggestValue_label.text = Global.GetTip("AddPown_1", next._need_power);
                     bossName_label.text = "[43BA27FF]"+ monDef._name;
+                    MakeMaterialItems(next);
 
                 }
                 else
@@ -580,6 +581,11 @@ public class AwakePanelData : MonoBehaviour
         else//转生属性
         attribute = current._attributecolumn.Split('|');
         string[] attribute2 = db._attributecolumn.Split('|');
+        foreach (object oj in shuxingItems_grid.transform)
+        {
+            Transform tf = (Transform)oj;
+            GameObject.Destroy(tf.gameObject);
+        }
 
         // Arrows are only shown for rows that will be filled, capped at showAttriNum, and all
         // hidden at the top tier.
@@ -628,7 +634,7 @@ public class AwakePanelData : MonoBehaviour
         }
 
         // Rows are added by AddWidget, so the grid must be repositioned after all are created.
-        shuxingItems_grid.Reposition();
+        shuxingItems_grid.repositionNow = true;
 
 
 
@@ -639,7 +645,11 @@ public class AwakePanelData : MonoBehaviour
     /// </summary>
     private void MakeUnlockFunc(awakenDB db)
     {
-        
+        foreach (object oj in itemsParent_grid.transform)
+        {
+            Transform tf = (Transform)oj;
+            GameObject.Destroy(tf.gameObject);
+        }
         if (!string.IsNullOrEmpty(db._titleid))
         {
             AwakePanelItemData item = Global.AddWidget<AwakePanelItemData>(itemsParent_grid.transform, AwakePanelItem_pref);
