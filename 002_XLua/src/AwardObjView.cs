@@ -19,8 +19,7 @@ public class AwardObjView : MonoBehaviour
 
     #region 参数
     /// <summary>
-    /// Maps item id to total count. It is never cleared, so each SetData call adds to the totals
-    /// from earlier calls.
+    /// Maps item id to total count. It is cleared at the start of each SetData call.
     /// </summary>
     Dictionary<int, int> awardDic = new Dictionary<int, int>();
     List<PubItemView> Item_list = new List<PubItemView>();
@@ -77,6 +76,7 @@ public class AwardObjView : MonoBehaviour
     public void SetData(string _award,HelpThreeItemView _helpThreeItem = null)
     {
         this.panelData = _helpThreeItem;
+        this.awardDic.Clear();
         string[] str = _award.Split('|');
         for (int i = 0; i < str.Length; i++)
         {
@@ -111,10 +111,10 @@ public class AwardObjView : MonoBehaviour
             itemParam.mTypeID = key;
             itemParam.mZipNum = this.awardDic[key];
             itemParam.mLocalScale = new Vector3(0.85f, 0.85f, 0.85f);
-            // Item views are reused by position. Surplus old views are neither hidden nor cleared,
-            // but awardDic only grows, so no view goes spare.
+            // Item views are reused by position. Surplus old views are hidden after the loop.
             if (index < oldCount)
             {
+                Item_list[index].gameObject.SetActive(true);
                 Item_list[index].Create(itemParam);
             }
             else
@@ -123,6 +123,10 @@ public class AwardObjView : MonoBehaviour
                 Item_list.Add(item);
             }
             index++;
+        }
+        for (int i = index; i < oldCount; i++)
+        {
+            Item_list[i].gameObject.SetActive(false);
         }
         this.item_grid.Reposition();
         this.awardItemSv.ResetPosition();
