@@ -72,11 +72,12 @@ public class BangPaiWageView : MonoBehaviour
     }
 
     /// <summary>
-    /// The listeners added in AddListeners are never removed here, so they stay registered after
-    /// this view is destroyed.
+    /// Removes the listeners added in AddListeners.
     /// </summary>
     private void RemoveListeners()
     {
+        MsgDispatch.RemoveListener("Guild_WagePanel", new Action<object>(this.UpdataPanel));
+        MsgDispatch.RemoveListener("Guild_GetWage", new Action<object>(this.UpdataWage));
     }
 
     private void SetData()
