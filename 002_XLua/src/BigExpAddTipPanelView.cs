@@ -90,7 +90,7 @@ public class BigExpAddTipPanelView : CustomBehavior
             mOldExp = 0;
             mNewExp = exp;
             mDifference = exp;
-            mDifferenceABS = exp;
+            mDifferenceABS = exp < 0 ? -exp : exp;
         }
 
         expNum_lbl.text = mOldExp.ToString();
