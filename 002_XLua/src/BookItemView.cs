@@ -96,11 +96,12 @@ public class BookItemView : MonoBehaviour
         up.IsSetGrey = !canUse;
 		Global.SetGreyRecursively(gameObject, !canUse);
 
-        // The first PubItemView under item_tf is reused and refilled. Only a freshly created icon
-        // also sets the name, so on reuse the name label keeps its last text.
+        // The first PubItemView under item_tf is reused and refilled. The name is set in both
+        // cases.
         if (item_tf.childCount > 0)
         {
             item_tf.GetChild(0).GetComponent<PubItemView>().Create(up);
+            SetItem();
         }
         else
         {
