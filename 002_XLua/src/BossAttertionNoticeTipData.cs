@@ -113,6 +113,12 @@ public class BossAttertionNoticeTipData : MonoBehaviour
         MsgDispatch.AddListener(DataLibrary.NewBossViewData.CrossServer_List_Data, UpdateCrossServerListData);
     }
 
+    void OnDestroy()
+    {
+        MsgDispatch.RemoveListener(DataLibrary.NewBossViewData.Boss_Refresh_Notice, UpdateBossRefrshNotice);
+        MsgDispatch.RemoveListener(DataLibrary.NewBossViewData.CrossServer_List_Data, UpdateCrossServerListData);
+    }
+
     /// <summary>
     /// int.MaxValue means no fatigue value is known.
     /// </summary>
