@@ -114,7 +114,10 @@ public class BossPrivilegeItemData : MonoBehaviour
           if (this.freeAwardItem == null)
             this.freeAwardItem = Global.uiMsgReceive.CreatPubItem(param);
           else
+          {
+            this.freeAwardItem.gameObject.AFShow();
             this.freeAwardItem.Create(param);
+          }
         }
         else
         {
@@ -128,6 +131,7 @@ public class BossPrivilegeItemData : MonoBehaviour
           bufftriggerDB bufftriggerDb = DisplayGround.GetBufftriggerDB(result1, result2);
           if (bufftriggerDb != null)
             this.skillIcon_spr.spriteName = bufftriggerDb._icon;
+          this.skillIcon_go.name = StringHelper.BuildString((object) 0, "_", (object) result1, "_", (object) result2);
         }
         // index1 counts pooled item views in use and index2 counts pooled skill buttons. Both fill
         // their pools from the front, so leftovers sit at the tail.
@@ -176,6 +180,7 @@ public class BossPrivilegeItemData : MonoBehaviour
                 {
                   GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.skillIcon_go, this.specialItem_grid.transform);
                   UIEventListener.Get(gameObject).onClick = new UIEventListener.VoidDelegate(this.SkillIconClick);
+                  gameObject.AFShow();
                   gameObject.transform.AFReset();
                   // Two drag components let a drag on the icon scroll both the inner reward list
                   // and the outer second_sv.
@@ -189,16 +194,18 @@ public class BossPrivilegeItemData : MonoBehaviour
                 // 1 (3005) as the buff id, so this layout must keep the id second.
                 this.paySkillBtnList[index2].name = StringHelper.BuildString((object) index3, "_", (object) result1, "_", (object) result2);
                 this.paySkillBtnList[index2].GetComponentInChildren<UISprite>().spriteName = bufftriggerDb._icon;
+                transform = this.paySkillBtnList[index2].transform;
+                ++index2;
               }
-              transform = this.paySkillBtnList[index2].transform;
-              ++index2;
+              else
+                continue;
             }
             // The grid is repositioned after each entry so the entry's transform is in place
             // before its tip is attached.
             this.specialItem_grid.Reposition();
             // Claimed tips are indexed by entry position (index3), not by pool slot. Each tip is
             // parented under its entry's view and placed 10 units below it.
-            if (index3 >= this.payAwardGetTipsList.Count)
+            while (index3 >= this.payAwardGetTipsList.Count)
             {
               GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.normalGetTips_go);
               this.payAwardGetTipsList.Add(gameObject);
@@ -276,9 +283,10 @@ public class BossPrivilegeItemData : MonoBehaviour
           {
             for (int index = 0; index < this.payAwardGetTipsList.Count; ++index)
             {
-              // A tip shows only when the item view at the same index is active, so the tip index
-              // is matched against the item pool index.
-              if (index < this.payAwardItemList.Count && this.payAwardItemList[index].gameObject.activeSelf)
+              // A tip shows only when the view it is parented under is active and currently holds
+              // the entry at the same index, read from the view name.
+              Transform tipParent = this.payAwardGetTipsList[index].transform.parent;
+              if (tipParent != null && tipParent.gameObject.activeSelf && tipParent.name.StartsWith(index.ToString() + "_"))
                 this.payAwardGetTipsList[index].AFShow();
             }
           }
