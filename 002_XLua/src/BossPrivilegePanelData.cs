@@ -811,6 +811,7 @@ public class BossPrivilegePanelData : MonoBehaviour
         if(allFreeGot)
         {
             checkedCount = 0;
+            allPayGot = this.panelData.nPayAwardState.Count >= stateCount;
             for(payIndex = 0; payIndex < this.panelData.nPayAwardState.Count; payIndex++)
             {
                 for(payBit = 0; payBit < 32; payBit++)
@@ -909,6 +910,11 @@ public class BossPrivilegePanelData : MonoBehaviour
                         else
                         {
                             this.buyTipsSkillItemList[skillCount].gameObject.AFShow();
+                        }
+                        bufftriggerDB tipBuffDB = DisplayGround.GetBufftriggerDB(keyValuePair.Key, keyValuePair.Value);
+                        if(tipBuffDB != null)
+                        {
+                            this.buyTipsSkillItemList[skillCount].GetComponentInChildren<UISprite>().spriteName = tipBuffDB._icon;
                         }
                         // Named "0_buffId_level" so the shared SkillIconClick can read the buff
                         // id.
