@@ -116,11 +116,11 @@ public class BpItemLView : MonoBehaviour
     // 刷新节点数据
     public void RefreshInfo(GuildSkill.GuildSkillNode skillData = null)
     {
-        // Unlike InitShowInfo, this assumes a table row exists and skips the learned-level check,
-        // so the requirement text shows whenever the interior level is too low.
+        // Unlike InitShowInfo, this skips the learned-level check, so the requirement text shows
+        // whenever a table row exists and the interior level is too low.
         selfDb = GetPanelLogic().GetGuild_SkillDB(skillId, skillData.nSkillStudyLv);
 
-        if (nInteriorLevel < selfDb._guildStudyNeedMartialClubLv )
+        if (selfDb != null && nInteriorLevel < selfDb._guildStudyNeedMartialClubLv )
         {
             level_lbl.text = Global.GetTip("BpSkill_Tip_2", selfDb._guildStudyNeedMartialClubLv);
         }
