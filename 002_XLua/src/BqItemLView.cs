@@ -199,7 +199,12 @@ public class BqItemLView : UnityEngine.MonoBehaviour
         {
             // Consume entries are split on '|' and each entry is "itemId;count"; for example
             // "1001;3|1002;5" requires 3 of item 1001 and 5 of item 1002.
-            string[] str = GetPanelLogic().GetTreasureWareFusionDB(this.GetBqItemData.nId)._consumeId.Split('|');
+            if (this.GetBqItemData == null)
+                return;
+            TreasureWareFusionDB fusionItem = GetPanelLogic().GetTreasureWareFusionDB(this.GetBqItemData.nId);
+            if (fusionItem == null)
+                return;
+            string[] str = fusionItem._consumeId.Split('|');
 
             if (true)
             {
