@@ -43,6 +43,11 @@ public class BuffItemLogic
     private void LogicOnDestroy(object param)
     {
         MsgDispatch.RemoveListener("BuffItemData_Awake", Awake);
+        if (expWineBuffIs && timeCor != null)
+        {
+            Global.uiMsgReceive.StopCoroutine(timeCor);
+            timeCor = null;
+        }
     }
 
     private void LogicStart(object param)
