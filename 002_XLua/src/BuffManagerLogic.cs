@@ -161,6 +161,10 @@ public class BuffManagerLogic
             data.buff_go.AFHide();
             return;
         }
+        if (data.isMainBuff)
+        {
+            data.buff_go.AFShow();
+        }
     }
     // 创造单个图标
     BuffIconData MakeIcon()
