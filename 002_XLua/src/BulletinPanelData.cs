@@ -98,10 +98,12 @@ public class BulletinPanelData : MonoBehaviour
     private void CreateReword(bulletinDB db, Transform parent)
     {
         // Old reward icons are destroyed first so each reply rebuilds the list. Destroy is
-        // deferred until the end of the frame, so the Reposition below still sees the old
-        // children.
-        foreach (Transform t in parent)
+        // deferred until the end of the frame, so the old children are detached first and the
+        // Reposition below does not see them.
+        for (int c = parent.childCount - 1; c >= 0; c--)
         {
+            Transform t = parent.GetChild(c);
+            t.SetParent(null);
             UnityEngine.Object.Destroy(t.gameObject);
         }
         // Awards look like "typeId;count|typeId;count"; each is placed 78 units apart. A malformed
