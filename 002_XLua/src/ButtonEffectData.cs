@@ -55,8 +55,8 @@ public class ButtonEffectData : MonoBehaviour
         Dictionary<string, object> _dicParam = new Dictionary<string, object>();
         _dicParam.Add("this", this);
         _dicParam.Add("param", buttonColor);
-        // The message name here is the same one SetActive sends, so the receiver gets a
-        // ButtonColor where SetActive gives a bool.
-        MsgDispatch.SendMsg("buttonEffect_SetActive", _dicParam, true);
+        // The message name follows the same pattern as the other methods, so the receiver gets a
+        // ButtonColor on its own message.
+        MsgDispatch.SendMsg("buttonEffect_ChangeColor", _dicParam, true);
     }
 }
