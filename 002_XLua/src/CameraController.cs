@@ -392,7 +392,8 @@ public class CameraController : MonoBehaviour
             cameraTarget = DisplayMap.mTarget.mDoubleMountMain.CameraTarget;
         }
         // Re-applied every frame because the target transform can change with mounting.
-        cameraTarget.localPosition = new Vector3(0, cameraTargetHeight, 0f);
+        if (cameraTarget != null)
+            cameraTarget.localPosition = new Vector3(0, cameraTargetHeight, 0f);
 
         if (cameraTarget != null)
         {
