@@ -79,6 +79,12 @@ public class CameraEffect : MonoBehaviour
         // its first model.
         stopPreLoad = false;
 
+        if (delayCloseCoroutine != null)
+        {
+            StopCoroutine(delayCloseCoroutine);
+        }
+        delayCloseCoroutine = StartCoroutine(DelayToCloseLoading());
+
         LoadNextNpc(npcList, 0);
     }
 
