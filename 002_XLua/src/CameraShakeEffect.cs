@@ -426,6 +426,8 @@ public class CameraShakeEffect : MonoBehaviour
         // playingScale is cleared first so the shakes do not stay paused if the zoom exits early.
         if (!isScaling || !ResetScaleValue(shakeId))    //缩放结束或重置缩放相关数据失败，结束协程
         {
+            yield return null;
+            EndScale();
             yield break;
         }
 
