@@ -155,7 +155,7 @@ public class CampWarPanelView : MonoBehaviour
     }
 
     /// <summary>
-    /// Lines past announceList.Count from an earlier call stay in their last state; only used lines
+    /// Lines past announceList.Count from an earlier call are hidden; only used lines
     /// are shown again.
     /// </summary>
     void SetArrow()
@@ -174,6 +174,10 @@ public class CampWarPanelView : MonoBehaviour
             }
             goLine.AFShow();
             SetLine(this.pointDic[this.Info.announceList[i].nAttackCountryId], this.pointDic[this.Info.announceList[i].nDefenseCountryId], goLine);
+        }
+        for (int i = this.Info.announceList.Count; i < this.lineList.Count; i++)
+        {
+            this.lineList[i].AFHide();
         }
     }
 
