@@ -74,9 +74,11 @@ public class CardCollectPanelView : MonoBehaviour
 		}
 		else
 		{
-			// noneGo is only created on the empty path, so this line assumes an empty list came
-			// first; otherwise noneGo is still null here.
-			noneGo.AFHide();
+			// noneGo is only created on the empty path, so it may still be null here.
+			if (noneGo != null)
+			{
+				noneGo.AFHide();
+			}
 		}
 
 		string str = "";
