@@ -208,7 +208,7 @@ public class CardInfoView : CustomBehavior
         for (int j = 0; j < info.fateKeyList.Count; j++)
         {
             card_fateDB temCardFate = JsonDB.Get_card_fateDB(info.fateKeyList[j]);
-            if (i <= fadeList.Count)
+            if (i >= fadeList.Count)
             {
                 var lblFadeItem = Global.AddWidget<UILabel>(fade_tf, lblItem_lbl.gameObject);
                 lblFadeItem.text = temCardFate._name;
@@ -249,7 +249,7 @@ public class CardInfoView : CustomBehavior
                 if (!flag)
                 {
                     card_fateDB temCardFate = JsonDB.Get_card_fateDB(key);
-                    if (i <= fadeList.Count)
+                    if (i >= fadeList.Count)
                     {
                         var lblFadeItem = Global.AddWidget<UILabel>(fade_tf, lblItem_lbl.gameObject);
                         lblFadeItem.text = temCardFate._name;
@@ -408,13 +408,12 @@ public class CardInfoView : CustomBehavior
         for (int j = 0; j < info.jhFateKeyList.Count; j++)
         {
             Beauty_FateDB temCardFate = JsonDB.Get_Beauty_FateDB(info.jhFateKeyList[j]);
-            if (i <= jhFadeList.Count)
+            if (i >= jhFadeList.Count)
             {
                 var lblFadeItem = Global.AddWidget<UILabel>(river_tf, lblItem_lbl.gameObject);
                 lblFadeItem.text = temCardFate._name;
                 lblFadeItem.name = info.jhFateKeyList[j].ToString();
                 jhFadeList.Add(lblFadeItem);
-                jhFadeList[i].color = ColorFormatHelper.GetUIColor(UtilUIColor.Green);
             }
             else
             {
@@ -423,6 +422,7 @@ public class CardInfoView : CustomBehavior
 
                 GameObjectExpand.AFShow(jhFadeList[i].gameObject);
             }
+            jhFadeList[i].color = ColorFormatHelper.GetUIColor(UtilUIColor.Green);
             i++;
         }
 
@@ -444,7 +444,7 @@ public class CardInfoView : CustomBehavior
                 if (!flag)
                 {
                     Beauty_FateDB temCardFate = JsonDB.Get_Beauty_FateDB(key);
-                    if (i <= jhFadeList.Count)
+                    if (i >= jhFadeList.Count)
                     {
                         var lblFadeItem = Global.AddWidget<UILabel>(river_tf, lblItem_lbl.gameObject);
                         lblFadeItem.text = temCardFate._name;
