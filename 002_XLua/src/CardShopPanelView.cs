@@ -202,7 +202,8 @@ public class CardShopPanelView : UnityEngine.MonoBehaviour {
       __Hotfix0_GameMoneyChange.Invoke(this, param);
       return;
     } else {
-      SetMyPrice();
+      if (Info != null)
+        SetMyPrice();
     }
   }
   
