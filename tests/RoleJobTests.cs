@@ -7,7 +7,7 @@ public class RoleJobTests
 {
     /// <summary>
     /// On the role panel of the login flow, each job button (100 to 105) clicked in turn shows that job's
-    /// description; the role created after job 103 reaches the game server as job 103 and enters the game.
+    /// description, and the right arrow moves the nation highlight; the role created after job 103 reaches the game server as job 103 and enters the game.
     /// </summary>
     [Fact]
     public void EachJobButtonShowsItsJobAndTheRoleIsCreatedWithTheLastOne()
@@ -27,6 +27,12 @@ public class RoleJobTests
                     PlayerLoopStandIn.RunFrames(5);
                     Assert.Equal(Global.GetJobParam(job).mDesc1, LoginFlow.Find("UI/Camera/Login/characterpanel/desc_lbl").GetComponent<UILabel>().text);
                 }
+                // The right arrow moves the nation choice from Wei (1) to Shu (2), and the highlight with it.
+                LoginFlow.Click("UI/Camera/Login/characterpanel/weiNation_go");
+                LoginFlow.Click("UI/Camera/Login/characterpanel/r_go");
+                CharacterPanelView view = LoginFlow.Find("UI/Camera/Login/characterpanel").GetComponent<CharacterPanelView>();
+                Assert.Equal(2, view.MNation);
+                Assert.Equal("shuNation_go", view.nationSelect_tf.parent.name);
             });
             Assert.DoesNotContain("KeyNotFoundException", log.ToString());
             // The character load (11) of the role created and entered.

@@ -143,6 +143,10 @@ public class CharacterPanelView : MonoBehaviour
             }
             // The gift list is looked up by the state value NationStateDic holds for the nation,
             // not by the nation number. A nation with no state entry uses key 0.
+            for (int i = 0; i < giftItem_tf.childCount; i++)
+            {
+                giftItem_tf.GetChild(i).gameObject.SetActive(false);
+            }
             if (giftDic.ContainsKey(sta))
             {
                 for (int i = 0; i < giftDic[sta].Count; i++)
@@ -153,6 +157,7 @@ public class CharacterPanelView : MonoBehaviour
                     // past childCount.
                     if (i < giftItem_tf.childCount)
                     {
+                        giftItem_tf.GetChild(i).gameObject.SetActive(true);
                         giftItem_tf.GetChild(i).gameObject.GetComponent<PubItemView>().Create(param);
                     }
                     else
@@ -260,7 +265,7 @@ public class CharacterPanelView : MonoBehaviour
         List<int> showList = GetShowJobList(); //显示列表
         if (showList.Count > 0)
         {
-            for (int i = 0; i < showList.Count; i++)
+            while (showList.Count > 0)
             {
                 // Picks at random and removes each job that may not be shown. Returns 0 once the
                 // list is empty.
@@ -491,21 +496,7 @@ public class CharacterPanelView : MonoBehaviour
     {
         // Random.Range with ints excludes the upper bound, so this gives 1 to 4, one per nation.
         int index = UnityEngine.Random.Range(1, 5);
-        switch (index)
-        {
-            case 1:
-                WeiNationClick(null);
-                break;
-            case 2:
-                ShuNationClick(null);
-                break;
-            case 3:
-                WuNationClick(null);
-                break;
-            case 4:
-                MangNationClick(null);
-                break;
-        }
+        SelectNation(index);
 
         if (DisplayMap.CrtDependency)
         { //已经预加载了 则直接创建模型
@@ -1479,6 +1470,7 @@ public class CharacterPanelView : MonoBehaviour
         {
             MNation--;
         }
+        SelectNation(MNation);
     }
     public void RClick(GameObject go)
     {
@@ -1491,6 +1483,25 @@ public class CharacterPanelView : MonoBehaviour
         else
         {
             MNation++;
+        }
+        SelectNation(MNation);
+    }
+    private void SelectNation(int nation)
+    {
+        switch (nation)
+        {
+            case 1:
+                WeiNationClick(null);
+                break;
+            case 2:
+                ShuNationClick(null);
+                break;
+            case 3:
+                WuNationClick(null);
+                break;
+            case 4:
+                MangNationClick(null);
+                break;
         }
     }
     public void GiftClick(GameObject go)
