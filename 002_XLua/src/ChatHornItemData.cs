@@ -149,6 +149,7 @@ public class ChatHornItemData : MonoBehaviour {
         StringBuilder tmpBuilder = new StringBuilder();
         if (param.ContainsKey("title"))
         {
+            this.mTitleIcon.gameObject.SetActive(true);
             switch ((int)param["title"])
             {
                 case 201:
@@ -185,15 +186,19 @@ public class ChatHornItemData : MonoBehaviour {
             // Without a title icon the VIP icon moves left into its place.
             TransformExpand.AFSetX(this.vipIcon_spr.transform, -112);
         }        
+        GameObjectExpand.AFHide(this.vipIcon_spr.gameObject);
         if (param.ContainsKey("VipLv"))
         {
             int vipLv = Convert.ToInt32(param["VipLv"]);
             if (vipLv > 0)
             {
+                this.vipIcon_spr.gameObject.SetActive(true);
                 this.vipIcon_spr.spriteName = "img_hhslVIP" + vipLv;
                 this.vipIcon_spr.MakePixelPerfect();              
             }
         }
+        mCountryId = 0;
+        mOfficeId = 0;
         if (param.ContainsKey("countryId"))
         {
             mCountryId = (int)param["countryId"];
@@ -231,7 +236,7 @@ public class ChatHornItemData : MonoBehaviour {
 
         // Assumes "playerName" is present and is a string; otherwise the cast throws.
         string idStr = ColorFormatHelper.NewChangeSingleColor(StringHelper.GetShortName((string)param["playerName"]), 7);
-        this.mMsgLab.text = countryStr + officeStr + idStr + tmpStr + param["msg"];
+        this.mMsgLab.text += tmpBuilder.ToString() + countryStr + officeStr + idStr + tmpStr + param["msg"];
 
         
         this.mMsgLab.ShowEmotionLabel(this.mMsgLab);
