@@ -125,7 +125,7 @@ public class ChatHornPanelData : MonoBehaviour {
         }
 
         //判断聊天内容是否是表情文字
-        if (CheckIsMaxEmo(mInput.value)) {
+        if (Regex.Matches(msg, @"(#)\d{1,4}(\$)").Count > 5) {
             Global.Alert(Global.GetTip("ALERT_CHAT_EMOJI_NUM_LIMITED"));
             return;
         }
