@@ -188,6 +188,8 @@ public class ChatItemData : MonoBehaviour {
 
 	private int mMsgSystemFontSpaceYAdd = 2;
 
+	private int mMsgBaseSpacingY;
+
 	private float mRedPacketDefaultLeftOffsetX = -460;
 
 	private float mRedPacketDefaultRightOffsetX = -490;
@@ -264,6 +266,7 @@ public class ChatItemData : MonoBehaviour {
 			NGUIText.dynamicFont = Global.FontDic["A750-14"].dynamicFont;
 		}
 
+		mMsgBaseSpacingY = mMsg.spacingY;
 		mSoundTimeLab.color = ColorFormatHelper.NewGetPanelColor(NewPanelColor.brown_dark_11);
 	}
 
@@ -295,7 +298,7 @@ public class ChatItemData : MonoBehaviour {
 		}
 
 		this.bangPaiOfficeId = param.bangPai_officeId;
-		if (this.mCurChatParam.msg.Contains("soundKey")) {
+		if (this.mCurChatParam.msg.Contains("soundKey") && this.mCurChatParam.msg.Split('#').Length > 2) {
 			if (GameConfigManager.IS_AF_DEMO())
 			{
 				LoggerHelper.Debug("主界面聊天==语音消息内容=="+this.mCurChatParam.msg);
@@ -305,8 +308,8 @@ public class ChatItemData : MonoBehaviour {
 			}
 
 			// A voice message is '#'-separated, with the duration at index 1, the sound key at
-			// index 2 and optional text at index 3. With fewer than three parts, the indexing
-			// below throws.
+			// index 2 and optional text at index 3. Messages with fewer than three parts are
+			// handled as plain text.
 			var tempArray = this.mCurChatParam.msg.Split('#');
 			// A duration that does not parse becomes 0. PlaySoundEffect then skips its animation
 			// loop and just shows all the wave icons.
@@ -317,6 +320,7 @@ public class ChatItemData : MonoBehaviour {
 			this.msg = "";
 		} else {
 
+			this.isSoundMsg = false;
 			this.msg = this.mCurChatParam.msg;
 		}
 
@@ -595,6 +599,8 @@ public class ChatItemData : MonoBehaviour {
 				string[] tempMsgInfo = this.msg.Split('#');
 				if (tempMsgInfo.Length > 3) {
 					this.mMsg.text = tempMsgInfo[3];
+				} else {
+					this.mMsg.text = "";
 				}
 			}
 
@@ -751,9 +757,9 @@ public class ChatItemData : MonoBehaviour {
 			if (!this.msg.Contains("event:redpacket_")) {
 				mMsg_Bg.gameObject.AFHide();
 				mMsg.fontSize = mMsgSystemFontSize;
-				// This adds to spacingY rather than setting it. Each layout pass on the same label
-				// raises the spacing again.
-				mMsg.spacingY += mMsgSystemFontSpaceYAdd;
+				// This sets spacingY from the label's original spacing, so repeated layout passes
+				// on the same label keep the same spacing.
+				mMsg.spacingY = mMsgBaseSpacingY + mMsgSystemFontSpaceYAdd;
 				mMsg.transform.localPosition += new Vector3(mMsgSystemOffsetXAdd, mMsgSystemOffsetYAdd);
 				SetBgBoxCollider(1);
 				mRedPacket.AFHide();
@@ -775,8 +781,12 @@ public class ChatItemData : MonoBehaviour {
 				mRedPacket.AFShow();
 			}
 		} else {
+			mTitle_List.gameObject.AFShow();
+			this.mNameLabel.gameObject.AFShow();
+			mMsg_Bg.gameObject.AFShow();
 			if (!this.msg.Contains("event:redpacket_")) {
 				this.SetChatBubble();
+				mRedPacket.AFHide();
 			}
 			SetBgBoxCollider(0);
 		}
@@ -982,6 +992,8 @@ public class ChatItemData : MonoBehaviour {
 		if (!this.msg.Contains("event:") || this.msg.Contains("event:redpacket_")) {
 			var tempCollider = this.mMsg.GetComponent<BoxCollider>();
 			tempCollider.enabled = false;
+		} else {
+			this.mMsg.GetComponent<BoxCollider>().enabled = true;
 		}
 
 
