@@ -338,9 +338,13 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
         if (Global.mAutoChatSoundType == NewChatType.None)
         {
             VoiceController.StopAudioPlayer();
-            // The string overload only stops coroutines started on this component by name. The
-            // auto-play coroutine runs on Global.uiMsgReceive.
-            base.StopCoroutine("AutoPlayerSoundChat");
+            // The auto-play coroutine runs on Global.uiMsgReceive, so it is stopped there through
+            // its handle.
+            if (null != mDownSoundCor)
+            {
+                Global.uiMsgReceive.StopCoroutine(mDownSoundCor);
+                mDownSoundCor = null;
+            }
             MsgDispatch.SendMsg(100210, AnchorSystemViewData.IsGetPlayMusic());
         }
     }
@@ -2570,6 +2574,21 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
         SystemOpenUtil.OpenPanel(1282, param);
     }
 
+    /// <summary>
+    /// Entries drop off the front once a chat list is capped, so the auto-play index follows the
+    /// last played item.
+    /// </summary>
+    void FollowLastSoundItem(List<ChatItemParam> list, ChatItemParam lastSoundItem, ref int temIndex)
+    {
+        int lastPos = list.IndexOf(lastSoundItem);
+        if (lastPos >= 0)
+        {
+            int shift = Global.mAutoSoundChatIndex - (lastPos + 1);
+            Global.mAutoSoundChatIndex -= shift;
+            temIndex -= shift;
+        }
+    }
+
     private Coroutine mDownSoundCor;
     private Coroutine mUpSoundCor;
     /// <summary>
@@ -2582,18 +2601,21 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
     IEnumerator AutoPlayerSoundChat()
     {
         int temIndex = Global.mAutoSoundChatIndex;
+        ChatItemParam lastSoundItem = null;
         while (true)
         {
             switch (Global.mAutoChatSoundType)
             {
                 case NewChatType.Normal:
                     {
+                        FollowLastSoundItem(Global.ZongHeChatList, lastSoundItem, ref temIndex);
                         for (int i = Global.mAutoSoundChatIndex; i < Global.ZongHeChatList.Count; i++)
                         {
                             if (i == temIndex || Global.ZongHeChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.ZongHeChatList[i].isNewSound = false;
+                                lastSoundItem = Global.ZongHeChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.ZongHeChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.ZongHeChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
@@ -2611,12 +2633,14 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     break;
                 case NewChatType.WORLD:
                     {
+                        FollowLastSoundItem(Global.ShiJieChatList, lastSoundItem, ref temIndex);
                         for(int i = Global.mAutoSoundChatIndex; i < Global.ShiJieChatList.Count;i++)
                         {
                             if(i == temIndex || Global.ShiJieChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.ShiJieChatList[i].isNewSound = false;
+                                lastSoundItem = Global.ShiJieChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.ShiJieChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.ShiJieChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
@@ -2632,12 +2656,14 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     break;
                 case NewChatType.GUILD:
                     {
+                        FollowLastSoundItem(Global.GongHuiChatList, lastSoundItem, ref temIndex);
                         for (int i = Global.mAutoSoundChatIndex; i < Global.GongHuiChatList.Count; i++)
                         {
                             if(i == temIndex || Global.GongHuiChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.GongHuiChatList[i].isNewSound = false;
+                                lastSoundItem = Global.GongHuiChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.GongHuiChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.GongHuiChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
@@ -2653,12 +2679,14 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     break;
                 case NewChatType.TEAM:
                     {
+                        FollowLastSoundItem(Global.DuiWuChatList, lastSoundItem, ref temIndex);
                         for (int i = temIndex; i < Global.DuiWuChatList.Count; i++)
                         {
                             if(Global.DuiWuChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.DuiWuChatList[i].isNewSound = false;
+                                lastSoundItem = Global.DuiWuChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.DuiWuChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.DuiWuChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
@@ -2674,12 +2702,14 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     break;
                 case NewChatType.FUJIN:
                     {
+                        FollowLastSoundItem(Global.FuJinChatList, lastSoundItem, ref temIndex);
                         for (int i = Global.mAutoSoundChatIndex; i < Global.FuJinChatList.Count; i++)
                         {
                             if(i == temIndex || Global.FuJinChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.FuJinChatList[i].isNewSound = false;
+                                lastSoundItem = Global.FuJinChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.FuJinChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.FuJinChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
@@ -2695,12 +2725,14 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     break;
                 case NewChatType.ZHUBO:
                     {
+                        FollowLastSoundItem(Global.ZhuBoChatList, lastSoundItem, ref temIndex);
                         for (int i = Global.mAutoSoundChatIndex; i < Global.ZhuBoChatList.Count; i++)
                         {
                             if (i == temIndex || Global.ZhuBoChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.ZhuBoChatList[i].isNewSound = false;
+                                lastSoundItem = Global.ZhuBoChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.ZhuBoChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.ZhuBoChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
@@ -2716,12 +2748,14 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     break;
                 case NewChatType.CountryAlly:
                     {
+                        FollowLastSoundItem(Global.CountryAllyChatList, lastSoundItem, ref temIndex);
                         for (int i = Global.mAutoSoundChatIndex; i < Global.CountryAllyChatList.Count; i++)
                         {
                             if (i == temIndex || Global.CountryAllyChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.CountryAllyChatList[i].isNewSound = false;
+                                lastSoundItem = Global.CountryAllyChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.CountryAllyChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.CountryAllyChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
@@ -2737,12 +2771,14 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     break;
                 case NewChatType.Country:
                     {
+                        FollowLastSoundItem(Global.CountryChatList, lastSoundItem, ref temIndex);
                         for (int i = Global.mAutoSoundChatIndex; i < Global.CountryChatList.Count; i++)
                         {
                             if (i == temIndex || Global.CountryChatList[i].isNewSound)
                             {
                                 Global.mAutoSoundChatIndex = i + 1;
                                 Global.CountryChatList[i].isNewSound = false;
+                                lastSoundItem = Global.CountryChatList[i];
                                 MsgDispatch.SendMsg("ChatItemData_SetPlaySoundItem", Global.CountryChatList[i].soundKey);
                                 MsgDispatch.SendMsg("ChatText_SetPlaySoundItem", Global.CountryChatList[i].soundKey);
                                 Dictionary<string, object> cmd = new Dictionary<string, object>();
