@@ -122,8 +122,7 @@ public class ChatText : MonoBehaviour
             this.label.width = 323;
             // The sound marker is searched in the label text, which already carries the channel
             // prefix, so the prefix is left out of the split. The marker reads
-            // "soundKey#<seconds>#<key>#<rest>". Index 3 is read later, so a marker with exactly
-            // three parts passes this check and then throws.
+            // "soundKey#<seconds>#<key>#<rest>". Index 3 is read later only when it is present.
             string[] strArray = this.label.text.Substring(this.label.text.IndexOf("soundKey#")).Split('#');
             if (strArray.Length > 2)
             {
@@ -177,7 +176,7 @@ public class ChatText : MonoBehaviour
                 // Replaces everything from the marker onward with the spacer plus the text after
                 // the key, so the duration label and button sit over the blank run. Text before
                 // the marker (channel prefix and name) is kept.
-                this.label.text = this.label.text.Substring(0, num2) + str8 + strArray[3];
+                this.label.text = this.label.text.Substring(0, num2) + str8 + (strArray.Length > 3 ? strArray[3] : "");
                 this.mSoundPlayer.transform.localPosition = new Vector3((float) num3, 2f, 0.0f);
             }
         }
@@ -621,6 +620,12 @@ public class ChatText : MonoBehaviour
         // Every widget stops its animation when any clip starts. Only the widget whose key matches
         // starts again, so one line animates at a time.
         this.StopCoroutine("PlaySoundEffect");
+        if (this.mIsPlaySound)
+        {
+            foreach (UISprite icon in this.mSoundEffect_Icons)
+                icon.gameObject.AFShow();
+            this.mIsPlaySound = false;
+        }
         if (string.IsNullOrEmpty(this.soundKey) || !this.soundKey.Equals((string) param))
             return;
         // The animation restarts only while the little chat panel is active.
