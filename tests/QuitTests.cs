@@ -38,6 +38,8 @@ public class QuitTests
             PlayerLoopStandIn.RunFrames(10);
             Assert.False(PlayerLoopStandIn.QuitRequested);
             Assert.EndsWith(AssetsManager._instance.GetPreLoadConfigConfig("Exit_Game"), tips.content_lbl.text);
+            // The exit tip's two buttons bring back the close button that the one-button network tip hid.
+            Assert.True(tips.mCloseButton_go.activeSelf);
 
             // The OK button, clicked as the player's click does.
             LoginFlow.Click("UI/Camera/longstandingWindow/CommonTipsPanel/mObj_go/lButton_tf");

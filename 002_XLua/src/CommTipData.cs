@@ -156,6 +156,7 @@ public class CommTipData : MonoBehaviour
                 lButton_tf.gameObject.AFShow();
                 rButton_tf.gameObject.AFShow();
                 mButton_tf.gameObject.AFHide();
+                mCloseButton_go.AFShow();
                 if (!string.IsNullOrEmpty(tipParam.LButtonFont))
                 {
                     lButtonFont_lbl.text = tipParam.LButtonFont;
@@ -216,10 +217,9 @@ public class CommTipData : MonoBehaviour
                         this.ClickMButton = tipParam.MCallBack;
                         mButtonFont_lbl.text = tipParam.MButtonFont;
                     }
-                    // This coroutine is not stored in TimeDownCoroutine, so a later tip cannot
-                    // stop it, and it may still press the middle button after the dialog has been
-                    // replaced.
-                    StartCoroutine(this.TimeDown(tipParam));
+                    // The coroutine is stored in TimeDownCoroutine so a later tip or a reset can
+                    // stop it.
+                    TimeDownCoroutine = StartCoroutine(this.TimeDown(tipParam));
                 }
                 else
                 {
@@ -486,6 +486,11 @@ public class CommTipData : MonoBehaviour
     /// </summary>
     private void InitDefault()
     {
+        if (TimeDownCoroutine != null)
+        {
+            StopCoroutine(TimeDownCoroutine);
+            TimeDownCoroutine = null;
+        }
         this.OnDisablemObj();
         this.normal_go.AFShow();
         CommTipData.leaveLineIs = false;
