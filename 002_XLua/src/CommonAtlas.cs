@@ -22,7 +22,7 @@ public class CommonAtlas : MonoBehaviour
         {
             // Atlases already in the dictionary are applied at once; the rest arrive later through
             // onLoadAtlasAssetDone.
-            if (!string.IsNullOrEmpty(AtlasDataList[i].atlasName) && LoadAtlas(AtlasDataList[i].atlasName, AtlasDataList[i].path) != null)
+            if (!string.IsNullOrEmpty(AtlasDataList[i].atlasName) && AtlasDataList.FindIndex(d => d.atlasName == AtlasDataList[i].atlasName) == i && LoadAtlas(AtlasDataList[i].atlasName, AtlasDataList[i].path) != null)
             {
                 //这里的atlasName传进去后，是作为key作用，所以图集在资源的名字千万不可以包含path进去
                 OnLoadAtlasAssetDone(AtlasDataList[i].atlasName);
