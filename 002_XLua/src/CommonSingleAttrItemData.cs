@@ -134,12 +134,14 @@ public class ConfirmWindow : MonoBehaviour
         if (nsWinId==10000 && !string.IsNullOrEmpty(btnStr) && btnStr.Contains("#")==true && btnStr.Split('#').Length>5)
         {
             //点击对建按钮的操作判断
-            string windowTitle = btnStr.Split('#')[0];
-            string tipStr = btnStr.Split('#')[1];
-            string enterTitle = btnStr.Split('#')[2];
-            string closeTitle = btnStr.Split('#')[3];
-            string btnEvent1 = btnStr.Split('#')[4];
-            string btnEvent2 = btnStr.Split('#')[5];
+            string[] parts = btnStr.Split('#');
+            int n = parts.Length;
+            string windowTitle = parts[0];
+            string tipStr = string.Join("#", parts, 1, n - 5);
+            string enterTitle = parts[n - 4];
+            string closeTitle = parts[n - 3];
+            string btnEvent1 = parts[n - 2];
+            string btnEvent2 = parts[n - 1];
             tipStr = tipStr.Replace("<br>", "\n");
             tipStr = tipStr.Replace("<br/>", "\n");
             tipStr = tipStr.Replace("</br>", "");
