@@ -41,6 +41,8 @@ public class ContinuousKillPanel : MonoBehaviour
 
     void OnDestroy()
     {
+        MsgDispatch.RemoveListener(100181, OnAddContinuousKill);
+        MsgDispatch.RemoveListener(100249, ContinuousKill_showOrhide);
         DOTween.Kill(labelCount.gameObject, true);
         DOTween.Kill(tranZhan.gameObject, true);
         DOTween.Kill(gameObject, true);
