@@ -15,6 +15,11 @@ public class ControllerShowUIFun : MonoBehaviour
         MsgDispatch.AddListener("ControllerShowUIFun", new Action<object>(OnShowFunctin));
     }
 
+    private void OnDestroy()
+    {
+        MsgDispatch.RemoveListener("ControllerShowUIFun", new Action<object>(OnShowFunctin));
+    }
+
     private void OnShowFunctin(object data)
     {
         ControllerShowData showData = (ControllerShowData)data;
