@@ -292,6 +292,10 @@ public class CrossServerBossPanelData : MonoBehaviour
         // Travel needs at least one server; the first server in the last received list is used.
         if (ServerList.Count > 0)
         {
+            if (curItem == null || curItem.mDB == null)
+            {
+                return;
+            }
             Global.mInterClient.LuaMsg("ClientOperThroughServer", 2000, curItem.mDB._pos);
             // A map id containing "kfzc" is treated as already being on the cross-server map, so
             // no new cross-play request is sent.
@@ -333,7 +337,7 @@ public class CrossServerBossPanelData : MonoBehaviour
             List<SC_PanelBossInfo> tmpData = Sort(tmpMsg.aPanelInfo);
 
             // Each server entry is matched to its bosswindow table row by id; entries with no row
-            // are skipped, but the item slot i is still only filled when a row exists.
+            // are skipped, and item slots are filled in order of the rows found.
             for (int i = 0; i < tmpData.Count; i++)
             {
                 foreach (bosswindowDB db in JsonDB.bosswindowDBDict.Values)
@@ -343,9 +347,9 @@ public class CrossServerBossPanelData : MonoBehaviour
                         CrossServerBossPanelItemData tmpItem;
                         // Items are reused by position and only created when the list grows, so
                         // repeated updates do not rebuild the column.
-                        if (cacheItems.Count > i)
+                        if (cacheItems.Count > _num)
                         {
-                            tmpItem = cacheItems[i];
+                            tmpItem = cacheItems[_num];
                             if (!tmpItem.gameObject.activeSelf)
                             {
                                 tmpItem.gameObject.AFShow();
@@ -377,11 +381,11 @@ public class CrossServerBossPanelData : MonoBehaviour
                 }
             }
 
-            if (tmpData.Count < cacheItems.Count)
+            if (_num < cacheItems.Count)
             {
                 // Items beyond the new count are hidden, not destroyed, so they can be reused by a
                 // later update.
-                for (int i = tmpData.Count; i < cacheItems.Count; i++)
+                for (int i = _num; i < cacheItems.Count; i++)
                 {
                     cacheItems[i].gameObject.AFHide();
                 }
@@ -394,7 +398,7 @@ public class CrossServerBossPanelData : MonoBehaviour
                 buttonsParent_grid.Reposition();
                 scrollBar_sbar.value = 0;
                 buttonsParent_grid.transform.parent.GetComponent<UIScrollView>().ResetPosition();
-                if (tmpData.Count > 0)
+                if (_num > 0)
                 {
                     OnClickItem(cacheItems[0]);
                 }
