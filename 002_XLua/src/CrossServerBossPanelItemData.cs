@@ -199,8 +199,8 @@ public class CrossServerBossPanelItemData : MonoBehaviour
             downtime = downtime + ts.Minutes * 60;
             downtime = downtime + ts.Seconds;
 
-            // If more time has passed than mtime, the label keeps its last text and the loop keeps
-            // running each frame.
+            // If more time has passed than mtime, the label shows the ready text and the loop
+            // ends.
             if (mtime >= downtime)
             {
                 //剩余时间，分，秒的计算
@@ -251,6 +251,11 @@ public class CrossServerBossPanelItemData : MonoBehaviour
                         fresh_lbl.text = StringHelper.BuildString(displayhour, ":", displaymin, ":", displaysec);
                     }  
                 }
+            }
+            else
+            {
+                fresh_lbl.text = text_str;
+                yield break;
             }
             // Re-evaluates every frame, with no one-second wait.
             yield return null;
