@@ -370,6 +370,7 @@ public class CustomerServicePanelView : MonoBehaviour
             if (data.ContainsKey("isChanege"))
             {
                 NGUITools.DestroyChildren(replyItem_grid.transform);
+                ItemList.Clear();
 
                 var url = config.gmActIssueUrl + "?zone={0}&server={1}&user_id={2}&role_id={3}";
                 StartCoroutine(LoadListData(url));
@@ -525,6 +526,13 @@ public class CustomerServicePanelView : MonoBehaviour
         {
             var result = www.text.Trim();
             LoggerHelper.Debug(www.text);
+
+            var resultJson = JsonMapper.ToObject(result);
+            if (AFUtil.ParseInt(resultJson["status"].ToString(), 0) == -1) //失败
+            {
+                Global.Alert(resultJson["msg"].ToString());
+                yield break;
+            }
 
             Global.Alert(Global.GetTip("C_S_P_L_10718"));
             var param = new Dictionary<string, object>
