@@ -257,7 +257,7 @@ public class DailyItemDataView : MonoBehaviour {
                                                 }
                                                 else if (hour < curHour || (hour == curHour && minute < curMinute))
                                                 {
-                                                    if (startHour == 0
+                                                    if (endHour < hour || (endHour == hour && endMinute <= minute)
                                                         || startHour > curHour
                                                         || (startHour == curHour && startMinute > curMinute))
                                                     {
@@ -412,7 +412,7 @@ public class DailyItemDataView : MonoBehaviour {
                                         }
                                         else if (hour < curHour || (hour == curHour && minute < curMinute))
                                         {
-                                            if (startHour == 0
+                                            if (endHour < hour || (endHour == hour && endMinute <= minute)
                                                 || startHour > curHour
                                                 || (startHour == curHour && startMinute > curMinute))
                                             {
@@ -551,8 +551,15 @@ public class DailyItemDataView : MonoBehaviour {
             else            //非 秒任务
             {
                 string[] ss = state.strLeftText.Split('/');
+                int doneNum = 0;
+                int totalNum = 0;
+                bool isCounted = ss.Length > 1 && int.TryParse(ss[0], out doneNum) && int.TryParse(ss[1], out totalNum);
+                if (state.strLeftText.Equals(Global.GetTip("F_no_limit")))
+                {
+                    this.taskState = 2;     //没有数量限制
+                }
                 //完成了
-                if (int.Parse(ss[0]) >= int.Parse(ss[1]))
+                else if (isCounted && doneNum >= totalNum)
                 {
                     // A total of 0 means no count limit. Since done is never below 0, this lands
                     // in the "finished" branch and is recorded as 2 rather than 1.
@@ -567,7 +574,7 @@ public class DailyItemDataView : MonoBehaviour {
                     }
                 }
                 //没有完成
-                else
+                else if (isCounted)
                 {
                     this.taskState = 0;
                     this.ComNum = int.Parse(ss[0]);
@@ -798,9 +805,9 @@ public class DailyItemDataView : MonoBehaviour {
                 GameObjectExpand.AFHide(this.OnKeyAccomBtn);
                 GameObjectExpand.AFHide(this.redPoint_spr.gameObject);
             }
-            // This runs for type 1 even below the level requirement, so an instant-finish row
-            // shows its instant-finish button again after the level branch hid it.
-            if (this.isMiaoRenWu)
+            // This runs for type 1 only at or above the level requirement, so an instant-finish
+            // row keeps its buttons hidden below it.
+            if (this.isMiaoRenWu && Global.mInterClient.mMainCharacter.mLevel >= mbigdealDB._level)
             {
                 this.MiaorenWuSet();
             }
