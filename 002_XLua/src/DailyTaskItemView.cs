@@ -195,6 +195,7 @@ public class DailyTaskItemView : MonoBehaviour
     public void RefreshData(InterMsg.InterTask inter_task)
     {
         GameObjectExpand.AFHide(this.redPoint_go);
+        this.interTask = inter_task;
 
         if (inter_task != null && inter_task.mState != 0)
         {
@@ -218,6 +219,10 @@ public class DailyTaskItemView : MonoBehaviour
         }
         else
         {
+            if (!this.enoughLevel)
+            {
+                return;
+            }
             if (this.finishNum >= this.maxNum)
             {
                 this.taskState_lbl.text = Global.GetTip("P&D_T_I&1");
