@@ -26,8 +26,8 @@ public class DargLanSkill : UIDragDropItem {
 	protected override void OnDragDropRelease(GameObject surface) {
         base.OnDragDropRelease(surface);
 
-		JiNengLan toBeReplaced = surface.GetComponent<JiNengLan>();
-		if(toBeReplaced == null)
+		JiNengLan toBeReplaced = surface != null ? surface.GetComponent<JiNengLan>() : null;
+		if(toBeReplaced == null && surface != null)
 		{
 			toBeReplaced = surface.GetComponentInParent<JiNengLan>();
 		}
@@ -83,8 +83,6 @@ public class DargLanSkill : UIDragDropItem {
 				swapQuickPos.list.Add(selfCell);
 				swapQuickPos.list.Add(targetCell);
 				Global.SendLuaMsg("SkillUpgrade",104, swapQuickPos);
-				Global.SendLuaMsg("SkillUpgrade",104, selfCell);
-				Global.SendLuaMsg("SkillUpgrade",104, targetCell);
                     break;
 			}
 
