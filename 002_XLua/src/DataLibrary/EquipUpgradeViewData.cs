@@ -388,7 +388,7 @@ namespace DataLibrary
                 string[] ruleArr = inlayHoleOpenRuleArr[i].Split(';');
                 int quality = ruleArr[0].AFToInt(0);
                 int holeCount = ruleArr[1].AFToInt(0);
-                if (!openRuleDic.ContainsKey(quality) && interItem._DB != null && interItem._DB._quality >= holeCount)
+                if (!openRuleDic.ContainsKey(quality) && interItem._DB != null && interItem._DB._quality >= quality)
                 {
                     openRuleDic.Add(quality, holeCount);
                 }
@@ -510,7 +510,7 @@ namespace DataLibrary
                 int itemID = perfectItemArr[i]._value_x;
                 int minHardenLv = perfectItemArr[i]._value_y;
                 int maxHardenLv = perfectItemArr[i]._value_z;
-                if (lv < minHardenLv && lv >= maxHardenLv && InterMsg.InterItemDef.GetItemNumInBag(itemID) > 0)
+                if (lv >= minHardenLv && lv < maxHardenLv && InterMsg.InterItemDef.GetItemNumInBag(itemID) > 0)
                 {
                     return true;
                 }
