@@ -108,10 +108,11 @@ namespace DataLibrary {
                 // Quenching is only flagged while nSuitType is 0; any other suit type starts false
                 // and skips the material check.
                 flag2 = (info.nSuitType == 0);
-                // GetConsumeInfo returns null past the last level, so Length below throws for a
-                // maxed nSuitLv.
+                // GetConsumeInfo returns null past the last level, so a maxed nSuitLv is not
+                // flagged.
                 array = this.GetConsumeInfo(info.nSuitLv, db._quenching_consume);
-                for (l = 0; (l < array.Length); l = (l + 1)) {
+                flag2 = (flag2 && (array != null));
+                for (l = 0; (flag2 && (l < array.Length)); l = (l + 1)) {
                     if (flag2) {
                         array2 = array[l].Split(';');
                         m = int.Parse(array2[0]);
@@ -137,7 +138,8 @@ namespace DataLibrary {
                 // a missing row gives 0, so the flag is false.
                 flag3 = (info.nLevel < num6);
                 array = this.GetConsumeInfo(info.nLevel, db._strengthen_consume);
-                for (n = 0; (n < array.Length); n = (n + 1)) {
+                flag3 = (flag3 && (array != null));
+                for (n = 0; (flag3 && (n < array.Length)); n = (n + 1)) {
                     if (flag3) {
                         array2 = array[n].Split(';');
                         item3 = int.Parse(array2[0]);
