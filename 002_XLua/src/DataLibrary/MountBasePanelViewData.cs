@@ -287,11 +287,11 @@ namespace DataLibrary
         /// <param name="stream"></param>
         public void Result_BloodBreakInfo(Stream stream)
         {
-            // Unlike the upgrade reply, str.info is not checked for null before its nAttrType is
-            // read in the loop.
+            // As in the upgrade reply, str.info is checked for null before its nAttrType is read
+            // in the loop.
             S_C_BloodlineBreakResult str = Global.ProtoDeserialize<S_C_BloodlineBreakResult>(stream);
             // 替换更新后数据
-            if (bloodNodeList != null)
+            if (str.info != null && bloodNodeList != null)
             {
                 for (int i = 0; i < bloodNodeList.Count; i++)
                 {
@@ -327,10 +327,11 @@ namespace DataLibrary
         public void Result_BloodSetMainInfo(Stream stream)
         {
             S_C_SetMainBloodlineResult str = Global.ProtoDeserialize<S_C_SetMainBloodlineResult>(stream);
-            // A main id of 0 clears the main bloodline by setting its type to 0 on the existing
-            // object; that object must not be null.
+            // A main id of 0 clears the main bloodline by replacing it with a new object whose
+            // type is 0, leaving any cached node untouched.
             if (str.nMainId == 0)
             {
+                mountInfo.mainBlooblineInfo = new BloodlineNode();
                 mountInfo.mainBlooblineInfo.nAttrType = 0;
             }
             else
