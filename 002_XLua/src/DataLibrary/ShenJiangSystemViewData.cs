@@ -530,14 +530,14 @@ namespace DataLibrary
             if (ShenJiangDataDict.TryGetValue(key, out petData1))
             {
                 Slave.sSlaveInfo petInfo = msg.slaveList[0];
+                bool firstActivation = petData1.sSlaveInfo == null;
                 // The whole server record replaces the stored one, so lists filled by earlier
                 // attribute or skill messages are dropped until those messages are sent again.
                 petData1.sSlaveInfo = petInfo;
 
                 pet_baseDB petConfig = JsonDB.Get_pet_baseDB(petInfo.nSlaveID);
-                // A companion with an unlock id opens the notice panel on every single-companion
-                // update, not only on first activation.
-                if (petConfig != null && petConfig._unlock_id != 0)
+                // A companion with an unlock id opens the notice panel only on first activation.
+                if (firstActivation && petConfig != null && petConfig._unlock_id != 0)
                 {
                     UnlockParam arg = new UnlockParam();
 
