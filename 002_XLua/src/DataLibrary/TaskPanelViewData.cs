@@ -39,11 +39,11 @@ namespace DataLibrary
         }
 
         /// <summary>
-        /// The two event names hold the same string, so a listener on either one also receives the
-        /// other's data.
+        /// The two event names hold distinct strings, so a listener on either one receives only its
+        /// own data.
         /// </summary>
         public static string UpdateRewardTask_Data = "TaskPanelViewData_UpdateRewardTask_Data";
-        public static string UpdateGuildTask_Data = "TaskPanelViewData_UpdateRewardTask_Data";
+        public static string UpdateGuildTask_Data = "TaskPanelViewData_UpdateGuildTask_Data";
 
     }
 }
