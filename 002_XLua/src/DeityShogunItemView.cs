@@ -69,11 +69,12 @@ public class DeityShogunItemView : MonoBehaviour
 
     private void GetItemSkill()
     {
+        itemSkill_dic.Clear();
         foreach (pet_skillDB skill in JsonDB.pet_skillDBDict.Values)
         {
             // Keyed by the real skill id, so a second table row mapping to the same real skill is
-            // skipped rather than throwing on Add; the dictionary is never cleared, so a later
-            // Init for another hero adds to the earlier entries.
+            // skipped rather than throwing on Add; the dictionary is cleared first, so a later
+            // Init for another hero holds only that hero's skills.
             if (skill._belong_pet_id == shenJiangData.pet_baseDB._id && !itemSkill_dic.ContainsKey(skill._real_skill_id))
             {
                 itemSkill_dic.Add(skill._real_skill_id, skill);
