@@ -1230,13 +1230,13 @@ public class DisplayGround : MonoBehaviour
         var lastgo = (GameObject)retVal;
         // The same terrain asset has arrived twice. Only the map objects are rebuilt, so the
         // terrain is not instantiated a second time.
-        if (mMapIsThereTerrainTag.Contains(lastgo.name))
+        if (lastgo != null && mMapIsThereTerrainTag.Contains(lastgo.name))
         {
             CreateMapObjs();
             LoggerHelper.Warning("LoadMapEffectDone--->>>场景已存在" + lastgo.name);
             return;
         }
-        else
+        else if (lastgo != null)
         {
             mMapIsThereTerrainTag.Add(lastgo.name);
         }
