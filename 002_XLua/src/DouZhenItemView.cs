@@ -38,8 +38,7 @@ public class DouZhenItemView : MonoBehaviour
     public Dictionary<int, long> eabattleBaseAtt = new Dictionary<int, long>();
 
     /// <summary>
-    /// Stat id to the extra each placed hero gets from its slot; never cleared, so a second SetInfo
-    /// adds on top of the first.
+    /// Stat id to the extra each placed hero gets from its slot; rebuilt on each SetInfo.
     /// </summary>
     public Dictionary<int, long> slaveAddAtt = new Dictionary<int, long>();
 
@@ -274,6 +273,7 @@ public class DouZhenItemView : MonoBehaviour
     private void ZhenWeiAttr()
     {
         string[] zhenweiAtt = GetPet_LevelInfo()._pos_attr.Split('#');
+        slaveAddDict.Clear();
 
         for (int i = 0; i < zhenweiAtt.Length; i++)
         {
@@ -308,6 +308,7 @@ public class DouZhenItemView : MonoBehaviour
     /// </summary>
     private void GetSlaveAddAtt()
     {
+        slaveAddAtt.Clear();
         if (formationData != null)
         {
             for (int i = 0; i < formationData.nSlaveId.Count; i++)
