@@ -141,31 +141,11 @@ public class DownloadPackagePanelView : CustomBehavior
 
             webRequest.SetRequestHeader("Range", "bytes=" + localSize + "-");
 
-            if(!string.IsNullOrEmpty(webRequest.error))
-            {
-                Debug.LogError("下载失败" + webRequest.error);
-
-                TipParam tip = new TipParam();
-                tip.Title = Global.GetTip("Version_Update");
-                tip.Text = AssetsManager._instance.GetPreLoadConfigConfig("Download_Packge_Failed");
-                tip.LButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Download_Failed_Left");
-                tip.RButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Download_Failed_Right");
-                tip.LCallBack = () =>
-                {
-                    StartCoroutine(LoadPackage());
-                };
-                tip.RCallBack = () =>
-                {
-                    DeviceTool.Quit();
-                };
-                MsgDispatch.SendMsg((int)EEvents.ShowCommTip, tip);
-            }
-
             if(localSize < fileSize)
             {
                 webRequest.SendWebRequest();
 
-                while (!webRequest.downloadHandler.isDone)
+                while (!webRequest.isDone)
                 {
                     /// 下载进度 = (已缓存文件大小 + 现在下载的大小) / 文件总大小
                     double progress = (webRequest.downloadedBytes + localSize) / (double)fileSize;
@@ -188,6 +168,26 @@ public class DownloadPackagePanelView : CustomBehavior
                         yield return null;
                     }
                 }
+            }
+
+            if(!string.IsNullOrEmpty(webRequest.error))
+            {
+                Debug.LogError("下载失败" + webRequest.error);
+
+                TipParam tip = new TipParam();
+                tip.Title = Global.GetTip("Version_Update");
+                tip.Text = AssetsManager._instance.GetPreLoadConfigConfig("Download_Packge_Failed");
+                tip.LButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Download_Failed_Left");
+                tip.RButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Download_Failed_Right");
+                tip.LCallBack = () =>
+                {
+                    StartCoroutine(LoadPackage());
+                };
+                tip.RCallBack = () =>
+                {
+                    DeviceTool.Quit();
+                };
+                MsgDispatch.SendMsg((int)EEvents.ShowCommTip, tip);
             }
 
             if (string.IsNullOrEmpty(webRequest.error))

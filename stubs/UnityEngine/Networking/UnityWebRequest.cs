@@ -178,7 +178,7 @@ namespace UnityEngine.Networking
         internal UploadHandlerRaw uploadHandler;
         private long responseCode;
 
-        internal bool isDone
+        public bool isDone
         {
             get { return m_Task != null && m_Task.IsCompleted; }
         }
