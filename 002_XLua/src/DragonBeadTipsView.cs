@@ -60,6 +60,7 @@ public class DragonBeadTipsView : CustomBehavior
 			typeId = Convert.ToInt32(param);
 			DB = JsonDB.Get_itemdefDB(typeId);
 			equipLv = 1;
+			ShowEventBtnItems(null);
 		}
 		else
 		{
