@@ -678,6 +678,18 @@ public class DressEquipTipData : MonoBehaviour
         // Waits one frame after InitPos before reading the grid slot's position.
         yield return null;
         int index = GetIndex(pos);
+        if (index < 0)
+        {
+            canShowNextItem = true;
+            if (quene.Count <= 0)
+            {
+                StartCoroutine(Delay(() =>
+                {
+                    AutoUseHideObj();
+                }));
+            }
+            yield break;
+        }
         Transform trans = equipGrid.transform.GetChild(index);
         SetTarget(pos, trans);
         changeItemData.transform.parent = trans.parent;
@@ -960,7 +972,7 @@ public class DressEquipTipData : MonoBehaviour
                     // Better gear is equipped only when the worn item in that slot passes
                     // CheckIfBetterEquip. It then returns early, after removing its position from
                     // betterEquipPosList itself.
-                    if (InterMsg.InterItemDef.IsEquip(it.mTypeID) && betterEquipPosList.Contains(CurShowItem.mPosition))
+                    if (InterMsg.InterItemDef.IsEquip(it.mTypeID) && betterEquipPosList.Contains(it.mPosition))
                     {
                         int pos = InterMsg.InterItemDef.GetEquipPosition(it.mTypeID);
                         object obj = null;
@@ -1079,8 +1091,8 @@ public class DressEquipTipData : MonoBehaviour
     void ClearItem()
     {
         ItemList.Remove(CurShowItem);
-        // Clears the whole power cache. The next SetMaxPowerDic call rebuilds it.
-        EquipPower.Clear();
+        // Rebuilds the whole power cache from the equipped items.
+        SetMaxPowerDic();
         CurShowItem = null;
         BGLabel.text = "";
         mQua.spriteName = "wupink_0";
