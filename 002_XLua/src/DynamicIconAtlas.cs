@@ -394,6 +394,8 @@ public class DynamicIconAtlas : MonoBehaviour
 			RectInt rectInt = new RectInt(rect.x, rect.y, rect.width, rect.height);
 			RemoveTexture(rectInt);
 			mDynamicIconSpriteDataDic.Remove(name);
+			mUIAtlas.spriteList.RemoveAll(s => s.name == name);
+			mUIAtlas.MarkSpriteListAsChanged();
 			mDynamicIconPacker.recycleRectangles(rect);
 		}
 	}
