@@ -95,8 +95,8 @@ public class EmailControllerData : MonoBehaviour
     /// </summary>
     void MoveOver()
     {
-        // Sends the same message name as MoveTitle, so both methods reach the same handler.
-        MsgDispatch.SendMsg("emailController_MoveTitle", this);
+        // Sends its own message name, so the list-pan handler is reached.
+        MsgDispatch.SendMsg("emailController_MoveOver", this);
     }
 
     public void ShowItemTips(GameObject sender)
