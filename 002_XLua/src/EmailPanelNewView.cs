@@ -274,7 +274,13 @@ public class EmailPanelNewView : MonoBehaviour
 				itemParam.IsSetGrey = true;
 			}
 			InterMsg.InterItem interItem = null;
-			if (InterMsg.InterItemDef.IsSpiritEquip(typeId))
+			if (mEmailItemMsgDic.ContainsKey(GetCurShowEmailIndex) && mEmailItemMsgDic[GetCurShowEmailIndex].ContainsKey(i))
+			{
+				interItem = mEmailItemMsgDic[GetCurShowEmailIndex][i];
+				interItem.mTypeID = typeId;
+				itemParam.mItem = interItem;
+			}
+			if (interItem == null && InterMsg.InterItemDef.IsSpiritEquip(typeId))
 			{
 				interItem = new InterMsg.InterItem();
 				interItem.mTypeID = typeId;
@@ -483,6 +489,7 @@ public class EmailPanelNewView : MonoBehaviour
 			return;
 		}
 		List<int> indexes = (List<int>)dic["index"];
+		bool removed = false;
 		if (indexes != null && indexes.Count > 0)
 		{
 			for (int i = 0; i < indexes.Count; i++)
@@ -494,8 +501,8 @@ public class EmailPanelNewView : MonoBehaviour
 						continue;
 					}
 					UnityEngine.Object.Destroy(ItemList[j].gameObject);
-					// Only the first matching mail is removed before returning. The next item is
-					// then selected so the detail side never shows a deleted mail.
+					// Each matching mail is removed. The next item is then selected so the detail
+					// side never shows a deleted mail.
 					ItemList.RemoveAt(j);
 					if (ItemList.Count > 0)
 					{
@@ -517,12 +524,16 @@ public class EmailPanelNewView : MonoBehaviour
 					// takes effect at the end of the frame, so counting now would still include
 					// the removed item.
 					Reposition();
-					return;
+					removed = true;
+					break;
 				}
 			}
 		}
-		// Reached only when nothing was removed, so the count can be refreshed right away.
-		RefeshEmailNumShow();
+		// When nothing was removed, the count can be refreshed right away.
+		if (!removed)
+		{
+			RefeshEmailNumShow();
+		}
 	}
 
 	private void Reposition()
