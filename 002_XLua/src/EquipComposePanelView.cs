@@ -188,7 +188,7 @@ public class EquipComposePanelView : CustomBehavior
     {
         EquipUpgradeEQItemView beSelectitemView = null;
         int selfPos = defaultPos;
-        if (selectEquipItem != null && selectEquipItem.ItemIt != null)
+        if (defaultPos == int.MaxValue && selectEquipItem != null && selectEquipItem.ItemIt != null)
         {
             selfPos = selectEquipItem.ItemIt.mPosition;
         }
@@ -408,7 +408,7 @@ public class EquipComposePanelView : CustomBehavior
     {
         selectMatParent = go.transform;
 
-        if (selectEquipItem != null)
+        if (selectEquipItem != null && selectEquipItem.ItemIt != null)
         {
             itemdefDB itemDB = JsonDB.Get_itemdefDB(selectEquipItem.ItemIt.mTypeID);
             if (itemDB != null)
