@@ -56,7 +56,10 @@ public class EquipGemPanelView : CustomBehavior
         }
         // Passing the same view sets isSame, so the scroll views keep their position instead of
         // jumping back.
-        SelectUpgradeEquipItem(selectEquipItem);
+        if (selectEquipItem != null)
+        {
+            SelectUpgradeEquipItem(selectEquipItem);
+        }
     }
 
     private void NotifyItemChange(object param)
