@@ -237,10 +237,11 @@ public class EquipItem : MonoBehaviour
     }
     int mTypeId;
     /// <summary>
-    /// Type-only form: it leaves interItem, upgrade and level as they were.
+    /// Type-only form: it clears interItem and leaves upgrade and level as they were.
     /// </summary>
     public void SetEquipInfo(int mTypeId)
     {
+        interItem = null;
         this.mTypeId = mTypeId;
         LoadIcon(mTypeId);
     }
