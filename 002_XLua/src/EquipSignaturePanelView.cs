@@ -566,6 +566,11 @@ public class EquipSignaturePanelView : CustomBehavior
                 }
             }
         }
+        for (int i = count; i < soulItemViewList.Count; i++)
+        {
+            GameObjectExpand.AFHide(soulItemViewList[i].gameObject);
+        }
+        soulItem_grid.Reposition();
         if (reset_pos)
         {
             soulItem_sv.ResetPosition();
