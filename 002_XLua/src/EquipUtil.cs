@@ -69,9 +69,8 @@ public class EquipUtil
         if (occu == -1)
             return new EquipGemInfo();
 
-        // The position is passed through unchanged as the key, unlike the one-argument overload,
-        // which builds job * 100 + |position|.
-        return GetEquipGemInfo(position, targetID, true);
+        // The key is built as job * 100 + |position|, the same as in the one-argument overload.
+        return GetEquipGemInfo(occu * 100 + position * -1, targetID, true);
 	}
 	
 	public static EquipGemInfo GetEquipGemInfo(int position)
