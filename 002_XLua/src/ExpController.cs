@@ -30,6 +30,17 @@ public class ExpController : MonoBehaviour
         MsgDispatch.RemoveListener(11, Process_CHARACTER_LOAD);
     }
 
+    void OnDisable()
+    {
+        // Deactivation stops the fill coroutine, so the bar is set straight to the target.
+        if (isGrowing)
+        {
+            isGrowing = false;
+            nowExp = targetInt;
+            ChangeExpPer(nowExp);
+        }
+    }
+
     void Start()
     {
         Global.ComputeAndSetUIScale(expTransform, false);
