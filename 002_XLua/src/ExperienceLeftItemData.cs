@@ -67,7 +67,7 @@ private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
     {
         if (__Hotfix0_OnDestroy != null) { __Hotfix0_OnDestroy(this); return; }
 
-        MsgDispatch.AddListener(100121, FreshRedPoint);
+        MsgDispatch.RemoveListener(100121, FreshRedPoint);
     }
 
     public void Init(int typeId, int openLevel, int systemId)
