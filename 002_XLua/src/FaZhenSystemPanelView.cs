@@ -1540,6 +1540,7 @@ public class FaZhenSystemPanelView : CustomBehavior
     {
         Dictionary<int, long> attriDict = ModelManager.Instance.Get<LogicLibrary.FaZhenSystemLogic>().attriDict;
         List<int> kList = new List<int>(matt1.attributecolumn.Keys);
+        kList.Sort(ComparedPeiYang);
         for (int i = 0; i < kList.Count; i++)
         {
             long num;
