@@ -46,11 +46,10 @@ public class FactionBanditRankView : CustomBehavior
         set
         {
             killSortType = value;
-            // The angle is written straight into the Z component of a raw Quaternion rather than
-            // built with Quaternion.Euler, so the icon turn comes from the component values, not
-            // from a 0 or 180 degree rotation.
+            // The angle is built into a rotation about Z with Quaternion.Euler, so the icon turns
+            // by 0 or 180 degrees.
             float angle = (killSortType == sortType_1 ? 0 : 180);
-            jiShaBtnIcon_spr.transform.localRotation = new Quaternion(0, 0, angle, 0);
+            jiShaBtnIcon_spr.transform.localRotation = Quaternion.Euler(0, 0, angle);
         }
     }
     public int GetExpSortType
@@ -63,7 +62,7 @@ public class FactionBanditRankView : CustomBehavior
         {
             expSortType = value;
             float angle = (expSortType == sortType_1 ? 0 : 180);
-            expBtnIcon_spr.transform.localRotation = new Quaternion(0, 0, angle, 0);
+            expBtnIcon_spr.transform.localRotation = Quaternion.Euler(0, 0, angle);
         }
     }
     public int GetBangGongSortType
@@ -76,7 +75,7 @@ public class FactionBanditRankView : CustomBehavior
         {
             bangGongSortType = value;
             float angle = (bangGongSortType == sortType_1 ? 0 : 180);
-            bangGongBtnIcon_spr.transform.localRotation = new Quaternion(0, 0, angle, 0);
+            bangGongBtnIcon_spr.transform.localRotation = Quaternion.Euler(0, 0, angle);
         }
     }
 
