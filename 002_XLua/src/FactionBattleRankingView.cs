@@ -62,6 +62,7 @@ public class FactionBattleRankingView : MonoBehaviour
 
     private void RemoveListeners()
     {
+        MsgDispatch.RemoveListener("Guild_RankingData", SetData);
     }
 
     public void SetData(object param)
