@@ -720,6 +720,10 @@ public class FashionLiaoTianPanelView : CustomBehavior
                 }
                 if (db._fashionType <= 0)
                 {
+                    if (!active_go.activeSelf)
+                    {
+                        active_go.AFShow();
+                    }
                     itemdefDB dataDB = JsonDB.Get_itemdefDB(db._material_id._key);
                     if (dataDB != null)
                     {
@@ -799,6 +803,10 @@ public class FashionLiaoTianPanelView : CustomBehavior
                         tip1_go.SetActive(false);
                         tip2_go.SetActive(true);
                         tipTitle_lbl.text = Global.GetTip("P&F_S_P&8");
+                        if (!active_go.activeSelf)
+                        {
+                            active_go.AFShow();
+                        }
                         activeTxt_lbl.text = Global.GetTip("P&F_S_P&9");
                         activeItemTip_lbl.text = (db._get_desp);
                         int itemNum = InterMsg.InterItemDef.GetItemNumInBag(uiDB._add_star_consume._key);
