@@ -158,6 +158,12 @@ public class FashionSnatchPanelData : CustomBehavior
     {
         if (itemsInfo == null)
             return;
+        foreach (FashionSnatchItemData oldItem in cacheItems.Values)
+        {
+            oldItem.transform.parent = null;
+            Destroy(oldItem.gameObject);
+        }
+        cacheItems.Clear();
         for (int i = 0; i < itemsInfo.goodList.Count; i++)
         {
             FashionSnatchItemData itemWiget = Global.AddWidget<FashionSnatchItemData>(itemsParent_grid.transform, Go_Item);
