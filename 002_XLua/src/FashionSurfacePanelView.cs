@@ -493,10 +493,13 @@ public class FashionSurfacePanelView : CustomBehavior
                     int fashionId = FashionDataList_RoleFashion[i].nID;
                     if (fashionDurTime.ContainsKey(fashionId))
                     {
-                        fashionDurTime[fashionId] -= 1;
-                        // Every timed outfit is decremented, but only the outfit being shown
-                        // updates its label. Only the shown outfit is also switched to state 0
-                        // locally once its time reaches zero.
+                        if (fashionDurTime[fashionId] > 0 && FashionDataList_RoleFashion[i].nState != 0)
+                        {
+                            fashionDurTime[fashionId] -= 1;
+                        }
+                        // Every activated timed outfit with time left is decremented, but only
+                        // the outfit being shown updates its label. Only the shown outfit is also
+                        // switched to state 0 locally once its time reaches zero.
                         if (curShowFashionId == fashionId)
                         {
                             SetTime(FashionDataList_RoleFashion[i].nState, fashionDurTime[fashionId]);
