@@ -736,6 +736,7 @@ public class FashionTouXiangPanelView : CustomBehavior
                     // there is none.
                     if (db._fashionType <= 0)//物品激活
                     {
+                        GameObjectExpand.AFShow(active_go);
                         itemdefDB itemdefCsvData = JsonDB.Get_itemdefDB(db._material_id._key);
                         if (itemdefCsvData != null)
                         {
@@ -815,6 +816,7 @@ public class FashionTouXiangPanelView : CustomBehavior
                             tip2_go.SetActive(true);
 
                             tipTitle_lbl.text = Global.GetTip("P&F_S_P&8");
+                            GameObjectExpand.AFShow(active_go);
                             activeTxt_lbl.text = Global.GetTip("P&F_S_P&9");
                             activeItemTip_lbl.text = db._get_desp;
                             int itemNumInBag = InterMsg.InterItemDef.GetItemNumInBag(fashionAttriCsvData_next._add_star_consume._key);
