@@ -249,7 +249,7 @@ public class Fashion_ChiBangItemView : CustomBehavior {
                     redPoint_go.AFShow();
                     return;
                 }
-                else if(selfFashionData.nState>0 && fashionDb != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionDb._material_id._key,
+                else if(selfFashionData.nState<=0 && fashionDb != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionDb._material_id._key,
                 fashionDb._material_id._value, false, false))
                 {
                     redPoint_go.AFShow();

@@ -283,8 +283,8 @@ public class Fashion_ZuoQiItemView : UnityEngine.MonoBehaviour
 				    redPoint_go.AFShow();
 				    return;
 			    }
-			    // Unlike ItemChange, this material check requires the entry to be owned.
-			    if (selfFashionData.nState > 0 && fashionSystemDB != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionSystemDB._material_id._key, fashionSystemDB._material_id._value, false, false))
+			    // As in ItemChange, an entry not yet owned gets the dot when its activation material is in the bag.
+			    if (selfFashionData.nState <= 0 && fashionSystemDB != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionSystemDB._material_id._key, fashionSystemDB._material_id._value, false, false))
 			    {
 				    redPoint_go.AFShow();
 				    return;
