@@ -265,8 +265,8 @@ public class Fashion_LiaoTianKuangItemView : MonoBehaviour
     /// </summary>
     public void RefreshRedPoint(List<RedPointData> redPointDatas)
     {
-        // Red dot from the server list. It shows only for entries that are already active, either
-        // when the server count is above zero or when the activation material is in the bag. If
+        // Red dot from the server list. It shows for an active entry when the server count is above
+        // zero, or for an inactive entry when the activation material is in the bag. If
         // this entry has no record in the list, the dot is left as it was.
         fashionsystemDB fashionSystemDB = JsonDB.Get_fashionsystemDB(selfFashionData.nID);
         if (fashionSystemDB != null && fashionSystemDB._fashionType <= 0)
@@ -278,7 +278,7 @@ public class Fashion_LiaoTianKuangItemView : MonoBehaviour
                 {
                     GameObjectExpand.AFShow(redPoint_go);
                 }
-                else if (selfFashionData.nState > 0 && fashionSystemDB != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionSystemDB._material_id._key, fashionSystemDB._material_id._value))
+                else if (selfFashionData.nState <= 0 && fashionSystemDB != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionSystemDB._material_id._key, fashionSystemDB._material_id._value))
                 {
                     GameObjectExpand.AFShow(redPoint_go);
                 }

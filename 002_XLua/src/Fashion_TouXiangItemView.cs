@@ -238,13 +238,14 @@ public class Fashion_TouXiangItemView : MonoBehaviour
             RedPointData redPointData = GetRedPointData(redPointDatas);
             if (redPointData != null)
             {
-                // Only active entries get the dot from this list. An entry with no matching record
+                // An active entry gets the dot when the server count is above zero, an inactive one
+                // when the activation material is in the bag. An entry with no matching record
                 // keeps its current dot.
                 if (selfFashionData.nState > 0 && redPointData.nRPNum > 0)
                 {
                     GameObjectExpand.AFShow(redPoint_go);
                 }
-                else if (selfFashionData.nState > 0 && fashionSystemDB != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionSystemDB._material_id._key, fashionSystemDB._material_id._value))
+                else if (selfFashionData.nState <= 0 && fashionSystemDB != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(fashionSystemDB._material_id._key, fashionSystemDB._material_id._value))
                 {
                     GameObjectExpand.AFShow(redPoint_go);
                 }
