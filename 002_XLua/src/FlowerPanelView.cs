@@ -199,7 +199,7 @@ public class FlowerPanelView : MonoBehaviour
     {
 
         // Views are reused by index. New ones are created only for indices past the current count,
-        // and surplus views from a longer earlier list are left untouched.
+        // and surplus views from a longer earlier list are hidden after the loop.
         int itemCount = flowerItems.Count;
         for (int i = 0; i < dicList.Count; ++i)
         {
@@ -236,6 +236,11 @@ public class FlowerPanelView : MonoBehaviour
                 hItemView.Init(i + 1, mID, dicList[i], this);
                 flowerItems.Add(hItemView);
             }
+        }
+        for (int i = 0; i < flowerItems.Count; ++i)
+        {
+            if (flowerItems[i] != null)
+                flowerItems[i].gameObject.SetActive(i < dicList.Count);
         }
         //刷新我自己的排名
         ChangeRankValue();
