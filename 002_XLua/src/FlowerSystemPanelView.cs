@@ -84,6 +84,8 @@ public class FlowerSystemPanelView : CustomBehavior
         MsgDispatch.RemoveListener(closeChangeFriendPanel, CloseChangeFriendPanel);
         MsgDispatch.RemoveListener(refreshSelectFrientData, RefreshSelectFrientData);
         MsgDispatch.RemoveListener(refreshItem, RefreshItem);
+
+        MsgDispatch.RemoveListener("FlowerSystemLogic_CLICK_FLOWER_ITEM", OnSongFlower);
     }
     private void Awake()
     {
@@ -111,8 +113,8 @@ public class FlowerSystemPanelView : CustomBehavior
     }
     /// <summary>
     /// Resets the selection state each time the panel opens. selectNumInfo is not cleared, so a
-    /// flower type chosen earlier is kept and the loop below only picks one when none has been
-    /// chosen yet.
+    /// flower type chosen earlier is kept and the loop below selects it again, or picks the first
+    /// one when none has been chosen yet.
     /// </summary>
     private void InitShowInfo(object param)
     {
@@ -128,11 +130,11 @@ public class FlowerSystemPanelView : CustomBehavior
         changeNum_lbl.text = "";
 
 
-        // Takes the first row of the flower table as the default flower type, shows its name and
-        // item, then stops.
+        // Takes the flower type chosen earlier, or the first row of the flower table when none has
+        // been chosen, shows its name and item, then stops.
         foreach (var item in JsonDB.flower_systemDBDict)
         {
-            if (string.IsNullOrEmpty(selectNumInfo))
+            if (string.IsNullOrEmpty(selectNumInfo) || selectNumInfo == item.Value._name)
             {
                 selectNumInfo = item.Value._name;
                 changeNum_lbl.text = selectNumInfo;
@@ -587,7 +589,8 @@ public class FlowerSystemPanelView : CustomBehavior
             //炫彩鲜花,并且是好友关系,并且检查背包是否足够原材料的
             if (curSelectFlowerData._id == 1 &&
                 GetFriendStatus(StringExpand.AFToInt64(curSelectData.facade.strRoleID, 0)) == 100 &&
-                CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(intTypeID, 2, false))
+                CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(intTypeID, 2, false) &&
+                InterItemDef.GetItemNumInBag(intTypeID) > 0)
             {
                 int bagNum = InterItemDef.GetItemNumInBag(intTypeID);
                 if (bagNum > 0)
@@ -641,7 +644,8 @@ public class FlowerSystemPanelView : CustomBehavior
             {
                 //炫彩鲜花,并且库里有，先弹出批量赠送的提示框
                 if (curSelectFlowerData._id == 1 &&
-                   CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(intTypeID, 2, false))
+                   CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(intTypeID, 2, false) &&
+                   InterItemDef.GetItemNumInBag(intTypeID) > 0)
                 {
                     int bagNum = InterItemDef.GetItemNumInBag(intTypeID);
                     if (bagNum > 0)
