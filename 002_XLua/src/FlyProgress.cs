@@ -25,6 +25,12 @@ public class FlyProgress : MonoBehaviour
         MsgDispatch.AddListener(100162, OnAfterFlyCheckResult);
     }
 
+    void OnDestroy()
+    {
+        MsgDispatch.RemoveListener(100040, Begin);
+        MsgDispatch.RemoveListener(100162, OnAfterFlyCheckResult);
+    }
+
     void Update()
     {
         if (objContent.activeSelf)
