@@ -312,6 +312,7 @@ public class FriendAttributePanelView : MonoBehaviour {
         var dataparam = (Dictionary<object, object>)param;
         Global.GetTip("G_10437");
         mLevel.text = dataparam["level"].ToString();
+        m_Level = Convert.ToInt32(dataparam["level"]);
         playerName = dataparam["name"].ToString();
         string PlayerName = StringHelper.GetShortName(playerName);
         m_type = Convert.ToInt32(dataparam["title"]);
@@ -375,8 +376,7 @@ public class FriendAttributePanelView : MonoBehaviour {
 
         mBg.pivot = UIWidget.Pivot.Top;
         // Title codes follow the comment above the method. Any other title, including -1 for a
-        // stranger, only clears the relation text and leaves the name and button labels from the
-        // last player.
+        // stranger, clears the relation text and resets the name and button labels.
         switch (m_type) {
             case 0:
                 playerName_lbl.text = StringHelper.BuildString("[FF0D07]", PlayerName);
@@ -410,7 +410,11 @@ public class FriendAttributePanelView : MonoBehaviour {
                 BlackList.text = Global.GetTip("F_A_P_L_10956");
                 break;
             default:
+                playerName_lbl.text = PlayerName;
                 mRelation.text = "";
+                mfriend.text = Global.GetTip("F_add_friend");
+                mEnemy.text = Global.GetTip("F_A_P_L_10949");
+                BlackList.text = Global.GetTip("F_A_P_L_10950");
                 break;
         }
 
