@@ -495,14 +495,14 @@ public class FriendData : CustomBehavior
             //等级
             if (compareResult == 0 && left.ContainsKey("level") && right.ContainsKey("level"))
             {
-                bool leftLevel = (bool)left["level"];
-                bool rightLevel = (bool)right["level"];
+                long leftLevel = Convert.ToInt64(left["level"]);
+                long rightLevel = Convert.ToInt64(right["level"]);
                 compareResult = rightLevel.CompareTo(leftLevel);
                 //角色ID
                 if (compareResult == 0 && left.ContainsKey("ullRoleID") && right.ContainsKey("ullRoleID"))
                 {
-                    bool leftRoleId = (bool)left["ullRoleID"];
-                    bool rightRoleId = (bool)right["ullRoleID"];
+                    long leftRoleId = Convert.ToInt64(left["ullRoleID"]);
+                    long rightRoleId = Convert.ToInt64(right["ullRoleID"]);
                     compareResult = rightRoleId.CompareTo(leftRoleId);
                 }
             }
