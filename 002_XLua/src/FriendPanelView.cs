@@ -1513,7 +1513,7 @@ public class FriendPanelView : CustomBehavior
 
             var itemName = nameList[i];
             itemData.mBiaoQing.spriteName = itemName;
-            itemData.IDName = "#" + (i + 1) + "$";
+            itemData.IDName = "#" + itemName + "$";
             GetPanelLogic().MyDebugLog("表情图标名称=="+itemData.IDName);
             // Type 2 is the same type the emoji grid items use.
             itemData.InitType(2);
