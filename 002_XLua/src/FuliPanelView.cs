@@ -258,6 +258,9 @@ public class FuliPanelView : MonoBehaviour
 
     void OnDestroy()
     {
+        AllaNor.MsgDispatch.RemoveListener("FuLiPanelView_ChangeQiaoDaoRed", ChangeQianDaoRed);
+        AllaNor.MsgDispatch.RemoveListener("FuLiPanelView_ChangeZaiXianRed", ChangeZaiXianRed);
+        AllaNor.MsgDispatch.RemoveListener("FuLiPanelView_ChangeDengJiRed", ChangeDengJiRed);
         // Cached reward data is cleared when the screen is destroyed, so the next opening starts
         // from fresh data.
         ModelManager.Instance.Get<LogicLibrary.QianDaoPanelViewDataLogic>().ClearData();
