@@ -206,6 +206,7 @@ public class FunctionPreviewItemData : MonoBehaviour
                             param.mTypeID = awardInfos[i].typeId;
                             param.mZipNum = awardInfos[i].num;
                             allitemViews[i].Create(param);
+                            allitemViews[i].gameObject.SetActive(true);
                         }
                         else
                         {
