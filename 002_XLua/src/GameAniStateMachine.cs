@@ -434,7 +434,10 @@ public class GameAniStateMachine : StateMachineBehaviour
     {
         // Clears the leap parameter so the controller does not start another leap after landing.
         animator.SetInteger(Player3DAnimator.LEAP_HASH_STRING, 0);
-        player3DAnimator.nextHASH = 0;
+        if (player3DAnimator != null)
+        {
+            player3DAnimator.nextHASH = 0;
+        }
         animator.speed = 1f;
         if (player3DAnimator != null)
         {
