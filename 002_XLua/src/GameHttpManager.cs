@@ -1637,6 +1637,7 @@ public class GameHttpManager : MonoBehaviour
             {
             }
             );
+            return;
         }
         GameTimeWatchLog.GameUpdateLoadWatchPrint("调用GameHttpManager方法LoadDone1 Init");
         JsonDB.Init(database);
