@@ -216,7 +216,7 @@ namespace GamePCSDK
             Debug.LogError("curMainwin--->" + curMainwin + "<mainwin>" + mainwin + "<-->" + curStr + "<-->" + argsStr.Length + "<-->" + IntPtr.Size);
             foreach (string it in argsStr)
             {
-                string[] paramsStr = it.Split('=');
+                string[] paramsStr = it.Split(new char[] { '=' }, 2);
                 if (paramsStr.Length > 1)
                 {
                     string itKey = paramsStr[0].Replace("--", "");

@@ -49,7 +49,7 @@ namespace GamePCSDK
                     arguments360Dic.Clear();
                     foreach (string it in Environment.GetCommandLineArgs())
                     {
-                        string[] paramsStr = it.Split('=');
+                        string[] paramsStr = it.Split(new char[] { '=' }, 2);
                         if (paramsStr.Length > 1)
                         {
                             arguments360Dic[paramsStr[0].Replace("--", "")] = paramsStr[1];
