@@ -269,8 +269,13 @@ public class GameTalkTestDemoUI : MonoBehaviour
                 {              
                     // A reply that is not a JSON object makes the cast yield null, and the Count
                     // call then lands in the catch below.
+                    IDictionary<string, object> parsed = JSON.Parse(value) as IDictionary<string, object>;
                     Dictionary<string, IDictionary<string, object>> roleInfo 
-                        = new Dictionary<string, IDictionary<string, object>>((JSON.Parse(value) as IDictionary<string, object>).Count);
+                        = new Dictionary<string, IDictionary<string, object>>(parsed.Count);
+                    foreach (KeyValuePair<string, object> entry in parsed)
+                    {
+                        roleInfo[entry.Key] = entry.Value as IDictionary<string, object>;
+                    }
 
                     int hasGetNum = 0;
                     int AllGetNum = 0;
