@@ -57,14 +57,14 @@ public class GameYimManager : MonoBehaviour, LoginListen, MessageListen, ChatRoo
     }
 
     /// <summary>
-    /// The relative cache folders are made absolute under Application.dataPath here, before Init
+    /// The relative cache folders are made absolute under Application.persistentDataPath here, before Init
     /// passes them to the SDK. Listeners are registered here so that callbacks reach this object
     /// from the first SDK call.
     /// </summary>
     void Awake()
     {
         PrintLog("MonoBehaviour Awake!");
-        string datapath = Application.dataPath + "/";
+        string datapath = Application.persistentDataPath + "/";
         DownloadDir = datapath + DownloadDir;
         AudioCachePath = datapath + AudioCachePath;
         PrintLog("DownloadDir=" + DownloadDir);
