@@ -917,12 +917,12 @@ public class GeRenItemView : NGUIScrollItemBase
                 GameObjectExpand.AFShow(geRenObj_go);
                 GameObjectExpand.AFHide(guojia_go);
                 GameObjectExpand.AFHide(bangpai_go);
+                GameObjectExpand.AFShow(geRenNum_lbl.gameObject);
                 List<byte[]> _NameLst = (List<byte[]>) dic["DDSzParam"];
                 if (_NameLst.Count > 0)
                 {
                     // On this board the second column shows the decoded first entry of DDSzParam
-                    // instead of a number. geRenNum_lbl is not shown or hidden here, so its
-                    // visibility is carried over from the last reuse of this row.
+                    // instead of a number. geRenNum_lbl is shown above so this text is visible.
                     geRenNum_lbl.text = Encoding.UTF8.GetString(_NameLst[0]);
                 }
                 else
@@ -960,8 +960,9 @@ public class GeRenItemView : NGUIScrollItemBase
                 GetCountryIcon((int) dic["country"]);
                 bangPaiNameGeRen_lbl.text = StringHelper.GetShortName(dic["DDNewGuildName"].ToString());
                 RankPanelType = 0;
-                // The weeknight battle cases leave geRenNum_lbl's visibility and text as they
-                // were.
+                // The weeknight battle cases hide geRenNum_lbl and clear its text.
+                GameObjectExpand.AFHide(geRenNum_lbl.gameObject);
+                geRenNum_lbl.text = "";
                 ChangePos(0);
             }
                 break;
@@ -1072,6 +1073,13 @@ public class GeRenItemView : NGUIScrollItemBase
             case (int)ERankTypeFlag.ERT_ACHIEVEMENTCOLLECT_YESTERDAY:
             case (int)ERankTypeFlag.ERT_ACHIEVEMENTCOLLECT_SPECIALPROJECT:
             case (int)ERankTypeFlag.ERT_PKRANK:
+            case (int)ERankTypeFlag.ERT_SOUL:
+            case (int)ERankTypeFlag.ERT_TREASURE_HUNT:
+            case (int)ERankTypeFlag.ERT_WEEKNIGHTBATTLE_SCORE:
+            case (int)ERankTypeFlag.ERT_WEEKNIGHTBATTLE_SCORE_SELF:
+            case (int)ERankTypeFlag.ERT_WEEKNIGHTBATTLE_SCORE_LAST:
+            case (int)ERankTypeFlag.ERT_WEEKNIGHTBATTLE_SCORE_HISTORY:
+            case (int)ERankTypeFlag.ERT_BATTLE_HISTORY:
                 nationnaliyGeRen_spr.spriteName = GetCountryIconName1((int) id);
                 break;
             case (int)ERankTypeFlag.ERT_GUILD_MEMBERS:
