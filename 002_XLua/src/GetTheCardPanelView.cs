@@ -79,6 +79,8 @@ public class GetTheCardPanelView : CustomBehavior
     {
         if (type == 1)
         {
+            GameObjectExpand.AFShow(sure_go);
+            GameObjectExpand.AFShow(again_go);
             GameObjectExpand.AFHide(close_go);
         }
         else
