@@ -680,7 +680,8 @@ public partial class Global
 	/// </summary>
 	public static void Alert(string msg, bool isKey = false, params object[] param)
     {
-		if (msg.Contains (Global.GetTip ("p_10209"))) // 屏蔽掉科技不足飘字
+		string _techTip = Global.GetTip ("p_10209");
+		if (!string.IsNullOrEmpty (_techTip) && msg.Contains (_techTip)) // 屏蔽掉科技不足飘字
 			return;
         
 		msg = isKey ? GetTip(msg, param) : msg;
@@ -3250,7 +3251,7 @@ public partial class Global
     /// <returns></returns>
     public static int GetBit(long data, int index)
     {
-        return (int)((data & (1 << index)) > 0 ? 1 : 0);
+        return (int)((data & (1L << index)) != 0 ? 1 : 0);
     }
 
     public static int GetBit(int data, int index)
@@ -3666,6 +3667,13 @@ public partial class Global
 
             item_grid.Reposition();
         }
+
+        //剩下的隐藏
+        for (var i = indexNum; i < item_list.Count; i++)
+        {
+            item_list[i].gameObject.AFHide();
+        }
+        item_grid.Reposition();
 
         if (item_sv != null)
         {
