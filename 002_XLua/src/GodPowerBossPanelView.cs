@@ -212,9 +212,8 @@ public class GodPowerBossPanelView : CustomBehavior
             openIndex++;
         }
 
-        // The hiding starts at keys.Count, not openIndex. Tabs reused for skipped types at indices
-        // between openIndex and keys.Count stay visible with their old data.
-        for (int i = keys.Count; i < typeItemList.Count; i++)
+        // The hiding starts at openIndex, so every tab past the shown types is hidden.
+        for (int i = openIndex; i < typeItemList.Count; i++)
         {
             GameObjectExpand.AFHide(typeItemList[i].gameObject);
         }
@@ -557,9 +556,8 @@ public class GodPowerBossPanelView : CustomBehavior
             item_grid.Reposition();
 
         }
-        // Like the tab loop, hiding starts at the DB count, not openIndex. Rows left from skipped
-        // bosses below that count stay visible.
-        for (int i = godPowerBosss.Count; i < itemList.Count; i++)
+        // Like the tab loop, hiding starts at openIndex, so every row past the shown bosses is hidden.
+        for (int i = openIndex; i < itemList.Count; i++)
         {
             GameObjectExpand.AFHide(itemList[i].gameObject);
         }
@@ -807,6 +805,10 @@ public class GodPowerBossPanelView : CustomBehavior
     {
         // The checkbox flips at once. Its new state picks Add or Cancel, and the server reply then
         // confirms the final state.
+        if (selectBossItem == null)
+        {
+            return;
+        }
         attentionGou_go.SetActive( !attentionGou_go.activeSelf);
         //1-添加，2-取消
         int action= attentionGou_go.activeSelf ? (int)AttentionAction.Add : (int)AttentionAction.Cancel;
@@ -816,6 +818,10 @@ public class GodPowerBossPanelView : CustomBehavior
     {
         // The chosen boss id is stored on the logic before the travel request, and then every
         // panel is closed.
+        if (selectBossItem == null)
+        {
+            return;
+        }
         godPowerLogic.lastSelectTargetBossId = selectBossItem.GetGodPowerBossId();
         godPowerLogic.GoToKillGodPowerBoss_Req(selectBossItem.GetGodPowerBossId());
         PlaySound();
