@@ -1098,6 +1098,8 @@ public class GodPowerEquipPanelData : CustomBehavior
             }
         }
         //下一阶级
+        GameObjectExpand.AFHide(suitNoActive_go);
+        GameObjectExpand.AFHide(suitHasMaxLv_go);
         if (!canShowNext || nextDB == null)
         {
             GameObjectExpand.AFHide(nextPanel_go);
@@ -1685,6 +1687,10 @@ public class GodPowerEquipPanelData : CustomBehavior
         {
             GameObjectExpand.AFShow(rightPanel_go);
             GameObjectExpand.AFHide(noAttrTips_go);
+        }
+        if (lastSelectTypeItemData == null)
+        {
+            return;
         }
         // Slot keys 8–9 fill the two-piece array and keys 0–7 fill the eight-piece array. An empty
         // slot stays 0.
