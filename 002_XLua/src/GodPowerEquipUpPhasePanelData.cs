@@ -349,7 +349,14 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
             this.curSelectTag = (int)dictionary["tag"];
         }
         this.LoadLeftEquip();
-        this.StrengthenTagClick();
+        if (this.curSelectTag == 2)
+        {
+            this.UpPhaseTagClick();
+        }
+        else
+        {
+            this.StrengthenTagClick();
+        }
     }
 
     public void CloseClick(GameObject go)
