@@ -39,9 +39,9 @@ public class GongMingTipView : MonoBehaviour {
     //设置标题详情
     public void InitShowInfo(HelpDB helpDB = null)
     {
-        title_lbl.text = helpDB._module;
+        title_lbl.text = helpDB != null ? helpDB._module : "";
         // Each '#' in the stored text becomes a line break, e.g. "a#b" shows as two lines.
-        string content = helpDB._content.Replace("#", "\n");
+        string content = helpDB != null ? helpDB._content.Replace("#", "\n") : "";
         content_lbl.text = content;
 
 
