@@ -69,6 +69,10 @@ public class GuardianPanelView : MonoBehaviour
     string[] checkroleid2;
     System.Collections.Generic.Dictionary<object, object> dic;
     string selfStr = "";
+    long selfScore = 0;
+    string selfLoveName = "";
+    int selfServerRank = 0;
+    int selfAllRank = 0;
     #endregion
 
     
@@ -250,11 +254,18 @@ public class GuardianPanelView : MonoBehaviour
                         }
                     }
 
-                    // The own score row is only set when a favourite anchor exists and its lookup
-                    // returns; otherwise the labels keep their previous values.
+                    // The own score values are reset here, then taken from the player's entry
+                    // when ranked; the anchor name follows once its lookup returns.
+                    selfScore = 0;
+                    selfLoveName = "";
+                    selfServerRank = 0;
+                    selfAllRank = 0;
                     if (selfRankInfo != null && mJson.ContainsKey(selfRankInfo.UserID))
                     {
                         score = selfRankInfo.GiftScore;
+                        selfScore = score;
+                        selfServerRank = selfThisServerRankIndex;
+                        selfAllRank = selfAllServerRankIndex;
                         YmFavoriteAnchorInfo scoreAnchor = selfRankInfo.GetScoreAnchor();
                         if (scoreAnchor != null)
                         {
@@ -262,6 +273,7 @@ public class GuardianPanelView : MonoBehaviour
                             {
                                 LoggerHelper.Debug("最爱主播名字-->" + info.Nickname);
                                 loveName = info.Nickname;
+                                selfLoveName = loveName;
                                 // panelType is read when the anchor lookup returns, not when the
                                 // request started, so a tab switched in between shows the rank
                                 // matching the current tab.
@@ -278,6 +290,7 @@ public class GuardianPanelView : MonoBehaviour
                             });
                         }
                     }                    
+                    RefreshSelfUI();
                 }
                 catch (Exception ex)
                 {
@@ -329,6 +342,11 @@ public class GuardianPanelView : MonoBehaviour
         }
         jinriLove_lbl.text = Global.GetTip("Guard_LoveTheAnchor", selfStr, loveName);
         jinriRanking_lbl.text = Global.GetTip("Guard_Rank", selfStr, rank);
+    }
+
+    private void RefreshSelfUI()
+    {
+        SetSelfUI(selfScore, selfLoveName, panelType == 0 ? selfServerRank : selfAllRank);
     }
 
     void SetFirstRankUI(YmRankInfo info)
@@ -610,6 +628,7 @@ public class GuardianPanelView : MonoBehaviour
         panelType = 0;
         ChangePanelMsg();
         CreateItem(selfServer);
+        RefreshSelfUI();
     }
 
     /// <summary>
@@ -620,6 +639,7 @@ public class GuardianPanelView : MonoBehaviour
         panelType = 1;
         ChangePanelMsg();
         CreateItem(allServer);
+        RefreshSelfUI();
     }
 
     public void PlaySound()
