@@ -471,10 +471,12 @@ public class GuidePanelData : MonoBehaviour
         }
         else
             num = db._guide_unlock_id;
-        // This ends the guide but does not return, so the unlock panel is still built and opened
-        // with a zero id.
+        // This ends the guide and returns, so no unlock panel is built or opened with a zero id.
         if (num <= 0)
+        {
             ModelManager.Instance.Get<LogicLibrary.GuideManagerLogic>().EndGuide(1, 0, false);
+            return;
+        }
         UnlockParam bbp = UnlockParam.BuildOneButtonParam(num, db._guide_leave_name, null);
         bbp.countdownTime = db._leave_count_down;
         // The move tween is only attached when the target system is open and SetBtnDic registered
