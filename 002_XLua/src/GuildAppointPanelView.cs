@@ -121,7 +121,10 @@ public class GuildAppointPanelView : CustomBehavior
             btnList[i].AFHide();
         }
         //官位默认第一位
-        ChangeOfficeId(btnList[0]);
+        if (count > 0)
+        {
+            ChangeOfficeId(btnList[0]);
+        }
         // The template item sits under the same parent, so it is hidden after cloning.
         officeItem_go.AFHide();
     }
