@@ -54,7 +54,7 @@ public class GuildJoinSetView : UnityEngine.MonoBehaviour
         }
         mInput.value = lv_lbl.text = str;
 
-        // An empty result leaves mLv at its previous value, 0 unless a number was typed earlier.
+        // An empty result leaves mLv at its previous value, the stored limit unless a number was typed earlier.
         if (!string.IsNullOrEmpty(str))
         {
             // A long digit string exceeds Int32 range and throws here.
@@ -65,7 +65,7 @@ public class GuildJoinSetView : UnityEngine.MonoBehaviour
     void OnClickSure()
     {
         Global.Alert("确定申请设置");
-        // auto is 1 when the tick is shown and 0 otherwise; the level sent is the typed one or 0.
+        // auto is 1 when the tick is shown and 0 otherwise; the level sent is the typed one or the stored limit.
         Global.mInterClient.ChangeGuildSet(Global.mInterClient.mMainCharacter.mGuildName, auto, mLv, 0);
     }
 
@@ -89,11 +89,13 @@ public class GuildJoinSetView : UnityEngine.MonoBehaviour
 
 		int lv = Global.mInterClient.mMainCharacter.mGuildLimitLevel;
 		int set = (int)Global.mInterClient.mMainCharacter.mGuildSet;
+		mLv = lv;
+		auto = set == 1 ? 1u : 0u;
 
-		// Shows the tick when the stored setting is 1, but auto stays 0 until the tick is clicked,
-		// so saving without touching it sends 0.
+		// Shows the tick when the stored setting is 1, and auto starts from the same setting,
+		// so saving without touching it keeps the stored value.
 		gouGo_go.SetActive(set == 1);
-		// The current limit appears only as placeholder text; it is not copied into mLv.
+		// The current limit appears as placeholder text and is also copied into mLv.
 		mInput.defaultText = lv.ToString();
 
         SetBg();
