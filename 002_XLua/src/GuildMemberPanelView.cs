@@ -350,8 +350,12 @@ public class GuildMemberPanelView : MonoBehaviour
                     }
                     this.memberInfos.Add(guildMember);
                 }
-                // Re-applies the stored sort type. For types 0 to 5 this also flips that column's
-                // direction once more.
+                // Re-applies the stored sort type. For types 0 to 5 that column's flag is inverted
+                // first, so the flip inside ReGridMembers keeps its current direction.
+                if (this.GridType < this.GridRule.Length)
+                {
+                    this.GridRule[this.GridType] = !this.GridRule[this.GridType];
+                }
                 this.ReGridMembers(this.GridType);
                 // The disband button is only shown when the player's guild title is 213.
                 this.dissolve_go.SetActive(Global.mInterClient.mMainCharacter.mGuildTitle == 213);
