@@ -222,12 +222,12 @@ public class GuildRebatePanelData : MonoBehaviour
     private void CreatItem()
     {
         // On the first fill seven rows are built with days 1 to 7; on later fills rows are reused
-        // but given index i starting at 0. nPersonDayTotalRebate must hold at least seven entries.
+        // with the same days 1 to 7. nPersonDayTotalRebate must hold at least seven entries.
         if (itemList.Count > 0)
         {
             for (int i = 0; i < itemList.Count; i++)
             {
-                itemList[i].SetData(i, Info.nDays, Info.nPersonDayTotalRebate[i]);
+                itemList[i].SetData(i + 1, Info.nDays, Info.nPersonDayTotalRebate[i]);
             }
         }
         else
