@@ -222,6 +222,10 @@ public class GuildWarLeftPanelData : MonoBehaviour
     void Walk2Pos(int monsterID)
     {
         // Nothing happens if no position matches the ID or SetMonsterData has not run yet.
+        if (Msg_S2C_GuildWar_Send_Init == null)
+        {
+            return;
+        }
         for (int i = 0; i < Msg_S2C_GuildWar_Send_Init.posList.Count; i++)
         {
             if (monsterID == Msg_S2C_GuildWar_Send_Init.posList[i].nID)
