@@ -98,8 +98,8 @@ public class GuildWarTopPanelData : MonoBehaviour
                 }
             }
 
-            // A point absent from the previous update counts as a change, but lastColumnInfo is
-            // then null and is only safe if the local camp now owns it.
+            // A point absent from the previous update counts as a change, and lastColumnInfo is
+            // then null.
             if (lastColumnInfo == null|| 
                 lastColumnInfo.nOwnerCamp!= currentInfo.columnlist[i].nOwnerCamp)
             {
@@ -111,7 +111,7 @@ public class GuildWarTopPanelData : MonoBehaviour
                     spriteReport.spriteName1 = "zhanling";
                     spriteReport.spriteName2 = GetMonsterSpriteName(1, currentInfo.columnlist[i].nID);
                 }
-                else if(mainTeam==lastColumnInfo.nOwnerCamp)
+                else if(lastColumnInfo != null && mainTeam==lastColumnInfo.nOwnerCamp)
                 {
                     spriteReport.spriteName1= "shiqu";
                     spriteReport.spriteName2 = GetMonsterSpriteName(1, currentInfo.columnlist[i].nID);
