@@ -365,7 +365,7 @@ public class HardenSuitPanelView : CustomBehavior
                         var suitDB = suit_itr.Current;
                         int hardenLevel = suitDB._hardenLevel;
 
-                        if (tmpHardenLevelDic.ContainsKey(hardenLevel) && tmpHardenLevelDic[hardenLevel] >= suitDB._num) //达到要求的
+                        if (suitDB._type == (param_int == 2 ? 2 : 1) && tmpHardenLevelDic.ContainsKey(hardenLevel) && tmpHardenLevelDic[hardenLevel] >= suitDB._num) //达到要求的
                         {
                             if (!String.IsNullOrEmpty(suitDB._attrType) && !suitDB._attrType.Equals("0"))
                             {
