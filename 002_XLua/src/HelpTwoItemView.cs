@@ -66,6 +66,11 @@ public class HelpTwoItemView : MonoBehaviour
         Global.LoadEffect("zhuli_saoguang_effect", Effect_go.GetComponent<UISprite>());
     }
 
+    void OnDestroy()
+    {
+        RemoveListeners();
+    }
+
     void Update()
     {
         if (isShowEffect)
@@ -123,9 +128,9 @@ public class HelpTwoItemView : MonoBehaviour
                 {
                     Global.SendLuaMsg<string>("HelpSystem", 100, "");
                 }
-                // When no publishes remain, the item is forced into state 3, the greyed-out "none
-                // left" look, whatever state the server reported.
-                if (itemData.nPublishNum <= 0)
+                // When no publishes remain and the server reports the ready state, the item is
+                // forced into state 3, the greyed-out "none left" look.
+                if (itemData.nPublishNum <= 0 && itemState == 0)
                 {
                     itemState = 3;
                 }
@@ -146,7 +151,7 @@ public class HelpTwoItemView : MonoBehaviour
         itemState = itemData.xuanShangState;
         var db = JsonDB.Get_helpSystemXSCfgDB(itemType);
         GetNum = itemData.nPublishNum;
-        if (itemData.nPublishNum <= 0)
+        if (itemData.nPublishNum <= 0 && itemState == 0)
         {
             itemState = 3;
         }
@@ -413,7 +418,7 @@ public class HelpTwoItemView : MonoBehaviour
                 if (lefttime == 0)
                 {
                     Global.SendLuaMsg<string>("HelpSystem", 100, "");
-                    yield return null;
+                    yield break;
                 }
             }
             else
