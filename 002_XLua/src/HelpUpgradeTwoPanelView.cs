@@ -74,13 +74,13 @@ public class HelpUpgradeTwoPanelView : MonoBehaviour
 
 	private void CreatItem()
 	{
-		// Existing rows are reused. When the new list is shorter, rows beyond it stay unchanged
-		// and visible.
+		// Existing rows are reused. When the new list is shorter, rows beyond it are hidden.
 		int count = twoItems_list.Count;
 		for (int i = 0; i < itemInfo_list.Count; i++)
 		{
 			if (i < count)
 			{
+				twoItems_list[i].gameObject.SetActive(true);
 				twoItems_list[i].Init(itemInfo_list[i]);
 			}
 			else
@@ -89,6 +89,10 @@ public class HelpUpgradeTwoPanelView : MonoBehaviour
 				item.Init(itemInfo_list[i]);
 				twoItems_list.Add(item);
 			}
+		}
+		for (int i = itemInfo_list.Count; i < count; i++)
+		{
+			twoItems_list[i].gameObject.SetActive(false);
 		}
 	}
 	/// <summary>
