@@ -486,6 +486,10 @@ public class HiddenWeaponPanelView : CustomBehavior
     {
         // Strengthen and refine are drawn from local data. Recast first asks the server for a
         // preview (type 1), whose reply draws the panel.
+        if (this.lastSelectInfo == null)
+        {
+            return;
+        }
         switch (this.selectUid)
         {
             case 222602:
@@ -769,7 +773,7 @@ public class HiddenWeaponPanelView : CustomBehavior
                 item.SetInfo(weaponInfoList[i]);
                 // With no requested weapon, the first listed one is selected. initNid is set
                 // before the click, so only one item triggers it.
-                if (this.initNid < 0)
+                if ((this.initNid < 0) || ((this.lastSelectItem == null) && (this.initNid == weaponInfoList[i].nId)))
                 {
                     this.initNid = weaponInfoList[i].nId;
                     this.OnClickLeftItem(item);
