@@ -554,10 +554,10 @@ public class HookController : MonoBehaviour
 
     private void ReturnToHookPoint()
     {
-        // When fixposition finds a position the hook point is treated as reachable and the fight
+        // When fixposition finds no position the hook point is treated as unreachable and the fight
         // restarts from the current spot, which also moves the hook point there. Otherwise the
         // player walks back and the target and search data are cleared.
-        if (CheckHookPointCanArrived(DisplayMap.mHookPoint))
+        if (!CheckHookPointCanArrived(DisplayMap.mHookPoint))
         {
             StartAutoFight();
         }
