@@ -486,7 +486,7 @@ public class HuDunSystemPanelView : CustomBehavior
 					    break;
 					int subType = itemDef._sub_type;
 					int grade = 0;
-					Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic.TryGetValue(item.mPosition, out grade);
+					Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic.TryGetValue(GetPanelLogic().GetSystemId, out grade);
 					foreach(var item1 in Global.mInterClient.mMainCharacter.mItems.Values)
 					{
 						InterMsg.InterItem item2 = (InterMsg.InterItem)item1;
@@ -649,12 +649,13 @@ public class HuDunSystemPanelView : CustomBehavior
 			SetCountDownDate(msg);
 
 			CheckBreakStatus(msg);
-			// On a plain data refresh, the cost and reward widgets are built only the first time.
+			// On a plain data refresh, the cost and reward widgets are built only when the shown type id changes.
 			// A level-up or breakthrough always rebuilds them, because def has changed.
 			if (msg.nOpenType == 0)
 			{
-                if (costItemData == null)
+                if (costItemData == null || shownCostTypeID != mTypeID)
                 {
+					shownCostTypeID = mTypeID;
 					ShowCostItem(def.consumeID, def.consumeNum);
                     ShowGradeAwardItem(def);
                 }
@@ -856,7 +857,7 @@ public class HuDunSystemPanelView : CustomBehavior
 			}
 		}
 
-		if(noEquipSubType.Count > 0)
+		if(noEquipSubType.Count > 0 || currEquip.Count > 0)
 		{
 			int grade =0;
 			Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic.TryGetValue(GetPanelLogic().GetSystemId, out grade);
@@ -960,7 +961,7 @@ public class HuDunSystemPanelView : CustomBehavior
     public void AutoJJClick()
     {
         Global.OpenCloseSound();
-		if ((UseVcoinGou != null && UseVcoinGou.activeSelf) || 
+		if (AutoJJ || (UseVcoinGou != null && UseVcoinGou.activeSelf) || 
 			(def != null && CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(def.consumeID, def.consumeNum,true)))
 		{
 			// Auto mode can only start when the currency option is ticked or the bag holds enough
@@ -1318,6 +1319,7 @@ public class HuDunSystemPanelView : CustomBehavior
 		}
 	}
 
+    private int shownCostTypeID;
     private Coroutine countdown;
     IEnumerator Countdown(int time)
     {
