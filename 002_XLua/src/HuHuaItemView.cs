@@ -332,7 +332,8 @@ public class HuHuaItemView : MonoBehaviour
         else if (itemType == 0)
         {
             // Flower list refuses an empty row whose role id is 0 before building the detail data.
-            if(int.Parse(dic["DDRoleID"].ToString())==0)
+            long flowerRoleId;
+            if(!long.TryParse(dic["DDRoleID"].ToString(), out flowerRoleId) || flowerRoleId==0)
             {
                 Global.Alert(Global.GetTip("XianHuaBang_NoData"));
                 return;
