@@ -394,9 +394,10 @@ public class HuoDongCtrlData : CustomBehavior
 			{
 				AFUI.GameObjectExpand.AFShow(topBT);
 				topBT.transform.localPosition = new Vector3(223f, -185, 0f);
-				// Types 4 and 5 read the first reward's state, so Info must already hold at least
-				// one reward at this point.
-				FreshButton(Info.rewardInfo[0].changeInfo.nState);
+				// Types 4 and 5 read the first reward's state once Info is set, so Info must then
+				// hold at least one reward at this point.
+				if (Info != null)
+					FreshButton(Info.rewardInfo[0].changeInfo.nState);
 			}
 			break;
 		case 6:
@@ -467,6 +468,9 @@ public class HuoDongCtrlData : CustomBehavior
 				int hour = ((totalInfo.nLeftTime - day * 86400) / 3600);
 				int min = (totalInfo.nLeftTime - day * 86400 - hour * 3600) / 60;
 				int s = (totalInfo.nLeftTime - day * 86400 - hour * 3600) % 60;
+				dayStr = "";
+				hStr = "";
+				mStr = "";
 
 				if (day > 0)
 				{
@@ -658,7 +662,7 @@ public class HuoDongCtrlData : CustomBehavior
 				UtilItemParam param = new UtilItemParam();
 				param.mParent = SpecialObj.transform;
 				param.mLocalScale = Vector3.one;
-				param.mLocalPos = new Vector3(110 * (i % 3), -110f * (i / 3f - i / 3));
+				param.mLocalPos = new Vector3(110 * (i % 3), -110f * (i / 3));
 				param.mTypeID = Info.rewardInfo[0].rewardList[i].nTypeid;
 				param.mZipNum = Info.rewardInfo[0].rewardList[i].zipNum;
 				param.ShowTag = false;
