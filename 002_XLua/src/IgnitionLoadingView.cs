@@ -97,17 +97,12 @@ public class IgnitionLoadingView : MonoBehaviour
 
 	public void CollectPlant(InterGhost ghost)
 	{
-		// The target is set even if the plant is too far to walk to, which stops Update retrying
+		// The target is set before walking, which stops Update retrying
 		// until it clears.
 		DisplayMap.mTarget.AttackTarget = DisplayMap.mLayerMid.find_object(ghost.mID);
 		DisplayMap.mLastFindTargetID = ghost.mID;
-		float num = 0.5f;
-		float num2 = DisplayMap.CalPointDistance(DisplayMap.mTarget.GetTransformX(), DisplayMap.mTarget.GetTransformZ(), ghost.mX, ghost.mY);
-		// Walks only when within 0.5 units, stopping 0.02 short of the plant.
-		if (num2 <= num)
-		{
-			DisplayMap.mTarget.AutoGotoNavPosHasDis(ghost.mX, ghost.mY, 0.02f);
-		}
+		// Walks to the plant, near or far, stopping 0.02 short of it.
+		DisplayMap.mTarget.AutoGotoNavPosHasDis(ghost.mX, ghost.mY, 0.02f);
 	}
 
 	/// <summary>
