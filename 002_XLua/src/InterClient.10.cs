@@ -288,6 +288,11 @@ public partial class InterClient : MonoBehaviour
                 // The previous combat power is saved before it is overwritten, so listeners can
                 // show both the old and the new value.
                 long oldAllce = this.mMainCharacter.mAllce;
+                int acValue = this.mMainCharacter.mAC;
+                int macValue = this.mMainCharacter.mMAC;
+                int accuracyValue = this.mMainCharacter.mAccuracy;
+                int dodgeValue = this.mMainCharacter.mDodge;
+                int critRateValue = this.mMainCharacter.mCritRate;
                 this.mMainCharacter.mWalkSpeed = mMsg.readInt();
                 this.mMainCharacter.attack_speed = mMsg.readInt();
                 this.mMainCharacter.mLuckyValue = mMsg.readInt();
@@ -482,24 +487,17 @@ public partial class InterClient : MonoBehaviour
                 nValue15.Add("oldAllce", oldAllce);
                 nValue15.Add("newAllce", this.mMainCharacter.mAllce);
                 this.dispatchMsg(num, nValue15);
-                // These snapshots are taken after the fields were updated, so each difference
-                // below is computed against the new values. For example mAccuracy minus
-                // accuracyValue is always 0, and "wufan" compares denfence, which this packet does
-                // not set, against the new mAC.
-                int acValue = this.mMainCharacter.mAC;
-                int macValue = this.mMainCharacter.mMAC;
-                int accuracyValue = this.mMainCharacter.mAccuracy;
-                int dodgeValue = this.mMainCharacter.mDodge;
-                int critRateValue = this.mMainCharacter.mCritRate;
+                // Each difference below compares the new value with the snapshot taken at the
+                // start of this case, before the fields were updated.
                 Dictionary<string, int> attrChange = new Dictionary<string, int>(14);
-                int wufan = this.mMainCharacter.denfence - acValue;
+                int wufan = this.mMainCharacter.mAC - acValue;
                 // Only positive differences are reported. If nothing qualifies, an empty
                 // dictionary is still dispatched under 100098.
                 if (wufan > 0)
                 {
                     attrChange.Add("wufan", wufan);
                 }
-                int fanban = this.mMainCharacter.magic_defence - macValue;
+                int fanban = this.mMainCharacter.mMAC - macValue;
                 if (fanban > 0)
                 {
                     attrChange.Add("fanban", fanban);
@@ -1001,9 +999,8 @@ public partial class InterClient : MonoBehaviour
                     if (interGhost3.mNamePre.IndexOf("##icon##") >= 0)
                     {
                         interGhost3.mIconAdd = 1;
-                        // String.Replace returns a new string, and this result is discarded, so
-                        // mNamePre keeps the marker; only mIconAdd records that it was there.
-                        interGhost3.mNamePre.Replace("##icon##", "");
+                        // The marker is stripped from mNamePre; mIconAdd records that it was there.
+                        interGhost3.mNamePre = interGhost3.mNamePre.Replace("##icon##", "");
                     }
                     interGhost3.mNamePro = ticket;
                     this.dispatchMsg(num, num40);
