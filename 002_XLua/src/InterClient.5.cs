@@ -137,9 +137,9 @@ public partial class InterClient : MonoBehaviour
 				}
 				// Bag type 3 (the trading house) keys rune data by consignment id rather than by
 				// position. The attribute part is stored under extAttr's id and the extra part
-				// under extData's id, so both ids are expected to match. This block reads extAttr
-				// without a null check.
-				if (s_c_item_list_res.itemList[j].bagType == 3)
+				// under extData's id, so both ids are expected to match. This block is skipped
+				// when extAttr is null.
+				if (s_c_item_list_res.itemList[j].bagType == 3 && s_c_item_list_res.itemList[j].extAttr != null)
 				{
 					if (InterItemDef.IsLingFuItemTypeId(s_c_item_list_res.itemList[j].typeId) || InterItemDef.ShenBing_IsLingFuItemTypeId(s_c_item_list_res.itemList[j].typeId))
 					{
@@ -181,8 +181,11 @@ public partial class InterClient : MonoBehaviour
 						}
 						InterMsg.InterItem interItem = new InterMsg.InterItem();
 						interItem.mTypeID = s_c_item_list_res.itemList[j].typeId;
-						this.LingFuItemData_JiShouHang[s_c_item_list_res.itemList[j].extAttr.ullZipConsignmentItemId].dataItem = interItem;
-						this.LingFuItemData_JiShouHang[s_c_item_list_res.itemList[j].extAttr.ullZipConsignmentItemId].nStar2 = 0;
+						if (InterItemDef.IsLingFuItemTypeId(s_c_item_list_res.itemList[j].typeId))
+						{
+							this.LingFuItemData_JiShouHang[s_c_item_list_res.itemList[j].extAttr.ullZipConsignmentItemId].dataItem = interItem;
+							this.LingFuItemData_JiShouHang[s_c_item_list_res.itemList[j].extAttr.ullZipConsignmentItemId].nStar2 = 0;
+						}
 						ExtraData extraData;
 						if (InterItemDef.ShenBing_IsLingFuItemTypeId(s_c_item_list_res.itemList[j].typeId))
 						{
@@ -191,6 +194,14 @@ public partial class InterClient : MonoBehaviour
 						else
 						{
 							extraData = this.LingFuItemData_JiShouHang[s_c_item_list_res.itemList[j].extAttr.ullZipConsignmentItemId].extraData;
+						}
+						if (InterItemDef.ShenBing_IsLingFuItemTypeId(s_c_item_list_res.itemList[j].typeId))
+						{
+							this.ShenBing_LingFuItemData_JiShouHang[s_c_item_list_res.itemList[j].extAttr.ullZipConsignmentItemId].nStar1 = 0;
+						}
+						else
+						{
+							this.LingFuItemData_JiShouHang[s_c_item_list_res.itemList[j].extAttr.ullZipConsignmentItemId].nStar1 = 0;
 						}
 						// Key 13, sub key 1 holds the combat value as text. Only the first sub key
 						// 1 entry is used, and a value that fails to parse leaves nCe unchanged.
@@ -224,8 +235,8 @@ public partial class InterClient : MonoBehaviour
 								// Key 14 counts stars. Every sub key except 101 and 102 whose
 								// value parses as an integer adds one to nStar1, whatever the
 								// number is. For example, sub keys 1, 2 and 101 with values "5",
-								// "x" and "7" add one star. nStar1 is not reset first, so repeated
-								// updates for the same id keep adding.
+								// "x" and "7" add one star. nStar1 is reset to zero before the list
+								// is read, so repeated updates for the same id start from zero.
 								for (int m = 0; m < extraData.paramInfoList[k].kvList.Count; m++)
 								{
 									ParamKeyValue paramKeyValue = extraData.paramInfoList[k].kvList[m];
