@@ -191,9 +191,12 @@ public partial class InterClient : MonoBehaviour
         if (__Hotfix0_RemoveFromDic != null) { __Hotfix0_RemoveFromDic(this, position, oldID); return; }
         if (position >= 0 && position < InterMsg.InterItemDef.BagSize())
         {
-            // A bag slot can sit in both EquipInBag and BagItemDic. Both must be cleared, and the
-            // per-type count must be reduced before the slot leaves BagItemDic.
+            // A bag slot can sit in BagItemDic and in one category dictionary. All must be cleared,
+            // and the per-type count must be reduced before the slot leaves BagItemDic.
             EquipInBag.Remove(position);
+            MeiRenSkillItemDic.Remove(position);
+            MountSkillBookItemDic.Remove(position);
+            MountSkilItemDic.Remove(position);
             try
             {
                 // The indexer throws when the slot is empty. The catch logs the error and the
