@@ -342,11 +342,11 @@ public partial class InterClient
         param1.type = 7;
         param1.itemType = 7;
         param1.showTypes.Add((int)Chat.ChannelType.World);
-        // Note the field mapping as written: chat frame goes to headIconID, head frame to
-        // headBackgroundID and head icon to chatBubbleID.
-        param1.headIconID = chatFrameID;
+        // Note the field mapping as written: head icon goes to headIconID, head frame to
+        // headBackgroundID and chat frame to chatBubbleID.
+        param1.headIconID = appearanceHeadID;
         param1.headBackgroundID = appearanceFrameID;
-        param1.chatBubbleID = appearanceHeadID;
+        param1.chatBubbleID = chatFrameID;
         param1.sex = gender;
         // World chat history is capped at 200 entries; the oldest is dropped before adding, so the
         // count never exceeds 200.
