@@ -811,6 +811,7 @@ public partial class InterClient : MonoBehaviour
 
     private IEnumerator ProcessDelayTimerSteps()
     {
+        while (true)
         {
             Instance = this;
             //先执行socket的receive的.
