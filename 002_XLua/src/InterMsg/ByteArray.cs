@@ -438,9 +438,9 @@ namespace InterMsg
                 zip.Close();
                 ms.Close();
 
-                // ms.GetBuffer() can be larger than the data, so only zip.Length bytes are
+                // ms.GetBuffer() can be larger than the data, so only the bytes from ToArray are
                 // decoded.
-                strJson = Encoding.UTF8.GetString(ms.GetBuffer(), 0, (int)zip.Length);
+                strJson = Encoding.UTF8.GetString(ms.ToArray());
                 return strJson;
             }
         }
