@@ -102,8 +102,16 @@ public class InterServerFortPanelData : MonoBehaviour
         {
             // Prestige is shown in short form before the guard rows are built.
             mShengWang_lbl.text = StringHelper.GetShortNum(msg.iPrestige);
-            // Each level-up message builds a full new set of rows and adds to the list, without
-            // removing earlier ones.
+            // Each level-up message removes the earlier rows and builds a full new set.
+            StopAllCoroutines();
+            foreach (InterRoleItemData roleItem in RoleItemDataList)
+            {
+                if (roleItem != null)
+                {
+                    GameObject.Destroy(roleItem.gameObject);
+                }
+            }
+            RoleItemDataList.Clear();
             StartCoroutine(CreateBossMsg(msg));
         }
     }
