@@ -19,6 +19,12 @@ public class InterServerTipData : MonoBehaviour
         MsgDispatch.AddListener(206, ShowTip);
     }
 
+    void OnDestroy()
+    {
+        MsgDispatch.RemoveListener(1073, Close);
+        MsgDispatch.RemoveListener(206, ShowTip);
+    }
+
     /// <summary>
     /// The parameter is parsed from its string form; any other team id leaves the tip unchanged.
     /// </summary>
