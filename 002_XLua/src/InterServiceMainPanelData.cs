@@ -61,7 +61,7 @@ public class InterServiceMainPanelData : CustomBehavior
 
     /// <summary>
     /// Keeps the requested panel id only when it is positive and that system is open; otherwise the
-    /// first tab registered becomes the default.
+    /// first open tab registered becomes the default.
     /// </summary>
     public override void Init(object param)
     {
@@ -176,14 +176,17 @@ public class InterServiceMainPanelData : CustomBehavior
     }
 
     /// <summary>
-    /// The button is always shown, whatever the open check returns; only the first tab registered
+    /// The button is shown only when its system is open; only the first open tab registered
     /// can become the default.
     /// </summary>
     private void InitButtonState(int id, GameObject go)
     {
         bool isSystemOpen = SystemOpenUtil.CheckUIDOpen(id.ToString());
-        GameObjectExpand.AFShow(go);
-        if (firstOpenId <= 0) //默认跳转
+        if (isSystemOpen)
+            GameObjectExpand.AFShow(go);
+        else
+            GameObjectExpand.AFHide(go);
+        if (isSystemOpen && firstOpenId <= 0) //默认跳转
         {
             firstOpenId = id;
         }
