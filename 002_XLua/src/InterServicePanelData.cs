@@ -38,7 +38,6 @@ public class InterServicePanelData : MonoBehaviour
     private string displayhour;
     private string displaymin;
     private string displaysec;
-    private DateTime historyTime;
     private DateTime currentTime;
     private TimeSpan ts;
     private int downtime;
@@ -202,7 +201,7 @@ public class InterServicePanelData : MonoBehaviour
     //跨服开启时间
     public IEnumerator UpdateOpenTime(string tip, int cStartDay, UILabel mStartDay, ServerInfoData ServerInfo)
     {
-        historyTime = DateTime.Now; //服务器返回的可能是秒
+        DateTime historyTime = DateTime.Now; //服务器返回的可能是秒
 
         while (true)
         {
@@ -282,9 +281,8 @@ public class InterServicePanelData : MonoBehaviour
                     }
                 }
 
-                // lefttime now holds only the leftover seconds, so this is true at the start of
-                // every whole minute, not only when the countdown reaches zero.
-                if (lefttime == 0)
+                // This is true only when the countdown reaches zero.
+                if (cStartDay == downtime)
                 {
                     mStartDay.text = Global.GetTip("I_S_P_D_11619");
 
@@ -460,12 +458,12 @@ public class ServerInfoData : MonoBehaviour
             showtiptype = 1;
             if (ienumerator != null)
             {
-                StopCoroutine(ienumerator);
+                cTarget.StopCoroutine(ienumerator);
             }
             mStartDay.fontSize = 18;
-            // The coroutine runs on the panel, not on this object; ienumerator is never assigned
-            // here, so this object does not hold a handle to it.
-            cTarget.StartCoroutine(cTarget.UpdateOpenTime(Global.GetTip("S_I_D_11621"), cStartDay, mStartDay, this));
+            // The coroutine runs on the panel, not on this object; ienumerator holds its handle
+            // so the panel can stop it later.
+            ienumerator = cTarget.StartCoroutine(cTarget.UpdateOpenTime(Global.GetTip("S_I_D_11621"), cStartDay, mStartDay, this));
         }
         else
         {
@@ -505,19 +503,19 @@ public class ServerInfoData : MonoBehaviour
                 isOpen = false;
                 if (ienumerator != null)
                 {
-                    StopCoroutine(ienumerator);
+                    cTarget.StopCoroutine(ienumerator);
                 }
                 // cTarget is only set by GetServerData, so that method has to run before this one.
-                cTarget.StartCoroutine(cTarget.UpdateOpenTime(Global.GetTip("S_I_D_11624"), cStartDay, mStartDay, this));
+                ienumerator = cTarget.StartCoroutine(cTarget.UpdateOpenTime(Global.GetTip("S_I_D_11624"), cStartDay, mStartDay, this));
                 break;
             case 0:
                 isOpen = true;
                 if (ienumerator != null)
                 {
-                    StopCoroutine(ienumerator);
+                    cTarget.StopCoroutine(ienumerator);
                 }
                 mStartDay.color = new Color(255 / 255f, 222 / 255f, 121 / 255f);
-                cTarget.StartCoroutine(cTarget.UpdateOpenTime(Global.GetTip("S_I_D_11624"), cStartDay, mStartDay, this));
+                ienumerator = cTarget.StartCoroutine(cTarget.UpdateOpenTime(Global.GetTip("S_I_D_11624"), cStartDay, mStartDay, this));
                 break;
             case 1:
                 isOpen = true;
