@@ -326,6 +326,10 @@ public class InvestmentPanelData : CustomBehavior
     private int ComparedReward(NotifyRewardInfo left, NotifyRewardInfo right)
     {
         int result = 0;
+        if (left.changeInfo == null || right.changeInfo == null)
+        {
+            return (left.changeInfo == null).CompareTo(right.changeInfo == null);
+        }
         int leftState = ChangeStateNum(left.changeInfo.nState);
         int rightState = ChangeStateNum(right.changeInfo.nState);
         result = leftState.CompareTo(rightState);
