@@ -108,9 +108,8 @@ public class ItemUser
                     if (itemDef._DB._need_level > mainCha.mLevel) continue; // 当前角色等级不够用不了的药
 
                     shop_itemDB shopDB = Global.uiMsgReceive._DisplayGround.GetShopItem(itemDef._DB._item_id);
-                    // Affordability here is measured as the bag count of the shop's item ID
-                    // against the price, unlike the mana version, which checks gold.
-                    if (shopDB != null && InterItemDef.GetItemNumInBag(shopDB._itemid) >= shopDB._price)
+                    // One unit is bought when the character's gold covers the price.
+                    if (shopDB != null && mainCha.mGold >= shopDB._price)
                     {
                         shopsystem.C2S_ReqBuyItem p = new shopsystem.C2S_ReqBuyItem();
                         p.nid = shopDB._id;
