@@ -47,6 +47,7 @@ public class JiMaoXinChangePanelView : CustomBehavior
 
     private void OnDestroy()
     {
+        RemoveListeners();
         JiMaoXin = null;
     }
 
