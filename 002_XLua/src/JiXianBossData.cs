@@ -286,13 +286,13 @@ public class JiXianBossData : MonoBehaviour
 
         if (isPass == false)
         {
-            // When every shown stage is cleared, the last button is selected. That count includes
-            // any hidden pooled buttons.
-            autoIndex = buttonList.Count - 1;
+            // When every shown stage is cleared, the last button is selected. Hidden pooled
+            // buttons are not counted.
+            autoIndex = myCounter - 1;
         }
 
         //默认挑战未通关的副本
-        if (buttonList.Count > autoIndex)
+        if (autoIndex >= 0 && buttonList.Count > autoIndex)
         {
             buttonList[autoIndex].ItemButtonClick();
         }
