@@ -266,11 +266,14 @@ public class JinJiePanelData : CustomBehavior
             this.NoTime = true;
         }
 
-        // mShowTip is only ever shown here, never hidden, so it stays visible after switching to a
-        // dungeon that does not need it.
+        // mShowTip is shown only for a dungeon whose server data asks for the discount price.
         if (dataParam.bNeedDisPrice)
         {
             GameObjectExpand.AFShow(this.mShowTip);
+        }
+        else
+        {
+            GameObjectExpand.AFHide(this.mShowTip);
         }
 
         this.mNum.text = dataParam.mConsume.ToString();
