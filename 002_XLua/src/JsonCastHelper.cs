@@ -38,7 +38,7 @@ public static class JsonCastHelper
     public static String JsonDataGetString(JsonData data, string key)
     {        
         string returnData = string.Empty;
-        if (((IDictionary)data).Contains(key))
+        if (((IDictionary)data).Contains(key) && data[key] != null)
         {
             returnData = data[key].ToString();
         }
