@@ -37,7 +37,7 @@ public partial class JsonDB
 			{
                 // Only rows that were found are stored. A null result is never cached, so a
                 // missing key is searched again on every call.
-                common_front_award_showDBDict.Add(key,_common_front_award_showDB);
+                common_front_award_showDBDict[key]=_common_front_award_showDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -72,7 +72,7 @@ public partial class JsonDB
 			_copy_common_configDB=(copy_common_configDB)EC.CSV.SearchData(63,key);
             if(_copy_common_configDB!=null)
 			{
-                copy_common_configDBDict.Add(key,_copy_common_configDB);
+                copy_common_configDBDict[key]=_copy_common_configDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -105,7 +105,7 @@ public partial class JsonDB
 			_CountryMapDB=(CountryMapDB)EC.CSV.SearchData(64,key);
             if(_CountryMapDB!=null)
 			{
-                CountryMapDBDict.Add(key,_CountryMapDB);
+                CountryMapDBDict[key]=_CountryMapDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -138,7 +138,7 @@ public partial class JsonDB
 			_CountryNPCDB=(CountryNPCDB)EC.CSV.SearchData(65,key);
             if(_CountryNPCDB!=null)
 			{
-                CountryNPCDBDict.Add(key,_CountryNPCDB);
+                CountryNPCDBDict[key]=_CountryNPCDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -171,7 +171,7 @@ public partial class JsonDB
 			_country_baseDB=(country_baseDB)EC.CSV.SearchData(66,key);
             if(_country_baseDB!=null)
 			{
-                country_baseDBDict.Add(key,_country_baseDB);
+                country_baseDBDict[key]=_country_baseDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -204,7 +204,7 @@ public partial class JsonDB
 			_country_donateDB=(country_donateDB)EC.CSV.SearchData(67,key);
             if(_country_donateDB!=null)
 			{
-                country_donateDBDict.Add(key,_country_donateDB);
+                country_donateDBDict[key]=_country_donateDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -237,7 +237,7 @@ public partial class JsonDB
 			_country_miscDB=(country_miscDB)EC.CSV.SearchData(68,key);
             if(_country_miscDB!=null)
 			{
-                country_miscDBDict.Add(key,_country_miscDB);
+                country_miscDBDict[key]=_country_miscDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -270,7 +270,7 @@ public partial class JsonDB
 			_country_officeDB=(country_officeDB)EC.CSV.SearchData(69,key);
             if(_country_officeDB!=null)
 			{
-                country_officeDBDict.Add(key,_country_officeDB);
+                country_officeDBDict[key]=_country_officeDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -304,7 +304,7 @@ public partial class JsonDB
 			_country_techLevelDB=(country_techLevelDB)EC.CSV.SearchData(70,key);
             if(_country_techLevelDB!=null)
 			{
-                country_techLevelDBDict.Add(key,_country_techLevelDB);
+                country_techLevelDBDict[key]=_country_techLevelDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -338,7 +338,7 @@ public partial class JsonDB
 			_country_techSkillDB=(country_techSkillDB)EC.CSV.SearchData(71,key);
             if(_country_techSkillDB!=null)
 			{
-                country_techSkillDBDict.Add(key,_country_techSkillDB);
+                country_techSkillDBDict[key]=_country_techSkillDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -372,7 +372,7 @@ public partial class JsonDB
 			_cross_fightwar_awardDB=(cross_fightwar_awardDB)EC.CSV.SearchData(72,key);
             if(_cross_fightwar_awardDB!=null)
 			{
-                cross_fightwar_awardDBDict.Add(key,_cross_fightwar_awardDB);
+                cross_fightwar_awardDBDict[key]=_cross_fightwar_awardDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -406,7 +406,7 @@ public partial class JsonDB
 			_cross_fightwar_king_panelDB=(cross_fightwar_king_panelDB)EC.CSV.SearchData(73,key);
             if(_cross_fightwar_king_panelDB!=null)
 			{
-                cross_fightwar_king_panelDBDict.Add(key,_cross_fightwar_king_panelDB);
+                cross_fightwar_king_panelDBDict[key]=_cross_fightwar_king_panelDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -440,7 +440,7 @@ public partial class JsonDB
 			_cross_play_guardDB=(cross_play_guardDB)EC.CSV.SearchData(74,key);
             if(_cross_play_guardDB!=null)
 			{
-                cross_play_guardDBDict.Add(key,_cross_play_guardDB);
+                cross_play_guardDBDict[key]=_cross_play_guardDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -473,7 +473,7 @@ public partial class JsonDB
 			_ctjqRewarddefDB=(ctjqRewarddefDB)EC.CSV.SearchData(75,key);
             if(_ctjqRewarddefDB!=null)
 			{
-                ctjqRewarddefDBDict.Add(key,_ctjqRewarddefDB);
+                ctjqRewarddefDBDict[key]=_ctjqRewarddefDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -506,7 +506,7 @@ public partial class JsonDB
 			_danmuDB=(danmuDB)EC.CSV.SearchData(76,key);
             if(_danmuDB!=null)
 			{
-                danmuDBDict.Add(key,_danmuDB);
+                danmuDBDict[key]=_danmuDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -540,7 +540,7 @@ public partial class JsonDB
 			_danmu_random_textDB=(danmu_random_textDB)EC.CSV.SearchData(77,key);
             if(_danmu_random_textDB!=null)
 			{
-                danmu_random_textDBDict.Add(key,_danmu_random_textDB);
+                danmu_random_textDBDict[key]=_danmu_random_textDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -573,7 +573,7 @@ public partial class JsonDB
 			_DeadHelpSysDB=(DeadHelpSysDB)EC.CSV.SearchData(78,key);
             if(_DeadHelpSysDB!=null)
 			{
-                DeadHelpSysDBDict.Add(key,_DeadHelpSysDB);
+                DeadHelpSysDBDict[key]=_DeadHelpSysDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -606,7 +606,7 @@ public partial class JsonDB
 			_death_reliveDB=(death_reliveDB)EC.CSV.SearchData(79,key);
             if(_death_reliveDB!=null)
 			{
-                death_reliveDBDict.Add(key,_death_reliveDB);
+                death_reliveDBDict[key]=_death_reliveDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -639,7 +639,7 @@ public partial class JsonDB
 			_DecomposeDB=(DecomposeDB)EC.CSV.SearchData(80,key);
             if(_DecomposeDB!=null)
 			{
-                DecomposeDBDict.Add(key,_DecomposeDB);
+                DecomposeDBDict[key]=_DecomposeDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -672,7 +672,7 @@ public partial class JsonDB
 			_depot_slotDB=(depot_slotDB)EC.CSV.SearchData(81,key);
             if(_depot_slotDB!=null)
 			{
-                depot_slotDBDict.Add(key,_depot_slotDB);
+                depot_slotDBDict[key]=_depot_slotDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -706,7 +706,7 @@ public partial class JsonDB
 			_DiamondTreasureHuntDB=(DiamondTreasureHuntDB)EC.CSV.SearchData(82,key);
             if(_DiamondTreasureHuntDB!=null)
 			{
-                DiamondTreasureHuntDBDict.Add(key,_DiamondTreasureHuntDB);
+                DiamondTreasureHuntDBDict[key]=_DiamondTreasureHuntDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -739,7 +739,7 @@ public partial class JsonDB
 			_DiGongGuaJiCfgDB=(DiGongGuaJiCfgDB)EC.CSV.SearchData(83,key);
             if(_DiGongGuaJiCfgDB!=null)
 			{
-                DiGongGuaJiCfgDBDict.Add(key,_DiGongGuaJiCfgDB);
+                DiGongGuaJiCfgDBDict[key]=_DiGongGuaJiCfgDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -772,7 +772,7 @@ public partial class JsonDB
 			_DragonBallCfgDB=(DragonBallCfgDB)EC.CSV.SearchData(84,key);
             if(_DragonBallCfgDB!=null)
 			{
-                DragonBallCfgDBDict.Add(key,_DragonBallCfgDB);
+                DragonBallCfgDBDict[key]=_DragonBallCfgDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -805,7 +805,7 @@ public partial class JsonDB
 			_DragonHoleCfgDB=(DragonHoleCfgDB)EC.CSV.SearchData(85,key);
             if(_DragonHoleCfgDB!=null)
 			{
-                DragonHoleCfgDBDict.Add(key,_DragonHoleCfgDB);
+                DragonHoleCfgDBDict[key]=_DragonHoleCfgDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -838,7 +838,7 @@ public partial class JsonDB
 			_DragonPulseCfgDB=(DragonPulseCfgDB)EC.CSV.SearchData(86,key);
             if(_DragonPulseCfgDB!=null)
 			{
-                DragonPulseCfgDBDict.Add(key,_DragonPulseCfgDB);
+                DragonPulseCfgDBDict[key]=_DragonPulseCfgDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -871,7 +871,7 @@ public partial class JsonDB
 			_dynamic_blocksDB=(dynamic_blocksDB)EC.CSV.SearchData(87,key);
             if(_dynamic_blocksDB!=null)
 			{
-                dynamic_blocksDBDict.Add(key,_dynamic_blocksDB);
+                dynamic_blocksDBDict[key]=_dynamic_blocksDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -905,7 +905,7 @@ public partial class JsonDB
 			_EquipCapeCultureDB=(EquipCapeCultureDB)EC.CSV.SearchData(88,key);
             if(_EquipCapeCultureDB!=null)
 			{
-                EquipCapeCultureDBDict.Add(key,_EquipCapeCultureDB);
+                EquipCapeCultureDBDict[key]=_EquipCapeCultureDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -939,7 +939,7 @@ public partial class JsonDB
 			_EquipCapeUpLevelDB=(EquipCapeUpLevelDB)EC.CSV.SearchData(89,key);
             if(_EquipCapeUpLevelDB!=null)
 			{
-                EquipCapeUpLevelDBDict.Add(key,_EquipCapeUpLevelDB);
+                EquipCapeUpLevelDBDict[key]=_EquipCapeUpLevelDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -972,7 +972,7 @@ public partial class JsonDB
 			_EquipCapeWashDB=(EquipCapeWashDB)EC.CSV.SearchData(90,key);
             if(_EquipCapeWashDB!=null)
 			{
-                EquipCapeWashDBDict.Add(key,_EquipCapeWashDB);
+                EquipCapeWashDBDict[key]=_EquipCapeWashDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1005,7 +1005,7 @@ public partial class JsonDB
 			_EquipFusionDB=(EquipFusionDB)EC.CSV.SearchData(91,key);
             if(_EquipFusionDB!=null)
 			{
-                EquipFusionDBDict.Add(key,_EquipFusionDB);
+                EquipFusionDBDict[key]=_EquipFusionDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1038,7 +1038,7 @@ public partial class JsonDB
 			_EquipHardenDB=(EquipHardenDB)EC.CSV.SearchData(92,key);
             if(_EquipHardenDB!=null)
 			{
-                EquipHardenDBDict.Add(key,_EquipHardenDB);
+                EquipHardenDBDict[key]=_EquipHardenDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1072,7 +1072,7 @@ public partial class JsonDB
 			_EquipHardenSuitDB=(EquipHardenSuitDB)EC.CSV.SearchData(93,key);
             if(_EquipHardenSuitDB!=null)
 			{
-                EquipHardenSuitDBDict.Add(key,_EquipHardenSuitDB);
+                EquipHardenSuitDBDict[key]=_EquipHardenSuitDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1106,7 +1106,7 @@ public partial class JsonDB
 			_EquipHardenSuitBaseAttrDB=(EquipHardenSuitBaseAttrDB)EC.CSV.SearchData(94,key);
             if(_EquipHardenSuitBaseAttrDB!=null)
 			{
-                EquipHardenSuitBaseAttrDBDict.Add(key,_EquipHardenSuitBaseAttrDB);
+                EquipHardenSuitBaseAttrDBDict[key]=_EquipHardenSuitBaseAttrDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1139,7 +1139,7 @@ public partial class JsonDB
 			_EquipImproveDB=(EquipImproveDB)EC.CSV.SearchData(95,key);
             if(_EquipImproveDB!=null)
 			{
-                EquipImproveDBDict.Add(key,_EquipImproveDB);
+                EquipImproveDBDict[key]=_EquipImproveDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1172,7 +1172,7 @@ public partial class JsonDB
 			_EquipPublicDB=(EquipPublicDB)EC.CSV.SearchData(96,key);
             if(_EquipPublicDB!=null)
 			{
-                EquipPublicDBDict.Add(key,_EquipPublicDB);
+                EquipPublicDBDict[key]=_EquipPublicDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1206,7 +1206,7 @@ public partial class JsonDB
 			_EquipQualitySuitDB=(EquipQualitySuitDB)EC.CSV.SearchData(97,key);
             if(_EquipQualitySuitDB!=null)
 			{
-                EquipQualitySuitDBDict.Add(key,_EquipQualitySuitDB);
+                EquipQualitySuitDBDict[key]=_EquipQualitySuitDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1239,7 +1239,7 @@ public partial class JsonDB
 			_EquipSignatureDB=(EquipSignatureDB)EC.CSV.SearchData(98,key);
             if(_EquipSignatureDB!=null)
 			{
-                EquipSignatureDBDict.Add(key,_EquipSignatureDB);
+                EquipSignatureDBDict[key]=_EquipSignatureDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1273,7 +1273,7 @@ public partial class JsonDB
 			_EquipSignatureSuitDB=(EquipSignatureSuitDB)EC.CSV.SearchData(99,key);
             if(_EquipSignatureSuitDB!=null)
 			{
-                EquipSignatureSuitDBDict.Add(key,_EquipSignatureSuitDB);
+                EquipSignatureSuitDBDict[key]=_EquipSignatureSuitDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1307,7 +1307,7 @@ public partial class JsonDB
 			_EquipTreasureHuntDB=(EquipTreasureHuntDB)EC.CSV.SearchData(100,key);
             if(_EquipTreasureHuntDB!=null)
 			{
-                EquipTreasureHuntDBDict.Add(key,_EquipTreasureHuntDB);
+                EquipTreasureHuntDBDict[key]=_EquipTreasureHuntDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1340,7 +1340,7 @@ public partial class JsonDB
 			_EquipUpgradeDB=(EquipUpgradeDB)EC.CSV.SearchData(101,key);
             if(_EquipUpgradeDB!=null)
 			{
-                EquipUpgradeDBDict.Add(key,_EquipUpgradeDB);
+                EquipUpgradeDBDict[key]=_EquipUpgradeDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1373,7 +1373,7 @@ public partial class JsonDB
 			_EquipUpLevelDB=(EquipUpLevelDB)EC.CSV.SearchData(102,key);
             if(_EquipUpLevelDB!=null)
 			{
-                EquipUpLevelDBDict.Add(key,_EquipUpLevelDB);
+                EquipUpLevelDBDict[key]=_EquipUpLevelDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1406,7 +1406,7 @@ public partial class JsonDB
 			_EscortCarCfgDB=(EscortCarCfgDB)EC.CSV.SearchData(103,key);
             if(_EscortCarCfgDB!=null)
 			{
-                EscortCarCfgDBDict.Add(key,_EscortCarCfgDB);
+                EscortCarCfgDBDict[key]=_EscortCarCfgDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1440,7 +1440,7 @@ public partial class JsonDB
 			_EscortItemPublicDB=(EscortItemPublicDB)EC.CSV.SearchData(104,key);
             if(_EscortItemPublicDB!=null)
 			{
-                EscortItemPublicDBDict.Add(key,_EscortItemPublicDB);
+                EscortItemPublicDBDict[key]=_EscortItemPublicDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1474,7 +1474,7 @@ public partial class JsonDB
 			_EscortPrincessPublicDB=(EscortPrincessPublicDB)EC.CSV.SearchData(105,key);
             if(_EscortPrincessPublicDB!=null)
 			{
-                EscortPrincessPublicDBDict.Add(key,_EscortPrincessPublicDB);
+                EscortPrincessPublicDBDict[key]=_EscortPrincessPublicDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1508,7 +1508,7 @@ public partial class JsonDB
 			_EscortPrincessRankAwardsDB=(EscortPrincessRankAwardsDB)EC.CSV.SearchData(106,key);
             if(_EscortPrincessRankAwardsDB!=null)
 			{
-                EscortPrincessRankAwardsDBDict.Add(key,_EscortPrincessRankAwardsDB);
+                EscortPrincessRankAwardsDBDict[key]=_EscortPrincessRankAwardsDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1541,7 +1541,7 @@ public partial class JsonDB
 			_fashionpartDB=(fashionpartDB)EC.CSV.SearchData(107,key);
             if(_fashionpartDB!=null)
 			{
-                fashionpartDBDict.Add(key,_fashionpartDB);
+                fashionpartDBDict[key]=_fashionpartDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1574,7 +1574,7 @@ public partial class JsonDB
 			_fashionsuitDB=(fashionsuitDB)EC.CSV.SearchData(108,key);
             if(_fashionsuitDB!=null)
 			{
-                fashionsuitDBDict.Add(key,_fashionsuitDB);
+                fashionsuitDBDict[key]=_fashionsuitDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1607,7 +1607,7 @@ public partial class JsonDB
 			_fashionsystemDB=(fashionsystemDB)EC.CSV.SearchData(109,key);
             if(_fashionsystemDB!=null)
 			{
-                fashionsystemDBDict.Add(key,_fashionsystemDB);
+                fashionsystemDBDict[key]=_fashionsystemDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1641,7 +1641,7 @@ public partial class JsonDB
 			_fashionsystem_attri_csv_jsonDB=(fashionsystem_attri_csv_jsonDB)EC.CSV.SearchData(110,key);
             if(_fashionsystem_attri_csv_jsonDB!=null)
 			{
-                fashionsystem_attri_csv_jsonDBDict.Add(key,_fashionsystem_attri_csv_jsonDB);
+                fashionsystem_attri_csv_jsonDBDict[key]=_fashionsystem_attri_csv_jsonDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1674,7 +1674,7 @@ public partial class JsonDB
 			_fbleftdisplyDB=(fbleftdisplyDB)EC.CSV.SearchData(111,key);
             if(_fbleftdisplyDB!=null)
 			{
-                fbleftdisplyDBDict.Add(key,_fbleftdisplyDB);
+                fbleftdisplyDBDict[key]=_fbleftdisplyDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1707,7 +1707,7 @@ public partial class JsonDB
 			_fb_find_wayDB=(fb_find_wayDB)EC.CSV.SearchData(112,key);
             if(_fb_find_wayDB!=null)
 			{
-                fb_find_wayDBDict.Add(key,_fb_find_wayDB);
+                fb_find_wayDBDict[key]=_fb_find_wayDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1740,7 +1740,7 @@ public partial class JsonDB
 			_flower_systemDB=(flower_systemDB)EC.CSV.SearchData(113,key);
             if(_flower_systemDB!=null)
 			{
-                flower_systemDBDict.Add(key,_flower_systemDB);
+                flower_systemDBDict[key]=_flower_systemDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1773,7 +1773,7 @@ public partial class JsonDB
 			_FlyingShoesDB=(FlyingShoesDB)EC.CSV.SearchData(114,key);
             if(_FlyingShoesDB!=null)
 			{
-                FlyingShoesDBDict.Add(key,_FlyingShoesDB);
+                FlyingShoesDBDict[key]=_FlyingShoesDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1807,7 +1807,7 @@ public partial class JsonDB
 			_flyUpRoad_confDB=(flyUpRoad_confDB)EC.CSV.SearchData(115,key);
             if(_flyUpRoad_confDB!=null)
 			{
-                flyUpRoad_confDBDict.Add(key,_flyUpRoad_confDB);
+                flyUpRoad_confDBDict[key]=_flyUpRoad_confDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1841,7 +1841,7 @@ public partial class JsonDB
 			_flyUpRoad_TaskDespDB=(flyUpRoad_TaskDespDB)EC.CSV.SearchData(116,key);
             if(_flyUpRoad_TaskDespDB!=null)
 			{
-                flyUpRoad_TaskDespDBDict.Add(key,_flyUpRoad_TaskDespDB);
+                flyUpRoad_TaskDespDBDict[key]=_flyUpRoad_TaskDespDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1875,7 +1875,7 @@ public partial class JsonDB
 			_free_vip_gradeDB=(free_vip_gradeDB)EC.CSV.SearchData(117,key);
             if(_free_vip_gradeDB!=null)
 			{
-                free_vip_gradeDBDict.Add(key,_free_vip_gradeDB);
+                free_vip_gradeDBDict[key]=_free_vip_gradeDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
@@ -1909,7 +1909,7 @@ public partial class JsonDB
 			_function_showDB=(function_showDB)EC.CSV.SearchData(118,key);
             if(_function_showDB!=null)
 			{
-                function_showDBDict.Add(key,_function_showDB);
+                function_showDBDict[key]=_function_showDB;
 			}
 			else if(GameConfigManager.IS_AF_DEMO())
 			{
