@@ -29,13 +29,14 @@ public class JueXingEquipItemView : MonoBehaviour
 
 	private void AddListeners()
 	{
-		// Only listener added; RemoveListeners leaves it registered, so OnItemChange checks
+		// Only listener added; RemoveListeners unregisters it on destroy, and OnItemChange checks
 		// cacheInfo and activeSelf before refreshing.
 		MsgDispatch.AddListener(1000003, OnItemChange);
 	}
 
 	private void RemoveListeners()
 	{
+		MsgDispatch.RemoveListener(1000003, OnItemChange);
 	}
 
 	private void Awake()
