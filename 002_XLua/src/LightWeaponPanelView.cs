@@ -907,6 +907,7 @@ public class LightWeaponPanelView : CustomBehavior
                     item = Global.AddWidget<lightWeaponAttriItemView>(inscriptionSuitAttri_tf, lightWeaponAttriItem_pref);
                     inscriptionSuitAttriList.Add(item);
                 }
+                item.gameObject.AFShow();
                 i++;
                 if (Maxlv > 0)
                 {
@@ -941,6 +942,7 @@ public class LightWeaponPanelView : CustomBehavior
                     item = Global.AddWidget<lightWeaponAttriItemView>(inscriptionSuitAttri_tf, lightWeaponAttriItem_pref);
                     inscriptionSuitAttriList.Add(item);
                 }
+                item.gameObject.AFShow();
                 item.SetUI(db._attr[m]._key, 0, db._attr[m]._value, 0);
                 i++;
             }
