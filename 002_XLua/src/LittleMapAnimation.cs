@@ -62,9 +62,12 @@ public class LittleMapAnimation : MonoBehaviour
         // the panels away from the start x set below.
         UnityEngine.Object.Destroy(component);
         UnityEngine.Object.Destroy(component2);
-        // The coroutines are started with IEnumerator arguments rather than by name, so these
-        // name-based stops may not halt them, and the start_movein and start_moveout flags are not
-        // cleared here.
+        // The coroutines are started with IEnumerator arguments rather than by name, so all of
+        // this component's coroutines are stopped and the start_movein and start_moveout flags
+        // are cleared here.
+        StopAllCoroutines();
+        start_movein = false;
+        start_moveout = false;
         StopCoroutine("AfterIn");
         StopCoroutine("AfterOut");
         StopCoroutine("MoveOutScreen");
