@@ -307,10 +307,10 @@ public class LittleMapData : AFBaseData
         }
         if (show && Global.mInterClient != null && Global.mInterClient.mMap != null)
         {
-            // Get_mapinfoDB is dereferenced directly here, so a map with no config row throws. A
-            // value of 0 hides the icon even when show is true.
-            int cid = JsonDB.Get_mapinfoDB(Global.mInterClient.mMap.mMap_ID)._needShowSevenFun;
-            if (cid == 0)
+            // A map with no config row keeps the value passed in; a value of 0 hides the icon
+            // even when show is true.
+            mapinfoDB mapinfo = JsonDB.Get_mapinfoDB(Global.mInterClient.mMap.mMap_ID);
+            if (mapinfo != null && mapinfo._needShowSevenFun == 0)
             {
                 if (sevenDayFun_go != null)
                 {
