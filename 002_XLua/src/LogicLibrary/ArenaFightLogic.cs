@@ -129,6 +129,7 @@ namespace LogicLibrary
 				// battle message never leaves two coroutines writing the same labels.
 				this.ArenaFightDataMono.StopAllCoroutines();
 				this.ArenaFightDataMono.StartCoroutine(this.UpDate_Time());
+				this.ArenaFightDataMono.StartCoroutine(this.StarCountdown());
 				this.ArenaFightDataMono.Timer.MakePixelPerfect();
 			}
 			else
