@@ -1353,8 +1353,7 @@ namespace LogicLibrary
                     case 5: //回复Cmd码5
                     {
                         // Only the first widget showing this consignment id is refreshed. The
-                        // cached entry is set to the widget's own current data object, not to the
-                        // decoded reply.
+                        // cached entry is set to the decoded reply.
                         CloseItemMsgPanel(null);
                         SCMsg_Good _goodData = Global.ProtoDeserialize<SCMsg_Good>(stream);
                         bool _is_update_ok = false;
@@ -1370,12 +1369,12 @@ namespace LogicLibrary
                                             (long) _goodData.dConsignmentItemID))
                                     {
                                         Global.mInterClient.mAuctionItemDataDic.Add(
-                                            (long) _goodData.dConsignmentItemID, _good);
+                                            (long) _goodData.dConsignmentItemID, _goodData);
                                     }
                                     else
                                     {
                                         Global.mInterClient.mAuctionItemDataDic[(long) _goodData.dConsignmentItemID] =
-                                            _good;
+                                            _goodData;
                                     }
                                     _is_update_ok = true;
                                     Dictionary<string, object> _table = new Dictionary<string, object>();
