@@ -7,7 +7,8 @@ public class RoleJobTests
 {
     /// <summary>
     /// On the role panel of the login flow, each job button (100 to 105) clicked in turn shows that job's
-    /// description, and the right arrow moves the nation highlight; the role created after job 103 reaches the game server as job 103 and enters the game.
+    /// description, and the right arrow moves the nation highlight; the role created after job 103 reaches
+    /// the game server as job 103 and enters the game.
     /// </summary>
     [Fact]
     public void EachJobButtonShowsItsJobAndTheRoleIsCreatedWithTheLastOne()
