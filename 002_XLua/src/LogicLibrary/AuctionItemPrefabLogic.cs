@@ -20,6 +20,7 @@ namespace LogicLibrary
         private Coroutine mDelayRefreshCor;
         private int mPage;
         private int itemId;
+        private string mIconName;
 
         public AuctionItemPrefabLogic()
         {
@@ -204,6 +205,7 @@ namespace LogicLibrary
                 EquipUtil.SetItemEffect(mData.mQualityAnim, db2._quality);
                 // LoadIconTexDone names the texture after the icon id. The load is skipped when
                 // the same icon is already shown.
+                mIconName = db2._icon_id.ToString();
                 if (mData.mIconTex.mainTexture == null || !mData.mIconTex.name.Equals(db2._icon_id.ToString()))
                 {
                     Global.netload.LoadTexture(StringHelper.BuildString(AssetsManager.data_GoodIconPath, db2._icon_id), LoadIconTexDone, db2._icon_id);
@@ -255,7 +257,7 @@ namespace LogicLibrary
             mData.mTimeLab.text = Global.GetTip("A_I_P_L_10570");
 
             //延迟销毁预制体
-            mData.StartCoroutine(DelayDeleteItem());
+            mDelayRefreshCor = mData.StartCoroutine(DelayDeleteItem());
             return;
         }
         else if (mGoodData.iState == (int)EnumAuctionSellState.WaitingForDomestic)
@@ -278,7 +280,7 @@ namespace LogicLibrary
             // running.
             if(mGoodData.iState == (int)EnumAuctionSellState.SoldOutAndEnd && mUIPanelState == AuctionUIPanelState.PublicPanel)  //公示
             {
-                mData.StartCoroutine(DelayDeleteItem());
+                mDelayRefreshCor = mData.StartCoroutine(DelayDeleteItem());
                 return;
             }
             // A coroutine cannot start on an inactive GameObject. Inactive rows with time left get
@@ -309,7 +311,7 @@ namespace LogicLibrary
             {
                 if(mUIPanelState == AuctionUIPanelState.PublicPanel)
                 {
-                    mData.StartCoroutine(DelayDeleteItem());
+                    mDelayRefreshCor = mData.StartCoroutine(DelayDeleteItem());
                     return;
                 }
                 mData.mTimeLab.text = Global.GetTip("A_I_P_L_10573");
@@ -334,7 +336,7 @@ namespace LogicLibrary
                     Global.mInterClient.mAuctionItemDataDic[(long)mGoodData.dConsignmentItemID].iState = -1;
                 }
                 //延迟销毁预制体
-                mData.StartCoroutine(DelayDeleteItem());
+                mDelayRefreshCor = mData.StartCoroutine(DelayDeleteItem());
             }
         }
     }
@@ -425,7 +427,7 @@ namespace LogicLibrary
         /// </summary>
         void LoadIconTexDone(object retValue, object param)
         {
-            if (mData == null || retValue == null)
+            if (mData == null || retValue == null || param.ToString() != mIconName)
                 return;
             mData.mIconTex.name = param.ToString();
             mData.mIconTex.mainTexture = (Texture)retValue;
