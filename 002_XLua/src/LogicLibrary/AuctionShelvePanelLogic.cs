@@ -233,7 +233,7 @@ namespace LogicLibrary
             {
                 moreCount = 40;
             }
-            for (var i = 0; i < moreCount; i++)
+            for (var i = mData.mSlotItemGrid.transform.childCount; i < moreCount; i++)
             {
                 Global.AddWidget<BagNullItemView>(mData.mSlotItemGrid.transform, mData.mSlotItem).ShowLock(UtilBagLockType.None);
             }
@@ -622,7 +622,7 @@ namespace LogicLibrary
                 var msg2 = new CSMsg_On_Off_Sale();
                 msg2.dConsignmentItemID = mShowItemMsgData.dConsignmentItemID;
                 Global.mInterClient.mReqAuctionDataPanelState.Add(AuctionUIPanelState.ShelvePanel);
-                Global.SendLuaMsg("consign", mUpItemCommond, msg);
+                Global.SendLuaMsg("consign", mUpItemCommond, msg2);
             }
             CloseItemMsg(null);
         }
@@ -1059,6 +1059,7 @@ namespace LogicLibrary
                 }
                 if (!isSame && (Global.mInterClient.BagItemDic.ContainsKey(position) || EquipUtil.IsItemInPet(position)))
                 {
+                    if (!Global.mInterClient.BagItemDic.ContainsKey(position)) { return; }
                     var interItem = Global.mInterClient.BagItemDic[position];
                     if (InterItemDef.CanPutaway(interItem.mTypeID))
                     {
