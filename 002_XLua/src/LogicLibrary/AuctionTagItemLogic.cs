@@ -175,14 +175,14 @@ namespace LogicLibrary
             {
                 if (mDataDic.ContainsKey("quality"))
                 {
-                    string quality = ((string[])mDataDic["quality"])[0];
+                    string quality = mDataDic["quality"] is string[] ? ((string[])mDataDic["quality"])[0] : (string)mDataDic["quality"];
                     // The arrays are replaced in place, so a later click finds strings and the
-                    // string[] casts here and in InitData's readers would fail.
+                    // string[] casts in InitData's readers would fail.
                     mDataDic["quality"] = quality;
                 }
                 if (mDataDic.ContainsKey("phase"))
                 {
-                    string phase = ((string[])mDataDic["phase"])[0];
+                    string phase = mDataDic["phase"] is string[] ? ((string[])mDataDic["phase"])[0] : (string)mDataDic["phase"];
                     mDataDic["phase"] = phase;
                 }
             }
