@@ -141,9 +141,11 @@ namespace LogicLibrary
             mBagDepotItemBG.mLockObj.AFHide();
             mBagDepotItemBG.mLockTip.AFHide();
             mBagDepotItemBG.mEffect.AFHide();
-            // A slot counts as locked from the current bag slot count up to 100. Only the flag is
-            // recorded here; all three markers stay hidden either way.
+            // A slot counts as locked from the current bag slot count up to 100. A locked slot
+            // shows its lock marker; the tip and effect stay hidden.
             isLocked = (mPostion >= InterItemDef.GetBagSlotNum() && mPostion <= 100);
+            if (isLocked)
+                mBagDepotItemBG.mLockObj.gameObject.SetActive(true);
         }
 
 
