@@ -96,9 +96,9 @@ namespace LogicLibrary
             {
 				foreach (var item in JsonDB.guild_skillDBDict.Values)
                 {
-					// Key is id and level concatenated without a separator, so id 1 level 12 and
-					// id 11 level 2 both give "112"; the first one met is kept.
-					string key = item._skillId.ToString() + item._level.ToString();
+					// Key is id and level joined with a separator; for a repeated pair the first
+					// one met is kept.
+					string key = item._skillId.ToString() + "_" + item._level.ToString();
 					if (!allGuildSkillDb.ContainsKey(key))
                     {
 						allGuildSkillDb.Add(key, item);
@@ -114,7 +114,7 @@ namespace LogicLibrary
 			guild_skillDB db = null;
 			// Must build the key exactly as InitSaveGuildSkillDb does, and returns null until that
 			// has run.
-			string key = skillId.ToString() + skillLv.ToString();
+			string key = skillId.ToString() + "_" + skillLv.ToString();
 			guild_skillDB targetDb;
 			if (allGuildSkillDb.TryGetValue(key, out targetDb))
             {
