@@ -409,7 +409,7 @@ namespace LogicLibrary
                 }
             }
 
-            if (DisplayMap.mTarget.AttackTarget != null)
+            if (DisplayMap.mTarget != null && DisplayMap.mTarget.AttackTarget != null)
             {
                 // Players and single-segment bosses use one bar filled to the share of max health,
                 // with a percent label. For example, 2,500 of 10,000 gives fill 0.25 and "25.0%".
