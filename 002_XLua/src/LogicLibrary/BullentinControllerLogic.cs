@@ -70,6 +70,7 @@ namespace LogicLibrary
             mDataList = tempCont as List<BullentinData>;
             if (mDataList != null)
             {
+                ShowIndex = -1;
                 InitBullentin();
             }
 
@@ -366,6 +367,7 @@ namespace LogicLibrary
             {
                 GameObject.Destroy(child.gameObject);
             }
+            mPrefabs.Clear();
         }
         public void PlaySound(System.Object param)
         {
