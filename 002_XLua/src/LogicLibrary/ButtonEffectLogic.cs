@@ -81,10 +81,10 @@ namespace LogicLibrary
             {
                 return;
             }
-            if (buttonEffect.spriteTarget)
+            if (!obj && buttonEffect.spriteTarget)
             {
-                // Each OnEnable builds a new effect object under the target and keeps only the
-                // latest in obj.
+                // The first OnEnable builds the effect object under the target and keeps it in
+                // obj; later OnEnable calls reuse it.
                 obj = AddButtonEffect(buttonEffect.spriteTarget);
                 // Applies any visibility set before the effect existed.
                 obj.SetActive(selfActive);
