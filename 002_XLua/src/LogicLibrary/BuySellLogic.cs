@@ -405,6 +405,10 @@ namespace LogicLibrary
         private void Buy_Click_DonationPoints(System.Object param)
         {
             ButtonSound();
+            if (good == null)
+            {
+                return;
+            }
             C2S_BuyItem c2s_BuyItem = new C2S_BuyItem();
             c2s_BuyItem.nID = good.nID;
             c2s_BuyItem.nBuyNum = mNum;
