@@ -210,6 +210,7 @@ namespace LogicLibrary
 			if (this.mShowType == 1 && dictionary.ContainsKey("isChanege"))
 			{
 				NGUITools.DestroyChildren(this.DataClass.ItemParent.transform);
+				this.DataClass.ItemList.Clear();
 				string url = string.Concat(new object[]
 				{
 					config.gmActIssueUrl,
