@@ -18,6 +18,7 @@ namespace LogicLibrary
 		private string mButtonText = ""; // 任务状态
 		private string mTaskLinktext = ""; // 任务跳转链接字符串
 		private string mLinkText = ""; // 购买链接字符串
+		private Coroutine mAutoFinishCoroutine = null;
 
 		public DialogControllerLogic()
 		{
@@ -75,7 +76,7 @@ namespace LogicLibrary
 			// with the rest.
 			AllaNor.MsgDispatch.RemoveListener(100085, UpdateDialogUI);
 			AllaNor.MsgDispatch.RemoveListener("dialogController_GetTaskButton", GetTaskButton);
-			dialogController.StopCoroutine(AutoCutFinishTime());
+			StopAutoFinish();
 		}
 
 		private void Start(object param)
@@ -148,6 +149,7 @@ namespace LogicLibrary
 
 			if (!string.IsNullOrEmpty(_htmlString))
 			{
+				_xmlDataParse.mRewardImgUrlList = new List<string>();
 				//新奖励对话解析
 				try
 				{
@@ -250,9 +252,8 @@ namespace LogicLibrary
 											}
 										}
 
-										// The list is replaced only when "reward" is present.
-										// Otherwise the list from the previous dialog stays and is
-										// shown again.
+										// The list was emptied before parsing, so a dialog without
+										// "reward" shows no rewards.
 										_xmlDataParse.mRewardImgUrlList = tempRewardImgUrlList;
 									}
 								}
@@ -461,7 +462,17 @@ namespace LogicLibrary
 			dialogController.mButtonTaskLabel.text = Global.GetTip("D_C_L_10600");
 			// This starts the five-second automatic finish. Any "done" state or finish text
 			// triggers GetTaskButton without a click.
-			dialogController.StartCoroutine(AutoCutFinishTime());
+			StopAutoFinish();
+			mAutoFinishCoroutine = dialogController.StartCoroutine(AutoCutFinishTime());
+		}
+
+		private void StopAutoFinish()
+		{
+			if (mAutoFinishCoroutine != null)
+			{
+				dialogController.StopCoroutine(mAutoFinishCoroutine);
+				mAutoFinishCoroutine = null;
+			}
 		}
 
 		private IEnumerator AutoCutFinishTime()
@@ -522,6 +533,8 @@ namespace LogicLibrary
 			if (param != null && dialogController != (DialogControllerData)param)
 				return;
 
+			StopAutoFinish();
+
 			// 发送关闭对话界面消息
 			AllaNor.MsgDispatch.SendMsg(100084, null);
 		}
@@ -577,6 +590,12 @@ namespace LogicLibrary
 			{
 				RefreshTaskText();
 			}
+
+			foreach (Transform item in dialogController.mRewardGrid.gameObject.transform)
+			{
+				UnityEngine.Object.Destroy(item.gameObject);
+			}
+			dialogController.mRewardGrid.gameObject.transform.DetachChildren();
 
 			ShowRewardImg();
 		}
