@@ -63,12 +63,13 @@ namespace LogicLibrary
         }
 
         /// <summary>
-        /// The percent message is deserialized but never dispatched, so
-        /// DianFengPanelData_UpdateSignUpPercent never fires from here.
+        /// The percent message is deserialized and dispatched as
+        /// DianFengPanelData_UpdateSignUpPercent.
         /// </summary>
         public void UpdateSignUpPercent(Stream stream)
         {
             var updateSignUpPercent = Global.ProtoDeserialize<Msg_S2C_SiginUpPercent>(stream);
+            AllaNor.MsgDispatch.SendMsg(DianFengPanelData_UpdateSignUpPercent, updateSignUpPercent, false);
         }
 
         public void UpdateOpenPanel(Stream stream)
