@@ -43,6 +43,14 @@ namespace DG.Tweening
             return t;
         }
 
+        // The object that DOTween.Kill(target) finds the tween by.
+        public static T SetTarget<T>(this T t, object target) where T : Tween
+        {
+            if (t == null) return t;
+            t.target = target;
+            return t;
+        }
+
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
         {
             if (t == null) return t;

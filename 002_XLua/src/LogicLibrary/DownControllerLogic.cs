@@ -704,7 +704,7 @@ namespace LogicLibrary
         private void PlayiTweenHide(GameObject obj)
         {
             UIWidget widget = obj.GetComponent<UIWidget>();
-            DOTween.ToAlpha(() => widget.color, x => widget.color = x, 0f, 0.5f).OnComplete(() =>
+            DOTween.ToAlpha(() => widget.color, x => widget.color = x, 0f, 0.5f).SetTarget(obj).OnComplete(() =>
             {
                 widget.depth = 0;
                 RenderQueueBySprite[] renderQueues = obj.GetComponentsInChildren<RenderQueueBySprite>(true);
@@ -737,7 +737,7 @@ namespace LogicLibrary
         private void PlayiTweenShow(GameObject obj)
         {
             UIWidget widget = obj.GetComponent<UIWidget>();
-            DOTween.ToAlpha(() => widget.color, x => widget.color = x, 1f, 0.5f).OnComplete(() =>
+            DOTween.ToAlpha(() => widget.color, x => widget.color = x, 1f, 0.5f).SetTarget(obj).OnComplete(() =>
             {
                 widget.depth = 1;
                 RenderQueueBySprite[] renderQueues = obj.GetComponentsInChildren<RenderQueueBySprite>(true);
