@@ -63,12 +63,13 @@ namespace LogicLibrary
         }
 
         /// <summary>
-        /// The percent payload is read off the stream but never sent under
+        /// The percent payload is read off the stream and sent under
         /// DuoQiPanelData_UpdateSignUpPercent.
         /// </summary>
         public void UpdateSignUpPercent(Stream stream)
         {
             var info = Global.ProtoDeserialize<Msg_S2C_SiginUpPercent>(stream);
+            MsgDispatch.SendMsg(DuoQiPanelData_UpdateSignUpPercent, info);
         }
     }
 }

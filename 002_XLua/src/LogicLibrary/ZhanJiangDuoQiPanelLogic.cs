@@ -121,8 +121,8 @@ namespace LogicLibrary
         /// </summary>
         public void UpdateSignUpPercent(Stream stream)
         {
-            // The deserialized result is not used or dispatched.
             var serverData = Global.ProtoDeserialize<GrabFlagWar.Msg_S2C_SiginUpPercent>(stream);
+            AllaNor.MsgDispatch.SendMsg(DuoQiPanelData_UpdateSignUpPercent, serverData);
         }
         /// <summary>
         /// 打印 log
