@@ -144,7 +144,7 @@ namespace LogicLibrary
                 return;
             // This stays true from the server's smash reply until DelayShowAward finishes. That
             // blocks a second smash while the hammer animation is playing.
-            if (mIsClickingEgg)
+            if (mIsClickingEgg || mIsLimitClickEgg)
                 return;
             // Each egg object is renamed to its server index when the data arrives, so the name is
             // parsed back to that index here. A name that isn't a number gives 0.
