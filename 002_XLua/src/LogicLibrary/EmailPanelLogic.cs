@@ -271,7 +271,7 @@ namespace LogicLibrary
                 {
                     for (int j = 0; j < DataClass.ItemList.Count; j++)
                     {
-                        // Returns right after the first removal, so RemoveAt never shifts the
+                        // Leaves the inner loop right after a removal, so RemoveAt never shifts the
                         // indexes of a loop that is still running.
                         if (myIndex[i] == DataClass.ItemList[j].mIndex)
                         {
@@ -296,7 +296,7 @@ namespace LogicLibrary
                                 TransformExpand.AFSetX(DataClass.mDeleteBtn, 372f);
                             }
                             Reposition();
-                            return;
+                            break;
                         }
                     }
                 }
