@@ -241,6 +241,7 @@ namespace LogicLibrary
                 inSorting = false;
                 // Item change events that arrived during sorting were dropped, so the list is
                 // rebuilt once sorting ends.
+                mShowType = mShowType;
                 SetShowList();
             }
         }
