@@ -266,10 +266,6 @@ namespace LogicLibrary
             // other type are ignored.
             if (CheckIsNormalExperience(result.nCopyTypeID))
             {
-                if (CheckIsSelfBoss(result.nCopyTypeID))
-                {
-                    return;
-                }
                 // A negative result code is turned into a tip key, so -2 reads
                 // TIP_COMMON_SWEEP_RESULT_-2.
                 if (result.nRet < 0)
