@@ -353,6 +353,10 @@ namespace LogicLibrary
                             case 13:
                             {
                                 var infoList = Global.ProtoDeserialize<FuBenDisplayInfo.InfoList>(stream);
+                                if (rankInfo == null)
+                                {
+                                    break;
+                                }
                                 // This writes into the rankInfo stored by talkid 12. HideAllPanel
                                 // sets rankInfo to null, so a 13 only has something to fill after
                                 // a 12 has arrived since the last Close.
