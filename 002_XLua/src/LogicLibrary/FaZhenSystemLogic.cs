@@ -172,10 +172,9 @@ namespace LogicLibrary
             {
                 fazhenAL = fazhenPlayerSystemDef.grade;
             }
-            // Starting at -1 means an item ID that is not found gives need 0 against have -1. That
-            // still passes, because -1 < 0 is false only when need is 0, so a missing item counts
-            // as no cost.
-            int itemNum = -1;
+            // Starting at 0 means an item ID that is not found gives need 0 against have 0. That
+            // passes, because 0 < 0 is false, so a missing item counts as no cost.
+            int itemNum = 0;
             int itemNeedNum = 0;
             InterItemDef itemDef;
             if (InterClient.mItemDesp2.TryGetValue(consumeItem._key, out itemDef))

@@ -180,9 +180,9 @@ namespace LogicLibrary
                 traceLv = tracePlayerSystemDef.grade;
             }
 
-            // When the cost item has no definition, both num and need stay unchanged at -1 and 0.
-            // The material check then always fails, including the default zero cost.
-            var num = -1;
+            // When the cost item has no definition, both num and need stay unchanged at 0, so the
+            // material check passes and a missing item counts as no cost.
+            var num = 0;
             var need = 0;
             if (InterClient.mItemDesp2.TryGetValue(upgradeCost._key, out var info2))
             {
