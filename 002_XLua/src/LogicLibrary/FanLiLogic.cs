@@ -157,8 +157,8 @@ namespace LogicLibrary
                 PlayerSculptParam playerSP = new PlayerSculptParam();
                 playerSP.instanceID = itemData._avatar_id;
                 playerSP.systemUId = 3018;
-                // Centred on the left sprite, the same as the left model.
-                playerSP.centerSprite = Data.creatLeft.GetComponent<UISprite>();
+                // Centred on the right sprite.
+                playerSP.centerSprite = Data.creatRight.GetComponent<UISprite>();
                 playerSP.scale = 0.45f;
                 ui3DModel2.LoadOtherModel(playerSP);
             }
