@@ -196,6 +196,7 @@ namespace LogicLibrary
         public void InitFashionInfoStars()
         {
             List<int> needDelIdList = new List<int>();
+            fashionInfoStarsTable.Clear();
 
             fashionsystemDB s_db = null;
             fashionsystem_attri_csv_jsonDB a_db = null;
@@ -207,9 +208,8 @@ namespace LogicLibrary
 
                 s_db = item.Value;
 
-                // A key present at this point is either left from a previous fill or claimed
-                // earlier in this loop by another outfit; either way it is removed below, and this
-                // outfit's consume key is not added.
+                // A key present at this point was claimed earlier in this loop by another outfit;
+                // it is removed below, and this outfit's consume key is not added.
                 if (fashionInfoStarsTable.ContainsKey(s_db._material_id._key))
                 {
                     needDelIdList.Add(s_db._material_id._key);
