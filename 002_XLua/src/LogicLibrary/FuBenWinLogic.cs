@@ -37,7 +37,7 @@ namespace LogicLibrary
             {
                 var db1 = JsonDB.Get_copy_common_configDB(configId);
                 // A next id of 0 or less marks the last level in the chain.
-                if (db1._success_next_id > 0)
+                if (db1 != null && db1._success_next_id > 0)
                 {
                     var db2 = JsonDB.Get_copy_common_configDB(db1._success_next_id);
                     if (db2 != null)
