@@ -133,11 +133,10 @@ namespace LogicLibrary
             // With -1 as the start, an empty slot lets any matching bag item with non-negative
             // effectiveness win.
             long equipValue = -1;
-            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out System.Object item))
+            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out System.Object item) && item is InterMsg.InterItem equipItem)
             {
-                // A non-InterItem value in the slot makes the cast yield null and the next member
-                // access throws.
-                equipValue = (item as InterMsg.InterItem)._DB._combat_effectiveness;
+                // A non-InterItem value in the slot is treated like an empty slot.
+                equipValue = equipItem._DB._combat_effectiveness;
             }
             InterMsg.InterItem highestEquip = null;
             // Maps a slot to an item type family. For example, -84 gives 84 % 10 = 4, then 4 / 2 =

@@ -124,11 +124,10 @@ namespace LogicLibrary
             // A start of -1 means an empty slot accepts any matching bag item with non-negative
             // effectiveness.
             long equipValue = -1;
-            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out System.Object item))
+            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out System.Object item) && item is InterMsg.InterItem equipItem)
             {
-                // A non-InterItem value in the slot makes the cast yield null and the next member
-                // access throws.
-                equipValue = (item as InterMsg.InterItem)._DB._combat_effectiveness;
+                // A non-InterItem value in the slot is treated like an empty slot.
+                equipValue = equipItem._DB._combat_effectiveness;
             }
             InterMsg.InterItem highestEquip = null;
             // Slot to item family, for example -86 gives 6 / 2 = 3, so family 33.

@@ -103,9 +103,9 @@ namespace LogicLibrary
         {
             long value = -1;
             object obj;
-            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out obj))
+            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out obj) && obj is InterItem)
             {
-                // The as-cast gives null for a non-InterItem value, and reading _DB on it throws.
+                // A non-InterItem value in the slot is treated like an empty slot.
                 value = (obj as InterItem)._DB._combat_effectiveness;
             }
             

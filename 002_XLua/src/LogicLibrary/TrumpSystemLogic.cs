@@ -90,7 +90,7 @@ namespace LogicLibrary
         {
             long value = -1;
             object obj;
-            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out obj))
+            if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(equipPos, out obj) && obj is InterItem)
             {
                 value = (obj as InterItem)._DB._combat_effectiveness;
             }
