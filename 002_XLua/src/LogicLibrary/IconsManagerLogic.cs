@@ -82,12 +82,18 @@ namespace LogicLibrary
 				Data = (IconsManagerData) param;
 			}
 			Data.LogicStart = LogicStart;
-			Data.LogicOnEnable = RefershShow;
+			Data.LogicOnEnable = OnLogicEnable;
 			Data.LogicOnDestroy = LogicOnDestroy;
 			Data.LogicOpenShouChong = OpenShouChong;
 			Data.LogicCloseShouChong = CloseShouChong;
 			AwakeLua();
 			RefreshBigNewEvent();
+		}
+
+		private void OnLogicEnable(object param)
+		{
+			ifRefeshing = false;
+			RefershShow(param);
 		}
 		/// <summary>
 		/// 刷新服务器返回的最近一个活动
@@ -1182,16 +1188,15 @@ namespace LogicLibrary
 			// Calls that arrive while a refresh is pending are dropped, not queued. The state
 			// passed in those calls is lost until the one-second wait ends.
 			if (ifRefeshing) return;
-			ifRefeshing = true;
 			if (refreshRPCor != null)
 			{
 				Data.StopCoroutine(refreshRPCor);
 			}
 			var state = (bool) param;
-			// If the view is inactive, no coroutine starts, yet ifRefeshing stays true. Every
-			// later RefreshRedPoint call then returns early.
+			// If the view is inactive, no coroutine starts and ifRefeshing stays false.
 			if (Data.gameObject.activeInHierarchy)
 			{
+				ifRefeshing = true;
 				refreshRPCor = Data.StartCoroutine(StartRefresh_Add(state));
 			}
 		}
