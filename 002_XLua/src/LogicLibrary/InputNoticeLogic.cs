@@ -205,7 +205,7 @@ namespace LogicLibrary
                     if(!string.IsNullOrEmpty(mUnionName))
                     {
                         // Updates the local guild copy first, then sends it to the server.
-                        Global.mInterClient.SetGuildInfo(mUnionName, "", InputNotice.mInput.label.text);
+                        Global.mInterClient.SetGuildInfo(mUnionName, "", InputNotice.mInput.value);
                         //发送消息修改
                         ModelManager.Instance.Get<GuildSystemViewData>().Send_GuildInfo();
                     }
