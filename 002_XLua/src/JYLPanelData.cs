@@ -16,7 +16,7 @@ public class JYLPanelData : MonoBehaviour
     /// <summary>
     /// Static, so queued entries outlive any panel instance until ClearParam is called.
     /// </summary>
-    private static List<LoadJYLPanelParam> paramList = new List<LoadJYLPanelParam>();
+    public static List<LoadJYLPanelParam> paramList = new List<LoadJYLPanelParam>();
 
     public JYLItem itemPrefab;
     public Transform itemTransform;

@@ -142,10 +142,10 @@ namespace LogicLibrary
         }
 
         /// <summary>
-        /// Static, so queued params are shared by every instance of this logic rather than held per
-        /// panel.
+        /// The params queued by JYLPanelData.AddParam, which already replaces a repeated notice and
+        /// keeps at most ten.
         /// </summary>
-        static List<JYLPanelData.LoadJYLPanelParam> paramList = new List<JYLPanelData.LoadJYLPanelParam>();
+        static List<JYLPanelData.LoadJYLPanelParam> paramList { get { return JYLPanelData.paramList; } }
     } // end class
 
 } // end namespace
