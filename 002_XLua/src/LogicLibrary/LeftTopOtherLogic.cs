@@ -42,13 +42,18 @@ namespace LogicLibrary
         }
         /// <summary>
         /// Picks the first mode the current map allows, checked in the fixed order 101, 102, 105,
-        /// 100, 103, 104; returns 101 if the map allows none of them.
+        /// 100, 103, 104, skipping team mode 102 without a group; returns 101 if the map allows
+        /// none of them.
         /// </summary>
         private int GetFirstAttackMode()
         {
             int[] array = new int[6] { 101, 102, 105, 100, 103, 104 };
             foreach (var item in array)
             {
+                if (item == 102 && Global.mInterClient.mMainCharacter.mGroupID <= 0)
+                {
+                    continue;
+                }
                 if (Global.mInterClient.mMap.pkMode.Contains(item))
                 {
                     return item;
