@@ -185,7 +185,7 @@ namespace LogicLibrary
             }
 
             //刷新显示
-            if (talkid == 1)
+            if (windowid == 101 && talkid == 1)
             {
                 if (stream != null)
                 {
@@ -387,6 +387,7 @@ namespace LogicLibrary
             mMallItemDic.Clear();
             resetmoney = AFUtil.ParseInt(msg.resetmoney.ToString(), 0);
             DataClass.ItemSV.ResetPosition();
+            int idx = 0;
             for (int i = 0; i < msg.listInfo.Count; i++)
             {
                 if (ItemJsonDic[shopid].ContainsKey(msg.listInfo[i].itemkey))
@@ -394,21 +395,21 @@ namespace LogicLibrary
                     int itemkey = msg.listInfo[i].itemkey;
                     int countleft = msg.listInfo[i].countleft;
                     int countright = msg.listInfo[i].countright;
-                    // Widgets are pooled and reused by index i. Skipped items leave their slot at
-                    // i unfilled, so a widget there keeps its old content and visibility.
-                    if (i >= TempList.Count)
+                    // Widgets are pooled and reused in order by idx. Skipped items take no slot.
+                    if (idx >= TempList.Count)
                     {
                         MallPanelItemData itemData = Global.AddWidget<MallPanelItemData>(DataClass.ItemGrid.transform, DataClass.Item);
                         TempList.Add(itemData);
                     }
                     else
                     {
-                        GameObjectExpand.AFShow(TempList[i].gameObject);
+                        GameObjectExpand.AFShow(TempList[idx].gameObject);
                     }
-                    TempList[i].SetJsonData(ItemJsonDic[shopid][itemkey], DataClass, curShopType);
-                    TempList[i].SetSeverData(countleft, itemkey, countright);
+                    TempList[idx].SetJsonData(ItemJsonDic[shopid][itemkey], DataClass, curShopType);
+                    TempList[idx].SetSeverData(countleft, itemkey, countright);
                     // A repeated itemkey in one listing would throw here and end the coroutine.
-                    mMallItemDic.Add(itemkey, TempList[i]);
+                    mMallItemDic.Add(itemkey, TempList[idx]);
+                    idx++;
                     DataClass.ItemGrid.repositionNow = true;
                 }
                 // Yields on i = 0, 5, 10 and so on, spreading widget creation across frames.
@@ -418,7 +419,7 @@ namespace LogicLibrary
                 }
             }
             //隐藏没展示到的格子
-            for (int i = msg.listInfo.Count; i < TempList.Count; i++)
+            for (int i = idx; i < TempList.Count; i++)
             {
                 GameObjectExpand.AFHide(TempList[i].gameObject);
             }
