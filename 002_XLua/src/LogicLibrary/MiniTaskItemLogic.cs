@@ -82,6 +82,12 @@ namespace LogicLibrary
 
         private void LogicOnDestroy(object param)
         {
+            if (countTimeCor != null)
+            {
+                Global.uiMsgReceive.StopCoroutine(countTimeCor);
+                countTimeCor = null;
+            }
+            startIsTimer = false;
             AllaNor.MsgDispatch.RemoveListener("MiniTaskItemData_Awake", this.Awake);
             AllaNor.MsgDispatch.RemoveListener("MiniTaskItemData_Update", this.Update);
             AllaNor.MsgDispatch.RemoveListener(146, this.CheckTaskState);
