@@ -588,15 +588,18 @@ namespace LogicLibrary
                     TaskXDef leftXdef = UIMsgReceive.instance._DisplayGround.GetTaskXDef(left.mTaskID, leftData.mState);
                     TaskXDef rightXdef = UIMsgReceive.instance._DisplayGround.GetTaskXDef(right.mTaskID, rightData.mState);
 
-                    var leftValue = leftXdef.sort;
-                    var rightValue = rightXdef.sort;
-                    if (leftValue < rightValue)
+                    if (leftXdef != null && rightXdef != null)
                     {
-                        return -1;
-                    }
-                    else if (leftValue > rightValue)
-                    {
-                        return 1;
+                        var leftValue = leftXdef.sort;
+                        var rightValue = rightXdef.sort;
+                        if (leftValue < rightValue)
+                        {
+                            return -1;
+                        }
+                        else if (leftValue > rightValue)
+                        {
+                            return 1;
+                        }
                     }
                 }
 
@@ -779,7 +782,7 @@ namespace LogicLibrary
                 if (logic != null)
                 {
                     TaskData taskData = logic.GetTaskData();
-                    if (checkFunc(taskData.mTaskID))
+                    if (taskData != null && checkFunc(taskData.mTaskID))
                     {
                         return logic;
                     }
