@@ -268,9 +268,9 @@ namespace LogicLibrary
                 npcdefDB cfg = JsonDB.Get_npcdefDB(id);
                 SetNpcSelect((uint)id);
                 ShowNpcCameraPig((uint)id, ig, cfg);
-                // pdb is used here without a null check, though the name lookup above allows it to
-                // be null.
-                SetTalkContent(pdb._disc);
+                // pdb may be null, as the name lookup above allows, and then the text is left
+                // empty.
+                SetTalkContent(pdb != null ? pdb._disc : "");
                 //显示奖励需要显示的东西
                 ShowAwardPig(msgData.nTaskId);
                 ShowAutoCountTime(msgData.nTaskId);
@@ -1098,6 +1098,10 @@ namespace LogicLibrary
         /// </summary>
         public void QuitMapLoading(object param)
         {
+            if (data == null)
+            {
+                return;
+            }
             if (data.npcCamera.gameObject.activeSelf)
             {
                 InterMsg.InterGhost ig;
