@@ -292,9 +292,9 @@ namespace LogicLibrary
 				///设置提示文字
 				if(mOutMinTips == null || mOutMinTips == string.Empty)
 				{
-					// With no custom tip the value is left below the minimum and the keypad still
-					// closes after the alert.
+					// With no custom tip the keypad stays open after the alert.
 					Global.Alert(Global.GetTip("N_L_10935") + mMinNum.ToString());
+					return;
 				}
 				else
 				{
