@@ -667,7 +667,7 @@ namespace LogicLibrary
         private void Process_Money_Change(System.Object param)
         {
             // Money changes matter only for the "have/need" layout below the icon.
-            if (!this.mParam.freshNum || !mParam.ShowNumInDown)
+            if (this.mParam == null || !this.mParam.freshNum || !mParam.ShowNumInDown)
             {
                 return;
             }
