@@ -133,8 +133,7 @@ public class fifteenDayNoticeData : CustomBehavior
     void CreateItem(string reward)
     {
         string[] tempString;
-        // Entries are "typeId;count;job" separated by '|'. A missing job field leaves tempIndex
-        // holding the previous entry's value, starting at 0.
+        // Entries are "typeId;count;job" separated by '|'. A missing job field means job 0.
         string[] temp = reward.Split(new char[1]{'|'});
         int tempIndex = 0;
         int itemIndex = 0;
@@ -145,6 +144,7 @@ public class fifteenDayNoticeData : CustomBehavior
             try
             {
                 tempString = temp[i].Split(new char[1]{';'});
+                tempIndex = 0;
                 if (tempString.Length > 2)
                 {
                     tempIndex = AFUtil.ParseInt(tempString[2], 0);

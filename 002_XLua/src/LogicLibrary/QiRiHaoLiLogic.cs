@@ -548,6 +548,7 @@ namespace LogicLibrary
                 try
                 {
                     string[] split2 = split[i].Split(';');
+                    profession = 0;
 
                     if (split2.Length > 2)
                     {
