@@ -131,8 +131,8 @@ namespace LogicLibrary
         {
             string[] parts;
             string[] items = reward.Split(new char[] { '|' });
-            // Job is declared outside the loop and never reset. An entry with no job field keeps
-            // the job of the previous entry that had one.
+            // Job is declared outside the loop and reset for each entry. An entry with no job field
+            // is shown for every job.
             int job = 0;
             int count = 0;
             for (int i = 0; i < items.Length; i++)
@@ -143,6 +143,7 @@ namespace LogicLibrary
                     // trailing '|', throws on parts[1]. The empty catch skips that entry and the
                     // others are still built.
                     parts = items[i].Split(new char[] { ';' });
+                    job = 0;
                     if (parts.Length > 2)
                     {
                         job = AFUtil.ParseInt(parts[2], 0);
