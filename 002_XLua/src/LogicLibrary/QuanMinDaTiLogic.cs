@@ -80,9 +80,9 @@ namespace LogicLibrary
         public void UpdateChoose(System.IO.Stream stream)
         {
             LoggerHelper.Debug("每日答题==(UpdateChoose)");
-            // Deserializes the message but never broadcasts it, so QuanMinDaTiData_UpdateChoose is
-            // never sent from here.
+            // Deserializes the message and broadcasts it under QuanMinDaTiData_UpdateChoose.
             dischoose  choose= Global.ProtoDeserialize<dischoose>(stream);
+            AllaNor.MsgDispatch.SendMsg(QuanMinDaTiData_UpdateChoose, choose);
         }
 
         public void UpdateRank(System.IO.Stream stream)
