@@ -360,9 +360,11 @@ namespace LogicLibrary
                 InterItem theItem = null;
                 if (!Global.mInterClient.BagItemDic.TryGetValue(theIndex, out theItem))
                 {
+                    DestroyItem(theIndex);
+                    Reposition();
                     return;
                 }
-                if (QuickSellView.CheckDecomposeCondition(theItem))
+                if (QuickSellView.CheckDecomposeCondition(theItem) && CheckItemType(theItem.mTypeID))
                 {
                     CreatItem(theIndex);
                 }
@@ -407,6 +409,8 @@ namespace LogicLibrary
                 if (allCanBreakItems.ContainsKey(pos))
                 {
                     info = allCanBreakItems[pos];
+                    DestroyItem(pos);
+                    allCanBreakItems.Add(pos, info);
                 }
                 else
                 {
@@ -415,9 +419,9 @@ namespace LogicLibrary
                     info.itemID = item.mTypeID;
                     allCanBreakItems.Add(pos, info);
                 }
-                // Yields are rebuilt from scratch on each call. The totals in breakMoneyGetDic and
-                // breakItemGetList are not reduced first, so calling this again for a position
-                // that is already listed adds its yield twice.
+                // Yields are rebuilt from scratch on each call. For a position that is already
+                // listed, its old yield is first taken out of breakMoneyGetDic and
+                // breakItemGetList, so it is counted only once.
                 info.mTypeID_num_dic.Clear();
                 if (InterMsg.InterItemDef.IsSpiritEquip(item.mTypeID))
                 {
