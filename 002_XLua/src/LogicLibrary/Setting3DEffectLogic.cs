@@ -81,10 +81,10 @@ namespace LogicLibrary
             //声音加载
             data.objGouMusic.SetActive(PlayerPrefs.GetInt("Setting_Music") == 1);
             data.objGouSound.SetActive(PlayerPrefs.GetInt("Setting_Sound") == 1);
-            // The bars are forced to full here, while the saved Setting_Music_Value and
-            // Setting_Sound_Value are left unread.
-            data.barMusic.value = 1f;
-            data.barSound.value = 1f;
+            // The bars load the saved Setting_Music_Value and Setting_Sound_Value, and are full
+            // when no value is stored.
+            data.barMusic.value = PlayerPrefs.GetFloat("Setting_Music_Value", 1f);
+            data.barSound.value = PlayerPrefs.GetFloat("Setting_Sound_Value", 1f);
             //同屏显示人数
             data.barPeople.value = PlayerPrefs.GetFloat("Setting_Player_Value_BAR");
 			data.PBplayer.text = Global.GetTip("S_DE_L_11008", PlayerPrefs.GetInt("Setting_Player_Value"));
