@@ -232,6 +232,7 @@ namespace LogicLibrary
                 // middle range, and any other value (0, 3 or anything stored out of range) selects
                 // the big range.
                 int range = PlayerPrefs.GetInt(KEY_PRE + STRING_HOOKRANGE);
+                data.selectRange = range;
                 if (range == 1)
                 {
                     data.rangeSelect_tf.AFSetX(data.rangeSmall_go.transform.localPosition.x);
