@@ -645,7 +645,7 @@ namespace LogicLibrary
                 {
                     dicNew[mPos] = itemData;
                 }
-                for (var j = 0; j < itemData.extraData.paramInfoList.Count; j++)
+                for (var j = 0; itemData.extraData != null && j < itemData.extraData.paramInfoList.Count; j++)
                 {
                     // Each key-14 entry other than subkeys 101 and 102 adds one star and records
                     // its parsed value in haveGuaIds. nStar1 therefore equals the number of gua
@@ -1054,7 +1054,7 @@ namespace LogicLibrary
         {
             int guaNum = 0;
             var itemData = GetLianLingItemData(pos);
-            if (itemData != null)
+            if (itemData != null && itemData.extraData != null)
             {
                 var extraData = itemData.extraData;
                 List<item.ParamKeyValue> svList = new List<item.ParamKeyValue>();
@@ -1140,7 +1140,7 @@ namespace LogicLibrary
                         {
                             var guaNumTemp = GetGuaNum(equipItemList[j].mPosition);
                             MyDebugLog("卦象数量==条件==guaNumTemp-->" + guaNumTemp);
-                            if (guaNumMin == 0 || guaNumMin > guaNumTemp)
+                            if (j == 0 || guaNumMin > guaNumTemp)
                             {
                                 guaNumMin = guaNumTemp;
                             }
@@ -1851,7 +1851,7 @@ namespace LogicLibrary
                             }
                             else if (i == strArry.Length - 1)
                             {
-                                str = StringHelper.BuildString(strArry[i], "|", strArry[i]);
+                                str = StringHelper.BuildString(strArry[i - 1], "|", strArry[i]);
                             }
                             else
                             {
