@@ -128,8 +128,10 @@ namespace LogicLibrary
                             mPlayerList.Add(temp);
                         }
 
-                        // The order is always by m_compat, highest first, whichever tab is active.
-                        mPlayerList.Sort(Compared);
+                        // On the power tab the order is by m_compat, highest first; other tabs
+                        // keep the server's order.
+                        if (mType == 1)
+                            mPlayerList.Sort(Compared);
 
                         // Stops any spring motion and moves the scroll view back to the top before
                         // the new rows appear.
