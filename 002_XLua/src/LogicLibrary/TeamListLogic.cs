@@ -214,8 +214,8 @@ namespace LogicLibrary
 
         /// <summary>
         /// Writes the nth cached row with groups[n], in the order the dictionary enumerates its
-        /// values. All cached rows are shown, so this expects as many cached rows as groups, in
-        /// matching order.
+        /// values. Cached rows past the end of groups are hidden, so this expects at least as many
+        /// cached rows as groups, in matching order.
         /// </summary>
         private void ChangePos(List<InterGroup> groups)
         {
@@ -227,17 +227,22 @@ namespace LogicLibrary
             else
             {
                 this.TeamList.ObjTran.gameObject.AFHide();
-                foreach (TeamListItemData data in this.mTeamObjs.Values)
-                {
-                    data.gameObject.AFShow();
-                }
-                this.TeamList.ObjTran.gameObject.AFShow();
                 int index = 0;
                 foreach (TeamListItemData data2 in this.mTeamObjs.Values)
                 {
-                    data2.SetData(groups[index]);
+                    if (index < groups.Count)
+                    {
+                        data2.gameObject.AFShow();
+                        data2.SetData(groups[index]);
+                    }
+                    else
+                    {
+                        data2.gameObject.AFHide();
+                    }
                     index++;
                 }
+                this.TeamList.item_gird.repositionNow = true;
+                this.TeamList.ObjTran.gameObject.AFShow();
             }
         }
 
