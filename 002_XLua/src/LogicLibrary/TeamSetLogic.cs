@@ -303,8 +303,9 @@ namespace LogicLibrary
         {
             ButtonSound();
 
-            // Only the checkmark is toggled here; isGou is not changed.
+            // The checkmark is toggled and isGou follows it.
             TeamSet.Gou.SetActive(!TeamSet.Gou.activeSelf);
+            this.isGou = TeamSet.Gou.activeSelf ? 1 : 0;
         }
 
         /// <summary>
@@ -331,7 +332,7 @@ namespace LogicLibrary
                 int level = 0;
                 // A level at or below 0, or equal to the max level, is sent as 0, i.e. no level
                 // limit.
-                if (this.limitLevel > 0 && this.limitLevel != Global.maxLevel)
+                if (this.groupType == 1 && this.limitLevel > 0 && this.limitLevel != Global.maxLevel)
                 {
                     level = this.limitLevel;
                 }
