@@ -428,7 +428,7 @@ namespace LogicLibrary
                 {
                     tempDic[_position] = data;
                 }
-                for (int j = 0; j < data.extraData.paramInfoList.Count; j++)
+                for (int j = 0; data.extraData != null && j < data.extraData.paramInfoList.Count; j++)
                 {
                     if (data.extraData.paramInfoList[j].key == 14)
                     {
@@ -1159,6 +1159,10 @@ namespace LogicLibrary
                         #endregion
 
 
+                    }
+                    else
+                    {
+                        ret = false;
                     }
                 }
                 else
