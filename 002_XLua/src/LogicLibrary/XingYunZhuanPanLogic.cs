@@ -925,13 +925,10 @@ namespace LogicLibrary
                     int s = (mCountDownTime - day1 * 86400 - hour1 * 3600) % 60;
 
                     // Each part is set only while it is above zero. Once the value drops to zero,
-                    // the part keeps its last text instead of being cleared.
-                    if(day1 > 0)
-                        day_str = day1.ToString() + Global.GetTip("p_10161");
-                    if(hour1 > 0)
-                        hour_str = hour1.ToString() + Global.GetTip("T_F_H_10534");
-                    if(min > 0)
-                        min_str = min.ToString() + Global.GetTip("P_S_10284");
+                    // the part is cleared.
+                    day_str = day1 > 0 ? day1.ToString() + Global.GetTip("p_10161") : "";
+                    hour_str = hour1 > 0 ? hour1.ToString() + Global.GetTip("T_F_H_10534") : "";
+                    min_str = min > 0 ? min.ToString() + Global.GetTip("P_S_10284") : "";
 
                     mData.mActivityTimeLab.text = Global.GetTip("TIP_XYZP_BUY_4", day_str, hour_str, min_str, s);
                     mCountDownTime--;
