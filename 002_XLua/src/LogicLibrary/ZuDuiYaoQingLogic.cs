@@ -98,7 +98,9 @@ namespace LogicLibrary
 
         void BackLogin(System.Object param) 
         {
-            // Runs on 100074 with no check that a window is bound.
+            // Runs on 100074 and does nothing until a window is bound.
+            if (!DataClass)
+                return;
             GameObjectExpand.AFHide(DataClass.mLoge);
         }
 
