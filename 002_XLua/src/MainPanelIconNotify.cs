@@ -175,6 +175,11 @@ public class MainPanelIconNotify : MonoBehaviour
 
     void OnEnable()
     {
+        if (checkFourSysEquipNumCor != null)
+        {
+            checkFourSysEquipNumCor = null;
+            RefreshBreakDownIcon(null);
+        }
         IconStateChange();
     }
 
@@ -292,7 +297,7 @@ public class MainPanelIconNotify : MonoBehaviour
 
                     recProposeDic["IsMain"] = true;
                     recProposeDic["Info"] = proposeData.RecInfo;
-                    proposeCo = StartCoroutine(RefuseCountDown(false));
+                    proposeCo = StartCoroutine(RefuseCountDown(true));
                     UpdateMarryProposeNotifyIconStatus(true);
                     break;
                 case (int)MarrySystem.TALK_ID.S_C_NOTIFY_CANCEL_PROPOSE_H:
