@@ -161,12 +161,12 @@ public class MainTaskPanelView : MonoBehaviour
                 else
                 {
                     this.isLevelEnough = true;
-                    // GetDespFromSecondLine is only reached when mTaskMap holds the id, because
-                    // Start hides the panel otherwise but still calls Show.
+                    // GetDespFromSecondLine is only reached when mTaskMap holds the id; Start
+                    // hides the panel otherwise but still calls Show.
                     this.taskTarget_lbl.text = StringHelper.BuildString(new object[]
                     {
                         "[826E5C]",
-                        XmlDataParse.mInstance.mTaskMap[this.mTask.mTaskID].GetDespFromSecondLine()
+                        XmlDataParse.mInstance.mTaskMap.ContainsKey(this.mTask.mTaskID) ? (object)XmlDataParse.mInstance.mTaskMap[this.mTask.mTaskID].GetDespFromSecondLine() : ""
                     });
                 }
                 this.ShowChapter(taskXDef.t_chapter_id);
