@@ -158,6 +158,10 @@ public class MarryProposeNotifyPanelDataView : CustomBehavior
             // Each Init that carries Info starts its own countdown.
             StartCoroutine(RefuseCountDown());
         }
+        if (ProposeInfo == null)
+        {
+            return;
+        }
 
         notice_lbl.text = ProposeInfo.strLable;
         name_lbl.text = StringHelper.GetShortName(ProposeInfo.PlayerInfo.strRoleName);
