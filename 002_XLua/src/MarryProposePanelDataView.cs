@@ -145,10 +145,11 @@ public class MarryProposePanelDataView : CustomBehavior
             return;
         InterGhost ghost = Global.GetMiniPlayer((uint)msgData["player_id"]);
         //只取到角色快照，没有取到角色本身
-        if (reqRoleID == (long)msgData["role_id"] && ghost != null)
+        if (reqRoleID != (long)msgData["role_id"] || ghost == null)
         {
-            interGhost = ghost;
+            return;
         }
+        interGhost = ghost;
         //取亲密度
         intimacy = 0;
         object outObj;
