@@ -309,9 +309,9 @@ public class MarryRingPanelDataView : CustomBehavior
         // pair must be at least 1 and within the array's length.
         int ringItemID = (int)MarrySystemLogic.ringItemIDs[S_C_Ring_Panel.nRingID / 1000 % 100 - 1];
         InterItemDef itemDef = Global.mInterClient.TryGetItemDesp(ringItemID);
-        // itemDef is dereferenced here, before the null check further down, so that later check
-        // cannot stop a null item definition from throwing.
-        string[] usedAttributeStr = itemDef._DB._use.Split('|');
+        // A null item definition yields no attribute pieces, and the null check further down then
+        // skips the copy.
+        string[] usedAttributeStr = itemDef != null ? itemDef._DB._use.Split('|') : new string[0];
 
         Dictionary<int, int> useAttrDict = new Dictionary<int, int>();
         // The _use text is a list of "attrID;value" pairs separated by '|'. Pieces with fewer than
@@ -356,9 +356,9 @@ public class MarryRingPanelDataView : CustomBehavior
         {
             sRingSoul ringSoulInfo = S_C_Ring_Panel.listSoulInfo[i];
             InterItemDef itemDef = Global.mInterClient.TryGetItemDesp(ringSoulInfo.nSoulID);
-            // itemDef is dereferenced here, before the null check further down, so that later
-            // check cannot stop a null item definition from throwing.
-            string[] usedAttributeStr = itemDef._DB._use.Split('|');
+            // A null item definition yields no attribute pieces, and the null check further down
+            // then skips this spirit.
+            string[] usedAttributeStr = itemDef != null ? itemDef._DB._use.Split('|') : new string[0];
 
             // useAttrDict is reused across spirits, so it must be cleared here, or the previous
             // spirit's values would be added again.
