@@ -69,6 +69,8 @@ public class MarryWeddingBookItemDataView : MonoBehaviour
         this.date_lbl.text = "";
         this.maleName_lbl.text = "";
         this.femaleName_lbl.text = "";
+        this.yuyue_lbl.text = "";
+        GameObjectExpand.AFHide(this.check_go);
         GameObjectExpand.AFHide(this.select_go);
         GameObjectExpand.AFHide(this.noBooking_go);
         GameObjectExpand.AFHide(this.booking_go);
@@ -125,8 +127,8 @@ public class MarryWeddingBookItemDataView : MonoBehaviour
                 this.yuyue_lbl.text = "[A34D2F]" + Global.GetTip("Marry_keyuyue");
                 GameObjectExpand.AFHide(booking_go);
                 break;
-            // State 1 shows only the unbooked panel and leaves check_go and yuyue_lbl as they
-            // were.
+            // State 1 shows only the unbooked panel, with check_go and yuyue_lbl left cleared by
+            // Reset.
             case 1:
                 GameObjectExpand.AFShow(noBooking_go);
                 GameObjectExpand.AFHide(booking_go);
