@@ -59,14 +59,14 @@ public class MaterialItemData : MonoBehaviour
     private void Process_Item_Change(object param)
     {
         Dictionary<string, int> paramSet = param as Dictionary<string, int>;
-        if (null != paramSet)
+        if (null != paramSet && null != fusionDB)
         {
             int clientMsg = paramSet["clientmsg"];
             if (clientMsg != 1)
             {
                 int typeID = paramSet["typeID"];
-                // This dereferences fusionDB, so it relies on SetData having run with a non-null
-                // record before any inventory change arrives.
+                // This dereferences fusionDB, so changes that arrive before SetData has run with a
+                // non-null record are skipped above.
                 if (
                     !ModelManager.Instance.Get<MaterialSystemLogic>()
                         .IsEquipType(fusionDB._type))
