@@ -334,7 +334,7 @@ public class MenuBgView : MonoBehaviour
 
     #region Monobehaviour
 
-    private void Awake()
+    protected void Awake()
     {
         // The button background stays hidden until CreateBtn shows it.
         btnBg_go.AFHide();
@@ -489,10 +489,11 @@ public class MenuBg_9View : MenuBgView
 
     public GameObject upDirIcon_go;
 
-    private void Awake()
+    private new void Awake()
     {
         // StartRolling is registered by name through EventDelegate, so renaming that method breaks
         // this hook.
+        base.Awake();
         EventDelegate item = new EventDelegate(this, "StartRolling");
         scrollBar.onChange.Add(item);
     }
