@@ -30,6 +30,8 @@ public class MenuInfo : MonoBehaviour
     public int panelType;
 
     private AfMenuItem item;
+    private bool listening1000003;
+    private bool listening100226;
 
     /// <summary>
     /// Setting Item rebuilds the icon names, the label, the badge and the red dot, so assign it
@@ -71,6 +73,21 @@ public class MenuInfo : MonoBehaviour
         // match by equality for these listeners to really be dropped.
         MsgDispatch.RemoveListener(100121, new Action<object>(OnUpdateRedPointTip));
         MsgDispatch.RemoveListener(100151, new Action<object>(OnUpdateRedPointTip));
+        RemoveItemListeners();
+    }
+
+    private void RemoveItemListeners()
+    {
+        if (listening1000003)
+        {
+            MsgDispatch.RemoveListener(1000003, new Action<object>(OnUpdateRedPointTip));
+            listening1000003 = false;
+        }
+        if (listening100226)
+        {
+            MsgDispatch.RemoveListener(100226, new Action<object>(OnUpdateRedPointTip));
+            listening100226 = false;
+        }
     }
 
     public virtual void SetBtnName()
@@ -176,13 +193,16 @@ public class MenuInfo : MonoBehaviour
     {
         nameLbl.text = item.Name;
         // Extra red-dot messages are subscribed only for these UIDs, and 100226 for all but 1051.
-        // They are never removed in OnDestroy, and each assignment of Item adds them again.
+        // They are removed in OnDestroy and before each new assignment of Item.
+        RemoveItemListeners();
         if (item.UID == "1234" || item.UID == "1235" || item.UID == "1039" || item.UID == "1040" || item.UID == "1146" || item.UID == "1051")
         {
             MsgDispatch.AddListener(1000003, new Action<object>(OnUpdateRedPointTip));
+            listening1000003 = true;
             if (item.UID == "1234" || item.UID == "1235" || item.UID == "1039" || item.UID == "1040" || item.UID == "1146")
             {
                 MsgDispatch.AddListener(100226, new Action<object>(OnUpdateRedPointTip));
+                listening100226 = true;
             }
 
         }

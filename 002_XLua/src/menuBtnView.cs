@@ -7,7 +7,7 @@ using AllaNor;
 
 /// <summary>
 /// Lobby menu button. Awake subscribes to messages 100121 and 100151 and OnDestroy removes them,
-/// but listeners added in SetQuality are never removed here.
+/// together with the listeners added in SetQuality.
 /// </summary>
 public class menuBtnView : MonoBehaviour
 {
@@ -75,8 +75,10 @@ public class menuBtnView : MonoBehaviour
     {
         btn_lbl.text = item.Name;
 
-        // Each assignment of Item adds these listeners again for these UIDs, and OnDestroy does
-        // not remove them. A second assignment can therefore register the handler twice.
+        // Listeners of an earlier assignment of Item are removed first, so the handler is
+        // registered once; OnDestroy removes them too.
+        MsgDispatch.RemoveListener(1000003, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(100226, OnUpdateRedPointTip);
         if(item.UID == "1234" || item.UID == "1235" || item.UID == "1040" || item.UID == "1039" || item.UID == "1146" || item.UID == "1051")
         {
             MsgDispatch.AddListener(1000003, OnUpdateRedPointTip);
@@ -347,6 +349,8 @@ public class menuBtnView : MonoBehaviour
     {
         MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
         MsgDispatch.RemoveListener(100151, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(1000003, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(100226, OnUpdateRedPointTip);
     }
     public void PlaySound()
     {
