@@ -110,6 +110,10 @@ public class MiaoRenWuPanelView : MonoBehaviour
 			}
 			return;
 		}
+		if (None_go != null)
+		{
+			None_go.SetActive(false);
+		}
 		for (int i = 0; i < DailyPanelLogic.MiaoRenwuList.Count; i++)
 		{
 			DailyItemDataView renwu = DailyPanelLogic.MiaoRenwuList[i];
@@ -213,7 +217,7 @@ public class MiaoRenWuPanelView : MonoBehaviour
 				// The loop keeps the last match, not the first, if two rows share an id.
 				for (int i = 0; i < list_MiaoRenwus.Count; i++)
 				{
-					if (list_MiaoRenwus[i].mActivityWindowDB._id == db._id)
+					if (list_MiaoRenwus[i].mActivityWindowDB != null && list_MiaoRenwus[i].mActivityWindowDB._id == db._id)
 					{
 						target = list_MiaoRenwus[i];
 					}
