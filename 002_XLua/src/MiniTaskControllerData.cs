@@ -660,22 +660,22 @@ public class MiniTaskControllerData : AFBaseData
     private int SortTaskItem(TaskData left, TaskData right)
     {
         //日常完成任务最下
-        if (left.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsDailyTask(left.mTaskID))
-            return 1;
-        if (right.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsDailyTask(right.mTaskID))
-            return -1;
+        bool leftDaily = left.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsDailyTask(left.mTaskID);
+        bool rightDaily = right.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsDailyTask(right.mTaskID);
+        if (leftDaily != rightDaily)
+            return leftDaily ? 1 : -1;
 
         // 自动升级任务优先显示
-        if (left.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && left.mTaskID == 150)
-            return -1;
-        if (right.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && right.mTaskID == 150)
-            return 1;
+        bool left150 = left.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && left.mTaskID == 150;
+        bool right150 = right.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && right.mTaskID == 150;
+        if (left150 != right150)
+            return left150 ? -1 : 1;
 
         // 奖励任务优先显示
-        if (left.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsRewardTask(left.mTaskID))
-            return -1;
-        if (right.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsRewardTask(right.mTaskID))
-            return 1;
+        bool leftReward = left.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsRewardTask(left.mTaskID);
+        bool rightReward = right.mState != (int)InterMsg.InterTask.TaskState.TASK_NOT_ACCEPT && InterMsg.InterTask.IsRewardTask(right.mTaskID);
+        if (leftReward != rightReward)
+            return leftReward ? -1 : 1;
 
         // Lower rank comes first. For example, an accepted task (rank 1) with mSort 9 is placed
         // above a can-submit task (rank 3) with mSort 1.
@@ -1009,13 +1009,14 @@ public class MiniTaskControllerData : AFBaseData
                 var leftTaskData = left;
                 var rightTaskData = right;
 
-                // Branch tasks with equal definition sort values fall through to the category
-                // checks below.
+                // Branch tasks with equal definition sort values, or a state without a definition,
+                // fall through to the category checks below.
                 TaskXDef informationLeft = UIMsgReceive.instance._DisplayGround.GetTaskXDef(left.mTaskID, leftTaskData.mState);
                 TaskXDef informationRight = UIMsgReceive.instance._DisplayGround.GetTaskXDef(right.mTaskID, rightTaskData.mState);
 
-                int indexLeft = informationLeft.sort;
-                int indexRight = informationRight.sort;
+                bool bothDefined = informationLeft != null && informationRight != null;
+                int indexLeft = bothDefined ? informationLeft.sort : 0;
+                int indexRight = bothDefined ? informationRight.sort : 0;
                 if (indexLeft < indexRight)
                 {
                     return -1;
@@ -1244,14 +1245,14 @@ public class MiniTaskControllerData : AFBaseData
     }
 
     /// <summary>
-    /// Returns the first row whose task matches, or null. Hidden pool rows are checked too, so
-    /// their stale data can match.
+    /// Returns the first row whose task matches, or null. Hidden pool rows are skipped, so their
+    /// stale data cannot match.
     /// </summary>
     MiniTaskItemLogic FindFirstTaskToClick(Predicate<int> checkFunc)
     {
         foreach (MiniTaskItemLogic tempLogic in itemLogicList)
         {
-            if (tempLogic != null)
+            if (tempLogic != null && tempLogic.data.gameObject.activeSelf)
             {
                 TaskData taskData = tempLogic.GetTaskData();
                 if (checkFunc(taskData.mTaskID))
