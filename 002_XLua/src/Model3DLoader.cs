@@ -223,7 +223,7 @@ public class Model3DLoader : MonoBehaviour {
             else
                 return;
         }
-        if(id == 0 || id == -1)
+        if(id == 0 || id == -1 || id == -2)
         {
             // A base weapon id of 0 means the job has none, so nothing is loaded and the callback
             // is not called.
@@ -340,8 +340,15 @@ public class Model3DLoader : MonoBehaviour {
                    
         // The controller and culling mode must be set before the callback so callers receive a
         // ready model.
-        animator.runtimeAnimatorController = controller;
-        animator.cullingMode = (AnimatorCullingMode)loadParam.cullingMode;
+        if (animator != null)
+        {
+            animator.runtimeAnimatorController = controller;
+            animator.cullingMode = (AnimatorCullingMode)loadParam.cullingMode;
+        }
+        else
+        {
+            LoggerHelper.Error("加载动画控制器:" + loadParam.controllerName + "失败");
+        }
 
         if (loadParam.callBack != null)
             SafeCallBack(loadParam.callBack, loadParam.modelGameObject, loadParam.callBackParam);
