@@ -185,25 +185,27 @@ public class MoneyInfoView : MonoBehaviour
 
 
     /// <summary>
-    /// This maps currencies to labels differently from GameMoneyChange and OnStart. yinbi shows
-    /// mGold, yuanbao shows mDiamondBind, jintiao shows mDiamond, and tongqian is not updated, so
-    /// the last message received decides what each label shows.
+    /// This maps currencies to labels the same way as GameMoneyChange and OnStart.
     /// </summary>
     void UpdateMoneyShow(object param)
     {
+        if (tongqian_lbl.transform.parent.gameObject.activeInHierarchy)
+        {
+            tongqian_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mGold).ToString();
+        }
         if (yinbi_lbl.transform.parent.gameObject.activeInHierarchy)
         {
-            yinbi_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mGold).ToString();
+            yinbi_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mYinzi).ToString();
             LoggerHelper.Debug("货币信息==金币==" + yinbi_lbl.text);
         }
         if (yuanbao_lbl.transform.parent.gameObject.activeInHierarchy)
         {
-            yuanbao_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamondBind).ToString();
+            yuanbao_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamond).ToString();
             LoggerHelper.Debug("货币信息==元宝==" + yuanbao_lbl.text);
         }
         if (jintiao_lbl.transform.parent.gameObject.activeInHierarchy)
         {
-            jintiao_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamond).ToString();
+            jintiao_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamondBind).ToString();
             LoggerHelper.Debug("货币信息==金条==" + jintiao_lbl.text);
         }
     }
