@@ -353,11 +353,11 @@ public class MountBossLeftPanelData : MonoBehaviour
 				{
 					continue;
 				}
-				// Scanning stops at the first valid part on another map, so only spawns listed
-				// before it are kept.
+				// Valid parts on another map are skipped, so every spawn on the current map is
+				// kept.
 				if (!Global.mInterClient.mMap.mMap_ID.Equals(array2[0]))
 				{
-					break;
+					continue;
 				}
 				flag = true;
 				// The pool is checked once per matching spawn but filled once per entry, so index
