@@ -116,7 +116,12 @@ public class MountBossLeftPanelItemData : MonoBehaviour
 			return;
 		}
 		// Clearing mInfo is what routes clicks to the random spawn-point path. An earlier
-		// countdown coroutine is not stopped and may keep overwriting fresh_lbl.
+		// countdown coroutine is stopped so it cannot keep overwriting fresh_lbl.
+		if (countdown != null)
+		{
+			StopCoroutine(countdown);
+			countdown = null;
+		}
 		mInfo = null;
 		staticId = mon_id;
 		name_lbl.text = StringHelper.BuildString("[FFFC00]", mon_name);
