@@ -464,6 +464,10 @@ public class MountBossPanelData : MonoBehaviour {
                 if (curLayerItem != null)
                 {
                     leftListCanResetPos = false;
+                    var vLayerItem = curLayerItem;
+                    curLayerItem = null;
+                    OnClickLayer(vLayerItem);
+                    leftListCanResetPos = true;
                 }
             }
         }
