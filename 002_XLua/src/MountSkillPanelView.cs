@@ -243,8 +243,11 @@ public class MountSkillPanelView : MonoBehaviour
             skillItemDic[skillInfo.nPos].SetInfo(skillInfo);
         }
         // Shows the add marker on the item keyed by (count - 1). This assumes nPos runs from 0 to
-        // count - 1; an empty list or a gap in positions fails this lookup.
-        skillItemDic[MountInfo.skillList.Count - 1].SetAddGo(true);
+        // count - 1; an empty list skips this, and a gap in positions fails this lookup.
+        if (MountInfo.skillList.Count > 0)
+        {
+            skillItemDic[MountInfo.skillList.Count - 1].SetAddGo(true);
+        }
     }
 
     private void SetSkillItem()
