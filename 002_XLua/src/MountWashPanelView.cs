@@ -340,9 +340,11 @@ public class MountWashPanelView : UnityEngine.MonoBehaviour
 		itemParam.mZipNum = nItemNum;
 		itemParam.freshNum = true;
 		itemParam.ShowNumInBag = true;
-		if (item_tf.childCount > 0)
+		if (upItemIndex < itemViewList.Count)
 		{
-			item_tf.GetChild(0).GetComponent<PubItemView>().Create(itemParam);
+			itemSelect_tf.SetParent(itemViewList[upItemIndex].transform);
+			TransformExpand.AFReset(itemSelect_tf);
+			GameObjectExpand.AFHideShow(itemSelect_tf.gameObject);
 		}
 		else
 		{
