@@ -100,7 +100,7 @@ public class MyTeamPanelView: MonoBehaviour
             // call. A later hour or minute counts as the cooldown having run out, so only a call
             // made in the same minute can still be cooling down. For example, a call at 10:20:05
             // and a reopen at 10:20:12 leave 15 - 7 = 8 seconds.
-            if (MyTeamPanelView.click_day > click_day || click_hour > MyTeamPanelView.click_hour || click_minute > MyTeamPanelView.click_minute) {
+            if (click_day != MyTeamPanelView.click_day || click_hour > MyTeamPanelView.click_hour || click_minute > MyTeamPanelView.click_minute) {
                 MyTeamPanelView.mCDTime = 0;
                 return;
             } else  if (MyTeamPanelView.click_day == click_day && MyTeamPanelView.click_hour == click_hour && MyTeamPanelView.click_minute == click_minute) {
@@ -110,10 +110,10 @@ public class MyTeamPanelView: MonoBehaviour
                 } 
                 else {
                     // mCDTime briefly holds the seconds already spent so the remaining time can be
-                    // taken from RefreshCDTime. It is then reset to 0 because the coroutine counts
+                    // taken from the full 15 seconds. It is then reset to 0 because the coroutine counts
                     // mCDTime up from zero towards the shortened limit.
                     mCDTime = click_second - MyTeamPanelView.click_second;
-                    RefreshCDTime =RefreshCDTime- mCDTime;
+                    RefreshCDTime =15- mCDTime;
                     Global.SetGrey(TalkBtn_spr, true);
                     mCDTime = 0;
                     StartCDCoroutine();
