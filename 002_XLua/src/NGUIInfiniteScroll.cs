@@ -313,6 +313,10 @@ public class NGUIInfiniteScroll : MonoBehaviour
                 //把Slot里的最后一个顺序移动到第一个
                 Transform firstChild = mItemParent.GetChild(0).transform;
                 Vector3 oldPosition = firstChild.localPosition;
+                if (tempIndex == -1)
+                {
+                    break;
+                }
                 lastChild.SetSiblingIndex(0);
 
                 var line = tempIndex / mRow;
@@ -368,7 +372,7 @@ public class NGUIInfiniteScroll : MonoBehaviour
             lastNextIndex = MaxDataCount;
         }
 
-        SmoothOffextMaxY = MaxDataCount / MaxItemNum * mRow +
+        SmoothOffextMaxY = MaxItemNum == 0 ? 0 : MaxDataCount / MaxItemNum * mRow +
                            ((MaxDataCount % MaxItemNum) > 0 ? 1 : 0); //（最大行-每一页显示的最大行）
         stopRowIndex = index / mRow + ((index % mRow) > 0 ? 1 : 0); //当前行
 
@@ -398,7 +402,7 @@ public class NGUIInfiniteScroll : MonoBehaviour
             {
                 // Takes the first child of the second line to measure one line of scroll as a bar
                 // fraction.
-                var tempTran = grid.transform.GetChild(mRow);
+                var tempTran = grid.transform.childCount > mRow ? grid.transform.GetChild(mRow) : null;
                 if (tempTran != null)
                 {
                     // The result is cached after the first call, so a later change in layout is
