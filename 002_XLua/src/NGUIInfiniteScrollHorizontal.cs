@@ -156,16 +156,19 @@ public class NGUIInfiniteScrollHorizontal : MonoBehaviour
             T_tmpGo.SetActive(true);
             // Row and column come from the same counter. With mRow = 3, cell 7 sits in row 2,
             // column 1.
-            rowindex = i / mRow;
-            if (!dirVerticalIs)
-                rowindex = i / mColum;
-            // mItemOffect is negative, so later rows go downward in local space.
-            mTarget_V3.y = mItemOffect * rowindex;
-            childindex = i % mRow;
-
-            if (!dirVerticalIs)
-                childindex = i % mColum;
-            mTarget_V3.x = ItemWight * childindex;
+            rowindex = dirVerticalIs ? i / mRow : i / mColum;
+            childindex = dirVerticalIs ? i % mRow : i % mColum;
+            if (dirVerticalIs)
+            {
+                // mItemOffect is negative, so later rows go downward in local space.
+                mTarget_V3.y = mItemOffect * rowindex;
+                mTarget_V3.x = ItemWight * childindex;
+            }
+            else
+            {
+                mTarget_V3.x = -mItemOffect * rowindex;
+                mTarget_V3.y = -ItemHight * childindex;
+            }
 
             T_tmpGo.name = i + "";
             T_tmpGo.transform.localPosition = mTarget_V3;
@@ -304,6 +307,12 @@ public class NGUIInfiniteScrollHorizontal : MonoBehaviour
                     }
                     // The data index just before the first shown cell, found from the pool size.
                     Index = NextIndex - MaxItemNum - 1;
+                    // Index -1 means the front of the data has been reached, so the cell keeps its
+                    // place, position and data.
+                    if (Index == -1)
+                    {
+                        return;
+                    }
 
                     //滚动列表顺序重建
                     lastObj.SetSiblingIndex(0);
@@ -312,12 +321,6 @@ public class NGUIInfiniteScrollHorizontal : MonoBehaviour
                     mTarget_V3.y = mItemOffect * index;
                     int indexsub = Index % mRow;
                     mTarget_V3.x = ItemWight * indexsub;
-                    // Index -1 means the front of the data has been reached, so the cell keeps its
-                    // old position and data.
-                    if (Index == -1)
-                    {
-                        return;
-                    }
                     lastObj.localPosition = mTarget_V3;
                     lastObj.GetComponent<NGUIScrollItemBase>().DataConfig(Index);
 
@@ -335,9 +338,8 @@ public class NGUIInfiniteScrollHorizontal : MonoBehaviour
             {
 
                 SmoothOffextX = SmoothOffextX + 1;
-                // This loop also runs mRow times and places cells with the vertical row and column
-                // formula.
-                for (int i = 0; i < mRow; i++)
+                // This loop runs mColum times and places one column of cells along x.
+                for (int i = 0; i < mColum; i++)
                 {
                     if (NextIndex < MaxDataCount)
                     {
@@ -345,11 +347,11 @@ public class NGUIInfiniteScrollHorizontal : MonoBehaviour
 
                         //至滚动列表末尾
                         NextObj.SetAsLastSibling();
-                        int index = NextIndex / mRow;
+                        int index = NextIndex / mColum;
 
-                        mTarget_V3.y = mItemOffect * index;
-                        int indexsub = NextIndex % mRow;
-                        mTarget_V3.x = ItemWight * indexsub;
+                        mTarget_V3.x = ItemWight * index;
+                        int indexsub = NextIndex % mColum;
+                        mTarget_V3.y = -ItemHight * indexsub;
                         NextObj.localPosition = mTarget_V3;
                         NextObj.GetComponent<NGUIScrollItemBase>().DataConfig(NextIndex);
                         lastIndex = NextIndex;
@@ -364,7 +366,7 @@ public class NGUIInfiniteScrollHorizontal : MonoBehaviour
 
                 int Index = 0;
                 lastX = mItemParent.GetChild(MaxItemNum - 1).transform.localPosition.x;
-                for (int i = 0; i < mRow; i++)
+                for (int i = 0; i < mColum; i++)
                 {
                     Transform lastObj = mItemParent.GetChild(MaxItemNum - 1).transform;
 
@@ -374,17 +376,17 @@ public class NGUIInfiniteScrollHorizontal : MonoBehaviour
                     }
 
                     Index = NextIndex - MaxItemNum - 1;
-
-                    //滚动列表顺序重建
-                    lastObj.SetSiblingIndex(0);
-                    int index = Index / mRow;
-                    mTarget_V3.y = mItemOffect * index;
-                    int indexsub = Index % mRow;
-                    mTarget_V3.x = ItemWight * indexsub;
                     if (Index == -1)
                     {
                         return;
                     }
+
+                    //滚动列表顺序重建
+                    lastObj.SetSiblingIndex(0);
+                    int index = Index / mColum;
+                    mTarget_V3.x = ItemWight * index;
+                    int indexsub = Index % mColum;
+                    mTarget_V3.y = -ItemHight * indexsub;
                     lastObj.localPosition = mTarget_V3;
                     lastObj.GetComponent<NGUIScrollItemBase>().DataConfig(Index);
                     lastIndex = NextIndex;
