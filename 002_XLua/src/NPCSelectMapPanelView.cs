@@ -169,7 +169,7 @@ public class NPCSelectMapPanelView : CustomBehavior {
                                     {
                                         // Heading for an enemy country: the last listed row not
                                         // belonging to the player's own nation is chosen.
-                                        if (needAutoSelect && mapInfo._county !=
+                                        if (needAutoSelect && mapInfo != null && mapInfo._county !=
                                             Global.mInterClient.mMainCharacter.mNation)
                                         {
                                             autoClickItem = tempMapItem;
