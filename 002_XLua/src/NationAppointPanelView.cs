@@ -114,11 +114,15 @@ public class NationAppointPanelView : MonoBehaviour
                 }
             }
             mInput.value = roleId_lbl.text = result;
-            // An empty result leaves roleId at its previous value.
+            // An empty result resets roleId to 0.
             if (!string.IsNullOrEmpty(result))
             {
                 // Convert.ToUInt64 throws for digit strings above ulong's maximum of 20 digits.
                 roleId = Convert.ToUInt64(result);
+            }
+            else
+            {
+                roleId = 0;
             }
         }
     }
@@ -197,6 +201,7 @@ public class NationAppointPanelView : MonoBehaviour
         // registered until OnDestroy.
         TransformExpand.AFSetScaleAll(transform, 0);
         mInput.value = "";
+        roleId = 0;
         mInput.defaultText = Global.GetTip("P&N_A_P&8");
         // Asks the system panel to reload its info after the appointment panel hides.
         ModelManager.Instance.Get<NationSystemPanelViewData>().Send_OpenInfo();
