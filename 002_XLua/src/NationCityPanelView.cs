@@ -293,9 +293,12 @@ public class NationCityPanelView : MonoBehaviour
             NationIndex++;
         }
         NationType = idList[NationIndex];
-        // Info stays null until the first reply arrives, so paging before then reaches CreatItem
-        // with no data.
-        CreatItem(Info.domainList);
+        // Info stays null until the first reply arrives, so paging before then only moves NationType
+        // and the reply draws it.
+        if (Info != null)
+        {
+            CreatItem(Info.domainList);
+        }
     }
 
     /// <summary>
@@ -312,7 +315,10 @@ public class NationCityPanelView : MonoBehaviour
             NationIndex--;
         }
         NationType = idList[NationIndex];
-        CreatItem(Info.domainList);
+        if (Info != null)
+        {
+            CreatItem(Info.domainList);
+        }
     }
     public void HelpClick(GameObject go)
     {
