@@ -49,7 +49,7 @@ public class NationHonorPanelView : MonoBehaviour
     }
 
     /// <summary>
-    /// Ranks start at 1; widgets past the new count are left as they were.
+    /// Ranks start at 1; widgets past the new count are hidden.
     /// </summary>
     private void Resut_RankInfo(object param)
     {
@@ -66,7 +66,12 @@ public class NationHonorPanelView : MonoBehaviour
                 item = Global.AddWidget<nationHonorPersonItemView>(personItem_tf, nationHonorPersonItem_pref);
                 personItemList.Add(item);
             }
+            item.gameObject.SetActive(true);
             item.SetInfo(i + 1, _list[i]);
+        }
+        for (int i = _list.Count; i < personItemList.Count; i++)
+        {
+            personItemList[i].gameObject.SetActive(false);
         }
         personItem_tf.GetComponent<UIGrid>().Reposition();
         ShowNone(_list.Count <= 0);
