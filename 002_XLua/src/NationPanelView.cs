@@ -285,13 +285,13 @@ public class NationPanelView : MonoBehaviour
     }
 
     /// <summary>
-    /// Sorts officeList in place, then copies it into officDic keyed by office id. Entries are only
-    /// overwritten, never removed, so an office vacated since the last refresh keeps its previous
-    /// holder in the dictionary.
+    /// Sorts officeList in place, then copies it into officDic keyed by office id. The dictionary is
+    /// emptied first, so an office vacated since the last refresh shows no holder.
     /// </summary>
     private void SetOffice()
     {
         int num3;
+        this.officDic.Clear();
         this.Info.officeList.Sort(new Comparison<OfficeRoleData>(this.CompareOffice));
         for (num3 = 0; num3 < this.Info.officeList.Count; num3++)
         {
