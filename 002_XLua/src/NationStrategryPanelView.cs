@@ -104,9 +104,9 @@ public class NationStrategryPanelView : MonoBehaviour
             num = this.Info.techLevelExp;
         }
         // The fill amount is exp over needed exp; for example, 30 exp of 120 needed gives a fill
-        // of 0.25. If db is null, num stays 0, but db._need_exp is read regardless.
-        float num2 = db._need_exp;
-        float num3 = ((float) num) / num2;
+        // of 0.25. If db is null, num and the needed exp stay 0 and the fill is 0.
+        float num2 = (db != null) ? db._need_exp : 0f;
+        float num3 = (db != null) ? (((float) num) / num2) : 0f;
         this.bar_spr.fillAmount = num3;
         this.bar_lbl.text = StringHelper.BuildString(new object[] { num, "/", num2 });
     }
