@@ -516,11 +516,11 @@ public class NewDialogControllerSpecial : MonoBehaviour, DialogEventHandler
 		int scroll = iScrollfalse;
         if (Content.JsonDataContainsKey("w"))
         {
-            int.TryParse(Content["w"].ToString(), out width);
+            int.TryParse(Content["w"].ToString(), out height);
         }
         if (Content.JsonDataContainsKey("h"))
         {
-            int.TryParse(Content["h"].ToString(), out height);
+            int.TryParse(Content["h"].ToString(), out width);
         }
         if (Content.JsonDataContainsKey("depth"))
         {
