@@ -349,10 +349,8 @@ public class NewFunctionPreviewData : MonoBehaviour
         hasAward = false;
 
         var curLevel = Global.mInterClient.mMainCharacter.mLevel;
-        // Starts at the current level; the >= test below only passes for entries at or below it,
-        // which never pass the outer check. So target stays the first entry found above the level,
-        // not the lowest one.
-        int minLevel = curLevel;
+        // Starts above any level, so target ends as the lowest entry found above the current level.
+        int minLevel = int.MaxValue;
 
         foreach (var info in JsonDB.level_noticeDBDict.Values)
         {
