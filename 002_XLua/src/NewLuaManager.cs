@@ -105,7 +105,9 @@ public class NewLuaManager : MonoBehaviour
         CallChildDestroyEvent();
         _registerProtobufAction = null;
         _entryPointAction = null;
+        _patchDestroyAction = null;
         _unityEventActions.Clear();
+        _luaEnv.Dispose();
     }
 
     private void CallChildDestroyEvent()
