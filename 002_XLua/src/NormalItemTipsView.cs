@@ -136,7 +136,7 @@ public class NormalItemTipsView : MonoBehaviour
             // Both calls set the same layout fields, so the layout that remains is the one set by
             // SetMeiRenSkill.
             SetSkillShow(InterItemDef.IsMountSkill(item_db._sub_type));
-            SetMeiRenSkill(InterItemDef.IsMeiRenSkill(item_db._sub_type));
+            SetMeiRenSkill(InterItemDef.IsMeiRenSkill(item_db._sub_type) || InterItemDef.IsMountSkill(item_db._sub_type));
 
             if (InterItemDef.IsSignatureSoulItem(tips_data_copy.itemId))
             {
@@ -765,8 +765,13 @@ public class NormalItemTipsView : MonoBehaviour
                 int petSkillCount = petSkillList.Count;
                 foreach (var pet_skillDB in dieXinSystemViewData.itemSkill_dic[petDBId].Values)
                 {
-                    // In this branch, existing entries are filled with skills of any level. Only
-                    // newly created entries are limited to level 1.
+                    // In this branch, existing entries are filled first and new entries are created
+                    // after them. Only level-1 skills are shown.
+                    if (pet_skillDB._level != 1)
+                    {
+                        continue;
+                    }
+
                     if (index < petSkillCount)
                     {
                         petSkillList[index].SetInfo(pet_skillDB);
