@@ -313,8 +313,13 @@ public class NpcNameView : MonoBehaviour
             SetRefreshState(1);
         }
 
-        // Starts a new countdown without stopping an earlier one; only InitData stops the stored
-        // coroutine.
+        // Stops any earlier countdown on this marker before starting a new one.
+        if (null != mCountTimeCor)
+        {
+
+            StopCoroutine(mCountTimeCor);
+
+        }
         mCountTimeCor = StartCoroutine(StartCountTime());
 
 
