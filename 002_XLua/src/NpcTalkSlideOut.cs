@@ -27,7 +27,7 @@ public class NpcTalkSlideOut : MonoBehaviour {
 
     void Awake()
     {
-        // Only the 100013 listener is removed in OnDestroy; the other two stay registered.
+        // All three listeners are removed in OnDestroy.
         MsgDispatch.AddListener(100142, OnSlideIn);
         MsgDispatch.AddListener(100141, OnSlideOut);
         MsgDispatch.AddListener(100013, UpdateUISize);
@@ -35,6 +35,8 @@ public class NpcTalkSlideOut : MonoBehaviour {
 
     void OnDestroy()
     {
+        MsgDispatch.RemoveListener(100142, OnSlideIn);
+        MsgDispatch.RemoveListener(100141, OnSlideOut);
         MsgDispatch.RemoveListener(100013, UpdateUISize);
     }
 
