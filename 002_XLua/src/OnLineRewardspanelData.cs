@@ -132,11 +132,9 @@ public class OnLineRewardspanelData : MonoBehaviour
 					this.info = Global.ProtoDeserialize<Msg_S2C_OnLine_SendOnLineRewardAllInfo>(data);
 					for (int i = 0; i < this.info.OnLineRewardAllInfo.Count; i++)
 					{
-						// This indexes caCheItems by server position. It assumes the server list
-						// lines up with, and is no longer than, the current cached order, which
-						// earlier sorts may already have changed. FreshButton then overwrites this
-						// value with the mapped state.
-						this.caCheItems[i].m_State = this.info.OnLineRewardAllInfo[i].nState;
+						// This sets the mapped state on the row whose table id matches the server
+						// index. FreshButton then sets the same mapped state.
+						this.mObjs[this.info.OnLineRewardAllInfo[i].nIndex].GetComponent<OnLineItemPrefabData>().m_State = this.SetState(this.info.OnLineRewardAllInfo[i].nState);
 						this.FreshButton(this.info.OnLineRewardAllInfo[i].nIndex, this.info.OnLineRewardAllInfo[i].nState, this.info.OnLineRewardAllInfo[i].nCountTime);
 					}
 				}
@@ -342,6 +340,8 @@ public class OnLineRewardspanelData : MonoBehaviour
 		case 0:
 			GameObjectExpand.AFHide(componentInChild4.gameObject);
 			component.enabled = true;
+			GameObjectExpand.AFShow(componentInChild.gameObject);
+			GameObjectExpand.AFShow(componentInChild2.gameObject);
 			Global.SetGrey(componentInChild, null, false, false, UILabel.Effect.None);
 			componentInChild2.text = Global.GetTip("B_P_Get", new object[0]);
 			GameObjectExpand.AFShow(componentInChild5.gameObject);
