@@ -42,10 +42,10 @@ public class PKCOUNTTIME : MonoBehaviour
         {
             return;
         }
-        // Dividing by timeScale keeps the count in real seconds while game time is scaled; a
-        // timeScale of 0 would divide by zero.
-        counttime += Time.deltaTime / Time.timeScale;
-        dealtime += Time.deltaTime / Time.timeScale;
+        // Unscaled delta time keeps the count in real seconds while game time is scaled or
+        // paused.
+        counttime += Time.unscaledDeltaTime;
+        dealtime += Time.unscaledDeltaTime;
         if (dealtime >= 1)
         {
             dealtime = 0;
