@@ -90,6 +90,11 @@ public class PalacePanelData : MonoBehaviour
         MsgDispatch.RemoveListener("Palace_PalacePanelData_UpdateBriefInfo", UpdateBriefInfo);
     }
 
+    void OnDestroy()
+    {
+        Destroy();
+    }
+
     /// <summary> Init界面中层数Item </summary>
     public void InitItem()
     {
