@@ -86,13 +86,14 @@ public class PetEmbattlePreviewPanelView : CustomBehavior
 		if(pet_formationDB == null)
 		{
 			downTips_lbl.text = Global.GetTip("TIP_GODSKILL_MAXLEVEL");
-			// At max level the lower grid is not rebuilt, so rows from an earlier Init stay on
-			// screen.
+			// At max level the lower grid is hidden rather than rebuilt.
+			downAttGrid_grid.gameObject.SetActive(false);
 			return;
 		}
 		else
 		{
 			downTips_lbl.text = "";
+			downAttGrid_grid.gameObject.SetActive(true);
 		}
 		List<Vector2> JiBanAttrList = Global.SplitItemConfig(pet_formationDB._formation_attr);
 		for(int i=0;i<JiBanAttrList.Count;i++)
