@@ -498,7 +498,6 @@ public class PetSystemPanelView : CustomBehavior
     public void SetDepth(object panel)
     {
         LoggerHelper.Info("------------------------------------结束");
-        SetDepth(0);
     }
 
     private void OnClickFight()
@@ -1836,7 +1835,7 @@ public class PetSystemPanelView : CustomBehavior
         needNum = Convert.ToInt32(washParam.mZipNum);
         if (washItem_tf.childCount > 0)
         {
-            washItem_tf.GetChild(0).GetComponent<PubItemView>().Create(washParam);
+            SetSelect(washItem_tf.GetChild(upItemIndex).GetComponent<PubItemView>());
         }
         else
         {
