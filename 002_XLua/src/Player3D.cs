@@ -868,7 +868,10 @@ public class Player3D : DisplayPixesObject
         if ((this.quickMoveX > 0f) || (this.quickMoveZ > 0f))
         {
             float[] vector = GameRecastManager._instance.fixposition(new Vector3(this.quickMoveX, 0f, this.quickMoveZ), ref this.checkIdSwim, true);
-            base.transform.localPosition = new Vector3(vector[0], vector[1], vector[2]);
+            if (vector != null)
+            {
+                base.transform.localPosition = new Vector3(vector[0], vector[1], vector[2]);
+            }
         }
         this.quickMoveX = 0f;
         this.quickMoveZ = 0f;
@@ -1353,6 +1356,11 @@ public class Player3D : DisplayPixesObject
             else
             {
                 jobskilldefDB jobDB = JsonDB.Get_jobskilldefDB(this.mGhostJob);
+                if (jobDB == null)
+                {
+                    LoggerHelper.Error("InterClient.jobSkillDefDic 找不到 " + this.mGhostJob, null, false);
+                    return;
+                }
                 if (jobDB._skill1 == eff.skill_type)
                 {
                     if (this.mPlayer3DRenderComponent.playerAnimator)
