@@ -108,7 +108,7 @@ public class Player3DAnimator : MonoBehaviour
         {
             // This is true only while nextHASH equals one of the attack or skill trigger hashes.
             // It is set by AttackOrSkill and stays set until reset to 0.
-            if (nextHASH <= 0) return false;
+            if (nextHASH == 0) return false;
             bool have = false;
             foreach (int firstTag in _StateMachineSkillHashDic.Values)
             {
@@ -571,7 +571,7 @@ public class Player3DAnimator : MonoBehaviour
     //播放宠物技能
     public void PetUseSkill()
     {
-        if (!animator.HasState(0, SKILL_1_HASH))
+        if (animator.HasState(0, SKILL_1_HASH))
         {
             animator.SetTrigger(SKILL_1_HASH);
         }
@@ -651,9 +651,9 @@ public class Player3DAnimator : MonoBehaviour
         if (animator == null) return;
         if (!animator.gameObject.activeInHierarchy) return;
         // Only hero models leave the sitting state. Drink(false) is sent only while the current
-        // state is not the sitdown state.
+        // state is the sitdown state.
         if (!IsHero()) return;
-        if (!IsDrinking())
+        if (IsDrinking())
         {
             Drink(false);
         }
