@@ -57,6 +57,10 @@ public class Player3DBuffManager
         {
             buffLoadingList.Remove(buffID);
         }
+        else
+        {
+            return;
+        }
 
         GameObject gameObject = (GameObject)ret;
 		if (gameObject == null) {
@@ -105,12 +109,13 @@ public class Player3DBuffManager
 	}
 
 	/// <summary>
-	/// Unknown IDs are ignored, and buffs still loading are not cancelled, so they appear once
+	/// Unknown IDs are ignored, and buffs still loading are cancelled, so they do not appear once
 	/// their load finishes.
 	/// </summary>
 	public void RemoveBuff(int buffID)
 	{
 		if (!buffDic.ContainsKey (buffID)) {
+			buffLoadingList.Remove(buffID);
 			return;
 		}
 
