@@ -346,9 +346,8 @@ public class Player3DModelUtil
         {
             return;
         }
-        // clothModel is not null-checked here, so a null clothModel throws instead of hiding the
-        // suit.
-        Player3DAnimator component = clothModel.GetComponent<Player3DAnimator>();
+        // A null clothModel yields no animator, so the suit is hidden as in the other setters.
+        Player3DAnimator component = clothModel != null ? clothModel.GetComponent<Player3DAnimator>() : null;
         if (component == null)
         {
             suitModel.AFHide();
