@@ -224,8 +224,8 @@ public class Player3DTextManager
         }
 
         risingText.num = num;
-        // Exact matches only; a combined flag such as BigHit plus another bit keeps no new cut
-        // type and leaves the label text as the pool gave it.
+        // Exact matches first; a combined flag such as BigHit plus another bit falls to the
+        // default and is shown as BigHit.
         switch (flags)
         {
             case (int)RisingText.CutType.Empty:
@@ -267,6 +267,13 @@ public class Player3DTextManager
             case (int)RisingText.CutType.BigHit:
                 risingText.RisingCutType = RisingText.CutType.BigHit;
                 risingText.labelNGUI.text = "?" + num;
+                break;
+            default:
+                if ((flags & (int)RisingText.CutType.BigHit) != 0)
+                {
+                    risingText.RisingCutType = RisingText.CutType.BigHit;
+                    risingText.labelNGUI.text = "?" + num;
+                }
                 break;
         }
 
