@@ -212,9 +212,8 @@ public class PowerBossPanelData : MonoBehaviour
 				UtilItemParam param = new UtilItemParam();
 				param.mParent = itemsParent_grid.transform;
 				param.mTypeID = AFUtil.ParseInt(strArr[0], 0);
-				// strArr[1] is read without a length check, so every entry must have at least
-				// "id#flag".
-				if (AFUtil.ParseInt(strArr[1], 0) == 1)
+				// strArr[1] is optional, so an entry may be just "id".
+				if (strArr.Length >= 2 && AFUtil.ParseInt(strArr[1], 0) == 1)
 				{
 					//成品活动字段，值为 1 的时候，物品显示出成品活动标签；为 0 或者无该字段则不显示
 					param.BiaoQian = true;
@@ -492,10 +491,9 @@ public class PowerBossPanelData : MonoBehaviour
 	void OnClickLayerItem(object param)
 	{
 		PowerBossLayerItemData layerItem = param as PowerBossLayerItemData;
-		// This keeps layerIndex equal to the item's position in the sorted list, on the assumption
-		// that mIndex is one-based. It runs before the early return, so even clicking the current
-		// tier again updates it.
-		layerIndex = layerItem.mIndex - 1;
+		// This keeps layerIndex equal to the item's position in the sorted list. It runs before
+		// the early return, so even clicking the current tier again updates it.
+		layerIndex = cacheLayerItems.IndexOf(layerItem);
 		if (curSelectLayerItem == layerItem)
 		{
 			return;
@@ -762,6 +760,9 @@ public class PowerBossPanelData : MonoBehaviour
 				if (curSelectLayerItem != null)
 				{
 					leftListCanResetPos = false;
+					PowerBossLayerItemData selectedLayer = curSelectLayerItem;
+					curSelectLayerItem = null;
+					OnClickLayerItem(selectedLayer);
 				}
 				else
 				{   //不是第一次打开 && 刷新前没有选中的层
