@@ -71,9 +71,9 @@ public class PubMountShowView : MonoBehaviour
             if (info == null)
             {
                 LoggerHelper.Debug("仙骑页面==info-->空异常");
+                return;
             }
-            // Reading nGrade comes before the null check below, so a null value still reaches this
-            // line after the debug log.
+            // A null value returns after the debug log, so nGrade is read only from a set value.
             showId = info.nGrade;
             // The grade table key is grade * 1000 + star, for example grade 3 star 5 gives 3005.
             // It reads logic.mountInfo, not the value just assigned, so callers keep the two the
