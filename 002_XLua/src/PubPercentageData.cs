@@ -137,10 +137,17 @@ public class PubPercentageData : MonoBehaviour {
         // finishes the fields are null, so nothing changes.
         if(num <= 0)
         {
+            if (countdown != null)
+            {
+                StopCoroutine(countdown);
+                countdown = null;
+            }
+            targetNumValue = int.MaxValue;
             if (mHighMaterial != null)
                 mHighMaterial.SetFloat("_height", 0);
             if (go_rippleParent != null)
             {
+                go_rippleParent.transform.DOKill();
                 go_rippleParent.transform.localPosition = new Vector3(0, rippleYInitPos, 0);
                 go_rippleParent.transform.localScale = new Vector3(0, 1, 1);
                 GameObjectExpand.AFShow(go_rippleParent);
