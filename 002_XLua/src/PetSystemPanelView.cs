@@ -693,9 +693,8 @@ public class PetSystemPanelView : CustomBehavior
             for (int j = 0; j < qualArr.Length; j++)
             {
                 string[] arr = qualArr[j].Split(';');
-                // The match uses Contains on the id text, so id 1 also matches an entry whose id
-                // field is "12". The first match wins.
-                if (arr[0].Contains(param.info.tab[i].attrId.ToString()))
+                // The id text must match exactly. The first match wins.
+                if (arr[0] == param.info.tab[i].attrId.ToString())
                 {
                     float fade = (float.Parse(arr[3]) / 10000);
                     float v = (param.lv - 1) * val * fade;

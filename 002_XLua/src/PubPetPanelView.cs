@@ -185,6 +185,7 @@ public class PubPetPanelView : CustomBehavior
 
     private long ce = 0;
     private bool isShowUnlock = false;
+    private housePet_baseDB unlockDb;
 
     public long GetPower()
     {
@@ -715,10 +716,9 @@ public class PubPetPanelView : CustomBehavior
             for (int j = 0; j < qStrArray.Length; j++)
             {
                 string[] strArray = qStrArray[j].Split(';');
-                // This is a substring match on the id text, so one attribute id contained in
-                // another also matches. Only the first matching entry counts, because of the break
-                // below.
-                if (strArray[0].Contains(param.info.tab[i].attrId.ToString())) //该项有资质增长
+                // The id text must match exactly. Only the first matching entry counts, because
+                // of the break below.
+                if (strArray[0] == param.info.tab[i].attrId.ToString()) //该项有资质增长
                 {
                     // The fourth field is in ten-thousandths. Example: 1500 gives a rate of 0.15.
                     float rate = float.Parse(strArray[3]) / 10000.0f;//万比
@@ -1022,8 +1022,8 @@ public class PubPetPanelView : CustomBehavior
                 }
                 paramList[i].lv = info.level;
                 paramList[i].starNum = info.star;
-                // Any matching update opens the unlock popup for the currently selected pet.
-                isShowUnlock = true;
+                // Remembers the updated pet for the unlock popup.
+                unlockDb = paramList[i].db;
             }
         }
         if (isShowUnlock)
@@ -1041,6 +1041,7 @@ public class PubPetPanelView : CustomBehavior
     public void Result_Active(object param)
     {
         HousePet.s_c_housePet_active result = param as HousePet.s_c_housePet_active;
+        isShowUnlock = true;
         RefrestInfo(result.newInfo);
     }
 
@@ -1255,7 +1256,7 @@ public class PubPetPanelView : CustomBehavior
         }
 
         UnlockParam param = new UnlockParam();
-        param.configID = SelectPetItem.GetDB()._unlock_id;
+        param.configID = unlockDb._unlock_id;
         SystemOpenUtil.OpenPanel(1186, param);
         isShowUnlock = false;
     }
