@@ -375,10 +375,15 @@ public class PubShenJIangPanelView : MonoBehaviour
     {
         S_C_ResSlaveStateChange msg = param as S_C_ResSlaveStateChange;
 
+        if (CurItemData == null)
+        {
+            return;
+        }
+
         if (msg != null)
         {
             // Replaces CurItemData only when the state change is for the companion on display. The
-            // button is refreshed in every case, even when msg is null.
+            // button is refreshed whenever a companion is on display, even when msg is null.
             if(CurItemData.pet_baseDB._id == msg.nSlaveID)
             {
                 if (ModelManager.Instance.Get<ShenJiangSystemViewData>().ShenJiangDataDict.ContainsKey(msg.nSlaveID))
