@@ -206,9 +206,12 @@ public class PubShenJiangJiBanPanelView :UnityEngine.MonoBehaviour
         }
         if (curSelectData == null)
         {
-            // With no selection the first item is chosen. This throws if the server sent an empty
-            // star list and no views exist yet.
-            ClickJiBanItem(ItemObj_list[0]);
+            // With no selection the first item is chosen. Nothing is chosen if the server sent an
+            // empty star list and no views exist yet.
+            if (ItemObj_list.Count > 0)
+            {
+                ClickJiBanItem(ItemObj_list[0]);
+            }
             item_grid.Reposition();
         }
         else
@@ -224,12 +227,13 @@ public class PubShenJiangJiBanPanelView :UnityEngine.MonoBehaviour
         int num = Attr_list.Count;
 
         // Attribute config pairs are read as x = attribute id and y = value. Rows left from a bond
-        // with more attributes are neither updated nor hidden.
+        // with more attributes are hidden.
         var info = Global.SplitItemConfig(curSelectData.pet_FetterDB._attributr);
         for (int i = 0; i < info.Count; i++)
         {
             if (i < num)
             {
+                Attr_list[i].gameObject.AFShow();
                 Attr_list[i].SetInfo((int)info[i].x, (int)info[i].y);
             }
             else
@@ -238,6 +242,10 @@ public class PubShenJiangJiBanPanelView :UnityEngine.MonoBehaviour
                 jiBanAttr_item.SetInfo((int)info[i].x, (int)info[i].y);
                 Attr_list.Add(jiBanAttr_item);
             }
+        }
+        for (int i = info.Count; i < num; i++)
+        {
+            Attr_list[i].gameObject.AFHide();
         }
         attr_grid.Reposition();
     }
