@@ -165,6 +165,8 @@ public class PubSweepPanelData : MonoBehaviour
     private void SetNormalSweep(int typeId, copy_common_configDB db, int maxLayer, int todayMaxLayer)
     {
         SetFreeBtnState(typeId);
+        SetBuyFirstBtnState(typeId);
+        SetBuySecondBtnState(typeId);
         int i = 0;
         if (db != null && !string.IsNullOrEmpty(db._sweep_param))
         {
