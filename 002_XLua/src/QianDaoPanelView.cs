@@ -391,11 +391,10 @@ public class QianDaoPanelView : MonoBehaviour
         }
         UpdataView<UILabel>(trans, "Day", TypeName.UILable, Global.GetTip("H_B_L_10688",Global.NumberToCharacter[nWeekIndex]), true);
 
-        // The panel red dot is recomputed from the bonus dot plus the current day's dot, not from
-        // every day, so it tracks the last day drawn.
+        // The panel red dot is recomputed from the bonus dot plus every day's dot.
         if (nWeekIndex < 7)
         {
-            if (RedPoint_spr.activeSelf || redpoints_list[nWeekIndex - 1].activeSelf)
+            if (RedPoint_spr.activeSelf || AnyDayRedShown())
             {
                 MsgDispatch.SendMsg("FuLiPanelView_ChangeQiaoDaoRed", true, false);
             }
@@ -406,7 +405,7 @@ public class QianDaoPanelView : MonoBehaviour
         }
         else
         {
-            if (RedPoint_spr.activeSelf)
+            if (RedPoint_spr.activeSelf || AnyDayRedShown())
             {
                 MsgDispatch.SendMsg("FuLiPanelView_ChangeQiaoDaoRed", true, false);
             }
@@ -415,6 +414,17 @@ public class QianDaoPanelView : MonoBehaviour
                 MsgDispatch.SendMsg("FuLiPanelView_ChangeQiaoDaoRed", false, false);
             }
         }
+    }
+    private bool AnyDayRedShown()
+    {
+        foreach (var rp in redpoints_list)
+        {
+            if (rp != null && rp.activeSelf)
+            {
+                return true;
+            }
+        }
+        return false;
     }
     /// <summary>
     /// 签到、补签处理
