@@ -199,9 +199,8 @@ public class QuickSellView : MonoBehaviour
         if (!string.IsNullOrEmpty(vipStr))
             vipLevel = vipStr.AFToInt();
         // On the turning-on path, the flag appears only once the character meets the VIP level.
-        // After a turn-off the flag is already hidden here too, so a character who meets the level
-        // sees it shown again.
-        if (Global.mInterClient.mMainCharacter.mVipLevel >= vipLevel && !autoSellFlag_go.activeSelf)
+        // After a turn-off the flag is already hidden here too, and it stays hidden.
+        if (Global.mInterClient.mMainCharacter.mVipLevel >= vipLevel && setInfo.v == 1 && !autoSellFlag_go.activeSelf)
             autoSellFlag_go.SetActive(!autoSellFlag_go.activeSelf);
     }
 
