@@ -671,8 +671,8 @@ public class RaiseDragonPanelView : MonoBehaviour
 
                         for (int j = 0; j < pCount; j++)
                         {
-                            LoggerHelper.Error("i==" + i + "==gradeAtt==" + GradeAttrs[i].x + "==j==" + j + "==Attrs==" + Attrs[j].x);
-                            LoggerHelper.Error("i==" + i + "==gradeAtt==" + GradeAttrs[i].y + "==j==" + j + "==Attrs==" + Attrs[j].y);
+                            LoggerHelper.Error("i==" + i + "==gradeAtt==" + GradeAttrs[i].x + "==j==" + j + "==Attrs==" + pAttrs[j].x);
+                            LoggerHelper.Error("i==" + i + "==gradeAtt==" + GradeAttrs[i].y + "==j==" + j + "==Attrs==" + pAttrs[j].y);
 
                             if (GradeAttrs[i].x == pAttrs[j].x)
                             {
