@@ -77,6 +77,10 @@ public class DrawerWindowTests
                 }
                 if (uid == 1233)
                 {
+                    // Team invite and copy ID before the player's profile has come (the stand-in server does not
+                    // answer 117) do nothing and throw nothing.
+                    foreach (string button in new[] { "Btn_ClickTeam", "Btn_ClickCopyButton" })
+                        LoginFlow.Click(Frame + "/Whole/AfMenuContent/ranking3ddetailpanel(Clone)/" + button);
                     // The details' wing and pet tabs show that player's pages in the same menu.
                     foreach ((string tab, string page) in new[] { ("123303", "viewingwingpanel"), ("123304", "viewinghousepetpanel") })
                     {

@@ -196,8 +196,8 @@ public class Ranking3DDetailData : AttributeData
     /// </summary>
     public void ClickPrivateChat()
     {
-        // Private chat checks mIg for null, but ClickTeam, ClickCopyButton and ClickDetails_Btn
-        // dereference or pass mIg without that check.
+        // Private chat, ClickTeam and ClickCopyButton check mIg for null, but ClickDetails_Btn
+        // passes mIg without that check.
         if (mIg == null)
         {
             LoggerHelper.Debug("排行榜无此角色，私聊失败", null, false);
@@ -229,6 +229,8 @@ public class Ranking3DDetailData : AttributeData
     /// </summary>
     public void ClickTeam()
     {
+        if (mIg == null)
+            return;
         Dictionary<object, object> data = new Dictionary<object, object>();
         data.Add("job", mIg.mGhostJob);
         data.Add("level", mIg.mLevel);
@@ -254,6 +256,8 @@ public class Ranking3DDetailData : AttributeData
     /// </summary>
     public void ClickCopyButton()
     {
+        if (mIg == null)
+            return;
         Global.CopyRoleID(mIg.roleID);
     }
 
