@@ -278,7 +278,7 @@ public class Ranking3DPanelData : CustomBehavior
         // pages fill further slots and earlier rows stay visible.
         if (lastType != rankType && cacheDetailItems.Count > dicList.Count)
         {
-            for (int k = dicList.Count; k < cacheDetailItems.Count; k++)
+            for (int k = nowPage * 10 + dicList.Count; k < cacheDetailItems.Count; k++)
             {
                 GameObjectExpand.AFHide(cacheDetailItems[k].gameObject);
             }
