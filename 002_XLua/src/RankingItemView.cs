@@ -112,7 +112,7 @@ public class RankingItemView : MonoBehaviour
             // _rank_pages is a ';'-separated list of sub-ranking ids. Entries that fail to parse
             // or have no chart_info row are skipped, so an empty or malformed field leaves
             // subRankIdList empty.
-            string[] subTypes = config._rank_pages.Split(';');
+            string[] subTypes = (config._rank_pages ?? string.Empty).Split(';');
             if (subTypes.Length > 0)
             {
                 for (int i = 0; i < subTypes.Length; i++)
@@ -262,6 +262,10 @@ public class RankingItemView : MonoBehaviour
     {
         // The payload must be a boxed int. A null or other type throws here.
         int subRankID = (int)param;
+        if (subRankID != 0 && subRankID != 105901 && subRankID != 105902 && !subRankIdList.Contains(subRankID))
+        {
+            return;
+        }
         Global.OpenCloseSound();
         // This always expands; unlike OnBtnClick it never toggles.
         isSelect = true;
@@ -287,9 +291,13 @@ public class RankingItemView : MonoBehaviour
     }
     public void ClickItemType(object param)
     {
-        // This unboxes before the null check below, so a null param throws first. The indexer also
-        // throws when typeId belongs to another item's list.
+        // This unboxes before the null check below, so a null param throws first. Items whose list
+        // lacks typeId ignore the message.
         int typeId = (int)param;
+        if (!ranking3DTypeItemDataList.ContainsKey(typeId))
+        {
+            return;
+        }
         ranking3DTypeItemDataList[typeId].ClickTypeItem();
         if (param != null && ranking3DTypeItemDataList.Count > 0)
         {
