@@ -366,12 +366,15 @@ public class RankingPanelView : CustomBehavior
         {
             DDSzParam_list.Add(Encoding.UTF8.GetBytes(Bangzhuname));
         }
-        else if (curTypeItemData.mID == (int)RankingType.SuccbusRank)
+        else if (curTypeItemData.mID == (int)RankingType.SuccbusRank && Global.mInterClient.mSubParamRank != null && Global.mInterClient.mSubParamRank.Count > 0)
         {
             // Pet chart: the first own sub-parameter is a pet table id, and its name goes in the
             // string parameter slot.
             pet_baseDB pet_db = JsonDB.Get_pet_baseDB((int)Global.mInterClient.mSubParamRank[0]);
-            DDSzParam_list.Add(Encoding.UTF8.GetBytes(pet_db._name));
+            if (pet_db != null)
+            {
+                DDSzParam_list.Add(Encoding.UTF8.GetBytes(pet_db._name));
+            }
         }
         myDic.Add("DDSzParam", DDSzParam_list);
 
