@@ -179,11 +179,14 @@ public class RedPacketRecordItemView : MonoBehaviour
         }
         zhuFuYu_lbl.text = selfData.strContent;
 
-        UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
-        // The picture path is built from the config row's _pic outside the null check above.
-        p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, bangPaidData._pic);
-        p.texture = redPacket_tex;
-        UITextureManager.Instance.LoadTexture(p, true);
+        if (bangPaidData != null)
+        {
+            UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
+            // The picture path is built from the config row's _pic when that row exists.
+            p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, bangPaidData._pic);
+            p.texture = redPacket_tex;
+            UITextureManager.Instance.LoadTexture(p, true);
+        }
         SettingRedPacketState();
     }
 
@@ -213,10 +216,13 @@ public class RedPacketRecordItemView : MonoBehaviour
         }
         zhuFuYu_lbl.text = selfData.strContent;
 
-        UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
-        p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, worldData._pic);
-        p.texture = redPacket_tex;
-        UITextureManager.Instance.LoadTexture(p, true);
+        if (worldData != null)
+        {
+            UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
+            p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, worldData._pic);
+            p.texture = redPacket_tex;
+            UITextureManager.Instance.LoadTexture(p, true);
+        }
         SettingRedPacketState();
     }
 
@@ -246,10 +252,13 @@ public class RedPacketRecordItemView : MonoBehaviour
         }
         zhuFuYu_lbl.text = selfData.strContent;
 
-        UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
-        p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, mapData._pic);
-        p.texture = redPacket_tex;
-        UITextureManager.Instance.LoadTexture(p, true);
+        if (mapData != null)
+        {
+            UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
+            p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, mapData._pic);
+            p.texture = redPacket_tex;
+            UITextureManager.Instance.LoadTexture(p, true);
+        }
         SettingRedPacketState();
     }
 
@@ -279,10 +288,13 @@ public class RedPacketRecordItemView : MonoBehaviour
         }
         zhuFuYu_lbl.text = selfData.strContent;
 
-        UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
-        p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, systemMapData._pic);
-        p.texture = redPacket_tex;
-        UITextureManager.Instance.LoadTexture(p, true);
+        if (systemMapData != null)
+        {
+            UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
+            p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, systemMapData._pic);
+            p.texture = redPacket_tex;
+            UITextureManager.Instance.LoadTexture(p, true);
+        }
         SettingRedPacketState();
     }
 
@@ -309,10 +321,13 @@ public class RedPacketRecordItemView : MonoBehaviour
         }
         zhuFuYu_lbl.text = selfData.strContent;
 
-        UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
-        p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, countryData._pic);
-        p.texture = redPacket_tex;
-        UITextureManager.Instance.LoadTexture(p, true);
+        if (countryData != null)
+        {
+            UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
+            p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath, countryData._pic);
+            p.texture = redPacket_tex;
+            UITextureManager.Instance.LoadTexture(p, true);
+        }
         SettingRedPacketState();
     }
 
@@ -342,10 +357,13 @@ public class RedPacketRecordItemView : MonoBehaviour
         }
         zhuFuYu_lbl.text = selfData.strContent;
 
-        UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
-        p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath,firstChargeData._pic);
-        p.texture = redPacket_tex;
-        UITextureManager.Instance.LoadTexture(p, true);
+        if (firstChargeData != null)
+        {
+            UITextureParam p = new UITextureParam(redPacket_tex.gameObject);
+            p.texturePath = StringHelper.BuildString(AssetsManager.data_CommonTexPath,firstChargeData._pic);
+            p.texture = redPacket_tex;
+            UITextureManager.Instance.LoadTexture(p, true);
+        }
         SettingRedPacketState();
     }
 
