@@ -57,8 +57,8 @@ public class RenderQueueBySprite : MonoBehaviour
     [XLua.DoNotGen]
     public void RemoveRenderAction()
     {
-        // Only instances with isPanelRender set unsubscribe here.
-        if (isPanelRender)
+        // Any instance holding a panel subscription unsubscribes here.
+        if (isPanelRender || alreadyAddAction)
         {
             if (currentPanel != null && alreadyAddAction)
             {
@@ -278,13 +278,13 @@ public class RenderQueueBySprite : MonoBehaviour
                             {
                                 if (rendererList[i].sharedMaterials[j] != null)
                                 {
-                                    if (rendererList[i].materials[j].shader.name == "unit_rwsder")
+                                    if (rendererList[i].sharedMaterials[j].shader.name == "unit_rwsder")
                                     {
-                                        rendererList[i].materials[j].renderQueue = renderQueue + 2;
+                                        rendererList[i].sharedMaterials[j].renderQueue = renderQueue + 2;
                                     }
                                     else
                                     {
-                                        rendererList[i].materials[j].renderQueue = renderQueue;
+                                        rendererList[i].sharedMaterials[j].renderQueue = renderQueue;
                                     }
 
                                 }
