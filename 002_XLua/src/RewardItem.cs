@@ -119,6 +119,7 @@ public class RewardItem : MonoBehaviour {
         name = Regex.Replace(name, "\t", ""); ;
         mName = name;
         mTypeID = typeID;
+        string prevUrl = mUrl;
         mUrl = url;
 
         if(mEffectSP!=null)
@@ -129,9 +130,9 @@ public class RewardItem : MonoBehaviour {
         }
 
         if (Img != null && mLoading != null) {
-            // Artwork is requested only while the texture slot is empty; a reused icon that
-            // already has a texture just hides the spinner.
-            if (Img.mainTexture == null)
+            // Artwork is requested while the texture slot is empty or the path has changed; a
+            // reused icon already showing this path just hides the spinner.
+            if (Img.mainTexture == null || prevUrl != url)
             {
                 mLoading.AFShow();
                 UITextureParam utp = new UITextureParam(Img.gameObject);
