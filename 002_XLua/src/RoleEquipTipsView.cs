@@ -843,7 +843,7 @@ public class RoleEquipTipsView : MonoBehaviour
                 // in that slot. Matched keys are removed from the equipped set as they are used.
                 if (!InterMsg.InterItemDef.IsItemEquiped(pos))
 				{
-					if (equiped_attr_dict.ContainsKey((int)PROPERTY.ATTACK))
+					if (equiped_attr_dict.ContainsKey((int)PROPERTY.ATTACK) && equip_attr_dict.ContainsKey((int)PROPERTY.ATTACK))
 					{
 						compareValue = equip_attr_dict[(int)PROPERTY.ATTACK] -
 							equiped_attr_dict[(int)PROPERTY.ATTACK];
