@@ -32,11 +32,11 @@ public class RoleFashionChange : MonoBehaviour
     private void ChangeClothMode(object param)
     {
         int clothId = 0;
-        // Only payloads whose text parses as an int reach the cast below; a boxed int passes, but
-        // a numeric string would parse and then fail the (int) unboxing.
+        // Only payloads whose text parses as an int reach the code below; the parsed value is
+        // used, so a boxed int and a numeric string both work.
         if (int.TryParse(param.ToString(),out clothId))
         {
-            int id = (int)param;
+            int id = clothId;
             {
                 if (ui3DModel != null)
                 {
