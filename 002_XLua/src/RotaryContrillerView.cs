@@ -595,7 +595,7 @@ public class RotaryContrillerView : MonoBehaviour
                             }
                         }
                     }
-                    else
+                    else if (GetEmptyButtonPos() != -1)
                     {
                         Skillupgrade.SkillCell msg = new Skillupgrade.SkillCell();
                         // The server position is 1-based, while GetEmptyButtonPos returns a
@@ -688,8 +688,10 @@ public class RotaryContrillerView : MonoBehaviour
             {
                 //设置按钮
                 if (skill_pos <= 8)
+                {
                     ButtonTrans[skill_pos - 1].SetButton(skillId, 100026);
-                skillLists[skill_pos - 1] = skillId;
+                    skillLists[skill_pos - 1] = skillId;
+                }
             }
         }
     }
@@ -736,7 +738,8 @@ public class RotaryContrillerView : MonoBehaviour
     {
         isDragSkill = false;
         float finalTargetRotZ = 0;
-        if (Mathf.Abs(jobSkillTf.localEulerAngles.z - dragStartRotZ) > 45)
+        float rotDelta = Mathf.DeltaAngle(dragStartRotZ, jobSkillTf.localEulerAngles.z);
+        if (Mathf.Abs(rotDelta) > 45)
         {
             // Past 45 degrees of drag, the wheel snaps half a turn in the drag direction. For
             // example, a start of 0 with the wheel now at 300 gives a difference of 300, which is
