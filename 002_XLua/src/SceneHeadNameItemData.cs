@@ -630,6 +630,8 @@ public class SceneHeadNameItemData : MonoBehaviour
         AllaNor.MsgDispatch.RemoveListener((object)GodPowerEquipPanelLogic.UPDATE_ENTERGAME_SENDDATA, new Action<object>(UpdateEnterGameSendData));
         AllaNor.MsgDispatch.RemoveListener((object)UpdateQiYunOrJiMaoIconShow_Add, new Action<object>(ServeiceRefreshQiYunIcon));
         AllaNor.MsgDispatch.RemoveListener((object)163, (Action<object>)UpdateGhostGuildInfo);
+        AllaNor.MsgDispatch.RemoveListener((object)YunShiPanelView.UPDATE_QIYUN_DATA, (Action<object>)UpdateQiYun);
+        AllaNor.MsgDispatch.RemoveListener((object)JiMaoXinChangePanelView.UPDATE_JIMAOXIN_DATA, (Action<object>)UpdateJiMaoXin);
         AllaNor.MsgDispatch.RemoveListener((object)Nation.EventChangePlayerOfficeId, (Action<object>)ChangePlayerOfficeId);
         AllaNor.MsgDispatch.RemoveListener((object)Nation.EventChangeOffice, (Action<object>)ChangeMyOfficeId);
     }
@@ -1541,7 +1543,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             return;
         }
         // 野怪第一个判断屏蔽
-        if (player != null && !player.mIsMain && !Global.MonsterIsPig(player.mUniqueID))
+        if (player != null && !player.mIsMain && !Global.MonsterIsPig(player.mUniqueID) && DisplayMap.mTarget != null)
         {
             float distance = DisplayMap.CalPointDistance(player.GetTransformX(), player.GetTransformZ(),
                     DisplayMap.mTarget.GetTransformX(), Mathf.Abs(DisplayMap.mTarget.GetTransformZ()));
@@ -1562,11 +1564,11 @@ public class SceneHeadNameItemData : MonoBehaviour
             return;
         }
 
-        // SetActive is given ShowName_Hp, so a bar that is not forced ends up hidden here even
-        // after a hit.
-        hpProgress_sd.gameObject.SetActive(player.ShowName_Hp);
+        // The bar is shown after a hit; a bar that is not forced is hidden again by the timer
+        // below.
+        hpProgress_sd.gameObject.SetActive(true);
         GameObjectExpand.AFShow(name_go);
-        isShowHp = player.ShowName_Hp;
+        isShowHp = true;
 
         RecalculateHeadInfoRect();
 
