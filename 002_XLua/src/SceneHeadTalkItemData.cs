@@ -19,6 +19,7 @@ public class SceneHeadTalkItemData : MonoBehaviour
     private float cameraFrontViewAngle = 0;
     private Coroutine SayDelayToShow;
     private Coroutine SayDelayToClose;
+    private Coroutine SayLoop;
 
     public void PlaySound()
     {
@@ -39,6 +40,11 @@ public class SceneHeadTalkItemData : MonoBehaviour
 
     public void SetObjectData(uint userTempID, Transform target, string[] words, int wordHeight, int gap)
     {
+        if (SayLoop != null)
+        {
+            StopCoroutine(SayLoop);
+            SayLoop = null;
+        }
         currentUserTempID = userTempID;
         followTarget = target;
         bubbleHeight = wordHeight;
@@ -56,11 +62,16 @@ public class SceneHeadTalkItemData : MonoBehaviour
         }
         int delay = (int)r.MakeResult();
 
-        StartCoroutine(DelayToSay(delay, words, gap));
+        SayLoop = StartCoroutine(DelayToSay(delay, words, gap));
     }
 
     public void OnClose()
     {
+        if (SayLoop != null)
+        {
+            StopCoroutine(SayLoop);
+            SayLoop = null;
+        }
         if (SayDelayToShow != null)
         {
             StopCoroutine(SayDelayToShow);
@@ -131,7 +142,7 @@ public class SceneHeadTalkItemData : MonoBehaviour
         // setup, so bubbles set up together do not all speak at once.
         yield return new WaitForSeconds(delay);
         // Loops until the coroutine is stopped or the object is disabled or destroyed; OnClose
-        // stops only the show and close coroutines, not this one.
+        // stops it along with the show and close coroutines.
         while (true)
         {
             // Equal weights give each line the same chance, and the same line can come up twice in
@@ -152,6 +163,7 @@ public class SceneHeadTalkItemData : MonoBehaviour
     /// </summary>
     void Say(string word)
     {
+        word_lbl.overflowMethod = UILabel.Overflow.ResizeFreely;
         word_lbl.text = word;
         if (SayDelayToShow != null)
         {
