@@ -576,7 +576,7 @@ public class SecretBossLeftPanelData : MonoBehaviour
         {
             // Marks the panel as the cross-server list, so OnEnable sends no boss list request.
             isInSecretBossScene = false;
-            if (cacheItems.Count == 0)
+            if (cacheItems.Count == 0 || !IsSameCrossBossList(msg))
             {
                 for (int i = 0; i < msg.LeftBossInfoList.Count; i++)
                 {
@@ -644,6 +644,21 @@ public class SecretBossLeftPanelData : MonoBehaviour
             itemsParent_grid.Reposition();
             scrollView_sv.ResetPosition();
         }
+    }
+
+    private bool IsSameCrossBossList(ServerInfoProto.SC_LeftBossWindow msg)
+    {
+        if (cacheItems.Count < msg.LeftBossInfoList.Count)
+            return false;
+        for (int i = 0; i < cacheItems.Count; i++)
+        {
+            bool shouldShow = i < msg.LeftBossInfoList.Count;
+            if (cacheItems[i].gameObject.activeSelf != shouldShow)
+                return false;
+            if (shouldShow && (cacheItems[i].mCrossBossInfo == null || cacheItems[i].mCrossBossInfo.sBossName != msg.LeftBossInfoList[i].sBossName))
+                return false;
+        }
+        return true;
     }
 
     void FlyPath(object param)

@@ -204,9 +204,9 @@ using XLua;
       public void FreshCrossServerBossPanel(ServerInfoProto.SC_LeftBossWindow msg, Dictionary<string, System.DateTime> dateTimeDic) {
           if (msg != null) {
               isInWorldBossScene = false;
-              // The first message builds one row per boss in order; later messages only update
-              // rows whose stored boss name matches, so new bosses are not added then.
-              if (cacheItems.Count == 0) {
+              // Rows are built one per boss in order when none exist or the shown rows do not
+              // match the list; otherwise only rows whose stored boss name matches are updated.
+              if (cacheItems.Count == 0 || !IsSameCrossBossList(msg)) {
                   for (int i = 0; i < msg.LeftBossInfoList.Count; i++) {
                       WorldBossLeftPanelItemData item = null;
                       if (cacheItems.Count > i) {
@@ -256,6 +256,22 @@ using XLua;
                   }
               }
           }
+      }
+
+      private bool IsSameCrossBossList(ServerInfoProto.SC_LeftBossWindow msg) {
+          if (cacheItems.Count < msg.LeftBossInfoList.Count) {
+              return false;
+          }
+          for (int i = 0; i < cacheItems.Count; i++) {
+              bool shouldShow = i < msg.LeftBossInfoList.Count;
+              if (cacheItems[i].gameObject.activeSelf != shouldShow) {
+                  return false;
+              }
+              if (shouldShow && (cacheItems[i].mCrossBossInfo == null || cacheItems[i].mCrossBossInfo.sBossName != msg.LeftBossInfoList[i].sBossName)) {
+                  return false;
+              }
+          }
+          return true;
       }
 
       private void OnClickLabel(object param) {
