@@ -163,8 +163,8 @@ public class SecretBossLeftPanelItemData : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sets labels directly with no timer; a running countdown is not stopped, so it can keep
-	/// overwriting fresh_lbl.
+	/// Sets labels directly with no timer; a running countdown is stopped first, so it cannot
+	/// overwrite fresh_lbl.
 	/// </summary>
 	public void SetStaticInfo(string mon_id, string mon_name, int level, List<string> pos, string fresh = "")
 	{
@@ -179,6 +179,10 @@ public class SecretBossLeftPanelItemData : MonoBehaviour
 		mSupremeDB = null;
         bossInfoStuInfo = null;
         mSelfCommonDB = null;
+		if (countdown != null)
+		{
+			StopCoroutine(countdown);
+		}
 		staticID = mon_id;
 		name_lbl.text = StringHelper.BuildString("[FFFC00]", mon_name);
 		level_lbl.text = Global.GetTotalLevelString(level);
@@ -334,8 +338,8 @@ public class SecretBossLeftPanelItemData : MonoBehaviour
 			downtime += (ts.Hours * 3600);
 			downtime += (ts.Minutes * 60);
 			downtime += ts.Seconds;
-			// Once elapsed passes mtime nothing is written and the loop keeps running without end;
-			// the exact zero second shows the tip.
+			downtime = Math.Min(downtime, mtime);
+			// Elapsed is capped at mtime, so a late frame still reaches zero and shows the tip.
 			if (mtime >= downtime)
 			{
 				lefttime = mtime - downtime;

@@ -49,6 +49,10 @@ public class WorldBossLeftPanelItemData : MonoBehaviour {
 	{
 		mInfo = null;
 		mCrossBossInfo = null;
+		if (countdown != null)
+		{
+			StopCoroutine(countdown);
+		}
 		staticName = mon_name;
 		
 		name_lbl.text = StringHelper.BuildString(ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.yellow_light_7, true), mon_name);
@@ -129,8 +133,9 @@ public class WorldBossLeftPanelItemData : MonoBehaviour {
 			downtime += ts.Hours * 3600;
 			downtime += ts.Minutes * 60;
 			downtime += ts.Seconds;
-			// Elapsed seconds since the countdown started, counted from historyTime. The label
-			// only changes while this is no more than mtime.
+			downtime = Math.Min(downtime, mtime);
+			// Elapsed seconds since the countdown started, counted from historyTime. It is capped
+			// at mtime, so a late frame still reaches zero and shows the tip.
 			if (mtime >= downtime)
 			{
 				// For a lefttime of 3725: 3725 / 3600 = 1 h, (3725 % 3600) / 60 = 2 min, 3725 % 60
