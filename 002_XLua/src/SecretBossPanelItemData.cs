@@ -194,8 +194,8 @@ public class SecretBossPanelItemData : MonoBehaviour
 	IEnumerator Countdown(int mtime)
 	{
 		string noAttentionDec = Global.GetTip("C_S_B_P_I_D_11590", "38FB14");
-		// Updates every frame until the time runs out; once elapsed time passes mtime, the label
-		// stops updating but the loop keeps going.
+		// Updates every frame until the time runs out; once elapsed time passes mtime, the ready
+		// text is shown and the loop ends.
 		while (true)
 		{
 			currentTime = DateTime.Now;
@@ -233,6 +233,11 @@ public class SecretBossPanelItemData : MonoBehaviour
 					fresh_lbl.text = StringHelper.BuildString(displaymin, ":", displaysec);
 				else
 					fresh_lbl.text = StringHelper.BuildString(displayhour,":", displaymin, ":", displaysec);
+			}
+			else
+			{
+				fresh_lbl.text = noAttentionDec;
+				break;
 			}
 
 			yield return null;

@@ -211,8 +211,9 @@ public class SupremeBossPanelItemData: MonoBehaviour
             downtime += ts.Hours * 60 * 60;
             downtime += ts.Minutes * 60;
             downtime += ts.Seconds;
-            // If mtime is negative or already used up, nothing changes and the loop keeps yielding
-            // without ever ending.
+            downtime = Math.Min(downtime, mtime);
+            // Elapsed is capped at mtime, so a negative or already used up mtime, or a late frame,
+            // still reaches zero and shows the refreshed tip.
             if (mtime >= downtime)
             {
                 lefttime = mtime - downtime;

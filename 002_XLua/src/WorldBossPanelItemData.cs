@@ -211,9 +211,10 @@ public class WorldBossPanelItemData : MonoBehaviour
             downtime = downtime + ts.Hours * 60 * 60;    //hours转换成秒
             downtime = downtime + ts.Minutes * 60;       //minutes转换成秒
             downtime = downtime + ts.Seconds;            //把剩余的秒数添加进来
+            downtime = System.Math.Min(downtime, mtime);
 
-            // If mtime is negative or already exceeded, this never passes and the loop keeps
-            // yielding without changing the label.
+            // Elapsed is capped at mtime, so a negative or already exceeded mtime, or a late
+            // frame, still reaches zero and shows the ready tip.
             if (mtime >= downtime)
             {
                 lefttime = mtime - downtime;   //剩余的秒级时间
