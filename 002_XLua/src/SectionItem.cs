@@ -286,9 +286,6 @@ public class SectionItem : MonoBehaviour
         {
             isChallenged = true;
         }
-        // The elite flag set earlier is hidden again here, so it never stays visible after
-        // SetInfo.
-        GameObjectExpand.AFHide(eliteFlag);
         if (petTran != null)
         {
             petTran.gameObject.SetActive(isChallenged);
