@@ -228,6 +228,7 @@ public class SelfExperiencePanelData : CustomBehavior
 				{
 					if (towerPanelData == null)
 					{
+						towerPanelData = Global.AddWidget<TowerPanelData>(transform, TowerPanel_pref);
 						towerPanelData.InitItem();
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
