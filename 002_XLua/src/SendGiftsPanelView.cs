@@ -363,6 +363,7 @@ public class SendGiftsPanelView : MonoBehaviour
 		this.name_lbl.text = "";
 		DataLibrary.AnchorSystemViewData.msg = "";
 		DataLibrary.AnchorSystemViewData.sendText = "";
+		DataLibrary.AnchorSystemViewData.anchorName = "";
 		// Anchor id and name arrive asynchronously; they stay empty when no anchor is live.
 		GameYTalkManager._instance.GetAnchor(delegate (YmAnchorScheInfo data)
 		{
