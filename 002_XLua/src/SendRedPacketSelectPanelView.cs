@@ -84,7 +84,15 @@ public class SendRedPacketSelectPanelView : CustomBehavior
                 tmpGo.transform.SetParent(list_grid.transform, false);
             }
 
-            tmpGo.transform.GetComponent<RedPacketSelectItemView>().InitShowInfo(redPacketList_sv, tmpRedPacketDatas[i]);
+            var tmpItemView = tmpGo.transform.GetComponent<RedPacketSelectItemView>();
+            tmpItemView.InitShowInfo(redPacketList_sv, tmpRedPacketDatas[i]);
+
+            Dictionary<int, RedPacket.SendRedPacketPanelNode> tmpTypeDict;
+            RedPacket.SendRedPacketPanelNode tmpFreeNode;
+            if (sendRedPacketDatas.TryGetValue(curType, out tmpTypeDict) && tmpTypeDict.TryGetValue(tmpRedPacketDatas[i]._id, out tmpFreeNode) && tmpFreeNode != null)
+            {
+                tmpItemView.RefreshMianJinState(tmpFreeNode);
+            }
         }
 
         list_grid.Reposition();
