@@ -108,12 +108,20 @@ public class SevenDayInvestPanelData : CustomBehavior
             switch (paraId)
             {
                 case 2:
-                    // Each talk-2 notice adds new item widgets. itemDic.Add throws on a sub id it
-                    // already holds, so a repeated notice for the same panel would fail partway
-                    // through.
+                    // Each talk-2 notice replaces the item widgets, so those from an earlier
+                    // notice are removed before new ones are created.
                     this.panelInfo = Global.ProtoDeserialize<GameActivity.NotifyPanelInfo>(paramStream);
                     if (this.panelInfo != null)
                     {
+                        foreach (InvestItemData oldItem in this.itemDic.Values)
+                        {
+                            if (oldItem != null)
+                            {
+                                oldItem.transform.SetParent(null);
+                                UnityEngine.Object.Destroy(oldItem.gameObject);
+                            }
+                        }
+                        this.itemDic.Clear();
                         this.CreatItem(this.panelInfo.rewardInfo);
                     }
                     break;
