@@ -597,7 +597,7 @@ public class SevenHappyPanelView : MonoBehaviour
 		{
 			float newx = num3 + (float)num4 * num;
 			int num5 = num2 * num4;
-			Transform transform = Global.AddWidget<Transform>(this.arrowParent_tf, this.arrowItem_go);
+			Transform transform = (num4 - 1 < this.arrowParent_tf.childCount) ? this.arrowParent_tf.GetChild(num4 - 1) : Global.AddWidget<Transform>(this.arrowParent_tf, this.arrowItem_go);
 			transform.SetParent(this.arrowParent_tf);
 			TransformExpand.AFSetScaleAll(transform, 1f);
 			TransformExpand.AFSetXY(transform, newx, 0f);
