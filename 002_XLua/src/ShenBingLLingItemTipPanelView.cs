@@ -1031,10 +1031,11 @@ public class ShenBingLLingItemTipPanelView : CustomBehavior
     private void ShowXingXingInfo()
     {
         int totalNum = this.xingX_grid.transform.childCount;
+        ShenBingLianLingItemData starItemData = this.ShowIsOtherItemData() ? this.GetOtherPanelData.itemData : this.selfItemData;
         for (int i = 0; i < totalNum; i++)
         {
             UISprite sprite = this.xingX_grid.transform.GetChild(i).GetComponent<UISprite>();
-            if (i < this.selfItemData.nStar2)
+            if (i < starItemData.nStar2)
             {
                 sprite.spriteName = "img_xing1";
             }
