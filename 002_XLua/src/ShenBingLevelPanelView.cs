@@ -100,6 +100,8 @@ public class ShenBingLevelPanelView : MonoBehaviour
         GetSelfDataInfo = weaponInfo;
         if (weaponInfo.lockState)
         {
+            MaxLevel = JsonDB.Get_godWeapon_baseDB(weaponInfo.id)._qh_max;
+
             // The attribute view is rebuilt only on reset or when a different weapon is selected;
             // a repeat call for the same weapon just refreshes the stored info.
             if (isResetBool || mItemID != weaponInfo.id)
@@ -112,8 +114,6 @@ public class ShenBingLevelPanelView : MonoBehaviour
             }
 
             mItemID = weaponInfo.id;
-
-            MaxLevel = JsonDB.Get_godWeapon_baseDB(mItemID)._qh_max;
 
             level = weaponInfo.strengthenLv;
         }
@@ -210,8 +210,7 @@ public class ShenBingLevelPanelView : MonoBehaviour
     {
         // Strengthen rows are keyed per weapon in blocks of MaxLevel: id 3, level 5 with MaxLevel
         // 100 gives row 205. MaxLevel must already hold this weapon's _qh_max, which SetViewPanel
-        // only sets after this call, so the first call for a new weapon uses the previous weapon's
-        // value (100 at start).
+        // sets before this call.
         int ID = (id - 1) * MaxLevel + level;
         godWeapon_strengthenDB god = JsonDB.Get_godWeapon_strengthenDB(ID);
         string[] qhstr = god._attr.Split('|');
