@@ -201,6 +201,7 @@ public class ShenBingLingFuSelectPanelView : CustomBehavior
         
         // Reset so a reused panel opened without data does not exclude the previous slot.
         selectPos = 0;
+        panelData = null;
         if (param != null)
         {
             // A param of another type makes panelData null and the next line throws.
