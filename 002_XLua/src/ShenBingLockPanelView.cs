@@ -120,6 +120,11 @@ public class ShenBingLockPanelView : MonoBehaviour
         MaxExp = data._unlock_exp;
         ShowJsonDataPanel(MyEnum.attr, attr);
         ShowJsonDataPanel(MyEnum.unlock_cost, cost, id);
+        item1_go.SetActive(cost.Length > 1);
+        if (cost.Length <= 1)
+        {
+            redPoint_1_go.gameObject.AFHide();
+        }
         attribute1_go.SetActive(attr.Length == 2);
         SetShowExp(exp);
         SetActive(auto_go, viewDataLogic.GetBuyAutoDic(id));
