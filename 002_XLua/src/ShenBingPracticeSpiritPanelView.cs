@@ -494,7 +494,7 @@ public class ShenBingPracticeSpiritPanelView : MonoBehaviour
 
 
         //2.八卦阵特效
-        if (active_go)
+        if (flag)
         {
             LoadEffect("lianling_bagua_effect1", middleEffect_tf, 0, true);
         }
