@@ -480,6 +480,9 @@ public class ShenBingPracticeSpiritTipPanelView : CustomBehavior
             }
         }
 
+        attr2_1_lbl.gameObject.SetActive(GetShowNextSuitAttribute);
+        attr2_1_grid.gameObject.SetActive(GetShowNextSuitAttribute);
+
         if (GetShowNextSuitAttribute)
         {
             // The next tier is looked up at level + 1. That is only reached after the max-level
