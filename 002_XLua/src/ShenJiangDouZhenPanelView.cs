@@ -185,12 +185,13 @@ public class ShenJiangDouZhenPanelView : MonoBehaviour
         int mCount = attr_list.Count;
         int n = 0;
         // Attribute rows are reused by position and re-parented to the grid; rows beyond the key
-        // count are not hidden here.
+        // count are hidden after the loop.
         foreach (var item in curSelectData_DouZhen.eabattleBaseAtt.Keys)
         {
             if (n < mCount)
             {
                 attr_list[n].transform.parent = douzhenRight_grid.transform;
+                attr_list[n].gameObject.AFShow();
                 // Attributes with no general bonus show 0, which SetInfo treats as no bonus.
                 if (curSelectData_DouZhen.slaveAddAtt.ContainsKey(item))
                 {
@@ -216,6 +217,10 @@ public class ShenJiangDouZhenPanelView : MonoBehaviour
             }
             n += 1;
         }
+        for (int i = n; i < attr_list.Count; i++)
+        {
+            attr_list[i].gameObject.AFHide();
+        }
 
         douzhenRight_grid.Reposition();
     }
@@ -233,6 +238,7 @@ public class ShenJiangDouZhenPanelView : MonoBehaviour
             if (j < mCount)
             {
                 attr_list[j].transform.parent = douzhenRight_grid.transform;
+                attr_list[j].gameObject.AFShow();
                 attr_list[j].SetInfo((int)mlist[j].x, (int)mlist[j].y, 0);
             }
             else
@@ -241,6 +247,10 @@ public class ShenJiangDouZhenPanelView : MonoBehaviour
                 item.SetInfo((int)mlist[j].x, (int)mlist[j].y, 0);
                 attr_list.Add(item);
             }
+        }
+        for (int j = mlist.Count; j < attr_list.Count; j++)
+        {
+            attr_list[j].gameObject.AFHide();
         }
 
         douzhenRight_grid.Reposition();
