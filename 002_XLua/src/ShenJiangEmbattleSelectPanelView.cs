@@ -229,6 +229,7 @@ public class ShenJiangEmbattleSelectPanelView : CustomBehavior
             // below.
             if (itemIndex < activeItemCount)
             {
+                GameObjectExpand.AFShow(cacheItem_list[itemIndex].gameObject);
                 cacheItem_list[itemIndex].SetInfo(petId, petModel.petDouZhenStateDict[petId], petModel.ShenJiangDataDict[petId].sSlaveInfo.slaveExtraDataList.nCE, joinSlave, FmPosId, formationId);
             }
             else
@@ -363,9 +364,9 @@ public class ShenJiangEmbattleSelectPanelView : CustomBehavior
                         // zero vector, so both the shown value and the bonus are 0.
                         Vector2 key= pet_base_attrs.Find(vector2 => (int)vector2.x == (int)nextAtts[t].x);
                         // Bonuses are in ten-thousandths: a base value of 500 with a bonus of 1500
-                        // gives 500*1500/10000 = 75, and the label shows 0.15%.
+                        // gives 500*1500/10000 = 75, and the label shows 15%.
                         addNum = (long)(key.y * nextAtts[i].y / 10000f);
-                        rAdd_lbl.text = "[705446]" + Global.GetTip("P&S_J_E_S_P&1") + "[-]  [d32f1d]" + nextAtts[i].y / 10000f + "%";
+                        rAdd_lbl.text = "[705446]" + Global.GetTip("P&S_J_E_S_P&1") + "[-]  [d32f1d]" + nextAtts[i].y / 100f + "%";
                         if (i < activeItemCount)
                         {
                             GameObjectExpand.AFShow(AttRight_list[i].gameObject);
@@ -432,7 +433,7 @@ public class ShenJiangEmbattleSelectPanelView : CustomBehavior
                     addNum = (long)(key.y * petAttrDic[each] / 10000f);
                     // The heading is rewritten each pass, so it ends up showing the last
                     // attribute's percentage.
-                    lAdd_lbl.text = "[705446]" + Global.GetTip("P&S_J_E_S_P&2") + "[-]  [d32f1d]" + petAttrDic[each] / 10000f + "%";
+                    lAdd_lbl.text = "[705446]" + Global.GetTip("P&S_J_E_S_P&2") + "[-]  [d32f1d]" + petAttrDic[each] / 100f + "%";
                     if (index < activeItemCount)
                     {
                         GameObjectExpand.AFShow(AttLeft_list[index].gameObject);
