@@ -128,6 +128,7 @@ public class ShenJiangJiBanItemView : MonoBehaviour
 		// Existing views are reused by index, and new ones are created only for indexes at or past
 		// the current count.
 		int count = this.SlaveItem_list.Count;
+		this.fetter_Slaves.Clear();
 		for (int i = 0; i < array.Length; i++)
 		{
 			if (i < count)
@@ -146,6 +147,12 @@ public class ShenJiangJiBanItemView : MonoBehaviour
 			{
 				this.fetter_Slaves.Add(int.Parse(array[i]), JsonDB.Get_pet_baseDB(int.Parse(array[i])));
 			}
+		}
+		for (int j = this.SlaveItem_list.Count - 1; j >= array.Length; j--)
+		{
+			this.SlaveItem_list[j].gameObject.SetActive(false);
+			UnityEngine.Object.Destroy(this.SlaveItem_list[j].gameObject);
+			this.SlaveItem_list.RemoveAt(j);
 		}
 		// Repositions the grid after views are added so they are laid out in order.
 		this.slaveItem_grid.Reposition();
