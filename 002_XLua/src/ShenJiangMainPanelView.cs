@@ -44,6 +44,25 @@ public class ShenJiangMainPanelView : CustomBehavior
 
     private int SalveId;
 
+    private Coroutine frameRoutine;
+
+    private Coroutine buildRoutine;
+
+    private void RestartFrame2Frame()
+    {
+        if (frameRoutine != null)
+        {
+            StopCoroutine(frameRoutine);
+        }
+
+        if (buildRoutine != null)
+        {
+            StopCoroutine(buildRoutine);
+        }
+
+        frameRoutine = StartCoroutine(Frame2Frame());
+    }
+
     private void AddUIListeners()
     {
     }
@@ -83,7 +102,7 @@ public class ShenJiangMainPanelView : CustomBehavior
 
     private void Start()
     {
-        StartCoroutine(Frame2Frame());
+        frameRoutine = StartCoroutine(Frame2Frame());
     }
 
     /// <summary>
@@ -130,7 +149,8 @@ public class ShenJiangMainPanelView : CustomBehavior
     {
         GameObjectExpand.AFHide(weijihuo_go);
         GameObjectExpand.AFHide(yijihuo_go);
-        yield return StartCoroutine(InitPetItems());
+        buildRoutine = StartCoroutine(InitPetItems());
+        yield return buildRoutine;
     }
 
     private void InitGuide(DeityShogunItemView item)
@@ -163,8 +183,7 @@ public class ShenJiangMainPanelView : CustomBehavior
         int input_itemID = dictionary != null ? dictionary["typeID"] : 0;
         if (dictionary != null && InterItemDef.IsPetEgg(input_itemID))
         {
-            StopCoroutine(Frame2Frame());
-            StartCoroutine(Frame2Frame());
+            RestartFrame2Frame();
         }
     }
 
@@ -268,21 +287,33 @@ public class ShenJiangMainPanelView : CustomBehavior
         }
         else
         {
+            foreach (DeityShogunItemView oldItem in petInfoItemDict.Values)
+            {
+                Destroy(oldItem.gameObject);
+            }
+
+            petInfoItemDict.Clear();
             for (int j = 0; j < petItemList.Count; j++)
             {
+                DeityShogunItemView item = Global.AddWidget<DeityShogunItemView>(itemParent_tf, petInfoItem_pref);
+                // Items of another type are made too, but hidden, so the dictionary holds one
+                // item per entry and later builds reuse them.
                 if (petItemList[j].pet_baseDB._race_type != seletType && seletType != 0)
                 {
-                    yield break;
+                    item.Init(petItemList[j]);
+                    petInfoItemDict[petItemList[j].pet_baseDB._id] = item;
+                    GameObjectExpand.AFHide(item.gameObject);
+                    CheckRedPoint(petItemList[j]);
+                    continue;
                 }
 
-                DeityShogunItemView item = Global.AddWidget<DeityShogunItemView>(itemParent_tf, petInfoItem_pref);
                 if (petItemList[j].sSlaveInfo == null)
                 {
                     if (!weijihuo_go.activeSelf)
                     {
-                        // On first build, j counts every entry, not only the shown ones.
-                        guideArrowTargetItem_index = j;
-                        if (j == 0)
+                        // show_index counts only the shown entries, as in the reuse pass.
+                        guideArrowTargetItem_index = show_index;
+                        if (show_index == 0)
                         {
                             TransformExpand.AFSetY(weijihuo_go.transform, 86f);
                         }
@@ -295,8 +326,8 @@ public class ShenJiangMainPanelView : CustomBehavior
                         GameObjectExpand.AFShow(weijihuo_go);
                     }
 
-                    int column3 = (j - guideArrowTargetItem_index) % 5;
-                    int row3 = (j - guideArrowTargetItem_index) / 5;
+                    int column3 = (show_index - guideArrowTargetItem_index) % 5;
+                    int row3 = (show_index - guideArrowTargetItem_index) / 5;
                     TransformExpand.AFSetXY(item.transform, (float)(column3 * 201 - 398),
                         weijihuo_go.transform.localPosition.y - 130f - (float)row3 * 254f);
                 }
@@ -314,14 +345,15 @@ public class ShenJiangMainPanelView : CustomBehavior
                         TransformExpand.AFSetY(yijihuo_go.transform, 86f);
                     }
 
-                    int column4 = j % 5;
-                    int row4 = j / 5;
+                    int column4 = show_index % 5;
+                    int row4 = show_index / 5;
                     TransformExpand.AFSetXY(item.transform, (float)(column4 * 201 - 398), (float)(-row4 * 254 - 45));
                 }
 
                 // Starts at scale 0 so the 0.1 s TweenScale grows the item in.
                 TransformExpand.AFSetScaleAll(item.transform, 0f);
                 TweenScale.Begin(item.gameObject, 0.1f, Vector3.one);
+                show_index++;
                 item.Init(petItemList[j]);
                 if (!petInfoItemDict.ContainsKey(petItemList[j].pet_baseDB._id))
                 {
@@ -362,8 +394,7 @@ public class ShenJiangMainPanelView : CustomBehavior
             ShenJiangSystemViewData shenJiangSystemViewData = ModelManager.Instance.Get<ShenJiangSystemViewData>();
             if (shenJiangSystemViewData.ShenJiangDataDict.TryGetValue(petID, out value2))
             {
-                StopCoroutine(Frame2Frame());
-                StartCoroutine(Frame2Frame());
+                RestartFrame2Frame();
             }
         }
     }
@@ -561,8 +592,7 @@ public class ShenJiangMainPanelView : CustomBehavior
         component = btnList[seletType].GetComponent<UISprite>();
         component.spriteName = "btn_ltxmfgaj1";
         componentInChildren.color = AFUtil.BuildColor(255f, 253f, 229f, 255f);
-        StopCoroutine(Frame2Frame());
-        StartCoroutine(Frame2Frame());
+        RestartFrame2Frame();
         // Scrolls back to the top after a filter change.
         ResetSv();
     }
