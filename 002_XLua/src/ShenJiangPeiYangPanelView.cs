@@ -668,8 +668,7 @@ public class ShenJiangPeiYangPanelView:CustomBehavior
             GameObjectExpand.AFShow(shengXingArrtSv_sv.gameObject);
             GameObjectExpand.AFHide(NoActiv_go);
             // The sort by _sort must come before the dictionary is filled, because dictionary key
-            // order sets the order of the rows. The comparer never returns 0, including for a key
-            // compared with itself.
+            // order sets the order of the rows. The comparer returns 0 for equal sort values.
             currentPetData.sSlaveInfo.slaveAttrAllList.Sort(ComparedPeiYang);
             for (int i = 0; i < currentPetData.sSlaveInfo.slaveAttrAllList.Count; i++)
             {
@@ -682,6 +681,7 @@ public class ShenJiangPeiYangPanelView:CustomBehavior
 
             List<int> keyList = new List<int>(ShengXingAttrInfoDict.Keys);
             long currentNumerical = 0;
+            int row = 0;
             for (int i = 0; i < keyList.Count; i++)
             {
                 int nAttrKey = keyList[i];
@@ -694,22 +694,22 @@ public class ShenJiangPeiYangPanelView:CustomBehavior
                 {
                     currentNumerical -= nAttrValue;
                 }
-                // Row building stops at the first attack or defence key, so those keys and any
-                // that sort after them get no row. Rows left from an earlier companion stay in
-                // place.
+                // Attack and defence keys get no row; rows left from an earlier companion past
+                // the last used row are hidden.
                 if (nAttrKey == (int)character_attributeDB.eCharAttrName.SAType_ATK || nAttrKey == (int)character_attributeDB.eCharAttrName.SAType_DEF)
                 {
-                    break;
+                    continue;
                 }
-                if (i < beforeAttrCount)
+                if (row < beforeAttrCount)
                 {
+                    GameObjectExpand.AFShow(ShengXingattr_list[row].gameObject);
                     if (isMaxStar)
                     {
-                        ShengXingattr_list[i].SetInfo(nAttrKey, nAttrValue, 0);
+                        ShengXingattr_list[row].SetInfo(nAttrKey, nAttrValue, 0);
                     }
                     else
                     {
-                        ShengXingattr_list[i].SetInfo(nAttrKey, nAttrValue, currentNumerical);
+                        ShengXingattr_list[row].SetInfo(nAttrKey, nAttrValue, currentNumerical);
                     }
                 }
                 else
@@ -727,6 +727,11 @@ public class ShenJiangPeiYangPanelView:CustomBehavior
                     }
                     ShengXingattr_list.Add(_attItem);
                 }
+                row++;
+            }
+            for (int i = row; i < ShengXingattr_list.Count; i++)
+            {
+                GameObjectExpand.AFHide(ShengXingattr_list[i].gameObject);
             }
             shengXing_grid.Reposition();
             shengXingArrtSv_sv.ResetPosition();
@@ -767,8 +772,8 @@ public class ShenJiangPeiYangPanelView:CustomBehavior
             param.mAlwaysShowNum = true;
             if (i < itemPreCount)
             {
-                // Reused widgets here are not shown again, so a widget hidden earlier by the loop
-                // below stays hidden.
+                // Reused widgets are shown again first, since the loop below may have hidden them.
+                GameObjectExpand.AFShow(ShengXingItemPre_lsit[i].gameObject);
                 ShengXingItemPre_lsit[i].Create(param);
             }
             else
@@ -846,9 +851,13 @@ public class ShenJiangPeiYangPanelView:CustomBehavior
         {
             return 1;
         }
-        else
+        else if (leftData._sort < rightData._sort)
         {
             return -1;
+        }
+        else
+        {
+            return 0;
         }
     }
 
