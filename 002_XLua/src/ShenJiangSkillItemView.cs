@@ -258,10 +258,10 @@ public class ShenJiangSkillItemView : MonoBehaviour
             //被动技能
             if (sSlaveSkillInfo != null)
             {
-                // nextBufftriggerDB is not null-checked before its fields are read.
+                // nextBufftriggerDB is null at max level, and the description is then empty.
                 bufftriggerDB nextBufftriggerDB = DisplayGround.GetBufftriggerDB(sSlaveSkillInfo.nSkillID, sSlaveSkillInfo.nSkillLevel + 1);
 
-                buffdef_descDB buffdef_DescDB = JsonDB.Get_buffdef_descDB(nextBufftriggerDB._buff_type_id);
+                buffdef_descDB buffdef_DescDB = nextBufftriggerDB != null ? JsonDB.Get_buffdef_descDB(nextBufftriggerDB._buff_type_id) : null;
 
                 if (buffdef_DescDB != null)
                 {
