@@ -108,11 +108,8 @@ public class ShenJiangSkillTipsView : MonoBehaviour
 
             DynamicIconAtlasManager._instance.SetSprite(bufftrigger._icon, skillIcon_spr);
 
-            // A _buff_level of 0 shows the red "not active" tip; any other value shows the green
-            // level text.
-            skillLv_lbl.text = bufftrigger._buff_level == 0 
-                ? "[B73527]" + Global.GetTip("R_P_10") 
-                : "[33BF28]" + Global.GetTip("JiShouHang_LevelTip", bufftrigger._buff_level);
+            // A locked formation always shows the red "not active" tip.
+            skillLv_lbl.text = "[B73527]" + Global.GetTip("R_P_10");
 
             buffdef_descDB buffdef_DescDB = JsonDB.Get_buffdef_descDB(bufftrigger._buff_type_id);
 
