@@ -123,8 +123,8 @@ public class JiBanSlaveItemView : MonoBehaviour
     }
 
     /// <summary>
-    /// shenjiangData is only replaced when the id is present; otherwise the previous value, which
-    /// may be null, is read below.
+    /// shenjiangData is replaced when the id is present and cleared otherwise; a null value
+    /// counts as not owned.
     /// </summary>
     public void SetInfo(int _slaveId, Slave.FetterStarNode _slaveNode)
     {
@@ -136,13 +136,17 @@ public class JiBanSlaveItemView : MonoBehaviour
         {
             shenjiangData = petModel.ShenJiangDataDict[slaveId];
         }
+        else
+        {
+            shenjiangData = null;
+        }
 
         pet_BaseDB = JsonDB.Get_pet_baseDB(slaveId);
 
         SetTx();
 
         // Null slave info means the hero is not owned, so the icon is greyed.
-        if (shenjiangData.sSlaveInfo == null)
+        if (shenjiangData == null || shenjiangData.sSlaveInfo == null)
         {
             ChangeTxColor(true);
         }
@@ -160,7 +164,7 @@ public class JiBanSlaveItemView : MonoBehaviour
     /// </summary>
     public int GetItemIsHave()
     {
-        if (shenjiangData.sSlaveInfo == null)
+        if (shenjiangData == null || shenjiangData.sSlaveInfo == null)
         {
             return 0;
         }
