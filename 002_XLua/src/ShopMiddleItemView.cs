@@ -864,7 +864,7 @@ public class ShopMiddleItemView : NGUIScrollItemBase
         dic.Add("itemkey", itemkey);
         dic.Add("sumTime", sumTime);
         GetPanelLogic().MyDebugLog("限购次数==" + sumTime.ToString());
-        mbuyTimes = mJson._buytimes;
+        if (mJson != null) mbuyTimes = mJson._buytimes;
         mHaveTime = havetime;
         mbuyTimes = sumTime;
         SetXianBuyTxt(buyType);
