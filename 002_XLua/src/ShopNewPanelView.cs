@@ -904,6 +904,11 @@ public class ShopNewPanelView : CustomBehavior
     /// </summary>
     private void RefreshPanel(shopsystem.s_c_pShop_base_data panelData)
     {
+        if (panelData == null || curSelectTagView == null || curSelectTagView.PersonalShopDB == null)
+        {
+            middleItemDataList = new List<ShopMiddleItemData>();
+            return;
+        }
         if (panelData.refreshCostNum == -1)
         {
             GameObjectExpand.AFHide(refreshUI_go);
@@ -911,8 +916,7 @@ public class ShopNewPanelView : CustomBehavior
         else
         {
             GameObjectExpand.AFShow(refreshUI_go);
-            // This reads curSelectTagView before the null check below, so a tag must already be
-            // selected when data arrives.
+            // A tag with its personal shop row is known to be selected here, as checked above.
             string refreshCostId = curSelectTagView.PersonalShopDB._refresh_cost_id.ToString();
             Global.SetPrice(refreshCostId, panelData.refreshCostNum.ToString(), refreshPriceIcon_spr, refreshPriceIcon_tex, refreshPriceNum_lbl);
         }
