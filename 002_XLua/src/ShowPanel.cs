@@ -83,7 +83,7 @@ public class ShowPanel : MonoBehaviour
 				{
 					num = 0;
 				}
-				this.EffectSP.spriteName = array[0] + num.ToString();
+				this.EffectSP.spriteName = array[0] + "_" + num.ToString();
 			}
 		}
 	}
