@@ -23,6 +23,11 @@ public class SkillAnimationPosition:MonoBehaviour
     /// </summary>
     void OnEnable()  
     {
+        if (moveTo != null)
+        {
+            moveTo.Kill();
+            moveTo = null;
+        }
         this.transform.localPosition = from;
 
         if (corDelayToPlay != null)
