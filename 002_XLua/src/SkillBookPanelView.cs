@@ -38,9 +38,10 @@ public class SkillBookPanelView :CustomBehavior
         foreach (KeyValuePair<int,string> item in data.itemDic)
         {
             // Item views are reused by position and only added when the dictionary holds more
-            // entries than before; surplus views from a longer earlier list are left as they are.
+            // entries than before; surplus views from a longer earlier list are hidden.
             if (index < bookList.Count)
             {
+                bookList[index].gameObject.SetActive(true);
                 bookList[index].SetInfo(data.bookType,item.Value,data.btnName,data.buyBtnCallBack,data.bgBtnCallBack);
                 // The GameObject is named after the dictionary key, so the grid's name sort
                 // follows those keys.
@@ -56,6 +57,10 @@ public class SkillBookPanelView :CustomBehavior
 
 
             index++;
+        }
+        for (int i = index; i < bookList.Count; i++)
+        {
+            bookList[i].gameObject.SetActive(false);
         }
         // The grid is repositioned once after all items are set, so new and reused items are laid
         // out together.
