@@ -32,7 +32,7 @@ public class SkillEffect3DOwnerAngle : SkillEffect3D
 			base.transform.localPosition = localPosition;
 			// The y is read from the animator's local angles, not the root, so baseAngle is added
 			// to the model's facing; with facing 90 and baseAngle 30 the yaw is 120.
-			float num = player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y + baseAngle;
+			float num = ((player3D.mPlayer3DRenderComponent != null && player3D.mPlayer3DRenderComponent.playerAnimator != null) ? player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y : player3D.transform.localEulerAngles.y) + baseAngle;
 			Vector3 vector = new Vector3(0f, num, 0f);
 			if (flag)
 			{

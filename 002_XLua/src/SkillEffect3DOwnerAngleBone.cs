@@ -34,7 +34,7 @@ public class SkillEffect3DOwnerAngleBone : SkillEffect3D
 			base.transform.position = player3D.transform.position;
 			Vector3 localPosition = base.transform.localPosition;
 			base.transform.localPosition = localPosition;
-			float num = player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y + baseAngle;
+			float num = ((player3D.mPlayer3DRenderComponent != null && player3D.mPlayer3DRenderComponent.playerAnimator != null) ? player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y : player3D.transform.localEulerAngles.y) + baseAngle;
 			Vector3 localEulerAngles = new Vector3(0f, num, 0f);
 			base.transform.localEulerAngles = localEulerAngles;
 			if (particleEffectControl != null)

@@ -16,7 +16,7 @@ public class SkillEffect3DOwnerTarget : SkillEffect3D
 			base.transform.position = player3D.transform.position;
 			Vector3 localPosition = base.transform.localPosition;
 			base.transform.localPosition = localPosition;
-			base.transform.localEulerAngles = new Vector3(0f, player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y, 0f);
+			base.transform.localEulerAngles = new Vector3(0f, (player3D.mPlayer3DRenderComponent != null && player3D.mPlayer3DRenderComponent.playerAnimator != null) ? player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y : player3D.transform.localEulerAngles.y, 0f);
 		}
 		base.Init(eff);
 	}

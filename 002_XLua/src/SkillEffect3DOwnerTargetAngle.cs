@@ -26,7 +26,7 @@ public class SkillEffect3DOwnerTargetAngle : SkillEffect3D
 			{
 				base.transform.position = player3D.transform.position;
 			}
-			float num = player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y + baseAngle;
+			float num = ((player3D.mPlayer3DRenderComponent != null && player3D.mPlayer3DRenderComponent.playerAnimator != null) ? player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y : player3D.transform.localEulerAngles.y) + baseAngle;
 			InterGhost value;
 			// For a monster that cannot turn (_can_turn 0), the yaw is the root yaw minus 180
 			// instead of the model's facing plus baseAngle; a root yaw of 30 gives -150.
