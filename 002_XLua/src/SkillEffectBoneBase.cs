@@ -49,7 +49,7 @@ public class SkillEffectBoneBase : MonoBehaviour
 	{
 		if (_SkillPlayer3D != null)
 		{
-			if (remove)
+			if (remove && _SkillPlayer3D.mPlayer3DRenderComponent != null)
 			{
 				_SkillPlayer3D.mPlayer3DRenderComponent.RemoveSkillBoneCache(this);
 			}
