@@ -452,8 +452,9 @@ public class RotaryContrillerView : MonoBehaviour
         List<int> sList = new List<int>();
 
         sList = GetSkillIDList(Global.mInterClient.mMainCharacter.mJob);
-        // lockSkillLv is a static shared list that gets sorted. This guard stops repeated enables
-        // from appending the same unlock levels again once ten or more are stored.
+        // lockSkillLv is a static shared list that gets sorted. It is cleared first, so repeated
+        // enables refill it for the current job instead of appending the same unlock levels.
+        SkillPanel3DData.lockSkillLv.Clear();
         if (SkillPanel3DData.lockSkillLv.Count < 10)
         {
             for (int i = 0; i < sList.Count; i++)

@@ -359,12 +359,13 @@ public class SkillPanel3DData : MonoBehaviour
 
     /// <summary>
     /// Fills the static unlock-level list, sorted ascending, from each job skill's level-1 unlock
-    /// level. Being static, the list outlives this panel. It is only filled while it holds fewer
-    /// than 10 entries, so a later panel reuses the earlier values.
+    /// level. Being static, the list outlives this panel, so it is cleared and refilled for the
+    /// current job each time.
     /// </summary>
     public void GetSkillLockLv()
     {
         var idArr = (GetSkillIDList(Global.mInterClient.mMainCharacter.mJob));
+        lockSkillLv.Clear();
         if (lockSkillLv.Count < 10)
         {
             for (int i = 0; i < idArr.Count; i++)
