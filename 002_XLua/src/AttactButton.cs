@@ -23,10 +23,9 @@ public class AttactButton : MonoBehaviour
     {
         if (DownMode)
         {
-            // Dividing by timeScale makes the timing follow real time, so slow motion or
-            // fast-forward does not change the repeat rate or cooldown; a timeScale of 0 would
-            // divide by zero.
-            time += Time.deltaTime / Time.timeScale;
+            // Unscaled time makes the timing follow real time, so slow motion or fast-forward
+            // does not change the repeat rate or cooldown.
+            time += Time.unscaledDeltaTime;
 
             // While held, a click fires about every 0.2 seconds, the first one 0.2 seconds after
             // the press.

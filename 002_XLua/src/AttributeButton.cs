@@ -143,9 +143,8 @@ public class AttributeButton : MonoBehaviour
         {
             if (StartLoading && BuiTexture.mainTexture == null)
             {
-                // Dividing by timeScale keeps the spin rate independent of game speed; a timeScale
-                // of 0 makes this infinite, so the branch fires every frame.
-                LoadingTime += Time.deltaTime / Time.timeScale;
+                // Unscaled time keeps the spin rate independent of game speed.
+                LoadingTime += Time.unscaledDeltaTime;
                 if (LoadingTime >= 0.01f)//频率加快定时刷新Loading
                 {
                     if (!Loading.activeSelf)

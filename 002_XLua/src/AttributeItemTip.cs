@@ -13,7 +13,7 @@ public class AttributeItemTip : MonoBehaviour
     {
 
         //-------按钮提示播放序列帧-------//
-        mFrame += Time.deltaTime / Time.timeScale;
+        mFrame += Time.unscaledDeltaTime;
         if (mFrame >= 0.2f)
         {
             // Cycles frames "0001" to "0004" every 0.2 s of unscaled time.

@@ -69,7 +69,7 @@ public class ExplanationBG : MonoBehaviour
 			// While the icon has no material or texture, the spinner is shown and turned 8 degrees
 			// every 0.01 s of unscaled time.
 			if (ItemIcon.material == null || ItemIcon.mainTexture == null) {
-				LoadingTime += Time.deltaTime/Time.timeScale;
+				LoadingTime += Time.unscaledDeltaTime;
 				if (LoadingTime >= 0.01f) {
 					GameObjectExpand.AFShow (ItemLoading);
 					LoadingTime = 0;

@@ -239,9 +239,9 @@ public class HookController : MonoBehaviour
     {
         if (DisplayMap.mTarget.IsState(Player3DAnimator.STATE_IDLE_TAG))
         {
-            // Dividing by timeScale keeps the one-second pickup interval in real time when the
-            // game is slowed or sped up; a timeScale of zero would make this infinite.
-            mCheckPickItemTime += Time.deltaTime / Time.timeScale;
+            // Unscaled time keeps the one-second pickup interval in real time when the game is
+            // slowed or sped up.
+            mCheckPickItemTime += Time.unscaledDeltaTime;
             if (mCheckPickItemTime >= 1f)
             {
                 mCheckPickItemTime = 0f;
@@ -289,7 +289,7 @@ public class HookController : MonoBehaviour
             {
                 // As with pickup, this counter uses unscaled time, so HP is checked roughly every
                 // 1.2 real seconds while alive.
-                mStartToCheckHPMPTime += Time.deltaTime / Time.timeScale;
+                mStartToCheckHPMPTime += Time.unscaledDeltaTime;
                 // mStartToCheckHPMP is true for only the single frame in which the timer wraps,
                 // which limits item use to once per interval.
                 mStartToCheckHPMP = false;

@@ -222,9 +222,9 @@ public class Player3DMain : Player3D
             {
                 if (attackTime < 2.0f)
                 {
-                    // Dividing by timeScale counts real time, so slow motion does not stretch the
-                    // 2 second limit.
-                    attackTime += Time.deltaTime / Time.timeScale;
+                    // Unscaled time counts real time, so slow motion does not stretch the 2 second
+                    // limit.
+                    attackTime += Time.unscaledDeltaTime;
                 }
                 else
                 {

@@ -49,9 +49,8 @@ public class PortableShopBuyItem : MonoBehaviour
         // texture appears.
         if (mItemIcon.mainTexture == null)
         {
-            // Dividing by timeScale keeps spinner and shine speed independent of game slowdown; a
-            // timeScale of zero divides by zero.
-            mLoadingTime += Time.deltaTime / Time.timeScale;
+            // Unscaled time keeps spinner and shine speed independent of game slowdown.
+            mLoadingTime += Time.unscaledDeltaTime;
 
             // Each 0.01 s step turns the spinner 8 degrees clockwise, which comes to about 800
             // degrees per second at 100 steps.
@@ -71,7 +70,7 @@ public class PortableShopBuyItem : MonoBehaviour
         { 
             if (shining.activeSelf)
             {
-                shineTime += Time.deltaTime / Time.timeScale;
+                shineTime += Time.unscaledDeltaTime;
                 if (shineTime >= 0.2f)
                 {
                     shineTime = 0;

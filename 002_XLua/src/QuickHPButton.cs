@@ -82,9 +82,8 @@ public class QuickHPButton : MonoBehaviour
     {
         if (mCDBegin)
         {
-            // Dividing by timeScale counts cooldown in real time regardless of slow-motion; a
-            // timeScale of 0 would make this infinite or NaN.
-            mCurCDTime += Time.deltaTime / Time.timeScale;
+            // Unscaled time counts cooldown in real time regardless of slow-motion.
+            mCurCDTime += Time.unscaledDeltaTime;
             SetCDFillAmount(mCurCDTime / mCDTime);
             if (spriteCD.fillAmount >= 1)
             {

@@ -241,10 +241,9 @@ public class RotaryButton : MonoBehaviour
 		}
 		if (isRepeatButton && DownMode)
 		{
-			// Dividing by timeScale keeps the hold threshold in real seconds, so slow motion or
-			// fast forward does not change it. A timeScale of zero would make this division blow
-			// up.
-			_time += Time.deltaTime / Time.timeScale;
+			// Unscaled time keeps the hold threshold in real seconds, so slow motion or fast
+			// forward does not change it.
+			_time += Time.unscaledDeltaTime;
 			// A hold shorter than 0.3 s is read as a possible swipe to switch target. Once 0.3 s
 			// is reached the skill fires again on every frame for as long as the button stays
 			// down.

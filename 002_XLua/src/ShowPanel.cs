@@ -61,9 +61,8 @@ public class ShowPanel : MonoBehaviour
 		{
 			if (this.mEffectTime < this.mEffectUpdateTime)
 			{
-				// Dividing by timeScale keeps the glow frame rate steady when game time is scaled;
-				// a timeScale of zero would make this infinite.
-				this.mEffectTime += Time.deltaTime / Time.timeScale;
+				// Unscaled time keeps the glow frame rate steady when game time is scaled.
+				this.mEffectTime += Time.unscaledDeltaTime;
 			}
 			else
 			{

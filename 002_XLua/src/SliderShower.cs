@@ -14,9 +14,9 @@ public class SliderShower : MonoBehaviour{
 		if (isStarting) {
 			var color = mSpriteLabel.color;
 			mSpriteLabel.color = new Color (color.r, color.g, color.b, 0.4f);
-			// Dividing by timeScale keeps the fill speed the same when the game is slowed or sped
-			// up.
-			timeElapsed += Time.deltaTime/Time.timeScale;
+			// Using unscaled time keeps the fill speed the same when the game is slowed, sped
+			// up or paused.
+			timeElapsed += Time.unscaledDeltaTime;
 			currentValue = Mathf.Lerp (0.0f, 1f, timeElapsed / time);
 			mUISlider.value = currentValue;
 			// Lerp reaches 1 only at the full duration, so the bar snaps to full once it passes

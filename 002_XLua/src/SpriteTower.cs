@@ -41,7 +41,7 @@ public class SpriteTower : CustomBehavior
         // game is slowed.
         if (mFireUpdateTime < 0.2f)
         {
-            mFireUpdateTime += Time.deltaTime / Time.timeScale;
+            mFireUpdateTime += Time.unscaledDeltaTime;
             return;
         }
         else

@@ -64,9 +64,8 @@ public class TabEffect : MonoBehaviour
         switch (mEffectStatus)
         {
             case EffectStatus.FadeIn:
-                // Dividing by timeScale keeps the pulse speed independent of game slow-down; a
-                // timeScale of 0 would give infinity and step every frame.
-                mFadeInTime += Time.deltaTime / Time.timeScale;
+                // Unscaled time keeps the pulse speed independent of game slow-down.
+                mFadeInTime += Time.unscaledDeltaTime;
                 if (mFadeInTime > mFadeInSp)
                 {
                     mFadeInTime = 0;
@@ -85,7 +84,7 @@ public class TabEffect : MonoBehaviour
                 }
                 break;
             case EffectStatus.FadeOut:
-                mFadeOutTime += Time.deltaTime / Time.timeScale;
+                mFadeOutTime += Time.unscaledDeltaTime;
                 if (mFadeOutTime > mFadeOutSp)
                 {
                     mFadeOutTime = 0;

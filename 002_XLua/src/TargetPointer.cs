@@ -17,9 +17,9 @@ public class TargetPointer : MonoBehaviour
 
     void Update()
     {
-        // Dividing by timeScale counts roughly real seconds, so pause or slow motion does not
-        // stretch the display. A timeScale of 0 makes this infinite or NaN.
-        _time += Time.deltaTime / Time.timeScale;
+        // Unscaled time counts real seconds, so pause or slow motion does not stretch the
+        // display.
+        _time += Time.unscaledDeltaTime;
         // The arrow hides about 1.5 s after Init.
         if (_time > 1.5f)
         {

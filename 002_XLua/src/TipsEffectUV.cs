@@ -30,8 +30,8 @@ public class TipsEffectUV : MonoBehaviour
 
     void Update()
     {
-        // Dividing by timeScale keeps the frame rate steady when game time is slowed or sped up.
-        mEffectTime += Time.deltaTime / Time.timeScale;
+        // Unscaled time keeps the frame rate steady when game time is slowed or sped up.
+        mEffectTime += Time.unscaledDeltaTime;
 
         // Zero means loop forever; otherwise frames advance only until the accumulated play time
         // reaches the limit.

@@ -41,9 +41,8 @@ public class Toast : MonoBehaviour {
 
     void FixedUpdate()
     {
-        // Dividing by timeScale keeps the timers on real seconds when game speed changes; a
-        // timeScale of 0 would divide by zero.
-        refreshtime += Time.deltaTime / Time.timeScale;
+        // Unscaled time keeps the timers on real seconds when game speed changes.
+        refreshtime += Time.unscaledDeltaTime;
         // Polls the NPC every 10 seconds whether or not the countdown is running, so setData keeps
         // being re-fed.
         if (refreshtime >= 10.0f)
@@ -55,8 +54,8 @@ public class Toast : MonoBehaviour {
         // Countdown only runs after setData saw the fire lit with a positive limit.
         if (!initflag)
             return;
-        counttime += Time.deltaTime / Time.timeScale;
-        dealtime += Time.deltaTime / Time.timeScale;
+        counttime += Time.unscaledDeltaTime;
+        dealtime += Time.unscaledDeltaTime;
 
         // The label is redrawn once per elapsed second, not every fixed step.
         if (dealtime >= 1.0f)

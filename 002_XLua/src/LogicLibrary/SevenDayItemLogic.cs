@@ -42,7 +42,7 @@ namespace LogicLibrary
             }
             if (this.DataClass.ItemTex.mainTexture == null)
             {
-                this.DataClass.LoadingTime += Time.deltaTime / Time.timeScale;
+                this.DataClass.LoadingTime += Time.unscaledDeltaTime;
                 if (this.DataClass.LoadingTime >= 0.01f)
                 {
                     this.DataClass.LoadingTime = 0f;
