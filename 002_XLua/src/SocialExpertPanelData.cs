@@ -237,9 +237,8 @@ public class SocialExpertPanelData : MonoBehaviour
     }
 
     /// <summary>
-    /// The score label shows the stored score plus the completed task's nTotalNum. The stored score
-    /// itself is not changed, so a second completion displays stored score plus that task's amount,
-    /// not a running total.
+    /// When a task becomes claimed (state 2), its nTotalNum is added to the stored score once and
+    /// the score label shows the running total.
     /// </summary>
     void RefreshState1(List<SocialTalentSingleTask> dataList, int id, int state)
     {
@@ -247,8 +246,12 @@ public class SocialExpertPanelData : MonoBehaviour
         {
             if (item.nId == id)
             {
+                if (item.nState != 2 && state == 2)
+                {
+                    score += item.nTotalNum;
+                    score_lbl.text = StringHelper.BuildString(new object[] { "[F1F0D6]", Global.GetTip("P&D_D_U_P&5"), "[-][2FE61F]", score });
+                }
                 item.nState = state;
-                score_lbl.text = StringHelper.BuildString(new object[] { "[F1F0D6]", Global.GetTip("P&D_D_U_P&5"), "[-][2FE61F]", score + item.nTotalNum });
             }
         }
         dataList.Sort(ComparedState1);
