@@ -82,6 +82,7 @@ public class SocialRewardItemData : MonoBehaviour
     private void SetBtnState()
     {
         string content = "";
+        go_btn.GetComponent<BoxCollider>().enabled = true;
         switch (data.nState)
         {
             case 0:
@@ -92,8 +93,8 @@ public class SocialRewardItemData : MonoBehaviour
                 break;
             case 2:
                 content = Global.GetTip("BTN_TYPE_2");                
-                // Finished rows disable the collider. No shown path turns it back on, so a reused
-                // row keeps it disabled even if a later entry has another state.
+                // Finished rows disable the collider. It is enabled again at the start of this
+                // method, so a reused row with another state stays clickable.
                 go_btn.GetComponent<BoxCollider>().enabled = false;
                 break;
             default:

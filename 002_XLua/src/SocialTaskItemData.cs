@@ -98,6 +98,7 @@ public class SocialTaskItemData : MonoBehaviour
     private void SetBtnState()
     {
         string s = "";
+        go_btn.GetComponent<BoxCollider>().enabled = true;
         switch (data.nState)
         {
             case 0:// 前往
