@@ -394,6 +394,11 @@ public class StoryManager : MonoBehaviour
             {
                 at.SetParent();
             }
+            // A cutscene waiting on its play-time character loads starts once they are all in.
+            if (isPlaying && !IsInvoking("WaitForPlayFinished"))
+            {
+                PlayStoryInternal();
+            }
             
         }
     }
@@ -541,9 +546,10 @@ public class StoryManager : MonoBehaviour
     /// <returns></returns>
     IEnumerator WaitForPlay(storyConfigDB config, bool isForcePlay = false)
     {
-        if (!preloadStoryIDs.Contains(config._id) || isForcePlay)
+        bool cacheReplaced = cacheStoryConfig == null || cacheStoryConfig._id != config._id;
+        if (!preloadStoryIDs.Contains(config._id) || isForcePlay || cacheReplaced)
         {
-            PreloadStory(config._id, isForcePlay);
+            PreloadStory(config._id, isForcePlay || cacheReplaced);
         }
         // Besides finished model loads, the map must have at least one item under the display
         // ground, so a cutscene never starts while the map is still being built.
@@ -578,9 +584,13 @@ public class StoryManager : MonoBehaviour
         currentStoryObj = cacheStoryObj;
         currentStory = cacheStory;
         PlayStoryInternal();
-        // isPlaying is set even when PlayStoryInternal returns early, so StopStory still runs and
-        // sends its end message.
+        // isPlaying is set even when PlayStoryInternal returns early; a missing cutscene object or
+        // director is ended at once through StopStory, which sends its end message.
         isPlaying = true;
+        if (currentStoryObj == null || currentStory == null)
+        {
+            StopStory();
+        }
     }
 
     void SetBindingObjs()
@@ -686,19 +696,31 @@ public class StoryManager : MonoBehaviour
             StoryActors storyActors = currentStoryObj.GetComponent<StoryActors>();
             if (storyActors != null && storyActors.actors.Count > 0)
             {
-                // The count is reset to the full actor count although only character and wing
-                // tracks are loaded here, so needLoadNum only reaches zero when every actor
-                // reports back.
-                needLoadNum = storyActors.actors.Count;
+                // The count is set to the number of character and wing tracks, the only ones
+                // loaded here. A player without wings has no wing model, whose load would never
+                // report back, so that track is neither loaded nor waited for.
+                bool hasWing = Global.mInterClient.mMainCharacter.GetAppearanceID((int)EqType.EQ_TYPE_WING) > 0;
+                needLoadNum = 0;
                 foreach (ActorData actordata in storyActors.actors)
                 {
-                    if (actordata.trackName.Contains("character") || actordata.trackName.Contains("wing"))
+                    if (actordata.trackName.Contains("character") || (hasWing && actordata.trackName.Contains("wing")))
+                    {
+                        needLoadNum += 1;
+                    }
+                }
+                foreach (ActorData actordata in storyActors.actors)
+                {
+                    if (actordata.trackName.Contains("character") || (hasWing && actordata.trackName.Contains("wing")))
                     {
                         LoadGameAssetCache(actordata);
                     }
                 }
             }
             needLoadCharacter = false;
+            if (needLoadNum > 0)
+            {
+                return;
+            }
         }
 
         SetBindingObjs();
