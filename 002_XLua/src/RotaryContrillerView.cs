@@ -452,8 +452,9 @@ public class RotaryContrillerView : MonoBehaviour
         List<int> sList = new List<int>();
 
         sList = GetSkillIDList(Global.mInterClient.mMainCharacter.mJob);
-        // lockSkillLv is a static shared list that gets sorted. This guard stops repeated enables
-        // from appending the same unlock levels again once ten or more are stored.
+        // lockSkillLv is a static shared list that gets sorted. It is cleared first, so repeated
+        // enables refill it for the current job instead of appending the same unlock levels.
+        SkillPanel3DData.lockSkillLv.Clear();
         if (SkillPanel3DData.lockSkillLv.Count < 10)
         {
             for (int i = 0; i < sList.Count; i++)
@@ -595,7 +596,7 @@ public class RotaryContrillerView : MonoBehaviour
                             }
                         }
                     }
-                    else
+                    else if (GetEmptyButtonPos() != -1)
                     {
                         Skillupgrade.SkillCell msg = new Skillupgrade.SkillCell();
                         // The server position is 1-based, while GetEmptyButtonPos returns a
@@ -688,8 +689,10 @@ public class RotaryContrillerView : MonoBehaviour
             {
                 //设置按钮
                 if (skill_pos <= 8)
+                {
                     ButtonTrans[skill_pos - 1].SetButton(skillId, 100026);
-                skillLists[skill_pos - 1] = skillId;
+                    skillLists[skill_pos - 1] = skillId;
+                }
             }
         }
     }
@@ -736,7 +739,8 @@ public class RotaryContrillerView : MonoBehaviour
     {
         isDragSkill = false;
         float finalTargetRotZ = 0;
-        if (Mathf.Abs(jobSkillTf.localEulerAngles.z - dragStartRotZ) > 45)
+        float rotDelta = Mathf.DeltaAngle(dragStartRotZ, jobSkillTf.localEulerAngles.z);
+        if (Mathf.Abs(rotDelta) > 45)
         {
             // Past 45 degrees of drag, the wheel snaps half a turn in the drag direction. For
             // example, a start of 0 with the wheel now at 300 gives a difference of 300, which is
