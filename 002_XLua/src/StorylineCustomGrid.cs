@@ -49,10 +49,10 @@ public class StorylineCustomGrid : UIGrid, DataTarget
 				TweenPosition tweenPosition = transform2.GetComponent<TweenPosition>();
 				if (tweenPosition != null)
 				{
-					tweenPosition.from = localPosition;
-					// Entries without a spring slide from their grid slot to 1000 units left of
-					// it, not into it.
-					tweenPosition.to = localPosition + Vector3.left * 1000f;
+					tweenPosition.from = localPosition + Vector3.left * 1000f;
+					// Entries without a spring slide into their grid slot from 1000 units left of
+					// it.
+					tweenPosition.to = localPosition;
 					// Staggers entries by list index: the fourth entry (i = 3) starts after 0.6
 					// seconds.
 					tweenPosition.delay = 0.2f * (float)i;
@@ -61,7 +61,7 @@ public class StorylineCustomGrid : UIGrid, DataTarget
 				}
 				else
 				{
-					transform2.localPosition = localPosition + Vector3.left * 1000f;
+					transform2.localPosition = localPosition;
 				}
 			}
 			num3 = Mathf.Max(num3, num);
