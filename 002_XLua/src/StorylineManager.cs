@@ -91,8 +91,8 @@ public class StorylineManager : BaseManager
                     }
                 }
 
-                // Only one buy-limit value is stored, yet the VIP getters index this list by VIP
-                // level, so any level above 0 reads past its end.
+                // Only one buy-limit value is stored; the VIP getters cap their index at the last
+                // entry, so every VIP level reads that value.
                 if (canBuyChallengeTimesTimes.Count == 0)
                 {
                     canBuyChallengeTimesTimes.Add(item.Value._buy_num);
@@ -462,7 +462,7 @@ public class StorylineManager : BaseManager
     public int GetCurVIPGearCanBuyNum()
     {
         int curVip = Global.mInterClient.mMainCharacter.mVip;
-        return canBuyChallengeTimesTimes[curVip];
+        return canBuyChallengeTimesTimes[Mathf.Min(curVip, canBuyChallengeTimesTimes.Count - 1)];
     }
 
     /// <summary>
@@ -484,7 +484,7 @@ public class StorylineManager : BaseManager
         // bought.
         if (curVip < maxvip)
         {
-            return canBuyChallengeTimesTimes[curVip + 1];
+            return canBuyChallengeTimesTimes[Mathf.Min(curVip + 1, canBuyChallengeTimesTimes.Count - 1)];
         }
         else
         {
