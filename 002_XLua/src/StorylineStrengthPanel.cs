@@ -151,8 +151,8 @@ public class StorylineStrengthPanel : MonoBehaviour
                         }
                         else
                         {
-                            // A matched band holding a single "id;n" with no '|' adds nothing
-                            // before the break, so that band shows no items.
+                            // A matched band holding a single "id;n" with no '|' adds that one
+                            // entry before the break.
                             if (aard_level[1].Contains("|"))
                             {
                                 for (int k = 0; k < aard_level[1].Split('|').Length; k++)
@@ -166,6 +166,10 @@ public class StorylineStrengthPanel : MonoBehaviour
                                         LoggerHelper.Error("meal_config表award字段格式错误");
                                     }
                                 }
+                            }
+                            else if (aard_level[1].Contains(";"))
+                            {
+                                award_list.Add(aard_level[1].Split(';'));
                             }
                             break;
                         }
@@ -200,9 +204,9 @@ public class StorylineStrengthPanel : MonoBehaviour
             {
                 for (int i = 0; i < award_list.Count; i++)
                 {
-                    // Each entry needs more than two ';' fields, as in "id;count;x". An entry like
-                    // "id;count" with only two fields is skipped silently.
-                    if (award_list[i].Length > 2 )
+                    // Each entry needs at least two ';' fields, as in "id;count". An entry with
+                    // fewer fields is skipped silently.
+                    if (award_list[i].Length > 1 )
                     {
                         UtilItemParam itemParam = new UtilItemParam();
                         itemParam.mParent = itemGrid.transform;
