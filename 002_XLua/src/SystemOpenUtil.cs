@@ -686,12 +686,12 @@ public class SystemOpenUtil
                 {
                     foreach (var item in dic.Value)
                     {
-                        // item.Key is compared with uid and then stored as "enterId", so in this
-                        // branch "enterId" and "activityId" carry the same number.
+                        // item.Key is compared with uid, and the owning icon key dic.Key is stored
+                        // as "enterId".
                         if (item.Key == uid) //为活动的前往id返回的值
                         {
                             Dictionary<string, object> fmChartInfoMsg = new Dictionary<string, object>();
-                            fmChartInfoMsg.Add("enterId", item.Key);
+                            fmChartInfoMsg.Add("enterId", dic.Key);
                             fmChartInfoMsg.Add("activityId", uid);
                             fmChartInfoMsg.Add("param", param);
                             UIManager.GetInstance().Open("gameactivityallpanel", fmChartInfoMsg);
@@ -3012,7 +3012,7 @@ public class SystemOpenUtil
                 UIManager.GetInstance().Close("storylinepanel");
                 break;
             case 1142:
-                UIManager.GetInstance().Close("answerpanel");
+                UIManager.GetInstance().Close("answerpanelnew");
                 break;
             case 1272:
                 UIManager.GetInstance().Close("commercialtaskpanel");
