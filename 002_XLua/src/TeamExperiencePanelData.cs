@@ -198,6 +198,7 @@ public class TeamExperiencePanelData: CustomBehavior
 			return;
 		}
 		string[] openTypeIds = teamValue.Split(';');
+		int itemIndex = 0;
 		// The index i ranges over teamLeftTypeIds and teamLeftSystemIds in parallel, so both
 		// arrays must have the same order and length.
 		for (int i = 0; i < logic.teamLeftTypeIds.Length; i++)
@@ -208,11 +209,11 @@ public class TeamExperiencePanelData: CustomBehavior
 			}
 			int openLevel = SystemOpenUtil.GetUIDOPenLevel(logic.teamLeftSystemIds[i]);
 			ExperienceLeftItemData itemData = null;
-			// Reuse is keyed by i. When a type is skipped, the list index and i fall out of step,
-			// so a later type may reuse a widget that belonged to a different slot.
-			if (leftItemDataList.Count > i)
+			// Reuse is keyed by the position among included types, so skipped types do not shift
+			// a later type onto a widget that belonged to a different slot.
+			if (leftItemDataList.Count > itemIndex)
 			{
-				itemData = leftItemDataList[i];
+				itemData = leftItemDataList[itemIndex];
 			}
 			else
 			{
@@ -222,6 +223,7 @@ public class TeamExperiencePanelData: CustomBehavior
 				itemData.gameObject.name = Global.GetSortName(openLevel) + logic.teamLeftTypeIds[i].ToString();
 				leftItemDataList.Add(itemData);
 			}
+			itemIndex++;
 			itemData.Init(logic.teamLeftTypeIds[i], openLevel, logic.teamLeftSystemIds[i]);
 			itemData.SetSelectedTrans(leftSelected_go.transform);
 		}
