@@ -229,6 +229,7 @@ public class SelfExperiencePanelView : CustomBehavior
             }
 
             string[] array = str2.Split(';');
+            int index = 0;
             for (int i = 0; i < array.Length; i++)
             {
                 int fbType = int.Parse(array[i]);
@@ -236,15 +237,15 @@ public class SelfExperiencePanelView : CustomBehavior
                     continue;
                 int moduleOpenLv = SystemOpenUtil.GetUIDOPenLevel(logic.selfLeftDic[fbType]);
                 ExperienceLeftItemData itemData = null;
-                if (leftItemDataList.Count > i)
+                if (leftItemDataList.Count > index)
                 {
-                    itemData = leftItemDataList[i];
+                    itemData = leftItemDataList[index];
                 }
                 else
                 {
                     itemData = Global.AddWidget<ExperienceLeftItemData>(leftItemGrid_grid.transform, ExperienceLeftItem_pref);
                     itemData.gameObject.name = Global.GetSortName(moduleOpenLv) + logic.selfLeftDic[fbType];
-                    if (i == 0)
+                    if (index == 0)
                         itemData.line_go.AFHide();
                     leftItemDataList.Add(itemData);
                 }
@@ -252,6 +253,7 @@ public class SelfExperiencePanelView : CustomBehavior
                 itemData.selectMask_spr.gameObject.AFHide();
                 itemData.Init(fbType, moduleOpenLv, logic.selfLeftDic[fbType]);
                 itemData.SetSelectedTrans(leftSelected_go.transform);
+                index++;
             }
         }
         else

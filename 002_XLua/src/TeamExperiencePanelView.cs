@@ -170,6 +170,7 @@ public class TeamExperiencePanelView : CustomBehavior
             }
 
             string[] array = str2.Split(';');
+            int index = 0;
             for (int i = 0; i < array.Length; i++)
             {
                 int fbType = int.Parse(array[i]);
@@ -177,20 +178,21 @@ public class TeamExperiencePanelView : CustomBehavior
                     continue;
                 int moduleOpenLv = SystemOpenUtil.GetUIDOPenLevel(logic.teamLeftDic[fbType]);
                 ExperienceLeftItemData itemData = null;
-                if (leftItemDataList.Count > i)
+                if (leftItemDataList.Count > index)
                 {
-                    itemData = leftItemDataList[i];
+                    itemData = leftItemDataList[index];
                 }
                 else
                 {
                     itemData = Global.AddWidget<ExperienceLeftItemData>(leftItemGrid_grid.transform, ExperienceLeftItem_pref);
                     itemData.gameObject.name = Global.GetSortName(moduleOpenLv) + logic.teamLeftDic[fbType];
-                    if (i == 0)
+                    if (index == 0)
                         itemData.line_go.AFHide();
                     leftItemDataList.Add(itemData);
                 }
                 itemData.Init(fbType, moduleOpenLv, logic.teamLeftDic[fbType]);
                 itemData.SetSelectedTrans(leftSelected_go.transform);
+                index++;
             }
         }
         else
