@@ -225,9 +225,13 @@ public class TequanGiftItemView : MonoBehaviour
 
     public void S_CVipGetGift(object param)
     {
-        // Every item on the panel gets this broadcast, not only the one that was clicked, and
-        // nothing here compares the reply's level with vipLv.
+        // Every item on the panel gets this broadcast, not only the one that was clicked, so an
+        // item applies only a reply whose level is its own vipLv.
         Vipwindow.s_c_vip_get_level_award sca = param as Vipwindow.s_c_vip_get_level_award;
+        if (sca.level != vipLv)
+        {
+            return;
+        }
 
 
         // The reply carries only the updated state for the type it names (tp 1 free, tp 2
