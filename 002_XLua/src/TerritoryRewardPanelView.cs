@@ -191,19 +191,19 @@ public class TerritoryRewardPanelView : MonoBehaviour
             if (this.ZiweiJiaCheng_dic.ContainsKey(this.panelData.nDaily5Title))
             {
                 // Output is scaled by both the money multiplier and the title bonus, for example
-                // 1000 * 0.8 * 0.15 = 120.
-                object[] objArray5 = new object[] { (num * (((float)this.panelData.nGuildMoneyAddMult) / 10000f)) * (((float)this.ZiweiJiaCheng_dic[this.panelData.nDaily5Title]) / 10000f) };
+                // 1000 * 0.8 * 1.15 = 920.
+                object[] objArray5 = new object[] { (num * (((float)this.panelData.nGuildMoneyAddMult) / 10000f)) * (1f + (((float)this.ZiweiJiaCheng_dic[this.panelData.nDaily5Title]) / 10000f)) };
                 this.todayGet_lbl.text = Global.GetTip("DomainAward_5", objArray5);
                 // A level past the end of the exp table uses the last row, Count - 1. This assumes
                 // the table keys run contiguously from 0.
                 if (Global.mInterClient.mMainCharacter.mLevel >= JsonDB.GuildDomainDailyExpDBDict.Count)
                 {
-                    object[] objArray6 = new object[] { (JsonDB.Get_GuildDomainDailyExpDB(JsonDB.GuildDomainDailyExpDBDict.Count - 1)._exp * (((float)this.panelData.nGuildMoneyAddMult) / 10000f)) * (((float)this.ZiweiJiaCheng_dic[this.panelData.nDaily5Title]) / 10000f) };
+                    object[] objArray6 = new object[] { (JsonDB.Get_GuildDomainDailyExpDB(JsonDB.GuildDomainDailyExpDBDict.Count - 1)._exp * (((float)this.panelData.nGuildMoneyAddMult) / 10000f)) * (1f + (((float)this.ZiweiJiaCheng_dic[this.panelData.nDaily5Title]) / 10000f)) };
                     this.todayExp_lbl.text = Global.GetTip("DomainAward_6", objArray6);
                 }
                 else
                 {
-                    object[] objArray7 = new object[] { (JsonDB.Get_GuildDomainDailyExpDB(Global.mInterClient.mMainCharacter.mLevel)._exp * (((float)this.panelData.nGuildMoneyAddMult) / 10000f)) * (((float)this.ZiweiJiaCheng_dic[this.panelData.nDaily5Title]) / 10000f) };
+                    object[] objArray7 = new object[] { (JsonDB.Get_GuildDomainDailyExpDB(Global.mInterClient.mMainCharacter.mLevel)._exp * (((float)this.panelData.nGuildMoneyAddMult) / 10000f)) * (1f + (((float)this.ZiweiJiaCheng_dic[this.panelData.nDaily5Title]) / 10000f)) };
                     this.todayExp_lbl.text = Global.GetTip("DomainAward_6", objArray7);
                 }
             }
