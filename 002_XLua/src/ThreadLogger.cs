@@ -33,6 +33,12 @@ public class ThreadLogger:MonoBehaviour
             return instance;
         }
     }
+    // Creates the logger on the main thread at startup, before worker threads can log.
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
+    private static void CreateOnMainThread()
+    {
+        var created = Instance;
+    }
     List<string> debugList;
     List<string> warnList;
     List<string> errorList;

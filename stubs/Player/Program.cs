@@ -1,7 +1,7 @@
-// Stand-in for the Unity player: runs the program's [RuntimeInitializeOnLoadMethod] methods, then, as a
-// player loading the first scene, creates one GameObject with the program's start component and runs
-// frames until Application.Quit or the frame count given as the first argument (none: until quit); lines
-// typed on standard input are the mouse and keyboard (TypedInput.cs).
+// Stand-in for the Unity player: as a player loading the first scene, runs the program's
+// [RuntimeInitializeOnLoadMethod] methods before and after it creates one GameObject with the program's start
+// component, then runs frames until Application.Quit or the frame count given as the first argument (none:
+// until quit); lines typed on standard input are the mouse and keyboard (TypedInput.cs).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -35,8 +35,9 @@ namespace Player
                 return 1;
             }
 
+            RunInitializers(program, RuntimeInitializeLoadType.BeforeSceneLoad);
             PlayerLoopStandIn.LoadFirstScene(start);
-            RunInitializers(program);
+            RunInitializers(program, RuntimeInitializeLoadType.AfterSceneLoad);
             TypedInput.Start();
 
             int frameMs = Application.targetFrameRate > 0 ? 1000 / Application.targetFrameRate : 16;
@@ -64,9 +65,9 @@ namespace Player
             return Assembly.Load("Assembly-CSharp");
         }
 
-        // Calls the static [RuntimeInitializeOnLoadMethod] methods of the program once, as a player does after
-        // loading the first scene (before the first frame).
-        private static void RunInitializers(Assembly program)
+        // Calls the static [RuntimeInitializeOnLoadMethod] methods of the program that have the given load type
+        // once, as a player does before or after loading the first scene (before the first frame).
+        private static void RunInitializers(Assembly program, RuntimeInitializeLoadType loadType)
         {
             List<MethodInfo> methods = new List<MethodInfo>();
             Type[] types;
@@ -83,7 +84,7 @@ namespace Player
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     RuntimeInitializeOnLoadMethodAttribute attr = m.GetCustomAttribute<RuntimeInitializeOnLoadMethodAttribute>();
-                    if (attr != null && m.GetParameters().Length == 0 && !m.ContainsGenericParameters)
+                    if (attr != null && attr.loadType == loadType && m.GetParameters().Length == 0 && !m.ContainsGenericParameters)
                         methods.Add(m);
                 }
             }
