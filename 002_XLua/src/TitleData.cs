@@ -419,7 +419,7 @@ public class TitleData : CustomBehavior
     {
         try
         {
-            if (info.id == curSelectTitle._DB._t_id)
+            if (mTitleDates.ContainsKey(info.id))
             {
                 mTitleDates[info.id].t_state = info.state;
                 mTitleDates[info.id].t_ostime = info.ostime;
@@ -467,7 +467,8 @@ public class TitleData : CustomBehavior
                 tmpdict.Add("titledate", (object)mTitleDates[info.id]);
                 // Reselects the current entry so the stats, image and button pick up the new
                 // state.
-                Click_Title(tmpdict);
+                if (curSelectTitle != null && info.id == curSelectTitle._DB._t_id)
+                    Click_Title(tmpdict);
             }
         }
         catch (Exception)
@@ -1066,7 +1067,7 @@ public class TitleData : CustomBehavior
             dt += Time.deltaTime;
             if (dt >= 1)
             {
-                dt -= 1;
+                dt = 1;
                 int day = time / (24 * 60 * 60);
                 string dayStr = day.ToString();
                 int hour = (time - day * 24 * 60 * 60) / (60 * 60);
