@@ -292,11 +292,11 @@ public void CollectPlant(InterGhost ghost)
         DisplayMap.mTarget.AttackTarget = DisplayMap.mLayerMid.find_object(ghost.mID);
         DisplayMap.mLastFindTargetID = ghost.mID;
         LoggerHelper.Debug("修改地图时修改(点击采集物品,先寻路)");
-          // Despite the name, this is the distance from the hero to the node. At 0.5 or less the
-          // hero is walked onto the node; beyond that, the collect request is sent straight away.
+          // Despite the name, this is the distance from the hero to the node. Beyond 0.5 the
+          // hero is walked onto the node; at 0.5 or less, the collect request is sent straight away.
           float maxdividtime=DisplayMap.CalPointDistance(DisplayMap.mTarget.GetTransformX(),DisplayMap.mTarget.GetTransformZ(),ghost.mX,ghost.mY);
         float mindividtime=0.5f;
-        if (maxdividtime <= mindividtime)
+        if (maxdividtime > mindividtime)
             DisplayMap.mTarget.AutoGotoNavPosHasDis(ghost.mX, ghost.mY, 0.02f);
         else
             SendCollectMsgToServer();
