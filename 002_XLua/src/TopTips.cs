@@ -96,6 +96,7 @@ public class TopTips : MonoBehaviour
             switch ((int)data["key"])
             {
                 case 0:
+                    GameObjectExpand.AFShow(m_fracturecavePanel);
                     if (data.ContainsKey("floor"))
                     {
                         m_fracturecaveFloorLab.text = data["floor"].ToString();
