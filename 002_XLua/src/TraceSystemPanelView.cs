@@ -870,8 +870,9 @@ public class TraceSystemPanelView : CustomBehavior
 				dictionary.Add(key, k);
 			}
 		}
-		// With no empty slot, the method ends here, before the better-item check below.
-		if (dictionary.Count <= 0)
+		// With no empty slot and no worn item to compare, the method ends here, before the
+		// better-item check below.
+		if (dictionary.Count <= 0 && dictionary2.Count <= 0)
 		{
 			return;
 		}
