@@ -76,6 +76,9 @@ public class TreasureHuntGetItemPanelView : CustomBehavior {
             mGrid.pivot = UIWidget.Pivot.Center;
             item_sv.contentPivot = UIWidget.Pivot.Center;
         }
+        for (int i = arrList.Count; i < itemList.Count; i++) {
+            itemList[i].gameObject.AFHide();
+        }
         bool resetMove = true;
         for (int i = 0; i < arrList.Count; i++) {
             UtilItemParam p = new UtilItemParam();
@@ -83,7 +86,7 @@ public class TreasureHuntGetItemPanelView : CustomBehavior {
             p.mTypeID = arrList[i][0];
             p.mZipNum = arrList[i][1];
             // Views are pooled by index: existing ones are reshown and rebuilt, new ones are
-            // created only past the pool's end. Views beyond arrList.Count are left as they are.
+            // created only past the pool's end. Views beyond arrList.Count are hidden.
             if (i < itemList.Count) {
                 PubItemView view = itemList[i];
                 view.gameObject.AFShow();
