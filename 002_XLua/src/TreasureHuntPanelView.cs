@@ -284,6 +284,7 @@ public class TreasureHuntPanelView : CustomBehavior
                     Transform newTran = Global.AddWidget<Transform>(type_tf,typeItem_go);
                     UIEventListener.Get(newTran.gameObject).onClick = OnClickTypeItem;
                     newTran.gameObject.name = keyList[i].ToString();
+                    typeList.Add(newTran);
                 }
                 child_con++;
             }
