@@ -142,7 +142,7 @@ public class TreasureMapPanelData : MonoBehaviour
             rollList.Add(i);
         }
 
-        for (int i = _rollCount - lastCount; i < _rollCount; i++)
+        for (int i = Mathf.Max(0, _rollCount - lastCount); i < _rollCount; i++)
         {
             rollListLast.Add(i);
         }
