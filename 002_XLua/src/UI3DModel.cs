@@ -924,6 +924,11 @@ public class UI3DModel : MonoBehaviour
             Destroy(raiseDragonModel);
             raiseDragonModel = null;
         }
+        if (hunGuModel != null)
+        {
+            Destroy(hunGuModel);
+            hunGuModel = null;
+        }
     }
 
     /// <summary>
