@@ -53,7 +53,7 @@ public class UIEffectNode : MonoBehaviour
             // the pool instead.
             if (gameObject.activeInHierarchy)
             {
-                StartCoroutine(DelayShowEffect(begin_delayTime));
+                continueCor = StartCoroutine(DelayShowEffect(begin_delayTime));
             }
             else 
             {
@@ -88,7 +88,7 @@ public class UIEffectNode : MonoBehaviour
                     }
                     if (gameObject.activeInHierarchy)
                     {
-                        StartCoroutine(DelayShowEffect(begin_delayTime));
+                        continueCor = StartCoroutine(DelayShowEffect(begin_delayTime));
                     }
                     else
                     {
