@@ -328,7 +328,8 @@ public partial class UIMsgReceive : MonoBehaviour
     private void CancelNeedCheckNetword()
     {
         LoggerHelper.Debug("gamenet--->>CancelNeedCheckNetword NeedCheckNetword = false");
-        // Only the outage flag is cleared here. NeedCheckNetword keeps its value.
+        // Both the outage flag and NeedCheckNetword are cleared here.
+        NeedCheckNetword = false;
         isNetworkOutage = false;
     }
 
