@@ -309,21 +309,25 @@ public partial class UIMsgReceive : MonoBehaviour
 
     private void InitManager(int initType)
     {
-        // Calling this again for another initType throws away the previous instances without
-        // disposing their listeners, so each call rebuilds the full set from scratch.
-        allManagers.Clear();
+        // Calling this again for another initType keeps the instances created by earlier calls,
+        // so listeners registered in an earlier stage stay owned by allManagers.
+        HashSet<string> handled = new HashSet<string>();
 
         foreach(var pair in JsonDB.ModulesNameConfigDBDict)
         {
-            // Only module entries with _fileType 0 become managers; a name already in allManagers
-            // is skipped, so a duplicate config entry keeps its first instance.
-            if(pair.Value._fileType == 0 && false == allManagers.ContainsKey(pair.Value._name))
+            // Only module entries with _fileType 0 become managers; a name already handled in this
+            // call is skipped, so a duplicate config entry keeps its first instance.
+            if(pair.Value._fileType == 0 && handled.Add(pair.Value._name))
             {
                 // The type is resolved from the configured name at runtime; a name that matches no
                 // loaded type, or a type that is not a BaseManager, fails here rather than at
                 // compile time.
-                BaseManager managerBean = System.Activator.CreateInstance(System.Type.GetType(pair.Value._name)) as BaseManager;
-                allManagers.Add(pair.Value._name, managerBean);
+                BaseManager managerBean;
+                if(false == allManagers.TryGetValue(pair.Value._name, out managerBean))
+                {
+                    managerBean = System.Activator.CreateInstance(System.Type.GetType(pair.Value._name)) as BaseManager;
+                    allManagers.Add(pair.Value._name, managerBean);
+                }
 
                 // Every configured manager is created, but only those whose _needInit equals
                 // initType get Init and RegisterListener; the rest exist without listeners.
@@ -340,18 +344,22 @@ public partial class UIMsgReceive : MonoBehaviour
     #region init all proxy
     private void InitProxy(int initType)
     {
-        // Like allManagers, the proxy table is rebuilt on every call; earlier proxies are dropped
-        // without DisposeProxy.
-        allProxys.Clear();
+        // Like allManagers, the proxy table keeps proxies from earlier calls so that DisposeProxy
+        // still reaches them.
+        HashSet<string> handled = new HashSet<string>();
 
         foreach(var pair in JsonDB.ModulesNameConfigDBDict)
         {
             // Only _fileType 1 entries become proxies, so one config table feeds both managers and
             // proxies.
-            if(pair.Value._fileType == 1 && false == allProxys.ContainsKey(pair.Value._name))
+            if(pair.Value._fileType == 1 && handled.Add(pair.Value._name))
             {
-                BaseProxy proxyBean = System.Activator.CreateInstance(System.Type.GetType(pair.Value._name)) as BaseProxy;
-                allProxys.Add(pair.Value._name, proxyBean);
+                BaseProxy proxyBean;
+                if(false == allProxys.TryGetValue(pair.Value._name, out proxyBean))
+                {
+                    proxyBean = System.Activator.CreateInstance(System.Type.GetType(pair.Value._name)) as BaseProxy;
+                    allProxys.Add(pair.Value._name, proxyBean);
+                }
 
                 // Only proxies matching initType are registered, yet DisposeAllProxy later calls
                 // DisposeProxy on every proxy in the table, registered or not.
