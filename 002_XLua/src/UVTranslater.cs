@@ -44,7 +44,7 @@ public class UVTranslater : MonoBehaviour
         // key.
         _hashCode = GetGameObjectHashCode(_sharedMesh, _tileX, _tileY, _skipFrame, _uvOffsetSpeed);
         // Edits go to a private copy so the shared asset's UVs and colors stay untouched;
-        // OnDestroy puts the shared mesh back.
+        // OnDestroy puts the shared mesh back and destroys the copy.
         _mesh = Instantiate(_sharedMesh);
         meshFilter.sharedMesh = _mesh;
 
@@ -76,6 +76,7 @@ public class UVTranslater : MonoBehaviour
     private void OnDestroy()
     {
         GetComponent<MeshFilter>().sharedMesh = _sharedMesh;
+        Destroy(_mesh);
     }
 
     void Update()
@@ -222,16 +223,6 @@ public class UVTranslater : MonoBehaviour
             float newV = textureBound.y + meshVOffset * ratioV;
             newUVs[i].x = newU;
             newUVs[i].y = newV;
-
-            if (newU <= _leftUV)
-                _leftUV = newU;
-            else if (newU >= _rightUV)
-                _rightUV = newU;
-
-            if (newV <= _bottomUV)
-                _bottomUV = newV;
-            else if (newV >= _topUV)
-                _topUV = newV;
         }
 
         _mesh.uv = newUVs;

@@ -47,6 +47,11 @@ public class UVTranslaterColor : MonoBehaviour
         _mesh.uv = _meshUVs;
     }
 
+    private void OnDestroy()
+    {
+        Destroy(_mesh);
+    }
+
     private void AlignMeshToTextureBorder(Vector2[] meshUVs)
     {
         for (int i = 0, iMax = meshUVs.Length; i < iMax; i++)
