@@ -137,12 +137,12 @@ public class UVTranslater : MonoBehaviour
             {
                 if (uv.x < _leftUV)
                     _leftUV = uv.x;
-                else if (uv.x > _rightUV)
+                if (uv.x > _rightUV)
                     _rightUV = uv.x;
 
                 if (uv.y < _bottomUV)
                     _bottomUV = uv.y;
-                else if (uv.y > _topUV)
+                if (uv.y > _topUV)
                     _topUV = uv.y;
             }
         }

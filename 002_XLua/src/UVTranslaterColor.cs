@@ -77,12 +77,12 @@ public class UVTranslaterColor : MonoBehaviour
         {
             if (uv.x < minU)
                 minU = uv.x;
-            else if (uv.x > maxU)
+            if (uv.x > maxU)
                 maxU = uv.x;
 
             if (uv.y < minV)
                 minV = uv.y;
-            else if (uv.y > maxV)
+            if (uv.y > maxV)
                 maxV = uv.y;
         }
 
