@@ -151,7 +151,7 @@ public class UnLockPanelView : CustomBehavior
         pubPowerData = Global.AddWidget<PubPowerData>(power_tf, pubPower_pref);
         ui3DModel = UI3DModelMgr.Pool(mModTran.gameObject);
         ui3DModel.SetRotateStatus(true);
-        canClose = true;
+        canClose = false;
     }
 
     private void Reset()
