@@ -75,7 +75,10 @@ public class UnionWarPanelData : CustomBehavior
         for (int i = 0; i < 3; i++)
         {
             UI3DModel member = UI3DModelMgr.Pool(memberModelList[i]);
-            member.SetRotateStatus(true);
+            if (member != null)
+            {
+                member.SetRotateStatus(true);
+            }
             ui3DModelMemList.Add(member);
             memberNameList[i].text = "";
             memberModelWaitList[i].AFHide();
