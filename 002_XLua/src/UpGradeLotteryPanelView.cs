@@ -196,6 +196,15 @@ public class UpGradeLotteryPanelView : MonoBehaviour
 		// Passes the won prize on for the announcement. The keys "typeId" and "num" are what
 		// receivers read.
 		MsgDispatch.SendMsg(100203, dictionary, false);
+		for (int i = this.log_tf.childCount - 1; i >= 0; i--)
+		{
+			Transform child = this.log_tf.GetChild(i);
+			if (child.gameObject != this.logItem_lbl.gameObject)
+			{
+				child.parent = null;
+				UnityEngine.Object.Destroy(child.gameObject);
+			}
+		}
 		this.CreateLog(list);
 	}
 
