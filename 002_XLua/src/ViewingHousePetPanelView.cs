@@ -225,9 +225,10 @@ public class ViewingHousePetPanelView : MonoBehaviour
 				string value = Global.GetAttributeNum(key, Ranking3DDetailData.viewPlayerHousePetData.attr[i].value);
 
 				// Keys 2 and 3 take the next entry as the second value of the same row, then skip
-				// it. This depends on the sort placing that partner entry right after. For
-				// example, keys [2,3,5] give two rows: "2 with 3" and "5".
-				if (Ranking3DDetailData.viewPlayerHousePetData.attr[i].key == 2 || Ranking3DDetailData.viewPlayerHousePetData.attr[i].key == 3)
+				// it, when that next entry is the partner key. This depends on the sort placing that
+				// partner entry right after. For example, keys [2,3,5] give two rows: "2 with 3" and "5".
+				if ((key == 2 || key == 3) && i + 1 < Ranking3DDetailData.viewPlayerHousePetData.attr.Count
+					&& Ranking3DDetailData.viewPlayerHousePetData.attr[i + 1].key == (key == 2 ? 3 : 2))
 				{
 					string secStr = Global.GetAttributeNum(Ranking3DDetailData.viewPlayerHousePetData.attr[i + 1].key, Ranking3DDetailData.viewPlayerHousePetData.attr[i + 1].value);
 					ShowItemObj.transform.GetComponent<ViewingAttrItemView>().InitInfo(key, value, secStr);
