@@ -142,10 +142,10 @@ public class MountBasePanelView : MonoBehaviour {
 
     private void SetAttri(List<attrKeyValue> list) {
         // All lists are sorted by attribute key so that index i refers to the same attribute in
-        // attrList, growthValList, conversionRateList and the passed list. conversionRateList is
-        // not sorted here and is assumed to arrive in key order already.
+        // attrList, growthValList, conversionRateList and the passed list.
         list.Sort(CompareAttri);
         MountInfo.extraConversionRateList.Sort(CompareAttri);
+        MountInfo.conversionRateList.Sort(CompareAttri);
         MountInfo.attrList.Sort(CompareAttri);
         MountInfo.growthValList.Sort(CompareAttri);
 

@@ -109,6 +109,7 @@ public class ViewingMountBasePanelView : MonoBehaviour
 	[HotFix]
 	void RemoveListeners()
 	{
+		MsgDispatch.RemoveListener("Mount_Other", OnNoitfyPlayerSystemInfo);
 		MsgDispatch.RemoveListener(219, CommonLuaMsg);
 	}
 
@@ -291,6 +292,7 @@ public class ViewingMountBasePanelView : MonoBehaviour
 		// The lists sorted by nKey are read at the same index i below.
 		list.Sort(CompareAttri);        //排序
 		mountData.extraConversionRateList.Sort(CompareAttri);
+		mountData.conversionRateList.Sort(CompareAttri);
 		mountData.attrList.Sort(CompareAttri);
 		mountData.growthValList.Sort(CompareAttri);
 		attriDic = SetDicToAttriList(list);
@@ -408,6 +410,13 @@ public class ViewingMountBasePanelView : MonoBehaviour
 		{
 			// mountData.skillList must not hold more skills than skill_tf has children.
 			skillList[i].SetInfo(mountData.skillList[i], i);
+		}
+		for (int i = mountData.skillList.Count; i < skillList.Count; i++)
+		{
+			// Slots past this mount's skills drop the icon an earlier mount left there.
+			NGUITools.DestroyChildren(skillList[i].bg_spr.transform);
+			skillList[i].Name_lbl.gameObject.AFShow();
+			skillList[i].SetInfo(null, i + 1);
 		}
 		if (haveAdd)
 		{
