@@ -158,6 +158,7 @@ public class VMHotkey : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+#if UNITY_EDITOR
         if (UnityEngine.Input.GetKeyUp(KeyCode.Q))
         {
             DisplayMap.mTarget.AutoGotoNavPosHasDis(279.39F, 148.5397F, 0.02F);
@@ -166,6 +167,7 @@ public class VMHotkey : MonoBehaviour
         {
             DisplayMap.mTarget.AutoGotoNavPosHasDis(244.917F, 79.06925F,0.02F);
         }
+#endif
     }
 
     /// <summary>
