@@ -395,6 +395,10 @@ public class VoiceController : MonoBehaviour
         if (currentPlaySoundKey == downSoundUrl)
         {
             LoggerHelper.Debug("Game-->SendDownVoideFinish=" + downSoundUrl);
+            if (currentPlayAudio != null)
+            {
+                StopCoroutine(currentPlayAudio);
+            }
             currentPlayAudio = StartCoroutine(PlayAudio(downSoundUrl));
         }
         else
