@@ -127,6 +127,7 @@ public class VoiceControllerPanelView : MonoBehaviour
         }
 
         int index = 0;
+        localMicDic.Clear();
         foreach (KeyValuePair<string, YmMp3AssetsData> pair in dic)
         {
             // Search is a case-insensitive substring match on the key; an empty name shows every
@@ -144,8 +145,8 @@ public class VoiceControllerPanelView : MonoBehaviour
                     item = Global.AddWidget<VoiceListItemView>(itemParentTf, listItemPrefab);
                     itemList.Add(item);
                 }
-                // localMicDic maps each key to the reused row; rows for keys not shown now stay in
-                // the map and point at rows that now hold other tracks.
+                // localMicDic maps each key to the reused row; it is cleared on each call, so only
+                // keys shown now are in the map.
                 localMicDic[pair.Key] = item;
                 item.SetInfo(pair.Value, index);
                 // DownloadMicList is rebuilt on each call from the shown rows with s == 1, so
@@ -163,8 +164,8 @@ public class VoiceControllerPanelView : MonoBehaviour
         }
 
         listItem_grid.Reposition();
-        // maxCount counts every track, matching or not, and DownClick uses it as its bound.
-        maxCount = dic.Count;
+        // maxCount counts the shown rows, and DownClick uses it as its bound.
+        maxCount = index;
         for (int i = index; i < itemList.Count; i++)
             GameObjectExpand.AFHide(itemList[i].gameObject);
 
@@ -686,11 +687,10 @@ public class VoiceControllerPanelView : MonoBehaviour
 
         if (maxCount == 0)
         {
-            // With no tracks this branch stops the music but does not return, so
-            // itemList[playIndex] below is read with the old index; on an empty itemList that
-            // access throws.
+            // With no tracks this branch stops the music and returns.
             Global.Alert(Global.GetTip("N_DL_M"));
             GameYTalkManager._instance.StopBackgroundMusic();
+            return;
         }
         else if (playIndex + 1 >= maxCount)
         {
@@ -739,6 +739,7 @@ public class VoiceControllerPanelView : MonoBehaviour
         {
             Global.Alert(Global.GetTip("N_DL_M"));
             GameYTalkManager._instance.StopBackgroundMusic();
+            return;
         }
         else if (playIndex - 1 < 0)
         {
