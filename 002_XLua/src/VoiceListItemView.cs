@@ -162,8 +162,8 @@ public class VoiceListItemView : MonoBehaviour
 
 	public void OnClickDownload()
 	{
-		// This reads data.n before the switch, so even a server-type row needs data set first.
-		this.isPlayIng = (DataLibrary.AnchorSystemViewData.playIngMp3 && DataLibrary.AnchorSystemViewData.GetPlayName() == this.data.n);
+		// This reads data.n before the switch only when data is set; a server-type row leaves it unset.
+		this.isPlayIng = (this.data != null && DataLibrary.AnchorSystemViewData.playIngMp3 && DataLibrary.AnchorSystemViewData.GetPlayName() == this.data.n);
 
 		// 判断数据从哪里来的
 		switch (this.musicType)
