@@ -441,9 +441,9 @@ public class WarEndPanelView : CustomBehavior
 
     public void MaskClick(GameObject go)
     {
-        // Clicking the mask only closes the panel after an escort battle; nation-war and
+        // Clicking the mask only closes the panel after an escort battle or a nation war;
         // faction-war results ignore the mask.
-        if (princessResultInfo != null)
+        if (princessResultInfo != null || Info != null)
         {
             OnClickClose();
             PlaySound();
