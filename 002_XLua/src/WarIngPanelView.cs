@@ -168,15 +168,10 @@ public class WarIngPanelView : MonoBehaviour
 
     IEnumerator CountDown()
     {
-        // The check inside the loop can never be true, so the empty label and Send_WarOpneInfo are
-        // never reached from here.
+        // Once the countdown has run down to zero here, the label is cleared and new info is
+        // requested; info that arrives with no time left requests nothing.
         while (info.remainTime > 0)
         {
-            if (info.remainTime <= 0)
-            {
-                time_lbl.text = "";
-                ModelManager.Instance.Get<DataLibrary.NationSystemPanelViewData>().Send_WarOpneInfo();
-            }
             string str = TimeFormatHelper.Second2Display((int)info.remainTime, true, true);
             time_lbl.text = Global.GetTip("WAR_T_T", ColorFormatHelper.ChangeSingleUIColor(str, UtilUIColor.Green));
 
@@ -184,6 +179,11 @@ public class WarIngPanelView : MonoBehaviour
             // coroutine stops and a later SetUI resumes from the lowered value.
             info.remainTime--;
             yield return WaitForSecondsCache.WaitForSeconds_1;//等待 1秒
+            if (info.remainTime <= 0)
+            {
+                time_lbl.text = "";
+                ModelManager.Instance.Get<DataLibrary.NationSystemPanelViewData>().Send_WarOpneInfo();
+            }
         }
 
     }
@@ -242,7 +242,7 @@ public class WarIngPanelView : MonoBehaviour
                         // "1;5;10|6;20;30" gives a cap of 20 and a cost of 10 for index 1.
                         string[] cost_arry = DB._way_fly_atk_cost.Split('|');
                         jewel_num = int.Parse(cost_arry[cost_arry.Length - 1].Split(';')[1]);
-                        int index = 1;
+                        int index = (int)info.usePayFlyNum;
                         if (info.usePayFlyNum == 0)
                             index = 1;
                         for (int i = 0; i < cost_arry.Length; i++)
@@ -250,7 +250,7 @@ public class WarIngPanelView : MonoBehaviour
                             string[] arr = cost_arry[i].Split(';');
                             for (int j = 0; j < arr.Length; j++)
                             {
-                                // index always stays 1 here, so only the range that covers 1 sets
+                                // index follows usePayFlyNum, so the range that covers it sets
                                 // the cost. If none covers it, cost stays "" and int.Parse throws.
                                 if (index >= int.Parse(arr[0]) && index <= int.Parse(arr[1]))
                                 {
@@ -380,14 +380,13 @@ public class WarIngPanelView : MonoBehaviour
             else
             {
                 item = Global.AddWidget<warCellItemView>(item_tf.GetChild(i), warCellItem_pref);
-                // The fight marker is reparented only when a new view is created. A cell that
-                // turns to state 1 on a reused view does not move it.
-                if (info.cellList[i].state == 1)
-                {
-                    fight_tf.SetParent(item.transform);
-                    fight_tf.AFSetXYZ(0, 68, 0);
-                }
                 itemList.Add(item);
+            }
+            // The fight marker follows the cell in state 1, on new and reused views alike.
+            if (info.cellList[i].state == 1)
+            {
+                fight_tf.SetParent(item.transform);
+                fight_tf.AFSetXYZ(0, 68, 0);
             }
             item.SetInfo(info.cellList[i]);
         }
@@ -405,8 +404,8 @@ public class WarIngPanelView : MonoBehaviour
     {
         Country.s_c_country_war_convey data = param as Country.s_c_country_war_convey;
         info.remainFreeFlyNum = data.remainFreeFlyNum;
-        // usePayFlyNum receives remainFreeFlyNum from the reply, not a paid-count field.
-        info.usePayFlyNum = data.remainFreeFlyNum;
+        // usePayFlyNum takes the reply's paid count, so the next price follows it.
+        info.usePayFlyNum = data.usePayFlyNum;
         SetTeleportCount();
     }
 
