@@ -48,9 +48,13 @@ public class WeeklyItemDataView : MonoBehaviour
 		GetSelfIndex = index;
 		jsons = json;
 		DateTime now = DateTime.Now;
-		// DayOfWeek counts Sunday as 0, so on a Sunday no weekday marker matches when marker 0
+		// DayOfWeek counts Sunday as 0, so a Sunday is mapped to marker 7 because marker 0
 		// belongs to the time column.
 		int num = Convert.ToInt32(((int)now.DayOfWeek).ToString("d"));
+		if (num == 0)
+		{
+			num = 7;
+		}
 		LoggerHelper.Debug("日常==周历==selfIndex-->" + GetSelfIndex + "==week-->" + num);
 		for (int k = 0; k < iconUILabelList.Count; k++)
 		{
