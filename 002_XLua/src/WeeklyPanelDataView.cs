@@ -69,9 +69,10 @@ public class WeeklyPanelDataView : MonoBehaviour
     private void SetTodayIcon()
     {
         DateTime dateTime = DateTime.Now;
-        // DayOfWeek formats as 0 for Sunday to 6 for Saturday, so Sunday fails the range check and
-        // hides the today marker.
+        // DayOfWeek formats as 0 for Sunday to 6 for Saturday, so Sunday is mapped to 7 to
+        // land in the seventh column.
         int dayweek = Convert.ToInt32(dateTime.DayOfWeek.ToString("d"));
+        if (dayweek == 0) dayweek = 7;
         if (dayweek > 0 && dayweek < 8)
         {
             sprite_now_spr.transform.parent = listDays[dayweek - 1].gameObject.transform;
