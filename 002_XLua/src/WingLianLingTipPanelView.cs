@@ -41,8 +41,9 @@ public class WingLianLingTipPanelView : CustomBehavior
 		attr2_lbl.text = GetPanelLogic().AttrValueGetPercent(allAttr.nSoulChainAdd, 1);
 		int childCount = attr3_grid.transform.childCount;
 		List<GameObject> itemList = new List<GameObject>();
-		for (int i = 0; i < itemList.Count; i++)
+		for (int i = 0; i < childCount; i++)
 		{
+			itemList.Add(attr3_grid.transform.GetChild(i).gameObject);
 			GameObjectExpand.AFHide(attr3_grid.transform.GetChild(i).gameObject);
 		}
 		List<LlingItemTipAttrData> attrDataList = new List<LlingItemTipAttrData>();
