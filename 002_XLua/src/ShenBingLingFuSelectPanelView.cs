@@ -100,7 +100,6 @@ public class ShenBingLingFuSelectPanelView : CustomBehavior
 
             for (int i = 0; i < showItemLs.Count; i++)
             {
-                godWeapon_spiritSymbolDB tmpGodWeaponDb = GetPanelLogic.GetSymbolDB(showItemLs[i].dataItem.mTypeID);
                 var tmpLianLingItemData = showItemLs[i];
                 // Skips the charm already in selectPos. Because i still advances, the child at
                 // that index stays hidden and later rows keep their own indices.
@@ -108,6 +107,7 @@ public class ShenBingLingFuSelectPanelView : CustomBehavior
                 {
                     continue;
                 }
+                godWeapon_spiritSymbolDB tmpGodWeaponDb = GetPanelLogic.GetSymbolDB(tmpLianLingItemData.dataItem.mTypeID);
 
                 GameObject tmpSelectItem;
                 // Row i reuses child i, so a charm list longer than the grid creates extra rows

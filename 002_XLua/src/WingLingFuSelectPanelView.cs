@@ -32,9 +32,9 @@ public class WingLingFuSelectPanelView : CustomBehavior {
         if(haveLingFu){
             List<LianLingItemData> dataList = new List<LianLingItemData>(GetPanelLogic().GetLianLingItemDataDic().Values);
             for (int i = 0; i < dataList.Count; i++) {
-                var attrData = GetPanelLogic().GetSymbolDB(dataList[i].dataItem.mTypeID);
                 var temData = dataList[i];
                 if (temData == null)continue;
+                var attrData = GetPanelLogic().GetSymbolDB(temData.dataItem.mTypeID);
                 if(selectPos == temData.dataItem.mPosition) continue;
                 GameObject go;
                 // Entries skipped above still use up their index, so the pooled child at that
