@@ -256,7 +256,7 @@ public class WingPanelView : MonoBehaviour {
             wingLName_lbl.text = wingDbCur._wing_name;
             wingLName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(wingDbCur._quality);
             //模型显示
-            if (wingDbCur._modeid != curWingModeId)
+            if (wingDbCur._modeid != curWingModeId || wingDbCur._modeid != curShowStepModelId)
             {
                 curWingModeId = wingDbCur._modeid;
                 ShowMode(wingDbCur._modeid, uI3DModel_L, mModTranL_tf);
@@ -920,16 +920,16 @@ public class WingPanelView : MonoBehaviour {
             WingDB lastStepDownData = JsonDB.Get_WingDB(lastStepKey);
             if (lastStepDownData != null)
             {
-                // Browsing back ignores a stage whose model is already shown, so stages that share
-                // a model are skipped silently.
+                // Browsing back reloads the model only when the stage's model differs from the one
+                // already shown.
+                curShowStepModelDb = lastStepDownData;
                 if (lastStepDownData._modeid != curShowStepModelId)
                 {
-                    curShowStepModelDb = lastStepDownData;
                     ShowMode(curShowStepModelDb._modeid, uI3DModel_L, mModTranL_tf);
-                    stepLNum_lbl.text =lastStepDownData._stepNum + Global.GetTip("P&W_P&5");
-                    wingLName_lbl.text = lastStepDownData._wing_name;
-                    wingLName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(lastStepDownData._quality);
                 }
+                stepLNum_lbl.text =lastStepDownData._stepNum + Global.GetTip("P&W_P&5");
+                wingLName_lbl.text = lastStepDownData._wing_name;
+                wingLName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(lastStepDownData._quality);
             }
         }
     }
@@ -945,10 +945,13 @@ public class WingPanelView : MonoBehaviour {
 
                 // Browsing forward is limited to one stage above the owned one. Beyond that, an
                 // alert tells the player that higher stages unlock more looks.
-                if (nextStepDownData._modeid != curShowStepModelId && nextStepDownData._stepNum <= curWingDbL._stepNum+1)
+                if (nextStepDownData._stepNum <= curWingDbL._stepNum+1)
                 {
                     curShowStepModelDb = nextStepDownData;
-                    ShowMode(nextStepDownData._modeid, uI3DModel_L, mModTranL_tf);
+                    if (nextStepDownData._modeid != curShowStepModelId)
+                    {
+                        ShowMode(nextStepDownData._modeid, uI3DModel_L, mModTranL_tf);
+                    }
                     stepLNum_lbl.text = nextStepDownData._stepNum + Global.GetTip("P&W_P&5");
                     wingLName_lbl.text = nextStepDownData._wing_name;
                     wingLName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(nextStepDownData._quality);
