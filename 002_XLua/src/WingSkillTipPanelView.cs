@@ -44,8 +44,8 @@ public class WingSkillTipPanelView : MonoBehaviour
 	private WingSkillItemView skillItemData;
 	private int systemID;
 	/// <summary>
-	/// Holds the last item key and count; it is not cleared between skills, so a skill with no
-	/// consume entry keeps the previous one.
+	/// Holds the last item key and count; it is cleared at the start of each buff display, so a skill with no
+	/// consume entry shows no item.
 	/// </summary>
 	private DBVector2 itemInfo;
 	public S_C_SystemSkill SystemSkill
@@ -252,6 +252,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 	private void ShowBuffInfo(int level)
 	{
 		bufftriggerDB bufftriggerDB = DisplayGround.GetBufftriggerDB(this.systemSkill.nSkillTypeID, level);
+		this.itemInfo = new DBVector2();
 		if (bufftriggerDB != null)
 		{
 			// For buffs a next-level value of 0 marks the cap instead of a missing row.
