@@ -521,9 +521,9 @@ public class WingWashSpiritPanelView : MonoBehaviour
                 string[] orangeCostArr = wsdbNode._orange_clear.Split('|');
                 string[] redCostArr = wsdbNode._red_clear.Split('|');
 
-                // Only an exact match with the first orange entry counts as orange; anything else
+                // Only a type id matching the first orange entry counts as orange; anything else
                 // takes its count from the red list.
-                if (param.ToString() == orangeCostArr[0])
+                if (typeId == AFUtil.ParseInt(orangeCostArr[0].Split(';')[0]))
                 {
                     num = AFUtil.ParseInt(orangeCostArr[attributeNum].Split(';')[1]);
                 }else
