@@ -440,9 +440,9 @@ public class SecretBossLeftPanelData : MonoBehaviour
 
                             if (!mapIdList.Contains(Global.mInterClient.mMap.mMap_ID))
                             {
-                                // The first position on another map ends the scan for this entry.
-                                // Positions already gathered still count.
-                                break;
+                                // A position on another map is skipped and the scan goes on with
+                                // this entry's remaining positions.
+                                continue;
                             }
                             isMatch = true;
 

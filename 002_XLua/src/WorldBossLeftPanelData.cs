@@ -153,10 +153,10 @@ using XLua;
                                       break;
                                   }
                               }
-                              // The first position not on the current map stops the scan of this
-                              // monster's remaining positions.
+                              // A position not on the current map is skipped and the scan goes on
+                              // with this monster's remaining positions.
                               if (!sameNameMaps.Contains(Global.mInterClient.mMap.mMap_ID)) {
-                                  break;
+                                  continue;
                               }
                               hasSameMap = true;
                               // The row is shown or created once per matching position, but filled
