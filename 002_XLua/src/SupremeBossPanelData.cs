@@ -787,9 +787,7 @@ public class SupremeBossPanelData : MonoBehaviour
             }
             if (index < cacheLayerItems.Count)
             {
-                // Starts at the number of floors ever seen, not at index, so floors cut off by the
-                // level break above can stay visible.
-                for (int i = dic_SecretBossInfo.Count; i < cacheLayerItems.Count; ++i)
+                for (int i = index; i < cacheLayerItems.Count; ++i)
                 {
                     GameObjectExpand.AFHide(cacheLayerItems[i].gameObject);
                 }

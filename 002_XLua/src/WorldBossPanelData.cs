@@ -652,7 +652,7 @@ public class WorldBossPanelData : CustomBehavior
             }
             if (count < cacheLayerItems.Count)
             {
-                for (int i = dic_WorldBossInfo.Count; i < cacheLayerItems.Count; i++)
+                for (int i = count; i < cacheLayerItems.Count; i++)
                 {
                     cacheLayerItems[i].gameObject.AFHide();
                 }
@@ -668,7 +668,10 @@ public class WorldBossPanelData : CustomBehavior
                 ClickSelecLayer();
                 // This uses the layerIndex that ClickSelecLayer has just settled on, so the
                 // selected floor is scrolled into view.
-                Global.CenterOnScrollView(layer_sv, cacheLayerItems[layerIndex].transform);
+                if (layerIndex >= 0 && layerIndex < cacheLayerItems.Count)
+                {
+                    Global.CenterOnScrollView(layer_sv, cacheLayerItems[layerIndex].transform);
+                }
                 firstOpen = false;
 
                 leftList_sv.ResetPosition();
