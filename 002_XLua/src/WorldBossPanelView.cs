@@ -65,7 +65,7 @@ public class WorldBossPanelView : MonoBehaviour {
             {
                 nationType = value;
                 CreateItem(nationType, true);
-                if (selectBossItem != null)
+                if (selectBossItem != null && itemList[0].gameObject.activeSelf)
                     OnSelectItem(itemList[0]);
             }
         }
@@ -292,9 +292,9 @@ public class WorldBossPanelView : MonoBehaviour {
         }
 
         item_tf.GetComponent<UIGrid>().Reposition();
-        // The first row is selected only when nothing is selected yet. Later rebuilds keep the
-        // current selection object even if its row now shows another boss.
-        if (selectBossItem == null && itemList.Count > 0)
+        // The first row is selected only when it is shown and nothing is selected yet. Later
+        // rebuilds keep the current selection object even if its row now shows another boss.
+        if (selectBossItem == null && itemList.Count > 0 && itemList[0].gameObject.activeSelf)
             OnSelectItem(itemList[0]);
         if (reset)
             item_sv.ResetPosition();
@@ -636,10 +636,11 @@ public class WorldBossPanelView : MonoBehaviour {
         refreshGou_go.SetActive(!refreshGou_go.activeSelf);
         IsRefresh = refreshGou_go.activeSelf;
         // The list is rebuilt with the filter. selectId is then cleared so that OnSelectItem
-        // re-selects row 0 even when it holds the same boss. itemList must not be empty.
+        // re-selects row 0 even when it holds the same boss. Nothing is re-selected when no row is shown.
         CreateItem(NationType);
         selectId = 0;
-        OnSelectItem(itemList[0]);
+        if (itemList.Count > 0 && itemList[0].gameObject.activeSelf)
+            OnSelectItem(itemList[0]);
     }
     public void SkillClick(GameObject go)
     {
