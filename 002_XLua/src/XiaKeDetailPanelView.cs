@@ -683,6 +683,7 @@ public class XiaKeDetailPanelView : CustomBehavior
                 activeOrUpStarItemId = upStarNeedHunSHiId;
                 if (InterClient.mItemDesp2.TryGetValue(upStarNeedHunSHiId, out InterMsg.InterItemDef interItemDb))
                 {
+                    costItemIcon_texId = upStarNeedHunSHiId;
                     //升星消耗的材料
                     UtilItemParam param = new UtilItemParam();
                     param.mTypeID = interItemDb._DB._item_id;
@@ -806,14 +807,17 @@ public class XiaKeDetailPanelView : CustomBehavior
                 float fillAmount = (heroData.nLevelExp * 1f) / (upLvDb._needExp * 1.0f);
                 // If the new ratio is smaller than the bar's current fill, the level rolled over.
                 // The same holds when a one-click upgrade was flagged on the click. In both cases
-                // the bar animates to full and then snaps to 0 rather than shrinking backwards.
+                // the bar animates to full, then restarts from 0 and grows to the new ratio rather
+                // than shrinking backwards.
                 if (upLevel_JinDu_spr.fillAmount > fillAmount || canIsUpLevel)
                 {
-                    TweenFill.Begin(upLevel_JinDu_spr.gameObject, 0.5f, 1f).AddOnFinished(new EventDelegate.Callback(() =>
+                    TweenFill fullTween = TweenFill.Begin(upLevel_JinDu_spr.gameObject, 0.5f, 1f);
+                    EventDelegate.Add(fullTween.onFinished, new EventDelegate.Callback(() =>
                     {
                         upLevel_JinDu_spr.fillAmount = 0f;
+                        TweenFill.Begin(upLevel_JinDu_spr.gameObject, 0.5f, fillAmount);
                         GetPanelLogic().MyDebugLog("详情==升级进度条==进度条动画播放完成");
-                    }));
+                    }), true);
                 }
                 else if (upLevel_JinDu_spr.fillAmount < fillAmount)//进度变大
                 {
