@@ -61,13 +61,18 @@ public class YunShiPanelView : CustomBehavior
     private void Awake()
     {
         AddUIListeners();
-        AddListeners();
         ShowOneKeyRedInfo();
     }
 
     void OnEnable()
     {
         mYunShiPanel = this;
+        AddListeners();
+    }
+
+    void OnDisable()
+    {
+        RemoveListeners();
     }
 
     public float loadTime = 5;
