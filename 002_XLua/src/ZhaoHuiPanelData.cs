@@ -229,6 +229,7 @@ public class ZhaoHuiPanelData : MonoBehaviour
                     else
                     {
                         zhaoHuiItemData = zhaoHuiItems[i];
+                        zhaoHuiItemData.gameObject.AFShow();
                     }
 
                     zhaoHuiItemData.GetData(item, FindBackList[i]);
