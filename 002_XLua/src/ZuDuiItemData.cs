@@ -186,6 +186,7 @@ public class ZuDuiItemData : MonoBehaviour
 
     private void ChangeGroupType()
     {
+        mTarget.mSmall_type = mSmall_type;
         Global.mInterClient.LuaMsg("zdfb", 400, id);
     }
 
