@@ -129,7 +129,7 @@ public class advanceWarNoticePupupView : CustomBehavior
             {
                 noticeItemCount++;
             }
-            if (Info.campWarAnnounce != null)
+            else if (Info.campWarAnnounce != null)
             {
                 noticeItemCount++;
             }
@@ -144,7 +144,7 @@ public class advanceWarNoticePupupView : CustomBehavior
                 noticeItemCount++;
                 isShowAllyCampWar = true;
             }
-            if (Info.allycampWarAnnounce != null && Info.allycampWarAnnounce.attackCountryId > 0)
+            else if (Info.allycampWarAnnounce != null && Info.allycampWarAnnounce.attackCountryId > 0)
             {
                 noticeItemCount++;
                 isShowAllyCampWar = true;
