@@ -41,7 +41,7 @@ public class beastBeadItemView : MonoBehaviour
         var attriName = Global.GetDBAttriTypeName(attrID);
         var strAttriValue = Global.GetAttributeNum(attrID, attrValue);
 
-        name_lbl.text = StringHelper.BuildString(attriName, "+", attrValue);
+        name_lbl.text = StringHelper.BuildString(attriName, "+", strAttriValue);
 
         var godbeast_typedb = JsonDB.Get_godBeast_typeDB(db._type);
         if (godbeast_typedb != null)

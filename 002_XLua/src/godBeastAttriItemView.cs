@@ -48,7 +48,7 @@ public class godBeastAttriItemView : MonoBehaviour
             var attriName = Global.GetDBAttriTypeName(attriID);
             var strAttriValue = Global.GetAttributeNum(attriID, attriNum);
 
-            haveAttri_lbl.text = StringHelper.BuildString(haveAttri_lbl.text, attriName, "+", attriNum, "\n");
+            haveAttri_lbl.text = StringHelper.BuildString(haveAttri_lbl.text, attriName, "+", strAttriValue, "\n");
 
         }
     }
