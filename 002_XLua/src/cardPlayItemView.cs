@@ -116,7 +116,7 @@ public class cardPlayItemView : MonoBehaviour
     private void SetCountDown()
     {
         // A countdown only runs while free draws remain; any earlier coroutine is stopped so two
-        // never decrement timer together.
+        // never decrement timer together, and with none left its label is cleared.
         if (Info.remainFreeNum > 0)
         {
             if (Info.freeCD <= 0)
@@ -135,6 +135,12 @@ public class cardPlayItemView : MonoBehaviour
         }
         else
         {
+            if (co != null)
+            {
+                StopCoroutine(co);
+                co = null;
+            }
+            buy1_1Time_lbl.text = "";
             IsFree = false;
         }
     }
