@@ -164,11 +164,12 @@ public class debrisItemData : MonoBehaviour
     }
 
     /// <summary>
-    /// Reward items are created under awardItem_tf without removing earlier ones. The key guard in
-    /// SetData means this runs once per key.
+    /// Earlier reward items under awardItem_tf are removed before new ones are created. The key
+    /// guard in SetData means this runs once per key.
     /// </summary>
     void SetAward(int typeId)
     {
+        NGUITools.DestroyChildren(awardItem_tf);
         List<CommonAwardInfo> data = Global.ParseAwardMsg(typeId);
         for (int i = 0; i < data.Count; i++)
         {
