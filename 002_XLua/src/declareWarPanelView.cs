@@ -112,8 +112,9 @@ public class declareWarPanelView : CustomBehavior
 			// the bid.
 			if (!string.IsNullOrEmpty(changeValue))
 			{
-				// Convert.ToInt32 throws on digit strings above int.MaxValue.
-				mPrice = Convert.ToInt32(changeValue);
+				// Digit strings above int.MaxValue are clamped to it.
+				int parsed;
+				mPrice = int.TryParse(changeValue, out parsed) ? parsed : int.MaxValue;
 			}
 		}
 	}
