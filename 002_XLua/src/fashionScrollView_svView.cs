@@ -31,9 +31,8 @@ public class fashionScrollView_svView : MonoBehaviour
     }
 
     /// <summary>
-    /// Children beyond fashionDatas.Count are left in the grid as they are, while later loops over
-    /// childCount still index fashionDataList by child position, so the grid should never hold more
-    /// children than the list.
+    /// Children beyond fashionDatas.Count are left in the grid as they are; RefreshItemClickState
+    /// pairs children with fashionDataList by position and stops at the end of the list.
     /// </summary>
     public void InitShow(List<FashionData> fashionDatas, List<fashionsystemDB> fashionsystemDBs, GameObject objItem, int curType, int curShowFashionId = -1, UIScrollBar uIScrollBar = null, float scrollBarValue = 0, bool resetIs = false)
     {
@@ -160,7 +159,7 @@ public class fashionScrollView_svView : MonoBehaviour
         int gridNum = guanZhiItemGrid_grid.transform.childCount;
         if (gridNum > 0 && fashionData != null)
         {
-            for (int i = 0; i < gridNum; i++)
+            for (int i = 0; i < gridNum && i < fashionDataList.Count; i++)
             {
                 // Every item is visited so the old selection is cleared as the new one is set.
                 bool clickState = fashionData.nID == fashionDataList[i].nID;
