@@ -60,8 +60,8 @@ public class inscriptionItemView : MonoBehaviour
             SetUI(posInfo);
             SetIcon(posInfo.nItemId);
         }
-        // CheckHave needs both the slot's candidate list and betterType, which is seeded from the
-        // equipped item above.
+        // CheckHave needs the slot's candidate list; it seeds betterType from the equipped item
+        // itself on every run.
         canInlayList = LightWeaponSystemViewData.GetPosInscript(pos);
         CheckHave();
         lock_go.SetActive(isLock||!isActive);
@@ -109,6 +109,7 @@ public class inscriptionItemView : MonoBehaviour
     private void CheckHave()
     {
         bool ip = false;
+        betterType = (Info != null && !isLock && isActive) ? Info.nItemId : 0;
         haveList.Clear();
         for(int i=0;i<canInlayList.Count;i++)
         {
@@ -226,7 +227,7 @@ public class inscriptionItemView : MonoBehaviour
 
 
 
-            attri_lbl.text = color+itemDB._name;
+            attri_lbl.text = color+atttibute;
             attri_lbl.color = Color.white;
         }
     }
