@@ -47,6 +47,7 @@ public class lightWeaponInlayPanelView : CustomBehavior
     nID = inscriptionItemView.GetnID();
     bool isCanAsc = false;
     DB = null;
+    nowTypeId = inscriptionItemView.GetInfo() != null ? inscriptionItemView.GetInfo().nItemId : 0;
 
     // With nothing owned, the slot's own item list is shown as a single placeholder entry instead
     // of the owned list.
@@ -98,6 +99,11 @@ public class lightWeaponInlayPanelView : CustomBehavior
     int id = itemList[0];
     isCanCompose = false;
 
+    for (int j = 0; j < inscriptList.Count; j++)
+    {
+      inscriptList[j].gameObject.SetActive(false);
+    }
+
     if (none)
     {
       if (inscriptList.Count > 0)
@@ -110,6 +116,7 @@ public class lightWeaponInlayPanelView : CustomBehavior
         inscriptList.Add(item);
       }
 
+      item.gameObject.SetActive(true);
       item.SetInfo(id, none, false);
     }
     else
@@ -150,6 +157,7 @@ public class lightWeaponInlayPanelView : CustomBehavior
           // The arrow marks ids greater than the one in the slot; with an empty slot nowTypeId
           // stays 0 and no arrow shows.
           upArrow = nowTypeId > 0 && nowTypeId < id;
+          item.gameObject.SetActive(true);
           item.SetInfo(id, none, upArrow);
         }
       }
