@@ -234,13 +234,12 @@ public class GlodPanelView : MonoBehaviour
     //加载图片
     private void SetTexture(UITexture tex, string str)
     {
-        // Nothing loads when the target has no current texture, so a texture that was never
-        // assigned is never replaced here.
-        if (tex == null || tex.mainTexture == null || string.IsNullOrEmpty(str))
+        // Nothing loads when the target is missing or no image name is given.
+        if (tex == null || string.IsNullOrEmpty(str))
             return;
         // If the requested image is already on the texture, it is only shown and no load is
         // started.
-        if (tex.mainTexture.name == str)
+        if (tex.mainTexture != null && tex.mainTexture.name == str)
         {
             stroyIcon_tex.gameObject.AFShow();
             return;

@@ -58,12 +58,12 @@ public class materialsItemView : MonoBehaviour
 
     void SetTexture(UITexture tex, string str)
     {
-        // When the texture has no loaded mainTexture it keeps its current state, so it is not
-        // shown by this call.
-        if (tex == null || tex.mainTexture == null || String.IsNullOrEmpty(str))
+        // When the texture is missing or no picture name is given it keeps its current state, so
+        // it is not shown by this call.
+        if (tex == null || String.IsNullOrEmpty(str))
             return;
         // If the texture already has the same name, it is shown without loading again.
-        if (tex.mainTexture.name == str)
+        if (tex.mainTexture != null && tex.mainTexture.name == str)
         {
             GameObjectExpand.AFShow(tex.gameObject);
             return;
