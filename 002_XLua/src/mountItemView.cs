@@ -45,7 +45,8 @@ public class mountItemView : MonoBehaviour {
         if (item_tf.childCount > 0)
         {
             item_tf.GetChild(0).GetComponent<PubItemView>().Create(itemParam);
-            // This early return skips the exp label, so on refresh it keeps its earlier text.
+            // The exp label is set before this early return, so a refresh shows the new value.
+            addExp_lbl.text = StringHelper.BuildString("+", addExp);
             return;
         }
         else
