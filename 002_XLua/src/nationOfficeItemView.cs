@@ -114,11 +114,13 @@ public class nationOfficeItemView : MonoBehaviour
         TipParam param = new TipParam();
         param.Text = Global.GetTip("R_O_TIP");
         param.TextPivot = UIWidget.Pivot.Center;
+        ulong targetRoleId = roleId;
+        int targetOfficeId = officeId;
         param.RCallBack = () =>
         {
-            // The final argument 2 selects the dismiss action; roleId and officeId are read when
-            // the player confirms, not when the dialog opens.
-            ModelManager.Instance.Get<NationSystemPanelViewData>().Send_Office(roleId, officeId,2);
+            // The final argument 2 selects the dismiss action; roleId and officeId are taken when
+            // the dialog opens.
+            ModelManager.Instance.Get<NationSystemPanelViewData>().Send_Office(targetRoleId, targetOfficeId,2);
         };
         MsgDispatch.SendMsg(100095, param);
     }
