@@ -57,9 +57,8 @@ public class refineSuitItemView : MonoBehaviour
 				refineAttriItemView.SetGrey(true);
 				TransformExpand.AFSetXY(refineAttriItemView.transform, (float)num2, (float)num3);
 				num4++;
-				// From the third row on, every row bumps the line counter, so tiers with three or
-				// more attributes leave blank lines below them.
-				if (num5 > 0)
+				// After each second row, the line counter moves down when more rows follow.
+				if (num4 % 2 == 0 && num4 < keyValuePair.Value.Count)
 				{
 					num++;
 				}
