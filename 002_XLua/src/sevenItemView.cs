@@ -72,15 +72,20 @@ public class sevenItemView : MonoBehaviour
 			param.mZipNum = Convert.ToInt32(dB._awawrds[i]._value_y);
 			param.mLocalScale=new Vector3(0.8f,0.8f,0.8f);
 			// Existing reward children are reused by index and only missing ones are created.
-			// Surplus children from a longer earlier list are left as they are.
+			// Surplus children from a longer earlier list are hidden.
 			if(item_tf.childCount > i)
 			{
+				item_tf.GetChild(i).gameObject.SetActive(true);
 				item_tf.GetChild(i).GetComponent<PubItemView>().Create(param);
 			}
 			else
 			{
 				Global.uiMsgReceive.CreatPubItem(param);
 			}
+		}
+		for(int j=dB._awawrds.Length;j<item_tf.childCount;j++)
+		{
+			item_tf.GetChild(j).gameObject.SetActive(false);
 		}
 		item_tf.GetComponent<UIGrid>().Reposition();
 	}
