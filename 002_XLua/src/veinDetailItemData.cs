@@ -23,13 +23,15 @@ public class veinDetailItemData : MonoBehaviour
     public void SetNameAndPoint()
     {
         // 初始化  可复用
-        if (nameTfArr[0] != null) return;
+        if (nameTfArr != null && nameTfArr.Length > 0 && nameTfArr[0] != null) return;
 
         nameTfArr = new Transform[nameTf.childCount];
+        if (pointArr == null || pointArr.Length < nameTf.childCount)
+            pointArr = new GameObject[nameTf.childCount];
         for (int i = 0; i < nameTf.childCount; i++)
         {
             nameTfArr[i] = nameTf.GetChild(i);
-            // pointArr is not resized, so it must already hold at least as many slots as nameTf
+            // pointArr is only resized when it holds fewer slots than nameTf
             // has children.
             pointArr[i] = pointTf.GetChild(i).GetChild(0).gameObject;
         }
