@@ -59,15 +59,15 @@ public class warAdvanceNoticeItemView : MonoBehaviour
         warStart = false;
         warEnd = false;
         isWarIng = false;
-        // diff < 0 means now is still before startDT. warStart is therefore true while the start
-        // has not yet been reached.
+        // diff < 0 means now is still before startDT. warStart is therefore true once the start
+        // has been reached.
         int diff = DateDiff(DateTime.Now, startDT);
-        warStart = diff < 0;
+        warStart = diff >= 0;
         if (warStart)
         {
-            // This check only runs in the not-yet-started branch. Because endDT lies after startDT
-            // here, isWarIng ends up true whenever the war has not started.
-            if (DateDiff(DateTime.Now, endDT) > 0)
+            // This check only runs once the war has started. isWarIng is true while now is still
+            // before endDT.
+            if (DateDiff(DateTime.Now, endDT) < 0)
             {
                 isWarIng = true;
                 return;
