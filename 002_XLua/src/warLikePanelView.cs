@@ -371,6 +371,8 @@ public class warLikePanelView : CustomBehavior
                 // left match at index 0 reads the right side at index 1.
                 otherIndex = list.Count - i - 1;
                 rNode = list[otherIndex].nRatio;
+            } else if (list[i].sId.Equals(rNameId)) {
+                rNode = list[i].nRatio;
             }
         }
         // likeR only follows the new ratios once a side has been picked; before any pick it keeps
@@ -413,12 +415,12 @@ public class warLikePanelView : CustomBehavior
     public void SetLookOrLike(bool isCanLike) {
         Global.SetGreyRecursively(left_go, !isCanLike);
         Global.SetGreyRecursively(right_go, !isCanLike);
-        // Only when the left sprite has a collider are both colliders turned off, and this happens
-        // whatever isCanLike is; the right one is assumed to have a collider too.
+        // Only when the left sprite has a collider are both colliders set, and they are enabled
+        // only when isCanLike is true; the right one is assumed to have a collider too.
         BoxCollider leftCollider = left_go.GetComponent<UISprite>().GetComponent<BoxCollider>();
         if (leftCollider != null) {
-            leftCollider.enabled = false;
-            right_go.GetComponent<UISprite>().GetComponent<BoxCollider>().enabled = false;
+            leftCollider.enabled = isCanLike;
+            right_go.GetComponent<UISprite>().GetComponent<BoxCollider>().enabled = isCanLike;
         }
     }
 
