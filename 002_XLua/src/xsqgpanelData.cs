@@ -173,12 +173,20 @@ public class xsqgpanelData : CustomBehavior
 	}
 
 	/// <summary>
-	/// Both dictionaries are cleared before being refilled, yet the old item objects under the grid
-	/// are not removed here. A goods list holding the same ID twice makes Add throw.
+	/// Both dictionaries are cleared before being refilled, after the old item objects under the grid
+	/// are removed. A goods list holding the same ID twice makes Add throw.
 	/// </summary>
 	void CreateItem(NotifyPanelInfo info)
 	{
 		//道具
+		foreach (xsqgItemData oldItem in buyItems.Values)
+		{
+			if (oldItem != null)
+			{
+				oldItem.transform.parent = null;
+				Destroy(oldItem.gameObject);
+			}
+		}
 		buyItems.Clear();
 		buyCount.Clear();
 		for (int i = 0; i < info.goodInfo.goodList.Count; i++)
