@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids InterClient.9.cs passes through MsgDispatch or writes on the wire as CommandID.
+/// Ids InterClient.SendReceive.cs passes through MsgDispatch or writes on the wire as CommandID.
 /// C_S_DELET_EMAIL is InterMsg.InterProtocol.C_S_Delete_Mail; S_C_CHANGE_NAME is
 /// InterProtocol.S_C_ChangeName, the id the name-change listeners hear; VIEW_OPEN_PUB_BG is the
 /// id every other sender of a PubBgPrefabParam uses; the two chat messages are the keys that

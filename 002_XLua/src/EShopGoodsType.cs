@@ -1,7 +1,7 @@
 namespace ShopSystem
 {
 	/// <summary>
-	/// Values of ShopSystem.EShopGoodsType as InterClient.9.cs and its neighbours use them; callers
+	/// Values of ShopSystem.EShopGoodsType as InterClient.SendReceive.cs and its neighbours use them; callers
 	/// cast them to and from int. They are GetAppearanceID keys, as Global.cs reads the head frame
 	/// at 2000, the chat bubble at 2100 and the head icon at 2200.
 	/// </summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// Talk ids of the guild window (MSG_TYPE_GUILDSYSTEM, 33) as InterClient.8.cs routes them; callers
+/// Talk ids of the guild window (MSG_TYPE_GUILDSYSTEM, 33) as InterClient.TranslateMsg.cs routes them; callers
 /// cast them to int. Nothing in the client gives the numbers. Talk 0 of window 33 is the guild
 /// donation info UnionHallPanelData.cs reads, so these keep the order they are first met in,
 /// numbered on from 1.

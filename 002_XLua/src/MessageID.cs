@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids InterClient.5.cs passes through MsgDispatch as MessageID. Members whose handler another
+/// Ids InterClient.ItemList.cs passes through MsgDispatch as MessageID. Members whose handler another
 /// listener registers under a literal id have that id (RP_WingLianLingPanel_GwUpPanel_UpBtn
 /// 100121). Where nothing gives a number, members keep the order they are first met in, numbered
 /// upward from 2960000, above every id in use; no file sends or hears them under another number.

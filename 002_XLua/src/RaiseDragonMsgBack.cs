@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of RaiseDragonMsgBack as InterClient.8.cs and its neighbours use them; callers cast them
+/// Values of RaiseDragonMsgBack as InterClient.TranslateMsg.cs and its neighbours use them; callers cast them
 /// to and from int. Nothing in the client gives the numbers, so members keep the order they are
 /// first met in.
 /// </summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of ShopMsgBack as InterClient.8.cs and its neighbours use them; callers cast them to and
+/// Values of ShopMsgBack as InterClient.TranslateMsg.cs and its neighbours use them; callers cast them to and
 /// from int. They are the talks of the shop window 101 as ShopNewPanelView.cs reads them: 0 the shop
 /// items, 1 their update after a buy, 21 the card shop data, 22 a card shop buy; nothing gives the
 /// shop list, which keeps the order it is first met in.

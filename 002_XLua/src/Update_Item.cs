@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of Update_Item as InterClient.6.cs and its neighbours use them; callers cast them to and
+/// Values of Update_Item as InterClient.ItemCollections.cs and its neighbours use them; callers cast them to and
 /// from int. Nothing in the client gives the numbers, so members keep the order they are first met
 /// in.
 /// </summary>

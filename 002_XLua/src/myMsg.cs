@@ -1,5 +1,5 @@
 /// <summary>
-/// Talk ids of window 2009 (MessageTypes.MSG_2009) that InterClient.8.cs switches on. Nothing in the
+/// Talk ids of window 2009 (MessageTypes.MSG_2009) that InterClient.TranslateMsg.cs switches on. Nothing in the
 /// client gives their numbers. Window 2009 already carries talk ids 2, 15 to 19, 26 to 30 and 100
 /// (handled there and in KillrecordLogic.cs, Setting3DEffectView.cs, P_FlyUpRoadPanelData.cs and
 /// UIMsgReceive), and these must not collide with them, so they keep the order they are first met in,

@@ -1,5 +1,5 @@
 /// <summary>
-/// Talk ids InterClient.8.cs compares and switches on, for the windows that name no enum of their own
+/// Talk ids InterClient.TranslateMsg.cs compares and switches on, for the windows that name no enum of their own
 /// (wonderful activity, upgrade lottery, sacred beast, the instance dungeons, boss, the horse, wing,
 /// fazhen and trace systems, material, guild boss and guild war, realm boss, escort, fly info). The
 /// escort item data is 1: the escort switch lists it first and goes on with bare 2 to 6. Nothing gives

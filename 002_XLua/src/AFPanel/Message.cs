@@ -1,7 +1,7 @@
 namespace AFPanel
 {
 	/// <summary>
-	/// Values of AFPanel.Message as InterClient.8.cs and its neighbours use them; callers cast them to
+	/// Values of AFPanel.Message as InterClient.TranslateMsg.cs and its neighbours use them; callers cast them to
 	/// and from int. Nothing in the client gives the numbers, so members keep the order they are first
 	/// met in.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace AfBase
 {
 	/// <summary>
-	/// Talk ids of the soul (MSG_TYPE_SOUL) window as InterClient.8.cs routes them; callers cast
+	/// Talk ids of the soul (MSG_TYPE_SOUL) window as InterClient.TranslateMsg.cs routes them; callers cast
 	/// them to int. Nothing in the client gives the numbers, so members keep the order they are
 	/// first met in.
 	/// </summary>

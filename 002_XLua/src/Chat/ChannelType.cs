@@ -1,7 +1,7 @@
 namespace Chat
 {
 	/// <summary>
-	/// Values of Chat.ChannelType as InterClient.9.cs and its neighbours use them: the channel numbers a
+	/// Values of Chat.ChannelType as InterClient.SendReceive.cs and its neighbours use them: the channel numbers a
 	/// chat line's showTypes hold, as ChatMessage.FreshRecieveMessage adds them and ChatPanelLogic compares
 	/// them with its NewChatType channel (1 the world).
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace CrossBoss
 {
 	/// <summary>
-	/// Values of CrossBoss.Message as InterClient.8.cs and its neighbours use them; callers cast them
+	/// Values of CrossBoss.Message as InterClient.TranslateMsg.cs and its neighbours use them; callers cast them
 	/// to and from int. Nothing in the client gives the numbers, so members keep the order they are
 	/// first met in.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace DengJiLB
 {
 	/// <summary>
-	/// Values of DengJiLB.Message as InterClient.8.cs and its neighbours use them: the talks of the
+	/// Values of DengJiLB.Message as InterClient.TranslateMsg.cs and its neighbours use them: the talks of the
 	/// level gift window 51 as DengJiLiBaoLogic.cs reads them, 1 all level states, 2 one level's state.
 	/// </summary>
 	public enum Message

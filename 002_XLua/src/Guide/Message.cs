@@ -1,7 +1,7 @@
 namespace Guide
 {
 	/// <summary>
-	/// Values of Guide.Message as InterClient.8.cs and its neighbours use them. Nothing in the client
+	/// Values of Guide.Message as InterClient.TranslateMsg.cs and its neighbours use them. Nothing in the client
 	/// gives the numbers, so members keep the order they are first met in.
 	/// </summary>
 	public enum Message

@@ -1,7 +1,7 @@
 namespace PowerBoss
 {
 	/// <summary>
-	/// Values of PowerBoss.Message as InterClient.8.cs and its neighbours use them. Nothing in the
+	/// Values of PowerBoss.Message as InterClient.TranslateMsg.cs and its neighbours use them. Nothing in the
 	/// client gives the numbers, so members keep the order they are first met in.
 	/// </summary>
 	public enum Message

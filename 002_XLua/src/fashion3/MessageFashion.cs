@@ -1,7 +1,7 @@
 namespace fashion3
 {
 	/// <summary>
-	/// Talk ids of the fashion (MSG_TYPE_FASHION) window as InterClient.8.cs routes them; callers
+	/// Talk ids of the fashion (MSG_TYPE_FASHION) window as InterClient.TranslateMsg.cs routes them; callers
 	/// cast them to int. Nothing in the client gives the numbers, so members keep the order they
 	/// are first met in.
 	/// </summary>

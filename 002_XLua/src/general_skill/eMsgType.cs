@@ -1,7 +1,7 @@
 namespace general_skill
 {
 	/// <summary>
-	/// Talk ids of the skill (MSG_TYPE_SKILL) window as InterClient.8.cs routes them; callers cast
+	/// Talk ids of the skill (MSG_TYPE_SKILL) window as InterClient.TranslateMsg.cs routes them; callers cast
 	/// them to int. Nothing in the client gives the numbers, so members keep the order they are
 	/// first met in.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace hot_spring
 {
 	/// <summary>
-	/// Talk ids of the hot spring (MSG_RESORT) window as InterClient.8.cs routes them; callers cast
+	/// Talk ids of the hot spring (MSG_RESORT) window as InterClient.TranslateMsg.cs routes them; callers cast
 	/// them to int. Nothing in the client gives the numbers, so members keep the order they are
 	/// first met in.
 	/// </summary>

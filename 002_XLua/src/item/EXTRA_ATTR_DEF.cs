@@ -1,7 +1,7 @@
 namespace item
 {
 	/// <summary>
-	/// Values of item.EXTRA_ATTR_DEF as InterClient.6.cs and its neighbours use them. Nothing in the
+	/// Values of item.EXTRA_ATTR_DEF as InterClient.ItemCollections.cs and its neighbours use them. Nothing in the
 	/// client gives the numbers, so members keep the order they are first met in.
 	/// </summary>
 	public enum EXTRA_ATTR_DEF

@@ -1,7 +1,7 @@
 namespace mr_and_gossip
 {
 	/// <summary>
-	/// Talk ids of the gossip (MSG_TYPE_GOSSIP) window as InterClient.8.cs routes them; callers
+	/// Talk ids of the gossip (MSG_TYPE_GOSSIP) window as InterClient.TranslateMsg.cs routes them; callers
 	/// cast them to int. Nothing in the client gives the numbers, so members keep the order they
 	/// are first met in.
 	/// </summary>

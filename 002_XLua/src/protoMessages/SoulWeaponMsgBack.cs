@@ -1,7 +1,7 @@
 namespace protoMessages
 {
 	/// <summary>
-	/// Values of protoMessages.SoulWeaponMsgBack as InterClient.8.cs and its neighbours use them.
+	/// Values of protoMessages.SoulWeaponMsgBack as InterClient.TranslateMsg.cs and its neighbours use them.
 	/// Nothing in the client gives the numbers, so members keep the order they are first met in.
 	/// </summary>
 	public enum SoulWeaponMsgBack

@@ -1,7 +1,7 @@
 namespace treasureMapNamespace
 {
 	/// <summary>
-	/// Values of treasureMapNamespace.MessageTreasureMap as InterClient.8.cs and its neighbours use
+	/// Values of treasureMapNamespace.MessageTreasureMap as InterClient.TranslateMsg.cs and its neighbours use
 	/// them. Nothing in the client gives the numbers, so members keep the order they are first met in.
 	/// </summary>
 	public enum MessageTreasureMap

@@ -1,7 +1,7 @@
 namespace trump
 {
 	/// <summary>
-	/// Talk ids of the normal shen bing window (MSG_normal_SHenBing) as InterClient.8.cs routes
+	/// Talk ids of the normal shen bing window (MSG_normal_SHenBing) as InterClient.TranslateMsg.cs routes
 	/// them; callers cast them to int. Nothing in the client gives the numbers. That switch also
 	/// takes innate_skill.eMsgType.MSG_S2C_ALL_INNATE_SKILL_INFO (1) and a bare 2, and its talk ids
 	/// must not collide, so these keep the order they are first met in, numbered on from 3, past

@@ -1,7 +1,7 @@
 namespace xree
 {
 	/// <summary>
-	/// Talk ids of the MSG_JIUDAGE window as InterClient.8.cs routes them; callers cast them to
+	/// Talk ids of the MSG_JIUDAGE window as InterClient.TranslateMsg.cs routes them; callers cast them to
 	/// int. Nothing in the client gives the numbers, so members keep the order they are first met
 	/// in.
 	/// </summary>
