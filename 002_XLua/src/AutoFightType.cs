@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of AutoFightType as UIMsgReceive.3.cs and its neighbours use them; callers cast them to
+/// Values of AutoFightType as UIMsgReceive.ScriptMessages.cs and its neighbours use them; callers cast them to
 /// and from int. Nothing in the client gives the numbers, so members keep the order they are first
 /// met in.
 /// </summary>

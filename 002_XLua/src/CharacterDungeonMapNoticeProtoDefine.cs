@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as CharacterDungeonMapNoticeProtoDefine: the
+/// Ids UIMsgReceive.UIEvents.cs passes through MsgDispatch as CharacterDungeonMapNoticeProtoDefine: the
 /// server's message number (InterProtocol.S_C_Monster_Dead_Effect_Ntfy 1090).
 /// </summary>
 public enum CharacterDungeonMapNoticeProtoDefine

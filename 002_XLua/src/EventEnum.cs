@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.7.cs passes through MsgDispatch as EventEnum. NET_RECONNECT is
+/// Ids UIMsgReceive.NetworkOutage.cs passes through MsgDispatch as EventEnum. NET_RECONNECT is
 /// LocalMsgType.DISCONNECT_AND_RECONNECT, the name its sender logs. UI_TIPS is 100095: sent with a
 /// TipParam, like every literal sender of 100095.
 /// </summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as GuildMailProtoDefine: the mail replies'
+/// Ids UIMsgReceive.UIEvents.cs passes through MsgDispatch as GuildMailProtoDefine: the mail replies'
 /// server numbers InterClient dispatches (InterProtocol cNotifyNewMail 1001, cResMail 1005,
 /// cResMailTitle 1007; CSON and CSOF both name the mail-title reply).
 /// </summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as LoginProtoDefine: the server's message
+/// Ids UIMsgReceive.UIEvents.cs passes through MsgDispatch as LoginProtoDefine: the server's message
 /// number (InterProtocol.cNotifySessionClosed 17, which AFSocket also sends with the reason).
 /// </summary>
 public enum LoginProtoDefine

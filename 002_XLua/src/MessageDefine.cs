@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as MessageDefine. Each member has the number
+/// Ids UIMsgReceive.UIEvents.cs passes through MsgDispatch as MessageDefine. Each member has the number
 /// its senders use: the LocalMsgType id of the same message (MSG_LOADCHAR is SELECTCHARACTERPANEL
 /// 100059, MSG_OPENLOGINPANEL is LOGINPANEL 100057, ...), a literal id (MSG_CREATENPCTALK 704,
 /// MSG_CONNECT_AGAIN 100232 from AFSocket) or, for MSG_TIPSVIP_OPEN, 100095: sent with a TipParam,

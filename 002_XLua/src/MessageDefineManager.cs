@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of MessageDefineManager as UIMsgReceive.3.cs and its neighbours use them; callers cast
+/// Values of MessageDefineManager as UIMsgReceive.ScriptMessages.cs and its neighbours use them; callers cast
 /// them to and from int. Nothing in the client gives the numbers, so members keep the order they
 /// are first met in.
 /// </summary>

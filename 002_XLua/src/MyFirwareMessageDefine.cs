@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as MyFirwareMessageDefine: the LocalMsgType ids
+/// Ids UIMsgReceive.UIEvents.cs passes through MsgDispatch as MyFirwareMessageDefine: the LocalMsgType ids
 /// of the same messages (SHOW_FULI_PANEL, SHOW_CHAO_ZHI_PANEL).
 /// </summary>
 public enum MyFirwareMessageDefine

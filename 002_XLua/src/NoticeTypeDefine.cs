@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as NoticeTypeDefine: the server's message
+/// Ids UIMsgReceive.UIEvents.cs passes through MsgDispatch as NoticeTypeDefine: the server's message
 /// numbers InterClient dispatches (InterProtocol cNotGuildStateChange 800, cNotifyAlert 182,
 /// cNotifyPlayerTalk 194, cNotifyLevelChange 179, cNotifyGameMoneyChange 175) or the id other
 /// listeners of the same handler use (AnnounceAttributeChange 100098).

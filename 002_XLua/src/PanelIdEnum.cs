@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of PanelIdEnum as UIMsgReceive.2.cs and its neighbours use them; callers cast them to and
+/// Values of PanelIdEnum as UIMsgReceive.UIEvents.cs and its neighbours use them; callers cast them to and
 /// from int. Nothing in the client gives the numbers, so members keep the order they are first met
 /// in.
 /// </summary>

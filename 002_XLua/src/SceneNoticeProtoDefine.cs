@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids UIMsgReceive.2.cs passes through MsgDispatch as SceneNoticeProtoDefine. Members whose
+/// Ids UIMsgReceive.UIEvents.cs passes through MsgDispatch as SceneNoticeProtoDefine. Members whose
 /// handler another listener registers under a literal id have that id (S_Scene_Leave 1073).
 /// </summary>
 public enum SceneNoticeProtoDefine

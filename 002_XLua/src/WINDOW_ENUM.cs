@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of WINDOW_ENUM as UIMsgReceive.4.cs and its neighbours use them; callers cast them to and
+/// Values of WINDOW_ENUM as UIMsgReceive.CommonLuaMsg.cs and its neighbours use them; callers cast them to and
 /// from int. Nothing in the client gives the numbers, so members keep the order they are first met
 /// in.
 /// </summary>

@@ -1,7 +1,7 @@
 namespace GlobalEnum
 {
 	/// <summary>
-	/// Values of GlobalEnum.SPECIAL_PANEL_ID as UIMsgReceive.4.cs and its neighbours use them; callers
+	/// Values of GlobalEnum.SPECIAL_PANEL_ID as UIMsgReceive.CommonLuaMsg.cs and its neighbours use them; callers
 	/// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
 	/// they are first met in.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace InterMsg
 {
 	/// <summary>
-	/// Values of InterMsg.TaskState as UIMsgReceive.5.cs and its neighbours use them. Nothing in the
+	/// Values of InterMsg.TaskState as UIMsgReceive.Panels.cs and its neighbours use them. Nothing in the
 	/// client gives the numbers, so members keep the order they are first met in.
 	/// </summary>
 	public enum TaskState
