@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of eHelpPanelContent as FBTipCtrlLogic.2.cs and its neighbours use them. Nothing in the
+/// Values of eHelpPanelContent as FBTipCtrlLogic.Lifecycle.cs and its neighbours use them. Nothing in the
 /// client gives the numbers, so members keep the order they are first met in.
 /// </summary>
 public enum eHelpPanelContent
