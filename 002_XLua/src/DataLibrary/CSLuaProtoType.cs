@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of CSLuaProtoType as CardSystemViewData.2.cs and its neighbours use them; callers cast
+/// Values of CSLuaProtoType as CardSystemViewData.Requests.cs and its neighbours use them; callers cast
 /// them to and from int. Nothing in the client gives the numbers, so members keep the order they
 /// are first met in.
 /// </summary>
