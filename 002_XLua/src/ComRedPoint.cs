@@ -4,7 +4,7 @@
 public class ComRedPoint
 {
 	/// <summary>
-	/// Values of ComRedPoint.ComRedPointEnum as FourSystemEquipPanelData.2.cs and its neighbours use
+	/// Values of ComRedPoint.ComRedPointEnum as FourSystemEquipPanelData.cs and its neighbours use
 	/// them. Nothing in the client gives the numbers, so members keep the order they are first met in.
 	/// </summary>
 	public enum ComRedPointEnum

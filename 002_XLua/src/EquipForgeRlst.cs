@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of EquipForgeRlst as FourSystemEquipPanelData.2.cs and its neighbours use them; callers
+/// Values of EquipForgeRlst as FourSystemEquipPanelData.cs and its neighbours use them; callers
 /// cast them to and from int. Nothing in the client gives the numbers, so members keep the order
 /// they are first met in.
 /// </summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of PlayerSystemEqpMgrID as FourSystemEquipPanelData.2.cs and its neighbours use them.
+/// Values of PlayerSystemEqpMgrID as FourSystemEquipPanelData.cs and its neighbours use them.
 /// Nothing in the client gives the numbers, so members keep the order they are first met in.
 /// </summary>
 public static class PlayerSystemEqpMgrID

@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids FourSystemEquipPanelData.2.cs passes through MsgDispatch as UIMsgID. Members whose handler
+/// Ids FourSystemEquipPanelData.cs passes through MsgDispatch as UIMsgID. Members whose handler
 /// another listener registers under a literal id have that id (eOpenCommonWindow 219, WorldLeaveMap
 /// 1073, BuffWordPlay LocalMsgType.PLAY_BUFF_WORD 100164; the big-event messages are the ids their
 /// listeners use: BigNewStart UPDATABIGNEW 100242, BigNewShowHappen 100253, BigNewEnd 100252).

@@ -1,5 +1,5 @@
 /// <summary>
-/// Values of eSYSTEM_ID as FourSystemEquipPanelData.2.cs and its neighbours use them. Nothing in
+/// Values of eSYSTEM_ID as FourSystemEquipPanelData.cs and its neighbours use them. Nothing in
 /// the client gives the numbers, so members keep the order they are first met in.
 /// </summary>
 public static class eSYSTEM_ID
