@@ -1,5 +1,5 @@
 /// <summary>
-/// Ids TreasureMapView.cs passes through MsgDispatch as GameMsgDef. GM_PUBBG_SHOW is 100202: sent
+/// Ids TreasureMapPanelData.cs passes through MsgDispatch as GameMsgDef. GM_PUBBG_SHOW is 100202: sent
 /// with a PubBgPrefabParam, like every literal sender of 100202. GM_SHOW_COMMON_ITEM is 100017:
 /// sent with a UtilItemParam, like every literal sender of 100017. GM_SHOW_TREASURETIP is 100203:
 /// sent with a typeId/num dictionary, like every literal sender of 100203.
