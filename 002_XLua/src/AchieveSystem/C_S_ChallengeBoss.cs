@@ -6,7 +6,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// Starts the boss challenge of a page (TargetPanelLogic, message 4); pageid is the page, not a
 	/// boss. No file of the program gives the field's tag number, so pageid carries no ProtoMember
-	/// here and is not written to the wire until the number is known.
+	/// here and is not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_ChallengeBoss")]
 	public class C_S_ChallengeBoss : IExtensible

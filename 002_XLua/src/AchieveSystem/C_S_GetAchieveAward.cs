@@ -6,7 +6,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// Claims the award of one achievement (TargetPanelLogic, message 3). No file of the program
 	/// gives the field's tag number, so AchieveID carries no ProtoMember here and is not written to
-	/// the wire until the number is known.
+	/// the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_GetAchieveAward")]
 	public class C_S_GetAchieveAward : IExtensible

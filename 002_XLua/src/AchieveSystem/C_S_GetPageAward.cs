@@ -5,8 +5,7 @@ namespace AchieveSystem
 {
 	/// <summary>
 	/// Claims the award of a whole page (TargetPanelLogic, message 5). No file of the program gives
-	/// the field's tag number, so pageid carries no ProtoMember here and is not written to the wire
-	/// until the number is known.
+	/// the field's tag number, so pageid carries no ProtoMember here and is not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_GetPageAward")]
 	public class C_S_GetPageAward : IExtensible

@@ -6,7 +6,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// Asks for the achievements of one page (TargetPanelLogic, message 2). No file of the program
 	/// gives the field's tag number, so pageid carries no ProtoMember here and is not written to the
-	/// wire until the number is known.
+	/// wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_ReqSinglePage")]
 	public class C_S_ReqSinglePage : IExtensible

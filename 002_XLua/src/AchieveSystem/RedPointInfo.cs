@@ -6,7 +6,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// One page's red point in S_C_PageLabelRedPoint: the page id and how many of its awards can be
 	/// claimed (num > 0 lights the tab). No file of the program gives the tag numbers, so the fields
-	/// carry no ProtoMember and stay at their defaults after a decode until the numbers are known.
+	/// carry no ProtoMember and stay at their defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"RedPointInfo")]
 	public class RedPointInfo : IExtensible

@@ -7,7 +7,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// Red points of the achievement page tabs, decoded by TargetPanelLogic.UpdateRedPointData. No
 	/// file of the program gives the list's tag number, so RedPointList carries no ProtoMember and is
-	/// empty after a decode until the number is known.
+	/// empty after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_PageLabelRedPoint")]
 	public class S_C_PageLabelRedPoint : IExtensible

@@ -7,7 +7,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// Changes to the achievements shown as targets in the task list (MiniTaskPanelLogic,
 	/// MiniTaskControllerData). No file of the program gives the list's tag number, so displayList
-	/// carries no ProtoMember until it is known.
+	/// carries no ProtoMember.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_TaskDisplayAch")]
 	public class S_C_TaskDisplayAch : IExtensible

@@ -7,7 +7,7 @@ namespace AchieveSystem
 	/// State of a page's boss challenge button, read by
 	/// TargetPanelData.Recieve_UpdateCurPageBtnState. bossState has the meaning of
 	/// S_C_Achievesystem.bossState. No file of the program gives the tag numbers, so the fields carry
-	/// no ProtoMember until the numbers are known.
+	/// no ProtoMember.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_UpdatePageState")]
 	public class S_C_UpdatePageState : IExtensible

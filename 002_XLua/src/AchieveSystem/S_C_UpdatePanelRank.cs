@@ -6,7 +6,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// The player's rank on the achievement panel, decoded by TargetPanelLogic.UpdatePanelRank. No
 	/// file of the program gives the field's tag number, so rank carries no ProtoMember and reads 0
-	/// after a decode until the number is known.
+	/// after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_UpdatePanelRank")]
 	public class S_C_UpdatePanelRank : IExtensible

@@ -6,8 +6,7 @@ namespace AchieveSystem
 	/// <summary>
 	/// One achievement shown as a target in the task list. flag tells the change: 1 adds the entry, 2
 	/// removes it, any other value updates it; exp is the progress, a long like S_C_AchieveInfo.exp.
-	/// No file of the program gives the tag numbers, so the fields carry no ProtoMember until they
-	/// are known.
+	/// No file of the program gives the tag numbers, so the fields carry no ProtoMember.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"TaskDisplayAchInfo")]
 	public class TaskDisplayAchInfo : IExtensible

@@ -8,8 +8,7 @@ namespace CareerFirstRecharge
     /// One day of the first-recharge rewards in s_c_get_base_data.infos: day id (from 1), the day
     /// and button captions, the claim state (0 not reached, 1 claimable, 2 claimed), the model or
     /// picture to show and the rewards. No file of the program gives the tag numbers, so the
-    /// fields carry no ProtoMember and stay at their defaults after a decode until the numbers are
-    /// known.
+    /// fields carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"dayAward")]
     public class dayAward : IExtensible

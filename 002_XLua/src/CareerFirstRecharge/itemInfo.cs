@@ -7,7 +7,7 @@ namespace CareerFirstRecharge
     /// One reward of a first-recharge day: the item (CommonSpace.ItemNode) and an optional label;
     /// labelled rewards are shown in the upper grid of schlpanelData. No file of the program gives
     /// the tag numbers, so the fields carry no ProtoMember and stay at their defaults after a
-    /// decode until the numbers are known.
+    /// decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"itemInfo")]
     public class itemInfo : IExtensible

@@ -6,7 +6,7 @@ namespace ChangeName
     /// <summary>
     /// Asks to rename the player (change_name message 100): the new name and the kind of rename
     /// (tp 2 is the free one offered at login). No file of the program gives the tag numbers, so
-    /// the fields carry no ProtoMember and are not written to the wire until they are known.
+    /// the fields carry no ProtoMember and are not written to the wire.
     /// </summary>
     [Serializable, ProtoContract(Name = @"c_s_change_name")]
     public class c_s_change_name : IExtensible

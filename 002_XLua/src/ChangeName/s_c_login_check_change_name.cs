@@ -6,7 +6,7 @@ namespace ChangeName
     /// <summary>
     /// Sent at login; res 1 means the player must pick a new name, and InterClient then opens the
     /// rename panel. No file of the program gives the field's tag number, so res carries no
-    /// ProtoMember and reads 0 after a decode until it is known.
+    /// ProtoMember and reads 0 after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"s_c_login_check_change_name")]
     public class s_c_login_check_change_name : IExtensible

@@ -6,8 +6,7 @@ namespace ChangeStronger
     /// <summary>
     /// One entry of the "become stronger" data: nType is the BecomeStrong_infoDB id it belongs to
     /// and nValue the player's power in it. No file of the program gives the tag numbers, so the
-    /// fields carry no ProtoMember and stay at their defaults after a decode until the numbers are
-    /// known.
+    /// fields carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"ChangeStrongerInfo")]
     public class ChangeStrongerInfo : IExtensible

@@ -7,7 +7,7 @@ namespace ChangeStronger
     /// <summary>
     /// All "become stronger" entries, decoded by ChangeStrongerLogic.UpdateChangeStrongerAllData.
     /// No file of the program gives the list's tag number, so list carries no ProtoMember and is
-    /// empty after a decode until the number is known.
+    /// empty after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"S_C_ChangeStrongeData")]
     public class S_C_ChangeStrongeData : IExtensible

@@ -6,8 +6,7 @@ namespace Country
     /// <summary>
     /// One nation on the change-nation panel: its id (cid, from 1), its state, the leading guild's
     /// name and how many players joined it today. No file of the program gives the tag numbers, so
-    /// the fields carry no ProtoMember and stay at their defaults after a decode until the numbers
-    /// are known.
+    /// the fields carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"ChangeCountryNode")]
     public class ChangeCountryNode : IExtensible

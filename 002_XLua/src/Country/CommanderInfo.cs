@@ -6,8 +6,7 @@ namespace Country
     /// <summary>
     /// The nation's commander in s_c_country_base_data and s_c_country_appointment_office; a
     /// roleId of 0 means the post is empty. No file of the program gives the tag numbers, so the
-    /// fields carry no ProtoMember and stay at their defaults after a decode until the numbers are
-    /// known.
+    /// fields carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"CommanderInfo")]
     public class CommanderInfo : IExtensible

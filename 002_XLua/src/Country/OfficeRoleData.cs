@@ -7,8 +7,7 @@ namespace Country
     /// One office holder in the officeList of s_c_country_base_data and
     /// s_c_country_appointment_office: role id, name, office id, online flag, join time and the
     /// gender, job, clothes and weapon its model is shown with. No file of the program gives the
-    /// tag numbers, so the fields carry no ProtoMember and stay at their defaults after a decode
-    /// until the numbers are known.
+    /// tag numbers, so the fields carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"OfficeRoleData")]
     public class OfficeRoleData : IExtensible

@@ -7,8 +7,7 @@ namespace Country
     /// One guard of the nation in the soldierList of s_c_country_base_data and
     /// s_c_country_appointment_office: role id, name, office, guild, online flag (compared with
     /// SodierOnlineEnum) and join time. No file of the program gives the tag numbers, so the
-    /// fields carry no ProtoMember and stay at their defaults after a decode until the numbers are
-    /// known.
+    /// fields carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"SodierInfo")]
     public class SodierInfo : IExtensible

@@ -5,8 +5,7 @@ namespace Country
 {
     /// <summary>
     /// Asks to move to another nation (Country message 201). No file of the program gives the
-    /// field's tag number, so targetCId carries no ProtoMember and is not written to the wire
-    /// until it is known.
+    /// field's tag number, so targetCId carries no ProtoMember and is not written to the wire.
     /// </summary>
     [Serializable, ProtoContract(Name = @"c_s_country_change")]
     public class c_s_country_change : IExtensible

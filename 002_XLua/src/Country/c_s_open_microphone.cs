@@ -6,7 +6,7 @@ namespace Country
     /// <summary>
     /// Takes (tp 1) or releases (other tp) the microphone of a voice channel (Country message
     /// 162). No file of the program gives the tag numbers, so the fields carry no ProtoMember and
-    /// are not written to the wire until they are known.
+    /// are not written to the wire.
     /// </summary>
     [Serializable, ProtoContract(Name = @"c_s_open_microphone")]
     public class c_s_open_microphone : IExtensible

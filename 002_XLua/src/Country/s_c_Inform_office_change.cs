@@ -6,7 +6,7 @@ namespace Country
     /// <summary>
     /// Another player's new office (srcId is the role id), decoded by
     /// NationSystemPanelViewData.UpdateOtherPlayerOfficeId. No file of the program gives the tag
-    /// numbers, so the fields carry no ProtoMember until they are known.
+    /// numbers, so the fields carry no ProtoMember.
     /// </summary>
     [Serializable, ProtoContract(Name = @"s_c_Inform_office_change")]
     public class s_c_Inform_office_change : IExtensible

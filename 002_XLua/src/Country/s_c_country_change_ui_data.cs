@@ -7,7 +7,7 @@ namespace Country
     /// <summary>
     /// Content of the change-nation panel, decoded by NationSystemPanelViewData.Open_ChangeInfo.
     /// No file of the program gives the list's tag number, so countryList carries no ProtoMember
-    /// and is empty after a decode until the number is known.
+    /// and is empty after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"s_c_country_change_ui_data")]
     public class s_c_country_change_ui_data : IExtensible

@@ -6,7 +6,7 @@ namespace Country
     /// <summary>
     /// The player's own new office, decoded by NationSystemPanelViewData.Update_MyOfficeId. No
     /// file of the program gives the field's tag number, so newOffice carries no ProtoMember and
-    /// reads 0 after a decode until it is known.
+    /// reads 0 after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"s_c_office_change")]
     public class s_c_office_change : IExtensible

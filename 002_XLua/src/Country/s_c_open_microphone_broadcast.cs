@@ -6,7 +6,7 @@ namespace Country
     /// <summary>
     /// Who took (tp 1) or released the microphone of a voice channel (2 guild, 9 nation), decoded
     /// by NationSystemPanelViewData.Update_GrabMicrophone. No file of the program gives the tag
-    /// numbers, so the fields carry no ProtoMember until they are known.
+    /// numbers, so the fields carry no ProtoMember.
     /// </summary>
     [Serializable, ProtoContract(Name = @"s_c_open_microphone_broadcast")]
     public class s_c_open_microphone_broadcast : IExtensible

@@ -8,7 +8,7 @@ namespace HousePet
     /// One owned house pet: id (0 or less when not owned), level, experience, stars, battle (1 when
     /// deployed) and its qualifications. The callers create it empty and add to tab, so the list is
     /// never null. No file of the program gives the tag numbers, so the fields carry no ProtoMember
-    /// and stay at their defaults after a decode until the numbers are known.
+    /// and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"HousePetInfo")]
     public class HousePetInfo : IExtensible

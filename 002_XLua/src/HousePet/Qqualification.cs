@@ -6,7 +6,7 @@ namespace HousePet
     /// <summary>
     /// One qualification of a house pet: the attribute id and its value (HousePetInfo.tab,
     /// s_c_housePet_refine.tab). No file of the program gives the tag numbers, so the fields carry
-    /// no ProtoMember and stay at their defaults after a decode until the numbers are known.
+    /// no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"Qqualification")]
     public class Qqualification : IExtensible

@@ -7,7 +7,7 @@ namespace HousePet
     /// <summary>
     /// The player's house pets, decoded by PetSystemViewData and sent as "Pet_OpenInfo". No file
     /// of the program gives the list's tag number, so list carries no ProtoMember and is empty
-    /// after a decode until the number is known.
+    /// after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"s_c_housePet_base_data")]
     public class s_c_housePet_base_data : IExtensible

@@ -7,7 +7,7 @@ namespace IconOpen
     /// <summary>
     /// The full list of blinking function icons (UIMsgReceive, icon message 2); it replaces the
     /// earlier set. No file of the program gives the list's tag number, so tabIconid carries no
-    /// ProtoMember and is empty after a decode until it is known.
+    /// ProtoMember and is empty after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"IconBlink")]
     public class IconBlink : IExtensible

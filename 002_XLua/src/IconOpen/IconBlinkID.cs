@@ -6,7 +6,7 @@ namespace IconOpen
     /// <summary>
     /// One function icon that should blink (UIMsgReceive, icon message 3, and the entries of
     /// IconBlink). No file of the program gives the field's tag number, so nIconid carries no
-    /// ProtoMember and reads 0 after a decode until it is known.
+    /// ProtoMember and reads 0 after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"IconBlinkID")]
     public class IconBlinkID : IExtensible

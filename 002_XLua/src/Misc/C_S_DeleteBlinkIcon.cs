@@ -5,8 +5,7 @@ namespace Misc
 {
 	/// <summary>
 	/// Stops the opening effect of a function icon (misc message 121). No file of the program gives
-	/// the field's tag number, so nIconId carries no ProtoMember and is not written to the wire until
-	/// it is known.
+	/// the field's tag number, so nIconId carries no ProtoMember and is not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_DeleteBlinkIcon")]
 	public class C_S_DeleteBlinkIcon : IExtensible

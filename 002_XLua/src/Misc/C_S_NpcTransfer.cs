@@ -5,8 +5,7 @@ namespace Misc
 {
 	/// <summary>
 	/// Asks an NPC driver to carry the player to a map (misc message 115). No file of the program
-	/// gives the tag numbers, so the fields carry no ProtoMember and are not written to the wire
-	/// until they are known.
+	/// gives the tag numbers, so the fields carry no ProtoMember and are not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_NpcTransfer")]
 	public class C_S_NpcTransfer : IExtensible

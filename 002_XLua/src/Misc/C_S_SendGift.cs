@@ -5,7 +5,7 @@ namespace Misc
 {
 	/// <summary>
 	/// Sends a gift to the anchor (misc message 120). No file of the program gives the tag numbers,
-	/// so the fields carry no ProtoMember and are not written to the wire until they are known.
+	/// so the fields carry no ProtoMember and are not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_SendGift")]
 	public class C_S_SendGift : IExtensible

@@ -5,8 +5,7 @@ namespace Misc
 {
 	/// <summary>
 	/// Claims the reward of one function preview entry (misc message 106). No file of the program
-	/// gives the field's tag number, so id carries no ProtoMember and is not written to the wire
-	/// until it is known.
+	/// gives the field's tag number, so id carries no ProtoMember and is not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"Msg_C_S_Get_SystemOpen_Award")]
 	public class Msg_C_S_Get_SystemOpen_Award : IExtensible

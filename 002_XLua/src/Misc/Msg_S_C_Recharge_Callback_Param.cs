@@ -6,7 +6,7 @@ namespace Misc
 	/// <summary>
 	/// The extras text a recharge callback passes back to the SDK (InterClient,
 	/// RechargeCallbackParam). No file of the program gives the field's tag number, so param carries
-	/// no ProtoMember and reads null after a decode until it is known.
+	/// no ProtoMember and reads null after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"Msg_S_C_Recharge_Callback_Param")]
 	public class Msg_S_C_Recharge_Callback_Param : IExtensible

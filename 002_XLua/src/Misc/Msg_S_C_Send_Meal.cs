@@ -7,7 +7,7 @@ namespace Misc
 	/// The story stamina meal (misc talk 10, read by StorylineProxy and kept by StorylineManager):
 	/// state 0 when none is ready, index into meal_configDB, and getAwardRes 1 while its reward is
 	/// unclaimed. No file of the program gives the tag numbers, so the fields carry no ProtoMember
-	/// and stay at their defaults after a decode until the numbers are known.
+	/// and stay at their defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"Msg_S_C_Send_Meal")]
 	public class Msg_S_C_Send_Meal : IExtensible

@@ -7,8 +7,7 @@ namespace Misc
 	/// <summary>
 	/// The reward states of the function preview entries, decoded by
 	/// FunctionPreviewPanelLogic.ReceiveFunctionPreviewInfos. No file of the program gives the list's
-	/// tag number, so stateList carries no ProtoMember and is empty after a decode until the number
-	/// is known.
+	/// tag number, so stateList carries no ProtoMember and is empty after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"Msg_S_C_SystemOpen_Award_State")]
 	public class Msg_S_C_SystemOpen_Award_State : IExtensible

@@ -7,8 +7,7 @@ namespace Misc
 	/// <summary>
 	/// A guild flag of the siege event changed (nType 1: under attack), on map sMapId, with text
 	/// parameters in sParam; decoded by BangPaiActivityPanelLogic. No file of the program gives the
-	/// tag numbers, so the fields carry no ProtoMember and stay at their defaults after a decode
-	/// until the numbers are known.
+	/// tag numbers, so the fields carry no ProtoMember and stay at their defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_GCLDFlagAttacked")]
 	public class S_C_GCLDFlagAttacked : IExtensible

@@ -6,7 +6,7 @@ namespace Misc
 	/// <summary>
 	/// Answer to C_S_SendGift, decoded by AnchorSystemViewData.Result_SendSucc. No file of the
 	/// program gives the field's tag number, so bSuccess carries no ProtoMember and reads false after
-	/// a decode until it is known.
+	/// a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_SendGift")]
 	public class S_C_SendGift : IExtensible

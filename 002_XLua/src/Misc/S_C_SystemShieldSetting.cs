@@ -7,7 +7,7 @@ namespace Misc
 	/// <summary>
 	/// The player's shield settings (misc talk 18, read by Setting3DEffectView). No file of the
 	/// program gives the list's tag number, so list carries no ProtoMember and is empty after a
-	/// decode until the number is known.
+	/// decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_SystemShieldSetting")]
 	public class S_C_SystemShieldSetting : IExtensible

@@ -6,7 +6,7 @@ namespace Misc
 	/// <summary>
 	/// Whether the nation events open today (nFlag 1 yes), misc talk 16 in InterClient. No file of
 	/// the program gives the field's tag number, so nFlag carries no ProtoMember and reads 0 after a
-	/// decode until it is known.
+	/// decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_TodayWillOpenGYGT")]
 	public class S_C_TodayWillOpenGYGT : IExtensible

@@ -7,7 +7,7 @@ namespace Misc
 	/// The reward state of one function preview entry: its id, the claim state (a
 	/// SystemOpenAwardsGetStates value) and whether the level and the task conditions are met. No
 	/// file of the program gives the tag numbers, so the fields carry no ProtoMember and stay at
-	/// their defaults after a decode until the numbers are known.
+	/// their defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"SystemOpenAwardState")]
 	public class SystemOpenAwardState : IExtensible

@@ -6,7 +6,7 @@ namespace Misc
 	/// <summary>
 	/// One shield of S_C_SystemShieldSetting: nType as in C_S_SetSystemShield, nStatus 1 when on. No
 	/// file of the program gives the tag numbers, so the fields carry no ProtoMember and stay at
-	/// their defaults after a decode until the numbers are known.
+	/// their defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"SystemShieldSettingStu")]
 	public class SystemShieldSettingStu : IExtensible

@@ -5,8 +5,7 @@ namespace Misc
 {
 	/// <summary>
 	/// Asks to change the player's job to newJob (misc message 114). No file of the program gives the
-	/// field's tag number, so newJob carries no ProtoMember and is not written to the wire until it
-	/// is known.
+	/// field's tag number, so newJob carries no ProtoMember and is not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"c_s_changeJob")]
 	public class c_s_changeJob : IExtensible

@@ -5,8 +5,7 @@ namespace Misc
 {
 	/// <summary>
 	/// Asks the server about a dynamic block (misc message 112). No file of the program gives the
-	/// field's tag number, so blockId carries no ProtoMember and is not written to the wire until it
-	/// is known.
+	/// field's tag number, so blockId carries no ProtoMember and is not written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"c_s_dynamicBlock")]
 	public class c_s_dynamicBlock : IExtensible

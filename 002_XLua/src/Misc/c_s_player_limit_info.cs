@@ -6,7 +6,7 @@ namespace Misc
 	/// <summary>
 	/// Tells the server the player's real-name and adult flags (misc message 110). No file of the
 	/// program gives the tag numbers, so the fields carry no ProtoMember and are not written to the
-	/// wire until they are known.
+	/// wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"c_s_player_limit_info")]
 	public class c_s_player_limit_info : IExtensible

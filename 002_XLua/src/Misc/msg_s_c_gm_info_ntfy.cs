@@ -6,7 +6,7 @@ namespace Misc
 	/// <summary>
 	/// The customer service panel's data: the recharge amount needed and the service contact. No file
 	/// of the program gives the tag numbers, so the fields carry no ProtoMember and stay at their
-	/// defaults after a decode until the numbers are known.
+	/// defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"msg_s_c_gm_info_ntfy")]
 	public class msg_s_c_gm_info_ntfy : IExtensible

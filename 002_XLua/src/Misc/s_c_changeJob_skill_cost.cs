@@ -6,7 +6,7 @@ namespace Misc
 	/// <summary>
 	/// What changing the job costs, decoded by AttributeLogic.Result_SkillCost and shown by
 	/// SwitchJobPanelData. No file of the program gives the tag numbers, so the fields carry no
-	/// ProtoMember and stay at their defaults after a decode until the numbers are known.
+	/// ProtoMember and stay at their defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"s_c_changeJob_skill_cost")]
 	public class s_c_changeJob_skill_cost : IExtensible

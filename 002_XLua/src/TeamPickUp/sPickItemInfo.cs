@@ -6,8 +6,7 @@ namespace TeamPickUp
   /// <summary>
   /// One item of a team's shared loot in sPickInfos: its key (sent back in cItemOperation.cKey),
   /// its item id and the seconds before it is picked automatically. No file of the program gives
-  /// the tag numbers, so the fields carry no ProtoMember and stay at their defaults after a decode
-  /// until the numbers are known.
+  /// the tag numbers, so the fields carry no ProtoMember and stay at their defaults after a decode.
   /// </summary>
   [Serializable, ProtoContract(Name = @"sPickItemInfo")]
   public class sPickItemInfo : IExtensible

@@ -6,7 +6,7 @@ namespace TipsPanelSpace
     /// <summary>
     /// One button of a server tip panel (TipsPanelInfo.buttonList): its id (1 the left button) and
     /// the seconds it counts down. No file of the program gives the tag numbers, so the fields
-    /// carry no ProtoMember and stay at their defaults after a decode until they are known.
+    /// carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"TipsPanelButton")]
     public class TipsPanelButton : IExtensible

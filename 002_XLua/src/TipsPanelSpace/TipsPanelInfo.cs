@@ -8,7 +8,7 @@ namespace TipsPanelSpace
     /// A tip panel the server asks the client to show (UIMsgReceive, message 1003/1), handled by
     /// UIMsgReceive.HandleTipsPanelInfo: the TipsPanelDef id, the text, the buttons and, optional,
     /// data appended to a script callback. No file of the program gives the tag numbers, so the
-    /// fields carry no ProtoMember and stay at their defaults after a decode until they are known.
+    /// fields carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"TipsPanelInfo")]
     public class TipsPanelInfo : IExtensible

@@ -7,7 +7,7 @@ namespace TitleSystem
     /// <summary>
     /// The red points of the title tabs, decoded by TitleLogic.UpdateUpLeftRedPointData. No file
     /// of the program gives the list's tag number, so labelRedPointList carries no ProtoMember and
-    /// is empty after a decode until it is known.
+    /// is empty after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"labelRedPoint")]
     public class labelRedPoint : IExtensible

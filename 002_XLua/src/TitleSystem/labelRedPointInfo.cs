@@ -6,7 +6,7 @@ namespace TitleSystem
     /// <summary>
     /// The red point of one title tab (id 1 to 4) and how many titles in it can be claimed. No
     /// file of the program gives the tag numbers, so the fields carry no ProtoMember and stay at
-    /// their defaults after a decode until they are known.
+    /// their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"labelRedPointInfo")]
     public class labelRedPointInfo : IExtensible

@@ -7,7 +7,7 @@ namespace TitleSystem
     /// One title of the player: its id (a title table id), its state (a TitleState value) and its
     /// time (ostime, copied to TitleDate.t_ostime). Decoded alone by TitleLogic.UpdateUpTitleData,
     /// and the entries of titlestate. No file of the program gives the tag numbers, so the fields
-    /// carry no ProtoMember and stay at their defaults after a decode until they are known.
+    /// carry no ProtoMember and stay at their defaults after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"titleInfo")]
     public class titleInfo : IExtensible

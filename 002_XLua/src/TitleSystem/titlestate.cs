@@ -7,8 +7,7 @@ namespace TitleSystem
     /// <summary>
     /// The states of all the player's titles, decoded by TitleLogic.UpdateTitlePanelData; each
     /// entry has the id, state and time of a titleInfo. No file of the program gives the list's
-    /// tag number, so statelist carries no ProtoMember and is empty after a decode until it is
-    /// known.
+    /// tag number, so statelist carries no ProtoMember and is empty after a decode.
     /// </summary>
     [Serializable, ProtoContract(Name = @"titlestate")]
     public class titlestate : IExtensible

@@ -6,7 +6,7 @@ namespace TreasureHunt
 	/// <summary>
 	/// Switches the prize pool of a treasure hunt type (message 102 of TreasureHuntSytemViewData). No
 	/// file of the program gives the tag numbers, so the fields carry no ProtoMember and are not
-	/// written to the wire until they are known.
+	/// written to the wire.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"C_S_ChangePond")]
 	public class C_S_ChangePond : IExtensible

@@ -6,8 +6,7 @@ namespace TreasureHunt
 	/// <summary>
 	/// The pool a treasure hunt type switched to, decoded by
 	/// TreasureHuntSytemViewData.Result_ChangePondInfo. No file of the program gives the tag numbers,
-	/// so the fields carry no ProtoMember and stay at their defaults after a decode until they are
-	/// known.
+	/// so the fields carry no ProtoMember and stay at their defaults after a decode.
 	/// </summary>
 	[Serializable, ProtoContract(Name = @"S_C_ChangePondSucc")]
 	public class S_C_ChangePondSucc : IExtensible
