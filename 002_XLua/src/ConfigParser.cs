@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// Client-side lists UI code looks panels up in. UIManager.HasLimitFramePanel asks
 /// CheckLimitFrame whether an open panel (by its UIManager name) is one that covers the frame, so
 /// that tips such as FriendlyTipsPanelData hold back while it is open. Nothing in the client fills
-/// the list yet, so no panel counts as limit-frame.
+/// the list, so no panel counts as limit-frame.
 /// </summary>
 public class ConfigParser
 {

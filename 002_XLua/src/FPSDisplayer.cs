@@ -1,6 +1,6 @@
 /// <summary>
 /// Frame-rate state the scene code reads: while lowFPS is set, Player3DLoadRenderComponent.ShowModel
-/// leaves hidden models hidden. Nothing in the client sets it yet, so it stays false.
+/// leaves hidden models hidden. Nothing in the client sets it, so it stays false.
 /// </summary>
 public static class FPSDisplayer
 {

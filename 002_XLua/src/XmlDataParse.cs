@@ -56,7 +56,7 @@ public class XmlDataParse : MonoBehaviour
 
     /// <summary>
     /// A position shared from another server, "server_?_map_x_y"; read after the cross-server
-    /// jump to go on to that spot. Nothing in the client fills it yet.
+    /// jump to go on to that spot. Nothing in the client fills it.
     /// </summary>
     public string mGPSPosMsg = "";
     public string mMapName = "";
@@ -89,7 +89,7 @@ public class XmlDataParse : MonoBehaviour
     /// </summary>
     public List<string> mRewardImgUrlList = new List<string>();
     /// <summary>
-    /// Whether the NPC shop open now sells to the player. Nothing in the client sets it yet.
+    /// Whether the NPC shop open now sells to the player. Nothing in the client sets it.
     /// </summary>
     public bool mIsSell = false;
 
