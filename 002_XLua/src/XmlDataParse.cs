@@ -26,7 +26,7 @@ public class XmlDataParse : MonoBehaviour
     /// <summary>
     /// Id of the main task line, the task the main task panel and StartToDoTask(150) run.
     /// </summary>
-    private const int MAIN_TASK_ID = 150;
+    private const int MAIN_TASK_ID = (int)TaskIdx.Task_Type_main;
 
     // ---- tasks ----------------------------------------------------------------------------
 
