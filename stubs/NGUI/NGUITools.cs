@@ -6,7 +6,7 @@ public static class NGUITools
 	/// <summary>Makes a copy of prefab under parent, on the parent's layer, with a reset local transform.</summary>
 	public static GameObject AddChild(GameObject parent, GameObject prefab)
 	{
-		GameObject go = Object.Instantiate(prefab) as GameObject;
+		GameObject go = Object.Instantiate(prefab);
 		if (go != null && parent != null)
 		{
 			Transform t = go.transform;
