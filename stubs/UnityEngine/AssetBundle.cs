@@ -49,8 +49,7 @@ namespace UnityEngine
 
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
         {
-            AssetBundle bundle = LoadFromMemory(binary);
-            return new AssetBundleCreateRequest(bundle);
+            return new AssetBundleCreateRequest(LoadFromMemory(binary));
         }
 
         public static AssetBundleCreateRequest LoadFromFileAsync(string path)

@@ -39,7 +39,7 @@ namespace UnityEngine
         {
             get
             {
-                return Screen.height == 0 ? 1f : (float)Screen.width * rect.width / (Screen.height * rect.height);
+                return Screen.height == 0 ? 1f : Screen.width * rect.width / (Screen.height * rect.height);
             }
         }
 
@@ -129,8 +129,7 @@ namespace UnityEngine
 
         public Ray ScreenPointToRay(Vector3 position)
         {
-            Vector3 v = ScreenToViewportPoint(position);
-            return ViewportPointToRay(v);
+            return ViewportPointToRay(ScreenToViewportPoint(position));
         }
 
         private Ray ViewportPointToRay(Vector3 position)
