@@ -81,7 +81,7 @@ namespace XLua
             bool failed;
             try
             {
-                int id = (int)LuaAPI.xlua_tointeger(L, LuaAPI.lua_upvalueindex(1));
+                int id = LuaAPI.xlua_tointeger(L, LuaAPI.lua_upvalueindex(1));
                 Func<IntPtr, int> function;
                 lock (functionsLock) function = functions[id];
                 results = function(L);

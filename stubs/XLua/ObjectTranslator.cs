@@ -286,8 +286,7 @@ namespace XLua
             if (type == typeof(char)) return (char)LuaAPI.lua_toint64(L, index);
             if (IsNumeric(type))
             {
-                long n = LuaAPI.lua_toint64(L, index);
-                return System.Convert.ChangeType(unchecked(n), type);
+                return System.Convert.ChangeType(LuaAPI.lua_toint64(L, index), type);
             }
             return null;
         }
