@@ -21,7 +21,7 @@ namespace XLua
 
         static readonly byte[] HelpersKey = Encoding.ASCII.GetBytes("xlua_standin_helpers");
 
-        const string Stage1 = @"
+        const string HelpersChunk = @"
 local helpers = {}
 helpers[1] = function(t, k) return t[k] end
 helpers[2] = function(t, k, v) t[k] = v end
@@ -49,7 +49,7 @@ helpers[9] = setmetatable({}, { __mode = 'v' })
 return helpers
 ";
 
-        const string Stage2 = @"
+        const string InitChunk = @"
 local cs, helpers = ...
 helpers[8] = {
     __index = cs.obj_index,
@@ -141,7 +141,7 @@ table.insert(package.searchers, 2, cs.searcher)
         /// <summary>Sets up a fresh state; needs the translator registered for L already.</summary>
         internal static void Open(IntPtr L)
         {
-            Run(L, Stage1, "=xlua_helpers", 0, 1);
+            Run(L, HelpersChunk, "=xlua_helpers", 0, 1);
             LuaAPI.lua_pushstring(L, HelpersKey);
             LuaAPI.lua_pushvalue(L, -2);
             LuaAPI.lua_rawset(L, LuaAPI.LUA_REGISTRYINDEX);
@@ -160,7 +160,7 @@ table.insert(package.searchers, 2, cs.searcher)
             SetFunction(L, "hotfix", CSharpBinder.HotfixId);
             SetFunction(L, "searcher", CSharpBinder.SearcherId);
             LuaAPI.lua_insert(L, -2);
-            Run(L, Stage2, "=xlua_init", 2, 0);
+            Run(L, InitChunk, "=xlua_init", 2, 0);
         }
 
         static void SetFunction(IntPtr L, string name, int id)
