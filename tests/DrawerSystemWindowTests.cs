@@ -4,7 +4,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The drawer's systems of issue 53, opened after entering the game with the stand-in servers.</summary>
+/// <summary>
+/// The drawer's systems with a window of their own (divine weapons, divine beasts, wings, formation, advance, immortal
+/// veins, guild, fashion, marriage, mount), opened after entering the game with the stand-in servers.
+/// </summary>
 public class DrawerSystemWindowTests
 {
     const string Close = "UI/Camera/Windows/FullShield(Clone)/Whole/AfMenuBg/BGParent/Type_0Pref(Clone)/close_go";
