@@ -49,14 +49,14 @@ public class AudioTests
             AudioSource background = manager.transform.Find("backgroundSource").GetComponent<AudioSource>();
 
             // The login screen's music, as UIMsgReceive.PlayDengLuSound sends it.
-            MsgDispatch.SendMsg(100211, "1003");
+            MsgDispatch.SendMsg(LocalMsgType.PLAY_LOGIN_SOUND, "1003");
             Assert.True(PlayerLoopStandIn.RunUntil(() => login.isPlaying, 500, 2));
             Assert.Equal("audio_1003", login.clip.name);
             Assert.Equal(0.5f, login.volume);
 
             // Entering the map: its music starts and the map entry slows the login music down
             // through the UI root (GameMsgReceive's 1071 calls it).
-            MsgDispatch.SendMsg(100208, "1001");
+            MsgDispatch.SendMsg(LocalMsgType.PLAY_BACKGROUND_SOUND, "1001");
             GameObject uiRoot = new GameObject("UI");
             uiRoot.SetActive(false);
             uiRoot.AddComponent<UIMsgReceive>().LoginMusicSlowDown();

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using AllaNor;
 using GameServers;
+using InterMsg;
 using UnityEngine;
 using Xunit;
 
@@ -142,10 +143,10 @@ public class GameServerTests
 
             List<int> heard = new List<int>();
             Dictionary<int, object> last = new Dictionary<int, object>();
-            foreach (int id in new[] { 2, 4, 6, 10, 11, 1071 })
+            foreach (int id in new[] { InterProtocol.cResAuthenticate, InterProtocol.cResListCharacter, InterProtocol.cResCreateCharacter,
+                InterProtocol.cResEnterGame, InterProtocol.cNotifyCharacterLoad, InterProtocol.cNotifyMapEnter })
             {
-                int key = id;
-                MsgDispatch.AddListener(key, p => { heard.Add(key); last[key] = p; });
+                MsgDispatch.AddListener(id, p => { heard.Add(id); last[id] = p; });
             }
 
             // The channel SDK reports a sign-in to the SDK manager; the program verifies it over HTTP.
@@ -156,23 +157,23 @@ public class GameServerTests
 
             MsgDispatch.SendMsg(EMsgType.EMSG_START_CONNECT_GAMESERVER, null);
             // checkLogin (2) asks for the list; a new user has no role.
-            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(4), 500, 5));
-            Assert.Equal(new[] { 2, 4 }, heard);
-            Assert.Equal(100, last[2]);
-            Assert.Equal(0, last[4]);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(InterProtocol.cResListCharacter), 500, 5));
+            Assert.Equal(new[] { InterProtocol.cResAuthenticate, InterProtocol.cResListCharacter }, heard);
+            Assert.Equal(AuthenticateResult.cResAuthenticateResultSucc, last[InterProtocol.cResAuthenticate]);
+            Assert.Equal(0, last[InterProtocol.cResListCharacter]);
 
             Global.mInterClient.CreateCharacter("Hero", 1, 1, 0, "", 1);
-            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(6), 500, 5));
-            Assert.Equal(100, ((Dictionary<string, object>)last[6])["result"]);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(InterProtocol.cResCreateCharacter), 500, 5));
+            Assert.Equal(100, ((Dictionary<string, object>)last[InterProtocol.cResCreateCharacter])["result"]);
 
             // Listed again, the role is entered: Process_LIST_CHARACTER keeps its name and id for the enter request.
             Global.mInterClient.ListCharacter(0);
-            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.FindAll(i => i == 4).Count == 2, 500, 5));
-            Assert.Equal(1, last[4]);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.FindAll(i => i == InterProtocol.cResListCharacter).Count == 2, 500, 5));
+            Assert.Equal(1, last[InterProtocol.cResListCharacter]);
             MsgDispatch.SendMsg(EMsgType.EMSG_REQ_USER_ENTERGAME_OK, null);
-            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(1071), 500, 5));
+            Assert.True(PlayerLoopStandIn.RunUntil(() => heard.Contains(InterProtocol.cNotifyMapEnter), 500, 5));
 
-            Assert.Equal(100, last[10]);
+            Assert.Equal(100, last[InterProtocol.cResEnterGame]);
             Assert.True(UIMsgReceive.InGameScene);
             Assert.Equal("Hero", Global.mInterClient.mMainCharacter.mName);
             Assert.Equal(GameServer.MapId, Global.mInterClient.mMap.mMap_ID);

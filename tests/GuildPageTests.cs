@@ -31,7 +31,7 @@ public class GuildPageTests
             MemoryStream body = new MemoryStream();
             ProtoBuf.Serializer.Serialize(body, tabs);
             body.Position = 0;
-            MsgDispatch.SendMsg(219, new Dictionary<object, object> { { "windowid", 61 }, { "talkid", 70 }, { "msg", body } });
+            MsgDispatch.SendMsg(InterMsg.InterProtocol.cResCommonLuaMsg, new Dictionary<object, object> { { "windowid", 61 }, { "talkid", 70 }, { "msg", body } });
 
             Transform pages = window.panel_tf;
             Assert.True(PlayerLoopStandIn.RunUntil(() => pages.Find("guildhelppanel") != null, 500, 2));

@@ -62,7 +62,7 @@ public class MainPanelButtonTests : IDisposable
         PlayerLoopStandIn.RunFrames(2);
         // What InterClient reads from the server's message 222: friends (1055) open.
         Global.mInterClient.serverSystemOpenDic[1055] = 1;
-        MsgDispatch.SendMsg(222, null);
+        MsgDispatch.SendMsg(InterMsg.InterProtocol.cNotifyWindowIcon, null);
 
         // Pets (1087) the server left out: its system_open row opens it at level 20.
         down.transform.Find("Btn_OnPet").gameObject.SendMessage("OnClick");

@@ -23,9 +23,9 @@ public class MapMeetTests
 
             InterClient client = Global.mInterClient;
             InterMsg.ByteArray meet = new InterMsg.ByteArray(256);
-            meet.writeShort(1072);
+            meet.writeShort(InterMsg.InterProtocol.cNotifyMapMeet);
             meet.writeUnsignedInt(90001);               // id
-            meet.writeInt(501);                         // type: a player
+            meet.writeInt(InterMsg.InterGhost.GHOST_TYPE_PLAYER); // type: a player
             client.writeString(meet, "Rival");
             meet.writeInt(-1); meet.writeInt(0); meet.writeInt(0); meet.writeInt(0);   // cloth, weapon, hair, right
             meet.writeFloat(66f); meet.writeFloat(44f); meet.writeInt(2);              // x, y, direction
@@ -40,7 +40,7 @@ public class MapMeetTests
             Assert.NotNull(rival);
             Assert.Same(Global.mGameMsgReceive.otherPlayerParent.transform, rival.transform.parent);
             Assert.Equal("Rival", rival.mName);
-            Assert.Equal(501, rival.mObjectType);
+            Assert.Equal(InterMsg.InterGhost.GHOST_TYPE_PLAYER, rival.mObjectType);
             Assert.Equal(66f, rival.transform.position.x, 2);
             Assert.Equal(44f, rival.transform.position.z, 2);
             Assert.NotNull(rival.mPlayer3DRenderComponent);

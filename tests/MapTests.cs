@@ -87,7 +87,7 @@ public class MapTests : IDisposable
         Global.mInterClient.mMainCharacter.mY = 40f;
         // The walking speed the character data gives: 5 units a second.
         Global.mInterClient.mMainCharacter.mWalkSpeed = 88;
-        MsgDispatch.SendMsg(1071, map);
+        MsgDispatch.SendMsg(InterMsg.InterProtocol.cNotifyMapEnter, map);
 
         Transform mapItem = CameraManager.MainCamera.GetComponent<DisplayGround>().mMapItem;
         cameraController = CameraController._instance;

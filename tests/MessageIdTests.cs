@@ -62,7 +62,7 @@ public class MessageIdTests
         client.mRedPointDic[1] = 1;
 
         // InterClient hands the server's character load on under its number, 11.
-        client.dispatchMsg(11, null);
+        client.dispatchMsg(InterMsg.InterProtocol.cNotifyCharacterLoad, null);
 
         Assert.Empty(client.mRedPointDic);
         Assert.Empty(client.ChatShowDic);
