@@ -18,9 +18,8 @@ public class MainPanelButtonTests : IDisposable
     /// <summary>The first map entered (MapTests), the start settled, with the shipped bundles the clicks open.</summary>
     void EnterFirstMap()
     {
-        CameraController cameraController;
         AssetsManager.FinishUpdateProcess = false;
-        map.EnterFirstMap(out cameraController);
+        map.EnterFirstMap(out _);
         // The start, once its update check ends (it stops short when its dependency list is not read yet),
         // opens its login panel 0.4 s later, closing every window: that passes first.
         PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishUpdateProcess, 300, 5);
