@@ -553,7 +553,7 @@ public partial class InterClient
             group.m_gropupPower = msg.readInt64();
             list.Add(group);
         }
-        dispatchMsg(884, list);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Group_Get_Group_List_By_Type, list);
     }
 
     // 895: the whole member list of the player's group.
@@ -566,7 +566,7 @@ public partial class InterClient
         {
             mGroupMemberList.Add(ReadGroupMember(msg));
         }
-        dispatchMsg(895, mGroupMemberList);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Get_Group_Member_List, mGroupMemberList);
     }
 
     // 896: one member joined.
@@ -575,7 +575,7 @@ public partial class InterClient
         InterMsg.InterGroupMember member = ReadGroupMember(msg);
         mGroupMemberList.RemoveAll(m => m.rollid == member.rollid);
         mGroupMemberList.Add(member);
-        dispatchMsg(896, member);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Add_Group_Member, member);
     }
 
     // 897: one member's record changed; an unknown member is added.
@@ -591,7 +591,7 @@ public partial class InterClient
         {
             mGroupMemberList.Add(member);
         }
-        dispatchMsg(897, member);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Update_Group_Member, member);
     }
 
     // 898: one member left, by role id.
@@ -599,7 +599,7 @@ public partial class InterClient
     {
         long rollid = msg.readInt64();
         mGroupMemberList.RemoveAll(m => m.rollid == rollid);
-        dispatchMsg(898, rollid);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Del_Group_Member, rollid);
     }
 
     // 901: players who can be asked into the group, as List<InterGroupMember>.
@@ -611,7 +611,7 @@ public partial class InterClient
         {
             players.Add(ReadGroupMember(msg));
         }
-        dispatchMsg(901, players);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Group_Get_Can_Join_Player, players);
     }
 
     // 904: an invitation: the inviter's role id ("rollid") and the group ("groupId").
@@ -620,7 +620,7 @@ public partial class InterClient
         Dictionary<object, object> info = new Dictionary<object, object>();
         info.Add("rollid", msg.readInt64());
         info.Add("groupId", msg.readInt());
-        dispatchMsg(904, info);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Be_Invite_Group, info);
     }
 
     // 906: the invitations waiting, as List<InterGroupInvitor>.
@@ -645,7 +645,7 @@ public partial class InterClient
             invitor.sex = msg.readInt();
             list.Add(invitor);
         }
-        dispatchMsg(906, list);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Group_Get_Invite_List, list);
     }
 
     // 914: the group's settings; the listeners cast limitCompat to long and the rest to int.
@@ -657,14 +657,14 @@ public partial class InterClient
         setInfo.Add("limitLevel", msg.readInt());
         setInfo.Add("limitCompat", msg.readInt64());
         setInfo.Add("autoAgree", msg.readInt());
-        dispatchMsg(914, setInfo);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Group_GET_SET_INFO, setInfo);
     }
 
     // 920: a player asks to join; the listeners take the role id.
     private void S_C_Someone_Want_To_Join_Group(InterMsg.ByteArray msg)
     {
         long rollid = msg.readInt64();
-        dispatchMsg(920, rollid);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Someone_Want_To_Join_Group, rollid);
     }
 
     // 922: the players asking to join, as List<InterApplyGroupPlayerInfo>.
@@ -683,7 +683,7 @@ public partial class InterClient
             info.m_createTime = msg.readUnsignedInt();
             list.Add(info);
         }
-        dispatchMsg(922, list);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Want_To_Join_List_Group, list);
     }
 
     // 1075: the number of players on each line of the map, line 1 first.
@@ -695,7 +695,7 @@ public partial class InterClient
         {
             linePeople.Add(msg.readInt());
         }
-        dispatchMsg(1075, linePeople);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Scene_Line_Map_Info, linePeople);
     }
 
     // 228: the auto-decompose switches, as List<setInfo> (k the switch, v its value).
@@ -710,7 +710,7 @@ public partial class InterClient
             info.v = msg.readInt();
             settings.Add(info);
         }
-        dispatchMsg(228, settings);
+        dispatchMsg(InterMsg.InterProtocol.cNtyAutoBrokenSetting, settings);
     }
 
     // 229: one escort car's state, as the Dictionary<string, int> GameMsgReceive reads.
@@ -722,7 +722,7 @@ public partial class InterClient
         pkg["carQua"] = msg.readInt();
         pkg["isChangeQua"] = msg.readInt();
         pkg["carState"] = msg.readInt();
-        dispatchMsg(229, pkg);
+        dispatchMsg(InterMsg.InterProtocol.cNtyEscortCarInfo, pkg);
     }
     #endregion
 
