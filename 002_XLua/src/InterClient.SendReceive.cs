@@ -663,8 +663,7 @@ public partial class InterClient
     // 920: a player asks to join; the listeners take the role id.
     private void S_C_Someone_Want_To_Join_Group(InterMsg.ByteArray msg)
     {
-        long rollid = msg.readInt64();
-        dispatchMsg(InterMsg.InterProtocol.S_C_Someone_Want_To_Join_Group, rollid);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Someone_Want_To_Join_Group, msg.readInt64());
     }
 
     // 922: the players asking to join, as List<InterApplyGroupPlayerInfo>.
@@ -731,8 +730,7 @@ public partial class InterClient
     /// </summary>
     public void OpenMail()
     {
-        InterMsg.ByteArray ba = BuildBA(InterMsg.InterProtocol.cReqMail);
-        SendMsg(ba);
+        SendMsg(BuildBA(InterMsg.InterProtocol.cReqMail));
     }
 
     /// <summary>
