@@ -934,11 +934,11 @@ public partial class UIMsgReceive : MonoBehaviour {
             return;
         }
         int type = param is int ? (int)param : 0;
-        if (type == 501)
+        if (type == InterMsg.InterGhost.GHOST_TYPE_PLAYER)
         {
             Rotary.TabClickPlayer();
         }
-        else if (type == 502)
+        else if (type == InterMsg.InterGhost.GHOST_TYPE_MONSTER)
         {
             Rotary.TabClickMonster();
         }
