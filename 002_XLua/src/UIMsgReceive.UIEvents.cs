@@ -961,10 +961,10 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
-    // The guide voice goes to AudioManager (100206 plays a sound id).
+    // The guide voice goes to AudioManager, which plays a sound id sent as PLAY_SOUND.
     private void PLAY_ZHIYIN_SOUND(object param)
     {
-        MsgDispatch.SendMsg(100206, param);
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, param);
     }
 
     private void ResetFriendlyTipsCountTime(object param)
