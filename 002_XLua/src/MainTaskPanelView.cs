@@ -166,7 +166,7 @@ public class MainTaskPanelView : MonoBehaviour
                     this.taskTarget_lbl.text = StringHelper.BuildString(new object[]
                     {
                         "[826E5C]",
-                        XmlDataParse.mInstance.mTaskMap.ContainsKey(this.mTask.mTaskID) ? (object)XmlDataParse.mInstance.mTaskMap[this.mTask.mTaskID].GetDespFromSecondLine() : ""
+                        XmlDataParse.mInstance.mTaskMap.ContainsKey(this.mTask.mTaskID) ? XmlDataParse.mInstance.mTaskMap[this.mTask.mTaskID].GetDespFromSecondLine() : ""
                     });
                 }
                 this.ShowChapter(taskXDef.t_chapter_id);

@@ -242,7 +242,7 @@ public class WarIngPanelView : MonoBehaviour
                         // "1;5;10|6;20;30" gives a cap of 20 and a cost of 10 for index 1.
                         string[] cost_arry = DB._way_fly_atk_cost.Split('|');
                         jewel_num = int.Parse(cost_arry[cost_arry.Length - 1].Split(';')[1]);
-                        int index = (int)info.usePayFlyNum;
+                        int index = info.usePayFlyNum;
                         if (info.usePayFlyNum == 0)
                             index = 1;
                         for (int i = 0; i < cost_arry.Length; i++)

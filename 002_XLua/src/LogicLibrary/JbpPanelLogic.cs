@@ -115,7 +115,7 @@ namespace LogicLibrary
 
         private void GameMoneyChange(object param)
         {
-            Data.moneyZ_lbl.text = StringHelper.GetMoneyShortNum((long) Global.mInterClient.mMainCharacter.mDiamond);
+            Data.moneyZ_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamond);
         }
 
         private void CommonLuaMsg(object param) //服务器消息事件
@@ -139,7 +139,7 @@ namespace LogicLibrary
                 {
                     case TALK_GET_PANEL_INFO: //获取主面板
                         Info = Global.ProtoDeserialize<mainPanel>(stream);
-                        Data.moneyZ_lbl.text = StringHelper.GetMoneyShortNum((long) Global.mInterClient.mMainCharacter.mDiamond);
+                        Data.moneyZ_lbl.text = StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mDiamond);
                         if (!IsCJ)
                         {
                             break;
