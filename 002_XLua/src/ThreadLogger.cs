@@ -37,7 +37,7 @@ public class ThreadLogger:MonoBehaviour
     [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
     private static void CreateOnMainThread()
     {
-        var created = Instance;
+        _ = Instance;
     }
     List<string> debugList;
     List<string> warnList;
