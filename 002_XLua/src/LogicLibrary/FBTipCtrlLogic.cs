@@ -107,7 +107,7 @@ namespace LogicLibrary
         string BossName;
         /// <summary>
         /// Per monster group: refresh countdown and remaining count, shown for left tip type 27.
-        /// Nothing in the client fills it yet, so that tip keeps its last text.
+        /// Nothing in the client fills it, so that tip keeps its last text.
         /// </summary>
         List<HuoDongShiFengInfo> mHuoDongShiFengInfo = new List<HuoDongShiFengInfo>();
         List<FuBenDisplayInfo.sLeftTipsInfo> GWGCList = new List<FuBenDisplayInfo.sLeftTipsInfo>();
