@@ -1436,7 +1436,7 @@ public class DisplayGround : MonoBehaviour
                 if (int.Parse(newPlayerOpen) == 0 && DisplayMap.mIsFirstInGame)
                 {
                     DisplayMap.mIsFirstInGame = false;
-                    XmlDataParse.mInstance.StartToDoTask(150);
+                    XmlDataParse.mInstance.StartToDoTask((int)TaskIdx.Task_Type_main);
                 }
                 else
                 {

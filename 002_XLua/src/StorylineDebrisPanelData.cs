@@ -68,7 +68,7 @@ public class StorylineDebrisPanelData : CustomBehavior
 	public void CloseClick()
 	{
 		DisplayMap.IsAutoTask = true;
-		XmlDataParse.mInstance.StartToDoTask(150);
+		XmlDataParse.mInstance.StartToDoTask((int)TaskIdx.Task_Type_main);
 	}
 
 	public void PlaySound()

@@ -511,7 +511,7 @@ namespace LogicLibrary
 			{
 				if (dialogController.ListLabel.text.Contains(Global.GetTip("D_C_L_10602")))
 				{
-					_xmlDataParse.StartToDoTask(150);
+					_xmlDataParse.StartToDoTask((int)TaskIdx.Task_Type_main);
 				}
 				DisplayMap.mIsDoTask = true;
 			}

@@ -190,7 +190,7 @@ namespace LogicLibrary
                 {
                     // Only guides whose config sets _auto_do_task above zero resume questing when
                     // they end.
-                    XmlDataParse.mInstance.StartToDoTask(150);
+                    XmlDataParse.mInstance.StartToDoTask((int)TaskIdx.Task_Type_main);
                 }
             }
         }
