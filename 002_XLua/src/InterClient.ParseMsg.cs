@@ -23,13 +23,13 @@ public partial class InterClient : MonoBehaviour
         InterGuild interguild = null;
         switch (num)
         {
-            case 2:
+            case InterProtocol.cResAuthenticate:
             {
                 int nValue = mMsg.readInt();
                 this.dispatchMsg(num, nValue);
                 break;
             }
-            case 10:
+            case InterProtocol.cResEnterGame:
             {
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cResEnterGame 0开始");
                 int num13 = mMsg.readInt();
@@ -44,14 +44,14 @@ public partial class InterClient : MonoBehaviour
                     interClient.startdt = now.ToLocalTime();
                     this.mPingTick = this.getcurtime();
                     this.mPingWatchDog += 1U;
-                    ByteArray nMsg = this.BuildBA(157);
+                    ByteArray nMsg = this.BuildBA(InterProtocol.cReqPing);
                     this.SendMsg(nMsg);
                 }
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cResEnterGame 1结束");
                 this.dispatchMsg(num, num13);
                 break;
             }
-            case 4:
+            case InterProtocol.cResListCharacter:
             {
                 // The limit value and the tick it arrived at are stored together, so later code
                 // can tell how old the limit is.
@@ -112,7 +112,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, num2);
                 break;
             }
-            case 123:
+            case InterProtocol.cResPlayerStatusCollecting:
             {
                 int srcId = mMsg.readInt();
                 int plantId = mMsg.readInt();
@@ -122,7 +122,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue13);
                 break;
             }
-            case 124:
+            case InterProtocol.cResPPlayerStatusEndCollect:
             {
                 int srcId = mMsg.readInt();
                 Dictionary<string, object> nValue14 = new Dictionary<string, object>(1);
@@ -130,7 +130,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue14);
                 break;
             }
-            case 6:
+            case InterProtocol.cResCreateCharacter:
             {
                 long num7 = mMsg.readInt64();
                 int num8 = mMsg.readInt();
@@ -187,7 +187,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue2);
                 break;
             }
-            case 8:
+            case InterProtocol.cResDeleteCharacter:
             {
                 int nValue = mMsg.readInt();
                 string b = this.readString(mMsg);
@@ -208,7 +208,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue);
                 break;
             }
-            case 11:
+            case InterProtocol.cNotifyCharacterLoad:
             {
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyCharacterLoad 0开始");
                 // The field order here must match the server's character-load layout exactly.
@@ -283,7 +283,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, this.mMainCharacter);
                 break;
             }
-            case 173:
+            case InterProtocol.cNotifyAttributeChange:
             {
                 // The previous combat power is saved before it is overwritten, so listeners can
                 // show both the old and the new value.
@@ -520,10 +520,10 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(100098, attrChange);
                 break;
             }
-            case 203:
+            case InterProtocol.cNotifyRebornAttributeChange:
                 this.Character_NotifyRebornAttributeChange(mMsg, num);
                 break;
-            case 1071:
+            case InterProtocol.cNotifyMapEnter:
             {
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyMapEnter 0开始");
                 // Entering a map drops every delayed HP message still queued, so damage from the
@@ -592,10 +592,10 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, this.mMap);
                 break;
             }
-            case 1072:
+            case InterProtocol.cNotifyMapMeet:
                 this.netNotifyMapMeet(mMsg);
                 break;
-            case 1073:
+            case InterProtocol.cNotifyMapLeave:
                 // The old map id and file are kept as the "last" map before the current id is
                 // cleared, so map-entry code can tell where the player came from.
                 this.mMap.mLastMap_ID = this.mMap.mMap_ID;
@@ -607,7 +607,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, null);
                 MsgDispatch.SendMsg(100244, null);
                 break;
-            case 1074:
+            case InterProtocol.cNotifyMapBye:
             {
                 uint nValue3 = mMsg.readUnsignedInt();
                 string key4 = nValue3.ToString();
@@ -620,7 +620,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 603:
+            case InterProtocol.cNotifyMapChat:
             {
                 Dictionary<object, object> dictionary19 = new Dictionary<object, object>(5);
                 dictionary19.Add("srcid", mMsg.readUnsignedInt());
@@ -642,7 +642,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 618:
+            case InterProtocol.cNotifyHornChat:
             {
                 Dictionary<object, object> dictionary22 = new Dictionary<object, object>(12);
                 dictionary22.Add("srcid", mMsg.readUnsignedInt());
@@ -665,7 +665,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 621:
+            case InterProtocol.cNotifyWorldChat:
             {
                 LoggerHelper.Debug("频道消息==世界频道", null);
                 Dictionary<object, object> dictionary23 = new Dictionary<object, object>(16);
@@ -694,7 +694,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 629:
+            case InterProtocol.cNotifyCountryChat:
             {
                 LoggerHelper.Debug("频道消息==国家频道", null);
                 Dictionary<object, object> dictionary20 = new Dictionary<object, object>();
@@ -722,7 +722,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 632:
+            case InterProtocol.cNotifyCountryAllyChat:
             {
                 LoggerHelper.Debug("频道消息==盟国频道", null);
                 Dictionary<object, object> dictionary21 = new Dictionary<object, object>();
@@ -746,7 +746,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 606:
+            case InterProtocol.cNotifyPrivateChat:
             {
                 Dictionary<object, object> dictionary24 = new Dictionary<object, object>(15);
                 dictionary24.Add("srcid", mMsg.readUnsignedInt());
@@ -774,7 +774,7 @@ public partial class InterClient : MonoBehaviour
                 MsgDispatch.SendMsg("RedPointState", dictionary24);
                 break;
             }
-            case 609:
+            case InterProtocol.cNotifyGuildChat:
             {
                 LoggerHelper.Debug("频道消息==帮派频道", null);
                 Dictionary<object, object> dictionary25 = new Dictionary<object, object>(14);
@@ -800,7 +800,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 105:
+            case InterProtocol.cNotifyTurn:
             {
                 Dictionary<object, object> dictionary26 = new Dictionary<object, object>(2);
                 dictionary26.Add("srcid", mMsg.readUnsignedInt());
@@ -815,7 +815,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary26);
                 break;
             }
-            case 103:
+            case InterProtocol.cNotifyWalk:
             {
                 Dictionary<object, object> dictionary27 = new Dictionary<object, object>(5);
                 dictionary27.Add("newx", mMsg.readFloat());
@@ -837,7 +837,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary27);
                 break;
             }
-            case 180:
+            case InterProtocol.cNotifyForceMove:
             {
                 Dictionary<object, object> dictionary28 = new Dictionary<object, object>(5);
                 dictionary28.Add("srcid", mMsg.readUnsignedInt());
@@ -856,7 +856,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary28);
                 break;
             }
-            case 102:
+            case InterProtocol.cResWalk:
             {
                 int moveStep = mMsg.readInt();
                 // A negative move step does not touch mMoveStepRes; a step of zero or more is
@@ -887,11 +887,11 @@ public partial class InterClient : MonoBehaviour
                     {
                         dictionary29.Add("moveStep", moveStep);
                     }
-                    this.dispatchMsg(1000002, dictionary29);
+                    this.dispatchMsg(InterProtocol.cResRun, dictionary29);
                 }
                 break;
             }
-            case 702:
+            case InterProtocol.cResNPCTalk:
             {
                 Dictionary<object, object> dictionary30 = new Dictionary<object, object>(5);
                 dictionary30.Add("srcid", mMsg.readUnsignedInt());
@@ -902,7 +902,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary30);
                 break;
             }
-            case 704:
+            case InterProtocol.cResNPCTalkWindow:
             {
                 Dictionary<object, object> dictionary31 = new Dictionary<object, object>(4);
                 dictionary31.Add("srcid", mMsg.readUnsignedInt());
@@ -912,7 +912,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary31);
                 break;
             }
-            case 1091:
+            case InterProtocol.cNotifyNpcName:
             {
                 Dictionary<object, object> nValue5 = new Dictionary<object, object>(4)
                 {
@@ -936,7 +936,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue5);
                 break;
             }
-            case 169:
+            case InterProtocol.cNotifyInjury:
             {
                 Dictionary<object, object> dictionary = new Dictionary<object, object>(10);
                 dictionary.Add("msgid", 169);
@@ -958,29 +958,29 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 170:
+            case InterProtocol.cNotifyDie:
                 LoggerHelper.Debug("死亡复活==收到数据==333==死亡通知", null);
                 this.netNotifyPlayerDie(mMsg);
                 break;
-            case 198:
+            case InterProtocol.cNotifySlaveState:
                 this.dispatchMsg(num, mMsg.readInt());
                 break;
-            case 171:
+            case InterProtocol.cNotifyPlayerChange:
                 this.netNotifyPlayerChange(mMsg);
                 break;
-            case 213:
+            case InterProtocol.cNotyfyInfoAvatarChange:
                 this.netNotyfyInfoAvatarChange(mMsg);
                 break;
-            case 224:
+            case InterProtocol.cNtyPickUpEffect:
                 this.netNotifyPickUpEffect(mMsg);
                 break;
-            case 216:
+            case InterProtocol.cNotifyItemChangePack:
                 this.netNotifyItemChangePackage(mMsg);
                 break;
-            case 217:
+            case InterProtocol.cNotifyGemStonePosChange:
                 this.notifyGemStonePosChange(mMsg);
                 break;
-            case 1085:
+            case InterProtocol.cNotifyNameAdd:
             {
                 InterGhost interGhost3 = null;
                 uint num40 = mMsg.readUnsignedInt();
@@ -1007,7 +1007,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 172:
+            case InterProtocol.cNotifySkillChange:
             {
                 int num14 = -1;
                 num14 = mMsg.readInt();
@@ -1057,7 +1057,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue5);
                 break;
             }
-            case 111:
+            case InterProtocol.cNotifyUseSkill:
             {
                 Dictionary<object, object> dictionary32 = new Dictionary<object, object>(7);
                 dictionary32.Add("srcid", mMsg.readUnsignedInt());
@@ -1071,7 +1071,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary32);
                 break;
             }
-            case 112:
+            case InterProtocol.cNotifyBossUseSkill:
             {
                 int nSrcId2 = mMsg.readInt();
                 int nSelectIndex = mMsg.readInt();
@@ -1083,7 +1083,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue9);
                 break;
             }
-            case 128:
+            case InterProtocol.S_C_TriggerJump:
             {
                 Dictionary<object, object> nValue9 = new Dictionary<object, object>(7);
                 nValue9.Add("result", mMsg.readInt());
@@ -1096,11 +1096,11 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue9);
                 break;
             }
-            case 108:
+            case InterProtocol.cNotifyTriggerGhostItem:
                 mMsg.readUnsignedInt();
                 mMsg.readUnsignedInt();
                 break;
-            case 113:
+            case InterProtocol.cNotifyPlayerRoleID:
             {
                 int num50 = mMsg.readInt();
                 long num51 = mMsg.readInt64();
@@ -1114,7 +1114,7 @@ public partial class InterClient : MonoBehaviour
                 this.mMap.mGhosts[text6].roleID = num51;
                 break;
             }
-            case 175:
+            case InterProtocol.cNotifyGameMoneyChange:
             {
                 Dictionary<object, object> dictionary2 = new Dictionary<object, object>(15);
                 int num16 = mMsg.readInt();
@@ -1284,7 +1284,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary2);
                 break;
             }
-            case 176:
+            case InterProtocol.cNotifyHPMPChange:
             {
                 Dictionary<object, object> dictionary3 = new Dictionary<object, object>(5);
                 dictionary3.Add("id", mMsg.readUnsignedInt());
@@ -1319,7 +1319,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary3);
                 break;
             }
-            case 177:
+            case InterProtocol.cNotifyTaskChange:
             {
                 InterTask interTask = new InterTask();
                 interTask.mTaskID = mMsg.readInt();
@@ -1337,7 +1337,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, interTask);
                 break;
             }
-            case 178:
+            case InterProtocol.cNotifyExpChange:
             {
                 this.mMainCharacter.mExperience = mMsg.readInt64();
                 this.mMainCharacter.mExperienceNext = mMsg.readInt64();
@@ -1355,7 +1355,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue6, true);
                 break;
             }
-            case 179:
+            case InterProtocol.cNotifyLevelChange:
             {
                 this.mMainCharacter.mLevel = mMsg.readInt();
                 this.mMainCharacter.mLevelUpTime = mMsg.readUnsignedInt();
@@ -1363,7 +1363,7 @@ public partial class InterClient : MonoBehaviour
                 GameHttpReportedManager._instance.ReportedRoleDataUpdateLog(1);
                 break;
             }
-            case 152:
+            case InterProtocol.cNotLoadSetting:
             {
                 List<int> list2 = new List<int>();
                 int num56 = mMsg.readInt();
@@ -1374,7 +1374,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, list2);
                 break;
             }
-            case 798:
+            case InterProtocol.cNotApplyGuildChange:
             {
                 List<string> guildNames = new List<string>();
                 int changeType = mMsg.readInt();
@@ -1420,7 +1420,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, null);
                 break;
             }
-            case 800:
+            case InterProtocol.cNotGuildStateChange:
             {
                 int joinState = mMsg.readInt();
                 string guildName = this.readString(mMsg);
@@ -1436,7 +1436,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, joinState);
                 break;
             }
-            case 803:
+            case InterProtocol.cNotifyGuildInfo:
             {
                 int lastGuildTitle = this.mMainCharacter.mGuildTitle;
                 string lastGuildName = this.mMainCharacter.mGuildName;
@@ -1462,7 +1462,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, null);
                 break;
             }
-            case 814:
+            case InterProtocol.cReqGuildMemberEnd:
             {
                 // End of a paged member fetch for mode 101: the pages collected in
                 // mRealMembersCeche are copied into mRealMembers and the cache is cleared, ready
@@ -1479,16 +1479,16 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 804:
+            case InterProtocol.cNotifyListGuildBegin:
                 this.mMainCharacter.mReqGuildTime = mMsg.readInt();
                 // The requested guild time is stored and the cached guild list is dropped; the
                 // following list packets refill it.
                 this.mGuildList.Clear();
                 break;
-            case 805:
+            case InterProtocol.cNotifyListGuildEnd:
                 this.dispatchMsg(num, null);
                 break;
-            case 782:
+            case InterProtocol.cNotifyListGuildItem:
             {
                 this.mGuildList.Clear();
                 int num23 = mMsg.readInt();
@@ -1522,7 +1522,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 802:
+            case InterProtocol.cNotifyGuildEventLog:
             {
                 int num33 = mMsg.readInt();
                 Dictionary<int, object> nValue5 = new Dictionary<int, object>(num33);
@@ -1540,10 +1540,10 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue5);
                 break;
             }
-            case 158:
+            case InterProtocol.cResPing:
                 this.mPingWatchDog = 0U;
                 break;
-            case 784:
+            case InterProtocol.cResGetGuildInfo:
             {
                 interguild = new InterGuild();
                 interguild.mName = this.readString(mMsg);
@@ -1595,7 +1595,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, interguild);
                 break;
             }
-            case 789:
+            case InterProtocol.cResListGuildMember:
             {
                 string text = this.readString(mMsg);
                 int getGuildMemberType = mMsg.readInt();
@@ -1649,7 +1649,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, null);
                 break;
             }
-            case 791:
+            case InterProtocol.cResListGuildEnemy:
             {
                 string text2 = this.readString(mMsg);
                 int num29 = mMsg.readInt();
@@ -1677,7 +1677,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, null);
                 break;
             }
-            case 793:
+            case InterProtocol.cResListGuildFriend:
             {
                 string text3 = this.readString(mMsg);
                 int num31 = mMsg.readInt();
@@ -1695,7 +1695,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, null);
                 break;
             }
-            case 163:
+            case InterProtocol.cNotifyGhostGuildInfo:
             {
                 Dictionary<object, object> nValue12 = new Dictionary<object, object>(3);
                 nValue12.Add("id", mMsg.readUnsignedInt());
@@ -1718,7 +1718,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue12);
                 break;
             }
-            case 928:
+            case InterProtocol.cNotifyGroupInfo:
             {
                 Dictionary<object, object> dictionary33 = new Dictionary<object, object>(4);
                 dictionary33.Add("id", mMsg.readUnsignedInt());
@@ -1735,7 +1735,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary33);
                 break;
             }
-            case 182:
+            case InterProtocol.cNotifyAlert:
             {
                 Dictionary<object, object> nValue7 = new Dictionary<object, object>(3)
                 {
@@ -1755,7 +1755,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue7);
                 break;
             }
-            case 115:
+            case InterProtocol.cNotifyRelive:
             {
                 Dictionary<object, object> nValue10 = new Dictionary<object, object>(2);
                 uint num52 = mMsg.readUnsignedInt();
@@ -1793,12 +1793,12 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue10);
                 break;
             }
-            case 183:
+            case InterProtocol.cNotifyCharmChange:
                 this.mMainCharacter.mSumCharm = mMsg.readInt();
                 this.mMainCharacter.mWeekCharm = mMsg.readInt();
                 this.dispatchMsg(num, null);
                 break;
-            case 134:
+            case InterProtocol.cResChangeAttackMode:
                 this.mMainCharacter.mAttackMode = mMsg.readInt();
                 this.dispatchMsg(num, null);
                 // When the attack mode changes to anything other than 100, the current target is
@@ -1827,7 +1827,7 @@ public partial class InterClient : MonoBehaviour
                     }
                 }
                 break;
-            case 1087:
+            case InterProtocol.cNotifyMapMiniNpc:
             {
                 InterMapMiniNpc interMapMiniNpc = new InterMapMiniNpc();
                 interMapMiniNpc.mMapID = this.readString(mMsg);
@@ -1848,7 +1848,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 1078:
+            case InterProtocol.cNotifyNpcShowFlags:
             {
                 uint num38 = mMsg.readUnsignedInt();
                 int num39 = mMsg.readInt();
@@ -1861,10 +1861,10 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 118:
+            case InterProtocol.cResInfoPlayer:
                 this.netResInfoPlayer(mMsg);
                 break;
-            case 184:
+            case InterProtocol.cNotifyFindRoadGotoNotify:
             {
                 Dictionary<object, object> dictionary34 = new Dictionary<object, object>(5);
                 dictionary34.Add("map", this.readString(mMsg));
@@ -1875,7 +1875,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary34);
                 break;
             }
-            case 612:
+            case InterProtocol.cNotifyGroupChat:
             {
                 LoggerHelper.Debug("频道消息==组队频道", null);
                 Dictionary<object, object> dictionary35 = new Dictionary<object, object>(8);
@@ -1902,7 +1902,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 615:
+            case InterProtocol.cNotifyNoramlChat:
             {
                 LoggerHelper.Debug("频道消息==附近频道", null);
                 Dictionary<object, object> dictionary36 = new Dictionary<object, object>(8);
@@ -1929,7 +1929,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 983:
+            case InterProtocol.S_C_Been_Friend_By:
             {
                 Dictionary<object, object> dictionary18 = new Dictionary<object, object>(7);
                 dictionary18.Add("ullRoleID", mMsg.readInt64());
@@ -1947,7 +1947,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary18);
                 break;
             }
-            case 110:
+            case InterProtocol.cResUseSkill:
             {
                 Dictionary<object, object> dictionary37 = new Dictionary<object, object>(2);
                 dictionary37.Add("skill_param", mMsg.readInt());
@@ -1959,10 +1959,10 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 1079:
+            case InterProtocol.cNotifyMapItemOwner:
                 this.netNotifyMapItemOwner(mMsg);
                 break;
-            case 146:
+            case InterProtocol.cRes_Task_Forbit_Staus:
             {
                 int taskId = mMsg.readInt();
                 int taskState = mMsg.readInt();
@@ -1976,226 +1976,226 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, dictionary38);
                 break;
             }
-            case 185:
+            case InterProtocol.cNotifyPKStateChange:
                 this.netNotifyPKStateChange(mMsg);
                 break;
-            case 1080:
+            case InterProtocol.cNotifyMonsterAddInfo:
                 this.netNotifyMonsterAddInfo(mMsg);
                 break;
-            case 1082:
+            case InterProtocol.S_C_Plant_Add_InfoNtfy:
                 this.netNotifyPlantAddInfo(mMsg);
                 break;
-            case 1094:
+            case InterProtocol.cNtyNpcAddInfo:
                 this.netNotifyNpcAddInfo(mMsg);
                 break;
-            case 1088:
+            case InterProtocol.cNotifySlaveAddInfo:
                 this.netNotifySlaveAddInfo(mMsg);
                 break;
-            case 174:
+            case InterProtocol.cNotifyActiveObjAttChange:
                 this.netNotifyActiveObjAttChange(mMsg);
                 break;
-            case 121:
+            case InterProtocol.cNotifyStatusChange:
                 this.netNotifyStatusChange(mMsg);
                 break;
-            case 131:
+            case InterProtocol.S_C_SKILLBUFF_PICTURE_Ntfy:
                 this.netNotifySkillBuffPicture(mMsg);
                 break;
-            case 144:
+            case InterProtocol.cNotifyItemTalk:
                 this.netNotifyItemTalk(mMsg);
                 break;
-            case 194:
+            case InterProtocol.cNotifyPlayerTalk:
                 this.netNotifyPlayerTalk(mMsg);
                 break;
-            case 1083:
+            case InterProtocol.cNotifyPlayerAddInfo:
                 this.netNotifyPlayerAddInfo(mMsg);
                 break;
-            case 186:
+            case InterProtocol.cNotifyCountDown:
                 this.netNotifyCountDown(mMsg);
                 break;
-            case 204:
+            case InterProtocol.cNotifyFBCountDown:
                 this.netNotifyFBCountDown(mMsg);
                 break;
-            case 205:
+            case InterProtocol.cNotifyEnableWindown:
                 this.netNotifyEnableWindow(mMsg);
                 break;
-            case 187:
+            case InterProtocol.cNotifyPlayEffect:
                 this.netNotifyPlayEffect(mMsg);
                 break;
-            case 188:
+            case InterProtocol.cNotifyGameParam:
                 this.netNotifyGameParam(mMsg);
                 break;
-            case 189:
+            case InterProtocol.cNotifyInfoItemChange:
                 this.netNotifyInfoItemChange(mMsg);
                 break;
-            case 120:
+            case InterProtocol.cNotifyStatusChangePacket:
                 this.netNotifyStatusChangePacket(mMsg);
                 break;
-            case 17:
+            case InterProtocol.cNotifySessionClosed:
                 this.netNotifySessionClosed(mMsg);
                 break;
-            case 190:
+            case InterProtocol.cNotifyWarInfo:
                 this.netNotifyWarInfo(mMsg);
                 break;
-            case 1084:
+            case InterProtocol.cNotifyMapOption:
                 this.netNotifyMapOption(mMsg);
                 break;
-            case 191:
+            case InterProtocol.cNotifySlotAdd:
                 this.netNotifySlotAdd(mMsg);
                 break;
-            case 192:
+            case InterProtocol.cNotifyInPositionReliveLevel:
                 this.netNotifyInpositionReliveLevel(mMsg);
                 break;
-            case 1051:
+            case InterProtocol.cNotifyTeamInfo:
                 this.netNotifyTeamInfo(mMsg);
                 break;
-            case 1054:
+            case InterProtocol.S_C_Page_Team_Member:
                 this.netNotifyTeamNum(mMsg);
                 break;
-            case 1052:
+            case InterProtocol.S_C_Team_Member_Change:
                 this.S_C_Team_Member_Change(mMsg);
                 break;
-            case 625:
+            case InterProtocol.S_C_GM_Chat_Ntfy:
                 this.netS_CGM_Chat_Ntfy(mMsg);
                 break;
-            case 1055:
+            case InterProtocol.S_C_Team_Member_Info_Change_Packet:
                 this.S_C_Team_Member_Info_Change_Packet(mMsg);
                 break;
-            case 161:
+            case InterProtocol.cResGetChartInfo:
                 this.netResGetChartInfo(mMsg);
                 break;
-            case 602:
+            case InterProtocol.cResMapChat:
                 this.netResMapChat(mMsg);
                 break;
-            case 605:
+            case InterProtocol.cResPrivateChat:
                 this.netResPrivateChat(mMsg);
                 break;
-            case 611:
+            case InterProtocol.cResGroupChat:
                 this.netResGroupChat(mMsg);
                 break;
-            case 608:
+            case InterProtocol.cResGuildChat:
                 this.netResGuildChat(mMsg);
                 break;
-            case 620:
+            case InterProtocol.cResWorldChat:
                 this.netResWorldChat(mMsg);
                 break;
-            case 628:
+            case InterProtocol.cResCountryChat:
                 LoggerHelper.Debug("主界面聊天==消息返回==国家频道", null);
                 this.netResCountryChat(mMsg);
                 break;
-            case 631:
+            case InterProtocol.cResCountryAllyChat:
                 LoggerHelper.Debug("主界面聊天==消息返回==盟国频道", null);
                 this.netResCountryAllyChat(mMsg);
                 break;
-            case 617:
+            case InterProtocol.cResHornChat:
                 this.netResHornChat(mMsg);
                 break;
-            case 614:
+            case InterProtocol.cResNormalChat:
                 this.netResNormalChat(mMsg);
                 break;
-            case 982:
+            case InterProtocol.cResFriendChange:
                 this.netNotifyFriendChange(mMsg);
                 break;
-            case 985:
+            case InterProtocol.cResFriendFresh:
                 this.dispatchMsg(num, null);
                 break;
-            case 15:
+            case InterProtocol.cResCrossPlay:
                 this.netResCrossPlay(mMsg);
                 break;
-            case 1089:
+            case InterProtocol.cNotifyBossDie:
                 this.netNotifyBossDie(mMsg);
                 break;
-            case 199:
+            case InterProtocol.cNotifyAutoFight:
                 this.netNotifyAutoFight(mMsg);
                 break;
-            case 1012:
+            case InterProtocol.cNotifyEmailChangePack:
                 this.netNotifyEmailChangePack(mMsg);
                 break;
-            case 200:
+            case InterProtocol.cNotifyVipChange:
                 this.netNotifyVipChange(mMsg);
                 break;
-            case 812:
+            case InterProtocol.cNotifyGuildLevel:
                 this.netNotifyGuildLevel(mMsg);
                 break;
-            case 206:
+            case InterProtocol.cNotifyEveryDayWindowid:
                 this.cNotifyEveryDayWindowid(mMsg);
                 break;
-            case 208:
+            case InterProtocol.cResMainPlayerLocalPosition:
                 this.netNotifyMainPlayerLocalPosition(mMsg);
                 break;
-            case 1001:
+            case InterProtocol.cNotifyNewMail:
                 this.netNotifyNewMail(mMsg);
                 break;
-            case 1003:
+            case InterProtocol.cNotifyDeleteMessages:
                 this.netNotifyDeleteMessages(mMsg);
                 break;
-            case 1005:
+            case InterProtocol.cResMail:
                 this.netNotifyMail(mMsg);
                 break;
-            case 1007:
+            case InterProtocol.cResMailTitle:
                 this.netNotifyMailTitle(mMsg);
                 break;
-            case 1009:
+            case InterProtocol.cResMailData:
                 LoggerHelper.Debug("邮件内容==返回数据", null);
                 this.netNotifyMailData(mMsg);
                 break;
-            case 1011:
+            case InterProtocol.cResMailItem:
                 this.netNotifyMailItem(mMsg);
                 break;
-            case 1093:
+            case InterProtocol.cNotifyNPCNameChange:
                 this.netNotifyNPCNameChange(mMsg);
                 break;
-            case 165:
+            case InterProtocol.cNotifyInfoItemStrongChange:
                 this.netNotifyInfoItemStrongChange(mMsg);
                 break;
-            case 166:
+            case InterProtocol.cNotifyInfoItemTalismanChange:
                 this.netNotifyInfoItemTalismanChange(mMsg);
                 break;
-            case 212:
+            case InterProtocol.cResChartPlayerFacade:
                 this.netNotifyChartPlayerFacade(mMsg);
                 break;
-            case 201:
+            case InterProtocol.cNotifyTitleSysAttributeChange:
                 this.netNotifyTitleSysAttributeChange(mMsg);
                 break;
-            case 1092:
+            case InterProtocol.cNotifyTitleUsed:
                 this.netNotifyTitleUsed(mMsg);
                 break;
-            case 156:
+            case InterProtocol.cNotifyWorldLevelEffectExp:
                 this.netNotifyWorldLevelEffect(mMsg);
                 break;
-            case 219:
+            case InterProtocol.cResCommonLuaMsg:
                 this.netResCommonLuaMsg(mMsg);
                 break;
-            case 181:
+            case InterProtocol.cResCommonItem:
                 this.netcResCommonItemMsg(mMsg);
                 break;
-            case 220:
+            case InterProtocol.cNotifyPlayerSystemData:
                 this.netNotifyPlayerSystem(mMsg);
                 break;
-            case 222:
+            case InterProtocol.cNotifyWindowIcon:
                 this.netNotifyWindowIcon(mMsg);
                 break;
-            case 703:
+            case InterProtocol.S_C_NPCProtoTalk:
                 this.OnS_C_NPCProtoTalk(mMsg);
                 break;
-            case 141:
+            case InterProtocol.S_C_Sort_Item_Begin:
             {
                 int nValue = mMsg.readInt();
                 this.dispatchMsg(num, nValue);
                 break;
             }
-            case 142:
+            case InterProtocol.S_C_Sort_Item_End:
             {
                 int nValue = mMsg.readInt();
                 this.dispatchMsg(num, nValue);
                 break;
             }
-            case 882:
+            case InterProtocol.S_C_Create_Group:
                 this.dispatchMsg(num, null);
                 break;
-            case 884:
+            case InterProtocol.S_C_Group_Get_Group_List_By_Type:
                 this.S_C_Group_Get_Group_List_By_Type(mMsg);
                 break;
-            case 886:
+            case InterProtocol.S_C_Group_Match:
             {
                 int num53 = mMsg.readInt();
                 int nFlag = mMsg.readInt();
@@ -2213,91 +2213,91 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue11);
                 break;
             }
-            case 889:
+            case InterProtocol.S_C_Join_Group:
             {
                 int nValue = mMsg.readInt();
                 this.dispatchMsg(num, nValue);
                 break;
             }
-            case 891:
+            case InterProtocol.S_C_Agree_Join_Group:
             {
                 long groupValue = mMsg.readInt64();
                 this.dispatchMsg(num, groupValue);
                 break;
             }
-            case 893:
+            case InterProtocol.S_C_Leave_Group:
                 this.mMainCharacter.mGroupID = 0;
                 this.mGroupMemberList.Clear();
                 this.dispatchMsg(num, null);
                 break;
-            case 895:
+            case InterProtocol.S_C_Get_Group_Member_List:
                 this.S_C_Get_Group_Member_List(mMsg);
                 break;
-            case 896:
+            case InterProtocol.S_C_Add_Group_Member:
                 this.S_C_Add_Group_Member(mMsg);
                 break;
-            case 897:
+            case InterProtocol.S_C_Update_Group_Member:
                 this.S_C_Update_Group_Member(mMsg);
                 break;
-            case 898:
+            case InterProtocol.S_C_Del_Group_Member:
                 this.S_C_Del_Group_Member(mMsg);
                 break;
-            case 901:
+            case InterProtocol.S_C_Group_Get_Can_Join_Player:
                 this.S_C_Group_Get_Can_Join_Player(mMsg);
                 break;
-            case 903:
+            case InterProtocol.S_C_Invite_Group:
             {
                 long groupValue = mMsg.readInt64();
                 this.dispatchMsg(num, groupValue);
                 break;
             }
-            case 904:
+            case InterProtocol.S_C_Be_Invite_Group:
                 this.S_C_Be_Invite_Group(mMsg);
                 break;
-            case 906:
+            case InterProtocol.S_C_Group_Get_Invite_List:
                 this.S_C_Group_Get_Invite_List(mMsg);
                 break;
-            case 909:
+            case InterProtocol.S_C_Agree_Invite_Group:
             {
                 int nValue = mMsg.readInt();
                 this.dispatchMsg(num, nValue);
                 break;
             }
-            case 914:
+            case InterProtocol.S_C_Group_GET_SET_INFO:
                 this.S_C_Group_GET_SET_INFO(mMsg);
                 break;
-            case 916:
+            case InterProtocol.S_C_Group_SET:
                 this.dispatchMsg(num, null);
                 break;
-            case 918:
+            case InterProtocol.S_C_Group_Leader_Follow:
                 this.dispatchMsg(num, null);
                 break;
-            case 919:
+            case InterProtocol.S_C_Group_Update_Follow_OBJ_ID:
                 this.dispatchMsg(num, mMsg.readUnsignedInt());
                 break;
-            case 920:
+            case InterProtocol.S_C_Someone_Want_To_Join_Group:
                 this.S_C_Someone_Want_To_Join_Group(mMsg);
                 break;
-            case 922:
+            case InterProtocol.S_C_Want_To_Join_List_Group:
                 this.S_C_Want_To_Join_List_Group(mMsg);
                 break;
-            case 1075:
+            case InterProtocol.S_C_Scene_Line_Map_Info:
                 this.S_C_Scene_Line_Map_Info(mMsg);
                 break;
-            case 1077:
+            case InterProtocol.S_C_Map_DBlock_Key_Change:
                 this.S_C_Map_DBlock_Key_Change(mMsg);
                 break;
-            case 1081:
+            case InterProtocol.S_C_Monster_Title_Info_Ntfy:
                 this.S_C_Monster_Title_Info_Ntfy(mMsg);
                 break;
-            case 132:
+            case InterProtocol.S_C_ChangeName:
                 this.S_C_ChangeName(mMsg);
                 break;
-            case 225:
+            case InterProtocol.S_C_Online_Load_Json:
                 this.S_C_OnlineLoadJson(mMsg);
                 break;
-            case 623:
-            case 624:
+            case InterProtocol.S_C_Cross_Server_Horn_Chat:
+            case InterProtocol.S_C_Cross_Server_Horn_Chat_Ntfy:
             {
                 // Both chat commands go to S_C_GetChatMsg wrapped with their command id, because
                 // that method takes a dictionary instead of the raw buffer.
@@ -2306,22 +2306,22 @@ public partial class InterClient : MonoBehaviour
                 this.S_C_GetChatMsg(dictionary16);
                 break;
             }
-            case 1090:
+            case InterProtocol.S_C_Monster_Dead_Effect_Ntfy:
                 this.S_C_Monster_Dead_Effect_Ntfy(mMsg, num);
                 break;
-            case 167:
+            case InterProtocol.S_C_Info_Item_Refine_Change_Ntfy:
                 this.S_C_GetOtherPlayerEuqipRefineMsg(mMsg);
                 break;
-            case 1181:
+            case InterProtocol.S_C_Consign_Item_Change_Ntfy:
                 this.S_C_GetConsignItemChangeMsg(mMsg);
                 break;
-            case 1096:
+            case InterProtocol.S_C_MapItemOwner_Ntfy:
                 this.S_C_GetOwnerId(mMsg);
                 break;
-            case 1095:
+            case InterProtocol.S_C_NPC_Team_ID:
                 this.S_C_GetNPCData(mMsg);
                 break;
-            case 168:
+            case InterProtocol.S_C_Info_Item_Spirit_Equip_Purify_Change_Ntfy:
             {
                 uint nSrcId = mMsg.readUnsignedInt();
                 int nEntityClassId = mMsg.readInt();
@@ -2344,7 +2344,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 1097:
+            case InterProtocol.S_C_Ntfy_Realm_Info:
             {
                 int nid = mMsg.readInt();
                 int realm = mMsg.readInt();
@@ -2363,7 +2363,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nid);
                 break;
             }
-            case 126:
+            case InterProtocol.S_C_OnLineMeditationStatusChange:
             {
                 int num54 = mMsg.readInt();
                 int num55 = mMsg.readInt();
@@ -2393,7 +2393,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, nValue12);
                 break;
             }
-            case 1098:
+            case InterProtocol.S_C_DoubleMount_State_Ntfy:
             {
                 int srcId = mMsg.readInt();
                 int state = mMsg.readInt();
@@ -2430,7 +2430,7 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, text7);
                 break;
             }
-            case 1099:
+            case InterProtocol.S_C_UpdateShipInfo_Ntfy:
             {
                 int num47 = mMsg.readInt();
                 int num48 = mMsg.readInt();
@@ -2449,43 +2449,43 @@ public partial class InterClient : MonoBehaviour
                 this.dispatchMsg(num, text5);
                 break;
             }
-            case 1013:
+            case InterProtocol.S_C_EmailItem_StrongInfo_Ntfy:
                 this.netNotifyEmailItemStrongInfo(mMsg, num);
                 break;
-            case 1014:
+            case InterProtocol.S_C_EmailItem_WashPrayInfo_Ntfy:
                 this.netNotifyEmailItemWashPrayInfo(mMsg, num);
                 break;
-            case 1015:
+            case InterProtocol.S_C_EmailItem_RefineInfo_Ntfy:
                 this.netNotifyEmailItemRefineInfo(mMsg, num);
                 break;
-            case 1016:
+            case InterProtocol.S_C_EmailItem_PurifyInfo_Ntfy:
                 this.netNotifyEmailItemPurifyInfo(mMsg, num);
                 break;
-            case 1017:
+            case InterProtocol.S_C_EmailItem_CommonInfo_Ntfy:
                 this.netNotifyEmailItemCommonInfoInfo(mMsg, num);
                 break;
-            case 1018:
+            case InterProtocol.S_C_EmailItem_AttrInfo_Ntfy:
                 this.netNotifyEmailItemAttrInfoInfo(mMsg, num);
                 break;
-            case 130:
+            case InterProtocol.S_C_DynamicOwnerInfoChange:
                 this.netNotifyDynamicOwnerInfoChange(mMsg, num);
                 break;
-            case 226:
+            case InterProtocol.S_C_Equip_CE_Change:
                 this.netNotifyEquipCEChange(mMsg, num);
                 break;
-            case 228:
+            case InterProtocol.cNtyAutoBrokenSetting:
                 this.ReceiveBrokenSetting(mMsg);
                 break;
-            case 229:
+            case InterProtocol.cNtyEscortCarInfo:
                 this.netNotifyEscortCarInfo(mMsg);
                 break;
-            case 1100:
+            case InterProtocol.S_C_DomainWarFlag:
                 this.netNotifyDomainWarFlag(mMsg);
                 break;
-            case 1101:
+            case InterProtocol.cNotifyEscortCarOwner:
                 this.netNotifyEscortCarOwner(mMsg);
                 break;
-            case 1102:
+            case InterProtocol.cNotifyLimitBattleState:
                 this.netNotifyLimitBattleState(mMsg);
                 break;
             default:
