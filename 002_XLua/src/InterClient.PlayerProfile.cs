@@ -82,7 +82,7 @@ public partial class InterClient : MonoBehaviour
 		mPayload.Add("Job",mMsg.readInt());
 		mPayload.Add("hardenEffecdId",mMsg.readInt());
 		mPayload.Add("cloakId", mMsg.readInt());
-		dispatchMsg(212,mPayload);
+		dispatchMsg(InterProtocol.cResChartPlayerFacade,mPayload);
 	}
 	/// <summary>
 	/// Builds the viewed player's profile into mMiniGhosts and sends the payload on as message 118.
@@ -541,7 +541,7 @@ public partial class InterClient : MonoBehaviour
 		} else {
 			mGhost.mPlayerSystem.Add (2900, (int)mPayload ["cloakId"]);
 		}
-		dispatchMsg(118,mPayload);
+		dispatchMsg(InterProtocol.cResInfoPlayer,mPayload);
 	}
 
 	void OnS_C_NPCProtoTalk(ByteArray mMsg){
@@ -576,7 +576,7 @@ public partial class InterClient : MonoBehaviour
 			NPCPanelCoroutine = StartCoroutine (CheckCanShowNPCPanel(messageObj));
 		} else {
 			LoggerHelper.Debug ("对话==NPC==点击对话按钮==反馈==222");
-			dispatchMsg(703,messageObj);
+			dispatchMsg(InterProtocol.S_C_NPCProtoTalk,messageObj);
 		}
 	}
 
@@ -596,7 +596,7 @@ public partial class InterClient : MonoBehaviour
 		yield return new WaitUntil(() => CheckCanExcute());
 		Dictionary<object,object> messageObj = param as Dictionary<object, object>;
 		LoggerHelper.Debug ("对话==NPC==点击对话按钮==反馈==333");
-		dispatchMsg(703,messageObj);
+		dispatchMsg(InterProtocol.S_C_NPCProtoTalk,messageObj);
 	}
 
 	/// <summary>
@@ -696,7 +696,7 @@ public partial class InterClient : MonoBehaviour
 			
 			result_dic.Add(info_dic["systemid"],info_dic);
 		}
-		dispatchMsg(221,result_dic);
+		dispatchMsg(InterProtocol.cNotifyPlayerSystemInfo,result_dic);
 	}
 	
 	/// <summary>
@@ -754,13 +754,13 @@ public partial class InterClient : MonoBehaviour
 					mMap.mGhosts.Add(unitId.ToString(),mGhost);
 				}
 			}
-		dispatchMsg(220,mPayload);	
+		dispatchMsg(InterProtocol.cNotifyPlayerSystemData,mPayload);	
 		}
 		if(unitId == mMainCharacter.mID)   //获得玩家自己的系统信息
 		{
 			FreshSJSPDic ();		
 		}
-		dispatchMsg(171,unitId);
+		dispatchMsg(InterProtocol.cNotifyPlayerChange,unitId);
 	}
 	
 	void netNotifyWindowIcon(ByteArray mMsg){
@@ -796,7 +796,7 @@ public partial class InterClient : MonoBehaviour
 			}
 		}
 		// Message 222 is sent once after the whole list, even when it is empty.
-		dispatchMsg(222);
+		dispatchMsg(InterProtocol.cNotifyWindowIcon);
 	}
 	
 	#region Lua消息统一异步通讯
@@ -827,7 +827,7 @@ public partial class InterClient : MonoBehaviour
 			LoggerHelper.Debug ("收到 lua消息===" + windowid.ToString () + "==" + talkid.ToString ());
 		}
 		// Dispatch comes before TranslateMsg, and both get the same stream object.
-		dispatchMsg(219,mPayload);
+		dispatchMsg(InterProtocol.cResCommonLuaMsg,mPayload);
 
 		TranslateMsg (windowid,talkid,mBuffer);
 	}
