@@ -152,7 +152,7 @@ public partial class InterClient : MonoBehaviour
 
         // Raised after the lock is released, so UI handlers can read mEnable_Window without this
         // handler still holding it.
-        dispatchMsg(205);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyEnableWindown);
     }
 
     /// <summary>
@@ -214,7 +214,7 @@ public partial class InterClient : MonoBehaviour
 
         // Dispatched even when the ghost is unknown, so listeners must tolerate an id with no map
         // entry.
-        dispatchMsg(1092, ID);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyTitleUsed, ID);
     }
 
     private void netNotifyDomainWarFlag(InterMsg.ByteArray mMsg)
@@ -233,7 +233,7 @@ public partial class InterClient : MonoBehaviour
             Global.mInterClient.mMap.mGhosts[param.mSrcId.ToString()].flagParam = param;
         }
 
-        dispatchMsg(1100, param);
+        dispatchMsg(InterMsg.InterProtocol.S_C_DomainWarFlag, param);
     }
 
     private void netNotifyEscortCarOwner(InterMsg.ByteArray mMsg)
@@ -246,7 +246,7 @@ public partial class InterClient : MonoBehaviour
             Global.mInterClient.mMap.mGhosts[srcId.ToString()].escortCarOwnerId = ownerId;
         }
 
-        dispatchMsg(1101);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyEscortCarOwner);
     }
 
     private void netNotifyLimitBattleState(InterMsg.ByteArray mMsg)
@@ -259,7 +259,7 @@ public partial class InterClient : MonoBehaviour
             Global.mInterClient.mMap.mGhosts[srcId.ToString()].mBattleState = state;
         }
 
-        dispatchMsg(1102);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyLimitBattleState);
     }
 
     private void netNotifyTitleSysAttributeChange(InterMsg.ByteArray mMsg)
@@ -288,7 +288,7 @@ public partial class InterClient : MonoBehaviour
         mMainCharacter.mTitleAttributeDic = titleAttrDic;
 
 
-        dispatchMsg(201);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyTitleSysAttributeChange);
     }
 
     //有角色接近
@@ -344,7 +344,7 @@ public partial class InterClient : MonoBehaviour
             mMap.mGhosts.Add(mGhost.mID.ToString(), mGhost);
         }
 
-        dispatchMsg(1072, mGhost);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyMapMeet, mGhost);
     }
 
     public InterMsg.InterGhost MapMeetSpecialHander(InterMsg.InterGhost ig)
@@ -381,7 +381,7 @@ public partial class InterClient : MonoBehaviour
         dic.Add("srcID", srcID);
         dic.Add("countDown", countDown);
         dic.Add("resourceID", resourceID);
-        dispatchMsg(1089, dic);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyBossDie, dic);
     }
 
     private void netResCrossPlay(InterMsg.ByteArray msg)
@@ -473,7 +473,7 @@ public partial class InterClient : MonoBehaviour
             mMainCharacter.mFriends[roleID] = mFriend;
             if (mMainCharacter.mListPrivate.ContainsKey(roleID)) mMainCharacter.mListPrivate[roleID] = mFriend;
 
-            dispatchMsg(982, mFriend);
+            dispatchMsg(InterMsg.InterProtocol.cResFriendChange, mFriend);
         }
         else
         {
@@ -507,7 +507,7 @@ public partial class InterClient : MonoBehaviour
                 mFriend.Add("countryId", countryId);
 
                 mMainCharacter.mFriends[roleID] = mFriend;
-                dispatchMsg(982, mFriend);
+                dispatchMsg(InterMsg.InterProtocol.cResFriendChange, mFriend);
                 // Keeps the private-chat entry pointing at the same object as the friend entry.
                 if (mMainCharacter.mListPrivate.ContainsKey(roleID)) mMainCharacter.mListPrivate[roleID] = mFriend;
             }
@@ -519,7 +519,7 @@ public partial class InterClient : MonoBehaviour
     private void netResMapChat(InterMsg.ByteArray msg)
     {
         var text = readString(msg);
-        dispatchMsg(602, text);
+        dispatchMsg(InterMsg.InterProtocol.cResMapChat, text);
     }
 
     private void netResPrivateChat(InterMsg.ByteArray msg)
@@ -531,7 +531,7 @@ public partial class InterClient : MonoBehaviour
         Data.Add("msg", readString(msg));
         Data.Add("countryId", msg.readInt());
         Data.Add("office", msg.readInt());
-        dispatchMsg(605, Data);
+        dispatchMsg(InterMsg.InterProtocol.cResPrivateChat, Data);
     }
 
     /// <summary>
@@ -544,7 +544,7 @@ public partial class InterClient : MonoBehaviour
         data.Add("time", msg.readInt());
         data.Add("msg", readString(msg));
         data.Add("GM", true);
-        dispatchMsg(625, data);
+        dispatchMsg(InterMsg.InterProtocol.S_C_GM_Chat_Ntfy, data);
     }
 
     private void netResGroupChat(InterMsg.ByteArray msg)
@@ -557,7 +557,7 @@ public partial class InterClient : MonoBehaviour
         Data.Add("msg", readString(msg));
         Data.Add("countryId", msg.readInt());
         Data.Add("office", msg.readInt());
-        dispatchMsg(611, Data);
+        dispatchMsg(InterMsg.InterProtocol.cResGroupChat, Data);
     }
 
     private void netResGuildChat(InterMsg.ByteArray msg)
@@ -567,7 +567,7 @@ public partial class InterClient : MonoBehaviour
         Data.Add("ullRoleID", mMainCharacter.roleID);
         Data.Add("msg", readString(msg));
         Data.Add("countryId", msg.readInt());
-        dispatchMsg(608, Data);
+        dispatchMsg(InterMsg.InterProtocol.cResGuildChat, Data);
     }
 
     private void netResNormalChat(InterMsg.ByteArray msg)
@@ -578,7 +578,7 @@ public partial class InterClient : MonoBehaviour
         Data.Add("msg", readString(msg));
         Data.Add("countryId", msg.readInt());
         Data.Add("office", msg.readInt());
-        dispatchMsg(614, Data);
+        dispatchMsg(InterMsg.InterProtocol.cResNormalChat, Data);
     }
 
     private void netResWorldChat(InterMsg.ByteArray msg)
@@ -590,7 +590,7 @@ public partial class InterClient : MonoBehaviour
         Data.Add("flag", msg.readInt());
         Data.Add("countryId", msg.readInt());
         Data.Add("office", msg.readInt());
-        dispatchMsg(620, Data);
+        dispatchMsg(InterMsg.InterProtocol.cResWorldChat, Data);
     }
 
     private void netResCountryChat(InterMsg.ByteArray msg)
@@ -601,7 +601,7 @@ public partial class InterClient : MonoBehaviour
         Data.Add("ullRoleID", mMainCharacter.roleID);
         // Country chat carries no country field, so the main character's own nation is used.
         Data.Add("countryId", mMainCharacter.mNation);
-        dispatchMsg(628, Data);
+        dispatchMsg(InterMsg.InterProtocol.cResCountryChat, Data);
     }
 
     private void netResCountryAllyChat(InterMsg.ByteArray msg)
@@ -611,13 +611,13 @@ public partial class InterClient : MonoBehaviour
         Data.Add("office", msg.readInt());
         Data.Add("msg", readString(msg));
         Data.Add("ullRoleID", mMainCharacter.roleID);
-        dispatchMsg(631, Data);
+        dispatchMsg(InterMsg.InterProtocol.cResCountryAllyChat, Data);
     }
 
     private void netResHornChat(InterMsg.ByteArray msg)
     {
         var text = readString(msg);
-        dispatchMsg(617, text);
+        dispatchMsg(InterMsg.InterProtocol.cResHornChat, text);
     }
 
     #endregion
@@ -648,14 +648,14 @@ public partial class InterClient : MonoBehaviour
         tempTable.Add("ireborn_level", mMsg.readInt());
         tempTable.Add("ipercentage", mMsg.readInt());
 
-        dispatchMsg(156, tempTable);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyWorldLevelEffectExp, tempTable);
     }
 
     public void GetCampPage(int page)
     {
         // Request 1053 asks for one page of camp members. The reply arrives through
         // netNotifyTeamNum as event 1054.
-        var mData = BuildBA(1053);
+        var mData = BuildBA(InterMsg.InterProtocol.C_S_Get_Page_Team_Member);
         mData.writeInt(page);
         SendMsg(mData);
     }
@@ -671,7 +671,7 @@ public partial class InterClient : MonoBehaviour
         {
             ghost.mTeamID = teamId;
             ghost.mTeamName = teamName;
-            dispatchMsg(1051, ghost);
+            dispatchMsg(InterMsg.InterProtocol.cNotifyTeamInfo, ghost);
 
             // Extra events go only to the player's own ghost. The 100235 event is further limited
             // to cross-server play outside the isSYZB ground.
@@ -707,7 +707,7 @@ public partial class InterClient : MonoBehaviour
             result[page].Add(member);
         }
 
-        dispatchMsg(1054, result);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Page_Team_Member, result);
     }
 
     private void S_C_Team_Member_Change(InterMsg.ByteArray msg)
@@ -726,7 +726,7 @@ public partial class InterClient : MonoBehaviour
         d.Add("roleName", roleName);
         d.Add("iJob", iJob);
         d.Add("iLevel", iLevel);
-        dispatchMsg(1052, d);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Team_Member_Change, d);
     }
 
     private void S_C_Team_Member_Info_Change_Packet(InterMsg.ByteArray msg)
@@ -752,7 +752,7 @@ public partial class InterClient : MonoBehaviour
             result.Add(page, mem);
         }
 
-        dispatchMsg(1055, result);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Team_Member_Info_Change_Packet, result);
     }
 
     //有人死亡
@@ -764,7 +764,7 @@ public partial class InterClient : MonoBehaviour
         mMsg.Add("msgid", 170);
         mMsg.Add("srcid", msg.readUnsignedInt());
         mMsg.Add("ttdelay", msg.readInt());
-        dispatchMsg(1000000, "ttdelay:" + mMsg["ttdelay"]);
+        dispatchMsg(InterMsg.InterProtocol.cReqDebug, "ttdelay:" + mMsg["ttdelay"]);
         mMsg.Add("tttime", (int) (getcurtime() + (int) mMsg["ttdelay"]));
         mMsg.Add("attacker", msg.readInt());
 
@@ -822,7 +822,7 @@ public partial class InterClient : MonoBehaviour
                         if (mMap.mGhosts[msg1["srcid"].ToString()].mHp < 0) mMap.mGhosts[msg1["srcid"].ToString()].mHp = 0;
                     }
 
-                    if (flag) dispatchMsg(169, msg1);
+                    if (flag) dispatchMsg(InterMsg.InterProtocol.cNotifyInjury, msg1);
                 }
 
                 mDelayMsg.RemoveRange(i, 1);
@@ -842,6 +842,6 @@ public partial class InterClient : MonoBehaviour
             mMap.mGhosts[mMsg["srcid"].ToString()].mDead = 1;
         }
 
-        dispatchMsg(170, mMsg);
+        dispatchMsg(InterMsg.InterProtocol.cNotifyDie, mMsg);
     }
 }
