@@ -218,7 +218,7 @@ public partial class InterClient
     void S_C_OnlineLoadJson(InterMsg.ByteArray msg)
     {
         string json = readString(msg);
-        dispatchMsg(225, json);
+        dispatchMsg(InterMsg.InterProtocol.S_C_Online_Load_Json, json);
     }
     void S_C_OnNewMessageReceived(int command, InterMsg.ByteArray msg)
     {
