@@ -878,7 +878,7 @@ public partial class InterClient : MonoBehaviour
                                             } else {
             mSessionID = session_id;
             ByteArray baMsg = new ByteArray();
-            baMsg.writeShort(1);
+            baMsg.writeShort(InterProtocol.cReqAuthenticate);
             baMsg.writeInt(authType);
             writeString(baMsg, mSessionID);
             writeString(baMsg, uid);
@@ -906,7 +906,7 @@ public partial class InterClient : MonoBehaviour
                 go.mInfoItems.Clear();
             }
         }
-        ByteArray baMsg = BuildBA(117);
+        ByteArray baMsg = BuildBA(InterProtocol.cReqInfoPlayer);
         baMsg.writeInt64(roleid);
         writeString(baMsg, player_name);
             
@@ -922,7 +922,7 @@ public partial class InterClient : MonoBehaviour
                                                 gen_to_be_invoked( this, character_name, charcter_uid);
                                             } else {
         string pfdevice = GameSdkManager._instance.GetChannel();
-        ByteArray baMsg = BuildBA(9);
+        ByteArray baMsg = BuildBA(InterProtocol.cReqEnterGame);
         baMsg.writeInt64(charcter_uid);
         writeString(baMsg, character_name);
         writeString(baMsg, pfdevice);
@@ -938,7 +938,7 @@ public partial class InterClient : MonoBehaviour
         if (null != gen_to_be_invoked) {
                                                 gen_to_be_invoked( this, seed, msg);
                                             } else {
-        ByteArray baMsg = BuildBA (711);
+        ByteArray baMsg = BuildBA (InterProtocol.cReqPlayerTalk);
         baMsg.writeInt(seed);
         writeString(baMsg, msg);
         SendMsg(baMsg);
@@ -951,7 +951,7 @@ public partial class InterClient : MonoBehaviour
         if (null != gen_to_be_invoked) {
                                                 gen_to_be_invoked( this, areaid);
                                             } else {
-        ByteArray baMsg = BuildBA(3);
+        ByteArray baMsg = BuildBA(InterProtocol.cReqListCharacter);
         baMsg.writeInt(areaid);
         SendMsg(baMsg);
         }
@@ -1257,7 +1257,7 @@ public partial class InterClient : MonoBehaviour
         //走路
         ByteArray baMsg = new ByteArray(en_MapMsgBufferLenth);
 
-        baMsg.writeShort(101); //0x65 //走路
+        baMsg.writeShort(InterProtocol.cReqSlowWalk); //0x65 //走路
         baMsg.writeFloat(newy);
         baMsg.writeFloat(newx);
         baMsg.writeUnsignedInt(getcurtime());
