@@ -261,7 +261,7 @@ public class DisplayMap
         mRunMonster = Global.mInterClient.mMap.mRunMonster;
         mRunPlayer = Global.mInterClient.mMap.mRunPlayer;
         mTarget.mIsMain = true;
-        mTarget.mObjectType = 999;
+        mTarget.mObjectType = InterGhost.GHOST_TYPE_THIS;
         mTarget.mParam = player.mID;
         mTarget.mLevel = player.mLevel;
         mTarget.mTeXiao = player.mTeXiao;

@@ -703,7 +703,7 @@ public class GameMsgReceive : MonoBehaviour
 					}
 				}
 			}
-			if (displayPixesObject && (displayPixesObject.mObjectType == 500 || displayPixesObject.mObjectType == 507))
+			if (displayPixesObject && (displayPixesObject.mObjectType == InterGhost.GHOST_TYPE_NPC || displayPixesObject.mObjectType == InterGhost.GHOST_TYPE_PLANT))
 			{
 				// A value of 0 means the range has not been read yet. If the config is missing or
 				// parses to 0, it is read again on every pass and the range stays 0.
@@ -729,7 +729,7 @@ public class GameMsgReceive : MonoBehaviour
 				{
 					// Type 500 sets the near NPC and type 507 sets the near plant. Whichever
 					// matches first returns, so the other id keeps its previous value.
-					if (displayPixesObject.mObjectType == 500)
+					if (displayPixesObject.mObjectType == InterGhost.GHOST_TYPE_NPC)
 						NearNPCscrid = displayPixesObject.mParam;
 					else
 						NearPlantScrid = displayPixesObject.mParam;
@@ -842,7 +842,7 @@ public class GameMsgReceive : MonoBehaviour
 		// Types 503 and 999 do not use the player prefab. 503 builds a drop item below, and 999
 		// builds nothing, but the 100212 message at the end is still sent with a null model
 		// transform.
-		if (ig.mType != 503 && ig.mType != 999)
+		if (ig.mType != InterGhost.GHOST_TYPE_MAP_ITEM && ig.mType != InterGhost.GHOST_TYPE_THIS)
 		{
 			GameObject pObj = UnityEngine.Object.Instantiate<GameObject>(this.otherPlayerPrefab);
 			pObj.transform.parent = this.otherPlayerParent.transform;
@@ -861,7 +861,7 @@ public class GameMsgReceive : MonoBehaviour
 			pPlayer.mUniqueID = ig.mUniqueID;
 			pPlayer.mGender = ig.mGhostGender;
 			UtilPlayer3DHelper.ForceRenderChangeByMap(pPlayer);
-			if (ig.mType == 504 && ig.mOwnerID == Global.mInterClient.mMainCharacter.mID)
+			if (ig.mType == InterGhost.GHOST_TYPE_SLAVE && ig.mOwnerID == Global.mInterClient.mMainCharacter.mID)
 			{
 				pPlayer.mIsMainSlave = true;
 			}
@@ -892,7 +892,7 @@ public class GameMsgReceive : MonoBehaviour
 			{
 				pPlayer.Dress(0, ig.mCloth, false);
 				pPlayer.Dress(1, ig.mWeapon, false);
-				if (ig.mType == 500 || ig.mType == 502)
+				if (ig.mType == InterGhost.GHOST_TYPE_NPC || ig.mType == InterGhost.GHOST_TYPE_MONSTER)
 					pPlayer.Dress(100, ig.mWing, false);
 				else
 					pPlayer.Dress(100, ig.GetAppearanceID(100), false);
@@ -917,11 +917,11 @@ public class GameMsgReceive : MonoBehaviour
 			GameObjectExpand.AFShow(pPlayer.gameObject);
 			pPlayer.SetPositionLogic(ig.mX, ig.mY);
 			pPlayer.SetMoveSpeed(ig.mWalkSpeed);
-			if (ig.mType == 509)
+			if (ig.mType == InterGhost.GHOST_TYPE_GHOST_ITEM)
 			{
 				DisplayMap.mLayerMid.add_object(pPlayer);
 			}
-			else if (ig.mType == 502)
+			else if (ig.mType == InterGhost.GHOST_TYPE_MONSTER)
 			{
 				pPlayer.mGhostJob = ig.mGhostJob;
 				pPlayer.mID = ig.mID;
@@ -939,21 +939,21 @@ public class GameMsgReceive : MonoBehaviour
 				pPlayer.IsCruiseMonster = ig.IsCruiseMonster();
 				pPlayer.mPlayer3DRenderComponent.PlayRefreshMonsterEffect();
 			}
-			else if (ig.mType == 505)
+			else if (ig.mType == InterGhost.GHOST_TYPE_NEUTRAL)
 			{
 				DisplayMap.mLayerMid.add_object(pPlayer);
 				pPlayer.mName = ig.mName;
 				pPlayer.mID = ig.mID;
 				pPlayer.mDisableRun = true;
 			}
-			else if (ig.mType == 507)
+			else if (ig.mType == InterGhost.GHOST_TYPE_PLANT)
 			{
 				DisplayMap.mLayerMid.add_object(pPlayer);
 				pPlayer.mDisableRun = true;
 				pPlayer.mName = ig.mName;
 				pPlayer.ShowDropEffect(ig.mCloth);
 			}
-			else if (ig.mType == 501)
+			else if (ig.mType == InterGhost.GHOST_TYPE_PLAYER)
 			{
 				pPlayer.RefreshHpBar();
 				pPlayer.mID = ig.mID;
@@ -972,7 +972,7 @@ public class GameMsgReceive : MonoBehaviour
 					pPlayer.mPlayer3DRenderComponent.Drink(true);
 				}
 			}
-			else if (ig.mType == 504)
+			else if (ig.mType == InterGhost.GHOST_TYPE_SLAVE)
 			{
 				pPlayer.RefreshHpBar();
 				if (ig.mOwnerID == Global.mInterClient.mMainCharacter.mID)
@@ -1000,7 +1000,7 @@ public class GameMsgReceive : MonoBehaviour
 					show = false; // 跟自己跟随在游泳的状态
 				}
 			}
-			else if (ig.mType == 500)
+			else if (ig.mType == InterGhost.GHOST_TYPE_NPC)
 			{
 				DisplayMap.mLayerMid.add_object(pPlayer);
 				// The NPC the character was walking toward has just come into view, so the talk
@@ -1048,7 +1048,7 @@ public class GameMsgReceive : MonoBehaviour
 			}
 			// Players with no HP are marked dead here as well as through the max-HP branch, so
 			// this still happens when mMaxHp is 0.
-			if (ig.mType == 501)
+			if (ig.mType == InterGhost.GHOST_TYPE_PLAYER)
 			{
                 if (ig.mHp <= 0)
                 {
@@ -1056,7 +1056,7 @@ public class GameMsgReceive : MonoBehaviour
                 }
             }
 		}
-		else if (ig.mType == 503)//掉落
+		else if (ig.mType == InterGhost.GHOST_TYPE_MAP_ITEM)//掉落
 		{
 			GameObject pObj = UnityEngine.Object.Instantiate<GameObject>(this.dropItemPrefab, this.dropItemParent);
 			modelT = pObj.transform;
@@ -1472,7 +1472,7 @@ public class GameMsgReceive : MonoBehaviour
                 {
                     player.mPlayer3DRenderComponent.playerAnimator.animator.speed = 1.0f;
                 }
-                if(player.mObjectType == 502 && player.IsBoss())
+                if(player.mObjectType == InterGhost.GHOST_TYPE_MONSTER && player.IsBoss())
                 {
                     player.mPlayer3DRenderComponent.SetBossEffectShow(true);
                 }
@@ -1499,7 +1499,7 @@ public class GameMsgReceive : MonoBehaviour
         if (mBossUseSkillEffectDic.ContainsKey(srcId))
         {
             player.mPlayer3DRenderComponent.playerAnimator.animator.speed = 1.0f;
-            if (player.mObjectType == 502 && player.IsBoss())
+            if (player.mObjectType == InterGhost.GHOST_TYPE_MONSTER && player.IsBoss())
             {
                 player.mPlayer3DRenderComponent.SetBossEffectShow(true);
             }
@@ -1730,7 +1730,7 @@ public class GameMsgReceive : MonoBehaviour
         }
         Player3D player3D2 = DisplayMap.mLayerMid.find_object(num3) as Player3D;
 
-        if (player3D.mObjectType != 507)
+        if (player3D.mObjectType != InterGhost.GHOST_TYPE_PLANT)
         {
             // Damage text is only shown when the main character, its slave, or the slave of the
             // attacker is involved and the change is not zero. Type 507 never shows it.
@@ -1748,7 +1748,7 @@ public class GameMsgReceive : MonoBehaviour
         }
         // HP is set to 0 before Die so the bar is already empty when the death animation starts.
         player3D.SetHP(0L, 0L);
-        if (player3D.mObjectType == 502)
+        if (player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER)
         {
             bool bigSkillDeath = false;
             // A monster with no ghost entry returns here, skipping the knock-back, kill counting,
@@ -1779,7 +1779,7 @@ public class GameMsgReceive : MonoBehaviour
         // Knock-back on kill needs the main character as killer, a monster target, enough level,
         // and bit 5 of mTeXiao cleared. HitOutDistance is in thousandths: 2500 gives 2.5 units,
         // and the default is 5.
-        if (num3 == DisplayMap.mTarget.mParam && player3D.mObjectType == 502
+        if (num3 == DisplayMap.mTarget.mParam && player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER
             && Global.mInterClient.mMainCharacter.mLevel >= hitOutLv
             && !CheckFuncHelper.CheckBinary(player3D.mTeXiao, 5))
         {
@@ -1800,7 +1800,7 @@ public class GameMsgReceive : MonoBehaviour
 
         if (num3 == DisplayMap.mTarget.mParam)
         {
-            if (player3D.mObjectType == 502 || player3D.mObjectType == 501)
+            if (player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER || player3D.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
             {
                 if (!CheckFuncHelper.CheckBinary(player3D.mTeXiao, 6))
                 {
@@ -1808,7 +1808,7 @@ public class GameMsgReceive : MonoBehaviour
                 }
 
                 string str = JsonDB.Get_client_configDB(1)._continuous_kill_map;
-                if (player3D.mObjectType == 501 && str.Contains(Global.mInterClient.mMap.mMap_ID))
+                if (player3D.mObjectType == InterGhost.GHOST_TYPE_PLAYER && str.Contains(Global.mInterClient.mMap.mMap_ID))
                 {
                     uint num4 = TimerManager.getTime();
                     // Kills less than 5000 ms apart form a streak. After 5 the count wraps back to
@@ -1851,11 +1851,11 @@ public class GameMsgReceive : MonoBehaviour
 
         // Plants without bit 3 of mTeXiao, and monsters whose _boss_type is 13, are destroyed
         // straight after dying.
-        if (player3D.mObjectType == 507 && !CheckFuncHelper.CheckBinary(player3D.mTeXiao, 3))
+        if (player3D.mObjectType == InterGhost.GHOST_TYPE_PLANT && !CheckFuncHelper.CheckBinary(player3D.mTeXiao, 3))
         {
             Destroy(player3D.gameObject);
         }
-        else if (player3D.mObjectType == 502)
+        else if (player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER)
         {
             var mdb = JsonDB.Get_mondefDB(StringExpand.AFToInt(player3D.mUniqueID));
             if (mdb != null && mdb._boss_type == 13)
@@ -1969,7 +1969,7 @@ public class GameMsgReceive : MonoBehaviour
         }
         // A monster that is not yet in its die state is only marked to relive. Anything else
         // relives now.
-        if (player3D.mObjectType == 502 && !player3D.IsState(Player3DAnimator.STATE_DIE_TAG))
+        if (player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER && !player3D.IsState(Player3DAnimator.STATE_DIE_TAG))
         {
             player3D.isRelive = true;
         }
@@ -2049,7 +2049,7 @@ public class GameMsgReceive : MonoBehaviour
             if ((flags & 32) == 0)
             {
                 src_dpo.Injury();
-                if (player3D2 != null && player3D2.mObjectType != 502 && src_dpo.mIsMain)
+                if (player3D2 != null && player3D2.mObjectType != InterGhost.GHOST_TYPE_MONSTER && src_dpo.mIsMain)
                 {
                     ((Player3DMain)src_dpo).CancelFly();
                 }
@@ -2104,7 +2104,7 @@ public class GameMsgReceive : MonoBehaviour
             // that attacker.
             if (srcId == DisplayMap.mTarget.mParam)
             {
-                if (player3D2 != null && player3D2.mObjectType == 501)
+                if (player3D2 != null && player3D2.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
                 {
                     Global.uiMsgReceive._LessLifeWarn.TellGetHurt();
                     player3D2.MarkMainAttacker();
@@ -2348,19 +2348,19 @@ public class GameMsgReceive : MonoBehaviour
             {
                 switch (interGhost.mType)
                 {
-                    case 500:
+                    case InterGhost.GHOST_TYPE_NPC:
                         if (this.HandleTypeNpc(interGhost))
                         {
                             return;
                         }
                         continue;
-                    case 501:
+                    case InterGhost.GHOST_TYPE_PLAYER:
                         if (this.HandleTypePlayer(interGhost))
                         {
                             return;
                         }
                         continue;
-                    case 502:
+                    case InterGhost.GHOST_TYPE_MONSTER:
                         if (num != 0u && num != interGhost.mID)
                         {
                             continue;
@@ -2370,13 +2370,13 @@ public class GameMsgReceive : MonoBehaviour
                             return;
                         }
                         continue;
-                    case 507:
+                    case InterGhost.GHOST_TYPE_PLANT:
                         if (this.HandleTypePlant(interGhost))
                         {
                             return;
                         }
                         continue;
-                    case 503:
+                    case InterGhost.GHOST_TYPE_MAP_ITEM:
                         if (this.HandleTypeMapItem(interGhost))
                         {
                             return;

@@ -242,7 +242,7 @@ public partial class InterClient : MonoBehaviour
                 this.mMainCharacter.mGhostGender = this.mMainCharacter.mGender;
                 this.mMainCharacter.mGhostJob = this.mMainCharacter.mJob;
                 // 999 is the type tag used for the main character object.
-                this.mMainCharacter.mType = 999;
+                this.mMainCharacter.mType = InterGhost.GHOST_TYPE_THIS;
                 this.mMainCharacter.mLoadtime = mMsg.readInt();
                 this.mMainCharacter.mCreatTime = mMsg.readUnsignedInt();
                 this.mMainCharacter.mFromServerID = mMsg.readInt();
