@@ -225,7 +225,7 @@ public class SceneHeadNameItemData : MonoBehaviour
 
         // Type 503 is a dropped item. It gets only a quality-coloured name, with no listeners, HP
         // bar or flag.
-        if (objectType == 503)
+        if (objectType == InterGhost.GHOST_TYPE_MAP_ITEM)
         {
             DisplayObjectItem dropItem = DisplayMap.mLayerMid.find_object(currentUserTempID) as DisplayObjectItem;
             if (dropItem == null)
@@ -268,7 +268,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             this.mUniqueID = ig.mUniqueID;
             // Only types 999 and 501 subscribe to the player-wide events. Only 999 also follows
             // the main character's own office changes.
-            if (objectType == 999 || objectType == 501)
+            if (objectType == InterGhost.GHOST_TYPE_THIS || objectType == InterGhost.GHOST_TYPE_PLAYER)
             {
                 AllaNor.MsgDispatch.AddListener((object)171, (Action<object>)processPlayerChange);
                 AllaNor.MsgDispatch.AddListener((object)134, (Action<object>)processAttackModeRes);
@@ -297,7 +297,7 @@ public class SceneHeadNameItemData : MonoBehaviour
                 AllaNor.MsgDispatch.AddListener((object)GodPowerEquipPanelLogic.UPDATE_ENTERGAME_SENDDATA, new Action<object>(UpdateEnterGameSendData));
                 AllaNor.MsgDispatch.AddListener((object)UpdateQiYunOrJiMaoIconShow_Add, new Action<object>(ServeiceRefreshQiYunIcon));
                 AllaNor.MsgDispatch.AddListener((object)Nation.EventChangePlayerOfficeId, (Action<object>)ChangePlayerOfficeId);
-                if (objectType == 999)
+                if (objectType == InterGhost.GHOST_TYPE_THIS)
                     AllaNor.MsgDispatch.AddListener((object)Nation.EventChangeOffice, (Action<object>)ChangeMyOfficeId);
 
                 UpdateTitle(ig, player);
@@ -306,7 +306,7 @@ public class SceneHeadNameItemData : MonoBehaviour
                 if (Global.mInterClient.mMap.mMap_ID.Equals("ghz"))
                     UpdateGuildWarCampTitle(ig);
             }
-            else if (objectType == 502 || objectType == 500)
+            else if (objectType == InterGhost.GHOST_TYPE_MONSTER || objectType == InterGhost.GHOST_TYPE_NPC)
             {
                 AllaNor.MsgDispatch.AddListener((object)CMD_SPC.CMD_SPC_UPDATE_NAME, (Action<object>)processNPCNameChange);
                 AllaNor.MsgDispatch.AddListener((object)100185, (Action<object>)UpdateMosterName);
@@ -314,13 +314,13 @@ public class SceneHeadNameItemData : MonoBehaviour
                 AllaNor.MsgDispatch.AddListener((object)CMD_SPC.CMD_SPC_RESOURCE_FLAG_PARAM, (Action<object>)UpdateBorderFlagParam);
                 AllaNor.MsgDispatch.AddListener((object)"BossSystemViewData_UpdateBeHurtData", (Action<object>)UpdateBeHurtData);
                 AllaNor.MsgDispatch.AddListener((object)"PigAvatarChange", (Action<object>)UpdateMonsterName);
-                if (objectType == 500)
+                if (objectType == InterGhost.GHOST_TYPE_NPC)
                 {
                     AllaNor.MsgDispatch.AddListener((object)CMD_SPC.CMD_SPC_NPC_SHOWFLAGS_TYPE, (Action<object>)processNpcShowFlags);
 
                     UpdateNpcTaskStateIcon(ig);
                 }
-                else if (objectType == 502)
+                else if (objectType == InterGhost.GHOST_TYPE_MONSTER)
                 {
                     UpdateBossReliveTime(ig);
 
@@ -398,7 +398,7 @@ public class SceneHeadNameItemData : MonoBehaviour
 
     private void ChangeMyOfficeId(object param)
     {
-        if (currentObjectType == 999)
+        if (currentObjectType == InterGhost.GHOST_TYPE_THIS)
             SetOfficeTitle(Global.mInterClient.mMainCharacter.officeId);
     }
 
@@ -468,7 +468,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         // team, and red otherwise.
         if (ig.mIsBeHurt == 0
         || displayObject != null
-        && displayObject.mObjectType == 502
+        && displayObject.mObjectType == InterGhost.GHOST_TYPE_MONSTER
         && ig.mTeamID > 0
         && ig.mTeamID == Global.mInterClient.mMainCharacter.mTeamID)
         {
@@ -791,13 +791,13 @@ public class SceneHeadNameItemData : MonoBehaviour
             nameOffset = new Vector3(0, (ghost.mNameHeight + 70), 0);
         else
         {
-            if (currentObjectType == 503)
+            if (currentObjectType == InterGhost.GHOST_TYPE_MAP_ITEM)
                 nameOffset = new Vector3(0, 80, 0);
             else
                 nameOffset = new Vector3(0, 180, 0);
         }
 
-        if (currentObjectType == 999 || currentObjectType == 501)
+        if (currentObjectType == InterGhost.GHOST_TYPE_THIS || currentObjectType == InterGhost.GHOST_TYPE_PLAYER)
         {
             int swimId = 0;
             if (player != null && player.checkIdSwim)
@@ -1500,7 +1500,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             player.ShowName_Hp = true;
 
         //野怪死亡时在帮会地图血条显示关闭（并不是死亡几秒后）
-        if (ghost.mType == 502)
+        if (ghost.mType == InterGhost.GHOST_TYPE_MONSTER)
         {
             // A dead monster in the special hide mode loses its forced bar at once, instead of
             // after the three-second delay.
@@ -1514,7 +1514,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             GameObjectExpand.AFShow(name_lbl.gameObject);
             GameObjectExpand.AFShow(hpProgress_sd.gameObject);
         }
-        else if (currentObjectType == 502 && !player.IsCruiseMonster && !Global.NeedShowEnemyNameMap())
+        else if (currentObjectType == InterGhost.GHOST_TYPE_MONSTER && !player.IsCruiseMonster && !Global.NeedShowEnemyNameMap())
         {
             GameObjectExpand.AFHide(name_lbl.gameObject);
             GameObjectExpand.AFHide(hpProgress_sd.gameObject);
@@ -1661,17 +1661,17 @@ public class SceneHeadNameItemData : MonoBehaviour
         bool showMonsterTitle = false;
         if (obj != null)
         {
-            if (obj.mObjectType == 501)
+            if (obj.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
             {
                 if (!obj.mIsMain)
                     showMonsterTitle = true;
             }
-            else if (obj.mObjectType == 504)
+            else if (obj.mObjectType == InterGhost.GHOST_TYPE_SLAVE)
             {
                 if (!obj.mIsMainSlave)
                     showMonsterTitle = true;
             }
-            else if (obj.mObjectType == 502)
+            else if (obj.mObjectType == InterGhost.GHOST_TYPE_MONSTER)
             {
                 bool bFlag = false;
                 mondefDB mondefDB = JsonDB.Get_mondefDB(obj.mUniqueID.AFToInt());
@@ -1694,7 +1694,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         }
 
         if (showMonsterTitle && Setting3DStatic.hideOtherName || (string.IsNullOrEmpty(nameStr)
-            || ghost.mType == 502
+            || ghost.mType == InterGhost.GHOST_TYPE_MONSTER
             && CheckFuncHelper.CheckBinary(ghost.mTeXiao, Define.Player_SpecialMode_Hide) && player.isDie))
         {
             if (Setting3DStatic.OtherSpecialName != null)
@@ -1712,7 +1712,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         }
 
         float godPowerWidth = godPowerType_lbl.gameObject.activeSelf ? 25 : 0;
-        if (ghost.mType == 501 && ghost.escortCarStatus == 2)
+        if (ghost.mType == InterGhost.GHOST_TYPE_PLAYER && ghost.escortCarStatus == 2)
         {
             if (ghost.mID == Global.mInterClient.mMainCharacter.mID)
             {
@@ -1767,17 +1767,17 @@ public class SceneHeadNameItemData : MonoBehaviour
         bool showMonsterTitle = false;
         if (obj != null)
         {
-            if (obj.mObjectType == 501)
+            if (obj.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
             {
                 if (!obj.mIsMain)
                     showMonsterTitle = true;
             }
-            else if (obj.mObjectType == 504)
+            else if (obj.mObjectType == InterGhost.GHOST_TYPE_SLAVE)
             {
                 if (!obj.mIsMainSlave)
                     showMonsterTitle = true;
             }
-            else if (obj.mObjectType == 502)
+            else if (obj.mObjectType == InterGhost.GHOST_TYPE_MONSTER)
             {
                 bool bFlag = false;
                 mondefDB mondefDB = JsonDB.Get_mondefDB(obj.mUniqueID.AFToInt());
@@ -1800,7 +1800,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         }
 
         if ((showMonsterTitle && Setting3DStatic.hideOtherName) || (string.IsNullOrEmpty(nameStr)
-            || ghost.mType == 502
+            || ghost.mType == InterGhost.GHOST_TYPE_MONSTER
             && CheckFuncHelper.CheckBinary(ghost.mTeXiao, Define.Player_SpecialMode_Hide) && player.isDie))
         {
             if (Setting3DStatic.OtherSpecialName != null)
@@ -1822,7 +1822,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             GameObjectExpand.AFShow(name_lbl.gameObject);
             name_lbl.color = ColorFormatHelper.ParseColorByInt(color);
 
-            if (ghost.mType == 501 || ghost.mType == 999)
+            if (ghost.mType == InterGhost.GHOST_TYPE_PLAYER || ghost.mType == InterGhost.GHOST_TYPE_THIS)
             {
                 if (ghost.escortCarStatus == 2)
                 {
@@ -1846,7 +1846,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             camp_spr.transform.parent.AFSetX((float)-(name_lbl.width / 2 + 4) - (godPowerType_lbl.gameObject.activeSelf ? 25 : 0));
         }
 
-        if (ghost.mType == 502)
+        if (ghost.mType == InterGhost.GHOST_TYPE_MONSTER)
         {
             //啊黑狼头顶变色
             mondefDB mondefDB = JsonDB.Get_mondefDB(ghost.mMonsterTypeID);
@@ -2251,7 +2251,7 @@ public class SceneHeadNameItemData : MonoBehaviour
     private void ShowCountryFlag(InterGhost ghost, Player3D obj)
     {
         bool showMonsterCampIcon = false;
-        if (ghost.mType == 502)
+        if (ghost.mType == InterGhost.GHOST_TYPE_MONSTER)
         {
             mondefDB mondefDB = JsonDB.Get_mondefDB(ghost.mUniqueID.AFToInt());
             if (mondefDB != null)
@@ -2276,13 +2276,13 @@ public class SceneHeadNameItemData : MonoBehaviour
                 // Players (501), Midas ghost monsters, and monsters on maps that show monster
                 // country icons use their own nation. The main character (999) uses the main
                 // nation and needs it to be above 0.
-                if ((showMonsterCampIcon || ghost.mType == 501 || ShowCountryFlagOther(ghost, obj)) && ghost.mNation > 0 || ghost.mType == 999 && Global.mInterClient.mMainCharacter.mNation > 0)
+                if ((showMonsterCampIcon || ghost.mType == InterGhost.GHOST_TYPE_PLAYER || ShowCountryFlagOther(ghost, obj)) && ghost.mNation > 0 || ghost.mType == InterGhost.GHOST_TYPE_THIS && Global.mInterClient.mMainCharacter.mNation > 0)
                 {
                     GameObjectExpand.AFShow(camp_spr.transform.parent.gameObject);
                     // With a flag shown, the name moves 14 pixels right, minus 25 when the god
                     // power label is shown.
                     name_lbl.transform.AFSetX(14 - godPowerWidth);
-                    if (ghost.mType == 501 || ShowCountryFlagOther(ghost, obj))
+                    if (ghost.mType == InterGhost.GHOST_TYPE_PLAYER || ShowCountryFlagOther(ghost, obj))
                         camp_spr.spriteName = Global.SetCardNationIcon(ghost.mNation);
                     else
                         camp_spr.spriteName = Global.SetCardNationIcon(Global.mInterClient.mMainCharacter.mNation);
@@ -2299,7 +2299,7 @@ public class SceneHeadNameItemData : MonoBehaviour
     private bool ShowCountryFlagOther(InterGhost ghost, Player3D obj)
     {
         bool bFlag = false;
-        if (ghost.mType == 502 && Global.NeedShowMonsterCountryIconMap())
+        if (ghost.mType == InterGhost.GHOST_TYPE_MONSTER && Global.NeedShowMonsterCountryIconMap())
             bFlag = true;
         return bFlag;
     }
@@ -2410,7 +2410,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         int color = Convert.ToInt32(Global.GetGlobalConfig("SceneNameColor_Default"), 16);
         string name = g.mName;
         obj.mName = name;
-        if (g.mType == 502)
+        if (g.mType == InterGhost.GHOST_TYPE_MONSTER)
         {
             // A monster is green when it cannot be hurt, is on the main character's team, or
             // belongs to the same or allied nation. Special hide mode monsters get the boss
@@ -2516,7 +2516,7 @@ public class SceneHeadNameItemData : MonoBehaviour
                 UpdateName(g, tempNameStr, color, obj);
             }
         }
-        else if (g.mType == 507)
+        else if (g.mType == InterGhost.GHOST_TYPE_PLANT)
         {
             if (CheckFuncHelper.CheckBinary(g.mTeXiao, Define.Player_SpecialMode_Hide))
                 color = Convert.ToInt32(Global.GetGlobalConfig("SceneNameColor_BOSS"), 16);
@@ -2525,18 +2525,18 @@ public class SceneHeadNameItemData : MonoBehaviour
 
             UpdateName(g, name, color, obj);
         }
-        else if (g.mType == 509)//战斗陷阱
+        else if (g.mType == InterGhost.GHOST_TYPE_GHOST_ITEM)//战斗陷阱
         {
             UpdateName(g, "", color, obj);
         }
-        else if (g.mType == 501 || g.mType == 999)
+        else if (g.mType == InterGhost.GHOST_TYPE_PLAYER || g.mType == InterGhost.GHOST_TYPE_THIS)
         {
-            if (g.mType == 999)
+            if (g.mType == InterGhost.GHOST_TYPE_THIS)
                 color = Convert.ToInt32(Global.GetGlobalConfig("SceneNameColor_Main"), 16);
             else
                 color = Convert.ToInt32(Global.GetGlobalConfig("SceneNameColor_Default"), 16);
 
-            if (g.mType == 501)
+            if (g.mType == InterGhost.GHOST_TYPE_PLAYER)
             {
                 // The colour is chosen by the main character's attack mode: 100 turns everyone
                 // red, 102 treats group and same country as friendly, 103 uses guild, 105 uses
@@ -2701,7 +2701,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             UpdateFollowName(g, followNameStr, followColor);
             SetTeamQiIsShow(g);
         }
-        else if (g.mType == 500)
+        else if (g.mType == InterGhost.GHOST_TYPE_NPC)
         {
             color = Convert.ToInt32(Global.GetGlobalConfig("SceneNameColor_Plant"), 16);
             //需要重新加载
@@ -2735,7 +2735,7 @@ public class SceneHeadNameItemData : MonoBehaviour
                 LoggerHelper.Debug("npc配置表不包含:" + npcdefId);
             }
         }
-        else if (g.mType == 504)
+        else if (g.mType == InterGhost.GHOST_TYPE_SLAVE)
         {
             // Pet quality is shifted by one before it is mapped to a label colour.
             color = EquipUtil.GetEffectLabelColorInt(g.mPetQuality + 1);
@@ -2747,7 +2747,7 @@ public class SceneHeadNameItemData : MonoBehaviour
                 UpdatePetOwnerName(g, petOwnerNameStr);
             }
         }
-        else if (g.mType == 505)
+        else if (g.mType == InterGhost.GHOST_TYPE_NEUTRAL)
         {//刘备诸葛亮关羽张飞模型
             color = Convert.ToInt32(Global.GetGlobalConfig("SceneNameColor_Neutral"), 16);
             // Prefix and suffix go on separate lines through "<br>", then all digits are removed
@@ -2863,7 +2863,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             {
                 var obj = DisplayMap.mLayerMid.find_object(g.mID);
                 if (obj != null)
-                    if (obj.mObjectType == 501 || obj.mObjectType == 999 || obj.mObjectType == 504)
+                    if (obj.mObjectType == InterGhost.GHOST_TYPE_PLAYER || obj.mObjectType == InterGhost.GHOST_TYPE_THIS || obj.mObjectType == InterGhost.GHOST_TYPE_SLAVE)
                     {
                         Player3D mainPlayer2 = obj as Player3D;
                         SetName(g, mainPlayer2);
@@ -2880,7 +2880,7 @@ public class SceneHeadNameItemData : MonoBehaviour
         if (Global.mInterClient.mMap.mGhosts.ContainsKey(((uint)param).ToString()))
         {
             InterGhost data = Global.mInterClient.mMap.mGhosts[((uint)param).ToString()];
-            if (data.mType == 501 || data.mType == 999)
+            if (data.mType == InterGhost.GHOST_TYPE_PLAYER || data.mType == InterGhost.GHOST_TYPE_THIS)
             {
                 var player = DisplayMap.mLayerMid.find_object((uint)param) as Player3D;
 
@@ -3009,7 +3009,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             if (ig != null && ig.mID == id)
             {
                 Player3D obj = DisplayMap.mLayerMid.find_object(id) as Player3D;
-                if (obj != null && obj.mObjectType == 501)
+                if (obj != null && obj.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
                 {
                     SetName(ig, obj);
                     ShowCountryFlag(ig , obj);
@@ -3043,12 +3043,12 @@ public class SceneHeadNameItemData : MonoBehaviour
             DisplayPixesObject obj = DisplayMap.mLayerMid.find_object(g.mID);
             if (obj != null)
             {
-                if (g.mType == 501 || g.mType == 999)
+                if (g.mType == InterGhost.GHOST_TYPE_PLAYER || g.mType == InterGhost.GHOST_TYPE_THIS)
                 {
                     UpdateGuildWarCampTitle(g);
                     UpdateRoleName(g);
                 }
-                else if (g.mType == 502)
+                else if (g.mType == InterGhost.GHOST_TYPE_MONSTER)
                 {
                     UpdateMosterName(g);
                 }
@@ -3273,12 +3273,12 @@ public class SceneHeadNameItemData : MonoBehaviour
         if (player != null)
         {
             bool showMonsterTitle = false;
-            if (player.mObjectType == 501)
+            if (player.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
             {
                 if (!player.mIsMain)
                     showMonsterTitle = true;
             }
-            else if (player.mObjectType == 504)
+            else if (player.mObjectType == InterGhost.GHOST_TYPE_SLAVE)
             {
                 if (!player.mIsMainSlave)
                     showMonsterTitle = true;
@@ -3388,7 +3388,7 @@ public class SceneHeadNameItemData : MonoBehaviour
             string strOwnerName = data["strOwnerName"].ToString();
             int nOwnerGroupFlag = (int)data["nOwnerGroupFlag"];
 
-            if (currentObjectType == 501 || currentObjectType == 999)
+            if (currentObjectType == InterGhost.GHOST_TYPE_PLAYER || currentObjectType == InterGhost.GHOST_TYPE_THIS)
             {
                 if (nSrcID == (int)currentUserTempID)
                 {
