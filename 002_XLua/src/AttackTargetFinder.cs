@@ -113,7 +113,7 @@ public class AttackTargetFinder
                 {
                     continue;
                 }
-                if (p3d.mObjectType != 502)
+                if (p3d.mObjectType != InterGhost.GHOST_TYPE_MONSTER)
                 {
                     continue;
                 }
@@ -142,18 +142,18 @@ public class AttackTargetFinder
                 continue;
             }
 
-            if (p3d.mObjectType != 502 && p3d.mObjectType != 501)
+            if (p3d.mObjectType != InterGhost.GHOST_TYPE_MONSTER && p3d.mObjectType != InterGhost.GHOST_TYPE_PLAYER)
             {
                 continue;
             }
             // On maps whose special flags contain "pkprohibit", type 501 objects are never
             // selectable.
-            if (p3d.mObjectType == 501 && mainfoDB._special.Contains("pkprohibit"))
+            if (p3d.mObjectType == InterGhost.GHOST_TYPE_PLAYER && mainfoDB._special.Contains("pkprohibit"))
             {
                 continue;
             }
             //竞技场不能pk怪
-            if (IsArenaMap() && p3d.mObjectType == 502 && p3d.mGhostJob == 0)
+            if (IsArenaMap() && p3d.mObjectType == InterGhost.GHOST_TYPE_MONSTER && p3d.mGhostJob == 0)
             {
                 continue;
             }
@@ -165,7 +165,7 @@ public class AttackTargetFinder
             {
                 prohibitlevel = StringExpand.AFToInt(noticeProtectLevel);
             }
-            if (p3d.mObjectType == 501 && prohibitlevel > 0 && p3d.mLevel < prohibitlevel)
+            if (p3d.mObjectType == InterGhost.GHOST_TYPE_PLAYER && prohibitlevel > 0 && p3d.mLevel < prohibitlevel)
             {
                 continue;
             }
@@ -174,7 +174,7 @@ public class AttackTargetFinder
             InterGhost ghost = null;
             // A type 502 object is skipped if it cannot be hurt, or if its nation is nonzero and
             // is the player's own nation or ally nation.
-            if (Global.mInterClient.mMap.mGhosts.TryGetValue(p3d.mID.ToString(), out ghost) && p3d.mObjectType == 502)
+            if (Global.mInterClient.mMap.mGhosts.TryGetValue(p3d.mID.ToString(), out ghost) && p3d.mObjectType == InterGhost.GHOST_TYPE_MONSTER)
             {
                 if (ghost.mIsBeHurt == 0 || (ghost.mNation > 0 && (ghost.mNation == Global.mInterClient.mMainCharacter.mNation || ghost.mNation == Global.mInterClient.mMainCharacter.mAllyNation)))
                 {
@@ -219,7 +219,7 @@ public class AttackTargetFinder
             return false;
         }
 
-        if (player.mObjectType == 502 || player.mObjectType == 501)
+        if (player.mObjectType == InterGhost.GHOST_TYPE_MONSTER || player.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
         {
             InterMsg.InterGhost ghost = null;
             if (Global.mInterClient.mMap.mGhosts.TryGetValue(player.mID.ToString(), out ghost) && ghost.mIsBeHurt != 0)
@@ -258,7 +258,7 @@ public class AttackTargetFinder
             return false;
         }
         mapinfoDB mainfoDB = JsonDB.Get_mapinfoDB(Global.mInterClient.mMap.mMap_ID);
-        if (mainfoDB != null && mainfoDB._canSelectSameCountry == 0 && player.mObjectType == 501 && UtilGameHelper.IsSameCountryOrAllyCountry(player.mID.ToString()))
+        if (mainfoDB != null && mainfoDB._canSelectSameCountry == 0 && player.mObjectType == InterGhost.GHOST_TYPE_PLAYER && UtilGameHelper.IsSameCountryOrAllyCountry(player.mID.ToString()))
         {
             return false;
         }
@@ -275,7 +275,7 @@ public class AttackTargetFinder
         mapinfoDB mainfoDB = JsonDB.Get_mapinfoDB(Global.mInterClient.mMap.mMap_ID);
         // Type 502 returns here whether or not its ghost entry exists, so the guild-name
         // comparison applies only to other types.
-        if (player.mObjectType == 502)
+        if (player.mObjectType == InterGhost.GHOST_TYPE_MONSTER)
         {
             InterGhost ghost = null;
             if (Global.mInterClient.mMap.mGhosts.TryGetValue(player.mID.ToString(), out ghost))
@@ -294,7 +294,7 @@ public class AttackTargetFinder
         }
         else
         {   
-            if (mainfoDB != null && mainfoDB._canSelectSameCountry == 0 && player.mObjectType == 501 && UtilGameHelper.IsSameCountryOrAllyCountry(player.mID.ToString()))
+            if (mainfoDB != null && mainfoDB._canSelectSameCountry == 0 && player.mObjectType == InterGhost.GHOST_TYPE_PLAYER && UtilGameHelper.IsSameCountryOrAllyCountry(player.mID.ToString()))
             {
                 return false;
             }
@@ -328,7 +328,7 @@ public class AttackTargetFinder
 
     bool EvilFilter(Player3D player)
     {
-        if (player.mObjectType == 502)
+        if (player.mObjectType == InterGhost.GHOST_TYPE_MONSTER)
         {
             return true;
         }

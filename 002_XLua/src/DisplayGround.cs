@@ -17,7 +17,7 @@ public class DisplayGround : MonoBehaviour
 {
 
     private Dictionary<uint, Player3D> mRangeMapPlayerList = new Dictionary<uint, Player3D>(); //范围选人使用的列表
-    private int[] mRangeType = new int[] { 501, 502, 504 }; //范围选人需要的类型
+    private int[] mRangeType = new int[] { InterGhost.GHOST_TYPE_PLAYER, InterGhost.GHOST_TYPE_MONSTER, InterGhost.GHOST_TYPE_SLAVE }; //范围选人需要的类型
     public int initflag;
     public const int mCellWidth = 48;
     public const int mCellHeight = 48;
@@ -767,7 +767,7 @@ public class DisplayGround : MonoBehaviour
                     continue;
                 // Monsters are skipped when flagged mSpecialMonster, or when they share the main
                 // character's group or team.
-                if (mObj.mObjectType == 502 && Global.mInterClient != null && Global.mInterClient.mMap != null && Global.mInterClient.mMap.mGhosts.ContainsKey(mObj.mParam.ToString()) && (Global.mInterClient.mMap.mGhosts[mObj.mParam.ToString()].mSpecialMonster || IsSameGroup(mObj) || IsSameTeamID(mObj)))
+                if (mObj.mObjectType == InterGhost.GHOST_TYPE_MONSTER && Global.mInterClient != null && Global.mInterClient.mMap != null && Global.mInterClient.mMap.mGhosts.ContainsKey(mObj.mParam.ToString()) && (Global.mInterClient.mMap.mGhosts[mObj.mParam.ToString()].mSpecialMonster || IsSameGroup(mObj) || IsSameTeamID(mObj)))
                 {
                     continue;
                 }
@@ -779,14 +779,14 @@ public class DisplayGround : MonoBehaviour
                     arryKey[index2] = 0;
                     continue;
                 }
-                if (mObj.mObjectType == 501 && !mRangeMapPlayerList.ContainsKey(mObj.mParam))
+                if (mObj.mObjectType == InterGhost.GHOST_TYPE_PLAYER && !mRangeMapPlayerList.ContainsKey(mObj.mParam))
                 {
                     if (DisplayMap.mTarget.AttackTarget == null || DisplayMap.mTarget.AttackTarget.mParam != mObj.mParam)
                     {
                         playerList.Add(mObj);
                     }
                 }
-                else if (mObj.mObjectType == 502 && !mRangeMapPlayerList.ContainsKey(mObj.mParam))
+                else if (mObj.mObjectType == InterGhost.GHOST_TYPE_MONSTER && !mRangeMapPlayerList.ContainsKey(mObj.mParam))
                 {
                     if (DisplayMap.mTarget.AttackTarget == null || DisplayMap.mTarget.AttackTarget.mParam != mObj.mParam)
                     {
@@ -813,7 +813,7 @@ public class DisplayGround : MonoBehaviour
         bool isSetDis = false;
         // Players come first when type is 0. Monsters are considered only when no player was
         // picked.
-        if (type == 0 || type == 501)
+        if (type == 0 || type == InterGhost.GHOST_TYPE_PLAYER)
         {//玩家或任意
             if (playerList.Count > 0)
             {
@@ -821,7 +821,7 @@ public class DisplayGround : MonoBehaviour
             }
         }
 
-        if (mTarget == null && (type == 0 || type == 502))
+        if (mTarget == null && (type == 0 || type == InterGhost.GHOST_TYPE_MONSTER))
         {//怪或任意
             if (monsterList.Count > 0)
             {
@@ -844,7 +844,7 @@ public class DisplayGround : MonoBehaviour
         {
             // Message 100036 is sent for players, type 504 and bosses. An ordinary monster is only
             // set as the attack target.
-            if ((mTarget.mObjectType == 501 || mTarget.mObjectType == 504) || isSetDis)
+            if ((mTarget.mObjectType == InterGhost.GHOST_TYPE_PLAYER || mTarget.mObjectType == InterGhost.GHOST_TYPE_SLAVE) || isSetDis)
             {
                 MsgDispatch.SendMsg(100036, (object)mTarget.mParam);
             }
@@ -858,11 +858,11 @@ public class DisplayGround : MonoBehaviour
         // nothing found uses the generic tip.
         if (DisplayMap.mTarget.AttackTarget == null || !mRangeType.Contains(DisplayMap.mTarget.AttackTarget.mObjectType))
         {
-            if (type == 501)
+            if (type == InterGhost.GHOST_TYPE_PLAYER)
             {
                 Global.Alert(Global.GetTip("NoSelectPlayerTips"));
             }
-            else if (type == 502)
+            else if (type == InterGhost.GHOST_TYPE_MONSTER)
             {
                 Global.Alert(Global.GetTip("NoSelectMonsterTips"));
             }
@@ -932,7 +932,7 @@ public class DisplayGround : MonoBehaviour
         }
         foreach (var item in mRangeList)
         {
-            if (item.mObjectType == 502 && Global.mInterClient.mMap.mGhosts.ContainsKey(item.mParam.ToString())
+            if (item.mObjectType == InterGhost.GHOST_TYPE_MONSTER && Global.mInterClient.mMap.mGhosts.ContainsKey(item.mParam.ToString())
                 && CheckFuncHelper.CheckBinary(Global.mInterClient.mMap.mGhosts[item.mParam.ToString()].mTeXiao, 1))
             {
                 return item;
@@ -980,7 +980,7 @@ public class DisplayGround : MonoBehaviour
         {
             case 100:
                 {
-                    if (target.mObjectType != 502 && target.mObjectType != 501)
+                    if (target.mObjectType != InterGhost.GHOST_TYPE_MONSTER && target.mObjectType != InterGhost.GHOST_TYPE_PLAYER)
                     {
                         return false;
                     }
@@ -988,7 +988,7 @@ public class DisplayGround : MonoBehaviour
                 }
             case 101:
                 {
-                    if (target.mObjectType == 502 || target.mObjectType == 501)
+                    if (target.mObjectType == InterGhost.GHOST_TYPE_MONSTER || target.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
                     {
                         if (ghost != null && ghost.mNation > 0 && (ghost.mNation == Global.mInterClient.mMainCharacter.mNation || ghost.mNation == Global.mInterClient.mMainCharacter.mAllyNation))
                         {
@@ -1003,7 +1003,7 @@ public class DisplayGround : MonoBehaviour
                 }
             case 102:
                 {
-                    if (target.mObjectType == 502 || target.mObjectType == 501)
+                    if (target.mObjectType == InterGhost.GHOST_TYPE_MONSTER || target.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
                     {
                         //同势力不可攻击
                         if (Global.mInterClient.mMainCharacter.mGroupID > 0 && ghost.mGroupID == Global.mInterClient.mMainCharacter.mGroupID)
@@ -1024,7 +1024,7 @@ public class DisplayGround : MonoBehaviour
                 }
             case 103:
                 {
-                    if (target.mObjectType == 502 || target.mObjectType == 501)
+                    if (target.mObjectType == InterGhost.GHOST_TYPE_MONSTER || target.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
                     {
                         //同一非国家行会
                         if (ghost.mGuildName.Length > 0 && ghost.mGuildTitle > 101)
@@ -1055,7 +1055,7 @@ public class DisplayGround : MonoBehaviour
                 }
             case 104:
                 {
-                    if (target != null && target.mObjectType == 501)
+                    if (target != null && target.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
                     {
                         if (ghost.mPKValue < 200)
                         {
@@ -1066,7 +1066,7 @@ public class DisplayGround : MonoBehaviour
                 }
             case 105:
                 {
-                    if (target.mObjectType == 502 || target.mObjectType == 501)
+                    if (target.mObjectType == InterGhost.GHOST_TYPE_MONSTER || target.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
                     {
                         //同队伍
                         if (Global.mInterClient.mMainCharacter.mTeamID > 0 && ghost.mTeamID == Global.mInterClient.mMainCharacter.mTeamID && ghost.mTeamName.Length > 0)

@@ -607,7 +607,7 @@ public class HookController : MonoBehaviour
     {
         // Object type 501 is a player target; it is dropped unless it passes the filter for the
         // current attack mode (101, 102 or 103). Other modes keep the target.
-        if (DisplayMap.mTarget != null && DisplayMap.mTarget.AttackTarget != null && DisplayMap.mTarget.AttackTarget.mObjectType == 501)
+        if (DisplayMap.mTarget != null && DisplayMap.mTarget.AttackTarget != null && DisplayMap.mTarget.AttackTarget.mObjectType == InterMsg.InterGhost.GHOST_TYPE_PLAYER)
         {
             AttackTargetFinder attackTargetFinder = new AttackTargetFinder(DisplayMap.mTarget);
             if (Global.mInterClient.mMainCharacter.mAttackMode == 101)

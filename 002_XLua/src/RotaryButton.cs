@@ -445,11 +445,11 @@ public class RotaryButton : MonoBehaviour
 			int mObjectType = DisplayMap.mTarget.AttackTarget.mObjectType;
 			if (ButtonID != 1904)
 			{
-				if (mObjectType == 507 || mObjectType == 500)
+				if (mObjectType == InterGhost.GHOST_TYPE_PLANT || mObjectType == InterGhost.GHOST_TYPE_NPC)
 				{
 					return;
 				}
-				if (mObjectType == 502 && (DisplayGround.IsSameGroup(DisplayMap.mTarget.AttackTarget) || DisplayGround.IsSameTeamID(DisplayMap.mTarget.AttackTarget)))
+				if (mObjectType == InterGhost.GHOST_TYPE_MONSTER && (DisplayGround.IsSameGroup(DisplayMap.mTarget.AttackTarget) || DisplayGround.IsSameTeamID(DisplayMap.mTarget.AttackTarget)))
 				{
 					return;
 				}
@@ -466,7 +466,7 @@ public class RotaryButton : MonoBehaviour
 				InterGhost value = null;
 				// Player3D here comes from an 'as' cast, so the access to mID assumes the attack
 				// target really is a Player3D.
-				if (Global.mInterClient.mMap.mGhosts.TryGetValue(player3D.mID.ToString(), out value) && mObjectType == 502 && (value.mIsBeHurt == 0 || (value.mNation > 0 && (value.mNation == Global.mInterClient.mMainCharacter.mNation || value.mNation == Global.mInterClient.mMainCharacter.mAllyNation))))
+				if (Global.mInterClient.mMap.mGhosts.TryGetValue(player3D.mID.ToString(), out value) && mObjectType == InterGhost.GHOST_TYPE_MONSTER && (value.mIsBeHurt == 0 || (value.mNation > 0 && (value.mNation == Global.mInterClient.mMainCharacter.mNation || value.mNation == Global.mInterClient.mMainCharacter.mAllyNation))))
 				{
 					DisplayMap.mTarget.AttackTarget = null;
 				}

@@ -1047,7 +1047,7 @@ namespace LogicLibrary
             // Without a target there is no boss head. Type 501 also gets none on maps that do not
             // show player heads.
             if (null == DisplayMap.mTarget.AttackTarget ||
-                ((DisplayMap.mTarget.AttackTarget.mObjectType == 501) && !Global.mInterClient.mMap.mIsShowPlayerHead))
+                ((DisplayMap.mTarget.AttackTarget.mObjectType == InterMsg.InterGhost.GHOST_TYPE_PLAYER) && !Global.mInterClient.mMap.mIsShowPlayerHead))
             {
                 m_Ig = null;
                 return;
