@@ -89,7 +89,7 @@ public class IgnitionLoadingView : MonoBehaviour
 		}
 		InterGhost interGhost = this.FindNearestTarget(DisplayMap.mLastFindTargetName);
 		// Only ghosts of type 507 are gathered.
-		if (interGhost != null && interGhost.mType == 507)
+		if (interGhost != null && interGhost.mType == InterGhost.GHOST_TYPE_PLANT)
 		{
 			this.CollectPlant(interGhost);
 		}

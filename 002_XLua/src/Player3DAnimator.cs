@@ -388,7 +388,7 @@ public class Player3DAnimator : MonoBehaviour
             return false;
         // Only these three object types count as heroes. For every other type, ClearAction,
         // EndSitting and EndCollect do nothing.
-        if (player.mObjectType == 501 || player.mObjectType == 999 || player.mObjectType == 502)
+        if (player.mObjectType == InterMsg.InterGhost.GHOST_TYPE_PLAYER || player.mObjectType == InterMsg.InterGhost.GHOST_TYPE_THIS || player.mObjectType == InterMsg.InterGhost.GHOST_TYPE_MONSTER)
             return true;
         return false;
     }

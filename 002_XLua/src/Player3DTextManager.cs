@@ -123,7 +123,7 @@ public class Player3DTextManager
         GameObject go = null;
         // AttackerType 504 takes priority over every flag, so servant damage always uses the slave
         // label whatever the hit type.
-        if (AttackerType == 504)
+        if (AttackerType == InterMsg.InterGhost.GHOST_TYPE_SLAVE)
         {
             go = FightLabelManager.Instance.Get(FightLabelManager.LabelType.slave);
         }
@@ -218,7 +218,7 @@ public class Player3DTextManager
         }
 
         // Set before the switch; a flag the switch also matches replaces this cut type.
-        if (AttackerType == 504)
+        if (AttackerType == InterMsg.InterGhost.GHOST_TYPE_SLAVE)
         {
             risingText.RisingCutType = RisingText.CutType.Slave;
         }

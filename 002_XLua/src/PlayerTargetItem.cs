@@ -20,7 +20,7 @@ public class PlayerTargetItem : MonoBehaviour
     /// </summary>
     public void SetData(string level, string hp, string name, uint id, int type)
     {
-        if (type == 502)
+        if (type == InterMsg.InterGhost.GHOST_TYPE_MONSTER)
         {
             // The colour is only ever set to red, never reset, so a reused item keeps red after
             // showing a 502 target.
@@ -29,7 +29,7 @@ public class PlayerTargetItem : MonoBehaviour
         mLevelLab.text = (Global.GetTip("J_J_I_3") + Global.GetTotalLevelString(StringExpand.AFToInt(level, 0),true,false,false));
         mHPLab.text = hp;
 
-        if (type == 502)
+        if (type == InterMsg.InterGhost.GHOST_TYPE_MONSTER)
         {
             mNameLab.text = StringHelper.RemoveLastNum(name);
         }

@@ -30,7 +30,7 @@ public class SkillEffect3DOwnerTargetAngle : SkillEffect3D
 			InterGhost value;
 			// For a monster that cannot turn (_can_turn 0), the yaw is the root yaw minus 180
 			// instead of the model's facing plus baseAngle; a root yaw of 30 gives -150.
-			if (Global.mInterClient.mMap.mGhosts.TryGetValue(player3D.ToString(), out value) && player3D.mObjectType == 502 && value.mMonsterTypeID > 0)
+			if (Global.mInterClient.mMap.mGhosts.TryGetValue(player3D.ToString(), out value) && player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER && value.mMonsterTypeID > 0)
 			{
 				mondefDB mondefDB = JsonDB.Get_mondefDB(value.mMonsterTypeID);
 				if (mondefDB != null && mondefDB._can_turn == 0)

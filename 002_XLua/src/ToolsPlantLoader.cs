@@ -281,7 +281,7 @@ public class ToolsPlantLoader : MonoBehaviour
         InterGhost ghost; 
         ghost = FindNearestTarget(DisplayMap.mLastFindTargetName);
         // Only ghosts of type 507 are collected.
-        if (ghost != null && ghost.mType == 507)
+        if (ghost != null && ghost.mType == InterGhost.GHOST_TYPE_PLANT)
         {
             CollectPlant(ghost);
         }
