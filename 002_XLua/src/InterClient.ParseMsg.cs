@@ -17,27 +17,27 @@ public partial class InterClient : MonoBehaviour
     /// </summary>
     private void ParseMsg(ByteArray mMsg)
     {
-        int num = mMsg.readShort();
+        int command = mMsg.readShort();
         // Shared by the guild-list and guild-info cases so each one can build a fresh InterGuild
         // without declaring its own local.
         InterGuild interguild = null;
-        switch (num)
+        switch (command)
         {
             case InterProtocol.cResAuthenticate:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
             case InterProtocol.cResEnterGame:
             {
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cResEnterGame 0开始");
-                int num13 = mMsg.readInt();
+                int result = mMsg.readInt();
                 // A result of 100 is treated as success: it starts the ping cycle by recording the
                 // start time and tick, bumping the watchdog and sending command 157. Case 158
                 // resets the watchdog to zero, so the counter only grows while replies to 157 are
                 // outstanding.
-                if (num13 == 100)
+                if (result == 100)
                 {
                     InterClient interClient = this;
                     DateTime now = DateTime.Now;
@@ -48,7 +48,7 @@ public partial class InterClient : MonoBehaviour
                     this.SendMsg(nMsg);
                 }
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cResEnterGame 1结束");
-                this.dispatchMsg(num, num13);
+                this.dispatchMsg(command, result);
                 break;
             }
             case InterProtocol.cResListCharacter:
@@ -57,12 +57,12 @@ public partial class InterClient : MonoBehaviour
                 // can tell how old the limit is.
                 this.mCharListChinaLimit = mMsg.readInt();
                 this.mCharListChinaLimitTick = this.getcurtime();
-                int num2 = mMsg.readInt();
+                int charCount = mMsg.readInt();
                 // The character list and the role id list are cleared together and refilled in the
                 // same loop, so index i in ullRoleIDList always belongs to mCharList[i].
                 this.mCharList.Clear();
                 LoginController.ullRoleIDList.Clear();
-                for (int i = 0; i < num2; i++)
+                for (int i = 0; i < charCount; i++)
                 {
                     // The role id comes before the other fields in each record, so it has to be
                     // read first even though it is stored in a separate list.
@@ -85,31 +85,31 @@ public partial class InterClient : MonoBehaviour
                     interChar.nCE = mMsg.readInt64();
                     this.mCharList.Add(interChar);
                 }
-                int num3 = mMsg.readInt();
+                int nationCount = mMsg.readInt();
                 // Type0CountryList is rebuilt from scratch on every packet, but NationStateDic is
                 // only upserted, so nations missing from this packet keep their last known state.
                 Global.Type0CountryList.Clear();
-                for (int num4 = 0; num4 < num3; num4++)
+                for (int i = 0; i < nationCount; i++)
                 {
-                    int num5 = mMsg.readInt();
-                    int num6 = mMsg.readInt();
-                    if (Global.NationStateDic.ContainsKey(num5))
+                    int nationId = mMsg.readInt();
+                    int nationState = mMsg.readInt();
+                    if (Global.NationStateDic.ContainsKey(nationId))
                     {
-                        Global.NationStateDic[num5] = num6;
+                        Global.NationStateDic[nationId] = nationState;
                     }
                     else
                     {
-                        Global.NationStateDic.Add(num5, num6);
+                        Global.NationStateDic.Add(nationId, nationState);
                     }
                     // Only nations whose state is 1 go into Type0CountryList.
-                    if (num6 == 1)
+                    if (nationState == 1)
                     {
-                        Global.Type0CountryList.Add(num5);
+                        Global.Type0CountryList.Add(nationId);
                     }
                 }
                 // The payload is the character count, not the list; listeners read mCharList
                 // directly.
-                this.dispatchMsg(num, num2);
+                this.dispatchMsg(command, charCount);
                 break;
             }
             case InterProtocol.cResPlayerStatusCollecting:
@@ -119,7 +119,7 @@ public partial class InterClient : MonoBehaviour
                 Dictionary<string, object> nValue13 = new Dictionary<string, object>(2);
                 nValue13.Add("src_id", srcId);
                 nValue13.Add("plantID", plantId);
-                this.dispatchMsg(num, nValue13);
+                this.dispatchMsg(command, nValue13);
                 break;
             }
             case InterProtocol.cResPPlayerStatusEndCollect:
@@ -127,32 +127,32 @@ public partial class InterClient : MonoBehaviour
                 int srcId = mMsg.readInt();
                 Dictionary<string, object> nValue14 = new Dictionary<string, object>(1);
                 nValue14.Add("src_id", srcId);
-                this.dispatchMsg(num, nValue14);
+                this.dispatchMsg(command, nValue14);
                 break;
             }
             case InterProtocol.cResCreateCharacter:
             {
-                long num7 = mMsg.readInt64();
-                int num8 = mMsg.readInt();
+                long roleId = mMsg.readInt64();
+                int result = mMsg.readInt();
                 string nodeValue = this.readString(mMsg);
                 // mCreatTime is overwritten even when creation fails, because the field has to be
                 // consumed to keep the reads aligned.
                 this.mMainCharacter.mCreatTime = mMsg.readUnsignedInt();
-                int num9 = mMsg.readInt();
-                int num10 = mMsg.readInt();
-                int num11 = mMsg.readInt();
-                int num12 = mMsg.readInt();
+                int job = mMsg.readInt();
+                int gender = mMsg.readInt();
+                int level = mMsg.readInt();
+                int country = mMsg.readInt();
                 // The new character is added locally only on result 100. It has no role id or
                 // appearance fields, which will only show up when a later character list packet
                 // replaces it.
-                if (num8 == 100)
+                if (result == 100)
                 {
                     InterChar interChar2 = new InterChar();
-                    interChar2.mLevel = num11;
-                    interChar2.mJob = num9;
-                    interChar2.mGender = num10;
+                    interChar2.mLevel = level;
+                    interChar2.mJob = job;
+                    interChar2.mGender = gender;
                     interChar2.mName = nodeValue;
-                    interChar2.country = num12;
+                    interChar2.country = country;
                     this.mCharList.Add(interChar2);
                 }
                 // The capacity hint is 4 but six entries are added. The dictionary simply grows,
@@ -161,7 +161,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     {
                         "result",
-                        num8
+                        result
                     },
                     {
                         "resname",
@@ -169,22 +169,22 @@ public partial class InterClient : MonoBehaviour
                     },
                     {
                         "ullRoleID",
-                        num7
+                        roleId
                     },
                     {
                         "country",
-                        num12
+                        country
                     },
                     {
                         "job",
-                        num9
+                        job
                     },
                     {
                         "gender",
-                        num10
+                        gender
                     }
                 };
-                this.dispatchMsg(num, nValue2);
+                this.dispatchMsg(command, nValue2);
                 break;
             }
             case InterProtocol.cResDeleteCharacter:
@@ -205,7 +205,7 @@ public partial class InterClient : MonoBehaviour
                         }
                     }
                 }
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
             case InterProtocol.cNotifyCharacterLoad:
@@ -280,7 +280,7 @@ public partial class InterClient : MonoBehaviour
                 // the main character object itself.
                 this.mMap.mGhosts[this.mMainCharacter.mID.ToString()] = this.mMainCharacter;
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyCharacterLoad 1结束");
-                this.dispatchMsg(num, this.mMainCharacter);
+                this.dispatchMsg(command, this.mMainCharacter);
                 break;
             }
             case InterProtocol.cNotifyAttributeChange:
@@ -310,7 +310,7 @@ public partial class InterClient : MonoBehaviour
                     return;
                 }
                 Dictionary<int, object> attriDic = new Dictionary<int, object>();
-                for (int num61 = 0; num61 < intAttrCount; num61++)
+                for (int i = 0; i < intAttrCount; i++)
                 {
                     int attrKey = mMsg.readInt();
                     int attrValue = mMsg.readInt();
@@ -324,7 +324,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     return;
                 }
-                for (int num62 = 0; num62 < longAttrCount; num62++)
+                for (int i = 0; i < longAttrCount; i++)
                 {
                     int attrKey = mMsg.readInt();
                     long attrValue = mMsg.readInt64();
@@ -486,7 +486,7 @@ public partial class InterClient : MonoBehaviour
                 nValue15.Add("walkSpeed", this.mMainCharacter.mWalkSpeed);
                 nValue15.Add("oldAllce", oldAllce);
                 nValue15.Add("newAllce", this.mMainCharacter.mAllce);
-                this.dispatchMsg(num, nValue15);
+                this.dispatchMsg(command, nValue15);
                 // Each difference below compares the new value with the snapshot taken at the
                 // start of this case, before the fields were updated.
                 Dictionary<string, int> attrChange = new Dictionary<string, int>(14);
@@ -521,7 +521,7 @@ public partial class InterClient : MonoBehaviour
                 break;
             }
             case InterProtocol.cNotifyRebornAttributeChange:
-                this.Character_NotifyRebornAttributeChange(mMsg, num);
+                this.Character_NotifyRebornAttributeChange(mMsg, command);
                 break;
             case InterProtocol.cNotifyMapEnter:
             {
@@ -560,19 +560,19 @@ public partial class InterClient : MonoBehaviour
                 this.mMap.mMiniMapID = mMsg.readInt();
                 this.mMap.mMapFile = this.readString(mMsg);
                 this.mMap.mName = this.readString(mMsg);
-                int num35 = mMsg.readInt();
-                int num36 = mMsg.readInt();
+                int mapFlags = mMsg.readInt();
+                int pkModeCount = mMsg.readInt();
                 this.mMap.pkMode.Clear();
                 // The PK mode list is rebuilt from the packet, so an empty list means the map
                 // allows no listed mode.
-                for (int num37 = 0; num37 < num36; num37++)
+                for (int i = 0; i < pkModeCount; i++)
                 {
                     this.mMap.pkMode.Add(mMsg.readInt());
                 }
                 // Bit 0 of the flags enables mRunMonster and bit 1 enables mRunPlayer, so 3
                 // enables both and 2 enables players only.
-                this.mMap.mRunMonster = ((num35 & 1) != 0);
-                this.mMap.mRunPlayer = ((num35 & 2) != 0);
+                this.mMap.mRunMonster = ((mapFlags & 1) != 0);
+                this.mMap.mRunPlayer = ((mapFlags & 2) != 0);
                 // Safe areas and block positions are kept when the new map uses the same VDM, so
                 // they are reset only when the map layout actually changes.
                 if (!DisplayMap.IsSameMapVdm())
@@ -589,7 +589,7 @@ public partial class InterClient : MonoBehaviour
                     DisplayMap.mGround.ResetMapState();
                 }
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyMapEnter 1结束");
-                this.dispatchMsg(num, this.mMap);
+                this.dispatchMsg(command, this.mMap);
                 break;
             }
             case InterProtocol.cNotifyMapMeet:
@@ -604,7 +604,7 @@ public partial class InterClient : MonoBehaviour
                 this.mMap.mMap_ID = "";
                 this.mMainCharacter.mX = 0f;
                 this.mMainCharacter.mY = 0f;
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 MsgDispatch.SendMsg(100244, null);
                 break;
             case InterProtocol.cNotifyMapBye:
@@ -613,7 +613,7 @@ public partial class InterClient : MonoBehaviour
                 string key4 = nValue3.ToString();
                 // Listeners are notified before the ghost is removed, so they can still look up
                 // its data by id.
-                this.dispatchMsg(num, nValue3);
+                this.dispatchMsg(command, nValue3);
                 if (this.mMap.mGhosts.ContainsKey(key4))
                 {
                     this.mMap.mGhosts.Remove(key4);
@@ -635,7 +635,7 @@ public partial class InterClient : MonoBehaviour
                 // the count passes 300, the oldest one is dropped. Because only one is removed per
                 // message, the list stays at 300 or 301 entries.
                 this.mChatHistroy.Add(dictionary19);
-                this.dispatchMsg(num, dictionary19);
+                this.dispatchMsg(command, dictionary19);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -658,7 +658,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary22.Add("countryId", mMsg.readInt());
                 dictionary22.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary22);
-                this.dispatchMsg(num, dictionary22);
+                this.dispatchMsg(command, dictionary22);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -686,7 +686,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary23.Add("countryId", mMsg.readInt());
                 dictionary23.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary23);
-                this.dispatchMsg(num, dictionary23);
+                this.dispatchMsg(command, dictionary23);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -714,7 +714,7 @@ public partial class InterClient : MonoBehaviour
                 // used.
                 dictionary20.Add("countryId", Global.mInterClient.mMainCharacter.mNation);
                 this.mChatHistroy.Add(dictionary20);
-                this.dispatchMsg(num, dictionary20);
+                this.dispatchMsg(command, dictionary20);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -738,7 +738,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary21.Add("countryId", mMsg.readInt());
                 dictionary21.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary21);
-                this.dispatchMsg(num, dictionary21);
+                this.dispatchMsg(command, dictionary21);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -765,7 +765,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary24.Add("countryId", mMsg.readInt());
                 dictionary24.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary24);
-                this.dispatchMsg(num, dictionary24);
+                this.dispatchMsg(command, dictionary24);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -792,7 +792,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary25.Add("sex", mMsg.readInt());
                 dictionary25.Add("countryId", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary25);
-                this.dispatchMsg(num, dictionary25);
+                this.dispatchMsg(command, dictionary25);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -812,7 +812,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mMap.mGhosts[key9].mDir = (int)dictionary26["dir"];
                 }
-                this.dispatchMsg(num, dictionary26);
+                this.dispatchMsg(command, dictionary26);
                 break;
             }
             case InterProtocol.cNotifyWalk:
@@ -834,7 +834,7 @@ public partial class InterClient : MonoBehaviour
                     interGhost9.mX = (float)dictionary27["newx"];
                     interGhost9.mY = (float)dictionary27["newy"];
                 }
-                this.dispatchMsg(num, dictionary27);
+                this.dispatchMsg(command, dictionary27);
                 break;
             }
             case InterProtocol.cNotifyForceMove:
@@ -853,7 +853,7 @@ public partial class InterClient : MonoBehaviour
                     interGhost10.mX = (float)dictionary28["newx"];
                     interGhost10.mY = (float)dictionary28["newy"];
                 }
-                this.dispatchMsg(num, dictionary28);
+                this.dispatchMsg(command, dictionary28);
                 break;
             }
             case InterProtocol.cResWalk:
@@ -899,7 +899,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary30.Add("param", mMsg.readInt());
                 dictionary30.Add("title", this.readString(mMsg));
                 dictionary30.Add("msg", this.readString(mMsg));
-                this.dispatchMsg(num, dictionary30);
+                this.dispatchMsg(command, dictionary30);
                 break;
             }
             case InterProtocol.cResNPCTalkWindow:
@@ -909,7 +909,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary31.Add("windowid", mMsg.readInt());
                 dictionary31.Add("talkid", mMsg.readInt());
                 dictionary31.Add("msg", this.readString(mMsg));
-                this.dispatchMsg(num, dictionary31);
+                this.dispatchMsg(command, dictionary31);
                 break;
             }
             case InterProtocol.cNotifyNpcName:
@@ -933,7 +933,7 @@ public partial class InterClient : MonoBehaviour
                         this.readString(mMsg)
                     }
                 };
-                this.dispatchMsg(num, nValue5);
+                this.dispatchMsg(command, nValue5);
                 break;
             }
             case InterProtocol.cNotifyInjury:
@@ -963,7 +963,7 @@ public partial class InterClient : MonoBehaviour
                 this.netNotifyPlayerDie(mMsg);
                 break;
             case InterProtocol.cNotifySlaveState:
-                this.dispatchMsg(num, mMsg.readInt());
+                this.dispatchMsg(command, mMsg.readInt());
                 break;
             case InterProtocol.cNotifyPlayerChange:
                 this.netNotifyPlayerChange(mMsg);
@@ -983,18 +983,18 @@ public partial class InterClient : MonoBehaviour
             case InterProtocol.cNotifyNameAdd:
             {
                 InterGhost interGhost3 = null;
-                uint num40 = mMsg.readUnsignedInt();
+                uint ghostId = mMsg.readUnsignedInt();
                 string nodeValue2 = this.readString(mMsg);
                 string ticket = this.readString(mMsg);
                 // Unknown ids get an empty ghost first, so the name prefix and suffix can be
                 // attached before the full entity data arrives.
-                if (!this.mMap.mGhosts.ContainsKey(num40.ToString()))
+                if (!this.mMap.mGhosts.ContainsKey(ghostId.ToString()))
                 {
-                    this.mMap.mGhosts[num40.ToString()] = new InterGhost();
+                    this.mMap.mGhosts[ghostId.ToString()] = new InterGhost();
                 }
-                if (this.mMap.mGhosts.ContainsKey(num40.ToString()))
+                if (this.mMap.mGhosts.ContainsKey(ghostId.ToString()))
                 {
-                    interGhost3 = this.mMap.mGhosts[num40.ToString()];
+                    interGhost3 = this.mMap.mGhosts[ghostId.ToString()];
                     interGhost3.mNamePre = nodeValue2;
                     if (interGhost3.mNamePre.IndexOf("##icon##") >= 0)
                     {
@@ -1003,24 +1003,24 @@ public partial class InterClient : MonoBehaviour
                         interGhost3.mNamePre = interGhost3.mNamePre.Replace("##icon##", "");
                     }
                     interGhost3.mNamePro = ticket;
-                    this.dispatchMsg(num, num40);
+                    this.dispatchMsg(command, ghostId);
                 }
                 break;
             }
             case InterProtocol.cNotifySkillChange:
             {
-                int num14 = -1;
-                num14 = mMsg.readInt();
-                int num15 = mMsg.readInt();
+                int skillType = -1;
+                skillType = mMsg.readInt();
+                int skillLevel = mMsg.readInt();
                 int nValue4 = mMsg.readInt();
-                if (!this.mMainCharacter.mSkills.ContainsKey(num14))
+                if (!this.mMainCharacter.mSkills.ContainsKey(skillType))
                 {
-                    this.mMainCharacter.mSkills[num14] = new InterSkill();
+                    this.mMainCharacter.mSkills[skillType] = new InterSkill();
                 }
-                InterSkill interSkill = (InterSkill)this.mMainCharacter.mSkills[num14];
+                InterSkill interSkill = (InterSkill)this.mMainCharacter.mSkills[skillType];
                 int mLevel = interSkill.mLevel;
-                interSkill.mTypeID = num14;
-                interSkill.mLevel = num15;
+                interSkill.mTypeID = skillType;
+                interSkill.mLevel = skillLevel;
                 interSkill.mPos = nValue4;
                 // The upgrade notice fires only when the skill already had a non-zero level and
                 // the new level is higher, so learning a skill for the first time does not count
@@ -1031,7 +1031,7 @@ public partial class InterClient : MonoBehaviour
                 }
                 // A skill type of 0 resets the whole skill table. The entry just written for type
                 // 0 is discarded along with everything else.
-                if (num14 == 0)
+                if (skillType == 0)
                 {
                     this.mMainCharacter.mSkills = new Dictionary<object, object>();
                 }
@@ -1039,11 +1039,11 @@ public partial class InterClient : MonoBehaviour
                 {
                     {
                         "skill_type",
-                        num14
+                        skillType
                     },
                     {
                         "skill_Level",
-                        num15
+                        skillLevel
                     },
                     {
                         "skill_Exp",
@@ -1054,7 +1054,7 @@ public partial class InterClient : MonoBehaviour
                         nValue4
                     }
                 };
-                this.dispatchMsg(num, nValue5);
+                this.dispatchMsg(command, nValue5);
                 break;
             }
             case InterProtocol.cNotifyUseSkill:
@@ -1068,19 +1068,19 @@ public partial class InterClient : MonoBehaviour
                 dictionary32.Add("paramID", mMsg.readUnsignedInt());
                 dictionary32.Add("skill_id", mMsg.readInt());
                 dictionary32.Add("godSkillAppearType", mMsg.readInt());
-                this.dispatchMsg(num, dictionary32);
+                this.dispatchMsg(command, dictionary32);
                 break;
             }
             case InterProtocol.cNotifyBossUseSkill:
             {
                 int nSrcId2 = mMsg.readInt();
                 int nSelectIndex = mMsg.readInt();
-                int num49 = mMsg.readInt();
+                int type = mMsg.readInt();
                 Dictionary<object, object> nValue9 = new Dictionary<object, object>();
                 nValue9.Add("srcId", nSrcId2);
                 nValue9.Add("skillTypeId", nSelectIndex);
-                nValue9.Add("type", num49);
-                this.dispatchMsg(num, nValue9);
+                nValue9.Add("type", type);
+                this.dispatchMsg(command, nValue9);
                 break;
             }
             case InterProtocol.S_C_TriggerJump:
@@ -1093,7 +1093,7 @@ public partial class InterClient : MonoBehaviour
                 nValue9.Add("endX", mMsg.readFloat());
                 nValue9.Add("endY", mMsg.readFloat());
                 nValue9.Add("type", mMsg.readInt());
-                this.dispatchMsg(num, nValue9);
+                this.dispatchMsg(command, nValue9);
                 break;
             }
             case InterProtocol.cNotifyTriggerGhostItem:
@@ -1102,41 +1102,41 @@ public partial class InterClient : MonoBehaviour
                 break;
             case InterProtocol.cNotifyPlayerRoleID:
             {
-                int num50 = mMsg.readInt();
-                long num51 = mMsg.readInt64();
-                string text6 = num50.ToString();
-                if (!this.mMap.mGhosts.ContainsKey(text6))
+                int ghostId = mMsg.readInt();
+                long roleId = mMsg.readInt64();
+                string ghostKey = ghostId.ToString();
+                if (!this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
                     InterGhost interGhost6 = new InterGhost();
-                    interGhost6.mID = (uint)num50;
-                    this.mMap.mGhosts.Add(text6, interGhost6);
+                    interGhost6.mID = (uint)ghostId;
+                    this.mMap.mGhosts.Add(ghostKey, interGhost6);
                 }
-                this.mMap.mGhosts[text6].roleID = num51;
+                this.mMap.mGhosts[ghostKey].roleID = roleId;
                 break;
             }
             case InterProtocol.cNotifyGameMoneyChange:
             {
                 Dictionary<object, object> dictionary2 = new Dictionary<object, object>(15);
-                int num16 = mMsg.readInt();
+                int currencyCount = mMsg.readInt();
                 // Each entry holds a currency id, a new total and a delta. Totals overwrite both
                 // the character field and CurrencyNumDic, while deltas go to the UI. Unknown ids
                 // are skipped without any change.
-                for (int k = 0; k < num16; k++)
+                for (int k = 0; k < currencyCount; k++)
                 {
-                    int num17 = mMsg.readInt();
-                    int num18 = mMsg.readInt();
-                    int num19 = mMsg.readInt();
-                    switch (num17)
+                    int currencyId = mMsg.readInt();
+                    int total = mMsg.readInt();
+                    int change = mMsg.readInt();
+                    switch (currencyId)
                     {
                         case 19000:
-                            this.mMainCharacter.mCourage = num18;
-                            CurrencyNumDic[19000] = num18;
-                            dictionary2.Add("courage_change", num19);
+                            this.mMainCharacter.mCourage = total;
+                            CurrencyNumDic[19000] = total;
+                            dictionary2.Add("courage_change", change);
                             break;
                         case 19007:
-                            this.mMainCharacter.mHonor = num18;
-                            CurrencyNumDic[19007] = num18;
-                            dictionary2.Add("honor_change", num19);
+                            this.mMainCharacter.mHonor = total;
+                            CurrencyNumDic[19007] = total;
+                            dictionary2.Add("honor_change", change);
                             break;
                         case 19008:
                         {
@@ -1144,144 +1144,144 @@ public partial class InterClient : MonoBehaviour
                             // old total goes to the SDK before the stored value is overwritten.
                             // The order matters, because after the assignment the difference would
                             // always be 0.
-                            int num20 = num18 - this.mMainCharacter.mDiamond;
-                            GameSdkManager._instance.CommonUToS("transactionInfo", num20.ToString());
-                            this.mMainCharacter.mDiamond = num18;
-                            CurrencyNumDic[19008] = num18;
-                            dictionary2.Add("diamond_change", num19);
+                            int diamondDelta = total - this.mMainCharacter.mDiamond;
+                            GameSdkManager._instance.CommonUToS("transactionInfo", diamondDelta.ToString());
+                            this.mMainCharacter.mDiamond = total;
+                            CurrencyNumDic[19008] = total;
+                            dictionary2.Add("diamond_change", change);
                             break;
                         }
                         case 19009:
                         {
-                            int num21 = num18 - this.mMainCharacter.mDiamondBind;
-                            GameSdkManager._instance.CommonUToS("bindCoinUpload", num21.ToString());
-                            this.mMainCharacter.mDiamondBind = num18;
-                            CurrencyNumDic[19009] = num18;
-                            dictionary2.Add("diamond_bind_change", num19);
+                            int bindDiamondDelta = total - this.mMainCharacter.mDiamondBind;
+                            GameSdkManager._instance.CommonUToS("bindCoinUpload", bindDiamondDelta.ToString());
+                            this.mMainCharacter.mDiamondBind = total;
+                            CurrencyNumDic[19009] = total;
+                            dictionary2.Add("diamond_bind_change", change);
                             break;
                         }
                         case 19010:
-                            this.mMainCharacter.mSkillPotential = num18;
-                            CurrencyNumDic[19010] = num18;
-                            dictionary2.Add("skill_potential_change", num19);
+                            this.mMainCharacter.mSkillPotential = total;
+                            CurrencyNumDic[19010] = total;
+                            dictionary2.Add("skill_potential_change", change);
                             break;
                         case 19011:
-                            this.mMainCharacter.mGold = num18;
-                            CurrencyNumDic[19011] = num18;
-                            dictionary2.Add("gold_change", num19);
+                            this.mMainCharacter.mGold = total;
+                            CurrencyNumDic[19011] = total;
+                            dictionary2.Add("gold_change", change);
                             break;
                         case 19012:
-                            this.mMainCharacter.mBangGong = num18;
-                            CurrencyNumDic[19012] = num18;
-                            dictionary2.Add("banggong_change", num19);
+                            this.mMainCharacter.mBangGong = total;
+                            CurrencyNumDic[19012] = total;
+                            dictionary2.Add("banggong_change", change);
                             break;
                         case 19013:
-                            this.mMainCharacter.mHuntingIntegrate = num18;
-                            CurrencyNumDic[19013] = num18;
-                            dictionary2.Add("huntintegrate_change", num19);
+                            this.mMainCharacter.mHuntingIntegrate = total;
+                            CurrencyNumDic[19013] = total;
+                            dictionary2.Add("huntintegrate_change", change);
                             break;
                         case 19014:
-                            this.mMainCharacter.mGangMoney = num18;
-                            CurrencyNumDic[19014] = num18;
-                            dictionary2.Add("gangmoney_change", num19);
+                            this.mMainCharacter.mGangMoney = total;
+                            CurrencyNumDic[19014] = total;
+                            dictionary2.Add("gangmoney_change", change);
                             break;
                         case 19015:
-                            this.mMainCharacter.mGangConstruction = num18;
-                            CurrencyNumDic[19015] = num18;
-                            dictionary2.Add("gangconstruction_change", num19);
+                            this.mMainCharacter.mGangConstruction = total;
+                            CurrencyNumDic[19015] = total;
+                            dictionary2.Add("gangconstruction_change", change);
                             break;
                         case 19016:
-                            this.mMainCharacter.mShengWang = num18;
-                            CurrencyNumDic[19016] = num18;
-                            dictionary2.Add("shengwang_change", num19);
+                            this.mMainCharacter.mShengWang = total;
+                            CurrencyNumDic[19016] = total;
+                            dictionary2.Add("shengwang_change", change);
                             break;
                         case 19017:
-                            this.mMainCharacter.mYinzi = num18;
-                            CurrencyNumDic[19017] = num18;
-                            dictionary2.Add("yinzi_change", num19);
+                            this.mMainCharacter.mYinzi = total;
+                            CurrencyNumDic[19017] = total;
+                            dictionary2.Add("yinzi_change", change);
                             break;
                         case 19019:
-                            this.mMainCharacter.mGongXun = num18;
-                            CurrencyNumDic[19019] = num18;
-                            dictionary2.Add("gongxun_change", num19);
+                            this.mMainCharacter.mGongXun = total;
+                            CurrencyNumDic[19019] = total;
+                            dictionary2.Add("gongxun_change", change);
                             break;
                         case 19021:
-                            this.mMainCharacter.mAchievePoint = num18;
-                            CurrencyNumDic[19021] = num18;
-                            dictionary2.Add("achievepoint_change", num19);
+                            this.mMainCharacter.mAchievePoint = total;
+                            CurrencyNumDic[19021] = total;
+                            dictionary2.Add("achievepoint_change", change);
                             break;
                         case 19022:
-                            this.mMainCharacter.mGnosisValue = num18;
-                            CurrencyNumDic[19022] = num18;
-                            dictionary2.Add("gnosisValue_change", num19);
+                            this.mMainCharacter.mGnosisValue = total;
+                            CurrencyNumDic[19022] = total;
+                            dictionary2.Add("gnosisValue_change", change);
                             break;
                         case 19030:
-                            this.mMainCharacter.mSpiritValue = num18;
-                            CurrencyNumDic[19030] = num18;
-                            dictionary2.Add("spiritValue_change", num19);
+                            this.mMainCharacter.mSpiritValue = total;
+                            CurrencyNumDic[19030] = total;
+                            dictionary2.Add("spiritValue_change", change);
                             break;
                         case 19033:
-                            this.mMainCharacter.mGodPowerScore = num18;
-                            CurrencyNumDic[19033] = num18;
-                            dictionary2.Add("godpowerscore_change", num19);
+                            this.mMainCharacter.mGodPowerScore = total;
+                            CurrencyNumDic[19033] = total;
+                            dictionary2.Add("godpowerscore_change", change);
                             break;
                         case 19034:
-                            this.mMainCharacter.mBloodValue = num18;
-                            CurrencyNumDic[19034] = num18;
-                            dictionary2.Add("bloodValue_change", num19);
+                            this.mMainCharacter.mBloodValue = total;
+                            CurrencyNumDic[19034] = total;
+                            dictionary2.Add("bloodValue_change", change);
                             break;
                         // 19035 has no matching character field, so it is tracked only in
                         // CurrencyNumDic.
                         case 19035:
-                            CurrencyNumDic[19035] = num18;
-                            dictionary2.Add("heroValue_change", num19);
+                            CurrencyNumDic[19035] = total;
+                            dictionary2.Add("heroValue_change", change);
                             break;
                         case 19036:
-                            this.mMainCharacter.mRedPacketIntegral = num18;
-                            CurrencyNumDic[19036] = num18;
-                            dictionary2.Add("redPacketIntegral_change", num19);
-                            LoggerHelper.Info("收到的红包积分----》" + num18 + "===" + num19, null, true);
+                            this.mMainCharacter.mRedPacketIntegral = total;
+                            CurrencyNumDic[19036] = total;
+                            dictionary2.Add("redPacketIntegral_change", change);
+                            LoggerHelper.Info("收到的红包积分----》" + total + "===" + change, null, true);
                             break;
                         case 19037:
-                            this.mMainCharacter.mFashionClothCoin = num18;
-                            CurrencyNumDic[19037] = num18;
-                            dictionary2.Add("fashionClothCoin_change", num19);
+                            this.mMainCharacter.mFashionClothCoin = total;
+                            CurrencyNumDic[19037] = total;
+                            dictionary2.Add("fashionClothCoin_change", change);
                             break;
                         case 19038:
-                            this.mMainCharacter.mDragonSuol = num18;
-                            CurrencyNumDic[19038] = num18;
-                            dictionary2.Add("dragonSoulValue_change", num19);
+                            this.mMainCharacter.mDragonSuol = total;
+                            CurrencyNumDic[19038] = total;
+                            dictionary2.Add("dragonSoulValue_change", change);
                             break;
                         case 19039:
-                            this.mMainCharacter.mDragonCrystal = num18;
-                            CurrencyNumDic[19039] = num18;
-                            dictionary2.Add("dragonCrystalValue_change", num19);
+                            this.mMainCharacter.mDragonCrystal = total;
+                            CurrencyNumDic[19039] = total;
+                            dictionary2.Add("dragonCrystalValue_change", change);
                             break;
                         case 19040:
-                            this.mMainCharacter.mAnchorScore = num18;
-                            CurrencyNumDic[19040] = num18;
-                            dictionary2.Add("anchor_score_change", num19);
+                            this.mMainCharacter.mAnchorScore = total;
+                            CurrencyNumDic[19040] = total;
+                            dictionary2.Add("anchor_score_change", change);
                             break;
                         case 19041:
-                            this.mMainCharacter.mElreFen = num18;
-                            CurrencyNumDic[19041] = num18;
-                            dictionary2.Add("elreFen_change", num19);
+                            this.mMainCharacter.mElreFen = total;
+                            CurrencyNumDic[19041] = total;
+                            dictionary2.Add("elreFen_change", change);
                             break;
                         case 19042:
-                            this.mMainCharacter.mEquipTreasureHuntScore = num18;
-                            CurrencyNumDic[19042] = num18;
-                            dictionary2.Add("equiptreasurehuntscore_change", num19);
+                            this.mMainCharacter.mEquipTreasureHuntScore = total;
+                            CurrencyNumDic[19042] = total;
+                            dictionary2.Add("equiptreasurehuntscore_change", change);
                             break;
                         case 19043:
-                            this.mMainCharacter.mDiamondTreasureHuntScore = num18;
-                            CurrencyNumDic[19043] = num18;
-                            dictionary2.Add("diamondtreasurehuntscore_change", num19);
+                            this.mMainCharacter.mDiamondTreasureHuntScore = total;
+                            CurrencyNumDic[19043] = total;
+                            dictionary2.Add("diamondtreasurehuntscore_change", change);
                             break;
                         default:
                             continue;
                     }
                 }
-                this.dispatchMsg(num, dictionary2);
+                this.dispatchMsg(command, dictionary2);
                 break;
             }
             case InterProtocol.cNotifyHPMPChange:
@@ -1316,7 +1316,7 @@ public partial class InterClient : MonoBehaviour
                     this.mMap.mGhosts[key2].mHp = (long)dictionary3["hp"];
                     this.mMap.mGhosts[key2].mMp = (long)dictionary3["mp"];
                 }
-                this.dispatchMsg(num, dictionary3);
+                this.dispatchMsg(command, dictionary3);
                 break;
             }
             case InterProtocol.cNotifyTaskChange:
@@ -1334,7 +1334,7 @@ public partial class InterClient : MonoBehaviour
                 interTask.taskTime = interTask.mParam_4;
                 InterTask.IsShouHuBianJinTask(interTask.mTaskID);
                 this.mMainCharacter.mTasks[interTask.mTaskID] = interTask;
-                this.dispatchMsg(num, interTask);
+                this.dispatchMsg(command, interTask);
                 break;
             }
             case InterProtocol.cNotifyExpChange:
@@ -1352,26 +1352,26 @@ public partial class InterClient : MonoBehaviour
                         mMsg.readInt()
                     }
                 };
-                this.dispatchMsg(num, nValue6, true);
+                this.dispatchMsg(command, nValue6, true);
                 break;
             }
             case InterProtocol.cNotifyLevelChange:
             {
                 this.mMainCharacter.mLevel = mMsg.readInt();
                 this.mMainCharacter.mLevelUpTime = mMsg.readUnsignedInt();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 GameHttpReportedManager._instance.ReportedRoleDataUpdateLog(1);
                 break;
             }
             case InterProtocol.cNotLoadSetting:
             {
                 List<int> list2 = new List<int>();
-                int num56 = mMsg.readInt();
-                for (int num57 = 0; num57 < num56; num57++)
+                int count = mMsg.readInt();
+                for (int i = 0; i < count; i++)
                 {
                     list2.Add(mMsg.readInt());
                 }
-                this.dispatchMsg(num, list2);
+                this.dispatchMsg(command, list2);
                 break;
             }
             case InterProtocol.cNotApplyGuildChange:
@@ -1379,7 +1379,7 @@ public partial class InterClient : MonoBehaviour
                 List<string> guildNames = new List<string>();
                 int changeType = mMsg.readInt();
                 int nameCount = mMsg.readInt();
-                for (int num63 = 0; num63 < nameCount; num63++)
+                for (int i = 0; i < nameCount; i++)
                 {
                     guildNames.Add(this.readString(mMsg));
                 }
@@ -1417,7 +1417,7 @@ public partial class InterClient : MonoBehaviour
                         this.applyGuildNameList = guildNames;
                         break;
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
             case InterProtocol.cNotGuildStateChange:
@@ -1433,7 +1433,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mMainCharacter.mGuildName = guildName;
                 }
-                this.dispatchMsg(num, joinState);
+                this.dispatchMsg(command, joinState);
                 break;
             }
             case InterProtocol.cNotifyGuildInfo:
@@ -1459,7 +1459,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     ModelManager.Instance.Get<NationSystemPanelViewData>().ChangeOffice();
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
             case InterProtocol.cReqGuildMemberEnd:
@@ -1486,13 +1486,13 @@ public partial class InterClient : MonoBehaviour
                 this.mGuildList.Clear();
                 break;
             case InterProtocol.cNotifyListGuildEnd:
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             case InterProtocol.cNotifyListGuildItem:
             {
                 this.mGuildList.Clear();
-                int num23 = mMsg.readInt();
-                for (int m = 0; m < num23; m++)
+                int guildCount = mMsg.readInt();
+                for (int m = 0; m < guildCount; m++)
                 {
                     interguild = new InterGuild();
                     interguild.mName = this.readString(mMsg);
@@ -1524,9 +1524,9 @@ public partial class InterClient : MonoBehaviour
             }
             case InterProtocol.cNotifyGuildEventLog:
             {
-                int num33 = mMsg.readInt();
-                Dictionary<int, object> nValue5 = new Dictionary<int, object>(num33);
-                for (int num34 = 0; num34 < num33; num34++)
+                int eventCount = mMsg.readInt();
+                Dictionary<int, object> nValue5 = new Dictionary<int, object>(eventCount);
+                for (int i = 0; i < eventCount; i++)
                 {
                     Dictionary<string, object> dictionary14 = new Dictionary<string, object>(5);
                     dictionary14.Add("nType", mMsg.readInt());
@@ -1535,9 +1535,9 @@ public partial class InterClient : MonoBehaviour
                     dictionary14.Add("szName2", this.readString(mMsg));
                     dictionary14.Add("nParam1", mMsg.readInt());
                     dictionary14.Add("nParam2", mMsg.readInt());
-                    nValue5.Add(num34, dictionary14);
+                    nValue5.Add(i, dictionary14);
                 }
-                this.dispatchMsg(num, nValue5);
+                this.dispatchMsg(command, nValue5);
                 break;
             }
             case InterProtocol.cResPing:
@@ -1565,9 +1565,9 @@ public partial class InterClient : MonoBehaviour
                 interguild.mGuildStruction = mMsg.readInt();
                 interguild.mRank = mMsg.readInt();
                 interguild.mNation = Global.mInterClient.mMainCharacter.mNation;
-                int num25 = mMsg.readInt();
+                int facadeCount = mMsg.readInt();
                 Dictionary<string, object> dictionary6 = new Dictionary<string, object>();
-                for (int num26 = 0; num26 < num25; num26++)
+                for (int i = 0; i < facadeCount; i++)
                 {
                     string key3 = this.readString(mMsg);
                     Dictionary<string, int> dictionary7 = new Dictionary<string, int>();
@@ -1592,17 +1592,17 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mGuildList.Add(interguild.mName, interguild);
                 }
-                this.dispatchMsg(num, interguild);
+                this.dispatchMsg(command, interguild);
                 break;
             }
             case InterProtocol.cResListGuildMember:
             {
-                string text = this.readString(mMsg);
+                string guildName = this.readString(mMsg);
                 int getGuildMemberType = mMsg.readInt();
                 GuildSystemViewData.GetGuildMemberType = getGuildMemberType;
-                int num27 = mMsg.readInt();
-                Dictionary<object, object> dictionary8 = new Dictionary<object, object>(num27);
-                for (int num28 = 0; num28 < num27; num28++)
+                int memberCount = mMsg.readInt();
+                Dictionary<object, object> dictionary8 = new Dictionary<object, object>(memberCount);
+                for (int i = 0; i < memberCount; i++)
                 {
                     Dictionary<object, object> dictionary9 = new Dictionary<object, object>(14);
                     dictionary9.Add("rollid", mMsg.readInt64());
@@ -1625,9 +1625,9 @@ public partial class InterClient : MonoBehaviour
                     // last one.
                     dictionary8[dictionary9["nick_name"]] = dictionary9;
                 }
-                if (this.mGuildList.ContainsKey(text))
+                if (this.mGuildList.ContainsKey(guildName))
                 {
-                    InterGuild interGuild = this.mGuildList[text];
+                    InterGuild interGuild = this.mGuildList[guildName];
                     if (getGuildMemberType == 101)
                     {
                         if (interGuild.mRealMembersCeche == null || interGuild.mRealMembersCeche.Count == 0)
@@ -1646,26 +1646,26 @@ public partial class InterClient : MonoBehaviour
                         interGuild.mEnteringMembers = dictionary8;
                     }
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
             case InterProtocol.cResListGuildEnemy:
             {
-                string text2 = this.readString(mMsg);
-                int num29 = mMsg.readInt();
-                Dictionary<object, object> dictionary10 = new Dictionary<object, object>(num29);
-                for (int num30 = 0; num30 < num29; num30++)
+                string guildName = this.readString(mMsg);
+                int enemyCount = mMsg.readInt();
+                Dictionary<object, object> dictionary10 = new Dictionary<object, object>(enemyCount);
+                for (int i = 0; i < enemyCount; i++)
                 {
                     Dictionary<object, object> dictionary11 = new Dictionary<object, object>(2);
                     dictionary11.Add("guild_name", this.readString(mMsg));
                     dictionary10[dictionary11["guild_name"]] = dictionary11;
                 }
-                if (this.mGuildList.ContainsKey(text2))
+                if (this.mGuildList.ContainsKey(guildName))
                 {
-                    InterGuild interGuild2 = this.mGuildList[text2];
+                    InterGuild interGuild2 = this.mGuildList[guildName];
                     // An empty enemy list is stored as null, not as an empty dictionary, so
                     // readers must check for null.
-                    if (num29 == 0)
+                    if (enemyCount == 0)
                     {
                         interGuild2.mEnemys = null;
                     }
@@ -1674,25 +1674,25 @@ public partial class InterClient : MonoBehaviour
                         interGuild2.mEnemys = dictionary10;
                     }
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
             case InterProtocol.cResListGuildFriend:
             {
-                string text3 = this.readString(mMsg);
-                int num31 = mMsg.readInt();
-                Dictionary<object, object> dictionary12 = new Dictionary<object, object>(num31);
-                for (int num32 = 0; num32 < num31; num32++)
+                string guildName = this.readString(mMsg);
+                int friendCount = mMsg.readInt();
+                Dictionary<object, object> dictionary12 = new Dictionary<object, object>(friendCount);
+                for (int i = 0; i < friendCount; i++)
                 {
                     Dictionary<object, object> dictionary13 = new Dictionary<object, object>(1);
                     dictionary13.Add("guild_name", this.readString(mMsg));
                     dictionary12[dictionary13["guild_name"]] = dictionary13;
                 }
-                if (this.mGuildList.ContainsKey(text3))
+                if (this.mGuildList.ContainsKey(guildName))
                 {
-                    this.mGuildList[text3].mFriends = dictionary12;
+                    this.mGuildList[guildName].mFriends = dictionary12;
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
             case InterProtocol.cNotifyGhostGuildInfo:
@@ -1715,7 +1715,7 @@ public partial class InterClient : MonoBehaviour
                     interGhost8.mGuildTitle = (int)nValue12["guild_title"];
                     this.mMap.mGhosts[interGhost8.mID.ToString()] = interGhost8;
                 }
-                this.dispatchMsg(num, nValue12);
+                this.dispatchMsg(command, nValue12);
                 break;
             }
             case InterProtocol.cNotifyGroupInfo:
@@ -1732,7 +1732,7 @@ public partial class InterClient : MonoBehaviour
                     this.mMap.mGhosts[key12].mGroupName = (string)dictionary33["group_name"];
                     this.mMap.mGhosts[key12].mGroupLeader = (long)dictionary33["group_leader"];
                 }
-                this.dispatchMsg(num, dictionary33);
+                this.dispatchMsg(command, dictionary33);
                 break;
             }
             case InterProtocol.cNotifyAlert:
@@ -1752,14 +1752,14 @@ public partial class InterClient : MonoBehaviour
                         this.readString(mMsg)
                     }
                 };
-                this.dispatchMsg(num, nValue7);
+                this.dispatchMsg(command, nValue7);
                 break;
             }
             case InterProtocol.cNotifyRelive:
             {
                 Dictionary<object, object> nValue10 = new Dictionary<object, object>(2);
-                uint num52 = mMsg.readUnsignedInt();
-                nValue10.Add("srcid", num52);
+                uint srcId = mMsg.readUnsignedInt();
+                nValue10.Add("srcid", srcId);
                 nValue10.Add("type", mMsg.readInt());
                 List<object> delayMsg = this.mDelayMsg;
                 lock (delayMsg)
@@ -1786,21 +1786,21 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mMap.mGhosts[key6].mDead = 0;
                 }
-                if (num52 == Global.mInterClient.mMainCharacter.mID)
+                if (srcId == Global.mInterClient.mMainCharacter.mID)
                 {
                     MsgDispatch.SendMsg("FuHuo_Close", null);
                 }
-                this.dispatchMsg(num, nValue10);
+                this.dispatchMsg(command, nValue10);
                 break;
             }
             case InterProtocol.cNotifyCharmChange:
                 this.mMainCharacter.mSumCharm = mMsg.readInt();
                 this.mMainCharacter.mWeekCharm = mMsg.readInt();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             case InterProtocol.cResChangeAttackMode:
                 this.mMainCharacter.mAttackMode = mMsg.readInt();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 // When the attack mode changes to anything other than 100, the current target is
                 // checked against the new mode's filter (101 peace, 102 team, 103 guild) and
                 // cleared if it no longer qualifies.
@@ -1850,14 +1850,14 @@ public partial class InterClient : MonoBehaviour
             }
             case InterProtocol.cNotifyNpcShowFlags:
             {
-                uint num38 = mMsg.readUnsignedInt();
-                int num39 = mMsg.readInt();
-                string key5 = num38.ToString();
+                uint ghostId = mMsg.readUnsignedInt();
+                int npcShowFlags = mMsg.readInt();
+                string key5 = ghostId.ToString();
                 if (this.mMap.mGhosts.ContainsKey(key5))
                 {
                     InterGhost interGhost2 = this.mMap.mGhosts[key5];
-                    interGhost2.mNpcShowFlags = num39;
-                    this.dispatchMsg(num, interGhost2);
+                    interGhost2.mNpcShowFlags = npcShowFlags;
+                    this.dispatchMsg(command, interGhost2);
                 }
                 break;
             }
@@ -1872,7 +1872,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary34.Add("y", mMsg.readFloat());
                 dictionary34.Add("target", this.readString(mMsg));
                 dictionary34.Add("walk", mMsg.readInt());
-                this.dispatchMsg(num, dictionary34);
+                this.dispatchMsg(command, dictionary34);
                 break;
             }
             case InterProtocol.cNotifyGroupChat:
@@ -1894,7 +1894,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary35.Add("countryId", mMsg.readInt());
                 dictionary35.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary35);
-                this.dispatchMsg(num, dictionary35);
+                this.dispatchMsg(command, dictionary35);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -1921,7 +1921,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary36.Add("countryId", mMsg.readInt());
                 dictionary36.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary36);
-                this.dispatchMsg(num, dictionary36);
+                this.dispatchMsg(command, dictionary36);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -1941,10 +1941,10 @@ public partial class InterClient : MonoBehaviour
                 dictionary18.Add("combat_effectiveness", mMsg.readInt64());
                 dictionary18.Add("head_icon", mMsg.readInt());
                 dictionary18.Add("head_bg_id", mMsg.readInt());
-                int num60 = mMsg.readInt();
-                dictionary18.Add("countryId", num60);
-                LoggerHelper.Debug("countryId==1==" + num60.ToString(), null);
-                this.dispatchMsg(num, dictionary18);
+                int countryId = mMsg.readInt();
+                dictionary18.Add("countryId", countryId);
+                LoggerHelper.Debug("countryId==1==" + countryId.ToString(), null);
+                this.dispatchMsg(command, dictionary18);
                 break;
             }
             case InterProtocol.cResUseSkill:
@@ -1952,7 +1952,7 @@ public partial class InterClient : MonoBehaviour
                 Dictionary<object, object> dictionary37 = new Dictionary<object, object>(2);
                 dictionary37.Add("skill_param", mMsg.readInt());
                 dictionary37.Add("skill_type", mMsg.readInt());
-                this.dispatchMsg(num, dictionary37);
+                this.dispatchMsg(command, dictionary37);
                 if (GameConfigManager.IS_AF_DEMO())
                 {
                     LoggerHelper.Debug("cResUseSkill id-->mainID: " + this.mMainCharacter.mID.ToString() + "  skill_param: " + dictionary37["skill_param"], null);
@@ -1973,7 +1973,7 @@ public partial class InterClient : MonoBehaviour
                 Dictionary<object, object> dictionary38 = new Dictionary<object, object>(2);
                 dictionary38.Add("TaskId", taskId);
                 dictionary38.Add("State", taskState);
-                this.dispatchMsg(num, dictionary38);
+                this.dispatchMsg(command, dictionary38);
                 break;
             }
             case InterProtocol.cNotifyPKStateChange:
@@ -2096,7 +2096,7 @@ public partial class InterClient : MonoBehaviour
                 this.netNotifyFriendChange(mMsg);
                 break;
             case InterProtocol.cResFriendFresh:
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             case InterProtocol.cResCrossPlay:
                 this.netResCrossPlay(mMsg);
@@ -2180,24 +2180,24 @@ public partial class InterClient : MonoBehaviour
             case InterProtocol.S_C_Sort_Item_Begin:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
             case InterProtocol.S_C_Sort_Item_End:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
             case InterProtocol.S_C_Create_Group:
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             case InterProtocol.S_C_Group_Get_Group_List_By_Type:
                 this.S_C_Group_Get_Group_List_By_Type(mMsg);
                 break;
             case InterProtocol.S_C_Group_Match:
             {
-                int num53 = mMsg.readInt();
+                int state = mMsg.readInt();
                 int nFlag = mMsg.readInt();
                 Dictionary<string, int> nValue11 = new Dictionary<string, int>(2)
                 {
@@ -2207,28 +2207,28 @@ public partial class InterClient : MonoBehaviour
                     },
                     {
                         "state",
-                        num53
+                        state
                     }
                 };
-                this.dispatchMsg(num, nValue11);
+                this.dispatchMsg(command, nValue11);
                 break;
             }
             case InterProtocol.S_C_Join_Group:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
             case InterProtocol.S_C_Agree_Join_Group:
             {
                 long groupValue = mMsg.readInt64();
-                this.dispatchMsg(num, groupValue);
+                this.dispatchMsg(command, groupValue);
                 break;
             }
             case InterProtocol.S_C_Leave_Group:
                 this.mMainCharacter.mGroupID = 0;
                 this.mGroupMemberList.Clear();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             case InterProtocol.S_C_Get_Group_Member_List:
                 this.S_C_Get_Group_Member_List(mMsg);
@@ -2248,7 +2248,7 @@ public partial class InterClient : MonoBehaviour
             case InterProtocol.S_C_Invite_Group:
             {
                 long groupValue = mMsg.readInt64();
-                this.dispatchMsg(num, groupValue);
+                this.dispatchMsg(command, groupValue);
                 break;
             }
             case InterProtocol.S_C_Be_Invite_Group:
@@ -2260,20 +2260,20 @@ public partial class InterClient : MonoBehaviour
             case InterProtocol.S_C_Agree_Invite_Group:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
             case InterProtocol.S_C_Group_GET_SET_INFO:
                 this.S_C_Group_GET_SET_INFO(mMsg);
                 break;
             case InterProtocol.S_C_Group_SET:
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             case InterProtocol.S_C_Group_Leader_Follow:
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             case InterProtocol.S_C_Group_Update_Follow_OBJ_ID:
-                this.dispatchMsg(num, mMsg.readUnsignedInt());
+                this.dispatchMsg(command, mMsg.readUnsignedInt());
                 break;
             case InterProtocol.S_C_Someone_Want_To_Join_Group:
                 this.S_C_Someone_Want_To_Join_Group(mMsg);
@@ -2302,12 +2302,12 @@ public partial class InterClient : MonoBehaviour
                 // Both chat commands go to S_C_GetChatMsg wrapped with their command id, because
                 // that method takes a dictionary instead of the raw buffer.
                 Dictionary<int, object> dictionary16 = new Dictionary<int, object>();
-                dictionary16.Add(num, mMsg);
+                dictionary16.Add(command, mMsg);
                 this.S_C_GetChatMsg(dictionary16);
                 break;
             }
             case InterProtocol.S_C_Monster_Dead_Effect_Ntfy:
-                this.S_C_Monster_Dead_Effect_Ntfy(mMsg, num);
+                this.S_C_Monster_Dead_Effect_Ntfy(mMsg, command);
                 break;
             case InterProtocol.S_C_Info_Item_Refine_Change_Ntfy:
                 this.S_C_GetOtherPlayerEuqipRefineMsg(mMsg);
@@ -2338,7 +2338,7 @@ public partial class InterClient : MonoBehaviour
                         if (interItem != null && interItem.mTypeID == nEntityClassId)
                         {
                             interItem.mPurifyLevel = nValue3;
-                            this.dispatchMsg(num, nSrcId);
+                            this.dispatchMsg(command, nSrcId);
                         }
                     }
                 }
@@ -2348,10 +2348,10 @@ public partial class InterClient : MonoBehaviour
             {
                 int nid = mMsg.readInt();
                 int realm = mMsg.readInt();
-                string text4 = nid.ToString();
-                if (this.mMap.mGhosts.ContainsKey(text4))
+                string ghostKey = nid.ToString();
+                if (this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
-                    this.mMap.mGhosts[text4].mRealm = realm;
+                    this.mMap.mGhosts[ghostKey].mRealm = realm;
                 }
                 else
                 {
@@ -2360,37 +2360,37 @@ public partial class InterClient : MonoBehaviour
                     interGhost4.mRealm = realm;
                     this.mMap.mGhosts[interGhost4.mID.ToString()] = interGhost4;
                 }
-                this.dispatchMsg(num, nid);
+                this.dispatchMsg(command, nid);
                 break;
             }
             case InterProtocol.S_C_OnLineMeditationStatusChange:
             {
-                int num54 = mMsg.readInt();
-                int num55 = mMsg.readInt();
+                int playerObjId = mMsg.readInt();
+                int sittingState = mMsg.readInt();
                 Dictionary<string, object> nValue12 = new Dictionary<string, object>()
                 {
                     {
                         "nPlayerObjId",
-                        num54
+                        playerObjId
                     },
                     {
                         "nStatus",
-                        num55
+                        sittingState
                     }
                 };
-                string key7 = num54.ToString();
+                string key7 = playerObjId.ToString();
                 if (this.mMap.mGhosts.ContainsKey(key7))
                 {
-                    this.mMap.mGhosts[key7].mSittingState = num55;
+                    this.mMap.mGhosts[key7].mSittingState = sittingState;
                 }
                 else
                 {
                     InterGhost interGhost7 = new InterGhost();
-                    interGhost7.mID = (uint)num54;
-                    interGhost7.mSittingState = num55;
+                    interGhost7.mID = (uint)playerObjId;
+                    interGhost7.mSittingState = sittingState;
                     this.mMap.mGhosts[interGhost7.mID.ToString()] = interGhost7;
                 }
-                this.dispatchMsg(num, nValue12);
+                this.dispatchMsg(command, nValue12);
                 break;
             }
             case InterProtocol.S_C_DoubleMount_State_Ntfy:
@@ -2406,16 +2406,16 @@ public partial class InterClient : MonoBehaviour
                 int targetCloth = mMsg.readInt();
                 int targetWeapon = mMsg.readInt();
                 int targetWing = mMsg.readInt();
-                string text7 = srcId.ToString();
+                string ghostKey = srcId.ToString();
                 // Unknown ids get a placeholder ghost, so follow and ship data sent before the
                 // entity itself is not lost.
-                if (!this.mMap.mGhosts.ContainsKey(text7))
+                if (!this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
                     InterGhost interGhost11 = new InterGhost();
                     interGhost11.mID = (uint)srcId;
-                    this.mMap.mGhosts[text7] = interGhost11;
+                    this.mMap.mGhosts[ghostKey] = interGhost11;
                 }
-                InterGhost followGhost = this.mMap.mGhosts[text7];
+                InterGhost followGhost = this.mMap.mGhosts[ghostKey];
                 followGhost.mDoubleMountFollowInfo.nSrcID = srcId;
                 followGhost.mDoubleMountFollowInfo.nState = state;
                 followGhost.mDoubleMountFollowInfo.nTargetID = targetId;
@@ -2427,51 +2427,51 @@ public partial class InterClient : MonoBehaviour
                 followGhost.mDoubleMountFollowInfo.nTCloth = targetCloth;
                 followGhost.mDoubleMountFollowInfo.nTWeapon = targetWeapon;
                 followGhost.mDoubleMountFollowInfo.nTWing = targetWing;
-                this.dispatchMsg(num, text7);
+                this.dispatchMsg(command, ghostKey);
                 break;
             }
             case InterProtocol.S_C_UpdateShipInfo_Ntfy:
             {
-                int num47 = mMsg.readInt();
-                int num48 = mMsg.readInt();
-                string text5 = num47.ToString();
-                if (this.mMap.mGhosts.ContainsKey(text5))
+                int ghostId = mMsg.readInt();
+                int shipId = mMsg.readInt();
+                string ghostKey = ghostId.ToString();
+                if (this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
-                    this.mMap.mGhosts[text5].mShipID = num48;
+                    this.mMap.mGhosts[ghostKey].mShipID = shipId;
                 }
                 else
                 {
                     InterGhost interGhost5 = new InterGhost();
-                    interGhost5.mID = (uint)num47;
-                    interGhost5.mShipID = num48;
-                    this.mMap.mGhosts[text5] = interGhost5;
+                    interGhost5.mID = (uint)ghostId;
+                    interGhost5.mShipID = shipId;
+                    this.mMap.mGhosts[ghostKey] = interGhost5;
                 }
-                this.dispatchMsg(num, text5);
+                this.dispatchMsg(command, ghostKey);
                 break;
             }
             case InterProtocol.S_C_EmailItem_StrongInfo_Ntfy:
-                this.netNotifyEmailItemStrongInfo(mMsg, num);
+                this.netNotifyEmailItemStrongInfo(mMsg, command);
                 break;
             case InterProtocol.S_C_EmailItem_WashPrayInfo_Ntfy:
-                this.netNotifyEmailItemWashPrayInfo(mMsg, num);
+                this.netNotifyEmailItemWashPrayInfo(mMsg, command);
                 break;
             case InterProtocol.S_C_EmailItem_RefineInfo_Ntfy:
-                this.netNotifyEmailItemRefineInfo(mMsg, num);
+                this.netNotifyEmailItemRefineInfo(mMsg, command);
                 break;
             case InterProtocol.S_C_EmailItem_PurifyInfo_Ntfy:
-                this.netNotifyEmailItemPurifyInfo(mMsg, num);
+                this.netNotifyEmailItemPurifyInfo(mMsg, command);
                 break;
             case InterProtocol.S_C_EmailItem_CommonInfo_Ntfy:
-                this.netNotifyEmailItemCommonInfoInfo(mMsg, num);
+                this.netNotifyEmailItemCommonInfoInfo(mMsg, command);
                 break;
             case InterProtocol.S_C_EmailItem_AttrInfo_Ntfy:
-                this.netNotifyEmailItemAttrInfoInfo(mMsg, num);
+                this.netNotifyEmailItemAttrInfoInfo(mMsg, command);
                 break;
             case InterProtocol.S_C_DynamicOwnerInfoChange:
-                this.netNotifyDynamicOwnerInfoChange(mMsg, num);
+                this.netNotifyDynamicOwnerInfoChange(mMsg, command);
                 break;
             case InterProtocol.S_C_Equip_CE_Change:
-                this.netNotifyEquipCEChange(mMsg, num);
+                this.netNotifyEquipCEChange(mMsg, command);
                 break;
             case InterProtocol.cNtyAutoBrokenSetting:
                 this.ReceiveBrokenSetting(mMsg);
@@ -2489,10 +2489,10 @@ public partial class InterClient : MonoBehaviour
                 this.netNotifyLimitBattleState(mMsg);
                 break;
             default:
-                this.S_C_OnNewMessageReceived(num, mMsg);
+                this.S_C_OnNewMessageReceived(command, mMsg);
                 break;
         }
         // This is reached for every command except the early return in case 173.
-        this.mLastCommand = num;
+        this.mLastCommand = command;
     }
 }
