@@ -254,10 +254,10 @@ public class HiddenWeaponPanelView : CustomBehavior
     {
         if (param != null)
         {
-            int num = (int) param;
-            if (this.selectIndex != num)
+            int index = (int) param;
+            if (this.selectIndex != index)
             {
-                this.selectIndex = num;
+                this.selectIndex = index;
                 this.ShowModel();
             }
         }
@@ -594,21 +594,21 @@ public class HiddenWeaponPanelView : CustomBehavior
 
     private void InitMainItem(Dictionary<int, HiddenWeapon.HiddenWeaponInfo> idList)
     {
-        int num = 0;
+        int itemIndex = 0;
         foreach (hiddenWeapon_baseDB jdb in JsonDB.hiddenWeapon_baseDBDict.Values)
         {
             hiddenWeaponItemView view;
-            if (num <= this.mainItemList.Count)
+            if (itemIndex <= this.mainItemList.Count)
             {
                 view = Global.AddWidget<hiddenWeaponItemView>(this.mainItem_grid.transform, this.hiddenWeaponItem_pref);
                 this.mainItemList.Add(view);
             }
             else
             {
-                view = this.mainItemList[num];
+                view = this.mainItemList[itemIndex];
                 view.gameObject.AFShow();
             }
-            view.SetDB(jdb, num);
+            view.SetDB(jdb, itemIndex);
             if (idList.ContainsKey(jdb._id))
             {
                 view.SetInfo(idList[jdb._id]);
@@ -617,11 +617,11 @@ public class HiddenWeaponPanelView : CustomBehavior
             {
                 view.SetInfo(null);
             }
-            num++;
+            itemIndex++;
             this.mainItem_grid.Reposition();
         }
         // Pooled views beyond the table's count are hidden rather than destroyed.
-        for (int i = num; i < this.mainItemList.Count; i++)
+        for (int i = itemIndex; i < this.mainItemList.Count; i++)
         {
             this.mainItemList[i].gameObject.AFHide();
         }
@@ -716,21 +716,21 @@ public class HiddenWeaponPanelView : CustomBehavior
                     if ((strArray2.Length > 1) && strArray2[0].Equals("1"))
                     {
                         char[] chArray3 = new char[] { '|' };
-                        foreach (string str2 in strArray2[1].Split(chArray3))
+                        foreach (string attrText in strArray2[1].Split(chArray3))
                         {
                             char[] chArray4 = new char[] { ';' };
-                            string[] strArray3 = str2.Split(chArray4);
+                            string[] strArray3 = attrText.Split(chArray4);
                             if (strArray3.Length > 1)
                             {
                                 int key = StringExpand.AFToInt(strArray3[0], 0);
-                                long num3 = StringExpand.AFToInt64(strArray3[1], 0L);
+                                long attrValue = StringExpand.AFToInt64(strArray3[1], 0L);
                                 if (curDic.ContainsKey(key))
                                 {
-                                    curDic[key] += num3;
+                                    curDic[key] += attrValue;
                                 }
                                 else
                                 {
-                                    curDic.Add(key, num3);
+                                    curDic.Add(key, attrValue);
                                 }
                             }
                         }
@@ -800,17 +800,17 @@ public class HiddenWeaponPanelView : CustomBehavior
             GameObject go = this.itemParent_tf.GetChild(i).gameObject;
             UIEventListener.Get(go).onClick = new UIEventListener.VoidDelegate(this.OnClickTypeBtn);
             // Button objects are named by their system uid, and the name must parse as an int.
-            int num2 = int.Parse(go.name);
-            bool flag = SystemOpenUtil.CheckUIDOpen(go.name);
+            int systemUid = int.Parse(go.name);
+            bool isOpen = SystemOpenUtil.CheckUIDOpen(go.name);
             // All tabs except 222601 are hidden while canFree is set. 222601 depends only on
             // whether it is open.
-            if (num2 != 222601)
+            if (systemUid != 222601)
             {
-                go.SetActive(!DataLibrary.HiddenWeaponSystemViewData.canFree && flag);
+                go.SetActive(!DataLibrary.HiddenWeaponSystemViewData.canFree && isOpen);
             }
             else
             {
-                go.SetActive(flag);
+                go.SetActive(isOpen);
             }
             // With no requested tab, every button is clicked in turn and the last one stays
             // selected. Otherwise only the button whose name equals the id is clicked.
@@ -818,7 +818,7 @@ public class HiddenWeaponPanelView : CustomBehavior
             {
                 this.OnClickTypeBtn(go);
             }
-            else if (this.initSystemUid == num2)
+            else if (this.initSystemUid == systemUid)
             {
                 this.OnClickTypeBtn(go);
             }
@@ -857,15 +857,15 @@ public class HiddenWeaponPanelView : CustomBehavior
                 this.viewData.suitAttriDic[key].Add(num2, new Dictionary<int, int>());
             }
             char[] chArray4 = new char[] { '|' };
-            foreach (string str2 in strArray[1].Split(chArray4))
+            foreach (string attrText in strArray[1].Split(chArray4))
             {
                 char[] chArray5 = new char[] { ';' };
-                string[] strArray3 = str2.Split(chArray5);
-                int num3 = int.Parse(strArray3[0]);
-                int num4 = int.Parse(strArray3[1]);
-                if (!this.viewData.suitAttriDic[key][num2].ContainsKey(num3))
+                string[] strArray3 = attrText.Split(chArray5);
+                int attrKey = int.Parse(strArray3[0]);
+                int attrValue = int.Parse(strArray3[1]);
+                if (!this.viewData.suitAttriDic[key][num2].ContainsKey(attrKey))
                 {
-                    this.viewData.suitAttriDic[key][num2].Add(num3, num4);
+                    this.viewData.suitAttriDic[key][num2].Add(attrKey, attrValue);
                 }
             }
         }
@@ -876,9 +876,9 @@ public class HiddenWeaponPanelView : CustomBehavior
         for (int i = 0; i < this.itemParent_tf.childCount; i++)
         {
             GameObject go = this.itemParent_tf.GetChild(i).gameObject;
-            int num2 = int.Parse(go.name);
+            int systemUid = int.Parse(go.name);
             bool isActive = SystemOpenUtil.CheckUIDOpen(go.name);
-            if (num2 != 222601)
+            if (systemUid != 222601)
             {
                 go.SetActive(!DataLibrary.HiddenWeaponSystemViewData.canFree && isActive);
             }
@@ -894,8 +894,8 @@ public class HiddenWeaponPanelView : CustomBehavior
     {
         for (int i = 0; i < this.itemParent_tf.childCount; i++)
         {
-            bool flag = RedPointTipsData.HasRedPoint(int.Parse(this.itemParent_tf.GetChild(i).gameObject.name));
-            this.itemParent_tf.GetChild(i).Find("redPoint").gameObject.SetActive(flag);
+            bool hasRedPoint = RedPointTipsData.HasRedPoint(int.Parse(this.itemParent_tf.GetChild(i).gameObject.name));
+            this.itemParent_tf.GetChild(i).Find("redPoint").gameObject.SetActive(hasRedPoint);
         }
     }
 
@@ -911,9 +911,9 @@ public class HiddenWeaponPanelView : CustomBehavior
         this.strengthName_lbl.text = ColorFormatHelper.GetHexColorByQuality(this.lastSelectInfo.nQuality, false, true) + this.lastSelectDB._name + str;
         this.strengPower_lbl.text = Global.GetTip("P_S_A_P_8", this.lastSelectInfo.nCe);
         this.strengthenNum_lbl.text = nLevel.ToString();
-        int num2 = nLevel + 1;
-        this.strengthNextNum_lbl.text = num2.ToString();
-        this.CreateStengthBaseAttri(this.strengthBaseAttri_tf, num2);
+        int nextLevel = nLevel + 1;
+        this.strengthNextNum_lbl.text = nextLevel.ToString();
+        this.CreateStengthBaseAttri(this.strengthBaseAttri_tf, nextLevel);
         this.CreateRecastHighestAttri(this.strengthHightestAttri_tf, this.lastSelectInfo);
         this.CreateStrengthConsume();
         this.CheckStrengthFull();
@@ -938,20 +938,20 @@ public class HiddenWeaponPanelView : CustomBehavior
     private void SetRate()
     {
         // Integer division by 10 drops the remainder, so 8005 and 8009 both display as 800.
-        int num = this.pubDB._strengthen_rate[this.lastSelectInfo.nLevel]._value / 10;
-        this.rate_lbl.text = Global.GetTip("G_E_P_D_1", num);
+        int rate = this.pubDB._strengthen_rate[this.lastSelectInfo.nLevel]._value / 10;
+        this.rate_lbl.text = Global.GetTip("G_E_P_D_1", rate);
     }
 
     private void CheckStrengthFull()
     {
-        int num3 = this.lastSelectInfo.nLevel + 1;
+        int nextLevel = this.lastSelectInfo.nLevel + 1;
         int length = this.lastSelectDB._strengthen_consume.Split(new char[] { '#' }).Length;
         // Strengthening is full once the next level reaches the number of consume segments. With
         // 10 segments, level 9 is full.
-        bool flag = num3 >= length;
-        this.strengthNextNum_lbl.gameObject.SetActive(!flag);
-        this.strengthFull_go.SetActive(flag);
-        this.strengthConsum_go.SetActive(!flag);
+        bool isFull = nextLevel >= length;
+        this.strengthNextNum_lbl.gameObject.SetActive(!isFull);
+        this.strengthFull_go.SetActive(isFull);
+        this.strengthConsum_go.SetActive(!isFull);
     }
 
     private void CreateStrengthConsume()
@@ -962,8 +962,8 @@ public class HiddenWeaponPanelView : CustomBehavior
             char[] separator = new char[] { ';' };
             string[] strArray2 = consumeInfo[i].Split(separator);
             int type = int.Parse(strArray2[0]);
-            int num3 = int.Parse(strArray2[1]);
-            this.CreateConsumeItem(type, num3, this.strengthItem_tf, i);
+            int count = int.Parse(strArray2[1]);
+            this.CreateConsumeItem(type, count, this.strengthItem_tf, i);
         }
         for (int j = consumeInfo.Length; j < this.strengthItem_tf.childCount; j++)
         {
@@ -983,13 +983,13 @@ public class HiddenWeaponPanelView : CustomBehavior
         if (consumeInfo != null)
         {
             this.rateNum = ((float) this.pubDB._strengthen_add_attr[index]._value) / 10000f;
-            float num2 = 0f;
+            float nextRateNum = 0f;
             int curValue = 0;
             // Bounds the next-level lookup so the maximum level does not index past the bonus
             // table.
             if ((nextLv > 0) && (nextLv < this.pubDB._strengthen_add_attr.Length))
             {
-                num2 = ((float) this.pubDB._strengthen_add_attr[nextLv]._value) / 10000f;
+                nextRateNum = ((float) this.pubDB._strengthen_add_attr[nextLv]._value) / 10000f;
             }
             for (int i = 0; i < consumeInfo.Length; i++)
             {
@@ -1000,10 +1000,10 @@ public class HiddenWeaponPanelView : CustomBehavior
                     int key = int.Parse(strArray2[0]);
                     if (key > 0)
                     {
-                        int num5 = int.Parse(strArray2[1]);
+                        int baseValue = int.Parse(strArray2[1]);
                         // Shown value is base × (1 + current bonus), truncated by the int cast.
                         // Base 1000 at rate 0.15 gives 1150.
-                        int num6 = (int) (num5 * (1f + this.rateNum));
+                        int levelValue = (int) (baseValue * (1f + this.rateNum));
                         if (!dictionary.ContainsKey(key))
                         {
                             dictionary.Add(key, new int[2]);
@@ -1012,23 +1012,23 @@ public class HiddenWeaponPanelView : CustomBehavior
                         {
                             // Gain at the next level is the next-level value minus the current
                             // value. Base 1000 at next rate 0.20 gives 1200 − 1150 = 50. It stays
-                            // 0 when nextLv is past the bonus table, because num2 is then 0 and
+                            // 0 when nextLv is past the bonus table, because nextRateNum is then 0 and
                             // the result is not positive. curValue is not reset per attribute, so
                             // it only means something when nextLv > 0.
-                            curValue = ((int) (num5 * (1f + num2))) - num6;
+                            curValue = ((int) (baseValue * (1f + nextRateNum))) - levelValue;
                         }
-                        dictionary[key][0] = num6;
+                        dictionary[key][0] = levelValue;
                         dictionary[key][1] = curValue;
                     }
                 }
             }
-            int num7 = 0;
+            int childIndex = 0;
             foreach (KeyValuePair<int, int[]> pair in dictionary)
             {
                 hiddenWeaponAttriItemView item;
-                if (num7 < parent.childCount)
+                if (childIndex < parent.childCount)
                 {
-                    item = parent.GetChild(num7).GetComponent<hiddenWeaponAttriItemView>();
+                    item = parent.GetChild(childIndex).GetComponent<hiddenWeaponAttriItemView>();
                     item.gameObject.AFShow();
                 }
                 else
@@ -1036,9 +1036,9 @@ public class HiddenWeaponPanelView : CustomBehavior
                     item = Global.AddWidget<hiddenWeaponAttriItemView>(parent, this.hiddenWeaponAttriItem_pref);
                 }
                 item.SetUI(pair.Key, pair.Value[0], pair.Value[1]);
-                num7++;
+                childIndex++;
             }
-            for (int j = num7; j < parent.childCount; j++)
+            for (int j = childIndex; j < parent.childCount; j++)
             {
                 parent.GetChild(j).gameObject.AFHide();
             }
@@ -1065,14 +1065,14 @@ public class HiddenWeaponPanelView : CustomBehavior
                 if (strArray3.Length > 1)
                 {
                     int key = int.Parse(strArray3[0]);
-                    int num5 = int.Parse(strArray3[1]);
+                    int baseValue = int.Parse(strArray3[1]);
                     if (key > 0)
                     {
                         if (!dictionary.ContainsKey(key))
                         {
                             dictionary.Add(key, new int[2]);
                         }
-                        dictionary[key][0] = num5;
+                        dictionary[key][0] = baseValue;
                         dictionary[key][1] = 0;
                     }
                 }
@@ -1090,29 +1090,29 @@ public class HiddenWeaponPanelView : CustomBehavior
                         string[] strArray4 = strArray2[j].Split(chArray2);
                         if (strArray4.Length > 1)
                         {
-                            int num7 = int.Parse(strArray4[0]);
-                            if (!dictionary.ContainsKey(num7))
+                            int attrKey = int.Parse(strArray4[0]);
+                            if (!dictionary.ContainsKey(attrKey))
                             {
-                                dictionary.Add(num7, new int[2]);
-                                dictionary[num7][0] = 0;
+                                dictionary.Add(attrKey, new int[2]);
+                                dictionary[attrKey][0] = 0;
                             }
-                            int num8 = int.Parse(strArray4[1]);
+                            int currentValue = int.Parse(strArray4[1]);
                             // Difference is previewed value minus current value. An attribute
                             // present only now starts at 0, so its difference is the negative of
                             // the current value.
-                            int num9 = dictionary[num7][0] - num8;
-                            dictionary[num7][1] = num9;
+                            int gain = dictionary[attrKey][0] - currentValue;
+                            dictionary[attrKey][1] = gain;
                         }
                     }
                 }
             }
-            int num10 = 0;
+            int childIndex = 0;
             foreach (KeyValuePair<int, int[]> pair in dictionary)
             {
                 hiddenWeaponAttriItemView item;
-                if (num10 < parent.childCount)
+                if (childIndex < parent.childCount)
                 {
-                    item = parent.GetChild(num10).GetComponent<hiddenWeaponAttriItemView>();
+                    item = parent.GetChild(childIndex).GetComponent<hiddenWeaponAttriItemView>();
                     item.gameObject.AFShow();
                 }
                 else
@@ -1120,9 +1120,9 @@ public class HiddenWeaponPanelView : CustomBehavior
                     item = Global.AddWidget<hiddenWeaponAttriItemView>(parent, this.hiddenWeaponAttriItem_pref);
                 }
                 item.SetUI(pair.Key, pair.Value[0], pair.Value[1]);
-                num10++;
+                childIndex++;
             }
-            for (int k = num10; k < parent.childCount; k++)
+            for (int k = childIndex; k < parent.childCount; k++)
             {
                 parent.GetChild(k).gameObject.AFHide();
             }
@@ -1139,18 +1139,18 @@ public class HiddenWeaponPanelView : CustomBehavior
             // Super-attribute row id is weapon id × 100 + slot position, e.g. id 12, position 3 →
             // 1203. Positions must stay below 100 for the ids not to collide.
             hiddenWeapon_superAttrDB jdb = JsonDB.Get_hiddenWeapon_superAttrDB((Info.nId * 100) + attr.nPos);
-            string str = "[87898F]";
-            string str2 = str;
-            string str3 = str;
-            string str4 = Global.GetTip("HWlimit_Tip1", jdb._active_level);
+            string baseColor = "[87898F]";
+            string nameColor = baseColor;
+            string valueColor = baseColor;
+            string lockTip = Global.GetTip("HWlimit_Tip1", jdb._active_level);
             // Rows the weapon has not yet unlocked by level keep the grey colours and the unlock
             // tip. Reaching the active level switches to live colours and drops the tip.
             if (Info.nLevel >= jdb._active_level)
             {
-                str = "[FFFFFF]";
-                str2 = "[705446]";
-                str3 = "[367B3A]";
-                str4 = "";
+                baseColor = "[FFFFFF]";
+                nameColor = "[705446]";
+                valueColor = "[367B3A]";
+                lockTip = "";
             }
             for (int j = 0; j < Info.superAttrNode[i].attrNode.Count; j++)
             {
@@ -1158,7 +1158,7 @@ public class HiddenWeaponPanelView : CustomBehavior
                 long value = Info.superAttrNode[i].attrNode[j].value;
                 string dBAttriTypeName = Global.GetDBAttriTypeName(key, false);
                 string attributeNum = Global.GetAttributeNum(key, value, false, 2);
-                string text = str + str2 + dBAttriTypeName + "[-]" + str3 + " +" + attributeNum + "[-]" + str4;
+                string attrText = baseColor + nameColor + dBAttriTypeName + "[-]" + valueColor + " +" + attributeNum + "[-]" + lockTip;
                 hiddenWeaponAttriItemView item;
                 if (index < parent.childCount)
                 {
@@ -1169,7 +1169,7 @@ public class HiddenWeaponPanelView : CustomBehavior
                 {
                     item = Global.AddWidget<hiddenWeaponAttriItemView>(parent, this.hiddenWeaponAttriItem_pref);
                 }
-                item.SetUI(text);
+                item.SetUI(attrText);
                 index++;
             }
         }
@@ -1196,8 +1196,8 @@ public class HiddenWeaponPanelView : CustomBehavior
         this.recastName_lbl.text = ColorFormatHelper.GetHexColorByQuality(info.nQuality, false, true) + Global.GetTip("BaoQiPanel_Tip_25", info.nQualityLv) + this.lastSelectDB._name;
         // Power change of the preview against the current weapon. A gain shows the up arrow and a
         // red point, a loss the other arrow, and no change hides the arrow.
-        long num = info.nCe - this.lastSelectInfo.nCe;
-        if (num > 0L)
+        long ceChange = info.nCe - this.lastSelectInfo.nCe;
+        if (ceChange > 0L)
         {
             this.recastArrow_spr.spriteName = "img_jiantou3";
         }
@@ -1205,8 +1205,8 @@ public class HiddenWeaponPanelView : CustomBehavior
         {
             this.recastArrow_spr.spriteName = "img_jiantou4";
         }
-        this.recastArrow_spr.gameObject.SetActive(num != 0L);
-        this.changeRp_go.SetActive(num > 0L);
+        this.recastArrow_spr.gameObject.SetActive(ceChange != 0L);
+        this.changeRp_go.SetActive(ceChange > 0L);
     }
 
     private void CreateRecastConsume()
@@ -1214,8 +1214,8 @@ public class HiddenWeaponPanelView : CustomBehavior
         for (int i = 0; i < this.lastSelectDB._recast_consume.Length; i++)
         {
             int key = this.lastSelectDB._recast_consume[i]._key;
-            int num3 = this.lastSelectDB._recast_consume[i]._value;
-            this.CreateConsumeItem(key, num3, this.recastItem_tf, i);
+            int count = this.lastSelectDB._recast_consume[i]._value;
+            this.CreateConsumeItem(key, count, this.recastItem_tf, i);
         }
         for (int j = this.lastSelectDB._recast_consume.Length; j < this.recastItem_tf.childCount; j++)
         {
@@ -1267,7 +1267,7 @@ public class HiddenWeaponPanelView : CustomBehavior
     /// </summary>
     private void InitRefineSuitAttri()
     {
-        int num = 0;
+        int count = 0;
         if (this.suitAttriGoDic.Count == 0)
         {
             foreach (KeyValuePair<int, Dictionary<int, Dictionary<int, int>>> pair in this.viewData.suitAttriDic)
@@ -1275,7 +1275,7 @@ public class HiddenWeaponPanelView : CustomBehavior
                 refineSuitItemView item = Global.AddWidget<refineSuitItemView>(this.refineAttriTb_tb.transform, this.refineSuitItem_pref);
                 this.suitAttriGoDic.Add(pair.Key, item);
                 item.SetInfo(pair.Key, pair.Value);
-                num++;
+                count++;
             }
         }
         this.refineAttriTb_tb.Reposition();
@@ -1325,25 +1325,25 @@ public class HiddenWeaponPanelView : CustomBehavior
     {
         char[] separator = new char[] { '|' };
         string[] strArray = str.Split(separator);
-        bool flag = true;
+        bool allSame = true;
         string a = strArray[0];
         for (int i = 0; i < strArray.Length; i++)
         {
             int index = int.Parse(strArray[i]);
-            if (flag)
+            if (allSame)
             {
-                flag = string.Equals(a, strArray[i]);
+                allSame = string.Equals(a, strArray[i]);
             }
             if (i < this.tagItem_tf.childCount)
             {
                 this.tagItem_tf.GetChild(i).GetComponent<UISprite>().spriteName = this.viewData.GetSuitTypeBig(index);
             }
         }
-        if (flag)
+        if (allSame)
         {
             this.changeSuitType = int.Parse(a);
         }
-        return flag;
+        return allSame;
     }
 
     private void StopAnim(GameObject obj)
@@ -1403,8 +1403,8 @@ public class HiddenWeaponPanelView : CustomBehavior
         // top level the preview column stays 0.
         if (this.lastSelectInfo.nSuitLv < (strArray2.Length - 1))
         {
-            int num3 = this.lastSelectInfo.nSuitLv + 1;
-            strArray3 = this.GetConsumeInfo(num3, this.lastSelectDB._quenching_attr);
+            int nextLevel = this.lastSelectInfo.nSuitLv + 1;
+            strArray3 = this.GetConsumeInfo(nextLevel, this.lastSelectDB._quenching_attr);
         }
         Dictionary<int, int[]> dictionary = new Dictionary<int, int[]>();
         for (int i = 0; i < consumeInfo.Length; i++)
@@ -1416,12 +1416,12 @@ public class HiddenWeaponPanelView : CustomBehavior
                 int key = int.Parse(strArray4[0]);
                 if (key > 0)
                 {
-                    int num5 = int.Parse(strArray4[1]);
+                    int baseValue = int.Parse(strArray4[1]);
                     if (!dictionary.ContainsKey(key))
                     {
                         dictionary.Add(key, new int[2]);
                     }
-                    dictionary[key][0] = num5;
+                    dictionary[key][0] = baseValue;
                     dictionary[key][1] = 0;
                 }
             }
@@ -1434,24 +1434,24 @@ public class HiddenWeaponPanelView : CustomBehavior
                 string[] strArray5 = strArray3[j].Split(chArray4);
                 if (strArray5.Length > 1)
                 {
-                    int num7 = int.Parse(strArray5[0]);
-                    int num8 = int.Parse(strArray5[1]);
-                    if (!dictionary.ContainsKey(num7))
+                    int attrKey = int.Parse(strArray5[0]);
+                    int nextValue = int.Parse(strArray5[1]);
+                    if (!dictionary.ContainsKey(attrKey))
                     {
-                        dictionary.Add(num7, new int[2]);
-                        dictionary[num7][0] = 0;
+                        dictionary.Add(attrKey, new int[2]);
+                        dictionary[attrKey][0] = 0;
                     }
-                    dictionary[num7][1] = num8;
+                    dictionary[attrKey][1] = nextValue;
                 }
             }
         }
-        int num9 = 0;
+        int itemIndex = 0;
         foreach (KeyValuePair<int, int[]> pair in dictionary)
         {
             lightWeaponAttriItemView item;
-            if (num9 < this.refineBaseAttriList.Count)
+            if (itemIndex < this.refineBaseAttriList.Count)
             {
-                item = this.refineBaseAttriList[num9];
+                item = this.refineBaseAttriList[itemIndex];
                 item.gameObject.AFShow();
             }
             else
@@ -1461,12 +1461,12 @@ public class HiddenWeaponPanelView : CustomBehavior
             }
             // Difference column is next-level value minus current value. For an attribute that
             // first appears next level, current is 0 and the difference is the full next value.
-            int num10 = pair.Value[1] - pair.Value[0];
-            item.SetUI(pair.Key, pair.Value[0], num10, 0L, false);
-            num9++;
+            int change = pair.Value[1] - pair.Value[0];
+            item.SetUI(pair.Key, pair.Value[0], change, 0L, false);
+            itemIndex++;
         }
         // Rows beyond this level's attributes are hidden for reuse.
-        for (int k = num9; k < this.refineBaseAttri_tf.childCount; k++)
+        for (int k = itemIndex; k < this.refineBaseAttri_tf.childCount; k++)
         {
             this.refineBaseAttri_tf.GetChild(k).gameObject.AFHide();
         }
@@ -1549,25 +1549,25 @@ public class HiddenWeaponPanelView : CustomBehavior
     /// </summary>
     private void SetSuitBar()
     {
-        int num = this.lastSelectInfo.nSuitExp;
-        this.lastExp = num;
-        int num2 = this.lastSelectInfo.nSuitLv;
-        int num3 = 0;
-        if (num2 < this.pubDB._suit_level_exp.Length)
+        int exp = this.lastSelectInfo.nSuitExp;
+        this.lastExp = exp;
+        int suitLevel = this.lastSelectInfo.nSuitLv;
+        int levelExp = 0;
+        if (suitLevel < this.pubDB._suit_level_exp.Length)
         {
-            num3 = this.pubDB._suit_level_exp[num2]._value;
+            levelExp = this.pubDB._suit_level_exp[suitLevel]._value;
         }
         else
         {
-            num3 = this.pubDB._suit_level_exp[this.pubDB._suit_level_exp.Length - 1]._value;
-            num = num3;
+            levelExp = this.pubDB._suit_level_exp[this.pubDB._suit_level_exp.Length - 1]._value;
+            exp = levelExp;
         }
         // Bar fraction is exp over the level threshold, e.g. 30/120 → 0.25. Beyond the table the
         // last threshold is used and exp is forced equal to it, so the bar shows full.
-        float num4 = num / ((float) num3);
-        this.refineBar_spr.fillAmount = num4;
-        this.refineLv_lbl.text = "Lv." + num2;
-        this.barValue_lbl.text = num + "/" + num3;
+        float progress = exp / ((float) levelExp);
+        this.refineBar_spr.fillAmount = progress;
+        this.refineLv_lbl.text = "Lv." + suitLevel;
+        this.barValue_lbl.text = exp + "/" + levelExp;
     }
 
     /// <summary>
@@ -1615,8 +1615,8 @@ public class HiddenWeaponPanelView : CustomBehavior
             char[] separator = new char[] { ';' };
             string[] strArray2 = consumeInfo[i].Split(separator);
             int type = int.Parse(strArray2[0]);
-            int num3 = int.Parse(strArray2[1]);
-            this.CreateConsumeItem(type, num3, this.refineItem_tf, i);
+            int count = int.Parse(strArray2[1]);
+            this.CreateConsumeItem(type, count, this.refineItem_tf, i);
         }
         for (int j = consumeInfo.Length; j < this.refineItem_tf.childCount; j++)
         {
@@ -1806,12 +1806,12 @@ public class HiddenWeaponPanelView : CustomBehavior
         {
             this.PlaySound();
             this.SetClickBtnUI(go);
-            int num = int.Parse(go.name);
+            int systemUid = int.Parse(go.name);
             // Clicking the already selected tab only updates the button highlight; it sends no
             // request.
-            if (this.selectUid != num)
+            if (this.selectUid != systemUid)
             {
-                this.OnClickTypeItemUI(num);
+                this.OnClickTypeItemUI(systemUid);
                 this.SendMsg();
                 // The main tab's content comes from the open-info reply, so it is requested here.
                 if ((this.selectUid == 2226) || (this.selectUid == 222601))
