@@ -69,8 +69,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 	{
 		get
 		{
-			bool flag = this.panelLogic == null;
-			if (flag)
+			bool notCached = this.panelLogic == null;
+			if (notCached)
 			{
 				this.panelLogic = ModelManager.Instance.Get<ShenBingPracticeSpiritPanelLogic>();
 			}
@@ -82,24 +82,24 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 	{
 		this.bindTips_go.AFHide<GameObject>();
 		itemdefDB itemdefDB = JsonDB.Get_itemdefDB(typeId);
-		bool flag = itemdefDB != null;
-		if (flag)
+		bool hasItemDef = itemdefDB != null;
+		if (hasItemDef)
 		{
 			UtilItemParam para = new UtilItemParam();
 			para.mTypeID = typeId;
 			para.mParent = this.itemIcon_tf;
 			para.CanClick = false;
 			para.mZipNum = 0L;
-			bool flag2 = this.itemIcon_tf.childCount > 0;
-			if (flag2)
+			bool hasIcon = this.itemIcon_tf.childCount > 0;
+			if (hasIcon)
 			{
 				GameObject gameObject = this.itemIcon_tf.GetChild(0).gameObject;
-				bool flag3 = gameObject != null;
-				if (flag3)
+				bool hasIconObject = gameObject != null;
+				if (hasIconObject)
 				{
 					gameObject.GetComponent<PubItemView>().Create(para);
-					bool flag4 = !gameObject.activeSelf;
-					if (flag4)
+					bool isHidden = !gameObject.activeSelf;
+					if (isHidden)
 					{
 						gameObject.AFShow<GameObject>();
 					}
@@ -138,8 +138,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 		this.baseAttrAddValue = new List<ParamKeyValue>();
 		for (int i = 0; i < this.otherData.paramInfoList.Count; i++)
 		{
-			bool flag = this.otherData.paramInfoList[i].key == 13;
-			if (flag)
+			bool isBaseAttr = this.otherData.paramInfoList[i].key == 13;
+			if (isBaseAttr)
 			{
 				// This is the whole key-13 list, unfiltered. ShowAddAttribute later reads the
 				// owner name (subKey 1) and the position id (subKey 2) from it. If key 13 is
@@ -150,8 +150,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 					ParamKeyValue item = this.otherData.paramInfoList[i].kvList[j];
 					// subKeys 101 and 102 hold value bonuses. Every other subKey in the same list
 					// counts as symbol data.
-					bool flag2 = item.subKey == 101 || item.subKey == 102;
-					if (flag2)
+					bool isAddValue = item.subKey == 101 || item.subKey == 102;
+					if (isAddValue)
 					{
 						this.GetPanelLogic.MyDebugLog("基础属性增加值==222==" + item.subKey.ToString() + "==" + item.value);
 						this.baseAttrAddValue.Add(item);
@@ -164,14 +164,14 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 			}
 			else
 			{
-				bool flag3 = this.otherData.paramInfoList[i].key == 14;
-				if (flag3)
+				bool isFuJiaAttr = this.otherData.paramInfoList[i].key == 14;
+				if (isFuJiaAttr)
 				{
 					for (int k = 0; k < this.otherData.paramInfoList[i].kvList.Count; k++)
 					{
 						ParamKeyValue item2 = this.otherData.paramInfoList[i].kvList[k];
-						bool flag4 = item2.subKey == 101 || item2.subKey == 102;
-						if (flag4)
+						bool isAddValue = item2.subKey == 101 || item2.subKey == 102;
+						if (isAddValue)
 						{
 							this.fuJiaAttrAddValue.Add(item2);
 						}
@@ -200,15 +200,15 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 			AttrInfo attrInfo = attrData.attrInfoList[i];
 			for (int j = 0; j < attrInfo.kvList.Count; j++)
 			{
-				bool flag = attrInfo.key == 13;
-				if (flag)
+				bool isBaseAttr = attrInfo.key == 13;
+				if (isBaseAttr)
 				{
 					ShenBingLlingItemTipAttrData shenBingLlingItemTipAttrData = new ShenBingLlingItemTipAttrData();
 					shenBingLlingItemTipAttrData.attrId = attrInfo.kvList[j].subKey;
 					shenBingLlingItemTipAttrData.attrValue = attrInfo.kvList[j].value;
 					character_attributeDB character_attributeDB = JsonDB.Get_character_attributeDB(shenBingLlingItemTipAttrData.attrId);
-					bool flag2 = character_attributeDB != null;
-					if (flag2)
+					bool hasAttrDef = character_attributeDB != null;
+					if (hasAttrDef)
 					{
 						shenBingLlingItemTipAttrData.sortIndex = character_attributeDB._sort;
 					}
@@ -219,12 +219,12 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 						// attribute looks for subKey 101, the second for 102, and so on. The index
 						// advances even when no row matches, so the pairing follows the
 						// attribute's place in the list, not its id.
-						bool flag3 = paramKeyValue.subKey == this.baseAttrAddValueIndex;
-						if (flag3)
+						bool isMatch = paramKeyValue.subKey == this.baseAttrAddValueIndex;
+						if (isMatch)
 						{
-							float num = 0f;
-							bool flag4 = !float.TryParse(paramKeyValue.value, out num);
-							if (flag4)
+							float addValue = 0f;
+							bool parseFailed = !float.TryParse(paramKeyValue.value, out addValue);
+							if (parseFailed)
 							{
 								break;
 							}
@@ -235,12 +235,12 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 								"==attrValue-->",
 								shenBingLlingItemTipAttrData.attrValue.ToString(),
 								"==addAttrValueTmp-->",
-								num.ToString()
+								addValue.ToString()
 							}));
 							// Each bonus is rounded to a whole number before adding: a parsed 12.6
 							// becomes "13" via "f0" and raises attrValue by 13. A value that fails
 							// to parse stops the search and leaves the base value unchanged.
-							shenBingLlingItemTipAttrData.attrValue += long.Parse(num.ToString("f0"));
+							shenBingLlingItemTipAttrData.attrValue += long.Parse(addValue.ToString("f0"));
 							break;
 						}
 					}
@@ -251,15 +251,15 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				}
 				else
 				{
-					bool flag5 = attrInfo.key == 14;
-					if (flag5)
+					bool isFuJiaAttr = attrInfo.key == 14;
+					if (isFuJiaAttr)
 					{
 						ShenBingLlingItemTipAttrData shenBingLlingItemTipAttrData2 = new ShenBingLlingItemTipAttrData();
 						shenBingLlingItemTipAttrData2.attrId = attrInfo.kvList[j].subKey;
 						shenBingLlingItemTipAttrData2.attrValue = attrInfo.kvList[j].value;
 						character_attributeDB character_attributeDB2 = JsonDB.Get_character_attributeDB(shenBingLlingItemTipAttrData2.attrId);
-						bool flag6 = character_attributeDB2 != null;
-						if (flag6)
+						bool hasAttrDef = character_attributeDB2 != null;
+						if (hasAttrDef)
 						{
 							shenBingLlingItemTipAttrData2.sortIndex = character_attributeDB2._sort;
 						}
@@ -269,8 +269,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 							// Bonus attributes pair with symbol-count rows by position, starting
 							// at subKey 1. Rows 101 and 102 were moved into fuJiaAttrAddValue
 							// earlier, so they can never match here.
-							bool flag7 = paramKeyValue2.subKey == this.fuJiaAttrGuaDataIndex;
-							if (flag7)
+							bool isMatch = paramKeyValue2.subKey == this.fuJiaAttrGuaDataIndex;
+							if (isMatch)
 							{
 								// A value that does not parse gives 0, so that attribute adds
 								// nothing to the symbol total.
@@ -284,12 +284,12 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 						for (int m = 0; m < this.fuJiaAttrAddValue.Count; m++)
 						{
 							ParamKeyValue paramKeyValue3 = this.fuJiaAttrAddValue[m];
-							bool flag8 = paramKeyValue3.subKey == this.fuJiaAttrAddValueIndex;
-							if (flag8)
+							bool isMatch = paramKeyValue3.subKey == this.fuJiaAttrAddValueIndex;
+							if (isMatch)
 							{
-								int num2 = 0;
-								bool flag9 = !int.TryParse(paramKeyValue3.value, out num2);
-								if (flag9)
+								int addValue = 0;
+								bool parseFailed = !int.TryParse(paramKeyValue3.value, out addValue);
+								if (parseFailed)
 								{
 									break;
 								}
@@ -335,7 +335,7 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 		this.baseAttrTitle_go.AFShow<GameObject>();
 		List<GameObject> list = new List<GameObject>();
 		int childCount = this.baseAttr_grid.transform.childCount;
-		int num = 0;
+		int shownCount = 0;
 		for (int i = 0; i < childCount; i++)
 		{
 			// Existing rows are hidden and then reused in order. New rows are created only when
@@ -347,8 +347,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 		for (int j = 0; j < this.baseAttrInfos.Count; j++)
 		{
 			GameObject gameObject2;
-			bool flag = j < list.Count;
-			if (flag)
+			bool hasPooled = j < list.Count;
+			if (hasPooled)
 			{
 				gameObject2 = list[j];
 				gameObject2.AFShow<GameObject>();
@@ -359,39 +359,39 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				gameObject2.name = this.attrItemPre.name;
 				gameObject2.transform.SetParent(this.baseAttr_grid.transform, false);
 			}
-			num++;
+			shownCount++;
 			gameObject2.transform.GetComponent<ShenBingLlItemTipAttrItemView>().InitInfoShow(this.baseAttrInfos[j].attrId, this.baseAttrInfos[j].attrValue, "", "");
 		}
-		this.ShowFuJiaAttribute(num, itemData);
+		this.ShowFuJiaAttribute(shownCount, itemData);
 	}
 
 	private void ShowFuJiaAttribute(int attrNum = 0, ShenBingLianLingItemData itemData = null)
 	{
 		// Gives the Y offset of the bonus title from the number of base rows. With PosY1 = 6: 0
 		// rows gives 6, 1 row gives -54, 3 rows gives 6 - 60 - 2*22 = -98.
-		bool flag = attrNum == 1;
-		int num;
-		if (flag)
+		bool oneAttr = attrNum == 1;
+		int posY;
+		if (oneAttr)
 		{
-			num = this.PosY1 - 60;
+			posY = this.PosY1 - 60;
 		}
 		else
 		{
-			bool flag2 = attrNum > 1;
-			if (flag2)
+			bool severalAttrs = attrNum > 1;
+			if (severalAttrs)
 			{
-				num = this.PosY1 - 60 - (attrNum - 1) * 22;
+				posY = this.PosY1 - 60 - (attrNum - 1) * 22;
 			}
 			else
 			{
-				num = this.PosY1;
+				posY = this.PosY1;
 			}
 		}
-		this.fuJiaAttrTitle_go.transform.localPosition = new Vector2(-14f, (float)num);
+		this.fuJiaAttrTitle_go.transform.localPosition = new Vector2(-14f, (float)posY);
 		this.fuJiaAttrTitle_go.AFShow<GameObject>();
 		List<GameObject> list = new List<GameObject>();
 		int childCount = this.fuJiaAttr_grid.transform.childCount;
-		int num2 = 0;
+		int shownCount = 0;
 		for (int i = 0; i < childCount; i++)
 		{
 			GameObject gameObject = this.fuJiaAttr_grid.transform.GetChild(i).gameObject;
@@ -401,8 +401,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 		for (int j = 0; j < this.fuJiaAttrInfos.Count; j++)
 		{
 			GameObject gameObject2;
-			bool flag3 = j < list.Count;
-			if (flag3)
+			bool hasPooled = j < list.Count;
+			if (hasPooled)
 			{
 				gameObject2 = list[j];
 				gameObject2.AFShow<GameObject>();
@@ -413,58 +413,58 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				gameObject2.name = this.attrItemPre.name;
 				gameObject2.transform.SetParent(this.fuJiaAttr_grid.transform, false);
 			}
-			num2++;
+			shownCount++;
 			gameObject2.transform.GetComponent<ShenBingLlItemTipAttrItemView>().InitInfoShow(this.fuJiaAttrInfos[j].attrId, this.fuJiaAttrInfos[j].attrValue, this.fuJiaAttrInfos[j].guaNum.ToString(), this.selfItemInfo.mTypeID.ToString());
 		}
-		this.ShowAddAttribute(num, num2, itemData);
+		this.ShowAddAttribute(posY, shownCount, itemData);
 	}
 
 	private void ShowAddAttribute(int posY, int attrNum = 0, ShenBingLianLingItemData itemData = null)
 	{
-		int num = posY;
-		bool flag = attrNum == 1;
-		if (flag)
+		int titleY = posY;
+		bool oneAttr = attrNum == 1;
+		if (oneAttr)
 		{
-			num -= 60;
+			titleY -= 60;
 		}
 		else
 		{
-			bool flag2 = attrNum > 1;
-			if (flag2)
+			bool severalAttrs = attrNum > 1;
+			if (severalAttrs)
 			{
 				// The same spacing is applied again below the bonus rows. For example, posY -54
 				// with 2 bonus rows gives -54 - 60 - 22 = -136.
-				num = num - 60 - (attrNum - 1) * 22;
+				titleY = titleY - 60 - (attrNum - 1) * 22;
 			}
 		}
-		this.attrTitle3_go.transform.localPosition = new Vector2(-14f, (float)num);
+		this.attrTitle3_go.transform.localPosition = new Vector2(-14f, (float)titleY);
 		this.attrTitle3_go.AFShow<GameObject>();
-		string text = "";
-		string text2 = "";
-		string text3 = "";
+		string iconName = "";
+		string weaponName = "";
+		string attrPercent = "";
 		for (int i = 0; i < this.tempList.Count; i++)
 		{
 			ParamKeyValue paramKeyValue = this.tempList[i];
-			bool flag3 = paramKeyValue.subKey == 2;
-			if (flag3)
+			bool isGuaKey = paramKeyValue.subKey == 2;
+			if (isGuaKey)
 			{
-				int num2 = 0;
-				bool flag4 = int.TryParse(paramKeyValue.value, out num2);
-				if (flag4)
+				int guaId = 0;
+				bool parsed = int.TryParse(paramKeyValue.value, out guaId);
+				if (parsed)
 				{
-					this.GetPanelLogic.MyDebugLog("Item==卦位Id==" + num2.ToString());
+					this.GetPanelLogic.MyDebugLog("Item==卦位Id==" + guaId.ToString());
 					// The table id combines the position id and the initial level. For example, a
 					// position id of 3 gives 3000 + GetGuaItemInitLv.
-					int id = num2 * 1000 + this.GetPanelLogic.GetGuaItemInitLv;
+					int id = guaId * 1000 + this.GetPanelLogic.GetGuaItemInitLv;
 					godWeapon_gossipArrayDB gossipArrayDB = this.GetPanelLogic.GetGossipArrayDB(id);
-					bool flag5 = gossipArrayDB != null;
-					if (flag5)
+					bool hasGossipDB = gossipArrayDB != null;
+					if (hasGossipDB)
 					{
 						string name = gossipArrayDB._name;
 						// Takes the third ';'-separated field of _stateIcon. A value with fewer
 						// than three fields throws. The icon found here is replaced when the
 						// symbol lookup below succeeds.
-						text = gossipArrayDB._stateIcon.Split(new char[]
+						iconName = gossipArrayDB._stateIcon.Split(new char[]
 						{
 							';'
 						})[2];
@@ -479,8 +479,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				}
 				else
 				{
-					bool flag7 = paramKeyValue.subKey == 1;
-					if (flag7)
+					bool isRoleNameKey = paramKeyValue.subKey == 1;
+					if (isRoleNameKey)
 					{
 						this.rolename_lbl.text = Global.GetTip("LlItemTip_1", new object[]
 						{
@@ -491,39 +491,39 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 			}
 		}
 		godWeapon_spiritSymbolDB symbolDB = this.GetPanelLogic.GetSymbolDB(this.selfItemData.dataItem.mTypeID);
-		bool flag8 = symbolDB != null;
-		if (flag8)
+		bool hasSymbolDB = symbolDB != null;
+		if (hasSymbolDB)
 		{
-			text = symbolDB._smallIconName;
+			iconName = symbolDB._smallIconName;
 			godWeapon_baseDB gGodWeaponBaseDB = this.GetPanelLogic.GetgGodWeaponBaseDB(symbolDB._type);
-			bool flag9 = gGodWeaponBaseDB != null;
-			if (flag9)
+			bool hasWeaponDB = gGodWeaponBaseDB != null;
+			if (hasWeaponDB)
 			{
-				text2 = gGodWeaponBaseDB._name;
+				weaponName = gGodWeaponBaseDB._name;
 			}
 		}
 		this.smallNumIcon_spr.spriteName = this.GetPanelLogic.GuaNumIconName(this.GetGuaNum);
 		this.smallNumIcon_spr.MakePixelPerfect();
 		this.guaNum_lbl.text = "";
 		this.guaNum_lbl.gameObject.AFShow<GameObject>();
-		bool flag10 = false;
+		bool attrActive = false;
 		// A consignment view never checks activation, so it always uses the not-active branch.
-		bool flag11 = !this.isJiShouHang;
-		if (flag11)
+		bool notConsigned = !this.isJiShouHang;
+		if (notConsigned)
 		{
-			flag10 = this.GetPanelLogic.LingFuAttributeIsActive(this.selfItemData.mPosition);
+			attrActive = this.GetPanelLogic.LingFuAttributeIsActive(this.selfItemData.mPosition);
 		}
 		string addGodweaponAttr = this.GetPanelLogic.GetAddGodweaponAttr(this.GetGuaNum);
-		bool flag12 = !flag10;
-		if (flag12)
+		bool notActive = !attrActive;
+		if (notActive)
 		{
-			bool flag13 = !string.IsNullOrEmpty(addGodweaponAttr);
-			if (flag13)
+			bool hasAddAttr = !string.IsNullOrEmpty(addGodweaponAttr);
+			if (hasAddAttr)
 			{
 				this.guaIcon_spr.gameObject.AFHide<GameObject>();
-				this.guaIcon_spr.spriteName = text;
+				this.guaIcon_spr.spriteName = iconName;
 				this.guaDesc_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_12", Array.Empty<object>());
-				this.samllIcon_spr.spriteName = text;
+				this.samllIcon_spr.spriteName = iconName;
 				this.samllIcon_spr.gameObject.AFShow<GameObject>();
 				this.samllIcon_spr.MakePixelPerfect();
 				// Only the first '|' group is used here: the first level's count and value, shown
@@ -537,32 +537,32 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				});
 				// "count;value" is expected. A group without ';' makes array[1] throw.
 				int num3 = AFUtil.ParseInt(array[0], 0);
-				text3 = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array[1], 0), 1, 100f);
+				attrPercent = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array[1], 0), 1, 100f);
 				this.GetPanelLogic.MyDebugLog("属性激活==111==addAttr-->" + addGodweaponAttr + "==guaNum-->" + this.GetGuaNum.ToString());
 				this.guaDesc_1_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_6", new object[]
 				{
 					num3,
-					text2,
-					text3
+					weaponName,
+					attrPercent
 				});
 			}
-			this.guaIcon_1_spr.spriteName = text;
+			this.guaIcon_1_spr.spriteName = iconName;
 			this.guaIcon_1_spr.MakePixelPerfect();
 			this.guaDesc1_go.transform.GetComponent<UIWidget>().alpha = 1f;
 		}
 		else
 		{
-			bool flag14 = !string.IsNullOrEmpty(addGodweaponAttr);
-			if (flag14)
+			bool hasAddAttr = !string.IsNullOrEmpty(addGodweaponAttr);
+			if (hasAddAttr)
 			{
 				this.guaIcon_spr.gameObject.AFShow<GameObject>();
 				this.guaNum_lbl.text = "";
 				this.smallNumIcon_spr.spriteName = this.GetPanelLogic.GuaNumIconName(this.GetGuaNum);
 				this.smallNumIcon_spr.MakePixelPerfect();
 				this.guaNum_lbl.gameObject.AFShow<GameObject>();
-				this.guaIcon_spr.spriteName = text;
+				this.guaIcon_spr.spriteName = iconName;
 				this.guaIcon_spr.MakePixelPerfect();
-				this.samllIcon_spr.spriteName = text;
+				this.samllIcon_spr.spriteName = iconName;
 				this.samllIcon_spr.gameObject.AFShow<GameObject>();
 				this.samllIcon_spr.MakePixelPerfect();
 				string[] array2 = addGodweaponAttr.Split(new char[]
@@ -575,32 +575,32 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				});
 				int num4 = AFUtil.ParseInt(array3[0], 0);
 				this.GetPanelLogic.MyDebugLog("属性激活==222==addAttr-->" + addGodweaponAttr);
-				text3 = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array3[1], 0), 1, 100f);
+				attrPercent = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array3[1], 0), 1, 100f);
 				this.guaDesc_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_5", new object[]
 				{
 					num4,
-					text2,
-					text3
+					weaponName,
+					attrPercent
 				});
 				// A second '|' group is shown as the next level only when the total has not
 				// reached the maximum. Otherwise that line is made invisible through alpha rather
 				// than hidden.
-				bool flag15 = array2.Length > 1 && !this.GetPanelLogic.GuaNumIsMax(this.GetGuaNum);
-				if (flag15)
+				bool hasNextLevel = array2.Length > 1 && !this.GetPanelLogic.GuaNumIsMax(this.GetGuaNum);
+				if (hasNextLevel)
 				{
 					string[] array4 = array2[1].Split(new char[]
 					{
 						';'
 					});
 					int num5 = AFUtil.ParseInt(array4[0], 0);
-					string text4 = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array4[1], 0), 1, 100f);
+					string nextAttrPercent = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array4[1], 0), 1, 100f);
 					this.guaDesc_1_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_6", new object[]
 					{
 						num5,
-						text2,
-						text4
+						weaponName,
+						nextAttrPercent
 					});
-					this.guaIcon_1_spr.spriteName = text;
+					this.guaIcon_1_spr.spriteName = iconName;
 					this.guaIcon_1_spr.MakePixelPerfect();
 					this.guaDesc1_go.transform.GetComponent<UIWidget>().alpha = 1f;
 				}
@@ -646,11 +646,11 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 			list.Add(gameObject);
 		}
 		itemdefDB itemdefDB = JsonDB.Get_itemdefDB(typeId);
-		bool flag = itemdefDB != null;
-		if (flag)
+		bool hasItemDef = itemdefDB != null;
+		if (hasItemDef)
 		{
-			bool flag2 = !string.IsNullOrEmpty(itemdefDB._button_name);
-			if (flag2)
+			bool hasButtons = !string.IsNullOrEmpty(itemdefDB._button_name);
+			if (hasButtons)
 			{
 				this.SetGoToBtnPanelShowState(true);
 				string[] array = itemdefDB._button_name.Split(new char[]
@@ -660,8 +660,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				for (int j = 0; j < array.Length; j++)
 				{
 					ItemTipsGotoBtnView itemTipsGotoBtnView;
-					bool flag3 = j < list.Count;
-					if (flag3)
+					bool hasPooled = j < list.Count;
+					if (hasPooled)
 					{
 						itemTipsGotoBtnView = list[j].transform.GetComponent<ItemTipsGotoBtnView>();
 						itemTipsGotoBtnView.gameObject.AFShow<GameObject>();
@@ -685,8 +685,7 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 
 	private void SetGoToBtnPanelShowState(bool showState = false)
 	{
-		bool flag = showState;
-		if (flag)
+		if (showState)
 		{
 			this.gotoBtnPanel_go.AFShow<GameObject>();
 		}
@@ -701,8 +700,8 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 		this.sellPrice_lbl.gameObject.AFHide<GameObject>();
 		itemdefDB itemdefDB = JsonDB.Get_itemdefDB(typeId);
 		// "-1" marks an item with no sell entry, so the price stays hidden.
-		bool flag = itemdefDB != null && !string.IsNullOrEmpty(itemdefDB._decompose) && !itemdefDB._decompose.Equals("-1");
-		if (flag)
+		bool canDecompose = itemdefDB != null && !string.IsNullOrEmpty(itemdefDB._decompose) && !itemdefDB._decompose.Equals("-1");
+		if (canDecompose)
 		{
 			string[] array = itemdefDB._decompose.Split(new char[]
 			{
@@ -712,31 +711,31 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 			{
 				// Only "id;amount" groups are read, and the first one whose id is a resource item
 				// sets the price.
-				bool flag2 = array[i].Contains(";");
-				if (flag2)
+				bool hasCount = array[i].Contains(";");
+				if (hasCount)
 				{
 					string[] array2 = array[i].Split(new char[]
 					{
 						';'
 					});
-					bool flag3 = InterMsg.InterItemDef.IsResourcesItem(StringExpand.AFToInt(array2[0], 0));
-					if (flag3)
+					bool isResource = InterMsg.InterItemDef.IsResourcesItem(StringExpand.AFToInt(array2[0], 0));
+					if (isResource)
 					{
 						this.sellPrice_lbl.gameObject.AFShow<GameObject>();
-						string text = array2[0];
+						string iconName = array2[0];
 						// An atlas sprite named after the item id is preferred. Otherwise the icon
 						// texture is loaded from the goods icon path.
-						bool flag4 = this.sellIcon_spr.atlas != null && this.sellIcon_spr.atlas.GetSprite(text) != null;
-						if (flag4)
+						bool hasSprite = this.sellIcon_spr.atlas != null && this.sellIcon_spr.atlas.GetSprite(iconName) != null;
+						if (hasSprite)
 						{
-							this.sellIcon_spr.spriteName = text;
+							this.sellIcon_spr.spriteName = iconName;
 							this.sellIcon_spr.gameObject.AFShow<GameObject>();
 							this.sellIcon_tex.gameObject.AFHide<GameObject>();
 						}
 						else
 						{
 							UITextureParam uitextureParam = new UITextureParam(this.sellIcon_tex.gameObject);
-							uitextureParam.texturePath = AssetsManager.data_GoodIconPath + text;
+							uitextureParam.texturePath = AssetsManager.data_GoodIconPath + iconName;
 							uitextureParam.texture = this.sellIcon_tex;
 							UITextureManager.Instance.LoadTexture(uitextureParam, true);
 							this.sellIcon_tex.gameObject.AFShow<GameObject>();
