@@ -98,8 +98,8 @@ namespace LogicLibrary
             Global.server = "";
             Global.serverIP = "";
             DisplayMap.mServerName = "";
-            bool flag = LoginController.mRecieve != null;
-            if (flag)
+            bool hasReceiver = LoginController.mRecieve != null;
+            if (hasReceiver)
             {
                 // Removes any socket component left from an earlier connection before a new login
                 // starts.
@@ -109,25 +109,25 @@ namespace LogicLibrary
             this.newLogin.mServerInput.selectAllTextOnFocus = false;
             this.newLogin.IDInput.selectAllTextOnFocus = false;
             this.newLogin.DownText.text = Global.GetTip("L_1", new object[0]);
-            string text = string.Format("v {0}_{1}", GameSdkManager._instance.GetVersion(), config.assetsVersion);
-            this.newLogin.mVer.text = text;
-            LoggerHelper.Debug("版本号-----------------〉〉〉" + text, null, false);
+            string version = string.Format("v {0}_{1}", GameSdkManager._instance.GetVersion(), config.assetsVersion);
+            this.newLogin.mVer.text = version;
+            LoggerHelper.Debug("版本号-----------------〉〉〉" + version, null, false);
             this.newLogin.StartCollider.enabled = true;
             UIMsgReceive.instance.mNetLoadingIcon.AFHide();
-            bool flag2 = Global.IsDemo();
-            if (flag2)
+            bool isDemo = Global.IsDemo();
+            if (isDemo)
             {
                 this.newLogin.mServerInput.gameObject.AFShow();
                 this.newLogin.mServerInput.value = (this.newLogin.mServerInput.defaultText = GameSdkManager._instance.GetChannel());
                 this.newLogin.IDInput.gameObject.AFShow();
-                bool flag3 = PlayerPrefs.HasKey("login_name");
-                if (flag3)
+                bool hasLoginName = PlayerPrefs.HasKey("login_name");
+                if (hasLoginName)
                 {
                     this.newLogin.IDInput.value = (this.newLogin.mID.text = PlayerPrefs.GetString("login_name"));
                     // While a cross-server login is in progress, the saved login name is not
                     // adopted or written.
-                    bool flag4 = LoginController.crossPlayiMasterCrossServerID == 0;
-                    if (flag4)
+                    bool notCrossPlay = LoginController.crossPlayiMasterCrossServerID == 0;
+                    if (notCrossPlay)
                     {
                         DisplayMap.mLoginName = this.newLogin.mID.text;
                     }
@@ -136,18 +136,18 @@ namespace LogicLibrary
                 {
                     // Produces a name from Random_1000 to Random_9999, since the maximum is
                     // exclusive.
-                    int num = UnityEngine.Random.Range(1000, 10000);
-                    this.newLogin.IDInput.value = (this.newLogin.mID.text = "Random_" + num.ToString());
-                    bool flag5 = LoginController.crossPlayiMasterCrossServerID == 0;
-                    if (flag5)
+                    int randomId = UnityEngine.Random.Range(1000, 10000);
+                    this.newLogin.IDInput.value = (this.newLogin.mID.text = "Random_" + randomId.ToString());
+                    bool notCrossPlay = LoginController.crossPlayiMasterCrossServerID == 0;
+                    if (notCrossPlay)
                     {
                         DisplayMap.mLoginName = this.newLogin.mID.text;
                         PlayerPrefs.SetString("login_name", DisplayMap.mLoginName);
                     }
                 }
                 this.newLogin.mIPInput.gameObject.AFShow();
-                bool flag6 = PlayerPrefs.HasKey("savedip");
-                if (flag6)
+                bool hasSavedIp = PlayerPrefs.HasKey("savedip");
+                if (hasSavedIp)
                 {
                     this.newLogin.mIPInput.value = (Global.serverIP = PlayerPrefs.GetString("savedip"));
                 }
@@ -170,8 +170,8 @@ namespace LogicLibrary
             DisplayMap.mIsAutoLogin = false;
             this.autoRefreshServerList = true;
             this.refreshServerCor = this.newLogin.StartCoroutine(this.BeginRefreshServerList());
-            bool flag7 = UIMsgReceive.instance != null;
-            if (flag7)
+            bool hasUIMsgReceive = UIMsgReceive.instance != null;
+            if (hasUIMsgReceive)
             {
                 UIMsgReceive.instance.LoadAssetBundle("luaglobaldata");
             }
@@ -187,8 +187,7 @@ namespace LogicLibrary
                 yield return new WaitForSeconds((float)UnityEngine.Random.Range(60, 120));
                 // The flag is checked again after the wait, because OnDestroy may have cleared it
                 // while this was suspended.
-                bool flag = this.autoRefreshServerList;
-                if (flag)
+                if (this.autoRefreshServerList)
                 {
                     GameHttpManager._instance.Get_Http_InitInfoAgain();
                 }
@@ -199,8 +198,8 @@ namespace LogicLibrary
         private void SetLogo()
         {
             ChannelAssetsConfigData channelAssetsConfig = AssetsManager._instance.GetChannelAssetsConfig("logo");
-            bool flag = channelAssetsConfig != null;
-            if (flag)
+            bool hasConfig = channelAssetsConfig != null;
+            if (hasConfig)
             {
                 Global.netload.LoadTextureNoBytes(channelAssetsConfig.GetPath(), new LoadCallback(this.LoadDone), null);
             }
@@ -209,39 +208,39 @@ namespace LogicLibrary
         private void SetOther()
         {
             ChannelAssetsConfigData channelAssetsConfig = AssetsManager._instance.GetChannelAssetsConfig("login");
-            bool flag = channelAssetsConfig != null;
-            if (flag)
+            bool hasConfig = channelAssetsConfig != null;
+            if (hasConfig)
             {
                 // "_edition" is checked first, so a path containing both markers only hides the
                 // label and background.
-                bool flag2 = channelAssetsConfig.path.Contains("_edition");
-                if (flag2)
+                bool isEdition = channelAssetsConfig.path.Contains("_edition");
+                if (isEdition)
                 {
                     Transform transform = this.newLogin.transform.Find("9_Anchors/1_B/Label");
-                    bool flag3 = transform != null;
-                    if (flag3)
+                    bool hasLabel = transform != null;
+                    if (hasLabel)
                     {
                         transform.gameObject.AFHide();
                     }
                     Transform transform2 = this.newLogin.transform.Find("9_Anchors/1_B/Bg");
-                    bool flag4 = transform2 != null;
-                    if (flag4)
+                    bool hasBg = transform2 != null;
+                    if (hasBg)
                     {
                         transform2.gameObject.AFHide();
                     }
                 }
                 else
                 {
-                    bool flag5 = channelAssetsConfig.path.Contains("_word");
-                    if (flag5)
+                    bool isWord = channelAssetsConfig.path.Contains("_word");
+                    if (isWord)
                     {
                         Transform transform3 = this.newLogin.transform.Find("9_Anchors/1_B/Label");
-                        bool flag6 = transform3 != null;
-                        if (flag6)
+                        bool hasLabel = transform3 != null;
+                        if (hasLabel)
                         {
                             UILabel component = transform3.GetComponent<UILabel>();
-                            bool flag7 = component != null;
-                            if (flag7)
+                            bool hasUILabel = component != null;
+                            if (hasUILabel)
                             {
                                 component.text = Global.GetTip("L_5", new object[0]);
                             }
@@ -253,8 +252,8 @@ namespace LogicLibrary
 
         private void LoadDone(object retVal, object param)
         {
-            bool flag = retVal != null;
-            if (flag)
+            bool hasTexture = retVal != null;
+            if (hasTexture)
             {
                 this.newLogin.gameLogoTex.mainTexture = (Texture)retVal;
                 this.newLogin.gameLogoTex.MakePixelPerfect();
@@ -277,23 +276,23 @@ namespace LogicLibrary
             UIMsgReceive.NeedCheckNetword = false;
             LoggerHelper.Debug("gamenet--->>Enter_Game 0", null, false);
             // An unaccepted agreement stops here. The tip is shown inside CheckHasAgreementReaded.
-            bool flag = !this.CheckHasAgreementReaded();
-            if (!flag)
+            bool notAgreed = !this.CheckHasAgreementReaded();
+            if (!notAgreed)
             {
                 GameTimeWatchLog.GameStartGameToRoleWatchStart();
                 GameTimeWatchLog.GameStartGameToRoleWatchPrint("调用NewLoginLogic方法Enter_Game");
                 ServerItem serverItem = GameHttpManager._instance.FindServer(GameSdkManager.GetPlatServerID());
                 // CheckNeedOpen decides whether the platform server may be entered. If it returns
                 // false, nothing further happens.
-                bool flag2 = !GameHttpManager._instance.CheckNeedOpen(serverItem, true);
-                if (!flag2)
+                bool notOpen = !GameHttpManager._instance.CheckNeedOpen(serverItem, true);
+                if (!notOpen)
                 {
                     LoggerHelper.Debug("gamenet--->>Enter_Game 1", null, false);
-                    bool flag3 = !GameConfigManager.IS_AF_DEMO();
-                    if (flag3)
+                    bool notDemo = !GameConfigManager.IS_AF_DEMO();
+                    if (notDemo)
                     {
-                        bool flag4 = this.CheckNeedUpdateApkOrRes();
-                        if (flag4)
+                        bool needUpdate = this.CheckNeedUpdateApkOrRes();
+                        if (needUpdate)
                         {
                             Debug.Log("Check---->Enter_Game点击，检测到需要更新！");
                             return;
@@ -303,8 +302,8 @@ namespace LogicLibrary
                             // If platform verification has not succeeded, a dialog is shown
                             // instead of entering. Both buttons retry verification, and with an
                             // SDK the completion callback calls Enter_Game again.
-                            bool flag5 = !GameSdkManager._instance.LoginVerifySucceed;
-                            if (flag5)
+                            bool notVerified = !GameSdkManager._instance.LoginVerifySucceed;
+                            if (notVerified)
                             {
                                 MsgDispatch.SendMsg(100095, new TipParam
                                 {
@@ -317,16 +316,16 @@ namespace LogicLibrary
                                     RButtonFont = Global.GetTip("Sure_tip2", new object[0]),
                                     LCallBack = delegate()
                                     {
-                                        bool flag6 = InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None;
-                                        if (flag6)
+                                        bool hasPCSdk = InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None;
+                                        if (hasPCSdk)
                                         {
                                             GameSdkManager._instance.LoginVerify(new Action<bool, object>(this.LoginVerifyCompleted));
                                         }
                                     },
                                     RCallBack = delegate()
                                     {
-                                        bool flag6 = InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None;
-                                        if (flag6)
+                                        bool hasPCSdk = InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None;
+                                        if (hasPCSdk)
                                         {
                                             GameSdkManager._instance.LoginVerify(new Action<bool, object>(this.LoginVerifyCompleted));
                                         }
@@ -365,9 +364,9 @@ namespace LogicLibrary
         private bool CheckHasAgreementReaded()
         {
             // Under the 360 SDK the agreement check is skipped.
-            bool flag = InterfacePCsdk.PCSdkType == InterfacePCsdk.PCSdkTypeEnum.Pc360SDk;
+            bool is360Sdk = InterfacePCsdk.PCSdkType == InterfacePCsdk.PCSdkTypeEnum.Pc360SDk;
             bool result;
-            if (flag)
+            if (is360Sdk)
             {
                 result = true;
             }
@@ -375,8 +374,8 @@ namespace LogicLibrary
             {
                 string globalConfig = Global.GetGlobalConfig("AGREEMENT_IN_LOGIN_OPEN", new object[0]);
                 // A missing config, or a value of "0", turns the agreement requirement off.
-                bool flag2 = string.IsNullOrEmpty(globalConfig) || globalConfig.Equals("0");
-                if (flag2)
+                bool agreementOff = string.IsNullOrEmpty(globalConfig) || globalConfig.Equals("0");
+                if (agreementOff)
                 {
                     result = true;
                 }
@@ -385,12 +384,12 @@ namespace LogicLibrary
                     // If the agreement toggle cannot be found in the hierarchy, it counts as
                     // accepted. Only a found but inactive selection blocks entry.
                     Transform transform = this.newLogin.StartCollider.transform.parent.parent.Find("agreement|go|lua");
-                    bool flag3 = transform != null;
-                    if (flag3)
+                    bool hasAgreement = transform != null;
+                    if (hasAgreement)
                     {
                         Transform transform2 = transform.Find("agreementSel|go|lua");
-                        bool flag4 = transform2 != null;
-                        if (flag4)
+                        bool hasAgreementSel = transform2 != null;
+                        if (hasAgreementSel)
                         {
                             bool activeSelf = transform2.gameObject.activeSelf;
                             if (activeSelf)
@@ -415,8 +414,8 @@ namespace LogicLibrary
 
         private void IPInput(object param)
         {
-            bool flag = this.IsCorrectIP(this.newLogin.mIPInput.value);
-            if (flag)
+            bool isValidIp = this.IsCorrectIP(this.newLogin.mIPInput.value);
+            if (isValidIp)
             {
                 Global.serverIP = this.newLogin.mIPInput.value;
                 PlayerPrefs.SetString("savedip", Global.serverIP);
@@ -426,8 +425,8 @@ namespace LogicLibrary
                 // An invalid entry clears the saved address and falls back to the selected
                 // server's address. If there is none, the field shows the hint text.
                 PlayerPrefs.DeleteKey("savedip");
-                bool flag2 = this.mServerData != null && !string.IsNullOrEmpty(this.mServerData.ip);
-                if (flag2)
+                bool hasServerIp = this.mServerData != null && !string.IsNullOrEmpty(this.mServerData.ip);
+                if (hasServerIp)
                 {
                     this.newLogin.mIPInput.value = (Global.serverIP = this.mServerData.ip);
                 }
@@ -443,8 +442,8 @@ namespace LogicLibrary
             // Clearing serverIP lets processServerchange take the server's address again. Dropping
             // lastserver_id makes TryGetServerInfo choose the recommended server.
             Global.serverIP = "";
-            bool flag = LoginController.crossPlayiMasterCrossServerID == 0 && PlayerPrefs.HasKey("lastserver_id");
-            if (flag)
+            bool clearLastServer = LoginController.crossPlayiMasterCrossServerID == 0 && PlayerPrefs.HasKey("lastserver_id");
+            if (clearLastServer)
             {
                 PlayerPrefs.DeleteKey("lastserver_id");
             }
@@ -467,20 +466,20 @@ namespace LogicLibrary
             LoggerHelper.Debug("gamenet--->>OriginEnterGame 0", null, false);
             GameTimeWatchLog.GameStartGameToRoleWatchPrint("调用NewLoginLogic方法OriginEnterGame");
             yield return WaitForSecondsCache.WaitForSeconds_01;
-            bool flag = false;
-            bool flag2 = GameConfigManager.IS_AF_DEMO();
-            if (flag2)
+            bool badLoginId = false;
+            bool isDemo = GameConfigManager.IS_AF_DEMO();
+            if (isDemo)
             {
                 // Test-build names may not be empty or contain a space or any of \ / : * ? " < >
                 // |.
-                bool flag3 = string.IsNullOrEmpty(this.newLogin.mID.text) || this.newLogin.mID.text.Contains(" ") || this.newLogin.mID.text.Contains("\\") || this.newLogin.mID.text.Contains("/") || this.newLogin.mID.text.Contains(":") || this.newLogin.mID.text.Contains("*") || this.newLogin.mID.text.Contains("?") || this.newLogin.mID.text.Contains("\"") || this.newLogin.mID.text.Contains("<") || this.newLogin.mID.text.Contains(">") || this.newLogin.mID.text.Contains("|");
-                if (flag3)
+                bool hasBadChar = string.IsNullOrEmpty(this.newLogin.mID.text) || this.newLogin.mID.text.Contains(" ") || this.newLogin.mID.text.Contains("\\") || this.newLogin.mID.text.Contains("/") || this.newLogin.mID.text.Contains(":") || this.newLogin.mID.text.Contains("*") || this.newLogin.mID.text.Contains("?") || this.newLogin.mID.text.Contains("\"") || this.newLogin.mID.text.Contains("<") || this.newLogin.mID.text.Contains(">") || this.newLogin.mID.text.Contains("|");
+                if (hasBadChar)
                 {
-                    flag = true;
+                    badLoginId = true;
                 }
                 else
                 {
-                    flag = false;
+                    badLoginId = false;
                 }
                 DisplayMap.mLoginName = this.newLogin.mID.text;
             }
@@ -489,13 +488,12 @@ namespace LogicLibrary
                 DisplayMap.mLoginName = GameSdkManager._instance.GetUserID();
             }
             LoggerHelper.Debug("gamenet--->>OriginEnterGame--------------mLoginName>>>" + DisplayMap.mLoginName, null, false);
-            bool flag4 = flag;
-            if (flag4)
+            if (badLoginId)
             {
                 LoggerHelper.Debug("gamenet--->>OriginEnterGame errorLoginId", null, false);
                 // An empty name and an invalid name show different alerts.
-                bool flag5 = DisplayMap.mLoginName == "";
-                if (flag5)
+                bool noLoginName = DisplayMap.mLoginName == "";
+                if (noLoginName)
                 {
                     Global.Alert(Global.GetTip("N_L_L_10832", new object[0]), false, new object[0]);
                 }
@@ -511,8 +509,8 @@ namespace LogicLibrary
                 LoggerHelper.Debug("gamenet--->>OriginEnterGame okLoginId", null, false);
                 // Global.server is set only by processServerchange, so an empty value means no
                 // server was selected.
-                bool flag6 = string.IsNullOrEmpty(Global.server);
-                if (flag6)
+                bool noServer = string.IsNullOrEmpty(Global.server);
+                if (noServer)
                 {
                     this.newLogin.StartCollider.enabled = true;
                     UIMsgReceive.instance.mNetLoadingIcon.AFHide();
@@ -523,12 +521,12 @@ namespace LogicLibrary
                 }
                 else
                 {
-                    bool flag7 = !string.IsNullOrEmpty(DisplayMap.mLoginName);
-                    if (flag7)
+                    bool hasLoginName = !string.IsNullOrEmpty(DisplayMap.mLoginName);
+                    if (hasLoginName)
                     {
                         LoggerHelper.Debug("gamenet--->>OriginEnterGame CONNECTSERVER", null, false);
-                        bool flag8 = LoginController.crossPlayiMasterCrossServerID == 0;
-                        if (flag8)
+                        bool saveLoginName = LoginController.crossPlayiMasterCrossServerID == 0;
+                        if (saveLoginName)
                         {
                             // Name and last server are saved only for non-cross logins, so a cross
                             // login does not replace the normal server kept for the next start.
@@ -538,8 +536,8 @@ namespace LogicLibrary
                         UIMsgReceive.instance.mNetLoadingIcon.AFShow();
                         GameSdkManager._instance.ReportEnterZone(true);
                         MsgDispatch.SendMsg(100128, null, false);
-                        bool flag9 = LoginController.crossPlayiMasterCrossServerID == 0;
-                        if (flag9)
+                        bool saveLastServer = LoginController.crossPlayiMasterCrossServerID == 0;
+                        if (saveLastServer)
                         {
                             PlayerPrefs.SetString("lastserver_id", DisplayMap.mServerId);
                         }
@@ -556,19 +554,19 @@ namespace LogicLibrary
 
         private void TryGetServerInfo()
         {
-            string text = "";
-            bool flag = PlayerPrefs.HasKey("lastserver_id");
-            if (flag)
+            string lastServerId = "";
+            bool hasLastServer = PlayerPrefs.HasKey("lastserver_id");
+            if (hasLastServer)
             {
-                text = PlayerPrefs.GetString("lastserver_id");
+                lastServerId = PlayerPrefs.GetString("lastserver_id");
             }
-            int num = 0;
-            // A missing or non-numeric saved id leaves num at 0, and that 0 is then looked up like
+            int serverId = 0;
+            // A missing or non-numeric saved id leaves serverId at 0, and that 0 is then looked up like
             // any other id.
-            int.TryParse(text, out num);
-            ServerItem serverItem = GameHttpManager._instance.FindServer(num);
-            bool flag2 = serverItem == null;
-            if (flag2)
+            int.TryParse(lastServerId, out serverId);
+            ServerItem serverItem = GameHttpManager._instance.FindServer(serverId);
+            bool notFound = serverItem == null;
+            if (notFound)
             {
                 // The saved address belonged to a server that is no longer listed, so it is
                 // dropped along with it.
@@ -579,8 +577,8 @@ namespace LogicLibrary
             // the cross branch. The check reads serverItem.cross_id, so serverItem must not be
             // null at this point; FindRecommendServer is the fallback when the saved id finds
             // nothing.
-            bool flag3 = LoginController.crossPlayiMasterCrossServerID != 0 && LoginController.crossPlayiMasterCrossServerID == serverItem.cross_id;
-            if (flag3)
+            bool enterCross = LoginController.crossPlayiMasterCrossServerID != 0 && LoginController.crossPlayiMasterCrossServerID == serverItem.cross_id;
+            if (enterCross)
             {
                 LoggerHelper.Debug("进跨服-----------------〉〉〉", null, false);
                 this.isCrossServer = true;
@@ -595,45 +593,45 @@ namespace LogicLibrary
 
         private void processServerchange(object param)
         {
-            bool flag = param == null;
-            if (!flag)
+            bool isNull = param == null;
+            if (!isNull)
             {
                 this.mServerData = (ServerItem)param;
-                bool flag2 = InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None;
-                if (flag2)
+                bool hasPCSdk = InterfacePCsdk.PCSdkType != InterfacePCsdk.PCSdkTypeEnum.None;
+                if (hasPCSdk)
                 {
                     // When a PC SDK is active, the server the SDK reports overrides the one passed
                     // in. The passed-in item is only restored below if that lookup finds nothing.
                     this.mServerData = GameHttpManager._instance.FindServer(InterfacePCsdk.GetSDKServerID().AFToInt(0));
-                    bool flag3 = this.mServerData == null;
-                    if (flag3)
+                    bool notFound = this.mServerData == null;
+                    if (notFound)
                     {
                         this.mServerData = (ServerItem)param;
                         Debug.LogError("processServerchange--->mServerData is null! " + InterfacePCsdk.GetSDKServerID());
                     }
                 }
-                string text = "";
-                string text2 = Global.GetTip("N_L_L_10835", new object[0]);
+                string area = "";
+                string zoneWord = Global.GetTip("N_L_L_10835", new object[0]);
                 // On Vietnam builds the area prefix is rebuilt from the previous lastArea, not
                 // from show_id. Since lastArea starts empty, the first call leaves the prefix
                 // empty.
-                bool flag4 = Global.IsVietnam();
-                if (flag4)
+                bool isVietnam = Global.IsVietnam();
+                if (isVietnam)
                 {
-                    string text3 = this.lastArea;
-                    bool flag5 = text3.Contains(text2);
-                    if (flag5)
+                    string lastAreaText = this.lastArea;
+                    bool hasZoneWord = lastAreaText.Contains(zoneWord);
+                    if (hasZoneWord)
                     {
                         // Moves the suffix to the front. For example, with suffix "X" and lastArea
                         // "12X", the result is "X12".
-                        text = text2 + text3.Replace(text2, "");
+                        area = zoneWord + lastAreaText.Replace(zoneWord, "");
                     }
                 }
                 else
                 {
-                    text = this.mServerData.show_id.ToString() + text2;
+                    area = this.mServerData.show_id.ToString() + zoneWord;
                 }
-                this.lastArea = text;
+                this.lastArea = area;
                 this.newLogin.CurServer.text = string.Concat(new string[]
                 {
                     this.lastArea,
@@ -641,51 +639,50 @@ namespace LogicLibrary
                     this.mServerData.name
                 });
                 this.SetState(this.newLogin.statePoint, this.mServerData.flag);
-                string text4 = "";
+                string serverIp = "";
                 DisplayMap.mServerCrossId = this.mServerData.cross_id.ToString();
                 // isCrossServer must be set by TryGetServerInfo before this runs. When this is
                 // reached directly from the server-change message, the previous value is reused.
-                bool flag6 = this.isCrossServer;
-                if (flag6)
+                if (this.isCrossServer)
                 {
                     // A cross-server login uses the cross id, port and address for the connection.
                     // The area, name and serverThisID below still come from the plain id.
                     DisplayMap.mServerId = this.mServerData.cross_id.ToString();
                     Global.serverPort = this.mServerData.cross_port;
-                    text4 = this.mServerData.cross_ip;
+                    serverIp = this.mServerData.cross_ip;
                 }
                 else
                 {
                     DisplayMap.mServerId = this.mServerData.id.ToString();
                     Global.serverPort = this.mServerData.port;
-                    text4 = this.mServerData.ip;
+                    serverIp = this.mServerData.ip;
                 }
                 DisplayMap.mServerName = this.mServerData.name;
                 DisplayMap.mGameArea = this.mServerData.id.ToString();
                 Global.server = config.serverVerify;
                 config.serverThisID = this.mServerData.id;
-                bool flag7 = Global.IsDemo();
-                if (flag7)
+                bool isDemo = Global.IsDemo();
+                if (isDemo)
                 {
                     // In test builds the address field is filled and saved only when it was empty.
                     // Global.serverIP is then overwritten with the server's address regardless, so
                     // typed input does not survive a server change.
-                    bool flag8 = !Global.IsInCrossServer() && string.IsNullOrEmpty(Global.serverIP) && !string.IsNullOrEmpty(text4);
-                    if (flag8)
+                    bool saveIp = !Global.IsInCrossServer() && string.IsNullOrEmpty(Global.serverIP) && !string.IsNullOrEmpty(serverIp);
+                    if (saveIp)
                     {
-                        this.newLogin.mIPInput.value = (Global.serverIP = text4);
+                        this.newLogin.mIPInput.value = (Global.serverIP = serverIp);
                         PlayerPrefs.SetString("savedip", Global.serverIP);
                     }
-                    Global.serverIP = text4;
+                    Global.serverIP = serverIp;
                 }
                 else
                 {
                     // An empty address from the server list keeps whatever Global.serverIP already
                     // holds.
-                    bool flag9 = !string.IsNullOrEmpty(text4);
-                    if (flag9)
+                    bool hasServerIp = !string.IsNullOrEmpty(serverIp);
+                    if (hasServerIp)
                     {
-                        Global.serverIP = text4;
+                        Global.serverIP = serverIp;
                     }
                 }
                 // SetServerPath runs after serverIP, serverPort and serverThisID are all assigned,
@@ -695,8 +692,8 @@ namespace LogicLibrary
                 UIMsgReceive.instance.mNetLoadingIcon.AFHide();
                 // CheckNeedAutoEnterGame clears limitCreateCharAutoEnter when it returns true.
                 // Calling it a second time would change the answer.
-                bool flag10 = this.CheckNeedAutoEnterGame();
-                if (flag10)
+                bool autoEnter = this.CheckNeedAutoEnterGame();
+                if (autoEnter)
                 {
                     this.newLogin.StartCoroutine(this.DelayEnterGame());
                 }
@@ -706,8 +703,8 @@ namespace LogicLibrary
                 }
                 // The 360 SDK path enters straight away, and this can be in addition to the
                 // delayed entry started just above.
-                bool flag11 = InterfacePCsdk.PCSdkType == InterfacePCsdk.PCSdkTypeEnum.Pc360SDk;
-                if (flag11)
+                bool is360Sdk = InterfacePCsdk.PCSdkType == InterfacePCsdk.PCSdkTypeEnum.Pc360SDk;
+                if (is360Sdk)
                 {
                     this.Enter_Game(null);
                 }
@@ -725,9 +722,9 @@ namespace LogicLibrary
         {
             // Auto-entry happens for a cross-server login or when the one-shot
             // limitCreateCharAutoEnter flag is set. The flag is consumed here.
-            bool flag = LoginController.crossPlayiMasterCrossServerID == 0 && !LoginController.limitCreateCharAutoEnter;
+            bool noAutoEnter = LoginController.crossPlayiMasterCrossServerID == 0 && !LoginController.limitCreateCharAutoEnter;
             bool result;
-            if (flag)
+            if (noAutoEnter)
             {
                 result = false;
             }
@@ -754,8 +751,8 @@ namespace LogicLibrary
             // The state is refreshed for the platform server id, which may differ from
             // mServerData.
             ServerItem serverItem = GameHttpManager._instance.FindServer(GameSdkManager.GetPlatServerID());
-            bool flag = serverItem != null;
-            if (flag)
+            bool hasServer = serverItem != null;
+            if (hasServer)
             {
                 this.SetState(this.newLogin.statePoint, serverItem.flag);
             }
@@ -804,11 +801,8 @@ namespace LogicLibrary
         {
             UIMsgReceive.InGameScene = false;
             LoggerHelper.Debug("gamenet--->>SetOutLoginScene InGameScene = " + UIMsgReceive.InGameScene.ToString(), null, false);
-            string text = "gamenet--->>SetOutLoginScene:isNetworkOutage=";
-            bool flag = UIMsgReceive.isNetworkOutage;
-            LoggerHelper.Debug(text + flag.ToString(), null, false);
-            bool isNetworkOutage = UIMsgReceive.isNetworkOutage;
-            if (isNetworkOutage)
+            LoggerHelper.Debug("gamenet--->>SetOutLoginScene:isNetworkOutage=" + UIMsgReceive.isNetworkOutage.ToString(), null, false);
+            if (UIMsgReceive.isNetworkOutage)
             {
                 // If the network dropped before coming back to this screen, login is retried at
                 // once through Enter_Game.
