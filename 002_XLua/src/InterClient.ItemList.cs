@@ -242,8 +242,8 @@ public partial class InterClient : MonoBehaviour
 									ParamKeyValue paramKeyValue = extraData.paramInfoList[k].kvList[m];
 									if (paramKeyValue.subKey != 101 && paramKeyValue.subKey != 102)
 									{
-										int num2;
-										if (int.TryParse(paramKeyValue.value, out num2))
+										int parsedValue;
+										if (int.TryParse(paramKeyValue.value, out parsedValue))
 										{
 											if (InterItemDef.ShenBing_IsLingFuItemTypeId(s_c_item_list_res.itemList[j].typeId))
 											{
@@ -274,18 +274,18 @@ public partial class InterClient : MonoBehaviour
 		}
 		int mPosition = _pos;
 		int mTypeID = _typeId;
-		int num = _msg.durationMax;
-		int num2 = _msg.durationMax;
-		int num3 = _msg.useValidate;
-		int num4 = _msg.remainTime;
+		int durationMax = _msg.durationMax;
+		int duration = _msg.durationMax;
+		int validation = _msg.useValidate;
+		int remainTime = _msg.remainTime;
 		int mItemFlags = _msg.itemFlags;
 		int show_flags = _msg.showFlags;
 		int addPower = _msg.addPower;
 		int addDefence = _msg.addDefence;
 		int mZipNum = _msg.zipNum;
 		long comat_ef = _msg.ce;
-		int num6 = _bagType;
-		switch (num6)
+		int bagType = _bagType;
+		switch (bagType)
 		{
 		case 1:
 			// A type id of zero or less means the slot was emptied. The old item's type id is read
@@ -294,10 +294,10 @@ public partial class InterClient : MonoBehaviour
 			if (mTypeID <= 0)
 			{
 				int mTypeID2 = 0;
-				object obj;
-				if (this.mMainCharacter.mItems.TryGetValue(mPosition, out obj))
+				object oldItem;
+				if (this.mMainCharacter.mItems.TryGetValue(mPosition, out oldItem))
 				{
-					mTypeID2 = (obj as InterMsg.InterItem).mTypeID;
+					mTypeID2 = (oldItem as InterMsg.InterItem).mTypeID;
 					this.mMainCharacter.mItems.Remove(mPosition);
 				}
 				this.RemoveFromDic(mPosition, mTypeID2);
@@ -305,10 +305,10 @@ public partial class InterClient : MonoBehaviour
 			else
 			{
 				InterMsg.InterItem interItem;
-				object value;
-				if (this.mMainCharacter.mItems.TryGetValue(mPosition, out value))
+				object oldItem;
+				if (this.mMainCharacter.mItems.TryGetValue(mPosition, out oldItem))
 				{
-					interItem = (value as InterMsg.InterItem);
+					interItem = (oldItem as InterMsg.InterItem);
 					// The counters are adjusted by subtracting the old type and count and then
 					// adding the new ones, so resending the same item leaves the totals unchanged.
 					// Slots outside the bag range and the card range update no counter.
@@ -335,13 +335,13 @@ public partial class InterClient : MonoBehaviour
 						this.CardItemNumAdd(mTypeID, mZipNum);
 					}
 				}
-				interItem.mBagType = num6;
+				interItem.mBagType = bagType;
 				interItem.mPosition = mPosition;
 				interItem.mTypeID = mTypeID;
-				interItem.mDuraMax = num;
-				interItem.mDuration = num2;
-				interItem.mValidation = num3;
-				interItem.mRemainTime = num4;
+				interItem.mDuraMax = durationMax;
+				interItem.mDuration = duration;
+				interItem.mValidation = validation;
+				interItem.mRemainTime = remainTime;
 				interItem.mItemFlags = mItemFlags;
 				interItem.show_flags = show_flags;
 				interItem.addPower = addPower;
@@ -386,7 +386,7 @@ public partial class InterClient : MonoBehaviour
 				},
 				{
 					"bagType",
-					num6
+					bagType
 				},
 				{
 					"clientmsg",
@@ -416,13 +416,13 @@ public partial class InterClient : MonoBehaviour
 				{
 					interItem2 = new InterMsg.InterItem();
 				}
-				interItem2.mBagType = num6;
+				interItem2.mBagType = bagType;
 				interItem2.mPosition = mPosition;
 				interItem2.mTypeID = mTypeID;
-				interItem2.mDuraMax = num;
-				interItem2.mDuration = num2;
-				interItem2.mValidation = num3;
-				interItem2.mRemainTime = num4;
+				interItem2.mDuraMax = durationMax;
+				interItem2.mDuration = duration;
+				interItem2.mValidation = validation;
+				interItem2.mRemainTime = remainTime;
 				interItem2.mItemFlags = mItemFlags;
 				interItem2.show_flags = show_flags;
 				interItem2.addPower = addPower;
@@ -458,7 +458,7 @@ public partial class InterClient : MonoBehaviour
 				},
 				{
 					"bagType",
-					num6
+					bagType
 				},
 				{
 					"clientmsg",
@@ -490,8 +490,8 @@ public partial class InterClient : MonoBehaviour
 		int strongDodge = _msg.strongDodge;
 		int strongCritRate = _msg.strongCritRate;
 		int strongAntiCritRate = _msg.strongAntiCritRate;
-		int num = _bagType;
-		if (num == 1)
+		int bagType = _bagType;
+		if (bagType == 1)
 		{
 			if (this.mMainCharacter.mItems.ContainsKey(mPosition))
 			{
@@ -518,7 +518,7 @@ public partial class InterClient : MonoBehaviour
 				}
 			}
 		}
-		else if (num == 2 && this.UnionDepotItemDic.ContainsKey(mPosition))
+		else if (bagType == 2 && this.UnionDepotItemDic.ContainsKey(mPosition))
 		{
 			InterMsg.InterItem interItem2 = this.UnionDepotItemDic[mPosition];
 			if (interItem2.mTypeID == mTypeID)
@@ -561,8 +561,8 @@ public partial class InterClient : MonoBehaviour
 		int washPrayflags5 = _msg.washPrayflags5;
 		int washPrayAdd6 = _msg.washPrayAdd6;
 		int washPrayflags6 = _msg.washPrayflags6;
-		int num = _bagType;
-		if (num == 1)
+		int bagType = _bagType;
+		if (bagType == 1)
 		{
 			if (this.mMainCharacter.mItems.ContainsKey(mPosition))
 			{
@@ -589,7 +589,7 @@ public partial class InterClient : MonoBehaviour
 				}
 			}
 		}
-		else if (num == 2 && this.UnionDepotItemDic.ContainsKey(mPosition))
+		else if (bagType == 2 && this.UnionDepotItemDic.ContainsKey(mPosition))
 		{
 			InterMsg.InterItem interItem2 = this.UnionDepotItemDic[mPosition];
 			if (interItem2.mTypeID == mTypeID)
@@ -652,8 +652,8 @@ public partial class InterClient : MonoBehaviour
 		int mPosition = _pos;
 		int mBagType = _bagType;
 		int purifyLevel = _msg.purifyLevel;
-		int num = _bagType;
-		if (num == 1)
+		int bagType = _bagType;
+		if (bagType == 1)
 		{
 			if (this.mMainCharacter.mItems.ContainsKey(mPosition))
 			{
@@ -685,7 +685,7 @@ public partial class InterClient : MonoBehaviour
 				}
 			}
 		}
-		else if (num == 2 && this.UnionDepotItemDic.ContainsKey(mPosition))
+		else if (bagType == 2 && this.UnionDepotItemDic.ContainsKey(mPosition))
 		{
 			InterMsg.InterItem interItem2 = this.UnionDepotItemDic[mPosition];
 			if (interItem2 != null && interItem2.mTypeID == mTypeID)
@@ -722,17 +722,17 @@ public partial class InterClient : MonoBehaviour
 			return;
 		}
 		int posi = _pos;
-		int num = _bagType;
-		long num2 = _msg.ullZipConsignmentItemId;
+		int bagType = _bagType;
+		long consignItemId = _msg.ullZipConsignmentItemId;
 		uint srcId = _msg.srcId;
 		InterMsg.InterItem interItem = null;
-		object obj;
-		switch (num)
+		object storedItem;
+		switch (bagType)
 		{
 		case 1:
-			if (this.mMainCharacter.mItems.TryGetValue(posi, out obj))
+			if (this.mMainCharacter.mItems.TryGetValue(posi, out storedItem))
 			{
-				interItem = (obj as InterMsg.InterItem);
+				interItem = (storedItem as InterMsg.InterItem);
 			}
 			break;
 		case 2:
@@ -741,9 +741,9 @@ public partial class InterClient : MonoBehaviour
 		case 3:
 			// Trading house items are found by consignment id, and only ids greater than zero are
 			// looked up.
-			if (num2 > 0L && Global.mInterClient.mConsignEquipInfoMsgTb != null && Global.mInterClient.mConsignEquipInfoMsgTb.ContainsKey(num2))
+			if (consignItemId > 0L && Global.mInterClient.mConsignEquipInfoMsgTb != null && Global.mInterClient.mConsignEquipInfoMsgTb.ContainsKey(consignItemId))
 			{
-				interItem = Global.mInterClient.mConsignEquipInfoMsgTb[num2];
+				interItem = Global.mInterClient.mConsignEquipInfoMsgTb[consignItemId];
 			}
 			break;
 		// Bag type 4 reads items carried by a ghost on the map, found by srcId and then by
@@ -751,10 +751,10 @@ public partial class InterClient : MonoBehaviour
 		case 4:
 		{
 			InterMsg.InterGhost interGhost;
-			object obj2;
-			if (this.mMap.mMiniGhosts.TryGetValue(srcId, out interGhost) && interGhost.mInfoItems.TryGetValue(posi, out obj2))
+			object ghostItem;
+			if (this.mMap.mMiniGhosts.TryGetValue(srcId, out interGhost) && interGhost.mInfoItems.TryGetValue(posi, out ghostItem))
 			{
-				interItem = (obj2 as InterMsg.InterItem);
+				interItem = (ghostItem as InterMsg.InterItem);
 			}
 			break;
 		}
@@ -777,22 +777,22 @@ public partial class InterClient : MonoBehaviour
 		// one, except for cape attribute levels, which are appended.
 		for (int i = 0; i < _msg.paramInfoList.Count; i++)
 		{
-			int num4 = _msg.paramInfoList[i].key;
+			int paramKey = _msg.paramInfoList[i].key;
 			int count = _msg.paramInfoList[i].kvList.Count;
-			switch (num4)
+			switch (paramKey)
 			{
 			case 2:
 			{
-				int num5 = 0;
-				while (num5 < count)
+				int j = 0;
+				while (j < count)
 				{
-					int subKey = _msg.paramInfoList[i].kvList[num5].subKey;
-					string value = _msg.paramInfoList[i].kvList[num5].value;
+					int subKey = _msg.paramInfoList[i].kvList[j].subKey;
+					string value = _msg.paramInfoList[i].kvList[j].value;
 					if (subKey == 101 && interItem != null)
 					{
 						interItem.mSpiritLevel = value.AFToInt(0);
 					}
-					num5++;
+					j++;
 				}
 				continue;
 			}
@@ -801,37 +801,36 @@ public partial class InterClient : MonoBehaviour
 				// Pet fields are reset to defaults for each key 3 entry, so a missing sub key sets
 				// its field back to zero or false. For example, sub keys 101 = "1" and 104 = "50"
 				// give a locked pet with 50 experience and an upgrade count of 0.
-				bool flag = false;
-				int num6 = 0;
-				int num7 = 0;
-				int num8 = 0;
-				for (int num9 = 0; num9 < count; num9++)
+				bool petLocked = false;
+				int petUpgradeCount = 0;
+				int petMainAttrKey = 0;
+				int petExp = 0;
+				for (int j = 0; j < count; j++)
 				{
-					int subKey2 = _msg.paramInfoList[i].kvList[num9].subKey;
-					string value2 = _msg.paramInfoList[i].kvList[num9].value;
-					int num10 = subKey2;
-					switch (num10)
+					int subKey = _msg.paramInfoList[i].kvList[j].subKey;
+					string value = _msg.paramInfoList[i].kvList[j].value;
+					switch (subKey)
 					{
 					case 101:
-						flag = (value2.AFToInt(0) == 1);
+						petLocked = (value.AFToInt(0) == 1);
 						break;
 					case 102:
-						num6 = value2.AFToInt(0);
+						petUpgradeCount = value.AFToInt(0);
 						break;
 					case 103:
-						num7 = value2.AFToInt(0);
+						petMainAttrKey = value.AFToInt(0);
 						break;
 					case 104:
-						num8 = value2.AFToInt(0);
+						petExp = value.AFToInt(0);
 						break;
 					}
 				}
 				if (interItem != null)
 				{
-					interItem.mPetLockFlag = flag;
-					interItem.mPetUpgradeCount = num6;
-					interItem.mPetMainAttributeKey = num7;
-					interItem.mPetExp = num8;
+					interItem.mPetLockFlag = petLocked;
+					interItem.mPetUpgradeCount = petUpgradeCount;
+					interItem.mPetMainAttributeKey = petMainAttrKey;
+					interItem.mPetExp = petExp;
 				}
 				continue;
 			}
@@ -849,29 +848,28 @@ public partial class InterClient : MonoBehaviour
 				{
 					for (int j = 0; j < count; j++)
 					{
-						int subKey3 = _msg.paramInfoList[i].kvList[j].subKey;
-						string value3 = _msg.paramInfoList[i].kvList[j].value;
-						int num11 = subKey3;
-						if (num11 != 100)
+						int subKey = _msg.paramInfoList[i].kvList[j].subKey;
+						string value = _msg.paramInfoList[i].kvList[j].value;
+						if (subKey != 100)
 						{
-							if (num11 != 101)
+							if (subKey != 101)
 							{
-								if (num11 == 102)
+								if (subKey == 102)
 								{
 									if (interItem != null)
 									{
-										interItem.mSubUpgradeCount = value3.AFToInt(0);
+										interItem.mSubUpgradeCount = value.AFToInt(0);
 									}
 								}
 							}
 							else if (interItem != null)
 							{
-								interItem.mUpgradeCount = value3.AFToInt(0);
+								interItem.mUpgradeCount = value.AFToInt(0);
 							}
 						}
 						else if (interItem != null)
 						{
-							interItem.mSuitFlag = value3.AFToInt(0);
+							interItem.mSuitFlag = value.AFToInt(0);
 						}
 					}
 				}
@@ -880,11 +878,11 @@ public partial class InterClient : MonoBehaviour
 			{
 				for (int k = 0; k < count; k++)
 				{
-					int subKey4 = _msg.paramInfoList[i].kvList[k].subKey;
-					string value4 = _msg.paramInfoList[i].kvList[k].value;
-					if (subKey4 == 201 && interItem != null)
+					int subKey = _msg.paramInfoList[i].kvList[k].subKey;
+					string value = _msg.paramInfoList[i].kvList[k].value;
+					if (subKey == 201 && interItem != null)
 					{
-						interItem.mExcellentStar = value4.AFToInt(0);
+						interItem.mExcellentStar = value.AFToInt(0);
 					}
 				}
 				continue;
@@ -900,26 +898,25 @@ public partial class InterClient : MonoBehaviour
 				interItem.mCapeDataParam = new UtilCapeDataParam();
 				for (int l = 0; l < count; l++)
 				{
-					int subKey5 = _msg.paramInfoList[i].kvList[l].subKey;
-					string value5 = _msg.paramInfoList[i].kvList[l].value;
-					int num12 = subKey5;
-					switch (num12)
+					int subKey = _msg.paramInfoList[i].kvList[l].subKey;
+					string value = _msg.paramInfoList[i].kvList[l].value;
+					switch (subKey)
 					{
 					case 1:
-						interItem.mCapeDataParam.level = value5.AFToInt(0);
+						interItem.mCapeDataParam.level = value.AFToInt(0);
 						break;
 					case 2:
-						interItem.mCapeDataParam.exp = value5.AFToInt(0);
+						interItem.mCapeDataParam.exp = value.AFToInt(0);
 						break;
 					case 3:
 						interItem.mCapeDataParam.washDataList.Clear();
-						if (!string.IsNullOrEmpty(value5))
+						if (!string.IsNullOrEmpty(value))
 						{
 							// Wash entries are separated by '|' and their fields by ';' in the
 							// order type, value, index and an optional temp. An entry with fewer
 							// than three fields is skipped. For example, "1;250;0|2;80;1;3" gives
 							// two entries, and the second has temp 3.
-							foreach (string input in value5.Split(new char[]
+							foreach (string input in value.Split(new char[]
 							{
 								'|'
 							}))
@@ -931,27 +928,27 @@ public partial class InterClient : MonoBehaviour
 								if (array.Length > 2)
 								{
 									int type = array[0].AFToInt(0);
-									long value6 = array[1].AFToInt64(0L);
+									long washValue = array[1].AFToInt64(0L);
 									int index = array[2].AFToInt(0);
 									int temp = 0;
 									if (array.Length > 3)
 									{
 										temp = array[3].AFToInt(0);
 									}
-									UtilCapeWashDataParam item = new UtilCapeWashDataParam(type, value6, index, temp);
+									UtilCapeWashDataParam item = new UtilCapeWashDataParam(type, washValue, index, temp);
 									interItem.mCapeDataParam.washDataList.Add(item);
 								}
 							}
 						}
 						break;
 					case 4:
-						interItem.mCapeDataParam.washPower = value5.AFToInt64(0L);
+						interItem.mCapeDataParam.washPower = value.AFToInt64(0L);
 						break;
 					case 5:
 						interItem.mCapeDataParam.washDataTempList.Clear();
-						if (!string.IsNullOrEmpty(value5))
+						if (!string.IsNullOrEmpty(value))
 						{
-							foreach (string input2 in value5.Split(new char[]
+							foreach (string input2 in value.Split(new char[]
 							{
 								'|'
 							}))
@@ -963,28 +960,28 @@ public partial class InterClient : MonoBehaviour
 								if (array2.Length > 2)
 								{
 									int type2 = array2[0].AFToInt(0);
-									long value7 = array2[1].AFToInt64(0L);
+									long washValue = array2[1].AFToInt64(0L);
 									int index2 = array2[2].AFToInt(0);
 									int temp2 = 0;
 									if (array2.Length > 3)
 									{
 										temp2 = array2[3].AFToInt(0);
 									}
-									UtilCapeWashDataParam item2 = new UtilCapeWashDataParam(type2, value7, index2, temp2);
+									UtilCapeWashDataParam item2 = new UtilCapeWashDataParam(type2, washValue, index2, temp2);
 									interItem.mCapeDataParam.washDataTempList.Add(item2);
 								}
 							}
 						}
 						break;
 					case 6:
-						interItem.mCapeDataParam.washTempPower = value5.AFToInt64(0L);
+						interItem.mCapeDataParam.washTempPower = value.AFToInt64(0L);
 						break;
 					default:
 						// Sub keys 101 to 104 are appended in the order they arrive, so the list
 						// index follows the message order and not the sub key number.
-						if (num12 == 101 || num12 == 102 || num12 == 103 || num12 == 104)
+						if (subKey == 101 || subKey == 102 || subKey == 103 || subKey == 104)
 						{
-							interItem.mCapeDataParam.capeAttrPosLevel.Add(value5.AFToInt(0));
+							interItem.mCapeDataParam.capeAttrPosLevel.Add(value.AFToInt(0));
 						}
 						break;
 					}
