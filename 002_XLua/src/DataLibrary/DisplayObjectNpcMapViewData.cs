@@ -463,11 +463,11 @@ namespace DataLibrary
 						}
 						foreach (KeyValuePair<int, worldmapDB> current2 in JsonDB.worldmapDBDict)
 						{
-							string text = current2.Value._srcmapid;
-							if (!string.IsNullOrEmpty(text) && text.Equals(current._tomapid))
+							string srcMapId = current2.Value._srcmapid;
+							if (!string.IsNullOrEmpty(srcMapId) && srcMapId.Equals(current._tomapid))
 							{
-								string text2 = current2.Value._need_level.ToString();
-								if (!string.IsNullOrEmpty(text2))
+								string needLevel = current2.Value._need_level.ToString();
+								if (!string.IsNullOrEmpty(needLevel))
 								{
 									interMapConn.mNeedLevel = current2.Value._need_level;
 									break;
@@ -497,30 +497,30 @@ namespace DataLibrary
 		/// </summary>
 		private Vector2 ParseUnityToTexturePos(float posx, float posz)
 		{
-			float num = 0f;
-			float num2 = 0f;
+			float texX = 0f;
+			float texY = 0f;
 			mapinfoDB mapDB = JsonDB.Get_mapinfoDB(this.curShowMapId);
 			if (mapDB != null)
 			{
 				MapUnitySizeDB mapUnitySizeDB = JsonDB.Get_MapUnitySizeDB(mapDB._unityname);
 				if (mapUnitySizeDB != null)
 				{
-					float key = mapUnitySizeDB._size._key;
-					float obj = mapUnitySizeDB._size._key + mapUnitySizeDB._addsize._key * 2f;
-					float value = mapUnitySizeDB._size._value;
-					float obj2 = mapUnitySizeDB._size._value + mapUnitySizeDB._addsize._value * 2f;
-					float num3 = (float)this.GetMapTextureWidth() * key / obj;
-					float num4 = (float)this.GetMapTextureWidth() - num3;
-					num = posx * num3 / key;
-					num += num4 / 2f;
-					float num5 = (float)this.GetMapTextureHeight() * value / obj2;
-					float num6 = (float)this.GetMapTextureHeight() - num5;
-					num2 = posz * num5 / value;
-					num2 += num6 / 2f;
-					num2 = (float)this.GetMapTextureHeight() - num2;
+					float sizeX = mapUnitySizeDB._size._key;
+					float fullSizeX = mapUnitySizeDB._size._key + mapUnitySizeDB._addsize._key * 2f;
+					float sizeY = mapUnitySizeDB._size._value;
+					float fullSizeY = mapUnitySizeDB._size._value + mapUnitySizeDB._addsize._value * 2f;
+					float mapPixelWidth = (float)this.GetMapTextureWidth() * sizeX / fullSizeX;
+					float marginWidth = (float)this.GetMapTextureWidth() - mapPixelWidth;
+					texX = posx * mapPixelWidth / sizeX;
+					texX += marginWidth / 2f;
+					float mapPixelHeight = (float)this.GetMapTextureHeight() * sizeY / fullSizeY;
+					float marginHeight = (float)this.GetMapTextureHeight() - mapPixelHeight;
+					texY = posz * mapPixelHeight / sizeY;
+					texY += marginHeight / 2f;
+					texY = (float)this.GetMapTextureHeight() - texY;
 				}
 			}
-			return new Vector2(num, -num2);
+			return new Vector2(texX, -texY);
 		}
 
 		/// <summary>
@@ -531,33 +531,33 @@ namespace DataLibrary
 		/// </summary>
 		private Vector2 ParseTextureToUnityPos(float x, float z)
 		{
-			float num = 0f;
-			float num2 = 0f;
+			float unityX = 0f;
+			float unityZ = 0f;
 			mapinfoDB mapDB = JsonDB.Get_mapinfoDB(this.curShowMapId);
 			if (mapDB != null)
 			{
 				MapUnitySizeDB mapUnitySizeDB = JsonDB.Get_MapUnitySizeDB(mapDB._unityname);
 				if (mapUnitySizeDB != null)
 				{
-					float key = mapUnitySizeDB._size._key;
-					float obj = mapUnitySizeDB._size._key + mapUnitySizeDB._addsize._key * 2f;
-					float value = mapUnitySizeDB._size._value;
-					float obj2 = mapUnitySizeDB._size._value + mapUnitySizeDB._addsize._value * 2f;
+					float sizeX = mapUnitySizeDB._size._key;
+					float fullSizeX = mapUnitySizeDB._size._key + mapUnitySizeDB._addsize._key * 2f;
+					float sizeY = mapUnitySizeDB._size._value;
+					float fullSizeY = mapUnitySizeDB._size._value + mapUnitySizeDB._addsize._value * 2f;
 					float textureWidth = (float)this.GetMapTextureWidth();
-					float num3 = textureWidth * key / obj;
-					float num4 = textureWidth - num3;
-					x -= num4 / 2f;
-					num = x * key / num3;
+					float mapPixelWidth = textureWidth * sizeX / fullSizeX;
+					float marginWidth = textureWidth - mapPixelWidth;
+					x -= marginWidth / 2f;
+					unityX = x * sizeX / mapPixelWidth;
 					float textureHeight = (float)this.GetMapTextureHeight();
-					float num5 = textureHeight * value / obj2;
-					float num6 = textureHeight - num5;
+					float mapPixelHeight = textureHeight * sizeY / fullSizeY;
+					float marginHeight = textureHeight - mapPixelHeight;
 					z = -z;
 					z = (float)this.GetMapTextureHeight() - z;
-					z -= num6 / 2f;
-					num2 = z * value / num5;
+					z -= marginHeight / 2f;
+					unityZ = z * sizeY / mapPixelHeight;
 				}
 			}
-			return new Vector2(num, num2);
+			return new Vector2(unityX, unityZ);
 		}
 
 		/// <summary>
@@ -570,13 +570,13 @@ namespace DataLibrary
 			{
 				return;
 			}
-			int num = (int)param;
+			int showType = (int)param;
 			if (this.mShowType == -1)
 			{
-				this.mShowType = num;
+				this.mShowType = showType;
 				return;
 			}
-			this.mShowType = num;
+			this.mShowType = showType;
 			this.ShowNPCPoint();
 		}
 
@@ -590,8 +590,7 @@ namespace DataLibrary
 		{
 			float transformX = DisplayMap.mTarget.GetTransformX();
 			float transformZ = DisplayMap.mTarget.GetTransformZ();
-			int num = this.mShowType;
-			switch (num)
+			switch (this.mShowType)
 			{
 				case 0:
 					if (this.m_data.ItemMyTransform.childCount > 0)
@@ -625,9 +624,9 @@ namespace DataLibrary
 									});
 									if (array2.Length > 2)
 									{
-										string text2 = array2[0];
+										string mapId = array2[0];
 										List<string> list = new List<string>();
-										list.Add(text2);
+										list.Add(mapId);
 										using (Dictionary<int, CountryMapDB>.ValueCollection.Enumerator enumerator3 = JsonDB.CountryMapDBDict.Values.GetEnumerator())
 										{
 											while (enumerator3.MoveNext())
@@ -637,17 +636,17 @@ namespace DataLibrary
 												{
 											';'
 												}).ToList<string>();
-												if (list2.Contains(text2))
+												if (list2.Contains(mapId))
 												{
 													break;
 												}
 											}
 										}
-										if (text2 == this.curShowMapId)
+										if (mapId == this.curShowMapId)
 										{
-											float num2 = AFUtil.ParseFloat(array2[1].ToString(), 0f);
-											float num3 = AFUtil.ParseFloat(array2[2].ToString(), 0f);
-											Vector2 vector = this.ParseUnityToTexturePos(num2, num3);
+											float posX = AFUtil.ParseFloat(array2[1].ToString(), 0f);
+											float posZ = AFUtil.ParseFloat(array2[2].ToString(), 0f);
+											Vector2 vector = this.ParseUnityToTexturePos(posX, posZ);
 											MiniMapNpcPointData miniMapNpcPointData = Global.AddWidget<MiniMapNpcPointData>(this.m_data.ItemMyTransform, this.m_data.mMapNpcPoint.gameObject);
 											miniMapNpcPointData.name = "monster";
 											miniMapNpcPointData.transform.localPosition = new Vector3(vector.x, vector.y, -1f);
@@ -655,7 +654,7 @@ namespace DataLibrary
 											dictionary.Add("type", 0);
 											dictionary.Add("name", (current2._show_name == 1) ? current2._name : "");
 											dictionary.Add("monsterType", current2._type);
-											dictionary.Add("pos", new Vector2(num2, num3));
+											dictionary.Add("pos", new Vector2(posX, posZ));
 											if (vector.x < 100f)
 											{
 												dictionary.Add("rot", "right");
@@ -794,10 +793,10 @@ namespace DataLibrary
 									});
 									if (array4.Length > 2)
 									{
-										string text3 = array4[0];
+										string mapId = array4[0];
 										List<string> list4 = new List<string>
 										{
-											text3
+											mapId
 										};
 										using (Dictionary<int, CountryMapDB>.ValueCollection.Enumerator enumerator6 = JsonDB.CountryMapDBDict.Values.GetEnumerator())
 										{
@@ -808,7 +807,7 @@ namespace DataLibrary
 												{
 											';'
 												}).ToList<string>();
-												if (list5.Contains(text3))
+												if (list5.Contains(mapId))
 												{
 													list4 = list5;
 													break;
@@ -817,9 +816,9 @@ namespace DataLibrary
 										}
 										if (list4.Contains(this.curShowMapId))
 										{
-											float num4 = AFUtil.ParseFloat(array4[1].ToString(), 0f);
-											float num5 = AFUtil.ParseFloat(array4[2].ToString(), 0f);
-											Vector2 vector3 = this.ParseUnityToTexturePos(num4, num5);
+											float posX = AFUtil.ParseFloat(array4[1].ToString(), 0f);
+											float posZ = AFUtil.ParseFloat(array4[2].ToString(), 0f);
+											Vector2 vector3 = this.ParseUnityToTexturePos(posX, posZ);
 											MiniMapNpcPointData miniMapNpcPointData3 = Global.AddWidget<MiniMapNpcPointData>(this.m_data.ItemMyTransform, this.m_data.mMapNpcPoint.gameObject);
 											miniMapNpcPointData3.name = "monster";
 											miniMapNpcPointData3.transform.localPosition = new Vector3(vector3.x, vector3.y, -1f);
@@ -827,7 +826,7 @@ namespace DataLibrary
 											dictionary3.Add("type", 0);
 											dictionary3.Add("name", current5._name);
 											dictionary3.Add("monsterType", current5._type);
-											dictionary3.Add("pos", new Vector2(num4, num5));
+											dictionary3.Add("pos", new Vector2(posX, posZ));
 											if (vector3.x < 100f)
 											{
 												dictionary3.Add("rot", "right");
@@ -915,22 +914,22 @@ namespace DataLibrary
 					this.showLinePoint.AddRange(DisplayMap.mTarget.mNavPosArray);
 				}
 				DisplayMap.mNpcMapEndName = this.mMapFileName;
-				float num = -1f;
-				float num2 = -1f;
+				float lastX = -1f;
+				float lastY = -1f;
 				for (int i = 1; i < this.showLinePoint.Count; i++)
 				{
 					if (i <= this.showLinePoint.Count - 1)
 					{
 						Vector2 vector = this.ParseUnityToTexturePos(this.showLinePoint[i].x, this.showLinePoint[i].z);
-						if (DisplayMap.CalPointDistance(vector.x, vector.y, num, num2) >= 4f)
+						if (DisplayMap.CalPointDistance(vector.x, vector.y, lastX, lastY) >= 4f)
 						{
 							DisplayMap.mNpcMapLinePosList.Add(this.showLinePoint[i]);
 							GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.m_data.mPlayerPoint);
 							gameObject.transform.parent = this.m_data.LineTransform;
 							gameObject.transform.localPosition = new Vector3(vector.x, vector.y, -2f);
 							gameObject.transform.localScale = Vector3.one;
-							num = vector.x;
-							num2 = vector.y;
+							lastX = vector.x;
+							lastY = vector.y;
 						}
 					}
 				}
@@ -1068,8 +1067,8 @@ namespace DataLibrary
 			// label shows the world coordinates truncated to integers.
 			this.m_data.mEndPoint.transform.localPosition = new Vector3(x, y, -2f);
 			DisplayMap.mNpcEndPoint = this.m_data.mEndPoint.transform.localPosition;
-			string text;
-			this.m_data.mNameLab.text = (text = string.Concat(new object[]
+			string posText;
+			this.m_data.mNameLab.text = (posText = string.Concat(new object[]
 			{
 			"(",
 			(int)offset.x,
@@ -1077,7 +1076,7 @@ namespace DataLibrary
 			(int)offset.y,
 			")"
 			}));
-			DisplayMap.mNpcPosShowText = text;
+			DisplayMap.mNpcPosShowText = posText;
 		}
 
 		private void DoubleClickNpcMap(object param)
