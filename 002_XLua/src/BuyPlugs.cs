@@ -75,14 +75,14 @@ public class BuyPlugs : MonoBehaviour
 	private void OnNpcTalkWindow(object param)
 	{
 		Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
-		int num = (int)dictionary["windowid"];
-		int num2 = (int)dictionary["talkid"];
+		int windowId = (int)dictionary["windowid"];
+		int talkId = (int)dictionary["talkid"];
 		string msg = (string)dictionary["msg"];
-		bool flag3 = num != 69;
-		if (!flag3)
+		bool otherWindow = windowId != 69;
+		if (!otherWindow)
 		{
-			bool flag4 = num2 != 0;
-			if (!flag4)
+			bool otherTalk = talkId != 0;
+			if (!otherTalk)
 			{
 				this.SetID(msg);
 			}
@@ -98,29 +98,29 @@ public class BuyPlugs : MonoBehaviour
 		bool isSelected = this.CountInput.isSelected;
 		if (isSelected)
 		{
-			bool flag3 = this.CountInput.label.text == "" || this.CountInput.label.text == "|";
-			if (flag3)
+			bool isEmpty = this.CountInput.label.text == "" || this.CountInput.label.text == "|";
+			if (isEmpty)
 			{
 				this.CountInput.label.text = "1";
 			}
 			int.TryParse(this.CountInput.label.text, out this.TotalNum);
-			bool flag4 = this.TotalNum > this.BuyLimitCount;
-			if (flag4)
+			bool overLimit = this.TotalNum > this.BuyLimitCount;
+			if (overLimit)
 			{
 				this.TotalNum = this.BuyLimitCount;
 			}
 			else
 			{
-				bool flag5 = this.TotalNum < 1;
-				if (flag5)
+				bool underOne = this.TotalNum < 1;
+				if (underOne)
 				{
 					this.TotalNum = 1;
 				}
 			}
 			this.CountInput.label.text = this.TotalNum.ToString();
 			// A limit of 0 would make the ratio divide by zero, so the slider is pinned to 0.
-			bool flag6 = this.BuyLimitCount == 0;
-			if (flag6)
+			bool noLimit = this.BuyLimitCount == 0;
+			if (noLimit)
 			{
 				this.mSlider.value = 0f;
 			}
@@ -163,15 +163,15 @@ public class BuyPlugs : MonoBehaviour
 	public void SetData(object msg)
 	{
 		Dictionary<object, object> dictionary = (Dictionary<object, object>)msg;
-		bool flag3 = dictionary != null;
-		if (flag3)
+		bool hasData = dictionary != null;
+		if (hasData)
 		{
 			this.ShopID = (uint)dictionary["srcid"];
 			this.GoodArr = (List<InterGoods>)dictionary["data"];
 			foreach (InterGoods current in this.GoodArr)
 			{
-				bool flag4 = current.type_id == this.mType_ID;
-				if (flag4)
+				bool isThisItem = current.type_id == this.mType_ID;
+				if (isThisItem)
 				{
 					this.mPriceType = current.price_type;
 					this.SetPriceType();
@@ -204,8 +204,8 @@ public class BuyPlugs : MonoBehaviour
 		yield return new WaitForSeconds(waittime);
 		lock (InterClient.mItemDesp2)
 		{
-			bool flag3 = !InterClient.mItemDesp2.ContainsKey(this.mType_ID);
-			if (flag3)
+			bool notLoaded = !InterClient.mItemDesp2.ContainsKey(this.mType_ID);
+			if (notLoaded)
 			{
 				Global.mInterClient.GetItemDesp(this.mType_ID, "");
 				base.StartCoroutine(this.SetName(0.5f));
@@ -244,30 +244,30 @@ public class BuyPlugs : MonoBehaviour
 	{
 		// Rounds down unless within 0.1 of the next whole number. Example: limit 10, value 0.395
 		// gives 3.95, so 4.
-		float num = this.mSlider.value * (float)this.BuyLimitCount;
+		float exactCount = this.mSlider.value * (float)this.BuyLimitCount;
 		// The slider is then snapped back to TotalNum/limit so it sits on a whole quantity.
 		this.TotalNum = (int)(this.mSlider.value * (float)this.BuyLimitCount);
-		bool flag4 = num - (float)this.TotalNum > 0.9f;
-		if (flag4)
+		bool roundUp = exactCount - (float)this.TotalNum > 0.9f;
+		if (roundUp)
 		{
 			this.TotalNum++;
 		}
 		// With a limit of 0 the quantity still stays at 1, since the lower bound is checked first.
-		bool flag5 = this.TotalNum < 1;
-		if (flag5)
+		bool underOne = this.TotalNum < 1;
+		if (underOne)
 		{
 			this.TotalNum = 1;
 		}
 		else
 		{
-			bool flag6 = this.TotalNum > this.BuyLimitCount;
-			if (flag6)
+			bool overLimit = this.TotalNum > this.BuyLimitCount;
+			if (overLimit)
 			{
 				this.TotalNum = this.BuyLimitCount;
 			}
 		}
-		bool flag7 = this.BuyLimitCount == 0;
-		if (flag7)
+		bool noLimit = this.BuyLimitCount == 0;
+		if (noLimit)
 		{
 			this.mSlider.value = 0f;
 		}
@@ -281,13 +281,13 @@ public class BuyPlugs : MonoBehaviour
 
 	public void Jia_Click()
 	{
-		bool flag3 = this.TotalNum < this.BuyLimitCount;
-		if (flag3)
+		bool belowLimit = this.TotalNum < this.BuyLimitCount;
+		if (belowLimit)
 		{
 			this.TotalNum++;
 		}
-		bool flag4 = this.BuyLimitCount == 0;
-		if (flag4)
+		bool noLimit = this.BuyLimitCount == 0;
+		if (noLimit)
 		{
 			this.mSlider.value = 0f;
 		}
@@ -301,13 +301,13 @@ public class BuyPlugs : MonoBehaviour
 
 	public void Jian_Click()
 	{
-		bool flag3 = this.TotalNum > 1;
-		if (flag3)
+		bool aboveOne = this.TotalNum > 1;
+		if (aboveOne)
 		{
 			this.TotalNum--;
 		}
-		bool flag4 = this.BuyLimitCount == 0;
-		if (flag4)
+		bool noLimit = this.BuyLimitCount == 0;
+		if (noLimit)
 		{
 			this.mSlider.value = 0f;
 		}
@@ -336,14 +336,14 @@ public class BuyPlugs : MonoBehaviour
 	/// </summary>
 	private void SetPriceType()
 	{
-		int num = this.mPriceType % 100;
-		if (num != 0)
+		int currencyKind = this.mPriceType % 100;
+		if (currencyKind != 0)
 		{
-			if (num != 1)
+			if (currencyKind != 1)
 			{
-				if (num != 2)
+				if (currencyKind != 2)
 				{
-					if (num == 3)
+					if (currencyKind == 3)
 					{
 						this.mPriceTypeSprite.spriteName = "jinbi";
 						GameObjectExpand.AFShow(this.LockSuo);
