@@ -75,38 +75,38 @@ public class ChatText : MonoBehaviour
         if ((UnityEngine.Object) null == (UnityEngine.Object) NGUIText.dynamicFont)
             NGUIText.dynamicFont = Global.FontDic["A750-14"].dynamicFont;
         this.label.keepCrispWhenShrunk = UILabel.Crispness.Never;
-        string str1 = "";
+        string channelPrefix = "";
         switch ((NewChatType) type)
         {
             case NewChatType.FUJIN:
-                str1 = Global.GetTip("ChanelNear_M_Color", (object) Global.GetTip("chanel_near"));
+                channelPrefix = Global.GetTip("ChanelNear_M_Color", (object) Global.GetTip("chanel_near"));
                 break;
             case NewChatType.TEAM:
-                str1 = Global.GetTip("ChanelTeam_M_Color", (object) Global.GetTip("chanel_team"));
+                channelPrefix = Global.GetTip("ChanelTeam_M_Color", (object) Global.GetTip("chanel_team"));
                 break;
             case NewChatType.GUILD:
-                str1 = Global.GetTip("ChanelGuild_M_Color", (object) Global.GetTip("chanel_guild"));
+                channelPrefix = Global.GetTip("ChanelGuild_M_Color", (object) Global.GetTip("chanel_guild"));
                 break;
             case NewChatType.WORLD:
-                str1 = Global.GetTip("ChanelWorld_M_Color", (object) Global.GetTip("chanel_world"));
+                channelPrefix = Global.GetTip("ChanelWorld_M_Color", (object) Global.GetTip("chanel_world"));
                 break;
             case NewChatType.SYSTEM:
-                str1 = Global.GetTip("ChanelSystem_M_Color", (object) Global.GetTip("chanel_system"));
+                channelPrefix = Global.GetTip("ChanelSystem_M_Color", (object) Global.GetTip("chanel_system"));
                 break;
             case NewChatType.ZHUBO:
-                str1 = Global.GetTip("ChanelReportor_M_Color", (object) Global.GetTip("chanel_reportor"));
+                channelPrefix = Global.GetTip("ChanelReportor_M_Color", (object) Global.GetTip("chanel_reportor"));
                 break;
             case NewChatType.CountryAlly:
-                str1 = Global.GetTip("ChatCountryAlly_M_Color", (object) Global.GetTip("Chat_countryAlly"));
+                channelPrefix = Global.GetTip("ChatCountryAlly_M_Color", (object) Global.GetTip("Chat_countryAlly"));
                 break;
             case NewChatType.Country:
-                str1 = Global.GetTip("ChanelCountry_M_Color", (object) Global.GetTip("chanel_country"));
+                channelPrefix = Global.GetTip("ChanelCountry_M_Color", (object) Global.GetTip("chanel_country"));
                 break;
             default:
-                str1 = "";
+                channelPrefix = "";
                 break;
         }
-        this.label.text = str1;
+        this.label.text = channelPrefix;
         this.label.text += StringHelper.GetShortName(text);
         this.emos = new List<KeyValuePair<int, string>>();
         if (!text.Contains("soundKey#"))
@@ -129,26 +129,26 @@ public class ChatText : MonoBehaviour
                 this.isSoundMsg = true;
                 this.playSoundTime = AFUtil.ParseInt(strArray[1]);
                 UILabel mSoundTimeLab = this.mSoundTimeLab;
-                string str2;
+                string soundTimeText;
                 // Clips longer than 60 seconds show minutes and seconds, e.g. 75 gives 1'15".
                 // Exactly 60 still shows 60".
                 if (this.playSoundTime > 60)
                 {
-                    int num1 = this.playSoundTime / 60;
-                    string str3 = num1.ToString();
-                    string str4 = "'";
-                    num1 = this.playSoundTime % 60;
-                    string str5 = num1.ToString();
-                    string str6 = "\"";
-                    str2 = str3 + str4 + str5 + str6;
+                    int timePart = this.playSoundTime / 60;
+                    string minutesText = timePart.ToString();
+                    string minuteMark = "'";
+                    timePart = this.playSoundTime % 60;
+                    string secondsText = timePart.ToString();
+                    string secondMark = "\"";
+                    soundTimeText = minutesText + minuteMark + secondsText + secondMark;
                 }
                 else
-                    str2 = this.playSoundTime.ToString() + "\"";
-                mSoundTimeLab.text = str2;
+                    soundTimeText = this.playSoundTime.ToString() + "\"";
+                mSoundTimeLab.text = soundTimeText;
                 this.soundKey = strArray[2];
                 this.mSoundPlayer.AFShow();
-                int num2 = this.label.text.IndexOf("soundKey");
-                int num3 = 70;
+                int soundKeyIndex = this.label.text.IndexOf("soundKey");
+                int soundPlayerX = 70;
                 string shortName = StringHelper.GetShortName(param.name);
                 for (int index = 0; index < shortName.Length; ++index)
                 {
@@ -156,28 +156,28 @@ public class ChatText : MonoBehaviour
                     if (StringHelper.StrIsChinese(ch.ToString()))
                     {
                         if (index == 0)
-                            num3 = 80;
+                            soundPlayerX = 80;
                         else
-                            num3 += 20;
+                            soundPlayerX += 20;
                     }
                     else if (index != 0)
-                        num3 += 10;
+                        soundPlayerX += 10;
                 }
                 // Moves the play button right by the width of the sender's short name. Every name
                 // character after the first adds 10, or 20 for a Chinese one, and a Chinese first
                 // character sets the base to 80. The spacer grows by one space per 20 units.
                 // Example: a three-character Latin name gives 70+10+10 = 90, so 18 + 20/20 = 19
                 // spaces.
-                int num4 = 18 + (num3 - 70) / 20;
-                string str7 = " ";
-                string str8 = "";
-                for (int index = 0; index < num4; ++index)
-                    str8 += str7;
+                int padCount = 18 + (soundPlayerX - 70) / 20;
+                string pad = " ";
+                string padding = "";
+                for (int index = 0; index < padCount; ++index)
+                    padding += pad;
                 // Replaces everything from the marker onward with the spacer plus the text after
                 // the key, so the duration label and button sit over the blank run. Text before
                 // the marker (channel prefix and name) is kept.
-                this.label.text = this.label.text.Substring(0, num2) + str8 + (strArray.Length > 3 ? strArray[3] : "");
-                this.mSoundPlayer.transform.localPosition = new Vector3((float) num3, 2f, 0.0f);
+                this.label.text = this.label.text.Substring(0, soundKeyIndex) + padding + (strArray.Length > 3 ? strArray[3] : "");
+                this.mSoundPlayer.transform.localPosition = new Vector3((float) soundPlayerX, 2f, 0.0f);
             }
         }
         this.RealDecodeEmo();
@@ -374,20 +374,20 @@ public class ChatText : MonoBehaviour
         this.AdjustSize(gameObject, this.type);
         // Half the label width and the full height move Chat-type sprites from label-relative to
         // pivot-relative space. LittleChat only takes the horizontal shift for the badge.
-        float num1 = (float) (this.label.width / 2);
-        float num2 = (float) this.label.height;
+        float halfWidth = (float) (this.label.width / 2);
+        float labelHeight = (float) this.label.height;
         if (name == "vip")
         {
             gameObject.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
             if (this.type == ChatText.Type.LittleChat)
             {
                 gameObject.transform.localPosition = new Vector3(xywh.x, (float) this.label.height + xywh.y + xywh.z * 0.5f);
-                gameObject.transform.localPosition += new Vector3(num1 * -1f - 6f, 0.0f);
+                gameObject.transform.localPosition += new Vector3(halfWidth * -1f - 6f, 0.0f);
             }
             else if (this.type == ChatText.Type.Chat)
             {
                 gameObject.transform.localPosition = new Vector3(xywh.x, (float) this.label.height + xywh.y + xywh.z * 0.5f);
-                gameObject.transform.localPosition += new Vector3(num1 * -1f, num2 * -1f + 2f);
+                gameObject.transform.localPosition += new Vector3(halfWidth * -1f, labelHeight * -1f + 2f);
             }
         }
         else if (this.type == ChatText.Type.LittleChat)
@@ -401,7 +401,7 @@ public class ChatText : MonoBehaviour
             if (this.type != ChatText.Type.Chat)
                 return gameObject;
             gameObject.transform.localPosition = new Vector3(xywh.x + 1f, (float) this.label.height + xywh.y + xywh.z * 0.5f);
-            gameObject.transform.localPosition += new Vector3(num1 * -1f, num2 * -1f);
+            gameObject.transform.localPosition += new Vector3(halfWidth * -1f, labelHeight * -1f);
         }
         return gameObject;
     }
@@ -437,31 +437,31 @@ public class ChatText : MonoBehaviour
         Vector2 pos = (Vector2) this.transform.InverseTransformPoint(UICamera.lastWorldPosition);
         if (!((UnityEngine.Object) this.label != (UnityEngine.Object) null))
             return;
-        string str1 = (string) null;
-        string str2 = (string) null;
-        string str3;
+        string urlBelow = (string) null;
+        string urlAbove = (string) null;
+        string url;
         // If the exact point has no link, it probes 20 units above and below. A link found only on
         // one side wins. If both sides find a link, it is used only when both agree, so it never
         // picks between two different links.
-        if ((str3 = this.label.GetUrlAtPosition(pos)) == null)
+        if ((url = this.label.GetUrlAtPosition(pos)) == null)
         {
-            str1 = this.label.GetUrlAtPosition(pos + new Vector2(0.0f, -20f));
-            str2 = this.label.GetUrlAtPosition(pos + new Vector2(0.0f, 20f));
-            if (str1 != null && str2 != null)
+            urlBelow = this.label.GetUrlAtPosition(pos + new Vector2(0.0f, -20f));
+            urlAbove = this.label.GetUrlAtPosition(pos + new Vector2(0.0f, 20f));
+            if (urlBelow != null && urlAbove != null)
             {
-                if (str1 == str2)
-                    str3 = str1;
+                if (urlBelow == urlAbove)
+                    url = urlBelow;
             }
-            else if (str1 != null)
-                str3 = str1;
-            else if (str2 != null)
-                str3 = str2;
+            else if (urlBelow != null)
+                url = urlBelow;
+            else if (urlAbove != null)
+                url = urlAbove;
         }
-        if (str3 != null)
+        if (url != null)
         {
             if (this.handler == null)
                 return;
-            this.handler.HadleLink(str3, this);
+            this.handler.HadleLink(url, this);
         }
         else
         {
