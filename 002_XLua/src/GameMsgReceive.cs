@@ -1184,13 +1184,13 @@ public class GameMsgReceive : MonoBehaviour
 		{
 			return;
 		}
-		uint num = Convert.ToUInt32(param);
-		Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(num);
+		uint objId = Convert.ToUInt32(param);
+		Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(objId);
 		if (player3D != null)
 		{
-			if (Global.mInterClient.mMap.mGhosts.ContainsKey(num.ToString()))
+			if (Global.mInterClient.mMap.mGhosts.ContainsKey(objId.ToString()))
 			{
-				InterGhost interGhost = Global.mInterClient.mMap.mGhosts[num.ToString()];
+				InterGhost interGhost = Global.mInterClient.mMap.mGhosts[objId.ToString()];
 				player3D.SetMoveSpeed(interGhost.mWalkSpeed);
 			}
 		}
@@ -1202,13 +1202,13 @@ public class GameMsgReceive : MonoBehaviour
 		{
 			return;
 		}
-		uint num = Convert.ToUInt32(param);
-		Player3D player3D = DisplayMap.mLayerMid.find_object(num) as Player3D;
+		uint objId = Convert.ToUInt32(param);
+		Player3D player3D = DisplayMap.mLayerMid.find_object(objId) as Player3D;
 		if (player3D != null)
 		{
-			if (Global.mInterClient.mMap.mGhosts.ContainsKey(num.ToString()))
+			if (Global.mInterClient.mMap.mGhosts.ContainsKey(objId.ToString()))
 			{
-				InterGhost interGhost = Global.mInterClient.mMap.mGhosts[num.ToString()];
+				InterGhost interGhost = Global.mInterClient.mMap.mGhosts[objId.ToString()];
 				UtilPlayer3DHelper.ForceRenderChangeByMap(player3D);
 				player3D.mTeXiao = interGhost.mTeXiao;
 				player3D.Dress(0, interGhost.mCloth, false);
@@ -1228,7 +1228,7 @@ public class GameMsgReceive : MonoBehaviour
 				player3D.Dress(3200, interGhost.GetAppearanceID(3200), false);
 				player3D.Dress(3300, interGhost.GetAppearanceID(3300), false);
 				//刷新addBuff和changeBuff，由于切换换时装后，addbuff和combatUI层里的变化buff就会消失，要重新刷新一下
-				if (DisplayMap.mTarget != null && num == DisplayMap.mTarget.mParam)
+				if (DisplayMap.mTarget != null && objId == DisplayMap.mTarget.mParam)
 				{
 					//addBuff服务器端不会重发，需要刷新一次前端
 					MsgDispatch.SendMsg(100117, null);
@@ -1256,11 +1256,11 @@ public class GameMsgReceive : MonoBehaviour
 		{
 			return;
 		}
-		uint num = (uint)param;
+		uint objId = (uint)param;
 		InterGhost interGhost;
-		if (Global.mInterClient.mMap.mGhosts.TryGetValue(num.ToString(), out interGhost))
+		if (Global.mInterClient.mMap.mGhosts.TryGetValue(objId.ToString(), out interGhost))
 		{
-			Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(num);
+			Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(objId);
 			if (player3D != null)
 			{
 				if (interGhost.mDead > 0)
@@ -1296,23 +1296,23 @@ public class GameMsgReceive : MonoBehaviour
 		}
 		// "id" must be a boxed uint and "hp" a boxed long; "hp_change" is optional and defaults to
 		// 0.
-		uint num = (uint)dictionary["id"];
-		long num2 = (long)dictionary["hp"];
-		long num3 = 0L;
+		uint objId = (uint)dictionary["id"];
+		long hp = (long)dictionary["hp"];
+		long hpChange = 0L;
 		if (dictionary.ContainsKey("hp_change"))
 		{
-			num3 = (long)dictionary["hp_change"];
+			hpChange = (long)dictionary["hp_change"];
 		}
 		InterGhost interGhost;
-		Global.mInterClient.mMap.mGhosts.TryGetValue(num.ToString(), out interGhost);
+		Global.mInterClient.mMap.mGhosts.TryGetValue(objId.ToString(), out interGhost);
 		if (interGhost != null)
 		{
-			Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(num);
+			Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(objId);
 			if (player3D != null)
 			{
 				// The new HP is stored on the ghost before the dead check, so dead objects show 0
 				// while still keeping the server HP.
-				interGhost.mHp = num2;
+				interGhost.mHp = hp;
 				if (interGhost.mDead > 0)
 				{
 					player3D.SetHP(0, 0);
@@ -1321,12 +1321,12 @@ public class GameMsgReceive : MonoBehaviour
 				{
 					player3D.SetHP(interGhost.mHp, interGhost.mMaxHp);
 				}
-				if (num == Global.mInterClient.mMainCharacter.mID)
+				if (objId == Global.mInterClient.mMainCharacter.mID)
 				{
-					Global.mInterClient.mMainCharacter.mHp = num2;
-					if (num3 > 0L)
+					Global.mInterClient.mMainCharacter.mHp = hp;
+					if (hpChange > 0L)
 					{
-						player3D.playerTextManager.AddHPChangeText(num3);
+						player3D.playerTextManager.AddHPChangeText(hpChange);
 					}
 					if (LeftTopControllerView.Instance)
 					{
@@ -1335,17 +1335,17 @@ public class GameMsgReceive : MonoBehaviour
 					// Tells listeners whether the main character's HP dropped compared with the
 					// previous update. LastMainCharacterHP starts at 0, so the first update never
 					// counts as a drop.
-					bool main_cha_hp_reduce = num2 < this.LastMainCharacterHP;
+					bool main_cha_hp_reduce = hp < this.LastMainCharacterHP;
 					MsgDispatch.SendMsg(100111, main_cha_hp_reduce);
-					this.LastMainCharacterHP = num2;
+					this.LastMainCharacterHP = hp;
 				}
 				if (interGhost.mOwnerID == Global.mInterClient.mMainCharacter.mID)
 				{
 					if (player3D.mIsMainSlave)
 					{
-						if (num3 > 0L)
+						if (hpChange > 0L)
 						{
-							player3D.playerTextManager.AddHPChangeText(num3);
+							player3D.playerTextManager.AddHPChangeText(hpChange);
 						}
 					}
 				}
@@ -1399,8 +1399,8 @@ public class GameMsgReceive : MonoBehaviour
 		}
 		// srcid is sent as a boxed int, so it is unboxed as int first; unboxing straight to uint
 		// would throw.
-		uint num = (uint)((int)dictionary["srcid"]);
-		Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(num);
+		uint srcId = (uint)((int)dictionary["srcid"]);
+		Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(srcId);
 		if (player3D == null)
 		{
 			return;
@@ -1588,20 +1588,20 @@ public class GameMsgReceive : MonoBehaviour
     {
         Dictionary<string, object> dictionary = param as Dictionary<string, object>;
         // Assumes a Dictionary<string, object> payload, because there is no null check.
-        int num = (int)dictionary["src_id"];
-        Player3D player3D = DisplayMap.mLayerMid.find_object((uint)num) as Player3D;
+        int srcId = (int)dictionary["src_id"];
+        Player3D player3D = DisplayMap.mLayerMid.find_object((uint)srcId) as Player3D;
         if (player3D == null)
         {
             return;
         }
-        int num2 = (int)dictionary["plantID"];
-        Player3D player3D2 = DisplayMap.mLayerMid.find_object((uint)num2) as Player3D;
+        int plantId = (int)dictionary["plantID"];
+        Player3D player3D2 = DisplayMap.mLayerMid.find_object((uint)plantId) as Player3D;
         if (player3D2 != null)
         {
             player3D.TurnLookPlayer(player3D2);
         }
         player3D.BeginCollect();
-        player3D.collectingPlantId = num2;
+        player3D.collectingPlantId = plantId;
         if (player3D2 != null)
         {
             player3D2.mPlayer3DRenderComponent.ShowPlantCollectingEffect(true);
@@ -1619,8 +1619,8 @@ public class GameMsgReceive : MonoBehaviour
         {
             return;
         }
-        int num = (int)dictionary["src_id"];
-        Player3D player3D = DisplayMap.mLayerMid.find_object((uint)num) as Player3D;
+        int srcId = (int)dictionary["src_id"];
+        Player3D player3D = DisplayMap.mLayerMid.find_object((uint)srcId) as Player3D;
         if (player3D == null)
         {
             return;
@@ -1695,11 +1695,11 @@ public class GameMsgReceive : MonoBehaviour
     void ProcessBossDie(object param)
     {
         Dictionary<string, object> dictionary = param as Dictionary<string, object>;
-        uint num = (uint)dictionary["srcID"];
-        int num2 = (int)dictionary["countDown"];
-        int num3 = (int)dictionary["resourceID"];
+        uint srcId = (uint)dictionary["srcID"];
+        int countDown = (int)dictionary["countDown"];
+        int resourceId = (int)dictionary["resourceID"];
 
-        Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(num);
+        Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(srcId);
         if (player3D == null)
         {
             return;
@@ -1714,12 +1714,12 @@ public class GameMsgReceive : MonoBehaviour
         {
             return;
         }
-        uint num = (uint)dictionary["srcid"];
+        uint srcId = (uint)dictionary["srcid"];
         // "attacker" is a boxed int that is converted to uint; "change" may be any numeric type
         // that Convert accepts.
-        long num2 = Convert.ToInt64(dictionary["change"]);
-        uint num3 = Convert.ToUInt32((int)dictionary["attacker"]);
-        Player3D player3D = DisplayMap.mLayerMid.find_object(num) as Player3D;
+        long change = Convert.ToInt64(dictionary["change"]);
+        uint attackerId = Convert.ToUInt32((int)dictionary["attacker"]);
+        Player3D player3D = DisplayMap.mLayerMid.find_object(srcId) as Player3D;
         if (player3D == null)
         {
             return;
@@ -1728,17 +1728,17 @@ public class GameMsgReceive : MonoBehaviour
         {
             return;
         }
-        Player3D player3D2 = DisplayMap.mLayerMid.find_object(num3) as Player3D;
+        Player3D player3D2 = DisplayMap.mLayerMid.find_object(attackerId) as Player3D;
 
         if (player3D.mObjectType != InterGhost.GHOST_TYPE_PLANT)
         {
             // Damage text is only shown when the main character, its slave, or the slave of the
             // attacker is involved and the change is not zero. Type 507 never shows it.
-            if (num2 != 0L && (num3 == DisplayMap.mTarget.mParam ||
-                num == DisplayMap.mTarget.mParam ||
+            if (change != 0L && (attackerId == DisplayMap.mTarget.mParam ||
+                srcId == DisplayMap.mTarget.mParam ||
                 (player3D2 != null && player3D2.mIsMainSlave || player3D.mIsMainSlave)))
             {
-                player3D.playerTextManager.AddInjuryTextList(num2, player3D.mParam, true);
+                player3D.playerTextManager.AddInjuryTextList(change, player3D.mParam, true);
             }
         }
         if (player3D.mIsMain)
@@ -1763,7 +1763,7 @@ public class GameMsgReceive : MonoBehaviour
 
             if (bigSkillDeath)
             {
-                RemoveBossBigSkillEffect(player3D, (int)num);
+                RemoveBossBigSkillEffect(player3D, (int)srcId);
                 if (player3D.mPlayer3DRenderComponent.playerRoot != null)
                 {
                     GameObjectExpand.AFHide(player3D.mPlayer3DRenderComponent.playerRoot);
@@ -1772,14 +1772,14 @@ public class GameMsgReceive : MonoBehaviour
             else
             {
                 player3D.mPlayer3DRenderComponent.ShowInjureEffect();
-                RemoveBossBigSkillEffect(player3D, (int)num);
+                RemoveBossBigSkillEffect(player3D, (int)srcId);
             }
         }
         int hitOutLv = Global.GetHitOutLevel();
         // Knock-back on kill needs the main character as killer, a monster target, enough level,
         // and bit 5 of mTeXiao cleared. HitOutDistance is in thousandths: 2500 gives 2.5 units,
         // and the default is 5.
-        if (num3 == DisplayMap.mTarget.mParam && player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER
+        if (attackerId == DisplayMap.mTarget.mParam && player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER
             && Global.mInterClient.mMainCharacter.mLevel >= hitOutLv
             && !CheckFuncHelper.CheckBinary(player3D.mTeXiao, 5))
         {
@@ -1798,7 +1798,7 @@ public class GameMsgReceive : MonoBehaviour
             player3D.QuickMoveToLogic(newPos.x, newPos.y, 30);
         }
 
-        if (num3 == DisplayMap.mTarget.mParam)
+        if (attackerId == DisplayMap.mTarget.mParam)
         {
             if (player3D.mObjectType == InterGhost.GHOST_TYPE_MONSTER || player3D.mObjectType == InterGhost.GHOST_TYPE_PLAYER)
             {
@@ -1807,13 +1807,13 @@ public class GameMsgReceive : MonoBehaviour
                     MsgDispatch.SendMsg(100181);
                 }
 
-                string str = JsonDB.Get_client_configDB(1)._continuous_kill_map;
-                if (player3D.mObjectType == InterGhost.GHOST_TYPE_PLAYER && str.Contains(Global.mInterClient.mMap.mMap_ID))
+                string killMaps = JsonDB.Get_client_configDB(1)._continuous_kill_map;
+                if (player3D.mObjectType == InterGhost.GHOST_TYPE_PLAYER && killMaps.Contains(Global.mInterClient.mMap.mMap_ID))
                 {
-                    uint num4 = TimerManager.getTime();
+                    uint now = TimerManager.getTime();
                     // Kills less than 5000 ms apart form a streak. After 5 the count wraps back to
                     // 1. For example, kills at 0, 3000 and 9000 ms give counts 1, 2, 1.
-                    if (num4 - DisplayMap.mTarget.continuousKillTime < 5000U)
+                    if (now - DisplayMap.mTarget.continuousKillTime < 5000U)
                     {
                         ++DisplayMap.mTarget.continuousKillCount;
                         if (DisplayMap.mTarget.continuousKillCount > 5)
@@ -1833,16 +1833,16 @@ public class GameMsgReceive : MonoBehaviour
                         if (!DisplayMap.mTarget.hasFirstKillInThisMap)
                         {
                             DisplayMap.mTarget.hasFirstKillInThisMap = true;
-                            string value = this.GetContinuousKillSound(DisplayMap.mTarget.continuousKillCount);
-                            MsgDispatch.SendMsg(100003, value);
+                            string sound = this.GetContinuousKillSound(DisplayMap.mTarget.continuousKillCount);
+                            MsgDispatch.SendMsg(100003, sound);
                         }
                     }
                     else
                     {
-                        string value2 = this.GetContinuousKillSound(DisplayMap.mTarget.continuousKillCount);
-                        MsgDispatch.SendMsg(100003, value2);
+                        string sound = this.GetContinuousKillSound(DisplayMap.mTarget.continuousKillCount);
+                        MsgDispatch.SendMsg(100003, sound);
                     }
-                    DisplayMap.mTarget.continuousKillTime = num4;
+                    DisplayMap.mTarget.continuousKillTime = now;
                 }
             }
         }
@@ -1950,14 +1950,14 @@ public class GameMsgReceive : MonoBehaviour
         {
             return;
         }
-        uint num = Convert.ToUInt32(dictionary["srcid"]);
-        int num2 = Convert.ToInt32(dictionary["type"]);
-        Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(num);
+        uint srcId = Convert.ToUInt32(dictionary["srcid"]);
+        int reliveType = Convert.ToInt32(dictionary["type"]);
+        Player3D player3D = (Player3D)DisplayMap.mLayerMid.find_object(srcId);
         if (player3D == null)
         {
             return;
         }
-        if (num == Global.mInterClient.mMainCharacter.mID)
+        if (srcId == Global.mInterClient.mMainCharacter.mID)
         {
             MsgDispatch.SendMsg(100038, true);
             if (DisplayMap.mTarget != null)
@@ -1978,12 +1978,12 @@ public class GameMsgReceive : MonoBehaviour
             player3D.Relive();
         }
 
-        if (num == Global.mInterClient.mMainCharacter.mID)
+        if (srcId == Global.mInterClient.mMainCharacter.mID)
         {
             //101普通回城 102石碑回城 103仙桃
-            if (num2 == 101
-                || num2 == 102
-                || num2 == 103)
+            if (reliveType == 101
+                || reliveType == 102
+                || reliveType == 103)
             {
                 //回点复活直接开始挂机
                 DownControllerView.Instance.BeginHook();
@@ -2023,7 +2023,7 @@ public class GameMsgReceive : MonoBehaviour
         long newHp = (long)dictionary["newhp"];
         long change = (long)dictionary["change"];
         int flags = (int)dictionary["flags"];
-        uint num4 = Convert.ToUInt32((int)dictionary["attacker"]);
+        uint attackerId = Convert.ToUInt32((int)dictionary["attacker"]);
         int nAttackerType = (int)dictionary["nAttackerType"];
 
         Player3D src_dpo = (Player3D)DisplayMap.mLayerMid.find_object(srcId);
@@ -2033,7 +2033,7 @@ public class GameMsgReceive : MonoBehaviour
         {
             return;
         }
-        Player3D player3D2 = (Player3D)DisplayMap.mLayerMid.find_object(num4);
+        Player3D player3D2 = (Player3D)DisplayMap.mLayerMid.find_object(attackerId);
         {
             InterGhost interGhost = Global.mInterClient.mMap.mGhosts[srcId.ToString()];
             if (interGhost.mDead > 0)
@@ -2056,19 +2056,19 @@ public class GameMsgReceive : MonoBehaviour
             }
             // Damage text is only shown when the main character or its slave deals or takes the
             // damage.
-            if (num4 != DisplayMap.mTarget.mParam && srcId != DisplayMap.mTarget.mParam &&
+            if (attackerId != DisplayMap.mTarget.mParam && srcId != DisplayMap.mTarget.mParam &&
                 (player3D2 == null || !player3D2.mIsMainSlave) && !src_dpo.mIsMainSlave)
             {
                 return;
             }
             if ((flags & 32) != 0)
             {
-                src_dpo.playerTextManager.AddInjuryTextList(change, num4, flags: 32);
+                src_dpo.playerTextManager.AddInjuryTextList(change, attackerId, flags: 32);
 			}
 			else if (nAttackerType == (int)GhostType.TYPE_PET)
 			{
 				//宠物攻击
-				src_dpo.playerTextManager.AddInjuryTextList(change, num4, flags: 0, AttackerType: nAttackerType);
+				src_dpo.playerTextManager.AddInjuryTextList(change, attackerId, flags: 0, AttackerType: nAttackerType);
 			}
 			else
             {
@@ -2079,7 +2079,7 @@ public class GameMsgReceive : MonoBehaviour
                 if ((flags & 2) != 0)
                 {
                     specialStateFlag = true;
-                    src_dpo.playerTextManager.AddInjuryTextList(change, num4, flags: 2);
+                    src_dpo.playerTextManager.AddInjuryTextList(change, attackerId, flags: 2);
                 }
                 if ((flags & 4) != 0 && player3D2 != null)
                 {
@@ -2088,16 +2088,16 @@ public class GameMsgReceive : MonoBehaviour
                 if ((flags & 8) != 0)
                 {
                     specialStateFlag = true;
-                    src_dpo.playerTextManager.AddInjuryTextList(change, num4, flags: 8);
+                    src_dpo.playerTextManager.AddInjuryTextList(change, attackerId, flags: 8);
                 }
                 else if ((flags & 131072) != 0)
                 {
                     specialStateFlag = true;
-                    src_dpo.playerTextManager.AddInjuryTextList(change, num4, flags: 131072);
+                    src_dpo.playerTextManager.AddInjuryTextList(change, attackerId, flags: 131072);
                 }
                 if (!specialStateFlag)
                 {
-                    src_dpo.playerTextManager.AddInjuryTextList(change, num4);
+                    src_dpo.playerTextManager.AddInjuryTextList(change, attackerId);
                 }
             }
             // Only player attackers on the main character trigger the low-life warning and mark
@@ -2125,23 +2125,23 @@ public class GameMsgReceive : MonoBehaviour
         {
             return;
         }
-        uint num = StringExpand.AFToUInt(dictionary["ID"].ToString(), 0);
-        if (num == 0U)
+        uint objId = StringExpand.AFToUInt(dictionary["ID"].ToString(), 0);
+        if (objId == 0U)
         {
             return;
         }
-        if (!Global.mInterClient.mMap.mGhosts.ContainsKey(num.ToString()))
+        if (!Global.mInterClient.mMap.mGhosts.ContainsKey(objId.ToString()))
         {
             return;
         }
-        InterGhost interGhost = Global.mInterClient.mMap.mGhosts[num.ToString()];
+        InterGhost interGhost = Global.mInterClient.mMap.mGhosts[objId.ToString()];
         if (interGhost == null)
         {
             return;
         }
         InterMsg.InterStatus interStatus = (InterMsg.InterStatus)dictionary["status"];
-        bool flag = DisplayMap.mTarget != null && interGhost.mID == DisplayMap.mTarget.mParam;
-        if (flag)
+        bool isMainTarget = DisplayMap.mTarget != null && interGhost.mID == DisplayMap.mTarget.mParam;
+        if (isMainTarget)
         {
             if (BuffManagerData.Instance != null)
             {
@@ -2160,7 +2160,7 @@ public class GameMsgReceive : MonoBehaviour
             BuffManagerData.InstanceOther.Init(interGhost.mID);
         }
 
-        DisplayPixesObject displayPixesObject = DisplayMap.mLayerMid.find_object(num);
+        DisplayPixesObject displayPixesObject = DisplayMap.mLayerMid.find_object(objId);
         if (displayPixesObject == null)
         {
             return;
@@ -2179,7 +2179,7 @@ public class GameMsgReceive : MonoBehaviour
         }
 
         {
-            if (flag)
+            if (isMainTarget)
             {
                 player3D.CheckMainBuffState();
             }
@@ -2201,23 +2201,23 @@ public class GameMsgReceive : MonoBehaviour
     /// <param name="param">角色ID</param>
     private void processPlayer_Buff(object param)
     {
-        uint num = (uint)param;
-        if (num == 0U || DisplayMap.mLayerMid == null)
+        uint objId = (uint)param;
+        if (objId == 0U || DisplayMap.mLayerMid == null)
         {
             return;
         }
-        if (!Global.mInterClient.mMap.mGhosts.ContainsKey(num.ToString()))
+        if (!Global.mInterClient.mMap.mGhosts.ContainsKey(objId.ToString()))
         {
             return;
         }
-        InterGhost interGhost = Global.mInterClient.mMap.mGhosts[num.ToString()];
+        InterGhost interGhost = Global.mInterClient.mMap.mGhosts[objId.ToString()];
         if (interGhost == null)
         {
             return;
         }
 
-        bool flag = DisplayMap.mTarget != null && interGhost.mID == DisplayMap.mTarget.mParam;
-        if (flag && BuffManagerData.Instance != null)
+        bool isMainTarget = DisplayMap.mTarget != null && interGhost.mID == DisplayMap.mTarget.mParam;
+        if (isMainTarget && BuffManagerData.Instance != null)
         {
             BuffManagerData.Instance.Init(DisplayMap.mTarget.mParam);
         }
@@ -2227,7 +2227,7 @@ public class GameMsgReceive : MonoBehaviour
             BuffManagerData.InstanceOther.Init(interGhost.mID);
         }
 
-        DisplayPixesObject displayPixesObject = DisplayMap.mLayerMid.find_object(num);
+        DisplayPixesObject displayPixesObject = DisplayMap.mLayerMid.find_object(objId);
         if (displayPixesObject == null)
         {
             return;
@@ -2240,7 +2240,7 @@ public class GameMsgReceive : MonoBehaviour
         }
 
         {
-            if (flag)
+            if (isMainTarget)
             {
                 player3D.CheckMainBuffState();
             }
@@ -2331,13 +2331,13 @@ public class GameMsgReceive : MonoBehaviour
 
         // When a nearest monster matching the search name exists, only that monster is considered
         // below. 0 lets every monster be considered.
-        uint num = 0u;
+        uint nearestId = 0u;
         if (DisplayMap.mTarget != null)
         {
             Player3D pPlayer = DisplayMap.mTarget.FindNearestTarget(DisplayMap.mLastFindTargetName);
             if (pPlayer != null)
             {
-                num = pPlayer.mID;
+                nearestId = pPlayer.mID;
             }
         }
         // Locked because mGhosts is also used outside this method. The first handler that returns
@@ -2361,7 +2361,7 @@ public class GameMsgReceive : MonoBehaviour
                         }
                         continue;
                     case InterGhost.GHOST_TYPE_MONSTER:
-                        if (num != 0u && num != interGhost.mID)
+                        if (nearestId != 0u && nearestId != interGhost.mID)
                         {
                             continue;
                         }
