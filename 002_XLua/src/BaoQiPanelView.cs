@@ -1098,10 +1098,10 @@ public class BaoQiPanelView : CustomBehavior
             this.GetCurShowPanel = BqPanelType.BaoQi_Base;
             if (param != null)
             {
-                int num;
-                if (int.TryParse(param.ToString(), out num) && num >= 131801 && num <= 131805)
+                int panelId;
+                if (int.TryParse(param.ToString(), out panelId) && panelId >= 131801 && panelId <= 131805)
                 {
-                    this.GetCurShowPanel = (BqPanelType)num;
+                    this.GetCurShowPanel = (BqPanelType)panelId;
                 }
             }
             this.GetPanelLogic().InitPanelData();
@@ -1165,21 +1165,21 @@ public class BaoQiPanelView : CustomBehavior
                     ';'
                 });
                 int gID;
-                int num;
-                if (int.TryParse(array[0], out gID) && int.TryParse(array[1], out num))
+                int fee;
+                if (int.TryParse(array[0], out gID) && int.TryParse(array[1], out fee))
                 {
-                    if (this.GetPanelLogic().MoneyIsEnough(gID, num))
+                    if (this.GetPanelLogic().MoneyIsEnough(gID, fee))
                     {
                         this.costNum_lbl.text = Global.GetTip("BaoQiPanel_Tip_32", new object[]
                         {
-                            num
+                            fee
                         });
                     }
                     else
                     {
                         this.costNum_lbl.text = Global.GetTip("BaoQiPanel_Tip_33", new object[]
                         {
-                            num
+                            fee
                         });
                     }
                 }
@@ -1196,17 +1196,17 @@ public class BaoQiPanelView : CustomBehavior
                         ';'
                     });
                     int item;
-                    int num2;
-                    if (int.TryParse(array2[0], out item) && int.TryParse(array2[1], out num2))
+                    int needNum;
+                    if (int.TryParse(array2[0], out item) && int.TryParse(array2[1], out needNum))
                     {
                         int itemNum = InterItemDef.GetItemNum(item);
                         if (this.peiYang_go.activeSelf)
                         {
-                            this.peiYangBtnRp_spr.gameObject.SetActive(itemNum >= num2);
+                            this.peiYangBtnRp_spr.gameObject.SetActive(itemNum >= needNum);
                         }
                         if (this.autoPeiYang_go.activeSelf)
                         {
-                            this.autoPeiYangBtnRp_spr.gameObject.SetActive(itemNum >= num2);
+                            this.autoPeiYangBtnRp_spr.gameObject.SetActive(itemNum >= needNum);
                         }
                     }
                 }
@@ -1227,21 +1227,21 @@ public class BaoQiPanelView : CustomBehavior
                             ';'
                         });
                         int item2;
-                        int num3;
-                        if (int.TryParse(array3[0], out item2) && int.TryParse(array3[1], out num3))
+                        int needNum;
+                        if (int.TryParse(array3[0], out item2) && int.TryParse(array3[1], out needNum))
                         {
                             string[] array4 = treasureWareStarDB2._consume2.Split(new char[]
                             {
                                 ';'
                             });
                             int gID2;
-                            int num4;
-                            if (int.TryParse(array4[0], out gID2) && int.TryParse(array4[1], out num4))
+                            int needSelfNum;
+                            if (int.TryParse(array4[0], out gID2) && int.TryParse(array4[1], out needSelfNum))
                             {
                                 // Star up needs two things: enough of the consume1 item in the
                                 // bag, and enough copies of this treasure (dataItem.nNum) for the
                                 // consume2 count.
-                                bool active = InterItemDef.GetItemNum(item2) >= num3 && this.selectBqItemData.dataItem.nNum >= num4;
+                                bool active = InterItemDef.GetItemNum(item2) >= needNum && this.selectBqItemData.dataItem.nNum >= needSelfNum;
                                 if (this.upStar3_go.activeSelf)
                                 {
                                     this.upStarBtnRp_spr.gameObject.SetActive(active);
@@ -1288,10 +1288,10 @@ public class BaoQiPanelView : CustomBehavior
         }
         try
         {
-            int num;
-            if (int.TryParse(param.ToString(), out num))
+            int panelId;
+            if (int.TryParse(param.ToString(), out panelId))
             {
-                switch ((BqPanelType)num)
+                switch ((BqPanelType)panelId)
                 {
                     case BqPanelType.BaoQi_Base:
                         break;
@@ -1373,8 +1373,8 @@ public class BaoQiPanelView : CustomBehavior
                 component.spriteName = "img_xingyinying";
             }
         }
-        int num = this.selectBqItemData.nId * 100 + this.selectBqItemData.dataItem.nStar;
-        TreasureWareStarDB treasureWareStarDB = this.GetPanelLogic().GetTreasureWareStarDB(num);
+        int starId = this.selectBqItemData.nId * 100 + this.selectBqItemData.dataItem.nStar;
+        TreasureWareStarDB treasureWareStarDB = this.GetPanelLogic().GetTreasureWareStarDB(starId);
         List<GameObject> list = new List<GameObject>();
         // Attribute rows are pooled: all existing children are hidden, then reused in order, and
         // new ones are made only when the list is longer. Extra rows stay hidden and are never
@@ -1574,13 +1574,13 @@ public class BaoQiPanelView : CustomBehavior
                         {
                             ';'
                         });
-                        int num;
+                        int itemId;
                         int zipNum;
                         // The consume field is "itemId;count". The count becomes the amount to
                         // show on the cost item.
-                        if (int.TryParse(array2[0], out num) && int.TryParse(array2[1], out zipNum))
+                        if (int.TryParse(array2[0], out itemId) && int.TryParse(array2[1], out zipNum))
                         {
-                            gID = num;
+                            gID = itemId;
                             utilItemParam.mZipNum = (long)zipNum;
                             int itemNum = InterItemDef.GetItemNum(gID);
                         }
@@ -1589,22 +1589,22 @@ public class BaoQiPanelView : CustomBehavior
                             ';'
                         });
                         int gID2;
-                        int num2;
-                        if (int.TryParse(array3[0], out gID2) && int.TryParse(array3[1], out num2))
+                        int fee;
+                        if (int.TryParse(array3[0], out gID2) && int.TryParse(array3[1], out fee))
                         {
                             this.LoadIconShow(gID2.ToString(), this.costGlod_spr, this.costGlod_tex, false, true);
-                            if (this.GetPanelLogic().MoneyIsEnough(gID2, num2))
+                            if (this.GetPanelLogic().MoneyIsEnough(gID2, fee))
                             {
                                 this.costGold_lbl.text = Global.GetTip("BaoQiPanel_Tip_32", new object[]
                                 {
-                                    num2
+                                    fee
                                 });
                             }
                             else
                             {
                                 this.costGold_lbl.text = Global.GetTip("BaoQiPanel_Tip_33", new object[]
                                 {
-                                    num2
+                                    fee
                                 });
                             }
                         }
@@ -1817,21 +1817,21 @@ public class BaoQiPanelView : CustomBehavior
                         // nNum.
                         if (int.TryParse(array3[0], out nId2) && int.TryParse(array3[1], out zipNum))
                         {
-                            int num = this.GetPanelLogic().GetTreasureWareFusionDB(nId2)._item_Id;
+                            int itemId = this.GetPanelLogic().GetTreasureWareFusionDB(nId2)._item_Id;
                             int nNum = this.selectBqItemData.dataItem.nNum;
                             UtilItemParam utilItemParam = new UtilItemParam();
                             utilItemParam.mParent = this.upStarCostItem3_grid.transform;
-                            utilItemParam.mTypeID = num;
+                            utilItemParam.mTypeID = itemId;
                             utilItemParam.mZipNum = (long)zipNum;
                             utilItemParam.mComparNum = nNum;
                             utilItemParam.haveNum = nNum;
                             utilItemParam.ShowComparNum = true;
                             utilItemParam.mAlwaysShowNum = true;
-                            if (InterItemDef.IsSpiritEquip(num))
+                            if (InterItemDef.IsSpiritEquip(itemId))
                             {
                                 InterItem mItem = new InterItem
                                 {
-                                    mTypeID = num,
+                                    mTypeID = itemId,
                                     mPurifyLevel = 0
                                 };
                                 utilItemParam.mItem = mItem;
@@ -1858,20 +1858,19 @@ public class BaoQiPanelView : CustomBehavior
                         int zipNum2;
                         if (int.TryParse(array4[0], out gID) && int.TryParse(array4[1], out zipNum2))
                         {
-                            int num2 = gID;
-                            int itemNum = InterItemDef.GetItemNum(num2);
+                            int itemNum = InterItemDef.GetItemNum(gID);
                             UtilItemParam utilItemParam2 = new UtilItemParam();
                             utilItemParam2.mParent = this.upStarCostItem3_grid.transform;
-                            utilItemParam2.mTypeID = num2;
+                            utilItemParam2.mTypeID = gID;
                             utilItemParam2.mZipNum = (long)zipNum2;
                             utilItemParam2.mComparNum = itemNum;
                             utilItemParam2.ShowComparNum = true;
                             utilItemParam2.mAlwaysShowNum = true;
-                            if (InterItemDef.IsSpiritEquip(num2))
+                            if (InterItemDef.IsSpiritEquip(gID))
                             {
                                 InterItem mItem2 = new InterItem
                                 {
-                                    mTypeID = num2,
+                                    mTypeID = gID,
                                     mPurifyLevel = 0
                                 };
                                 utilItemParam2.mItem = mItem2;
@@ -1976,20 +1975,19 @@ public class BaoQiPanelView : CustomBehavior
                         int zipNum;
                         if (int.TryParse(array[0], out gID) && int.TryParse(array[1], out zipNum))
                         {
-                            int num = gID;
-                            int itemNum = InterItemDef.GetItemNum(num);
+                            int itemNum = InterItemDef.GetItemNum(gID);
                             UtilItemParam utilItemParam = new UtilItemParam();
                             utilItemParam.mParent = this.upStarCostItem3_grid.transform;
-                            utilItemParam.mTypeID = num;
+                            utilItemParam.mTypeID = gID;
                             utilItemParam.mZipNum = (long)zipNum;
                             utilItemParam.mComparNum = itemNum;
                             utilItemParam.ShowComparNum = true;
                             utilItemParam.mAlwaysShowNum = true;
-                            if (InterItemDef.IsSpiritEquip(num))
+                            if (InterItemDef.IsSpiritEquip(gID))
                             {
                                 InterItem mItem = new InterItem
                                 {
-                                    mTypeID = num,
+                                    mTypeID = gID,
                                     mPurifyLevel = 0
                                 };
                                 utilItemParam.mItem = mItem;
@@ -2027,23 +2025,23 @@ public class BaoQiPanelView : CustomBehavior
             }
             for (int i = 0; i < this.fuLingItemIcons.Count; i++)
             {
-                int num = i + 1;
-                int num2 = this.GetPanelLogic().GetPosSpilitBeadResult(this.selectBqItemData, num);
+                int pos = i + 1;
+                int posResult = this.GetPanelLogic().GetPosSpilitBeadResult(this.selectBqItemData, pos);
                 // Slot state 1 shows both the red dot and the add button; state 2 shows only the
                 // red dot. Any other value leaves the slot as cleared by SettingPanelState_FuLing.
-                if (num2 == 1)
+                if (posResult == 1)
                 {
                     this.fuLingRps[i].gameObject.AFShow();
                     this.fuLingAddBtns[i].AFShow();
                 }
-                else if (num2 == 2)
+                else if (posResult == 2)
                 {
                     this.fuLingRps[i].gameObject.AFShow();
                 }
                 for (int j = 0; j < this.selectBqItemData.dataItem.tSpiritList.Count; j++)
                 {
                     TreasureWare.tspiritMosaic tspiritMosaic = this.selectBqItemData.dataItem.tSpiritList[j];
-                    if (tspiritMosaic.nPos == num)
+                    if (tspiritMosaic.nPos == pos)
                     {
                         if (tspiritMosaic.nItemId <= 0)
                         {
@@ -2053,22 +2051,22 @@ public class BaoQiPanelView : CustomBehavior
                         // If the slot holds the same bead as last time, the icon texture and the
                         // effect are not reloaded. Otherwise the logic records the new bead for
                         // that position.
-                        bool flag = this.GetPanelLogic().SpilitBeadIsSame(tspiritMosaic.nPos, tspiritMosaic.nItemId);
-                        this.LoadIconShow(itemdefDB._icon_id.ToString(), this.fuLingItemIcons[i], this.fuLingItemIconTexs[i], true, !flag);
-                        if (!flag)
+                        bool isSame = this.GetPanelLogic().SpilitBeadIsSame(tspiritMosaic.nPos, tspiritMosaic.nItemId);
+                        this.LoadIconShow(itemdefDB._icon_id.ToString(), this.fuLingItemIcons[i], this.fuLingItemIconTexs[i], true, !isSame);
+                        if (!isSame)
                         {
-                            this.GetPanelLogic().UpdatePosSpilitBeadData(num, tspiritMosaic.nItemId);
+                            this.GetPanelLogic().UpdatePosSpilitBeadData(pos, tspiritMosaic.nItemId);
                         }
                         // The quality shown is one more than the 0-based _quality. For example,
                         // quality 0 is passed as 1 to the number-to-character conversion.
-                        string text = Global.GetTip("BaoQiPanel_Tip_25", new object[]
+                        string qualityText = Global.GetTip("BaoQiPanel_Tip_25", new object[]
                         {
                             StringHelper.NumberToCharacter(itemdefDB._quality + 1)
                         });
-                        this.fuLingItemQualityLabs[i].text = text;
+                        this.fuLingItemQualityLabs[i].text = qualityText;
                         this.fuLingItemQualityBgs[i].AFShow();
                         this.fuLingItemQualityLabs[i].gameObject.AFShow();
-                        this.LoadBeadEffect(itemdefDB._client_effect, this.fuLingTrans[i], num, !flag);
+                        this.LoadBeadEffect(itemdefDB._client_effect, this.fuLingTrans[i], pos, !isSame);
                         break;
                     }
                 }
@@ -2199,12 +2197,12 @@ public class BaoQiPanelView : CustomBehavior
                         else
                         {
                             this.jianTou4_spr.gameObject.AFShow();
-                            int num3 = curSpilitQuality + 1;
-                            TreasureWareSuitDB treasureWareSuitDB2 = this.GetPanelLogic().GetTreasureWareSuitDB(this.selectBqItemData.nId * 10000 + num3 * 100 + beadSpiritCount);
-                            int curSpilitBeadNum2 = this.GetPanelLogic().GetCurSpilitBeadNum(this.selectBqItemData, num3);
+                            int nextQuality = curSpilitQuality + 1;
+                            TreasureWareSuitDB treasureWareSuitDB2 = this.GetPanelLogic().GetTreasureWareSuitDB(this.selectBqItemData.nId * 10000 + nextQuality * 100 + beadSpiritCount);
+                            int curSpilitBeadNum2 = this.GetPanelLogic().GetCurSpilitBeadNum(this.selectBqItemData, nextQuality);
                             this.attr4_1_lbl.text = Global.GetTip("BaoQiPanel_Tip_23", new object[]
                             {
-                                StringHelper.NumberToCharacter(num3 + 1),
+                                StringHelper.NumberToCharacter(nextQuality + 1),
                                 curSpilitBeadNum2,
                                 treasureWareSuitDB2._need_num
                             });
@@ -2263,11 +2261,11 @@ public class BaoQiPanelView : CustomBehavior
                 }
                 else
                 {
-                    int num;
-                    if (int.TryParse(param.ToString(), out num))
+                    int posId;
+                    if (int.TryParse(param.ToString(), out posId))
                     {
                         Dictionary<string, object> dictionary = new Dictionary<string, object>();
-                        dictionary.Add("PosId", num);
+                        dictionary.Add("PosId", posId);
                         dictionary.Add("Data", this.selectBqItemData);
                         UIManager.GetInstance().Open("bqselectlingzhupanel", dictionary, 1000, null, null, false, UIManager.UILayerType.Default);
                     }
@@ -2309,19 +2307,18 @@ public class BaoQiPanelView : CustomBehavior
                     int zipNum;
                     if (int.TryParse(array2[0], out gID) && int.TryParse(array2[1], out zipNum))
                     {
-                        int num = gID;
-                        int itemNum = InterItemDef.GetItemNum(num);
+                        int itemNum = InterItemDef.GetItemNum(gID);
                         UtilItemParam utilItemParam = new UtilItemParam();
                         utilItemParam.mParent = this.syntheticTrans[i];
-                        utilItemParam.mTypeID = num;
+                        utilItemParam.mTypeID = gID;
                         utilItemParam.mZipNum = (long)zipNum;
                         utilItemParam.freshNum = true;
                         utilItemParam.ShowNumInBag = true;
-                        if (InterItemDef.IsSpiritEquip(num))
+                        if (InterItemDef.IsSpiritEquip(gID))
                         {
                             InterItem mItem = new InterItem
                             {
-                                mTypeID = num,
+                                mTypeID = gID,
                                 mPurifyLevel = 0
                             };
                             utilItemParam.mItem = mItem;
@@ -2354,22 +2351,22 @@ public class BaoQiPanelView : CustomBehavior
                 ';'
             });
             int gID2;
-            int num2;
-            if (int.TryParse(array3[0], out gID2) && int.TryParse(array3[1], out num2))
+            int fee;
+            if (int.TryParse(array3[0], out gID2) && int.TryParse(array3[1], out fee))
             {
                 this.LoadIconShow(array3[0], this.costIcon_spr, this.costIcon_tex, false, true);
-                if (this.GetPanelLogic().MoneyIsEnough(gID2, num2))
+                if (this.GetPanelLogic().MoneyIsEnough(gID2, fee))
                 {
                     this.costNum_lbl.text = Global.GetTip("BaoQiPanel_Tip_32", new object[]
                     {
-                        num2
+                        fee
                     });
                 }
                 else
                 {
                     this.costNum_lbl.text = Global.GetTip("BaoQiPanel_Tip_33", new object[]
                     {
-                        num2
+                        fee
                     });
                 }
             }
@@ -2649,10 +2646,10 @@ public class BaoQiPanelView : CustomBehavior
             return;
         }
         this.PlaySound();
-        int num;
-        if (int.TryParse(go.name, out num) && num >= 131801 && num <= 131805)
+        int panelId;
+        if (int.TryParse(go.name, out panelId) && panelId >= 131801 && panelId <= 131805)
         {
-            BqPanelType bqPanelType = (BqPanelType)num;
+            BqPanelType bqPanelType = (BqPanelType)panelId;
             if (this.GetCurShowPanel != bqPanelType)
             {
                 this.GetPanelLogic().InitSaveData();
@@ -2663,7 +2660,7 @@ public class BaoQiPanelView : CustomBehavior
                 {
                     base.StopCoroutine(this.co);
                 }
-                this.GetCurShowPanel = (BqPanelType)num;
+                this.GetCurShowPanel = (BqPanelType)panelId;
                 this.MenuRefreshItemShow();
                 // Passing the id re-reads the item from the logic dictionary and redraws the whole
                 // panel for the new tab. This needs selectBqItemData to be set already.
