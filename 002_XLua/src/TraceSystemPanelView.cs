@@ -459,10 +459,10 @@ public class TraceSystemPanelView : CustomBehavior
 		}
 		// Only the slot whose position matches the changed item is redrawn, and the loop ends
 		// after that slot.
-		int num = dictionary["position"];
+		int position = dictionary["position"];
 		for (int i = 0; i < EquipUtil.traceEquipPos.Length; i++)
 		{
-			if (num != EquipUtil.traceEquipPos[i])
+			if (position != EquipUtil.traceEquipPos[i])
 			{
 				continue;
 			}
@@ -473,7 +473,7 @@ public class TraceSystemPanelView : CustomBehavior
 			GameObjectExpand.AFHide(equipBetterTagList[i]);
 			NGUITools.DestroyChildren(equipParentList[i]);
 			object _iObj = null;
-			if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(num, out _iObj))
+			if (Global.mInterClient.mMainCharacter.mItems.TryGetValue(position, out _iObj))
 			{
 				InterMsg.InterItem interItem = (InterMsg.InterItem)_iObj;
 				UtilItemParam utilItemParam = new UtilItemParam();
@@ -489,12 +489,12 @@ public class TraceSystemPanelView : CustomBehavior
 				{
 					break;
 				}
-				int num2 = itemdefDB._sub_type;
+				int subType = itemdefDB._sub_type;
 				int _phase = itemdefDB._phase;
-				int num3 = 0;
-				// A missing level leaves num3 at 0, so only items with need_param <= 0 can count
+				int traceLevel = 0;
+				// A missing level leaves traceLevel at 0, so only items with need_param <= 0 can count
 				// as better.
-				Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic.TryGetValue(401, out num3);
+				Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic.TryGetValue(401, out traceLevel);
 				{
 					foreach (InterMsg.InterItem value in Global.mInterClient.mMainCharacter.mItems.Values)
 					{
@@ -504,7 +504,7 @@ public class TraceSystemPanelView : CustomBehavior
 							// An item counts as better when it has the same sub type, the player's
 							// level meets its need_param, and its phase is strictly higher than
 							// the worn one.
-							if (itemdefDB2 != null && num2 == itemdefDB2._sub_type && itemdefDB2._need_param <= num3 && itemdefDB2._phase > _phase)
+							if (itemdefDB2 != null && subType == itemdefDB2._sub_type && itemdefDB2._need_param <= traceLevel && itemdefDB2._phase > _phase)
 							{
 								GameObjectExpand.AFShow(equipBetterTagList[i]);
 								break;
@@ -514,20 +514,20 @@ public class TraceSystemPanelView : CustomBehavior
 					break;
 				}
 			}
-			bool flag = false;
+			bool hasBagItem = false;
 			// Slot positions may be negative, while sub types are compared by absolute value.
-			int num4 = Mathf.Abs(EquipUtil.traceEquipPos[i]);
-			foreach (InterMsg.InterItem value2 in Global.mInterClient.mMainCharacter.mItems.Values)
+			int slotSubType = Mathf.Abs(EquipUtil.traceEquipPos[i]);
+			foreach (InterMsg.InterItem bagItem in Global.mInterClient.mMainCharacter.mItems.Values)
 			{
-				if (EquipUtil.IsInTraceEquipBag(value2.mPosition) && JsonDB.Get_itemdefDB(value2.mTypeID)._sub_type == num4)
+				if (EquipUtil.IsInTraceEquipBag(bagItem.mPosition) && JsonDB.Get_itemdefDB(bagItem.mTypeID)._sub_type == slotSubType)
 				{
 					GameObjectExpand.AFShow(equipAddList[i]);
 					GameObjectExpand.AFHide(equipLabList[i]);
-					flag = true;
+					hasBagItem = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!hasBagItem)
 			{
 				GameObjectExpand.AFShow(equipLabList[i]);
 				GameObjectExpand.AFHide(equipAddList[i]);
@@ -547,11 +547,11 @@ public class TraceSystemPanelView : CustomBehavior
 		if (InterClient.mItemDesp2.TryGetValue((int)breakItem.x, out value))
 		{
 			GameObjectExpand.AFShow(breakItem_transform.gameObject);
-			int num = (int)breakItem.y;
+			int needNum = (int)breakItem.y;
 			int itemNumInBag = InterMsg.InterItemDef.GetItemNumInBag((int)breakItem.x);
 			string empty = string.Empty;
-			empty = ((itemNumInBag < num) ? StringHelper.BuildString("[", "cc3634", "]") : StringHelper.BuildString("[", "43ba27", "]"));
-			breakItemName_label.text = StringHelper.BuildString(empty, value._DB._name, "(", itemNumInBag, "/", num, ")[-]");
+			empty = ((itemNumInBag < needNum) ? StringHelper.BuildString("[", "cc3634", "]") : StringHelper.BuildString("[", "43ba27", "]"));
+			breakItemName_label.text = StringHelper.BuildString(empty, value._DB._name, "(", itemNumInBag, "/", needNum, ")[-]");
 			if (breakItemData == null)
 			{
 				breakItemData = Global.AddWidget<PubItemView>(breakItem_transform, bagItem_prefab);
@@ -584,33 +584,33 @@ public class TraceSystemPanelView : CustomBehavior
 	/// </summary>
 	private void FRESH_RED_POINT(object param = null)
 	{
-		bool flag;
+		bool hasRedPoint;
 		try
 		{
 			switch (mType)
 			{
 			default:
-				flag = false;
+				hasRedPoint = false;
 				break;
 			case "1234":
-				flag = RedPointTipsData.HasRedPoint(10372) || RedPointTipsData.HasRedPoint(10373);
+				hasRedPoint = RedPointTipsData.HasRedPoint(10372) || RedPointTipsData.HasRedPoint(10373);
 				break;
 			case "1235":
-				flag = RedPointTipsData.HasRedPoint(10382) || RedPointTipsData.HasRedPoint(10383);
+				hasRedPoint = RedPointTipsData.HasRedPoint(10382) || RedPointTipsData.HasRedPoint(10383);
 				break;
 			case "1040":
-				flag = RedPointTipsData.HasRedPoint(10402) || RedPointTipsData.HasRedPoint(10403);
+				hasRedPoint = RedPointTipsData.HasRedPoint(10402) || RedPointTipsData.HasRedPoint(10403);
 				break;
 			case "1039":
-				flag = RedPointTipsData.HasRedPoint(10392) || RedPointTipsData.HasRedPoint(10393);
+				hasRedPoint = RedPointTipsData.HasRedPoint(10392) || RedPointTipsData.HasRedPoint(10393);
 				break;
 			case "1146":
-				flag = RedPointTipsData.HasRedPoint(11462) || RedPointTipsData.HasRedPoint(11463);
+				hasRedPoint = RedPointTipsData.HasRedPoint(11462) || RedPointTipsData.HasRedPoint(11463);
 				break;
 			}
-			if (YellowTips[0].gameObject.activeSelf != flag)
+			if (YellowTips[0].gameObject.activeSelf != hasRedPoint)
 			{
-				YellowTips[0].gameObject.SetActive(flag);
+				YellowTips[0].gameObject.SetActive(hasRedPoint);
 			}
 			if (RedPointTipsData.HasRedPoint(1250) || RedPointTipsData.HasRedPoint(1251) || RedPointTipsData.HasRedPoint(1252))
 			{
@@ -876,18 +876,18 @@ public class TraceSystemPanelView : CustomBehavior
 		{
 			return;
 		}
-		int num = 0;
-		Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic.TryGetValue(401, out num);
-		foreach (InterMsg.InterItem value2 in Global.mInterClient.mMainCharacter.mItems.Values)
+		int traceLevel = 0;
+		Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic.TryGetValue(401, out traceLevel);
+		foreach (InterMsg.InterItem bagItem in Global.mInterClient.mMainCharacter.mItems.Values)
 		{
-			if (!EquipUtil.IsInTraceEquipBag(value2.mPosition))
+			if (!EquipUtil.IsInTraceEquipBag(bagItem.mPosition))
 			{
 				continue;
 			}
-			itemdefDB itemdefDB2 = JsonDB.Get_itemdefDB(value2.mTypeID);
+			itemdefDB itemdefDB2 = JsonDB.Get_itemdefDB(bagItem.mTypeID);
 			// The first bag item that beats a worn phase marks that slot, then drops the sub type
 			// so it is marked only once.
-			if (dictionary2.ContainsKey(itemdefDB2._sub_type) && itemdefDB2._need_param <= num)
+			if (dictionary2.ContainsKey(itemdefDB2._sub_type) && itemdefDB2._need_param <= traceLevel)
 			{
 				foreach (KeyValuePair<int, int> item in dictionary2[itemdefDB2._sub_type])
 				{
@@ -903,11 +903,11 @@ public class TraceSystemPanelView : CustomBehavior
 					}
 				}
 			}
-			else if (dictionary.ContainsKey(itemdefDB2._sub_type) && itemdefDB2._need_param <= num)
+			else if (dictionary.ContainsKey(itemdefDB2._sub_type) && itemdefDB2._need_param <= traceLevel)
 			{
-				int num2 = dictionary[itemdefDB2._sub_type];
-				GameObjectExpand.AFShow(equipAddList[num2]);
-				GameObjectExpand.AFHide(equipLabList[num2]);
+				int slotIndex = dictionary[itemdefDB2._sub_type];
+				GameObjectExpand.AFShow(equipAddList[slotIndex]);
+				GameObjectExpand.AFHide(equipLabList[slotIndex]);
 				dictionary.Remove(itemdefDB2._sub_type);
 			}
 			// Stops scanning the bag once every slot is settled.
@@ -921,10 +921,10 @@ public class TraceSystemPanelView : CustomBehavior
 			return;
 		}
 		// Empty slots with no usable bag item show the text label instead of the add icon.
-		foreach (int value3 in dictionary.Values)
+		foreach (int slotIndex in dictionary.Values)
 		{
-			GameObjectExpand.AFShow(equipLabList[value3]);
-			GameObjectExpand.AFHide(equipAddList[value3]);
+			GameObjectExpand.AFShow(equipLabList[slotIndex]);
+			GameObjectExpand.AFHide(equipAddList[slotIndex]);
 		}
 	}
 
@@ -1008,9 +1008,9 @@ public class TraceSystemPanelView : CustomBehavior
 		if (itemNumInBag >= 50)
 		{
 			// The key stores the DayOfYear of the last "don't remind" choice, or -1 when unset.
-			int num = PlayerPrefs.GetInt("TraceSystemBreakTip", -1);
+			int lastDay = PlayerPrefs.GetInt("TraceSystemBreakTip", -1);
 			DateTime now = DateTime.Now;
-			if (num == now.DayOfYear)
+			if (lastDay == now.DayOfYear)
 			{
 				Global.mInterClient.LuaMsg("step", 109, "0");
 				return;
@@ -1126,7 +1126,7 @@ public class TraceSystemPanelView : CustomBehavior
 				}
 				if (msg.nDressFashion != nDressFashion || msg.nOpenType == 3)
 				{
-					string text = "";
+					string systemName = "";
 					curModelId = 0;
 					curIndex = 0;
 					// nDressFashion 0 shows the base form from def. Any other value is a fashion
@@ -1135,7 +1135,7 @@ public class TraceSystemPanelView : CustomBehavior
 					{
 						if (def != null)
 						{
-							text = def.name;
+							systemName = def.name;
 							curModelId = def.avata;
 						}
 					}
@@ -1144,11 +1144,11 @@ public class TraceSystemPanelView : CustomBehavior
 						fashionsystemDB fashionsystemDB = JsonDB.Get_fashionsystemDB(msg.nDressFashion);
 						if (fashionsystemDB != null)
 						{
-							text = fashionsystemDB._name;
+							systemName = fashionsystemDB._name;
 							curModelId = fashionsystemDB._avata;
 						}
 					}
-					mName.text = text;
+					mName.text = systemName;
 					ShowModel(curModelId);
 					mLevel.text = def.grade + Global.GetTip("p_10181");
 				}
@@ -1203,28 +1203,28 @@ public class TraceSystemPanelView : CustomBehavior
 					// Fill is windowparam[2]/windowparam[3], clamped to [0.001, 1]. For example,
 					// 30/120 gives 0.25, and a maximum of 0 gives 0.001. The small floor keeps the
 					// scale from being zero.
-					float num = 0.001f;
+					float progress = 0.001f;
 					if (msg.windowparam[3] != 0)
 					{
-						num = (float)msg.windowparam[2] / (float)msg.windowparam[3];
-						if (num < 0.001f)
+						progress = (float)msg.windowparam[2] / (float)msg.windowparam[3];
+						if (progress < 0.001f)
 						{
-							num = 0.001f;
+							progress = 0.001f;
 						}
-						else if (num > 1f)
+						else if (progress > 1f)
 						{
-							num = 1f;
+							progress = 1f;
 						}
 					}
 					if (msg.nOpenType == 0)
 					{
-						mBar.localScale = new Vector3(num, 1f, 1f);
+						mBar.localScale = new Vector3(progress, 1f, 1f);
 						mLevel.text = def.grade + Global.GetTip("p_10181");
 						GameObjectExpand.AFHide(BarEffect);
 					}
 					else
 					{
-						BarAnim(num, msg.nOpenType == 2 || msg.nOpenType == 3);
+						BarAnim(progress, msg.nOpenType == 2 || msg.nOpenType == 3);
 						GameObjectExpand.AFShow(BarEffect);
 					}
 					// A full bar lights the next star before the server advances it.
@@ -1278,10 +1278,10 @@ public class TraceSystemPanelView : CustomBehavior
 			if (array2.Length == 3)
 			{
 				int key = StringExpand.AFToInt(array2[0]);
-				int value2 = StringExpand.AFToInt(array2[1]);
+				int count = StringExpand.AFToInt(array2[1]);
 				if (InterMsg.InterItemDef.GetItemNumInBag(key) > 0)
 				{
-					upOneLeveItemDic.Add(key, value2);
+					upOneLeveItemDic.Add(key, count);
 				}
 			}
 		}
@@ -1289,18 +1289,18 @@ public class TraceSystemPanelView : CustomBehavior
 		{
 			return;
 		}
-		int num = -1;
+		int minCount = -1;
 		foreach (KeyValuePair<int, int> item in upOneLeveItemDic)
 		{
 			if (upOneLevelItemID == 0)
 			{
 				upOneLevelItemID = item.Key;
-				num = item.Value;
+				minCount = item.Value;
 			}
-			else if (num > item.Value)
+			else if (minCount > item.Value)
 			{
 				upOneLevelItemID = item.Key;
-				num = item.Value;
+				minCount = item.Value;
 			}
 		}
 		int itemNumInBag = InterMsg.InterItemDef.GetItemNumInBag(upOneLevelItemID);
@@ -1405,15 +1405,15 @@ public class TraceSystemPanelView : CustomBehavior
 		{
 			empty = StringHelper.BuildString("[", ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.red_light_4), "]");
 		}
-		string text = StringHelper.BuildString(currentLayerNum, "/", breakLayerNum);
-		string value = Global.GetTip("ID_FAZHEN_BREAK_INFO", breakLayerNum, text);
+		string layerText = StringHelper.BuildString(currentLayerNum, "/", breakLayerNum);
+		string value = Global.GetTip("ID_FAZHEN_BREAK_INFO", breakLayerNum, layerText);
 		breakCondition_label.text = StringHelper.BuildString(empty, "1.", value, "[-]");
 		Vector2 breakItem = ModelManager.Instance.Get<LogicLibrary.FaZhenSystemLogic>().GetBreakItem(mTypeID);
-		if (InterClient.mItemDesp2.TryGetValue((int)breakItem.x, out var value2))
+		if (InterClient.mItemDesp2.TryGetValue((int)breakItem.x, out var itemDesp))
 		{
-			int num = (int)breakItem.y;
+			int needNum = (int)breakItem.y;
 			int itemNumInBag = InterMsg.InterItemDef.GetItemNumInBag((int)breakItem.x);
-			if (itemNumInBag >= num)
+			if (itemNumInBag >= needNum)
 			{
 				empty = StringHelper.BuildString("[", ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.green_lihgt_6), "]");
 			}
@@ -1422,7 +1422,7 @@ public class TraceSystemPanelView : CustomBehavior
 				empty = StringHelper.BuildString("[", ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.red_light_4), "]");
 			}
 			GameObjectExpand.AFShow(breakCondition2_label.gameObject);
-			breakCondition2_label.text = StringHelper.BuildString(empty, "2.", value2._DB._name, "(", itemNumInBag, "/", num, ")[-]");
+			breakCondition2_label.text = StringHelper.BuildString(empty, "2.", itemDesp._DB._name, "(", itemNumInBag, "/", needNum, ")[-]");
 		}
 		else
 		{
@@ -1724,19 +1724,19 @@ public class TraceSystemPanelView : CustomBehavior
 		List<int> list = new List<int>(matt1.attributecolumn.Keys);
 		for (int i = 0; i < list.Count; i++)
 		{
-			int value2 = 0;
-			matt1.attributecolumn.TryGetValue(list[i], out value2);
-			int value3 = 0;
-			matt2.attributecolumn.TryGetValue(list[i], out value3);
+			int curValue = 0;
+			matt1.attributecolumn.TryGetValue(list[i], out curValue);
+			int nextValue = 0;
+			matt2.attributecolumn.TryGetValue(list[i], out nextValue);
 			// Shows only gains. A lower next value is shown as 0.
-			int num = value3 - value2;
-			if (num < 0)
+			int gain = nextValue - curValue;
+			if (gain < 0)
 			{
-				num = 0;
+				gain = 0;
 			}
 			if (i < attrObjList.Count)
 			{
-				attrObjList[i].transform.GetComponent<FaZhenRightAttrView>().SettingAttrName2(Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(list[i], num)));
+				attrObjList[i].transform.GetComponent<FaZhenRightAttrView>().SettingAttrName2(Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(list[i], gain)));
 			}
 		}
 	}
@@ -1893,9 +1893,9 @@ public class TraceSystemPanelView : CustomBehavior
 	/// </summary>
 	private void SetUseButton()
 	{
-		bool flag = showingTypeid / 100 <= mTypeID / 100;
-		Global.SetGrey(UseButtonBG, !flag);
-		((Component)((Component)UseButtonBG).transform.parent).GetComponent<BoxCollider>().enabled = flag;
+		bool canUse = showingTypeid / 100 <= mTypeID / 100;
+		Global.SetGrey(UseButtonBG, !canUse);
+		((Component)((Component)UseButtonBG).transform.parent).GetComponent<BoxCollider>().enabled = canUse;
 	}
 
 	private void InitDefault()
@@ -1998,12 +1998,12 @@ public class TraceSystemPanelView : CustomBehavior
 	{
 		if (!(go == null) && !(go.transform.parent == null))
 		{
-			int num = StringExpand.AFToInt(go.transform.parent.name);
-			if (num >= EquipUtil.traceEquipPos.Length)
+			int slotIndex = StringExpand.AFToInt(go.transform.parent.name);
+			if (slotIndex >= EquipUtil.traceEquipPos.Length)
 			{
 				return;
 			}
-			int num2 = Mathf.Abs(EquipUtil.traceEquipPos[num]);
+			int subType = Mathf.Abs(EquipUtil.traceEquipPos[slotIndex]);
 			InterMsg.InterItem interItem = null;
 			foreach (InterMsg.InterItem value in Global.mInterClient.mMainCharacter.mItems.Values)
 			{
@@ -2012,7 +2012,7 @@ public class TraceSystemPanelView : CustomBehavior
 					continue;
 				}
 				itemdefDB itemdefDB = JsonDB.Get_itemdefDB(value.mTypeID);
-				if (itemdefDB != null && itemdefDB._need_param <= def.grade && itemdefDB._sub_type == num2)
+				if (itemdefDB != null && itemdefDB._need_param <= def.grade && itemdefDB._sub_type == subType)
 				{
 					if (interItem == null)
 					{
