@@ -265,14 +265,14 @@ namespace LogicLibrary
             }
             if (param.Length > 3)
             {
-                int num = 0;
+                int decomType = 0;
                 // Every argument from index 3 onward is added to nDecomType, so any number of
                 // decompose levels can be passed.
                 for (int i = 3; i < param.Length; i++)
                 {
-                    if (int.TryParse(param[i].ToString(), out num))//nDecomType
+                    if (int.TryParse(param[i].ToString(), out decomType))//nDecomType
                     {
-                        data.nDecomType.Add(num);
+                        data.nDecomType.Add(decomType);
                     }
                 }
             }
@@ -571,13 +571,13 @@ namespace LogicLibrary
         /// </summary>
         public bool BaGuaIsHaveItem(int guaPos)
         {
-            bool flag = false;
+            bool result = false;
             var itemDic = GetBaGuaItemDataDic();
             if (itemDic.ContainsKey(guaPos))
             {
-                flag = true;
+                result = true;
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 获取卦象物品数据详情
@@ -618,10 +618,10 @@ namespace LogicLibrary
                             {
                                 if (svList[m].subKey == 1)//战斗力
                                 {
-                                    int num = 0;
-                                    if (int.TryParse(svList[m].value, out num))
+                                    int ce = 0;
+                                    if (int.TryParse(svList[m].value, out ce))
                                     {
-                                        itemData.nCe = num;
+                                        itemData.nCe = ce;
                                     }
                                     break;
                                 }
@@ -657,11 +657,11 @@ namespace LogicLibrary
                             var paramKeyValue = itemData.extraData.paramInfoList[j].kvList[m];
                             if (paramKeyValue.subKey != 101 && paramKeyValue.subKey != 102)//101秘藏  102上古
                             {
-                                int num = 0;
-                                if (int.TryParse(paramKeyValue.value, out num))
+                                int guaId = 0;
+                                if (int.TryParse(paramKeyValue.value, out guaId))
                                 {
                                     itemData.nStar1++;//只要参与升级的只显示白色的星星===第一颗不点亮
-                                    itemData.haveGuaIds.Add(num);
+                                    itemData.haveGuaIds.Add(guaId);
                                 }
                             }
                         }
@@ -740,10 +740,10 @@ namespace LogicLibrary
                             {
                                 if (svList[m].subKey == 1)//战斗力
                                 {
-                                    int num = 0;
-                                    if (int.TryParse(svList[m].value, out num))
+                                    int ce = 0;
+                                    if (int.TryParse(svList[m].value, out ce))
                                     {
-                                        itemData.nCe = num;
+                                        itemData.nCe = ce;
                                     }
                                     break;
                                 }
@@ -756,8 +756,8 @@ namespace LogicLibrary
                                 var paramKeyValue = itemData.extraData.paramInfoList[j].kvList[m];
                                 if (paramKeyValue.subKey != 101 && paramKeyValue.subKey != 102)//101秘藏  102上古
                                 {
-                                    int num = 0;
-                                    if (int.TryParse(paramKeyValue.value, out num))
+                                    int parsedValue = 0;
+                                    if (int.TryParse(paramKeyValue.value, out parsedValue))
                                     {
                                         itemData.nStar1++;
                                     }
@@ -840,10 +840,10 @@ namespace LogicLibrary
                             {
                                 if (svList[m].subKey == 1)//战斗力
                                 {
-                                    int num = 0;
-                                    if (int.TryParse(svList[m].value, out num))
+                                    int ce = 0;
+                                    if (int.TryParse(svList[m].value, out ce))
                                     {
-                                        itemData.nCe = num;
+                                        itemData.nCe = ce;
                                     }
                                     break;
                                 }
@@ -856,8 +856,8 @@ namespace LogicLibrary
                                 var paramKeyValue = itemData.extraData.paramInfoList[j].kvList[m];
                                 if (paramKeyValue.subKey != 101 && paramKeyValue.subKey != 102)//101秘藏  102上古
                                 {
-                                    int num = 0;
-                                    if (int.TryParse(paramKeyValue.value, out num))
+                                    int parsedValue = 0;
+                                    if (int.TryParse(paramKeyValue.value, out parsedValue))
                                     {
                                         itemData.nStar1++;
                                     }
@@ -965,7 +965,7 @@ namespace LogicLibrary
         /// </summary>
         public bool GuaIsCanActive(ShenBingLianLingItemData dataItem = null)
         {
-            bool flag = false;
+            bool result = false;
             if (dataItem != null)
             {
                 int guaNum = 0;
@@ -992,16 +992,16 @@ namespace LogicLibrary
                     }
                 }
                 // The talisman can be placed if any bag talisman has a matching _type.
-                flag = GuaItemIsCanActive(guaNum);
+                result = GuaItemIsCanActive(guaNum);
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 判断该灵符是否可以激活
         /// </summary>
         public bool GuaIsActive(ShenBingLianLingItemData dataItem = null)
         {
-            bool flag = false;
+            bool result = false;
             if (dataItem != null)
             {
                 int guaNum = 0;
@@ -1026,9 +1026,9 @@ namespace LogicLibrary
                     }
                 }
                 // This compares against the talisman's own type from the spirit-symbol table.
-                flag = GuaItemIsGetToCondition(guaNum, dataItem.dataItem.mTypeID);
+                result = GuaItemIsGetToCondition(guaNum, dataItem.dataItem.mTypeID);
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 判断当前灵符是否可以激活改卦位
@@ -1037,15 +1037,15 @@ namespace LogicLibrary
         /// </summary>
         public bool GuaItemIsGetToCondition(int wearFuTypeId = 0, int typeId = 0)
         {
-            bool flag = false;
+            bool result = false;
             var dbData = GetSymbolDB(typeId);
             if (dbData != null)
             {
                 MyDebugLog("wearFuTypeId-->" + wearFuTypeId);
                 // A missing symbol row for typeId gives false.
-                flag = wearFuTypeId == dbData._type;//与符类型一致
+                result = wearFuTypeId == dbData._type;//与符类型一致
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 获取当前卦位卦象数量
@@ -1217,16 +1217,16 @@ namespace LogicLibrary
         /// </summary>
         public bool GetSuitAttributeIsMaxLv(int suitAttributeLv = 0)
         {
-            bool flag = false;
+            bool result = false;
             godWeapon_refineSpiritDB db = GetRefineSpirit_PublicDB(1);
             if (db != null)
             {
                 var strArry = db._attrActiveLimtNum.Split('|');//达到以下条件激活对应属性=(0-条件数量)
                 // The last tier index is Length-1. Any level at or beyond it counts as maxed,
                 // including the -1 returned for no tier only when the config holds a single tier.
-                flag = suitAttributeLv >= strArry.Length - 1;
+                result = suitAttributeLv >= strArry.Length - 1;
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 获取卦阵激活属性加成字符串
@@ -1294,7 +1294,7 @@ namespace LogicLibrary
         /// </summary>
         public bool LingFuAttributeIsActive(int pos)
         {
-            bool flag = false;
+            bool result = false;
             if (GetLianLingItemData(pos) != null)
             {
                 var guaNum = GetGuaNum(pos);
@@ -1305,21 +1305,21 @@ namespace LogicLibrary
                 // configured threshold.
                 if (!string.IsNullOrEmpty(str) && str.Split('|').Length >= 2)
                 {
-                    flag = true;
+                    result = true;
                 }
             }
             else
             {
                 MyDebugLog("data为空==pos-->" + pos);
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 判断*卦*位是否可以激活——当前卦位是否可以激活，只要其中一个可以激活则为true
         /// </summary>
         public bool GuaItemIsCanActive(int wearFuTypeId = 0)
         {
-            bool flag = false;
+            bool result = false;
             var lianLingData = new List<ShenBingLianLingItemData>(GetLianLingItemDataDic().Values);
             for (var j = 0; j < lianLingData.Count; j++)
             {
@@ -1331,20 +1331,20 @@ namespace LogicLibrary
                     {
                         if (wearFuTypeId == symbolDB._type)
                         {
-                            flag = true;
+                            result = true;
                             break;
                         }
                     }
                 }
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 主界面neiwen卦阵item红点显示
         /// </summary>
         public bool MainPanelMiddleItemRpState(ShenBingLianLingItemData guaData = null, int guaPosId = 1)
         {
-            bool flag = false;
+            bool result = false;
             if (guaData == null)//空  此时为===》八卦阵和灵符界面进入的
             {
                 //灵符背包是否有灵符
@@ -1361,13 +1361,13 @@ namespace LogicLibrary
                         // that slot. A non-null guaData always returns false.
                         if (symbolDB != null && symbolDB._array_id == guaPos)
                         {
-                            flag = true;
+                            result = true;
                             break;
                         }
                     }
                 }
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 卦象升级升阶红点显示状态
@@ -1381,7 +1381,7 @@ namespace LogicLibrary
         /// </summary>
         public bool MainGoToGuaUpLvPanelBtnRpState()
         {
-            var flag = false;
+            var result = false;
             for (int i = 0; i < GetGuaZhengData.Count; i++)
             {
                 var dataItem = GetGwUpPanelItemData(GetGuaZhengData[i].nId);
@@ -1389,12 +1389,12 @@ namespace LogicLibrary
                 {
                     // The dot is on when any activated slot can either level up or step up its
                     // exp.
-                    flag = GuaItemIsCanUpLevel(dataItem) || GuaItemIsCanUpExp(dataItem);
+                    result = GuaItemIsCanUpLevel(dataItem) || GuaItemIsCanUpExp(dataItem);
                     if (!GetGuaZhengData[i].bActiveGodWeapon)
                     {
-                        flag = false;
+                        result = false;
                     }
-                    if (flag)
+                    if (result)
                     {
                         break;
                     }
@@ -1403,16 +1403,16 @@ namespace LogicLibrary
             // No dot is shown unless at least one slot is both open by player level and activated.
             if (!GuaIsHaveGetToActiveOpenCondition())
             {
-                flag = false;
+                result = false;
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 卦位是否满足升级条件
         /// </summary>
         public bool GuaItemIsCanUpLevel(ShenBingGwUpPanelItemData guaData = null)
         {
-            bool flag = false;
+            bool result = false;
             if (guaData != null)
             {
                 // The gossip-array table is keyed by slot id times 1000 plus level, so slot 3 at
@@ -1434,14 +1434,14 @@ namespace LogicLibrary
                         int condition2;
                         if (int.TryParse(numStrArray[0], out type) && int.TryParse(numStrArray[1], out condition2))
                         {
-                            int num1 = 0;
+                            int exp = 0;
                             if (i < guaData.data.expList.Count)
                             {
-                                num1 = guaData.data.expList[i].nExp;
+                                exp = guaData.data.expList[i].nExp;
                             }
                             // Every exp requirement must be met before the material cost is
                             // checked. The first shortfall stops the loop.
-                            if (isCan && num1 < condition2)
+                            if (isCan && exp < condition2)
                             {
                                 isCan = false;
                                 break;
@@ -1467,15 +1467,15 @@ namespace LogicLibrary
                                 int condition;
                                 if (int.TryParse(guaStrCost[0], out type) && int.TryParse(guaStrCost[1], out condition))
                                 {
-                                    int num;
-                                    if (Global.mInterClient.CurrencyNumDic.TryGetValue(type, out num))
+                                    int ownedNum;
+                                    if (Global.mInterClient.CurrencyNumDic.TryGetValue(type, out ownedNum))
                                     {
                                     }
                                     else
                                     {
-                                        num = ItemUtil.CountItemNumber(type);
+                                        ownedNum = ItemUtil.CountItemNumber(type);
                                     }
-                                    flag = num >= condition;
+                                    result = ownedNum >= condition;
                                 }
                             }
                         }
@@ -1485,17 +1485,17 @@ namespace LogicLibrary
                 // whatever the checks above concluded.
                 if (!guaData.data.bActiveGodWeapon)
                 {
-                    flag = false;
+                    result = false;
                 }
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 卦位升阶红点
         /// </summary>
         public bool GuaItemIsCanUpExp(ShenBingGwUpPanelItemData guaData = null)
         {
-            bool flag = false;
+            bool result = false;
             if (guaData != null)
             {
                 var godweaponGossipArray = GetGossipArrayDB(guaData.guaItemId * 1000 + guaData.data.nLevel);
@@ -1515,10 +1515,10 @@ namespace LogicLibrary
                             int condition2;
                             if (int.TryParse(numStrArray[0], out type) && int.TryParse(numStrArray[1], out condition2))
                             {
-                                int num1 = 0;
+                                int exp = 0;
                                 if (i < guaData.data.expList.Count)
                                 {
-                                    num1 = guaData.data.expList[i].nExp;
+                                    exp = guaData.data.expList[i].nExp;
                                 }
                                 // Exp type 100 is pooled into the sun (yang) shortfall, and any
                                 // other type goes into the shade (yin) shortfall. Each pool is
@@ -1526,16 +1526,16 @@ namespace LogicLibrary
                                 // can supply.
                                 if (type == 100)
                                 {
-                                    if (num1 < condition2)
+                                    if (exp < condition2)
                                     {
-                                        allCost = allCost + (condition2 - num1);
+                                        allCost = allCost + (condition2 - exp);
                                     }
                                 }
                                 else
                                 {
-                                    if (num1 < condition2)
+                                    if (exp < condition2)
                                     {
-                                        allCost1 = allCost1 + (condition2 - num1);
+                                        allCost1 = allCost1 + (condition2 - exp);
                                     }
                                 }
                             }
@@ -1554,10 +1554,10 @@ namespace LogicLibrary
                                 int condition;
                                 if (int.TryParse(numStrArray[0], out type) && int.TryParse(numStrArray[1], out condition))
                                 {
-                                    int num1 = InterItemDef.GetItemNumInBag(type);
-                                    if (num1 > 0)
+                                    int bagNum = InterItemDef.GetItemNumInBag(type);
+                                    if (bagNum > 0)
                                     {
-                                        currentCost = currentCost + (num1 * condition);
+                                        currentCost = currentCost + (bagNum * condition);
                                     }
                                 }
                             }
@@ -1573,10 +1573,10 @@ namespace LogicLibrary
                                 int condition;
                                 if (int.TryParse(numStrArray[0], out type) && int.TryParse(numStrArray[1], out condition))
                                 {
-                                    int num1 = InterItemDef.GetItemNumInBag(type);
-                                    if (num1 > 0)
+                                    int bagNum = InterItemDef.GetItemNumInBag(type);
+                                    if (bagNum > 0)
                                     {
-                                        currentCost1 = currentCost1 + (num1 * condition);
+                                        currentCost1 = currentCost1 + (bagNum * condition);
                                     }
                                 }
                             }
@@ -1584,43 +1584,43 @@ namespace LogicLibrary
                         // Each pool with a shortfall must be fully covered by its pills. If
                         // neither pool has a shortfall, there is nothing to fill by pills and the
                         // dot stays off.
-                        flag = true;
+                        result = true;
                         if (allCost > 0)
                         {
-                            flag = (flag && (currentCost >= allCost && allCost > 0));
+                            result = (result && (currentCost >= allCost && allCost > 0));
                         }
                         if (allCost1 > 0)
                         {
-                            flag = (flag && (currentCost1 >= allCost1 && allCost1 > 0));
+                            result = (result && (currentCost1 >= allCost1 && allCost1 > 0));
                         }
                         if (allCost <= 0 && allCost1 <= 0)
                         {
-                            flag = false;
+                            result = false;
                         }
                         // This computes the same key as guaItemId*1000 + (nLevel+1). No next-level
                         // row means the slot is at its cap, so no dot is shown.
                         var nextGuaDB = GetGossipArrayDB(guaData.guaItemId * 1000 + guaData.data.nLevel + 1);
                         if (nextGuaDB == null)
                         {
-                            flag = false;
+                            result = false;
                         }
                     }
                 }
                 else
                 {
-                    flag = false;
+                    result = false;
                 }
                 if (!guaData.data.bActiveGodWeapon)
                 {
-                    flag = false;
+                    result = false;
                 }
             }
             else
             {
-                flag = false;
+                result = false;
                 MyDebugLog("222=卦位升级红点-->");
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 卦象是否全部满足开放条件
@@ -1676,15 +1676,15 @@ namespace LogicLibrary
         {
             // With no slot data this returns 999, so callers comparing levels see a value above
             // any real level.
-            int num = 999;
+            int minLevel = 999;
             for (int i = 0; i < GetGuaZhengData.Count; i++)
             {
-                if (GetGuaZhengData[i].nLevel < num)
+                if (GetGuaZhengData[i].nLevel < minLevel)
                 {
-                    num = GetGuaZhengData[i].nLevel;
+                    minLevel = GetGuaZhengData[i].nLevel;
                 }
             }
-            return num;
+            return minLevel;
         }
         /// <summary>
         /// 获取卦位《DB》id
@@ -1753,14 +1753,14 @@ namespace LogicLibrary
             string[] strArry = GetRefineSpirit_PublicDB(1)._guaItemId.Split(';');
             for (var i = 0; i < strArry.Length; i++)
             {
-                int num;
-                if (int.TryParse(strArry[i], out num))
+                int candidatePos;
+                if (int.TryParse(strArry[i], out candidatePos))
                 {
-                    if (!GetBaGuaItemDataDic().ContainsKey(num))
+                    if (!GetBaGuaItemDataDic().ContainsKey(candidatePos))
                     {
-                        if (ConfirmWearPosition(num, showTips))
+                        if (ConfirmWearPosition(candidatePos, showTips))
                         {
-                            position = num;
+                            position = candidatePos;
                             break;
                         }
                     }
@@ -1773,12 +1773,12 @@ namespace LogicLibrary
         /// </summary>
         public bool ConfirmWearPosition(int pos = 0, bool showTips = false)
         {
-            bool flag = false;
+            bool result = false;
             if (!GetBaGuaItemDataDic().ContainsKey(pos))
             {
-                flag = true;
+                result = true;
             }
-            if (!flag)
+            if (!result)
             {
                 if (showTips)
                 {
@@ -1786,7 +1786,7 @@ namespace LogicLibrary
                     Global.Alert(Global.GetTip("WingLianLing_Tip_21"));
                 }
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// 刷新卦象数据
@@ -1951,8 +1951,8 @@ namespace LogicLibrary
                                 var svKeyValue = notExtraItem[m];
                                 if (svKeyValue.subKey == occItem)
                                 {
-                                    int num;
-                                    if (int.TryParse(svKeyValue.value, out num))
+                                    int parsedValue;
+                                    if (int.TryParse(svKeyValue.value, out parsedValue))
                                     {
                                         break;
                                     }
