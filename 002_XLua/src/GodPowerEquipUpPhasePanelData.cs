@@ -556,7 +556,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
     /// </summary>
     private void ShowStrengthenData(int pos)
     {
-        bool flag = false;
+        bool phaseReached = false;
         // Reset first, so any early exit leaves the strengthen button unaffordable.
         this.strEnoughMatNum = false;
         if (Global.mInterClient.mMainCharacter.mItems.ContainsKey(pos))
@@ -584,7 +584,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                     if (this.godPowerEquipLogic.godPowerEquipData != null)
                     {
                         // A slot with no entry in the server's strengthen list counts as level 0.
-                        int num = 0;
+                        int level = 0;
                         for (int i = 0; i < this.godPowerEquipLogic.godPowerEquipData.Strengthenlist.Count; i++)
                         {
                             GodPowerEquip.StrengthenNode strengthenNode = this.godPowerEquipLogic.godPowerEquipData.Strengthenlist[i];
@@ -592,19 +592,19 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                             {
                                 if (strengthenNode.nPos == this.lastSelectLeftItem.Position)
                                 {
-                                    num = strengthenNode.nLevel;
+                                    level = strengthenNode.nLevel;
                                     break;
                                 }
                             }
                         }
                         this.strengthenLv_lbl.text = Global.GetTip("P&G_P_E_U_P_P&15", new object[]
                         {
-                            num
+                            level
                         });
                         // Two rows are compared: the current level and the next one. With no next
                         // row the slot is treated as max level.
-                        GodPowerEquipStrengthenDB strengthenDB = this.GetStrengthenDB(this.curSystemID, this.lastSelectLeftItem.PartPos, num);
-                        GodPowerEquipStrengthenDB strengthenDB2 = this.GetStrengthenDB(this.curSystemID, this.lastSelectLeftItem.PartPos, num + 1);
+                        GodPowerEquipStrengthenDB strengthenDB = this.GetStrengthenDB(this.curSystemID, this.lastSelectLeftItem.PartPos, level);
+                        GodPowerEquipStrengthenDB strengthenDB2 = this.GetStrengthenDB(this.curSystemID, this.lastSelectLeftItem.PartPos, level + 1);
                         // No row for the current level but one for the next: each attribute is
                         // shown with a current value of 0 and the full next-level value as the
                         // gain.
@@ -656,19 +656,19 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                                 // Gain is the next-level value minus the current value for the
                                 // same attribute key, e.g. 120 to 150 shows +30. A key missing
                                 // from the next row shows a gain of 0.
-                                long num2 = 0L;
+                                long gain = 0L;
                                 if (strengthenDB2 != null)
                                 {
                                     for (int m = 0; m < strengthenDB2._fixAttr.Length; m++)
                                     {
                                         if (strengthenDB2._fixAttr[m]._key == strengthenDB._fixAttr[l]._key)
                                         {
-                                            num2 = strengthenDB2._fixAttr[m]._value - strengthenDB._fixAttr[l]._value;
+                                            gain = strengthenDB2._fixAttr[m]._value - strengthenDB._fixAttr[l]._value;
                                             break;
                                         }
                                     }
                                 }
-                                this.strAttrItemList[l].SetAttr(strengthenDB._fixAttr[l]._key, strengthenDB._fixAttr[l]._value, num2);
+                                this.strAttrItemList[l].SetAttr(strengthenDB._fixAttr[l]._key, strengthenDB._fixAttr[l]._value, gain);
                             }
                             for (int n = strengthenDB._fixAttr.Length; n < this.strAttrItemList.Count; n++)
                             {
@@ -678,52 +678,52 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                             {
                                 TransformExpand.AFSetX(this.strAttrItem_grid.transform, -70f);
                                 GameObjectExpand.AFShow(this.strengthen_go);
-                                bool flag2 = true;
+                                bool enoughMat = true;
                                 GameObjectExpand.AFHide(this.maxLevel_go);
                                 // The cost of reaching the next level comes from the current
                                 // level's row.
-                                for (int num3 = 0; num3 < strengthenDB._consume.Length; num3++)
+                                for (int consumeIndex = 0; consumeIndex < strengthenDB._consume.Length; consumeIndex++)
                                 {
                                     UtilItemParam utilItemParam2 = new UtilItemParam();
                                     utilItemParam2.mParent     = this.strConsumeItem_grid.transform;
-                                    utilItemParam2.mTypeID     = strengthenDB._consume[num3]._key;
-                                    utilItemParam2.mZipNum     = strengthenDB._consume[num3]._value;
+                                    utilItemParam2.mTypeID     = strengthenDB._consume[consumeIndex]._key;
+                                    utilItemParam2.mZipNum     = strengthenDB._consume[consumeIndex]._value;
                                     utilItemParam2.ShowNumInBag = true;
-                                    if (num3 >= this.strConsumeItemDataList.Count)
+                                    if (consumeIndex >= this.strConsumeItemDataList.Count)
                                     {
                                         this.strConsumeItemDataList.Add(Global.uiMsgReceive.CreatPubItem(utilItemParam2));
                                     }
                                     else
                                     {
-                                        GameObjectExpand.AFShow(this.strConsumeItemDataList[num3].gameObject);
-                                        this.strConsumeItemDataList[num3].Create(utilItemParam2);
+                                        GameObjectExpand.AFShow(this.strConsumeItemDataList[consumeIndex].gameObject);
+                                        this.strConsumeItemDataList[consumeIndex].Create(utilItemParam2);
                                     }
                                     this.strConsumeItem_grid.Reposition();
                                     // Once one material is short the flag stays false, but every
                                     // cost item is still drawn.
-                                    if (flag2)
+                                    if (enoughMat)
                                     {
-                                        if (InterItemDef.GetItemNumInBag(strengthenDB._consume[num3]._key) < strengthenDB._consume[num3]._value)
+                                        if (InterItemDef.GetItemNumInBag(strengthenDB._consume[consumeIndex]._key) < strengthenDB._consume[consumeIndex]._value)
                                         {
-                                            flag2 = false;
+                                            enoughMat = false;
                                         }
                                     }
                                 }
-                                for (int num4 = strengthenDB._consume.Length; num4 < this.strConsumeItemDataList.Count; num4++)
+                                for (int hideIndex = strengthenDB._consume.Length; hideIndex < this.strConsumeItemDataList.Count; hideIndex++)
                                 {
-                                    GameObjectExpand.AFHide(this.strConsumeItemDataList[num4].gameObject);
+                                    GameObjectExpand.AFHide(this.strConsumeItemDataList[hideIndex].gameObject);
                                 }
                                 this.strConsumeItem_grid.Reposition();
-                                this.strEnoughMatNum = flag2;
+                                this.strEnoughMatNum = enoughMat;
                                 // Strengthening also needs the item's phase to reach the current
                                 // row's _phaseLimit. Below it, the button is replaced by the
                                 // not-enough-phase tip whatever the materials.
                                 itemdefDB itemdefDB = JsonDB.Get_itemdefDB(interItem.mTypeID);
                                 if (itemdefDB != null)
                                 {
-                                    flag = (itemdefDB._phase >= strengthenDB._phaseLimit);
+                                    phaseReached = (itemdefDB._phase >= strengthenDB._phaseLimit);
                                 }
-                                if (!flag)
+                                if (!phaseReached)
                                 {
                                     GameObjectExpand.AFHide(this.strengthen_go);
                                     GameObjectExpand.AFShow(this.notEnoughPhaseTips_go);
@@ -732,7 +732,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                                 {
                                     // Greyed when materials are short. strEnoughMatNum still
                                     // blocks the request in StrengthenClick.
-                                    Global.SetGreyRecursively(this.strengthen_go, !flag2);
+                                    Global.SetGreyRecursively(this.strengthen_go, !enoughMat);
                                     GameObjectExpand.AFHide(this.notEnoughPhaseTips_go);
                                 }
                             }
@@ -742,9 +742,9 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                                 // recentred at x 105.
                                 TransformExpand.AFSetX(this.strAttrItem_grid.transform, 105f);
                                 GameObjectExpand.AFHide(this.strengthen_go);
-                                for (int num5 = 0; num5 < this.strConsumeItemDataList.Count; num5++)
+                                for (int hideIndex = 0; hideIndex < this.strConsumeItemDataList.Count; hideIndex++)
                                 {
-                                    GameObjectExpand.AFHide(this.strConsumeItemDataList[num5].gameObject);
+                                    GameObjectExpand.AFHide(this.strConsumeItemDataList[hideIndex].gameObject);
                                 }
                                 GameObjectExpand.AFShow(this.maxLevel_go);
                                 GameObjectExpand.AFHide(this.notEnoughPhaseTips_go);
@@ -752,14 +752,14 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                         }
                         // Cleared first so no old tip remains when no later bonus row exists.
                         this.strLvAddAttrTips_lbl.text = "";
-                        for (int num6 = 0; num6 < this.strAddBaseAttrDBList.Count; num6++)
+                        for (int dbIndex = 0; dbIndex < this.strAddBaseAttrDBList.Count; dbIndex++)
                         {
-                            GodPowerEquipStrengthenDB godPowerEquipStrengthenDB = this.strAddBaseAttrDBList[num6];
+                            GodPowerEquipStrengthenDB godPowerEquipStrengthenDB = this.strAddBaseAttrDBList[dbIndex];
                             if (godPowerEquipStrengthenDB._nSystemId == this.curSystemID)
                             {
                                 if (godPowerEquipStrengthenDB._dressPos == this.lastSelectLeftItem.PartPos)
                                 {
-                                    if (godPowerEquipStrengthenDB._level > num)
+                                    if (godPowerEquipStrengthenDB._level > level)
                                     {
                                         this.strLvAddAttrTips_lbl.text = Global.GetTip("P&G_P_E_U_P_P&9", new object[]
                                         {
@@ -814,30 +814,30 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
             Dictionary <int, long> basicAttribute = Global.GetBasicAttribute(interItem.mTypeID, false);
             List <int>             list           = basicAttribute.Keys.ToList <int>();
             list.Sort();
-            int num = 0;
+            int leftIndex = 0;
             for (int i = 0; i < list.Count; i++)
             {
-                long num2 = basicAttribute[list[i]];
-                if (num2 > 0L)
+                long attrValue = basicAttribute[list[i]];
+                if (attrValue > 0L)
                 {
-                    if (num >= this.upPhaseLeftAttrItemList.Count)
+                    if (leftIndex >= this.upPhaseLeftAttrItemList.Count)
                     {
                         GodPowerEquipUpPhaseAttrView godPowerEquipUpPhaseAttrView = Global.AddWidget <GodPowerEquipUpPhaseAttrView>(this.leftAttr_grid.transform, this.GodPowerEquipUpPhaseAttr_pref);
                         this.upPhaseLeftAttrItemList.Add(godPowerEquipUpPhaseAttrView);
                     }
                     else
                     {
-                        GameObjectExpand.AFShow(this.upPhaseLeftAttrItemList[num].gameObject);
+                        GameObjectExpand.AFShow(this.upPhaseLeftAttrItemList[leftIndex].gameObject);
                     }
-                    this.upPhaseLeftAttrItemList[num].SetAttr(list[i], num2, 0L);
+                    this.upPhaseLeftAttrItemList[leftIndex].SetAttr(list[i], attrValue, 0L);
                     // The left column uses the same brown for name and value.
-                    this.upPhaseLeftAttrItemList[num].attrType_lbl.color  = ColorFormatHelper.CreateColor(97, 68, 53, byte.MaxValue);
-                    this.upPhaseLeftAttrItemList[num].attrValue_lbl.color = ColorFormatHelper.CreateColor(97, 68, 53, byte.MaxValue);
+                    this.upPhaseLeftAttrItemList[leftIndex].attrType_lbl.color  = ColorFormatHelper.CreateColor(97, 68, 53, byte.MaxValue);
+                    this.upPhaseLeftAttrItemList[leftIndex].attrValue_lbl.color = ColorFormatHelper.CreateColor(97, 68, 53, byte.MaxValue);
                     this.leftAttr_grid.Reposition();
-                    num++;
+                    leftIndex++;
                 }
             }
-            for (int j = num; j < this.upPhaseLeftAttrItemList.Count; j++)
+            for (int j = leftIndex; j < this.upPhaseLeftAttrItemList.Count; j++)
             {
                 GameObjectExpand.AFHide(this.upPhaseLeftAttrItemList[j].gameObject);
             }
@@ -879,35 +879,35 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                 Dictionary <int, long> basicAttribute2 = Global.GetBasicAttribute(godPowerEquipConfigDB._getEqpId, false);
                 List <int>             list2           = basicAttribute2.Keys.ToList <int>();
                 list2.Sort();
-                int num3 = 0;
+                int rightIndex = 0;
                 for (int k = 0; k < list2.Count; k++)
                 {
-                    long num4 = basicAttribute2[list2[k]];
-                    if (num4 > 0L)
+                    long attrValue = basicAttribute2[list2[k]];
+                    if (attrValue > 0L)
                     {
-                        if (num3 >= this.upPhaseRightAttrItemList.Count)
+                        if (rightIndex >= this.upPhaseRightAttrItemList.Count)
                         {
                             GodPowerEquipUpPhaseAttrView godPowerEquipUpPhaseAttrView2 = Global.AddWidget <GodPowerEquipUpPhaseAttrView>(this.rightAttr_grid.transform, this.GodPowerEquipUpPhaseAttr_pref);
                             this.upPhaseRightAttrItemList.Add(godPowerEquipUpPhaseAttrView2);
                         }
                         else
                         {
-                            GameObjectExpand.AFShow(this.upPhaseRightAttrItemList[num3].gameObject);
+                            GameObjectExpand.AFShow(this.upPhaseRightAttrItemList[rightIndex].gameObject);
                         }
-                        this.upPhaseRightAttrItemList[num3].SetAttr(list2[k], num4, 0L);
-                        this.upPhaseRightAttrItemList[num3].attrType_lbl.color  = ColorFormatHelper.CreateColor(97, 68, 53, 255);
+                        this.upPhaseRightAttrItemList[rightIndex].SetAttr(list2[k], attrValue, 0L);
+                        this.upPhaseRightAttrItemList[rightIndex].attrType_lbl.color  = ColorFormatHelper.CreateColor(97, 68, 53, 255);
                         // The next-tier value is drawn in green to mark it as the gain.
-                        this.upPhaseRightAttrItemList[num3].attrValue_lbl.color = ColorFormatHelper.CreateColor(14, 172, 0, 255);
+                        this.upPhaseRightAttrItemList[rightIndex].attrValue_lbl.color = ColorFormatHelper.CreateColor(14, 172, 0, 255);
                         this.rightAttr_grid.Reposition();
-                        num3++;
+                        rightIndex++;
                     }
                 }
-                for (int l = num3; l < this.upPhaseRightAttrItemList.Count; l++)
+                for (int l = rightIndex; l < this.upPhaseRightAttrItemList.Count; l++)
                 {
                     GameObjectExpand.AFHide(this.upPhaseRightAttrItemList[l].gameObject);
                 }
                 this.rightAttr_grid.Reposition();
-                bool flag = true;
+                bool enoughMat = true;
                 // The label shows the bag count against the required count, coloured by
                 // affordability, e.g. "3/5".
                 for (int m = 0; m < godPowerEquipConfigDB._upGradeConsume.Length; m++)
@@ -931,9 +931,9 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                     }
                     this.consumeItem_grid.Reposition();
                     int itemNumInBag = InterItemDef.GetItemNumInBag(key);
-                    if (flag && itemNumInBag < value)
+                    if (enoughMat && itemNumInBag < value)
                     {
-                        flag = false;
+                        enoughMat = false;
                     }
                     itemdefDB itemdefDB = JsonDB.Get_itemdefDB(key);
                     if (itemdefDB != null)
@@ -942,7 +942,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                         this.upPhaseConsumeItemName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(itemdefDB._quality, false, false);
                         this.upPhaseConsumeItemNum_lbl.text   = StringHelper.BuildString(new object[]
                         {
-                            ColorFormatHelper.GetEnoughColorHex(flag, false),
+                            ColorFormatHelper.GetEnoughColorHex(enoughMat, false),
                             itemNumInBag,
                             "[-][CC8D63]/",
                             value
@@ -951,16 +951,16 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                     }
                     break;
                 }
-                for (int num5 = godPowerEquipConfigDB._upGradeConsume.Length; num5 < this.upPhaseConsumeItemDataList.Count; num5++)
+                for (int hideIndex = godPowerEquipConfigDB._upGradeConsume.Length; hideIndex < this.upPhaseConsumeItemDataList.Count; hideIndex++)
                 {
-                    GameObjectExpand.AFHide(this.upPhaseConsumeItemDataList[num5].gameObject);
+                    GameObjectExpand.AFHide(this.upPhaseConsumeItemDataList[hideIndex].gameObject);
                 }
                 this.consumeItem_grid.Reposition();
                 GameObjectExpand.AFShow(this.upPhase_go);
                 // The affordability flag and the grey state are set together so the button look
                 // matches what UpPhaseClick allows.
-                this.upPhaseEnoughMatNum = flag;
-                Global.SetGreyRecursively(this.upPhase_go, !flag);
+                this.upPhaseEnoughMatNum = enoughMat;
+                Global.SetGreyRecursively(this.upPhase_go, !enoughMat);
                 return;
             }
             if (godPowerEquipConfigDB != null && godPowerEquipConfigDB._getEqpId == -1)
@@ -979,13 +979,13 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
             TransformExpand.AFSetX(this.upPhaseLeftAttr_go.transform, 155f);
             this.upPhaseNeedPowerScore_lbl.text = "";
             GameObjectExpand.AFHide(this.upPhase_go);
-            for (int num6 = 0; num6 < this.upPhaseConsumeItemDataList.Count; num6++)
+            for (int hideIndex = 0; hideIndex < this.upPhaseConsumeItemDataList.Count; hideIndex++)
             {
-                GameObjectExpand.AFHide(this.upPhaseConsumeItemDataList[num6].gameObject);
+                GameObjectExpand.AFHide(this.upPhaseConsumeItemDataList[hideIndex].gameObject);
             }
-            for (int num7 = 0; num7 < this.upPhaseRightAttrItemList.Count; num7++)
+            for (int hideIndex = 0; hideIndex < this.upPhaseRightAttrItemList.Count; hideIndex++)
             {
-                GameObjectExpand.AFHide(this.upPhaseRightAttrItemList[num7].gameObject);
+                GameObjectExpand.AFHide(this.upPhaseRightAttrItemList[hideIndex].gameObject);
             }
             if (this.upPhaseRightItemData != null)
             {
@@ -1031,7 +1031,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                     itemdefDB idb       = JsonDB.Get_itemdefDB(interItem.mTypeID);
                     if (idb != null)
                     {
-                        int num = 0;
+                        int level = 0;
                         string key2 = StringHelper.BuildString(new object[]
                         {
                             this.curSystemID,
@@ -1040,7 +1040,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                         });
                         if (dictionary.ContainsKey(key2))
                         {
-                            num = dictionary[key2];
+                            level = dictionary[key2];
                         }
                         string key3 = StringHelper.BuildString(new object[]
                         {
@@ -1048,7 +1048,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                             "_",
                             j,
                             "_",
-                            num
+                            level
                         });
                         string key4 = StringHelper.BuildString(new object[]
                         {
@@ -1056,7 +1056,7 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                             "_",
                             j,
                             "_",
-                            num + 1
+                            level + 1
                         });
                         // A strengthen red point needs rows for both the current and next level, a
                         // phase at least the current row's _phaseLimit, and enough of every
@@ -1066,16 +1066,16 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                             GodPowerEquipStrengthenDB godPowerEquipStrengthenDB = this.strengthenDBDic[key3];
                             if (idb._phase >= godPowerEquipStrengthenDB._phaseLimit)
                             {
-                                bool flag = true;
+                                bool canStrengthen = true;
                                 for (int k = 0; k < godPowerEquipStrengthenDB._consume.Length; k++)
                                 {
                                     if (InterItemDef.GetItemNumInBag(godPowerEquipStrengthenDB._consume[k]._key) < godPowerEquipStrengthenDB._consume[k]._value)
                                     {
-                                        flag = false;
+                                        canStrengthen = false;
                                         break;
                                     }
                                 }
-                                this.strengthenRPDic[godPowerEquipPos] = flag;
+                                this.strengthenRPDic[godPowerEquipPos] = canStrengthen;
                             }
                         }
                         // An upgrade red point needs a next tier, enough god power value and every
@@ -1086,16 +1086,16 @@ public class GodPowerEquipUpPhasePanelData : CustomBehavior
                         {
                             if (this.godPowerEquipLogic.godPowerEquipData.nGodPowerValue >= godPowerEquipConfigDB._upGradeNeedGodPowerVal)
                             {
-                                bool flag2 = true;
+                                bool canUpPhase = true;
                                 for (int l = 0; l < godPowerEquipConfigDB._upGradeConsume.Length; l++)
                                 {
                                     if (InterItemDef.GetItemNumInBag(godPowerEquipConfigDB._upGradeConsume[l]._key) < godPowerEquipConfigDB._upGradeConsume[l]._value)
                                     {
-                                        flag2 = false;
+                                        canUpPhase = false;
                                         break;
                                     }
                                 }
-                                this.upPhaseRPDic[godPowerEquipPos] = flag2;
+                                this.upPhaseRPDic[godPowerEquipPos] = canUpPhase;
                             }
                         }
                     }
