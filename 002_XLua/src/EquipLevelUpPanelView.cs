@@ -207,18 +207,18 @@ public class EquipLevelUpPanelView : CustomBehavior
 		EquipUpgradeEQItemView equipUpgradeEQItemView = null;
 		for (int i = 0; i < 12; i++)
 		{
-			int num = EquipUtil.roleEquipPos[i];
-			if (!Global.mInterClient.mMainCharacter.mItems.ContainsKey(num))
+			int position = EquipUtil.roleEquipPos[i];
+			if (!Global.mInterClient.mMainCharacter.mItems.ContainsKey(position))
 			{
 				continue;
 			}
-			InterMsg.InterItem item = (InterMsg.InterItem)Global.mInterClient.mMainCharacter.mItems[num];
+			InterMsg.InterItem item = (InterMsg.InterItem)Global.mInterClient.mMainCharacter.mItems[position];
 			EquipUpgradeEQItemView equipUpgradeEQItemView2 = Global.AddWidget<EquipUpgradeEQItemView>(equipItem_grid.transform, EquipUpgradeEQItem_pref);
 			equipUpgradeEQItemView2.InitItem(item, EquipUpgradeItemShowType.LevelUp);
 			equipItem_grid.Reposition();
 			// Example: with slots 4, 7 and 9 occupied and defaultPos 7, slot 4 is taken first and
 			// then replaced by 7; slot 9 leaves the choice alone.
-			if (equipUpgradeEQItemView == null || num == defaultPos)
+			if (equipUpgradeEQItemView == null || position == defaultPos)
 			{
 				equipUpgradeEQItemView = equipUpgradeEQItemView2;
 			}
@@ -312,17 +312,17 @@ public class EquipLevelUpPanelView : CustomBehavior
 				// Shortfall for this material, clamped at 0 below. Example: 10 needed and 3 held
 				// sends nNum 7; 12 held sends 0. A request goes out for every non-resource cost,
 				// even when nothing is short.
-				int num = value - itemNumInBag;
+				int needNum = value - itemNumInBag;
 				if (!InterMsg.InterItemDef.IsResourcesItem(key))
 				{
-					if (num < 0)
+					if (needNum < 0)
 					{
-						num = 0;
+						needNum = 0;
 					}
 					Fusionsystem.C_S_OneKeyFusion message = new Fusionsystem.C_S_OneKeyFusion();
 					message.nNeedMergeItemID = key;
-					message.nNum = num;
-					LoggerHelper.Debug("锻造==发送协议==222==nNeedMergeItemID-->" + key + "==nNum-->" + num);
+					message.nNum = needNum;
+					LoggerHelper.Debug("锻造==发送协议==222==nNeedMergeItemID-->" + key + "==nNum-->" + needNum);
 					Global.SendLuaMsg("fusion", 101, message);
 				}
 			}
@@ -454,12 +454,12 @@ public class EquipLevelUpPanelView : CustomBehavior
 		targetName_lbl.color = ColorFormatHelper.GetRBGColorByQuality(itemdefDB._quality);
 		// Background width is the name width plus 76, at least 230. Example: a 120-wide name gives
 		// 230; a 200-wide name gives 276.
-		int num = targetName_lbl.width + 76;
-		if (num < 230)
+		int bgWidth = targetName_lbl.width + 76;
+		if (bgWidth < 230)
 		{
-			num = 230;
+			bgWidth = 230;
 		}
-		targetNameBg_spr.width = num;
+		targetNameBg_spr.width = bgWidth;
 		EquipUpLevelDB equipUpLevelDB = JsonDB.Get_EquipUpLevelDB(interItem2.mTypeID);
 		if (equipUpLevelDB == null)
 		{
@@ -500,8 +500,8 @@ public class EquipLevelUpPanelView : CustomBehavior
 				{
 					GameObjectExpand.AFHide(fullLv_go);
 					GameObjectExpand.AFShow(phaseUpConsume_go);
-					int num2 = 0;
-					bool flag = false;
+					int itemIndex = 0;
+					bool hasMoney = false;
 					for (int i = 0; i < equipUpLevelDB._upLevelConsume.Length; i++)
 					{
 						int key = equipUpLevelDB._upLevelConsume[i]._key;
@@ -513,7 +513,7 @@ public class EquipLevelUpPanelView : CustomBehavior
 							phaseUpNeedMoney_spr.spriteName = key.ToString();
 							phaseUpNeedMoney_lbl.text = value.ToString();
 							phaseUpNeedMoney_lbl.color = ColorFormatHelper.GetEnoughColor(InterMsg.InterItemDef.GetItemNumInBag(key) >= value);
-							flag = true;
+							hasMoney = true;
 							continue;
 						}
 						UtilItemParam utilItemParam2 = new UtilItemParam();
@@ -523,20 +523,20 @@ public class EquipLevelUpPanelView : CustomBehavior
 						utilItemParam2.ShowNumInBag = true;
 						// Pooled views: reuse existing ones by index, create more as needed, then
 						// hide the leftovers after the loop.
-						if (num2 >= phaseUpNeedItemList.Count)
+						if (itemIndex >= phaseUpNeedItemList.Count)
 						{
 							phaseUpNeedItemList.Add(Global.uiMsgReceive.CreatPubItem(utilItemParam2));
 						}
 						else
 						{
-							GameObjectExpand.AFShow(phaseUpNeedItemList[num2].gameObject);
-							phaseUpNeedItemList[num2].Create(utilItemParam2);
+							GameObjectExpand.AFShow(phaseUpNeedItemList[itemIndex].gameObject);
+							phaseUpNeedItemList[itemIndex].Create(utilItemParam2);
 						}
-						num2++;
+						itemIndex++;
 					}
-					phaseUpNeedMoney_lbl.gameObject.SetActive(flag);
+					phaseUpNeedMoney_lbl.gameObject.SetActive(hasMoney);
 					phaseUpConsumeItem_grid.Reposition();
-					for (int j = num2; j < phaseUpNeedItemList.Count; j++)
+					for (int j = itemIndex; j < phaseUpNeedItemList.Count; j++)
 					{
 						GameObjectExpand.AFHide(phaseUpNeedItemList[j].gameObject);
 					}
@@ -566,11 +566,11 @@ public class EquipLevelUpPanelView : CustomBehavior
 			curLevel_lbl.transform.AFSetX(163f);
 			GameObjectExpand.AFShow(phaseUpConsume_go);
 			SettingOneKeySyntheticObjState();
-			int num3 = 0;
+			int itemIndex = 0;
 			// lvDbList holds only the current tier row, so one-key crafting works on the selected
 			// item's costs.
 			lvDbList.Clear();
-			bool flag2 = false;
+			bool hasMoney = false;
 			for (int k = 0; k < equipUpLevelDB._upLevelConsume.Length; k++)
 			{
 				int key2 = equipUpLevelDB._upLevelConsume[k]._key;
@@ -580,7 +580,7 @@ public class EquipLevelUpPanelView : CustomBehavior
 					phaseUpNeedMoney_spr.spriteName = key2.ToString();
 					phaseUpNeedMoney_lbl.text = value2.ToString();
 					phaseUpNeedMoney_lbl.color = ColorFormatHelper.GetEnoughColor(InterMsg.InterItemDef.GetItemNumInBag(key2) >= value2);
-					flag2 = true;
+					hasMoney = true;
 					continue;
 				}
 				UtilItemParam utilItemParam3 = new UtilItemParam();
@@ -589,49 +589,49 @@ public class EquipLevelUpPanelView : CustomBehavior
 				utilItemParam3.mZipNum = value2;
 				LoggerHelper.Debug("锻造==TypeId-->" + key2 + "==Num-->" + value2);
 				utilItemParam3.ShowNumInBag = true;
-				if (num3 >= phaseUpNeedItemList.Count)
+				if (itemIndex >= phaseUpNeedItemList.Count)
 				{
 					phaseUpNeedItemList.Add(Global.uiMsgReceive.CreatPubItem(utilItemParam3));
 				}
 				else
 				{
-					GameObjectExpand.AFShow(phaseUpNeedItemList[num3].gameObject);
-					phaseUpNeedItemList[num3].Create(utilItemParam3);
+					GameObjectExpand.AFShow(phaseUpNeedItemList[itemIndex].gameObject);
+					phaseUpNeedItemList[itemIndex].Create(utilItemParam3);
 				}
-				num3++;
+				itemIndex++;
 			}
-			phaseUpNeedMoney_lbl.gameObject.SetActive(flag2);
+			phaseUpNeedMoney_lbl.gameObject.SetActive(hasMoney);
 			lvDbList.Add(equipUpLevelDB);
 			SettingOneKeySyntheticObjState(GetOneKeySyntheticObjState());
 			phaseUpConsumeItem_grid.Reposition();
-			for (int l = num3; l < phaseUpNeedItemList.Count; l++)
+			for (int l = itemIndex; l < phaseUpNeedItemList.Count; l++)
 			{
 				GameObjectExpand.AFHide(phaseUpNeedItemList[l].gameObject);
 			}
 		}
 		Dictionary<int, long> basicAttribute = Global.GetBasicAttribute(interItem2.mTypeID);
 		Dictionary<int, long> basicAttribute2 = Global.GetBasicAttribute(equipUpLevelDB._replaceEqpId);
-		int num4 = 0;
-		bool flag3 = false;
+		int attrIndex = 0;
+		bool mergeAttack = false;
 		// When both stat 2 and stat 3 are present they are merged into one line at key 3 and key 2
 		// is skipped. The row for key 2 has already been shown, so it takes the next stat's data
 		// or stays visible with stale content.
 		if (basicAttribute.ContainsKey(2) && basicAttribute.ContainsKey(3))
 		{
-			flag3 = true;
+			mergeAttack = true;
 		}
 		foreach (KeyValuePair<int, long> item in basicAttribute)
 		{
-			if (num4 >= attrItemList.Count)
+			if (attrIndex >= attrItemList.Count)
 			{
 				CommonSingleAttrItemData commonSingleAttrItemData = Global.AddWidget<CommonSingleAttrItemData>(attrItem_grid.transform, CommonSingleAttrItem_pref);
 				attrItemList.Add(commonSingleAttrItemData);
 			}
 			else
 			{
-				GameObjectExpand.AFShow(attrItemList[num4].gameObject);
+				GameObjectExpand.AFShow(attrItemList[attrIndex].gameObject);
 			}
-			if (flag3)
+			if (mergeAttack)
 			{
 				if (item.Key == 2)
 				{
@@ -640,31 +640,31 @@ public class EquipLevelUpPanelView : CustomBehavior
 				if (item.Key == 3)
 				{
 					CommonAttrData data = new CommonAttrData(StringHelper.GetAttackValue(basicAttribute[2], item.Value));
-					long num5 = 0L;
+					long mergedGain = 0L;
 					if (basicAttribute2.ContainsKey(item.Key))
 					{
 						// Gain is the next item's value minus the current one. A stat the next
 						// item lacks shows 0 gain, and stats only the next item has are not
 						// listed.
-						num5 = basicAttribute2[item.Key] - item.Value;
+						mergedGain = basicAttribute2[item.Key] - item.Value;
 					}
-					attrItemList[num4].InitData(data, false, num5, 0, false, "[45BC55]");
+					attrItemList[attrIndex].InitData(data, false, mergedGain, 0, false, "[45BC55]");
 					attrItem_grid.repositionNow = true;
-					num4++;
+					attrIndex++;
 					continue;
 				}
 			}
 			CommonAttrData data2 = new CommonAttrData(item.Key, item.Value);
-			long num6 = 0L;
+			long gain = 0L;
 			if (basicAttribute2.ContainsKey(item.Key))
 			{
-				num6 = basicAttribute2[item.Key] - item.Value;
+				gain = basicAttribute2[item.Key] - item.Value;
 			}
-			attrItemList[num4].InitData(data2, false, num6, 0, false, "[45BC55]");
+			attrItemList[attrIndex].InitData(data2, false, gain, 0, false, "[45BC55]");
 			attrItem_grid.repositionNow = true;
-			num4++;
+			attrIndex++;
 		}
-		for (int m = num4; m < attrItemList.Count; m++)
+		for (int m = attrIndex; m < attrItemList.Count; m++)
 		{
 			GameObjectExpand.AFHide(attrItemList[m].gameObject);
 		}
@@ -683,14 +683,14 @@ public class EquipLevelUpPanelView : CustomBehavior
 	private void NotifyItemChange(object param)
 	{
 		Dictionary<string, int> dictionary = (Dictionary<string, int>)param;
-		int num = dictionary["position"];
-		if (Global.mInterClient.mMainCharacter.mItems.ContainsKey(num))
+		int position = dictionary["position"];
+		if (Global.mInterClient.mMainCharacter.mItems.ContainsKey(position))
 		{
-			InterMsg.InterItem item = (InterMsg.InterItem)Global.mInterClient.mMainCharacter.mItems[num];
+			InterMsg.InterItem item = (InterMsg.InterItem)Global.mInterClient.mMainCharacter.mItems[position];
 			foreach (Transform item2 in equipItem_grid.transform)
 			{
 				EquipUpgradeEQItemView component = item2.GetComponent<EquipUpgradeEQItemView>();
-				if (component != null && component.ItemIt != null && component.ItemIt.mPosition == num)
+				if (component != null && component.ItemIt != null && component.ItemIt.mPosition == position)
 				{
 					component.InitItem(item, EquipUpgradeItemShowType.LevelUp);
 					break;
@@ -702,10 +702,10 @@ public class EquipLevelUpPanelView : CustomBehavior
 		{
 			return;
 		}
-		int num2 = dictionary["typeID"];
+		int typeId = dictionary["typeID"];
 		for (int i = 0; i < phaseUpNeedItemList.Count; i++)
 		{
-			if (phaseUpNeedItemList[i].gameObject.activeSelf && phaseUpNeedItemList[i].itemParam.mTypeID == num2)
+			if (phaseUpNeedItemList[i].gameObject.activeSelf && phaseUpNeedItemList[i].itemParam.mTypeID == typeId)
 			{
 				if (!(selectEquipItem != null))
 				{
