@@ -103,7 +103,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 		this.systemID = systemID;
 		this.systemSkill = systemSkill;
 		// Level 0 shows level-1 data as a preview of what activation gives.
-		int num = (systemSkill.nLevel == 0) ? 1 : systemSkill.nLevel;
+		int shownLevel = (systemSkill.nLevel == 0) ? 1 : systemSkill.nLevel;
 		if (systemSkill.nType == 1)
 		{
 			if (systemSkill.nLevel == 0)
@@ -114,7 +114,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 			{
 				this.SetUIStatus(WingSkillTipPanelView.ESkillStatus.ActiveSkill);
 			}
-			this.ShowActiveSkillInfo(num);
+			this.ShowActiveSkillInfo(shownLevel);
 		}
 		else if (systemSkill.nType == 2)
 		{
@@ -129,7 +129,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 			{
 				this.SetUIStatus(WingSkillTipPanelView.ESkillStatus.ActiveBuff);
 			}
-			this.ShowBuffInfo(num);
+			this.ShowBuffInfo(shownLevel);
 		}
 		this.skillItemData.SetData(0, systemSkill, null, false, false);
 		// The listener is added on every SetData call and removed only in OnCloseClick.
@@ -175,7 +175,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 					SkillUtil.GetSkillDesc(this.systemSkill.nSkillTypeID, defByIDAndLevel._t_dec)
 				})
 			});
-			int num = 0;
+			int needGrade = 0;
 			if (this.systemSkill.nLevel == 0)
 			{
 				// The whole table is scanned; if several rows match this skill, the last match
@@ -187,7 +187,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 						KeyValuePair<int, playerSystemSkillDB> current = enumerator.Current;
 						if (current.Value._skill_id == this.systemSkill.nSkillTypeID && current.Value._active_condition.Length >= 1)
 						{
-							num = current.Value._active_condition[0]._value;
+							needGrade = current.Value._active_condition[0]._value;
 						}
 					}
 				}
@@ -199,36 +199,36 @@ public class WingSkillTipPanelView : MonoBehaviour
 				string[] limits = defByIDAndLevel._t_upgrade_limit.Split(new char[] { ';' });
 				if (limits.Length != 0)
 				{
-					num = int.Parse(limits[0]);
+					needGrade = int.Parse(limits[0]);
 				}
 			}
-			int num2 = 0;
+			int grade = 0;
 			PlayerSystemDef playerSystemDef = this.GetPlayerSystemDef();
 			if (playerSystemDef != null)
 			{
-				num2 = playerSystemDef.grade;
+				grade = playerSystemDef.grade;
 			}
-			string str;
+			string stateText;
 			// Example: grade 5 against a requirement of 6 picks the "not met" tip and the
 			// not-enough colour.
-			if (num2 >= num)
+			if (grade >= needGrade)
 			{
-				str = Global.GetTip("W_S_T_D_11569", new object[0]);
+				stateText = Global.GetTip("W_S_T_D_11569", new object[0]);
 			}
 			else
 			{
-				str = Global.GetTip("W_S_T_D_11570", new object[0]);
+				stateText = Global.GetTip("W_S_T_D_11570", new object[0]);
 			}
-			string enoughColorHex = ColorFormatHelper.GetEnoughColorHex(num2 >= num, true);
-			string text = Global.GetTip(this.GetUIText(), new object[]
+			string enoughColorHex = ColorFormatHelper.GetEnoughColorHex(grade >= needGrade, true);
+			string conditionText = Global.GetTip(this.GetUIText(), new object[]
 			{
-				num,
-				str
+				needGrade,
+				stateText
 			});
 			this.condition1_label.text = StringHelper.BuildString(new object[]
 			{
 				enoughColorHex,
-				text,
+				conditionText,
 				"[-]"
 			});
 			this.condition2_label.text = string.Empty;
@@ -288,7 +288,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 					Global.GetBuffDesc(this.systemSkill.nSkillTypeID, bufftriggerDB._desc)
 				})
 			});
-			int num = 0;
+			int needGrade = 0;
 			if (this.systemSkill.nLevel == 0)
 			{
 				using (Dictionary<int, playerSystemSkillDB>.Enumerator enumerator = JsonDB.playerSystemSkillDBDict.GetEnumerator())
@@ -300,7 +300,7 @@ public class WingSkillTipPanelView : MonoBehaviour
 						{
 							if (current.Value._active_condition.Length >= 1)
 							{
-								num = current.Value._active_condition[0]._value;
+								needGrade = current.Value._active_condition[0]._value;
 							}
 							if (current.Value._active_consume.Length >= 1)
 							{
@@ -316,91 +316,91 @@ public class WingSkillTipPanelView : MonoBehaviour
 				if (list.Count >= 1)
 				{
 					// Only the y of the first parsed pair is used as the required grade.
-					num = (int)list[0].y;
+					needGrade = (int)list[0].y;
 				}
 				if (bufftriggerDB._consume.Length >= 1)
 				{
 					this.itemInfo = bufftriggerDB._consume[0];
 				}
 			}
-			string text = string.Empty;
-			string text2 = string.Empty;
+			string colorHex = string.Empty;
+			string conditionText = string.Empty;
 			// A requirement of 0 leaves the grade line blank, so only the item condition is
 			// listed.
-			if (num != 0)
+			if (needGrade != 0)
 			{
-				int num2 = 0;
+				int grade = 0;
 				PlayerSystemDef playerSystemDef = this.GetPlayerSystemDef();
 				if (playerSystemDef != null)
 				{
-					num2 = playerSystemDef.grade;
+					grade = playerSystemDef.grade;
 				}
-				string str;
-				if (num2 >= num)
+				string stateText;
+				if (grade >= needGrade)
 				{
-					str = Global.GetTip("W_S_T_D_11569", new object[0]);
+					stateText = Global.GetTip("W_S_T_D_11569", new object[0]);
 				}
 				else
 				{
-					str = Global.GetTip("W_S_T_D_11570", new object[0]);
+					stateText = Global.GetTip("W_S_T_D_11570", new object[0]);
 				}
-				text = ColorFormatHelper.GetEnoughColorHex(num2 >= num, true);
-				text2 = Global.GetTip(this.GetUIText(), new object[]
+				colorHex = ColorFormatHelper.GetEnoughColorHex(grade >= needGrade, true);
+				conditionText = Global.GetTip(this.GetUIText(), new object[]
 				{
-					num,
-					str
+					needGrade,
+					stateText
 				});
 			}
-			string str2 = string.Empty;
+			string itemColorHex = string.Empty;
 			int itemNumInBag = 0;
-			int num3 = 0;
+			int needItemNum = 0;
 			InterItemDef interItemDef = null;
 			// If the item key is not a known item, no item line is built and counts stay 0.
 			if (InterClient.mItemDesp2.TryGetValue(this.itemInfo._key, out interItemDef))
 			{
-				num3 = this.itemInfo._value;
+				needItemNum = this.itemInfo._value;
 				itemNumInBag = InterItemDef.GetItemNumInBag(this.itemInfo._key);
-				if (itemNumInBag >= num3)
+				if (itemNumInBag >= needItemNum)
 				{
-					str2 = ColorFormatHelper.GetEnoughColorHex(true, true);
+					itemColorHex = ColorFormatHelper.GetEnoughColorHex(true, true);
 				}
 				else
 				{
-					str2 = ColorFormatHelper.GetEnoughColorHex(false, false);
+					itemColorHex = ColorFormatHelper.GetEnoughColorHex(false, false);
 				}
 			}
 			// With both conditions present they are numbered 1 and 2; with one, it goes unnumbered
 			// in the first label.
-			if (text2 != string.Empty && interItemDef != null)
+			if (conditionText != string.Empty && interItemDef != null)
 			{
 				this.condition1_label.text = StringHelper.BuildString(new object[]
 				{
-					text,
+					colorHex,
 					"1.",
-					text2,
+					conditionText,
 					"[-]"
 				});
 				this.condition2_label.text = StringHelper.BuildString(new object[]
 				{
-					str2,
+					itemColorHex,
 					"2.",
 					interItemDef._DB._name,
 					"（",
 					itemNumInBag,
 					"/",
-					num3,
+					needItemNum,
 					"）[-]"
 				});
 				this.condition3_label.text = string.Empty;
 			}
 			else
 			{
-				if (text2 != string.Empty)
+				if (conditionText != string.Empty)
 				{
 					this.condition1_label.text = StringHelper.BuildString(new object[]
 					{
-						text,
-						text2,
+						colorHex,
+						conditionText,
 						"[-]"
 					});
 				}
@@ -408,12 +408,12 @@ public class WingSkillTipPanelView : MonoBehaviour
 				{
 					this.condition1_label.text = StringHelper.BuildString(new object[]
 					{
-						str2,
+						itemColorHex,
 						interItemDef._DB._name,
 						"(",
 						itemNumInBag,
 						"/",
-						num3,
+						needItemNum,
 						")[-]"
 					});
 				}
