@@ -116,11 +116,11 @@ public class FashionChiBangPanelView : CustomBehavior
 
 	public override void Init(object param)
 	{
-		int num;
+		int paramId;
 		if (param != null)
 		{
-			num = Convert.ToInt32(param);
-			this.selectId = num;
+			paramId = Convert.ToInt32(param);
+			this.selectId = paramId;
 		}
 	}
 
@@ -308,8 +308,8 @@ public class FashionChiBangPanelView : CustomBehavior
 			if (fashionData.nState == 0)
 			{
 				int itemNumInBag = InterItemDef.GetItemNumInBag(this.curFashionsystemDB._material_id._key);
-				int num = this.curFashionsystemDB._material_id._value;
-				this.SettingActiveBtnRpState(itemNumInBag >= num);
+				int needNum = this.curFashionsystemDB._material_id._value;
+				this.SettingActiveBtnRpState(itemNumInBag >= needNum);
 			}
 			else if (this.curFashionsystemDB._time <= 0)
 			{
@@ -432,13 +432,13 @@ public class FashionChiBangPanelView : CustomBehavior
 
 	private void UpdateFashionAttrInfos(fashion.FashionData fashionData, int xinxinNums = 0)
 	{
-		int num = fashionData.nID * 1000 + xinxinNums;
-		fashionsystem_attri_csv_jsonDB fashionsystem_attri_csv_jsonDB = JsonDB.Get_fashionsystem_attri_csv_jsonDB(num);
+		int attriId = fashionData.nID * 1000 + xinxinNums;
+		fashionsystem_attri_csv_jsonDB fashionsystem_attri_csv_jsonDB = JsonDB.Get_fashionsystem_attri_csv_jsonDB(attriId);
 		if (fashionsystem_attri_csv_jsonDB != null)
 		{
 			DBVector2[] attributecolumn = fashionsystem_attri_csv_jsonDB._attributecolumn;
-			string text = fashionsystem_attri_csv_jsonDB._sfeatures;
-			string text2 = "";
+			string features = fashionsystem_attri_csv_jsonDB._sfeatures;
+			string nextFeatures = "";
 			DBVector2[] array = null;
 			// Next-star values are shown only for wings the player owns (state not 0). Inactive
 			// wings list their current attributes alone.
@@ -449,11 +449,11 @@ public class FashionChiBangPanelView : CustomBehavior
 					// The next star's row is assumed to sit at key + 1. It is read only when the
 					// current row's _next_id is positive, so a wing at max star shows current
 					// values only.
-					fashionsystem_attri_csv_jsonDB fashionsystem_attri_csv_jsonDB2 = JsonDB.Get_fashionsystem_attri_csv_jsonDB(num + 1);
+					fashionsystem_attri_csv_jsonDB fashionsystem_attri_csv_jsonDB2 = JsonDB.Get_fashionsystem_attri_csv_jsonDB(attriId + 1);
 					if (fashionsystem_attri_csv_jsonDB2 != null)
 					{
 						array = fashionsystem_attri_csv_jsonDB2._attributecolumn;
-						text2 = fashionsystem_attri_csv_jsonDB2._sfeatures;
+						nextFeatures = fashionsystem_attri_csv_jsonDB2._sfeatures;
 					}
 				}
 			}
@@ -473,13 +473,13 @@ public class FashionChiBangPanelView : CustomBehavior
 			}
 			// num2 counts pooled children already used by attribute columns. The feature loop
 			// below relies on it to avoid overwriting them.
-			int num2 = 0;
+			int itemIndex = 0;
 			for (int j = 0; j < attributecolumn.Length; j++)
 			{
 				GameObject gameObject2;
 				if (j < list.Count)
 				{
-					num2++;
+					itemIndex++;
 					gameObject2 = list[j];
 				}
 				else
@@ -509,14 +509,14 @@ public class FashionChiBangPanelView : CustomBehavior
 					gameObject2.transform.GetComponent<Fashion_AttrItemView>().InitShowInfo(attributecolumn[j], curValue3, false);
 				}
 			}
-			if (!string.IsNullOrEmpty(text))
+			if (!string.IsNullOrEmpty(features))
 			{
-				if (!text.Equals("0"))
+				if (!features.Equals("0"))
 				{
 					// _sfeatures is read as "prefix;a*b|c*d". Only the part after the first ';' is
 					// used, pairs split on '|' and each pair on '*'. A non-empty value other than
 					// "0" with no ';' throws at index [1].
-					string[] array2 = text.Split(new char[]
+					string[] array2 = features.Split(new char[]
 					{
 						';'
 					})[1].Split(new char[]
@@ -524,11 +524,11 @@ public class FashionChiBangPanelView : CustomBehavior
 						'|'
 					});
 					string[] array3 = null;
-					if (!string.IsNullOrEmpty(text2))
+					if (!string.IsNullOrEmpty(nextFeatures))
 					{
-						if (!text2.Equals("0"))
+						if (!nextFeatures.Equals("0"))
 						{
-							array3 = text2.Split(new char[]
+							array3 = nextFeatures.Split(new char[]
 							{
 								';'
 							})[1].Split(new char[]
@@ -543,10 +543,10 @@ public class FashionChiBangPanelView : CustomBehavior
 						// num2 carries on from the attribute-column loop, so feature rows reuse
 						// the pooled children left after the column rows before new ones are
 						// instantiated.
-						if (num2 < list.Count)
+						if (itemIndex < list.Count)
 						{
-							gameObject3 = list[num2];
-							num2++;
+							gameObject3 = list[itemIndex];
+							itemIndex++;
 						}
 						else
 						{
@@ -559,13 +559,13 @@ public class FashionChiBangPanelView : CustomBehavior
 						{
 							'*'
 						});
-						int num3;
-						int num4;
+						int attrKey;
+						int attrValue;
 						// Pairs whose two halves are not both integers are skipped. The row object
 						// taken for them stays active but uninitialised.
-						if (int.TryParse(array4[0], out num3) && int.TryParse(array4[1], out num4))
+						if (int.TryParse(array4[0], out attrKey) && int.TryParse(array4[1], out attrValue))
 						{
-							DBVector2 curValue4 = new DBVector2(num3, num4);
+							DBVector2 curValue4 = new DBVector2(attrKey, attrValue);
 							if (array3 != null)
 							{
 								if (k < array3.Length)
@@ -574,11 +574,11 @@ public class FashionChiBangPanelView : CustomBehavior
 									{
 										'*'
 									});
-									int num5;
-									int num6;
-									if (int.TryParse(array5[0], out num5) && int.TryParse(array5[1], out num6))
+									int nextAttrKey;
+									int nextAttrValue;
+									if (int.TryParse(array5[0], out nextAttrKey) && int.TryParse(array5[1], out nextAttrValue))
 									{
-										DBVector2 nextValue2 = new DBVector2(num5, num6);
+										DBVector2 nextValue2 = new DBVector2(nextAttrKey, nextAttrValue);
 										gameObject3.transform.GetComponent<Fashion_AttrItemView>().InitShowInfo(curValue4, nextValue2, "", "", true);
 									}
 								}
@@ -732,13 +732,13 @@ public class FashionChiBangPanelView : CustomBehavior
 					this.activeTxt_lbl.text = Global.GetTip("P&F_S_P&9", new object[0]);
 					this.activeItemTip_lbl.text = db._get_desp;
 					int itemNumInBag2 = InterItemDef.GetItemNumInBag(fashionsystem_attri_csv_jsonDB._add_star_consume._key);
-					int value2 = fashionsystem_attri_csv_jsonDB._add_star_consume._value;
-					if (itemNumInBag2 < value2)
+					int needNum = fashionsystem_attri_csv_jsonDB._add_star_consume._value;
+					if (itemNumInBag2 < needNum)
 					{
 						string tip3 = Global.GetTip("Fashion_Active1", new object[]
 						{
 							itemNumInBag2,
-							value2
+							needNum
 						});
 						this.SettingActiveBtnRpState(false);
 					}
@@ -747,7 +747,7 @@ public class FashionChiBangPanelView : CustomBehavior
 						string tip4 = Global.GetTip("Fashion_Active2", new object[]
 						{
 							itemNumInBag2,
-							value2
+							needNum
 						});
 						this.SettingActiveBtnRpState(true);
 					}
@@ -757,7 +757,7 @@ public class FashionChiBangPanelView : CustomBehavior
 						UtilItemParam utilItemParam2 = new UtilItemParam();
 						utilItemParam2.mTypeID = itemdefDB2._item_id;
 						utilItemParam2.mParent = this.activeItem_tf;
-						utilItemParam2.mZipNum = value2;
+						utilItemParam2.mZipNum = needNum;
 						utilItemParam2.freshNum = true;
 						utilItemParam2.ShowNumInBag = true;
 						if (this.activeItem_tf.childCount > 0)
@@ -812,9 +812,9 @@ public class FashionChiBangPanelView : CustomBehavior
 		}
 		else
 		{
-			string text = Global.GetTip("F_I_P_D_11364", new object[0]);
-			string text2 = text + TimeFormatHelper.Second2Display2((int)duringTime);
-			this.getTip_lbl.text = text2;
+			string prefix = Global.GetTip("F_I_P_D_11364", new object[0]);
+			string tipText = prefix + TimeFormatHelper.Second2Display2((int)duringTime);
+			this.getTip_lbl.text = tipText;
 		}
 	}
 
@@ -822,9 +822,9 @@ public class FashionChiBangPanelView : CustomBehavior
 	{
 		if (countTime > 0)
 		{
-			string text = Global.GetTip("Remain_time", new object[0]);
-			string text2 = text + TimeFormatHelper.Second2Display2(countTime);
-			this.getTip_lbl.text = text2;
+			string prefix = Global.GetTip("Remain_time", new object[0]);
+			string tipText = prefix + TimeFormatHelper.Second2Display2(countTime);
+			this.getTip_lbl.text = tipText;
 		}
 		else
 		{
@@ -912,25 +912,25 @@ public class FashionChiBangPanelView : CustomBehavior
 		// found gives -1.
 		int count = this.fashionsystemDBList_RoleFashion.Count / 2;
 		count += ((this.fashionsystemDBList_RoleFashion.Count % 2 > 0) ? 1 : 0);
-		bool flag = false;
-		int num = 0;
+		bool found = false;
+		int row = 0;
 		for (int i = 0; i < this.fashionsystemDBList_RoleFashion.Count; i++)
 		{
 			if ((i + 1) % 2 > 0)
 			{
-				num++;
+				row++;
 			}
 			if (this.fashionsystemDBList_RoleFashion[i]._avata == Id)
 			{
-				flag = true;
+				found = true;
 				// The lookup also sets curShowFashionId as a side effect when it finds a match.
 				this.curShowFashionId = this.fashionsystemDBList_RoleFashion[i]._id;
 				break;
 			}
 		}
-		if (flag)
+		if (found)
 		{
-			result = 1f / count * num;
+			result = 1f / count * row;
 		}
 		else
 		{
@@ -1246,9 +1246,9 @@ public class FashionChiBangPanelView : CustomBehavior
 		{
 			// List items are named "3_<id>", with 3 matching the category passed to
 			// FashionSortShow and InitShow.
-			string obj = 3.ToString() + "_";
-			int num = this.curShowFashionId;
-			string name = obj + num.ToString();
+			string namePrefix = 3.ToString() + "_";
+			int fashionId = this.curShowFashionId;
+			string name = namePrefix + fashionId.ToString();
 			Transform transform = this.fashionScrollView.transform.GetChild(0).Find(name);
 			if (transform != null)
 			{
@@ -1351,8 +1351,8 @@ public class FashionChiBangPanelView : CustomBehavior
 				// looked up without a null check.
 				fashionsystem_attri_csv_jsonDB fashionsystem_attri_csv_jsonDB = JsonDB.Get_fashionsystem_attri_csv_jsonDB(this.curFashionsystemDB._id * 1000 + fashionData.nStar);
 				int itemNumInBag2 = InterItemDef.GetItemNumInBag(fashionsystem_attri_csv_jsonDB._add_star_consume._key);
-				int value2 = fashionsystem_attri_csv_jsonDB._add_star_consume._value;
-				if (itemNumInBag2 < value2)
+				int needNum = fashionsystem_attri_csv_jsonDB._add_star_consume._value;
+				if (itemNumInBag2 < needNum)
 				{
 					Global.Alert(Global.GetTip("fashion_upStarTip_103502", new object[0]), false, new object[0]);
 				}
