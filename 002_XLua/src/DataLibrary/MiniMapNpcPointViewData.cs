@@ -20,8 +20,8 @@ namespace DataLibrary
 		{
 			// Only the first Awake binds; any later broadcast is ignored, so one instance serves
 			// one marker.
-			bool flag = null != this.m_miniMapNpcData;
-			if (!flag)
+			bool hasData = null != this.m_miniMapNpcData;
+			if (!hasData)
 			{
 				this.m_miniMapNpcData = (MiniMapNpcPointData)param;
 				// The callbacks are assigned, not added, so binding replaces any Destroy or
@@ -45,16 +45,16 @@ namespace DataLibrary
 		private void InitData(object param)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)param;
-			int num = 0;
+			int pointType = 0;
 			// The point is shown first because the name lookup below may hide it again.
 			this.m_miniMapNpcData.m_Point.gameObject.AFShow();
-			bool flag2 = dictionary.ContainsKey("type");
-			if (flag2)
+			bool hasType = dictionary.ContainsKey("type");
+			if (hasType)
 			{
-				num = AFUtil.ParseInt(dictionary["type"].ToString(), 0);
+				pointType = AFUtil.ParseInt(dictionary["type"].ToString(), 0);
 			}
-			bool flag4 = dictionary.ContainsKey("name");
-			if (flag4)
+			bool hasName = dictionary.ContainsKey("name");
+			if (hasName)
 			{
 				// If resolving "defId" throws, the raw name is used instead. If that also throws,
 				// the label keeps its old text.
@@ -62,31 +62,31 @@ namespace DataLibrary
 				{
 					try
 					{
-						bool flag5 = dictionary.ContainsKey("defId");
-						if (flag5)
+						bool hasDefId = dictionary.ContainsKey("defId");
+						if (hasDefId)
 						{
 							// A "defId" of 0 or one that does not parse skips the npc definition
 							// lookup, and the raw name is shown.
-							int num2 = dictionary["defId"].ToString().AFToInt(0);
-							bool flag6 = num2 != 0;
-							if (flag6)
+							int npcDefId = dictionary["defId"].ToString().AFToInt(0);
+							bool isValidDefId = npcDefId != 0;
+							if (isValidDefId)
 							{
-								bool flag7 = JsonDB.Get_npcdefDB(num2) != null;
-								if (flag7)
+								bool hasNpcDef = JsonDB.Get_npcdefDB(npcDefId) != null;
+								if (hasNpcDef)
 								{
-									string name_show = JsonDB.Get_npcdefDB(num2)._name_show;
+									string name_show = JsonDB.Get_npcdefDB(npcDefId)._name_show;
 									// An empty _name_show means the raw name is shown. "1" clears
 									// the label and hides the point. Any other value leaves the
 									// label unchanged.
-									bool flag8 = string.IsNullOrEmpty(name_show);
-									if (flag8)
+									bool noNameShow = string.IsNullOrEmpty(name_show);
+									if (noNameShow)
 									{
 										this.m_miniMapNpcData.m_NameLab.text = dictionary["name"].ToString();
 									}
 									else
 									{
-										bool flag9 = name_show.Equals("1");
-										if (flag9)
+										bool hideName = name_show.Equals("1");
+										if (hideName)
 										{
 											this.m_miniMapNpcData.m_NameLab.text = "";
 											this.m_miniMapNpcData.m_Point.gameObject.AFHide();
@@ -117,49 +117,48 @@ namespace DataLibrary
 				{
 				}
 			}
-			bool flag10 = dictionary.ContainsKey("pos");
-			if (flag10)
+			bool hasPos = dictionary.ContainsKey("pos");
+			if (hasPos)
 			{
 				this.m_miniMapNpcData.m_PosV2 = (Vector2)dictionary["pos"];
 			}
 			Color col = ColorFormatHelper.CreateColor(224, 142, 0, 255);
 			Color c = ColorFormatHelper.CreateColor(203, 10, 5, 255);
 			Color col2 = ColorFormatHelper.CreateColor(7, 135, 7, 255);
-			switch (num)
+			switch (pointType)
 			{
 			case 0:
 			{
-				bool flag11 = dictionary.ContainsKey("monsterType");
-				if (flag11)
+				bool hasMonsterType = dictionary.ContainsKey("monsterType");
+				if (hasMonsterType)
 				{
 					// Monsters that have a "monsterType" get the label at 18. Types 1, 2 and 3
 					// raise it to 23 to make room for the boss icon.
 					this.m_miniMapNpcData.m_NameLab.transform.AFSetY(18f);
-					string text3 = dictionary["monsterType"].ToString();
-					string text4 = text3;
-					if (text4 != null)
+					string monsterType = dictionary["monsterType"].ToString();
+					if (monsterType != null)
 					{
-						if (!(text4 == "1"))
+						if (!(monsterType == "1"))
 						{
-							if (!(text4 == "2"))
+							if (!(monsterType == "2"))
 							{
-								if (!(text4 == "3"))
+								if (!(monsterType == "3"))
 								{
-									if (!(text4 == "4"))
+									if (!(monsterType == "4"))
 									{
-										if (!(text4 == "5"))
+										if (!(monsterType == "5"))
 										{
-											if (!(text4 == "6"))
+											if (!(monsterType == "6"))
 											{
-												if (!(text4 == "7"))
+												if (!(monsterType == "7"))
 												{
-													if (!(text4 == "9"))
+													if (!(monsterType == "9"))
 													{
-														if (!(text4 == "10"))
+														if (!(monsterType == "10"))
 														{
-															if (!(text4 == "11"))
+															if (!(monsterType == "11"))
 															{
-																if (text4 == "12")
+																if (monsterType == "12")
 																{
 																	this.m_miniMapNpcData.m_Point.spriteName = "img_df_lan";
 																}
@@ -257,14 +256,14 @@ namespace DataLibrary
 			// MakePixelPerfect must run after spriteName is set so that the point takes the new
 			// sprite's native size.
 			this.m_miniMapNpcData.m_Point.MakePixelPerfect();
-			bool flag12 = dictionary.ContainsKey("rot");
-			if (flag12)
+			bool hasRot = dictionary.ContainsKey("rot");
+			if (hasRot)
 			{
 				// A hard cast is used here, so a non-string "rot" throws. A value other than
 				// "left" or "right" leaves the previous pivot in place.
-				string text5 = (string)dictionary["rot"];
-				bool flag13 = text5.Equals("left");
-				if (flag13)
+				string rot = (string)dictionary["rot"];
+				bool isLeft = rot.Equals("left");
+				if (isLeft)
 				{
 					// The pivots are inverted on purpose: a marker facing left anchors its label
 					// on the right edge so that the text extends leftward.
@@ -272,8 +271,8 @@ namespace DataLibrary
 				}
 				else
 				{
-					bool flag14 = text5.Equals("right");
-					if (flag14)
+					bool isRight = rot.Equals("right");
+					if (isRight)
 					{
 						this.m_miniMapNpcData.m_NameLab.pivot = UIWidget.Pivot.Left;
 					}
