@@ -329,32 +329,32 @@ public class RedPointTipsData
 				{
 					continue;
 				}
-				bool flag = false;
+				bool canMerge = false;
 				foreach (KeyValuePair<int, List<int>> mergeType_Condition in ModelManager.Instance.Get<MaterialSystemLogic>().mergeType_Condition)
 				{
 					// Builds a key from phase, quality and star. For example, phase 5, quality 3
 					// and star 2 give 532; this assumes quality and star each stay below 10.
-					int num = bagItem.Value._DB._phase * 100 + bagItem.Value._DB._quality * 10 + bagItem.Value.mExcellentStar;
-					if (mergeType_Condition.Value.Contains(num))
+					int mergeKey = bagItem.Value._DB._phase * 100 + bagItem.Value._DB._quality * 10 + bagItem.Value.mExcellentStar;
+					if (mergeType_Condition.Value.Contains(mergeKey))
 					{
-						if (dictionary.ContainsKey(num))
+						if (dictionary.ContainsKey(mergeKey))
 						{
-							dictionary[num] += bagItem.Value.mZipNum;
+							dictionary[mergeKey] += bagItem.Value.mZipNum;
 						}
 						else
 						{
-							dictionary.Add(num, bagItem.Value.mZipNum);
+							dictionary.Add(mergeKey, bagItem.Value.mZipNum);
 						}
 						// Three of the same key are enough for a merge.
-						if (dictionary[num] >= 3)
+						if (dictionary[mergeKey] >= 3)
 						{
 							result2 = true;
-							flag = true;
+							canMerge = true;
 							break;
 						}
 					}
 				}
-				if (flag)
+				if (canMerge)
 				{
 					break;
 				}
@@ -445,14 +445,14 @@ public class RedPointTipsData
 			if (it != null)
 			{
 				int placeId = it.mPosition;
-				int num = SelectCaiLiaoType(it);
+				int materialType = SelectCaiLiaoType(it);
 				List<InterItem> list = new List<InterItem>(Global.mInterClient.BagItemDic.Values);
 				int mLevel = Global.mInterClient.mMainCharacter.mLevel;
 				int mGold = Global.mInterClient.mMainCharacter.mGold;
 				for (int i = 0; i < list.Count; i++)
 				{
 					InterItemDef interItemDef = InterClient.mItemDesp2[list[i].mTypeID];
-					if (interItemDef != null && interItemDef._DB._need_param == num && interItemDef._DB._sub_type == 34 && interItemDef._DB._need_level <= mLevel && interItemDef._DB._refine_price <= mGold)
+					if (interItemDef != null && interItemDef._DB._need_param == materialType && interItemDef._DB._sub_type == 34 && interItemDef._DB._need_level <= mLevel && interItemDef._DB._refine_price <= mGold)
 					{
 						return true;
 					}
@@ -513,8 +513,8 @@ public class RedPointTipsData
 	/// </summary>
 	public static int getPrayLevel(InterItem it, InterItemDef def)
 	{
-		int num = int.MaxValue;
-		bool flag = true;
+		int minPolish = int.MaxValue;
+		bool allPolished = true;
 		try
 		{
 			if (it != null)
@@ -543,14 +543,14 @@ public class RedPointTipsData
 					}
 					for (int j = 0; j < list.Count; j++)
 					{
-						int num2 = list[j] % 1000;
-						if (num2 < def._DB._polished)
+						int polish = list[j] % 1000;
+						if (polish < def._DB._polished)
 						{
-							flag = false;
+							allPolished = false;
 						}
-						if (num > num2)
+						if (minPolish > polish)
 						{
-							num = num2;
+							minPolish = polish;
 						}
 					}
 				}
@@ -559,11 +559,11 @@ public class RedPointTipsData
 		catch
 		{
 		}
-		if (flag)
+		if (allPolished)
 		{
-			num = int.MaxValue;
+			minPolish = int.MaxValue;
 		}
-		return num;
+		return minPolish;
 	}
 
 	/// <summary>
@@ -582,37 +582,37 @@ public class RedPointTipsData
 					EquipUpgradeDB value = null;
 					if (JsonDB.EquipUpgradeDBDict.TryGetValue(it.mTypeID, out value) && value._next_equip_id > 0)
 					{
-						bool flag = false;
+						bool enoughMat1 = false;
 						string need_item = value._need_item;
 						// An empty requirement or "0" means nothing is needed.
 						if (string.IsNullOrEmpty(need_item) || need_item == "0")
 						{
-							flag = true;
+							enoughMat1 = true;
 						}
 						else
 						{
 							// The format is "typeId;count"; an entry without a ';' throws at [1].
 							string[] array = need_item.Split(';');
 							int objtypeid = AFUtil.ParseInt(array[0]);
-							int num = AFUtil.ParseInt(array[1]);
-							flag = (CountItemNum(objtypeid, it) >= num);
+							int needNum = AFUtil.ParseInt(array[1]);
+							enoughMat1 = (CountItemNum(objtypeid, it) >= needNum);
 						}
-						bool flag2 = false;
+						bool enoughMat2 = false;
 						string need_equip = value._need_equip;
 						if (string.IsNullOrEmpty(need_equip) || need_equip == "0")
 						{
-							flag2 = true;
+							enoughMat2 = true;
 						}
 						else
 						{
 							string[] array2 = need_equip.Split(';');
 							int objtypeid2 = AFUtil.ParseInt(array2[0]);
-							int num2 = AFUtil.ParseInt(array2[1]);
-							flag2 = (CountItemNum(objtypeid2, it) >= num2);
+							int needNum = AFUtil.ParseInt(array2[1]);
+							enoughMat2 = (CountItemNum(objtypeid2, it) >= needNum);
 						}
-						if (flag && flag2)
+						if (enoughMat1 && enoughMat2)
 						{
-							int num3 = 0;
+							int grade = 0;
 							// Only worn items, which have negative positions, are gated by level
 							// and reborn requirements; bag items pass once their materials are
 							// met.
@@ -620,27 +620,27 @@ public class RedPointTipsData
 							{
 								if (InterItemDef.isAmulet(it.mTypeID))
 								{
-									int value2;
-									if (Global.mInterClient.mMainCharacter.mPlayerSystem.TryGetValue(systemtype, out value2))
+									int avata;
+									if (Global.mInterClient.mMainCharacter.mPlayerSystem.TryGetValue(systemtype, out avata))
 									{
-										foreach (PlayerSystemDef value3 in DisplayGround.playerSystemDefDic.Values)
+										foreach (PlayerSystemDef systemDef in DisplayGround.playerSystemDefDic.Values)
 										{
-											if (value3.avata == value2 && num3 < value3.grade)
+											if (systemDef.avata == avata && grade < systemDef.grade)
 											{
-												num3 = value3.grade;
+												grade = systemDef.grade;
 											}
 										}
 									}
 								}
 								else
 								{
-									num3 = Global.mInterClient.mMainCharacter.mLevel;
+									grade = Global.mInterClient.mMainCharacter.mLevel;
 								}
-								if (num3 < value._need_level)
+								if (grade < value._need_level)
 								{
 									return false;
 								}
-								return (!InterItemDef.isAmulet(it.mTypeID)) ? (Global.mInterClient.mMainCharacter.mRebornLevel >= InterClient.mItemDesp2[value._next_equip_id]._DB._need_param) : (num3 >= InterClient.mItemDesp2[value._next_equip_id]._DB._need_param);
+								return (!InterItemDef.isAmulet(it.mTypeID)) ? (Global.mInterClient.mMainCharacter.mRebornLevel >= InterClient.mItemDesp2[value._next_equip_id]._DB._need_param) : (grade >= InterClient.mItemDesp2[value._next_equip_id]._DB._need_param);
 							}
 							return true;
 						}
@@ -709,35 +709,35 @@ public class RedPointTipsData
 	/// </summary>
 	private static int CountItemNum(int typeid, InterItem it)
 	{
-		int num = 0;
+		int count = 0;
 		try
 		{
-			num = InterItemDef.GetItemNumInBag(typeid);
+			count = InterItemDef.GetItemNumInBag(typeid);
 			if (it != null && InterItemDef.IsPosInBag(it.mPosition) && it.mTypeID == typeid)
 			{
-				num -= it.mZipNum;
+				count -= it.mZipNum;
 			}
 		}
 		catch
 		{
 		}
-		return num;
+		return count;
 	}
 
 	private static void InitDailyPageRedPointInfo()
 	{
-		int num = 0;
+		int count = 0;
 		List<int> list = new List<int>();
 		foreach (ActivitywindowDB value in JsonDB.ActivitywindowDBDict.Values)
 		{
 			// Only activity window ids from 100 to 299 contribute children to 1093.
 			if (100 <= value._id && value._id < 300)
 			{
-				num++;
+				count++;
 				list.Add(value._RedUid);
 			}
 		}
-		subDic[1093] = new int[num];
+		subDic[1093] = new int[count];
 		for (int i = 0; i < subDic[1093].Length; i++)
 		{
 			subDic[1093][i] = list[i];
@@ -746,18 +746,18 @@ public class RedPointTipsData
 
 	private static void InitDailyTimelimitRedPointInfo()
 	{
-		int num = 0;
+		int count = 0;
 		List<int> list = new List<int>();
 		foreach (bigdealDB value in JsonDB.bigdealDBDict.Values)
 		{
 			// Only rows whose view value is "1" contribute children to 1095.
 			if (value._view == "1")
 			{
-				num++;
+				count++;
 				list.Add(value._redPoint);
 			}
 		}
-		subDic[1095] = new int[num];
+		subDic[1095] = new int[count];
 		for (int i = 0; i < subDic[1095].Length; i++)
 		{
 			subDic[1095][i] = list[i];
