@@ -210,22 +210,22 @@ public class SecretBossPanelData : CustomBehavior
                 }
                 else
                 {
-                    int num = strArray[0].AFToInt(0);
-                    int num2 = strArray[1].AFToInt(0);
-                    if (num > 0)
+                    int needVip = strArray[0].AFToInt(0);
+                    int needVipLevel = strArray[1].AFToInt(0);
+                    if (needVip > 0)
                     {
-                        if (num2 > 0)
+                        if (needVipLevel > 0)
                         {
-                            this.btnOperate_lbl.text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSBTNTEXT1", new object[] { Global.GetVipName(num, false), num2 });
+                            this.btnOperate_lbl.text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSBTNTEXT1", new object[] { Global.GetVipName(needVip, false), needVipLevel });
                         }
                         else
                         {
-                            this.btnOperate_lbl.text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSBTNTEXT2", new object[] { Global.GetVipName(num, false) });
+                            this.btnOperate_lbl.text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSBTNTEXT2", new object[] { Global.GetVipName(needVip, false) });
                         }
                     }
-                    else if (num2 > 0)
+                    else if (needVipLevel > 0)
                     {
-                        this.btnOperate_lbl.text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSBTNTEXT3", new object[] { num2 });
+                        this.btnOperate_lbl.text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSBTNTEXT3", new object[] { needVipLevel });
                     }
                     else
                     {
@@ -412,17 +412,17 @@ public class SecretBossPanelData : CustomBehavior
             // first full state response has arrived.
             if (this.mAttentionInfo != null)
             {
-                bool flag = false;
+                bool found = false;
                 for (int i = 0; i < this.mAttentionInfo.list.Count; i++)
                 {
                     if (this.mAttentionInfo.list[i].nBossID == msg.data.nBossID)
                     {
                         this.mAttentionInfo.list[i].nState = msg.data.nState;
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!found)
                 {
                     this.mAttentionInfo.list.Add(msg.data);
                 }
@@ -455,17 +455,17 @@ public class SecretBossPanelData : CustomBehavior
             {
                 if (data.gameObject.activeSelf && (data.mDB != null))
                 {
-                    bool flag = false;
+                    bool found = false;
                     for (int i = 0; i < this.mAttentionInfo.list.Count; i++)
                     {
                         if (data.mDB._bossname == this.mAttentionInfo.list[i].nBossID)
                         {
                             data.SetAttentionState(this.mAttentionInfo.list[i].nState == 1);
-                            flag = true;
+                            found = true;
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!found)
                     {
                         data.SetAttentionState(false);
                     }
@@ -494,81 +494,81 @@ public class SecretBossPanelData : CustomBehavior
         {
             int vip = Global.mInterClient.mMainCharacter.mVip;
             int vipLevel = Global.mInterClient.mMainCharacter.mVipLevel;
-            bool flag = false;
-            bool flag2 = false;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
+            bool meetsLowVip = false;
+            bool meetsVip = false;
+            int lowNeedVip = 0;
+            int lowNeedVipLevel = 0;
+            int needVip = 0;
+            int needVipLevel = 0;
             string[] strArray = this.curItem.mDB._low_vip_level.Split(new char[] { ';' });
             if (strArray.Length == 2)
             {
                 if ((strArray[0] == "0") && (strArray[1] == "0"))
                 {
-                    flag = true;
+                    meetsLowVip = true;
                 }
                 else
                 {
-                    num3 = strArray[0].AFToInt(0);
-                    num4 = strArray[1].AFToInt(0);
-                    if ((vip >= num3) && (vipLevel >= num4))
+                    lowNeedVip = strArray[0].AFToInt(0);
+                    lowNeedVipLevel = strArray[1].AFToInt(0);
+                    if ((vip >= lowNeedVip) && (vipLevel >= lowNeedVipLevel))
                     {
-                        flag = true;
+                        meetsLowVip = true;
                     }
                     else
                     {
-                        flag = false;
+                        meetsLowVip = false;
                     }
                 }
             }
             else
             {
-                flag = false;
+                meetsLowVip = false;
             }
             string[] strArray2 = this.curItem.mDB._vip_level.Split(new char[] { ';' });
             if (strArray2.Length == 2)
             {
                 if ((strArray2[0] == "0") && (strArray2[1] == "0"))
                 {
-                    flag2 = true;
+                    meetsVip = true;
                 }
                 else
                 {
-                    num5 = strArray2[0].AFToInt(0);
-                    num6 = strArray2[1].AFToInt(0);
-                    if ((vip >= num5) && (vipLevel >= num6))
+                    needVip = strArray2[0].AFToInt(0);
+                    needVipLevel = strArray2[1].AFToInt(0);
+                    if ((vip >= needVip) && (vipLevel >= needVipLevel))
                     {
-                        flag2 = true;
+                        meetsVip = true;
                     }
                     else
                     {
-                        flag2 = false;
+                        meetsVip = false;
                     }
                 }
             }
             else
             {
-                flag2 = false;
+                meetsVip = false;
             }
-            if (!flag)
+            if (!meetsLowVip)
             {
                 // The tip text is chosen by which parts of the lower pair are positive. For
                 // example, "3;0" uses only the vip name.
                 TipParam param = new TipParam();
-                if (num3 > 0)
+                if (lowNeedVip > 0)
                 {
-                    if (num4 > 0)
+                    if (lowNeedVipLevel > 0)
                     {
-                        param.Text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSLOWTIP1", new object[] { Global.GetVipName(num3, false), num4 });
+                        param.Text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSLOWTIP1", new object[] { Global.GetVipName(lowNeedVip, false), lowNeedVipLevel });
                     }
                     else
                     {
-                        param.Text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSLOWTIP2", new object[] { Global.GetVipName(num3, false) });
+                        param.Text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSLOWTIP2", new object[] { Global.GetVipName(lowNeedVip, false) });
                     }
                 }
-                else if (num4 > 0)
+                else if (lowNeedVipLevel > 0)
                 {
-                    param.Text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSLOWTIP3", new object[] { num4 });
+                    param.Text = Global.GetTip("TIP_BOSSWINDOW_SECRETBOSSLOWTIP3", new object[] { lowNeedVipLevel });
                 }
                 param.RButtonFont = Global.GetTip("s_3");
                 param.RCallBack = delegate {
@@ -576,13 +576,13 @@ public class SecretBossPanelData : CustomBehavior
                 };
                 MsgDispatch.SendMsg(100095, param, true);
             }
-            else if (flag && !flag2)
+            else if (meetsLowVip && !meetsVip)
             {
                 // The skip flag stores DateTime.Now.DayOfYear. For example, ticking the box on day
                 // 45 skips the prompt for the rest of day 45, and the stored value matches again
                 // on day 45 of any year.
-                int num7 = PlayerPrefs.GetInt("SecretBossEnterTip", -1);
-                if (num7 == DateTime.Now.DayOfYear)
+                int lastTipDay = PlayerPrefs.GetInt("SecretBossEnterTip", -1);
+                if (lastTipDay == DateTime.Now.DayOfYear)
                 {
                     this.mLogic.Send_SecretBoss_Notify_EnterScene(this.curItem.mDB._id);
                     UIManager.GetInstance().CloseAll("");
@@ -793,11 +793,10 @@ public class SecretBossPanelData : CustomBehavior
                     {
                         str = dictionary[key];
                     }
-                    int num5 = key;
                     if (this.cacheLayerItems.Count > index)
                     {
-                        this.cacheLayerItems[index].SetLayerData(num5, str);
-                        this.cacheLayerItems[index].name = (num5 + 0x3e8).ToString();
+                        this.cacheLayerItems[index].SetLayerData(key, str);
+                        this.cacheLayerItems[index].name = (key + 0x3e8).ToString();
                         if (!this.cacheLayerItems[index].gameObject.activeSelf)
                         {
                             GameObjectExpand.AFShow(this.cacheLayerItems[index].gameObject);
@@ -806,8 +805,8 @@ public class SecretBossPanelData : CustomBehavior
                     else
                     {
                         data = Global.AddWidget<SecretBossLayerItemData>(this.layerItemsParent_grid.transform, this.SecretBossLayerItem_pre);
-                        data.SetLayerData(num5, str);
-                        data.name = (num5 + 0x3e8).ToString();
+                        data.SetLayerData(key, str);
+                        data.name = (key + 0x3e8).ToString();
                         this.cacheLayerItems.Add(data);
                     }
                     index++;
