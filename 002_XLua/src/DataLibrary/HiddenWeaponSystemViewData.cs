@@ -58,99 +58,97 @@ namespace DataLibrary {
         public void CheckHWRedPoint() {
             int i = default(int);
             HiddenWeapon.HiddenWeaponInfo info = default(HiddenWeapon.HiddenWeaponInfo);
-            bool flag = false;
+            bool canRecast = false;
             int id = default(int);
             hiddenWeapon_baseDB db = null;
             int j = default(int);
             int k = default(int);
-            int item = default(int);
-            int num = default(int);
-            bool flag2 = false;
+            int recastNeed = default(int);
+            int bagNum = default(int);
+            bool canRefine = false;
             string[] array = null;
             int l = default(int);
             string[] array2 = null;
             int m = default(int);
-            int num2 = default(int);
-            int item2 = default(int);
-            int num3 = default(int);
+            int refineNeed = default(int);
+            int refineBagNum = default(int);
+            int lastIndex = default(int);
             HiddenWeapon.superAttr superAttr = default(HiddenWeapon.superAttr);
-            int num4 = default(int);
-            int num5 = default(int);
+            int superAttrId = default(int);
+            int activeLevel = default(int);
             hiddenWeapon_superAttrDB db2 = default(hiddenWeapon_superAttrDB);
-            int num6 = default(int);
-            bool flag3 = false;
+            bool canStrengthen = false;
             int n = default(int);
-            int item3 = default(int);
-            int num7 = default(int);
+            int strengthenItemId = default(int);
+            int strengthenNeed = default(int);
             if ((rpDic == null)) {
                 this.rpDic = new Dictionary<int, Dictionary<int, bool>>();
             }
             for (i = 0; (i < this.openInfo.list.Count); i = (i + 1)) {
                 info = this.openInfo.list[i];
                 // Starts true so that a weapon with no recast cost entries is flagged.
-                flag = true;
+                canRecast = true;
                 id = info.nId;
                 db = JsonDB.Get_hiddenWeapon_baseDB(id);
                 for (j = 0; (j < db._recast_consume.Length); j = (j + 1)) {
                     // Once one material falls short the flag stays false; the remaining entries
                     // are still iterated but not checked.
-                    if (flag) {
+                    if (canRecast) {
                         k = db._recast_consume[j]._key;
-                        item = db._recast_consume[j]._value;
-                        num = InterMsg.InterItemDef.GetItemNumInBag(k);
-                        flag = (item <= num);
+                        recastNeed = db._recast_consume[j]._value;
+                        bagNum = InterMsg.InterItemDef.GetItemNumInBag(k);
+                        canRecast = (recastNeed <= bagNum);
                     }
                 }
                 if (!this.rpDic.ContainsKey(id)) {
                     this.rpDic.Add(id, new Dictionary<int, bool>());
                 }
-                this.rpDic[id][222603] = flag;
+                this.rpDic[id][222603] = canRecast;
                 // Quenching is only flagged while nSuitType is 0; any other suit type starts false
                 // and skips the material check.
-                flag2 = (info.nSuitType == 0);
+                canRefine = (info.nSuitType == 0);
                 // GetConsumeInfo returns null past the last level, so a maxed nSuitLv is not
                 // flagged.
                 array = this.GetConsumeInfo(info.nSuitLv, db._quenching_consume);
-                flag2 = (flag2 && (array != null));
-                for (l = 0; (flag2 && (l < array.Length)); l = (l + 1)) {
-                    if (flag2) {
+                canRefine = (canRefine && (array != null));
+                for (l = 0; (canRefine && (l < array.Length)); l = (l + 1)) {
+                    if (canRefine) {
                         array2 = array[l].Split(';');
                         m = int.Parse(array2[0]);
-                        num2 = int.Parse(array2[1]);
-                        item2 = InterMsg.InterItemDef.GetItemNumInBag(m);
-                        flag2 = (num2 <= item2);
+                        refineNeed = int.Parse(array2[1]);
+                        refineBagNum = InterMsg.InterItemDef.GetItemNumInBag(m);
+                        canRefine = (refineNeed <= refineBagNum);
                     }
                 }
-                this.rpDic[id][222604] = flag2;
+                this.rpDic[id][222604] = canRefine;
                 // Uses the last superAttr node; an empty superAttrNode gives index -1 and throws.
-                num3 = (info.superAttrNode.Count - 1);
-                superAttr = info.superAttrNode[num3];
+                lastIndex = (info.superAttrNode.Count - 1);
+                superAttr = info.superAttrNode[lastIndex];
                 // Super-attribute key is id * 100 + nPos, e.g. id 12 and nPos 3 give 1203.
-                num4 = ((id * 100) 
+                superAttrId = ((id * 100) 
                             + superAttr.nPos);
-                num5 = 0;
-                db2 = JsonDB.Get_hiddenWeapon_superAttrDB(num4);
+                activeLevel = 0;
+                db2 = JsonDB.Get_hiddenWeapon_superAttrDB(superAttrId);
                 if ((db2 != null)) {
-                    num5 = db2._active_level;
+                    activeLevel = db2._active_level;
                 }
-                num6 = num5;
                 // Strengthen is only possible below the active level of the last super attribute;
                 // a missing row gives 0, so the flag is false.
-                flag3 = (info.nLevel < num6);
+                canStrengthen = (info.nLevel < activeLevel);
                 array = this.GetConsumeInfo(info.nLevel, db._strengthen_consume);
-                flag3 = (flag3 && (array != null));
-                for (n = 0; (flag3 && (n < array.Length)); n = (n + 1)) {
-                    if (flag3) {
+                canStrengthen = (canStrengthen && (array != null));
+                for (n = 0; (canStrengthen && (n < array.Length)); n = (n + 1)) {
+                    if (canStrengthen) {
                         array2 = array[n].Split(';');
-                        item3 = int.Parse(array2[0]);
-                        num7 = int.Parse(array2[1]);
-                        num = InterMsg.InterItemDef.GetItemNumInBag(item3);
+                        strengthenItemId = int.Parse(array2[0]);
+                        strengthenNeed = int.Parse(array2[1]);
+                        bagNum = InterMsg.InterItemDef.GetItemNumInBag(strengthenItemId);
                         // Strict less-than here, unlike the recast and quenching checks: holding
                         // exactly the required count does not raise this dot.
-                        flag3 = (num7 < num);
+                        canStrengthen = (strengthenNeed < bagNum);
                     }
                 }
-                this.rpDic[id][222602] = flag3;
+                this.rpDic[id][222602] = canStrengthen;
             }
         }
         
@@ -293,8 +291,8 @@ namespace DataLibrary {
                 if ((!this.typeDic.ContainsKey(type) == true)) {
                     this.typeDic.Add(type, 0);
                 }
-                int num = this.typeDic[type];
-                this.typeDic[type] = (num + 1);
+                int count = this.typeDic[type];
+                this.typeDic[type] = (count + 1);
             }
         }
         
