@@ -310,8 +310,8 @@ public class Player3D : DisplayPixesObject
                 Vector3 position = GameRecastManager._instance.fixpositionV3(new Vector3(this.m_nLastRecPosX, 0f, this.m_nLastRecPosY), true);
                 if ((position.x != 0f) || (position.z != 0f))
                 {
-                    float num2 = Vector3.Distance(this.GetTransformXYZ(), position);
-                    if (num2 < 1f)
+                    float distance = Vector3.Distance(this.GetTransformXYZ(), position);
+                    if (distance < 1f)
                     {
                         base.transform.localPosition = position;
                     }
@@ -331,12 +331,12 @@ public class Player3D : DisplayPixesObject
         Vector3 position = GameRecastManager._instance.fixpositionV3(new Vector3(nPosX, 0f, nPosY), true);
         if ((position.x != 0f) || (position.z != 0f))
         {
-            float num = Vector3.Distance(this.GetTransformXYZ(), position);
+            float distance = Vector3.Distance(this.GetTransformXYZ(), position);
             if (nWalkSpeedGap < 300f)
             {
                 nWalkSpeedGap = 300f;
             }
-            nWalkSpeedGap = (num / (nWalkSpeedGap * 0.001f)) * 0.9f;
+            nWalkSpeedGap = (distance / (nWalkSpeedGap * 0.001f)) * 0.9f;
         }
         return nWalkSpeedGap;
     }
@@ -676,7 +676,7 @@ public class Player3D : DisplayPixesObject
 
     public void MoveImpl()
     {
-        float num = Time.realtimeSinceStartup - this.time;
+        float elapsed = Time.realtimeSinceStartup - this.time;
         this.time = Time.realtimeSinceStartup;
         if ((this.moveTargetPixelX != 0f) && (this.moveTargetPixelZ != 0f))
         {
@@ -715,7 +715,7 @@ public class Player3D : DisplayPixesObject
                         {
                             angleSmoothRate = 4f;
                         }
-                        float newAngle = Mathf.Lerp(angleAtPos, tarAngle, num * angleSmoothRate);
+                        float newAngle = Mathf.Lerp(angleAtPos, tarAngle, elapsed * angleSmoothRate);
                         this.Turn3D(newAngle);
                         if (playerToTargetLength <= 0.10f)
                         {
@@ -724,7 +724,7 @@ public class Player3D : DisplayPixesObject
                         else
                         {
                             Vector3 vector3 = targetPos - curPos;
-                            vector2 = curPos + ((vector3.normalized * num) * this.moveSpeed);
+                            vector2 = curPos + ((vector3.normalized * elapsed) * this.moveSpeed);
                             if ((curPos.x < targetPos.x) && (vector2.x > targetPos.x))
                             {
                                 vector2.x = targetPos.x;
@@ -894,22 +894,22 @@ public class Player3D : DisplayPixesObject
     {
         if ((this.quickMoveX != 0f) && (this.quickMoveZ != 0f))
         {
-            float num = Mathf.Lerp(0f, 1f, this.GetTimeProportion(1000f)) * this.leapMoveTime;
+            float elapsed = Mathf.Lerp(0f, 1f, this.GetTimeProportion(1000f)) * this.leapMoveTime;
             float t = 0f;
             int isLeapStageCount = this.IsLeapStageCount;
             if (isLeapStageCount == 1)
             {
-                if (num >= this.currentleapTime)
+                if (elapsed >= this.currentleapTime)
                 {
                     this.IsLeapStageCount = 2;
                 }
-                t = num / ((float) this.currentleapTime);
+                t = elapsed / ((float) this.currentleapTime);
                 this.LerpPoint3 = Vector3.Lerp(this.leapPoints[0], this.leapPoints[1], t);
                 base.transform.localPosition = this.LerpPoint3;
             }
             else if (isLeapStageCount == 2)
             {
-                if (num >= (this.currentleapTime + this.currentflyingTime))
+                if (elapsed >= (this.currentleapTime + this.currentflyingTime))
                 {
                     this.IsLeapStageCount = 3;
                     if (this.mPlayer3DRenderComponent.playerAnimator)
@@ -917,17 +917,17 @@ public class Player3D : DisplayPixesObject
                         this.mPlayer3DRenderComponent.playerAnimator.Landing(this.leapAniType);
                     }
                 }
-                t = (num - this.currentleapTime) / ((float) this.currentflyingTime);
+                t = (elapsed - this.currentleapTime) / ((float) this.currentflyingTime);
                 this.LerpPoint3 = Vector3.Lerp(this.leapPoints[1], this.leapPoints[2], t);
                 base.transform.localPosition = this.LerpPoint3;
             }
             else if (isLeapStageCount == 3)
             {
-                if (num >= this.leapMoveTime)
+                if (elapsed >= this.leapMoveTime)
                 {
                     this.CheckHasNextLeap();
                 }
-                t = (num - this.currentleapTime - this.currentflyingTime) / ((float) this.currentlandingTime);
+                t = (elapsed - this.currentleapTime - this.currentflyingTime) / ((float) this.currentlandingTime);
                 this.LerpPoint3 = Vector3.Lerp(this.leapPoints[2], this.leapPoints[3], t);
                 base.transform.localPosition = this.LerpPoint3;
             }
@@ -938,8 +938,8 @@ public class Player3D : DisplayPixesObject
     {
         if ((this.quickMoveX != 0f) && (this.quickMoveZ != 0f))
         {
-            float num = Mathf.Lerp(0f, 1f, this.GetTimeProportion(1000f));
-            float timeInpper = num * this.leapMoveTime;
+            float progress = Mathf.Lerp(0f, 1f, this.GetTimeProportion(1000f));
+            float timeInpper = progress * this.leapMoveTime;
             int isLeapStageCount = this.IsLeapStageCount;
             switch (isLeapStageCount)
             {
@@ -968,7 +968,7 @@ public class Player3D : DisplayPixesObject
                     }
                     break;
             }
-            this.LerpPoint3 = ((((1f - num) * (1f - num)) * this.TfBegin) + (((2f * num) * (1f - num)) * this.MiddlePoint3)) + ((num * num) * this.TfEnd);
+            this.LerpPoint3 = ((((1f - progress) * (1f - progress)) * this.TfBegin) + (((2f * progress) * (1f - progress)) * this.MiddlePoint3)) + ((progress * progress) * this.TfEnd);
             base.transform.localPosition = this.LerpPoint3;
         }
     }
@@ -981,8 +981,8 @@ public class Player3D : DisplayPixesObject
 
     private void CheckIsTriggerLeap()
     {
-        int num = DisplayMap.IsLeapPoint(this.GetTransformX(), this.GetTransformZ());
-        if (num > 0)
+        int leapType = DisplayMap.IsLeapPoint(this.GetTransformX(), this.GetTransformZ());
+        if (leapType > 0)
         {
             this.StopMove();
             this.IsLeap = true;
@@ -1000,7 +1000,6 @@ public class Player3D : DisplayPixesObject
             Dictionary<object, object> dic = new Dictionary<object, object>();
             dic.Add("startX", this.GetTransformX());
             dic.Add("startY", this.GetTransformZ());
-            int leapType = num;
             jumpmapDB _db = JsonDB.Get_jumpmapDB(leapType);
             dic.Add("endX", _db._donwplot.x);
             dic.Add("endY", _db._donwplot.y);
@@ -1051,24 +1050,24 @@ public class Player3D : DisplayPixesObject
         this.itemdataIndex++;
         this.pathType = data._pathtype;
         this.leapAniType = data._jumpani;
-        float num = this.itemdata._turnplot.x;
-        float num2 = this.itemdata._turnplot.y;
+        float startX = this.itemdata._turnplot.x;
+        float startY = this.itemdata._turnplot.y;
         if (this.itemdataIndex >= 2)
         {
             jumpmapdataDB _tdb = JsonDB.Get_jumpmapdataDB(this.itemdata._jumpAniID[this.itemdataIndex - 2]);
-            num = _tdb._donwplot.x;
-            num2 = _tdb._donwplot.y;
+            startX = _tdb._donwplot.x;
+            startY = _tdb._donwplot.y;
         }
-        float num3 = data._donwplot.x;
-        float num4 = data._donwplot.y;
+        float endX = data._donwplot.x;
+        float endY = data._donwplot.y;
         this.currentleapTime = data._leaptime / data._leapspeed;
         this.currentflyingTime = data._flyingtime / data._flyingspeed;
         this.currentlandingTime = data._landingtime / data._landingspeed;
         int pathType = this.pathType;
         if (pathType == 1)
         {
-            this.TfBegin = GameRecastManager._instance.getHeight(num, num2);
-            this.TfEnd = GameRecastManager._instance.getHeight(num3, num4);
+            this.TfBegin = GameRecastManager._instance.getHeight(startX, startY);
+            this.TfEnd = GameRecastManager._instance.getHeight(endX, endY);
             this.MiddlePoint3 = (((this.TfBegin + this.TfEnd) * 0.5f) + new Vector3(0f, (float) data._jumphight, 0f));
             this.currentMoveTime = 0f;
             this.currentleapTime = data._leaptime / data._leapspeed;
@@ -1079,8 +1078,8 @@ public class Player3D : DisplayPixesObject
         }
         else if (pathType == 2)
         {
-            this.TfBegin = GameRecastManager._instance.getHeight(num, num2);
-            this.TfEnd = GameRecastManager._instance.getHeight(num3, num4);
+            this.TfBegin = GameRecastManager._instance.getHeight(startX, startY);
+            this.TfEnd = GameRecastManager._instance.getHeight(endX, endY);
             this.currentMoveTime = 0f;
             this.currentleapTime = data._leaptime / data._leapspeed;
             this.currentflyingTime = data._flyingtime / data._flyingspeed;
@@ -1095,7 +1094,7 @@ public class Player3D : DisplayPixesObject
         }
         Quaternion rotation = Quaternion.LookRotation(this.TfBegin - this.TfEnd);
         this.Turn3D(rotation.eulerAngles.y);
-        this.QuickMoveToLogic(num3, num4, 800f);
+        this.QuickMoveToLogic(endX, endY, 800f);
         this.mPlayer3DRenderComponent.SetLeapTrailEffect(true);
     }
 
@@ -1238,12 +1237,12 @@ public class Player3D : DisplayPixesObject
             _usp.gender = this.mGender;
             _usp.eff = eff;
             _usp.onMount = this.OnMount;
-            bool flag = false;
+            bool isRobot = false;
             if (Global.mInterClient.mMap.mGhosts.ContainsKey(this.mID.ToString()))
             {
-                flag = InterGhost.IsRobotMonster(Global.mInterClient.mMap.mGhosts[this.mID.ToString()].mMonsterTypeID);
+                isRobot = InterGhost.IsRobotMonster(Global.mInterClient.mMap.mGhosts[this.mID.ToString()].mMonsterTypeID);
             }
-            if ((this.mObjectType == 0x1f6) && !flag)
+            if ((this.mObjectType == 0x1f6) && !isRobot)
             {
                 _usp.job = 0;
                 if (this.mPlayer3DRenderComponent.playerAnimator)
@@ -1329,13 +1328,13 @@ public class Player3D : DisplayPixesObject
             _usp.gender = this.mGender;
             _usp.skillType = eff.skill_type;
             _usp.eff = eff;
-            bool flag = false;
+            bool isRobot = false;
             _usp.onMount = this.OnMount;
             if (Global.mInterClient.mMap.mGhosts.ContainsKey(this.mID.ToString()))
             {
-                flag = InterGhost.IsRobotMonster(Global.mInterClient.mMap.mGhosts[this.mID.ToString()].mMonsterTypeID);
+                isRobot = InterGhost.IsRobotMonster(Global.mInterClient.mMap.mGhosts[this.mID.ToString()].mMonsterTypeID);
             }
-            if ((this.mObjectType == 0x1f6) && !flag)
+            if ((this.mObjectType == 0x1f6) && !isRobot)
             {
                 _usp.job = 0;
                 if (this.mPlayer3DRenderComponent.playerAnimator)
@@ -1585,10 +1584,10 @@ public class Player3D : DisplayPixesObject
         InterMapBlockFlagPos inp = null;
         if (Global.mInterClient.mMap.mMapStopBlockPos.TryGetValue((x * 0x2710) + y, out inp) && !DisplayGround.mBlockKeyList.Contains(inp.mKey))
         {
-            int num = TimerManager.GetUnixTimeStamp();
-            if ((num - this.m_blockAlertTime) >= 2)
+            int now = TimerManager.GetUnixTimeStamp();
+            if ((now - this.m_blockAlertTime) >= 2)
             {
-                this.m_blockAlertTime = num;
+                this.m_blockAlertTime = now;
                 dynamic_blocksDB db = JsonDB.Get_dynamic_blocksDB(inp.mKey);
                 if (db != null)
                 {
