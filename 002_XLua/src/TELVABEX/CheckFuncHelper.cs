@@ -25,10 +25,10 @@ namespace TELVABEX
         /// </summary>
         public static bool CheckBinary(int intFlag, int rightPosition)
         {
-            string text = Convert.ToString(intFlag, 2);
+            string binary = Convert.ToString(intFlag, 2);
             // The length check keeps positions beyond the highest set bit, and zero or less, from
             // indexing out of range.
-            return text.Length >= rightPosition && text[text.Length - rightPosition] == '1';
+            return binary.Length >= rightPosition && binary[binary.Length - rightPosition] == '1';
         }
 
         /// <summary>
@@ -107,59 +107,59 @@ namespace TELVABEX
         /// </summary>
         public static int GetShopPrice(int type, int id, int num = 0)
         {
-            int num2 = 1;
+            int shopId = 1;
             if (type != 19008)
             {
                 if (type != 19009)
                 {
                     if (type == 19017)
                     {
-                        num2 = 20;
+                        shopId = 20;
                     }
                 }
                 else
                 {
-                    num2 = 2;
+                    shopId = 2;
                 }
             }
             else
             {
-                num2 = 1;
+                shopId = 1;
             }
-            int num3 = 0;
+            int price = 0;
             foreach (KeyValuePair<int, shop_itemDB> keyValuePair in JsonDB.shop_itemDBDict)
             {
-                if (keyValuePair.Value._shopid == num2 && keyValuePair.Value._itemid == id)
+                if (keyValuePair.Value._shopid == shopId && keyValuePair.Value._itemid == id)
                 {
                     if (num == 0)
                     {
                         num = 1;
                     }
-                    num3 = keyValuePair.Value._price * num;
+                    price = keyValuePair.Value._price * num;
                 }
             }
             // If shop 1 or 2 has no price, falls back to the other one: 3 - 1 = 2 and 3 - 2 = 1.
             // Shop 20 has no fallback.
-            if (num2 <= 2 && num3 == 0)
+            if (shopId <= 2 && price == 0)
             {
-                num2 = 3 - num2;
+                shopId = 3 - shopId;
                 using (Dictionary<int, shop_itemDB>.Enumerator enumerator = JsonDB.shop_itemDBDict.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
                         KeyValuePair<int, shop_itemDB> keyValuePair2 = enumerator.Current;
-                        if (keyValuePair2.Value._shopid == num2 && keyValuePair2.Value._itemid == id)
+                        if (keyValuePair2.Value._shopid == shopId && keyValuePair2.Value._itemid == id)
                         {
                             if (num == 0)
                             {
                                 num = 1;
                             }
-                            num3 = keyValuePair2.Value._price * num;
+                            price = keyValuePair2.Value._price * num;
                         }
                     }
                 }
             }
-            return num3;
+            return price;
         }
 
         /// <summary>
@@ -168,12 +168,12 @@ namespace TELVABEX
         /// </summary>
         public static bool CheckBagNumOrCurrencyIsEnough(int typeId, int needNum, bool showAlert = true, bool showSource = true)
         {
-            int num = 0;
-            if (!Global.mInterClient.CurrencyNumDic.TryGetValue(typeId, out num) && !Global.mInterClient.BagItemNumDic.TryGetValue(typeId, out num))
+            int ownedNum = 0;
+            if (!Global.mInterClient.CurrencyNumDic.TryGetValue(typeId, out ownedNum) && !Global.mInterClient.BagItemNumDic.TryGetValue(typeId, out ownedNum))
             {
-                num = 0;
+                ownedNum = 0;
             }
-            if (num < needNum)
+            if (ownedNum < needNum)
             {
                 if (showAlert)
                 {
