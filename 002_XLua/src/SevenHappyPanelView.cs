@@ -217,7 +217,7 @@ public class SevenHappyPanelView : MonoBehaviour
 			QiTianLeDB qiTianLeDB = JsonDB.Get_QiTianLeDB(this.taskDic[this.mType][i].nId);
 			if (qiTianLeDB != null)
 			{
-				bool flag = this.taskDic[this.mType][i].nState == 1;
+				bool canClaim = this.taskDic[this.mType][i].nState == 1;
 				int key = qiTianLeDB._label;
 				if (!this.taskRpDic.ContainsKey(key))
 				{
@@ -225,9 +225,9 @@ public class SevenHappyPanelView : MonoBehaviour
 				}
 				// A category's red point stays on once any of its tasks is claimable (state 1);
 				// later unclaimable tasks never turn it off.
-				if (flag && !this.taskRpDic[key])
+				if (canClaim && !this.taskRpDic[key])
 				{
-					this.taskRpDic[key] = flag;
+					this.taskRpDic[key] = canClaim;
 				}
 			}
 		}
@@ -250,13 +250,13 @@ public class SevenHappyPanelView : MonoBehaviour
 		this.SetAwardState(this.Info.proList);
 		this.SetActivityTime();
 		this.SetBar();
-		bool flag = this.Info.nCountdown <= 0;
-		this.getTime_go.SetActive(!flag);
+		bool timeUp = this.Info.nCountdown <= 0;
+		this.getTime_go.SetActive(!timeUp);
 		Global.SetGreyRecursively(this.get_go, !this.isCanGet);
 		this.redpoint_go.SetActive(this.isCanGet);
 		// StartCoroutine fails on an inactive object, so the countdown only starts while the panel
 		// is shown; any earlier countdown is stopped so only one ticks.
-		if (!flag && base.gameObject.activeInHierarchy)
+		if (!timeUp && base.gameObject.activeInHierarchy)
 		{
 			if (this.co != null)
 			{
@@ -268,18 +268,18 @@ public class SevenHappyPanelView : MonoBehaviour
 
 	private int CompareItem(QiTianLe.TaskDataNode left, QiTianLe.TaskDataNode right)
 	{
-		int num = 0;
+		int result = 0;
 		// Sort key maps state 1 to 0, state 0 to 1 and state 2 stays 2, so claimable tasks come
 		// first, then unfinished, then claimed; ties fall back to ascending id. Unknown states
 		// sort with claimable ones.
 		int state = this.GetState(left.nState);
-		num = state.CompareTo(this.GetState(right.nState));
-		if (num == 0)
+		result = state.CompareTo(this.GetState(right.nState));
+		if (result == 0)
 		{
 			state = left.nId;
-			num = state.CompareTo(right.nId);
+			result = state.CompareTo(right.nId);
 		}
-		return num;
+		return result;
 	}
 
 	private int GetState(int state)
@@ -330,15 +330,15 @@ public class SevenHappyPanelView : MonoBehaviour
 				// set to the 1-based label key just below and a reused button keeps it.
 				btnItemView.SetUI(delegate
 				{
-					int num = Convert.ToInt32(btnItemView.gameObject.name);
-					if (num != this.mType)
+					int type = Convert.ToInt32(btnItemView.gameObject.name);
+					if (type != this.mType)
 					{
 						if (this.taskTypeSelect != null)
 						{
 							this.taskTypeSelect.OnUnSelectUI();
 						}
 						this.taskTypeSelect = btnItemView;
-						this.mType = num;
+						this.mType = type;
 						if (this.taskDic.ContainsKey(this.mType))
 						{
 							this.CreateTask(this.taskDic[this.mType]);
@@ -375,7 +375,7 @@ public class SevenHappyPanelView : MonoBehaviour
 			QiTianLeDB qiTianLeDB = JsonDB.Get_QiTianLeDB(nodeList[i].nId);
 			if (qiTianLeDB != null)
 			{
-				bool flag = nodeList[i].nState == 1;
+				bool canClaim = nodeList[i].nState == 1;
 				int label = qiTianLeDB._label;
 				if (!this.taskDic.ContainsKey(label))
 				{
@@ -386,9 +386,9 @@ public class SevenHappyPanelView : MonoBehaviour
 					this.taskRpDic.Add(label, false);
 				}
 				this.taskDic[label].Add(nodeList[i]);
-				if (flag && !this.taskRpDic[label])
+				if (canClaim && !this.taskRpDic[label])
 				{
-					this.taskRpDic[label] = flag;
+					this.taskRpDic[label] = canClaim;
 				}
 			}
 		}
@@ -443,8 +443,8 @@ public class SevenHappyPanelView : MonoBehaviour
 	{
 		// barMax comes from config in Awake; if that row is missing it stays 0 and the fill
 		// divides by zero. Example: progress 120 with barMax 500 fills 0.24.
-		float num = (float)this.Info.nProgress / (float)this.barMax;
-		this.bar_spr.fillAmount = num;
+		float fill = (float)this.Info.nProgress / (float)this.barMax;
+		this.bar_spr.fillAmount = fill;
 		this.score_lbl.text = StringHelper.BuildString(new object[]
 		{
 			this.Info.nProgress,
@@ -493,21 +493,21 @@ public class SevenHappyPanelView : MonoBehaviour
 			btn.gameObject.name = i.ToString();
 			btn.SetUI(delegate
 			{
-				int num = Convert.ToInt32(btn.gameObject.name);
-				if (num != this.mDay)
+				int day = Convert.ToInt32(btn.gameObject.name);
+				if (day != this.mDay)
 				{
 					// Locked days only show a tip with how many days remain, e.g. day 5 on day 2
 					// reports 3.
-					if (num > this.Info.nCurDay)
+					if (day > this.Info.nCurDay)
 					{
 						Global.Alert(Global.GetTip("QTL_LOCKTip", new object[]
 						{
-							num - this.Info.nCurDay
+							day - this.Info.nCurDay
 						}), false, new object[0]);
 					}
 					else
 					{
-						this.mDay = num;
+						this.mDay = day;
 						if (this.daybtnSelect != null)
 						{
 							this.daybtnSelect.OnUnSelectUI();
@@ -563,18 +563,18 @@ public class SevenHappyPanelView : MonoBehaviour
 			';'
 		});
 		int key = int.Parse(array[0]);
-		int num = 0;
+		int modelId = 0;
 		pet_baseDB pet_baseDB = JsonDB.Get_pet_baseDB(key);
 		if (pet_baseDB != null)
 		{
 			this.modelName_lbl.text = pet_baseDB._name;
-			num = pet_baseDB._modelID;
+			modelId = pet_baseDB._modelID;
 		}
 		if (this.ui3DModel != null)
 		{
 			PlayerSculptParam playerSculptParam = new PlayerSculptParam();
 			playerSculptParam.systemUId = 10;
-			playerSculptParam.instanceID = num;
+			playerSculptParam.instanceID = modelId;
 			playerSculptParam.centerSprite = this.model_spr;
 			playerSculptParam.scale = StringExpand.AFToFloat(array[1], 0f) / 100f;
 			playerSculptParam.pos = new Vector3(StringExpand.AFToFloat(array[2], 0f), StringExpand.AFToFloat(array[3], 0f), StringExpand.AFToFloat(array[4], 0f));
@@ -589,19 +589,19 @@ public class SevenHappyPanelView : MonoBehaviour
 	{
 		// Markers are spaced at fifths of the bar, each labelled with a fifth of barMax, so this
 		// assumes five progress award rows; e.g. barMax 500 labels 100, 200 up to 500.
-		float num = this.bar_spr.localSize.x / 5f;
-		int num2 = this.barMax / 5;
-		float num3 = this.bar_spr.transform.localPosition.x;
-		int num4 = 1;
+		float stepWidth = this.bar_spr.localSize.x / 5f;
+		int stepValue = this.barMax / 5;
+		float startX = this.bar_spr.transform.localPosition.x;
+		int step = 1;
 		foreach (QiTianLeProgressAwardsDB qiTianLeProgressAwardsDB in JsonDB.QiTianLeProgressAwardsDBDict.Values)
 		{
-			float newx = num3 + (float)num4 * num;
-			int num5 = num2 * num4;
-			Transform transform = (num4 - 1 < this.arrowParent_tf.childCount) ? this.arrowParent_tf.GetChild(num4 - 1) : Global.AddWidget<Transform>(this.arrowParent_tf, this.arrowItem_go);
+			float newx = startX + (float)step * stepWidth;
+			int progressValue = stepValue * step;
+			Transform transform = (step - 1 < this.arrowParent_tf.childCount) ? this.arrowParent_tf.GetChild(step - 1) : Global.AddWidget<Transform>(this.arrowParent_tf, this.arrowItem_go);
 			transform.SetParent(this.arrowParent_tf);
 			TransformExpand.AFSetScaleAll(transform, 1f);
 			TransformExpand.AFSetXY(transform, newx, 0f);
-			num4++;
+			step++;
 			Transform transform2 = transform.Find("award|tf");
 			UILabel component = transform.Find("num").GetComponent<UILabel>();
 			UILabel component2 = transform.Find("name").GetComponent<UILabel>();
@@ -618,7 +618,7 @@ public class SevenHappyPanelView : MonoBehaviour
 			component.text = StringHelper.BuildString(new object[]
 			{
 				Global.GetTip("MergeRank_Tip_5", new object[0]),
-				num5
+				progressValue
 			});
 			UtilItemParam utilItemParam = new UtilItemParam();
 			utilItemParam.mParent = transform2;
