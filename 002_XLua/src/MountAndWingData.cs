@@ -91,20 +91,20 @@ public class ProgressUIPanel : MonoBehaviour
 
     private void OnUpdateValue(object param)
     {
-        float num;
+        float fill;
         if (__Hotfix0_OnUpdateValue != null)
         {
             __Hotfix0_OnUpdateValue(this, param);
         }
         else
         {
-            num = (float) param;
-            progressSprite.fillAmount = num;
+            fill = (float) param;
+            progressSprite.fillAmount = fill;
             if (progressEffect != null)
             {
                 // Worked example: a width of 400 and a fill of 0.5 put the effect at local x 200.
-                float num2 = tranProgressW * num;
-                TransformExpand.AFSetX(progressEffect, num2);
+                float effectX = tranProgressW * fill;
+                TransformExpand.AFSetX(progressEffect, effectX);
             }
         }
     }
@@ -219,12 +219,12 @@ public class ProgressUIPanel : MonoBehaviour
         }
         else
         {
-            int num = (int) param;
+            int progress = (int) param;
             // A value of -1 means reset: the tween restarts from 0, the text rotation starts again
             // at its first entry, and the label is cleared.
-            if (num != -1)
+            if (progress != -1)
             {
-                if (num == 0)
+                if (progress == 0)
                 {
                     // A value of 0 sets the status string directly and leaves the rotation index
                     // untouched.
@@ -232,7 +232,7 @@ public class ProgressUIPanel : MonoBehaviour
                 }
                 else
                 {
-                    SetLabelProgressStr(num);
+                    SetLabelProgressStr(progress);
                 }
             }
             else
@@ -251,21 +251,21 @@ public class ProgressUIPanel : MonoBehaviour
 
     public void UpdateProgressText(object param)
     {
-        bool flag;
+        bool showPoint;
         if (__Hotfix0_UpdateProgressText != null)
         {
             __Hotfix0_UpdateProgressText(this, param);
         }
         else
         {
-            flag = param != null;
+            showPoint = param != null;
             // A null param hides the auto-dot text, and any other value shows it. SetActive is
             // called only when the state actually changes.
-            if (ProgressTextAutoPoint.gameObject.activeSelf != flag)
+            if (ProgressTextAutoPoint.gameObject.activeSelf != showPoint)
             {
-                ProgressTextAutoPoint.gameObject.SetActive(flag);
+                ProgressTextAutoPoint.gameObject.SetActive(showPoint);
             }
-            if (flag)
+            if (showPoint)
             {
                 ProgressTextAutoPoint.SetText(LoadingPanel.GetLoaingDes());
             }
@@ -760,7 +760,7 @@ public class OneKeyResult : MonoBehaviour
             if (str.Contains(";"))
             {
                 string[] strArray = str.Split(new char[] { ';' });
-                int num = 0;
+                int itemCount = 0;
                 for (int i = 0; i < strArray.Length; i++)
                 {
                     // Empty segments, such as the one after a trailing ';', are skipped. At most 6
@@ -774,7 +774,7 @@ public class OneKeyResult : MonoBehaviour
                             {
                                 // Only entries that stay visible are counted. ResultObj hides
                                 // entries whose amount is 0 or not a number.
-                                num++;
+                                itemCount++;
                             }
                         }
                         else
@@ -790,26 +790,26 @@ public class OneKeyResult : MonoBehaviour
                             this.AllObjs.Add(component);
                             if (component.gameObject.activeSelf)
                             {
-                                num++;
+                                itemCount++;
                             }
                         }
                     }
                 }
                 // Items per line: fewer than 4 items gives 0. Otherwise it is ceil(num / 3), so 5
                 // items give 2 and 6 items give 2.
-                if (num < 4)
+                if (itemCount < 4)
                 {
                     this.mGrid.maxPerLine = 0;
                 }
-                else if ((num % 3) == 0)
+                else if ((itemCount % 3) == 0)
                 {
-                    this.mGrid.maxPerLine = num / 3;
+                    this.mGrid.maxPerLine = itemCount / 3;
                 }
                 else
                 {
-                    this.mGrid.maxPerLine = (num / 3) + 1;
+                    this.mGrid.maxPerLine = (itemCount / 3) + 1;
                 }
-                switch (num)
+                switch (itemCount)
                 {
                     // If no entry is visible, the popup closes itself instead of showing an empty
                     // list.
@@ -819,22 +819,22 @@ public class OneKeyResult : MonoBehaviour
 
                     case 1:
                         this.mGrid.cellHeight = 0f;
-                        foreach (ResultObj obj3 in this.AllObjs)
+                        foreach (ResultObj resultObj in this.AllObjs)
                         {
-                            if ((obj3 != null) && obj3.gameObject.activeSelf)
+                            if ((resultObj != null) && resultObj.gameObject.activeSelf)
                             {
-                                obj3.transform.localScale = Vector3.one;
+                                resultObj.transform.localScale = Vector3.one;
                             }
                         }
                         break;
 
                     case 2:
                         this.mGrid.cellHeight = 80f;
-                        foreach (ResultObj obj4 in this.AllObjs)
+                        foreach (ResultObj resultObj in this.AllObjs)
                         {
-                            if ((obj4 != null) && obj4.gameObject.activeSelf)
+                            if ((resultObj != null) && resultObj.gameObject.activeSelf)
                             {
-                                obj4.transform.localScale = new Vector3(0.9f, 0.9f, 1f);
+                                resultObj.transform.localScale = new Vector3(0.9f, 0.9f, 1f);
                             }
                         }
                         break;
@@ -844,11 +844,11 @@ public class OneKeyResult : MonoBehaviour
                     case 5:
                     case 6:
                         this.mGrid.cellHeight = 55f;
-                        foreach (ResultObj obj5 in this.AllObjs)
+                        foreach (ResultObj resultObj in this.AllObjs)
                         {
-                            if ((obj5 != null) && obj5.gameObject.activeSelf)
+                            if ((resultObj != null) && resultObj.gameObject.activeSelf)
                             {
-                                obj5.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
+                                resultObj.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
                             }
                         }
                         break;
@@ -893,12 +893,12 @@ public class OneKeyResult : MonoBehaviour
         else
         {
             // Null entries are skipped, because items in the list may have been destroyed.
-            foreach (ResultObj obj2 in this.AllObjs)
+            foreach (ResultObj resultObj in this.AllObjs)
             {
-                if (obj2 != null)
+                if (resultObj != null)
                 {
-                    obj2.transform.localPosition = Vector3.zero;
-                    GameObjectExpand.AFHide(obj2.gameObject);
+                    resultObj.transform.localPosition = Vector3.zero;
+                    GameObjectExpand.AFHide(resultObj.gameObject);
                 }
             }
         }
