@@ -44,28 +44,28 @@ public class WinAttrItemView : MonoBehaviour
             this.GetPanelLogic().MyDebugLog("属性名称===" + attributeName);
             if (strArray2 != null)
             {
-                float num2;
-                if (float.TryParse(strArray[1], out num2))
+                float curValue;
+                if (float.TryParse(strArray[1], out curValue))
                 {
                     // Every value is scaled by (GetWingAddValue + 1) before formatting, so a base
                     // of 100 with a bonus of 0.2 shows as 120.
-                    string attributeNum = Global.GetAttributeNum(result, num2 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
-                    float num3;
-                    if (float.TryParse(strArray2[1], out num3))
+                    string attributeNum = Global.GetAttributeNum(result, curValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                    float curMaxValue;
+                    if (float.TryParse(strArray2[1], out curMaxValue))
                     {
                         // The range text is drawn only if both the value and its max parse;
                         // otherwise the current label keeps its old text.
-                        string str5 = Global.GetAttributeNum(result, num3 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
-                        this.attrValueCur_lbl.text = StringHelper.GetAttackValueString(attributeNum, str5);
+                        string curMaxText = Global.GetAttributeNum(result, curMaxValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                        this.attrValueCur_lbl.text = StringHelper.GetAttackValueString(attributeNum, curMaxText);
                     }
                 }
             }
             else
             {
-                float num4;
-                if (float.TryParse(strArray[1], out num4))
+                float curValue;
+                if (float.TryParse(strArray[1], out curValue))
                 {
-                    this.attrValueCur_lbl.text = Global.GetAttributeNum(result, num4 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                    this.attrValueCur_lbl.text = Global.GetAttributeNum(result, curValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
                 }
             }
         }
@@ -81,47 +81,47 @@ public class WinAttrItemView : MonoBehaviour
             // make the next value a range.
             if (strArray4 != null)
             {
-                float num5;
-                if (float.TryParse(strArray3[1], out num5))
+                float nextValue;
+                if (float.TryParse(strArray3[1], out nextValue))
                 {
-                    string str6 = Global.GetAttributeNum(result, num5 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
-                    float num6;
-                    if (float.TryParse(strArray4[1], out num6))
+                    string nextText = Global.GetAttributeNum(result, nextValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                    float nextMaxValue;
+                    if (float.TryParse(strArray4[1], out nextMaxValue))
                     {
-                        string str7 = Global.GetAttributeNum(result, num6 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
-                        this.attrValueNext_lbl.text = StringHelper.GetAttackValueString(str6, str7);
+                        string nextMaxText = Global.GetAttributeNum(result, nextMaxValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                        this.attrValueNext_lbl.text = StringHelper.GetAttackValueString(nextText, nextMaxText);
                     }
                 }
             }
             else
             {
-                float num7;
-                if (float.TryParse(strArray3[1], out num7))
+                float nextValue;
+                if (float.TryParse(strArray3[1], out nextValue))
                 {
-                    this.attrValueNext_lbl.text = Global.GetAttributeNum(result, num7 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                    this.attrValueNext_lbl.text = Global.GetAttributeNum(result, nextValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
                 }
             }
         }
         else if (strArray2 != null)
         {
-            float num8;
-            if (float.TryParse(strArray[1], out num8))
+            float curValue;
+            if (float.TryParse(strArray[1], out curValue))
             {
-                string str8 = Global.GetAttributeNum(result, num8 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
-                float num9;
-                if (float.TryParse(strArray2[1], out num9))
+                string curText = Global.GetAttributeNum(result, curValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                float curMaxValue;
+                if (float.TryParse(strArray2[1], out curMaxValue))
                 {
-                    string str9 = Global.GetAttributeNum(result, num9 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
-                    this.attrValueNext_lbl.text = StringHelper.GetAttackValueString(str8, str9);
+                    string curMaxText = Global.GetAttributeNum(result, curMaxValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                    this.attrValueNext_lbl.text = StringHelper.GetAttackValueString(curText, curMaxText);
                 }
             }
         }
         else
         {
-            float num10;
-            if (float.TryParse(strArray[1], out num10))
+            float curValue;
+            if (float.TryParse(strArray[1], out curValue))
             {
-                this.attrValueNext_lbl.text = Global.GetAttributeNum(result, num10 * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
+                this.attrValueNext_lbl.text = Global.GetAttributeNum(result, curValue * (this.GetPanelLogic().GetWingAddValue + 1f), false, 2);
             }
         }
     }

@@ -148,7 +148,7 @@ namespace LogicLibrary
                     this.mIsInit = false;
                     Dictionary<string, object> dictionary = (Dictionary<string, object>) param;
                     this.mReqItemType = (int) dictionary["reqType"];
-                    string text = (string) dictionary["str"];
+                    string options = (string) dictionary["str"];
                     switch (((int) dictionary["type"]))
                     {
                         case 1:
@@ -156,7 +156,7 @@ namespace LogicLibrary
                             // Type 1 expects "ids&labels", where both halves are "|" lists of the
                             // same length; the id list sets the button count and each label is
                             // read at the same index.
-                            string[] strArray = text.Split(new char[] { '&' });
+                            string[] strArray = options.Split(new char[] { '&' });
                             string[] strArray3 = strArray[0].Split(new char[] { '|' });
                             string[] strArray4 = strArray[1].Split(new char[] { '|' });
                             for (int i = 0; i < strArray3.Length; i++)
@@ -205,17 +205,17 @@ namespace LogicLibrary
                         case 3:
                         {
                             int num5;
-                            int num6;
-                            string[] strArray2 = text.Split(new char[] { '|' });
-                            int num3 = 0;
-                            int num4 = 0;
+                            int slot;
+                            string[] strArray2 = options.Split(new char[] { '|' });
+                            int rangeStart = 0;
+                            int rangeEnd = 0;
                             if (strArray2.Length > 1)
                             {
-                                num3 = 0;
+                                rangeStart = 0;
                                 // With a "|" list, num3 and num4 only mark how many buttons were
                                 // filled (Length - 1 past the first), so the hide loop below
                                 // leaves exactly that many active.
-                                num4 = strArray2.Length - 1;
+                                rangeEnd = strArray2.Length - 1;
                                 int index = 0;
                                 for (num5 = 0; num5 < strArray2.Length; num5++)
                                 {
@@ -242,26 +242,26 @@ namespace LogicLibrary
                                     index++;
                                 }
                             }
-                            else if (!string.IsNullOrEmpty(text) && !text.Equals("0"))
+                            else if (!string.IsNullOrEmpty(options) && !options.Equals("0"))
                             {
                                 // A single entry is read as an inclusive range "min_max"; each
                                 // value from min to max gets a button named after its number,
                                 // which ClickLevel later parses back.
                                 string[] strArray5 = strArray2[0].Split(new char[] { '_' });
-                                num3 = StringExpand.AFToInt(strArray5[0], 0);
-                                num4 = StringExpand.AFToInt(strArray5[1], 0);
-                                for (num5 = num3; num5 <= num4; num5++)
+                                rangeStart = StringExpand.AFToInt(strArray5[0], 0);
+                                rangeEnd = StringExpand.AFToInt(strArray5[1], 0);
+                                for (num5 = rangeStart; num5 <= rangeEnd; num5++)
                                 {
-                                    num6 = num5 - num3;
-                                    if (num6 < this.mItemList.Count)
+                                    slot = num5 - rangeStart;
+                                    if (slot < this.mItemList.Count)
                                     {
-                                        this.mItemList[num6].SetActive(true);
+                                        this.mItemList[slot].SetActive(true);
                                     }
                                     else
                                     {
                                         this.mItemList.Add(Global.AddWidget<Transform>(this.mData.mItemGrid.transform, this.mData.mBtnItemPrefab).gameObject);
                                     }
-                                    Transform transform4 = this.mItemList[num6].transform;
+                                    Transform transform4 = this.mItemList[slot].transform;
                                     transform4.name = num5.ToString();
                                     transform4.localPosition = Vector3.zero;
                                     if (((int) dictionary["type"]) == 2)
@@ -279,11 +279,11 @@ namespace LogicLibrary
                             // - num3 is 4, so buttons 0 to 4 stay active and index 5 onward is
                             // hidden. For the "|" list, num4 - num3 is Length - 1. For an empty or
                             // "0" string both are 0, so button 0 keeps whatever state it had.
-                            if ((num4 - num3) < (this.mItemList.Count - 1))
+                            if ((rangeEnd - rangeStart) < (this.mItemList.Count - 1))
                             {
-                                for (num6 = (num4 - num3) + 1; num6 < this.mItemList.Count; num6++)
+                                for (slot = (rangeEnd - rangeStart) + 1; slot < this.mItemList.Count; slot++)
                                 {
-                                    this.mItemList[num6].SetActive(false);
+                                    this.mItemList[slot].SetActive(false);
                                 }
                             }
                             UIEventListener.Get(this.mData.mBtnItemPrefab).onClick = new UIEventListener.VoidDelegate(this.ClickLevel);
@@ -353,7 +353,7 @@ namespace LogicLibrary
         private void Show()
         {
             this.mData.GetComponent<TweenPosition>().PlayForward();
-            int num = 0;
+            int rowCount = 0;
             for (int i = 0; i < this.mItemList.Count; i++)
             {
                 if (this.mItemList[i].activeSelf)
@@ -369,10 +369,10 @@ namespace LogicLibrary
                     // The count stops at 4, so the background grows for at most four rows (60 + 4
                     // * cellHeight) before the cap below applies; with a cellHeight of 70 that is
                     // 340.
-                    num = (num > 3) ? num : (num + 1);
+                    rowCount = (rowCount > 3) ? rowCount : (rowCount + 1);
                 }
             }
-            float height = 60f + (this.mData.mItemGrid.cellHeight * num);
+            float height = 60f + (this.mData.mItemGrid.cellHeight * rowCount);
             // The background height never exceeds 373, whatever the number of active items; beyond
             // that the scroll view shows the rest.
             if (height > 373f)
