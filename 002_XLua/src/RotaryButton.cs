@@ -168,10 +168,10 @@ public class RotaryButton : MonoBehaviour
 			// Seconds left, rounded up by truncating and adding one. Example: mCDTime 10, value
 			// 0.35 gives 10 - 3.5 = 6.5, truncated to 6, shown as 7. The label therefore never
 			// reads 0 while the cooldown is running.
-			int num = (int)(mCDTime - mCDTime * value) + 1;
+			int remainSeconds = (int)(mCDTime - mCDTime * value) + 1;
 			if (labelCountDown != null)
 			{
-				labelCountDown.text = num.ToString();
+				labelCountDown.text = remainSeconds.ToString();
 				GameObjectExpand.AFShow(labelCountDown.gameObject);
 			}
 		}
@@ -265,9 +265,9 @@ public class RotaryButton : MonoBehaviour
 			frameCount = 0;
 			if (mCDBegin)
 			{
-				float num = Time.realtimeSinceStartup - time;
+				float elapsed = Time.realtimeSinceStartup - time;
 				time = Time.realtimeSinceStartup;
-				mCurCDTime += num;
+				mCurCDTime += elapsed;
 				SetCDFillAMount(mCurCDTime / mCDTime);
 				// This reads the sprite fill set just above, so it relies on spriteCD being
 				// assigned. The fill drops to zero or below once mCurCDTime reaches mCDTime.
@@ -286,13 +286,13 @@ public class RotaryButton : MonoBehaviour
 		// drops a press that began exactly at screen Y 0.
 		if (lastPressPosY != 0f && InterSkill.IsAttack(ButtonID))
 		{
-			float num = Input.mousePosition.y - lastPressPosY;
+			float dragY = Input.mousePosition.y - lastPressPosY;
 			// The vertical drag has to reach at least 65 pixels. Dragging down picks a monster,
 			// dragging up picks a player. The stored Y is then cleared so a single press can only
 			// switch target once.
-			if (Mathf.Abs(num) >= 65f)
+			if (Mathf.Abs(dragY) >= 65f)
 			{
-				if (num < 0f)
+				if (dragY < 0f)
 				{
 					_RotaryContrillers.TabClickMonster();
 				}
@@ -529,17 +529,17 @@ public class RotaryButton : MonoBehaviour
 		// The range is shrunk by 0.05 so the walk stops slightly inside it and the range check
 		// passes on arrival. The floor of 0.01 keeps the distance positive when the limit is 0.
 		// Example: a limit of 3 gives 2.95.
-		float num = (float)defByIDAndLevel._t_range_limit - 0.05f;
-		if (num <= 0f)
+		float range = (float)defByIDAndLevel._t_range_limit - 0.05f;
+		if (range <= 0f)
 		{
-			num = 0.01f;
+			range = 0.01f;
 		}
-		if (!SkillUtil.IsInDistanceRange(transformX, transformZ, transformX2, transformZ2, num))
+		if (!SkillUtil.IsInDistanceRange(transformX, transformZ, transformX2, transformZ2, range))
 		{
 			// The click is remembered so that OnGoToEnd can run this method again once the
 			// auto-walk arrives.
 			prepareSkill = true;
-			mTarget.AutoGotoNavPosHasDis(transformX2, transformZ2, num);
+			mTarget.AutoGotoNavPosHasDis(transformX2, transformZ2, range);
 			return;
 		}
 		float transformX3 = player3D2.GetTransformX();
@@ -547,26 +547,26 @@ public class RotaryButton : MonoBehaviour
 		DisplayMap.mTarget.TurnLook(new Vector3(transformX3, 0f, transformZ3));
 		uint mParam = player3D2.mParam;
 		LeftTopControllerView.Instance.AttackModePrompt(ButtonID);
-		bool flag = false;
+		bool isMask = false;
 		if (ButtonID == 6)
 		{
-			int num2 = defByIDAndLevel._t_pos_change;
+			int steps = defByIDAndLevel._t_pos_change;
 			Vector3 dirForPlayer = DisplayMap.mTarget.GetDirForPlayer();
 			// Steps forward one unit at a time and stops at the last step the navmesh accepts, so
 			// the dash never goes past an obstacle. Example: a pos_change of 5 with step 3
 			// rejected ends at 2.
-			for (int i = 1; i <= num2; i++)
+			for (int i = 1; i <= steps; i++)
 			{
 				Vector3 position = DisplayMap.mTarget.GetTransformXYZ() + dirForPlayer * i;
-				if (GameRecastManager._instance.fixposition(position, ref flag) == null)
+				if (GameRecastManager._instance.fixposition(position, ref isMask) == null)
 				{
-					num2 = i - 1;
+					steps = i - 1;
 					break;
 				}
 			}
 			Vector3 transformXYZ = DisplayMap.mTarget.GetTransformXYZ();
 			Vector3 dirForPlayer2 = DisplayMap.mTarget.GetDirForPlayer();
-			Vector3 transformXYZ2 = transformXYZ + dirForPlayer2 * num2;
+			Vector3 transformXYZ2 = transformXYZ + dirForPlayer2 * steps;
 			Vector3 skill3Point = DisplayMap.GetSkill3Point(transformXYZ2.x, transformXYZ2.z);
 			UseSkill(skill3Point.x, skill3Point.z, mParam);
 		}
@@ -575,20 +575,20 @@ public class RotaryButton : MonoBehaviour
 			// A negative pos_change is a move backward. The point is checked again with
 			// fixpositionV3, and a result of exactly (0, 0) in x and z is treated as having no
 			// valid spot, so no skill is sent.
-			int num3 = Mathf.Abs(defByIDAndLevel._t_pos_change);
+			int steps = Mathf.Abs(defByIDAndLevel._t_pos_change);
 			Vector3 dirForPlayer3 = DisplayMap.mTarget.GetDirForPlayer(false);
-			for (int j = 1; j <= num3; j++)
+			for (int j = 1; j <= steps; j++)
 			{
 				Vector3 position2 = DisplayMap.mTarget.GetTransformXYZ() + dirForPlayer3 * j;
-				if (GameRecastManager._instance.fixposition(position2, ref flag) == null)
+				if (GameRecastManager._instance.fixposition(position2, ref isMask) == null)
 				{
-					num3 = j - 1;
+					steps = j - 1;
 					break;
 				}
 			}
 			Vector3 transformXYZ3 = DisplayMap.mTarget.GetTransformXYZ();
 			Vector3 dirForPlayer4 = DisplayMap.mTarget.GetDirForPlayer(false);
-			Vector3 position3 = transformXYZ3 + dirForPlayer4 * num3;
+			Vector3 position3 = transformXYZ3 + dirForPlayer4 * steps;
 			Vector3 vector = GameRecastManager._instance.fixpositionV3(position3);
 			if (vector.x != 0f || vector.z != 0f)
 			{
@@ -607,35 +607,35 @@ public class RotaryButton : MonoBehaviour
 	private void SkillToEmpty()
 	{
 		Vector3 emptyPoint = GetEmptyPoint();
-		float num = emptyPoint.x;
-		float num2 = emptyPoint.z;
-		bool flag = false;
+		float targetX = emptyPoint.x;
+		float targetZ = emptyPoint.z;
+		bool isMask = false;
 		skilldefDB defByIDAndLevel = SkillUtil.GetDefByIDAndLevel(ButtonID);
 		// Moves the empty-ground cast point the same way: forward for a positive pos_change,
 		// backward for a negative one, clipped to the last valid navmesh step.
 		if (defByIDAndLevel != null && defByIDAndLevel._t_pos_change != 0)
 		{
-			int num3 = Mathf.Abs(defByIDAndLevel._t_pos_change);
+			int steps = Mathf.Abs(defByIDAndLevel._t_pos_change);
 			Vector3 dirForPlayer = DisplayMap.mTarget.GetDirForPlayer(defByIDAndLevel._t_pos_change >= 0);
-			for (int i = 1; i <= num3; i++)
+			for (int i = 1; i <= steps; i++)
 			{
 				Vector3 position = DisplayMap.mTarget.GetTransformXYZ() + dirForPlayer * i;
-				if (GameRecastManager._instance.fixposition(position, ref flag) == null)
+				if (GameRecastManager._instance.fixposition(position, ref isMask) == null)
 				{
-					num3 = i - 1;
+					steps = i - 1;
 					break;
 				}
 			}
 			Vector3 transformXYZ = DisplayMap.mTarget.GetTransformXYZ();
 			Vector3 dirForPlayer2 = DisplayMap.mTarget.GetDirForPlayer(defByIDAndLevel._t_pos_change >= 0);
-			Vector3 transformXYZ2 = transformXYZ + dirForPlayer2 * num3;
+			Vector3 transformXYZ2 = transformXYZ + dirForPlayer2 * steps;
 			Vector3 skill3Point = DisplayMap.GetSkill3Point(transformXYZ2.x, transformXYZ2.z);
-			num = skill3Point.x;
-			num2 = skill3Point.z;
+			targetX = skill3Point.x;
+			targetZ = skill3Point.z;
 		}
 		LeftTopControllerView.Instance.AttackModePrompt(ButtonID);
 		// Target param 0 means the skill is aimed at a ground point and has no object target.
-		UseSkill(num, num2, 0u);
+		UseSkill(targetX, targetZ, 0u);
 	}
 
 	private Vector3 GetEmptyPoint()
