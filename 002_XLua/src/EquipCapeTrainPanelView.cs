@@ -232,7 +232,7 @@ public class EquipCapeTrainPanelView : CustomBehavior
 	private void InitEquipItem()
 	{
 		EquipUpgradeEQItemView equipUpgradeEQItemView = null;
-		int num = 0;
+		int itemIndex = 0;
 		// Slot -42 holds the worn cape and is listed first. Carried capes from the bag follow only
 		// when the show-bag toggle is on.
 		if (Global.mInterClient.mMainCharacter.mItems.ContainsKey(-42))
@@ -240,25 +240,25 @@ public class EquipCapeTrainPanelView : CustomBehavior
 			InterItem interItem = (InterItem)Global.mInterClient.mMainCharacter.mItems[-42];
 			// Row views are pooled: existing rows are reused and shown again, new ones are added
 			// only when needed, and leftover rows are hidden afterwards.
-			if (num >= leftEquipItemList.Count)
+			if (itemIndex >= leftEquipItemList.Count)
 			{
 				EquipUpgradeEQItemView item = Global.AddWidget<EquipUpgradeEQItemView>(equipItem_grid.transform, EquipUpgradeEQItem_pref);
 				leftEquipItemList.Add(item);
 			}
 			else
 			{
-				GameObjectExpand.AFShow(leftEquipItemList[num].gameObject);
+				GameObjectExpand.AFShow(leftEquipItemList[itemIndex].gameObject);
 			}
-			leftEquipItemList[num].InitItem(interItem, EquipUpgradeItemShowType.CapeTrain);
+			leftEquipItemList[itemIndex].InitItem(interItem, EquipUpgradeItemShowType.CapeTrain);
 			equipItem_grid.Reposition();
 			// The first listed cape is the default selection. A later cape whose position equals
 			// defaultPos replaces it. defaultPos starts at int.MaxValue, so no cape matches unless
 			// Init passed a position.
 			if (equipUpgradeEQItemView == null || interItem.mPosition == defaultPos)
 			{
-				equipUpgradeEQItemView = leftEquipItemList[num];
+				equipUpgradeEQItemView = leftEquipItemList[itemIndex];
 			}
-			num++;
+			itemIndex++;
 		}
 		if (isShowBagItem)
 		{
@@ -266,26 +266,26 @@ public class EquipCapeTrainPanelView : CustomBehavior
 			{
 				if (InterItemDef.IsCapeEquip(value.mTypeID))
 				{
-					if (num >= leftEquipItemList.Count)
+					if (itemIndex >= leftEquipItemList.Count)
 					{
 						EquipUpgradeEQItemView item2 = Global.AddWidget<EquipUpgradeEQItemView>(equipItem_grid.transform, EquipUpgradeEQItem_pref);
 						leftEquipItemList.Add(item2);
 					}
 					else
 					{
-						GameObjectExpand.AFShow(leftEquipItemList[num].gameObject);
+						GameObjectExpand.AFShow(leftEquipItemList[itemIndex].gameObject);
 					}
-					leftEquipItemList[num].InitItem(value, EquipUpgradeItemShowType.CapeTrain);
+					leftEquipItemList[itemIndex].InitItem(value, EquipUpgradeItemShowType.CapeTrain);
 					equipItem_grid.Reposition();
 					if (equipUpgradeEQItemView == null || value.mPosition == defaultPos)
 					{
-						equipUpgradeEQItemView = leftEquipItemList[num];
+						equipUpgradeEQItemView = leftEquipItemList[itemIndex];
 					}
-					num++;
+					itemIndex++;
 				}
 			}
 		}
-		for (int i = num; i < leftEquipItemList.Count; i++)
+		for (int i = itemIndex; i < leftEquipItemList.Count; i++)
 		{
 			GameObjectExpand.AFHide(leftEquipItemList[i].gameObject);
 		}
@@ -364,37 +364,37 @@ public class EquipCapeTrainPanelView : CustomBehavior
 			{
 				selectAttrItem = null;
 			}
-			int num = 0;
+			int attrIndex = 0;
 			for (int i = 0; i < itemIt.mCapeDataParam.capeAttrPosLevel.Count; i++)
 			{
-				int num2 = itemIt.mCapeDataParam.capeAttrPosLevel[i];
+				int attrLevel = itemIt.mCapeDataParam.capeAttrPosLevel[i];
 				// Slots at level 0 or below are skipped. Shown slots are numbered 1, 2, 3… in
 				// display order, not by their index in the list.
-				if (num2 <= 0)
+				if (attrLevel <= 0)
 				{
 					continue;
 				}
-				if (num >= attrItemList.Count)
+				if (attrIndex >= attrItemList.Count)
 				{
 					EquipCapeTrainAttrItemView item = Global.AddWidget<EquipCapeTrainAttrItemView>(attrItem_grid.transform, CapeTrainAttrItem_pref);
 					attrItemList.Add(item);
 				}
 				else
 				{
-					GameObjectExpand.AFShow(attrItemList[num].gameObject);
+					GameObjectExpand.AFShow(attrItemList[attrIndex].gameObject);
 				}
 				attrItem_grid.Reposition();
 				// This reads equipCapeUpLevelDB without a null check, so it relies on a table row
 				// existing for the current level.
 				int maxLevel = equipCapeUpLevelDB._attrColumnLvMax;
-				attrItemList[num].InitData(num + 1, num2, maxLevel);
+				attrItemList[attrIndex].InitData(attrIndex + 1, attrLevel, maxLevel);
 				if (selectAttrItem == null)
 				{
-					selectAttrItem = attrItemList[num];
+					selectAttrItem = attrItemList[attrIndex];
 				}
-				num++;
+				attrIndex++;
 			}
-			for (int j = num; j < attrItemList.Count; j++)
+			for (int j = attrIndex; j < attrItemList.Count; j++)
 			{
 				GameObjectExpand.AFHide(attrItemList[j].gameObject);
 			}
@@ -445,14 +445,14 @@ public class EquipCapeTrainPanelView : CustomBehavior
 			{
 				// Only the shortfall is priced, never less than zero. Example: needs 5, bag has 2,
 				// unit price 10, shown cost 30.
-				int num = dBVector._value - InterItemDef.GetItemNumInBag(dBVector._key);
-				if (num < 0)
+				int lackNum = dBVector._value - InterItemDef.GetItemNumInBag(dBVector._key);
+				if (lackNum < 0)
 				{
-					num = 0;
+					lackNum = 0;
 				}
 				if (itemPriceInShop[0] > 0)
 				{
-					needMoney_lbl.text = (itemPriceInShop[1] * num).ToString();
+					needMoney_lbl.text = (itemPriceInShop[1] * lackNum).ToString();
 				}
 			}
 			else
@@ -478,10 +478,10 @@ public class EquipCapeTrainPanelView : CustomBehavior
 	private void NotifyItemChange(object param)
 	{
 		Dictionary<string, int> dictionary = (Dictionary<string, int>)param;
-		int num = dictionary["position"];
-		if (InterItemDef.IsCapeEquip(dictionary["typeID"]) && selectEquipItem != null && selectEquipItem.ItemIt.mPosition == num)
+		int position = dictionary["position"];
+		if (InterItemDef.IsCapeEquip(dictionary["typeID"]) && selectEquipItem != null && selectEquipItem.ItemIt.mPosition == position)
 		{
-			InterItem interItem = (InterItem)Global.mInterClient.mMainCharacter.mItems[num];
+			InterItem interItem = (InterItem)Global.mInterClient.mMainCharacter.mItems[position];
 			// Only a rise above the recorded level counts as a level-up. Exp-only changes fall
 			// through, and the item view is not refreshed here.
 			if (levelBeforeClickTrain < interItem.mCapeDataParam.level)
@@ -540,11 +540,11 @@ public class EquipCapeTrainPanelView : CustomBehavior
 	{
 		if (curLevelCapDB != null)
 		{
-			UnlockParam obj = new UnlockParam
+			UnlockParam unlockParam = new UnlockParam
 			{
 				configID = curLevelCapDB._unlock_id
 			};
-			SystemOpenUtil.OpenPanel(1186, obj);
+			SystemOpenUtil.OpenPanel(1186, unlockParam);
 			isShowUnlock = false;
 		}
 	}
