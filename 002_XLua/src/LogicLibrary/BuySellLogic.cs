@@ -130,28 +130,28 @@ namespace LogicLibrary
                     mTypeID = Convert.ToInt32(itemID);
                     mPrice = Convert.ToInt32(useItemNum);
                     int itemId = Convert.ToInt32(useItemID);
-                    int num = Convert.ToInt32(nCanBuyTimes);
+                    int buyTimes = Convert.ToInt32(nCanBuyTimes);
                     BuySell.mPrice.color = ColorFormatHelper.CreateColor(56, 20, 20, 255);
-                    BuyTime = num;
+                    BuyTime = buyTimes;
                     // Integer division gives how many units the bag stock pays for. For example,
                     // 250 in the bag at a price of 30 gives 8.
                     int canBuyTimes = InterMsg.InterItemDef.GetItemNumInBag(itemId) / mPrice;
                     // A negative remaining count is treated as no cap, so only affordability
                     // limits it. A count above what the player can afford is cut down to that
                     // amount.
-                    if (num < 0 || num > canBuyTimes)
+                    if (buyTimes < 0 || buyTimes > canBuyTimes)
                     {
-                        num = canBuyTimes;
+                        buyTimes = canBuyTimes;
                     }
                     // When the player cannot afford even one unit, the limit is still set to 1 so
                     // the stepper keeps working. The red price marks the shortfall.
-                    if (num <= 0)
+                    if (buyTimes <= 0)
                     {
                         BuySell.mPrice.color = ColorFormatHelper.GetUIColor(UtilUIColor.Red);
-                        num = 1;
+                        buyTimes = 1;
                     }
                     mNum = 1;
-                    limitNum = num;
+                    limitNum = buyTimes;
                     DynamicIconAtlasManager._instance.SetSprite(itemId.ToString(), BuySell.mPriceType);
                     mInterItemDef = InterClient.mItemDesp2[mTypeID];
                     EquipUtil.AddItemEffect(BuySell.mQua, mInterItemDef._DB._quality);
@@ -1277,7 +1277,7 @@ namespace LogicLibrary
                 string[] currTypeAndNum = conCurr[0].Split(';');
                 //货币，物品
                 string iconID = currTypeAndNum[0];
-                string num = currTypeAndNum[1];
+                string priceText = currTypeAndNum[1];
                 // An icon found in the atlas uses the sprite. Otherwise it is loaded as a texture
                 // and the sprite is cleared, so only one of the two is shown.
                 if (BuySell.mPriceType2_1.atlas != null && BuySell.mPriceType2_1.atlas.GetSprite(iconID) != null)
@@ -1294,10 +1294,10 @@ namespace LogicLibrary
                     BuySell.mPriceTypeTex2_1.gameObject.AFShow();
                     BuySell.mPriceType2_1.spriteName = "";
                 }
-                BuySell.mPrice2_1.text = num;
+                BuySell.mPrice2_1.text = priceText;
                 string[] currTypeAndNum2 = conCurr[1].Split(';');
                 iconID = currTypeAndNum2[0];
-                num = currTypeAndNum2[1];
+                priceText = currTypeAndNum2[1];
                 if (BuySell.mPriceType2_2.atlas != null && BuySell.mPriceType2_2.atlas.GetSprite(iconID) != null)
                 {
                     BuySell.mPriceType2_2.spriteName = iconID;
@@ -1312,7 +1312,7 @@ namespace LogicLibrary
                     BuySell.mPriceTypeTex2_2.gameObject.AFShow();
                     BuySell.mPriceType2_2.spriteName = "";
                 }
-                BuySell.mPrice2_2.text = num;
+                BuySell.mPrice2_2.text = priceText;
             }
             BuySell.TotalPrice2.AFShow();
         }
@@ -1354,18 +1354,18 @@ namespace LogicLibrary
                             BuySell.mPrice.text = remainConsume.ToString();
                             // The 19008 balance comes from the currency table when it is there,
                             // and otherwise from the bag.
-                            if (Global.mInterClient.CurrencyNumDic.TryGetValue(19008, out int num2))
+                            if (Global.mInterClient.CurrencyNumDic.TryGetValue(19008, out int currencyNum))
                             {
-                                if (num2 > 0)
+                                if (currencyNum > 0)
                                 {
                                     BuySell.mPrice.text = "";
                                     BuySell.mPrice.pivot = UIWidget.Pivot.Right;
                                     BuySell.mPrice.text = remainConsume.ToString();
                                     BuySell.scalePrice1_2.AFShow();
                                     int i = totalConsume - singleConsume;
-                                    if (i > num2)
+                                    if (i > currencyNum)
                                     {
-                                        BuySell.price1_2.text = num2.ToString();
+                                        BuySell.price1_2.text = currencyNum.ToString();
                                     }
                                     else
                                     {
@@ -1375,17 +1375,17 @@ namespace LogicLibrary
                             }
                             else
                             {
-                                int num3 = InterMsg.InterItemDef.GetItemNumInBag(19008);
-                                if (num3 > 0)
+                                int bagNum = InterMsg.InterItemDef.GetItemNumInBag(19008);
+                                if (bagNum > 0)
                                 {
                                     BuySell.mPrice.text = "";
                                     BuySell.mPrice.pivot = UIWidget.Pivot.Right;
                                     BuySell.mPrice.text = remainConsume.ToString();
                                     BuySell.scalePrice1_2.AFShow();
                                     int i = totalConsume - singleConsume;
-                                    if (i > num3)
+                                    if (i > bagNum)
                                     {
-                                        BuySell.price1_2.text = num3.ToString();
+                                        BuySell.price1_2.text = bagNum.ToString();
                                     }
                                     else
                                     {
