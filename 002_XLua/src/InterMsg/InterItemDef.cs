@@ -189,16 +189,16 @@ namespace InterMsg
         /// </summary>
         public static int GetPetItemNum(int typeID)
         {
-            int num = 0;
+            int count = 0;
             Dictionary<int, InterItem>.ValueCollection.Enumerator enumerator = Global.mInterClient.PetItemDic.Values.GetEnumerator();
             while (enumerator.MoveNext())
             {
                 if (enumerator.Current.mTypeID == typeID)
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -206,16 +206,16 @@ namespace InterMsg
         /// </summary>
         public static int GetFourSystemEquipNumInBag(int typeID)
         {
-            int num = 0;
+            int count = 0;
             Dictionary<int, InterItem>.ValueCollection.Enumerator enumerator = Global.mInterClient.FourSysEquipInBag.Values.GetEnumerator();
             while (enumerator.MoveNext())
             {
                 if (enumerator.Current.mTypeID == typeID)
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -232,19 +232,19 @@ namespace InterMsg
         /// </summary>
         public static int GetBagRemainCount()
         {
-            int num;
+            int remain;
             try
             {
                 // The count can be negative if the bag dictionary holds more items than the
                 // unlocked slot count. Any exception, such as a missing client or character,
                 // yields 0.
-                num = GetBagSlotNum() - Global.mInterClient.BagItemDic.Count;
+                remain = GetBagSlotNum() - Global.mInterClient.BagItemDic.Count;
             }
             catch (Exception exception)
             {
-                num = 0;
+                remain = 0;
             }
-            return num;
+            return remain;
         }
 
         public static int GetItemNumInBag(int typeid) //返回背包中道具数量
@@ -1216,23 +1216,23 @@ namespace InterMsg
             // remaining 0..5 levels give one mid-tier star per 3, and the last 0..2 levels give
             // that many low-tier stars. Example: level 17 gives 2 top, 1 mid and 2 low stars;
             // level 6 gives exactly 1 top star.
-            int num = level / 6;
-            int num2 = (level % 6) / 3;
-            int num3 = level % 3;
+            int topStars = level / 6;
+            int midStars = (level % 6) / 3;
+            int lowStars = level % 3;
             // Every sprite is shown first and then hidden only if no tier claims it, so a sprite
             // hidden on an earlier call is restored when the level rises.
             for (int i = 0; i < list.Count; i++)
             {
                 GameObjectExpand.AFShow(list[i].gameObject);
-                if (i < num)
+                if (i < topStars)
                 {
                     list[i].spriteName = "img_xingji3";
                 }
-                else if ((i - num) < num2)
+                else if ((i - topStars) < midStars)
                 {
                     list[i].spriteName = "img_xingji2";
                 }
-                else if (((i - num) - num2) < num3)
+                else if (((i - topStars) - midStars) < lowStars)
                 {
                     list[i].spriteName = "img_xingji1";
                 }
@@ -1263,7 +1263,7 @@ namespace InterMsg
             // The flag becomes true only when the row for this level has a next id of 0, meaning
             // no further level exists, and then no empty slots are drawn. If no row matches the
             // level, the flag stays false.
-            bool flag = false;
+            bool isMaxLevel = false;
             foreach (EquipHardenDB jd in JsonDB.EquipHardenDBDict.Values)
             {
                 if (jd._hardenLevel == level)
@@ -1272,38 +1272,38 @@ namespace InterMsg
                     {
                         break;
                     }
-                    flag = true;
+                    isMaxLevel = true;
                     break;
                 }
             }
 
-            int num = level / 6;
-            int num2 = (level % 6) / 3;
-            int num3 = level % 3;
+            int topStars = level / 6;
+            int midStars = (level % 6) / 3;
+            int lowStars = level % 3;
             // The empty-slot counter starts at the number of low-tier stars drawn. Placeholders
             // are only added until the counter reaches 3, so low-tier stars and placeholders
             // together make up three slots.
-            int num4 = num3;
+            int slotCount = lowStars;
 
             for (int i = 0; i < list.Count; i++)
             {
                 GameObjectExpand.AFShow(list[i].gameObject);
-                if (i < num)
+                if (i < topStars)
                 {
                     list[i].spriteName = "img_yc_xingji3";
                 }
-                else if ((i - num) < num2)
+                else if ((i - topStars) < midStars)
                 {
                     list[i].spriteName = "img_yc_xingji2";
                 }
-                else if (((i - num) - num2) < num3)
+                else if (((i - topStars) - midStars) < lowStars)
                 {
                     list[i].spriteName = "img_yc_xingji1";
                 }
-                else if ((!flag && show_empty) && (num4 < 3))//3是写死的，5/2,4/2,2所以i在0,1,2
+                else if ((!isMaxLevel && show_empty) && (slotCount < 3))//3是写死的，5/2,4/2,2所以i在0,1,2
                 {
                     list[i].spriteName = "img_xingji1_di";
-                    num4++;
+                    slotCount++;
                 }//跟之前那个函数的区别就是show空的情况下空的设为img_xingji1_di
                 else
                 {
