@@ -1278,10 +1278,10 @@ public class TraceSystemPanelView : CustomBehavior
 			if (array2.Length == 3)
 			{
 				int key = StringExpand.AFToInt(array2[0]);
-				int count = StringExpand.AFToInt(array2[1]);
+				int phase = StringExpand.AFToInt(array2[1]);
 				if (InterMsg.InterItemDef.GetItemNumInBag(key) > 0)
 				{
-					upOneLeveItemDic.Add(key, count);
+					upOneLeveItemDic.Add(key, phase);
 				}
 			}
 		}
@@ -1289,18 +1289,18 @@ public class TraceSystemPanelView : CustomBehavior
 		{
 			return;
 		}
-		int minCount = -1;
+		int minPhase = -1;
 		foreach (KeyValuePair<int, int> item in upOneLeveItemDic)
 		{
 			if (upOneLevelItemID == 0)
 			{
 				upOneLevelItemID = item.Key;
-				minCount = item.Value;
+				minPhase = item.Value;
 			}
-			else if (minCount > item.Value)
+			else if (minPhase > item.Value)
 			{
 				upOneLevelItemID = item.Key;
-				minCount = item.Value;
+				minPhase = item.Value;
 			}
 		}
 		int itemNumInBag = InterMsg.InterItemDef.GetItemNumInBag(upOneLevelItemID);
