@@ -1241,30 +1241,30 @@ public class HuDunSystemPanelView : CustomBehavior
 				{
 				    // This picks the owned up-star material with the lowest phase value. When
 				    // phases are equal, the first one in dictionary order wins.
-				    int num = -1;
+				    int minPhase = -1;
 				    foreach (var pair in upOneLeveItemDic)
 				    {
 				        if (upOneLevelItemID == 0)
 				        {
 				            upOneLevelItemID = pair.Key;
-				            num = pair.Value;
+				            minPhase = pair.Value;
 				        }
 				        else
 				        {
-				            if (num > pair.Value)
+				            if (minPhase > pair.Value)
 				            {
 				                upOneLevelItemID = pair.Key;
-				                num = pair.Value;
+				                minPhase = pair.Value;
 				            }
 				        }
 				    }
 
-					var num2 = InterMsg.InterItemDef.GetItemNumInBag(upOneLevelItemID);
+					var bagNum = InterMsg.InterItemDef.GetItemNumInBag(upOneLevelItemID);
 					var needStar = playersystem_lua_jsonDB._star;
 					if(msg.windowparam[2] >= msg.windowparam[3])
 						needStar = playersystem_lua_jsonDB._star;
 
-					if (num2 > 0 )
+					if (bagNum > 0 )
                     {
 						Global.SetGrey(upOneStarSpr, upOneStarLab, false);
                         upOneStarBox.enabled = true;
@@ -1378,10 +1378,10 @@ public class HuDunSystemPanelView : CustomBehavior
         InterMsg.InterItemDef item = null;
         if (InterClient.mItemDesp2.TryGetValue((int)tempMsg.x, out item))
         {
-            var num = (int)tempMsg.y;
-            var num2 = InterMsg.InterItemDef.GetItemNumInBag((int)tempMsg.x);
+            var needNum = (int)tempMsg.y;
+            var bagNum = InterMsg.InterItemDef.GetItemNumInBag((int)tempMsg.x);
 
-            if (num2 >= num)
+            if (bagNum >= needNum)
             {
                 colorStr = StringHelper.BuildString("[", ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.green_lihgt_6), "]");
             }
@@ -1391,7 +1391,7 @@ public class HuDunSystemPanelView : CustomBehavior
             }
 
             GameObjectExpand.AFShow(breakCondition2_label.gameObject);
-            breakCondition2_label.text = StringHelper.BuildString(colorStr, "2.", item._DB._name, "(", num2, "/", num, ")[-]");
+            breakCondition2_label.text = StringHelper.BuildString(colorStr, "2.", item._DB._name, "(", bagNum, "/", needNum, ")[-]");
         }
         else
         {
@@ -1674,8 +1674,8 @@ public class HuDunSystemPanelView : CustomBehavior
 
 		for (int i = 0; i < attrIDs.Count; i++)
 		{
-			long num1 = 0;
-			dict.TryGetValue(attrIDs[i], out num1);
+			long attrValue = 0;
+			dict.TryGetValue(attrIDs[i], out attrValue);
 
 			// Attribute rows are created on demand and reused. Extra rows from a previous, longer
 			// list are not hidden.
@@ -1690,7 +1690,7 @@ public class HuDunSystemPanelView : CustomBehavior
 			attrObjList[i].SetActive(true);
 
 			attrObjList[i].transform.GetComponent<FaZhenRightAttrView>().SettingInfo(Global.GetTip("F_Z_AttrColor1", Global.GetAttributeNameWithSpace(attrIDs[i])),
-				Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(attrIDs[i], num1)));
+				Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(attrIDs[i], attrValue)));
 		}
 
 		SettAttrUpIconState();
@@ -1705,21 +1705,21 @@ public class HuDunSystemPanelView : CustomBehavior
 		var attrIDs = new List<int>(matt1.attributecolumn.Keys);
 		for (int i = 0; i < attrIDs.Count; i++)
 		{
-			long num1 = 0;
-			dict.TryGetValue(attrIDs[i], out num1);
+			long attrValue = 0;
+			dict.TryGetValue(attrIDs[i], out attrValue);
 
 			// The attribute tables hold int values, while live values from the logic's dictionary
 			// are long.
-			int num2 = 0;
-			matt1.attributecolumn.TryGetValue(attrIDs[i], out num2);
-			int num3 = 0;
-			matt2.attributecolumn.TryGetValue(attrIDs[i], out num3);
+			int curValue = 0;
+			matt1.attributecolumn.TryGetValue(attrIDs[i], out curValue);
+			int nextValue = 0;
+			matt2.attributecolumn.TryGetValue(attrIDs[i], out nextValue);
 			// The next-grade gain is the difference between the two definitions, floored at 0.
-			int num4 = num3 - num2;
-			if (num4 < 0) num4 = 0;
+			int gain = nextValue - curValue;
+			if (gain < 0) gain = 0;
 
 			if (i < attrObjList.Count)
-			    attrObjList[i].transform.GetComponent<FaZhenRightAttrView>().SettingAttrName2(Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(attrIDs[i], num4)));
+			    attrObjList[i].transform.GetComponent<FaZhenRightAttrView>().SettingAttrName2(Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(attrIDs[i], gain)));
 		}
 	}
 
