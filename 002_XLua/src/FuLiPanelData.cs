@@ -217,18 +217,18 @@ public class FuLiPanelData : CustomBehavior
 	/// </summary>
 	private void FreshAllButtons()
 	{
-		bool flag = false;
+		bool changed = false;
 		foreach (KeyValuePair<int, UISprite> current in this.m_Buttons)
 		{
 			int key = current.Key;
-			bool flag2 = SystemOpenUtil.CheckUIDOpen(key.ToString());
-			if (current.Value.gameObject.activeSelf != flag2)
+			bool isOpen = SystemOpenUtil.CheckUIDOpen(key.ToString());
+			if (current.Value.gameObject.activeSelf != isOpen)
 			{
-				current.Value.gameObject.SetActive(flag2);
-				flag = true;
+				current.Value.gameObject.SetActive(isOpen);
+				changed = true;
 			}
 		}
-		if (flag)
+		if (changed)
 		{
 			this.leftItemGrid_grid.repositionNow = true;
 		}
@@ -283,13 +283,13 @@ public class FuLiPanelData : CustomBehavior
 	{
 		// Unparseable text becomes 0; reselecting the current tab returns early so pages are not
 		// rebuilt or re-announced.
-		int num = AFUtil.ParseInt(str, 0);
-		if (this.m_ShowType == num)
+		int showType = AFUtil.ParseInt(str, 0);
+		if (this.m_ShowType == showType)
 		{
 			return;
 		}
-		this.m_ShowType = num;
-		switch (num)
+		this.m_ShowType = showType;
+		switch (showType)
 		{
 		case 0:
 			if (this.qiRiHaoLiData == null)
@@ -297,9 +297,9 @@ public class FuLiPanelData : CustomBehavior
 				// Each page is created once on first selection and cached; later selections only
 				// re-layer and show it.
 				this.qiRiHaoLiData = Global.AddWidget<QiRiHaoLiData>(base.transform, this.qirihaolipanel_pref);
-				if (!this.m_CachePanel.ContainsKey(num))
+				if (!this.m_CachePanel.ContainsKey(showType))
 				{
-					this.m_CachePanel[num] = this.qiRiHaoLiData.gameObject;
+					this.m_CachePanel[showType] = this.qiRiHaoLiData.gameObject;
 				}
 			}
 			// Tab 0 is layered at 20 while the other pages use 10.
@@ -309,9 +309,9 @@ public class FuLiPanelData : CustomBehavior
 			if (this.qianDaoData == null)
 			{
 				this.qianDaoData = Global.AddWidget<QianDaoData>(base.transform, this.qiandaopanel_pref);
-				if (!this.m_CachePanel.ContainsKey(num))
+				if (!this.m_CachePanel.ContainsKey(showType))
 				{
-					this.m_CachePanel[num] = this.qianDaoData.gameObject;
+					this.m_CachePanel[showType] = this.qianDaoData.gameObject;
 				}
 			}
 			UIManager.GetInstance().ChangeInternalLayer(this.qianDaoData.gameObject, 10, 0);
@@ -320,9 +320,9 @@ public class FuLiPanelData : CustomBehavior
 			if (this.dengJiLiBaoData == null)
 			{
 				this.dengJiLiBaoData = Global.AddWidget<DengJiLiBaoData>(base.transform, this.dengjilibaopanel_pref);
-				if (!this.m_CachePanel.ContainsKey(num))
+				if (!this.m_CachePanel.ContainsKey(showType))
 				{
-					this.m_CachePanel[num] = this.dengJiLiBaoData.gameObject;
+					this.m_CachePanel[showType] = this.dengJiLiBaoData.gameObject;
 				}
 			}
 			UIManager.GetInstance().ChangeInternalLayer(this.dengJiLiBaoData.gameObject, 10, 0);
@@ -331,9 +331,9 @@ public class FuLiPanelData : CustomBehavior
 			if (this.onLineRewardspanelData == null)
 			{
 				this.onLineRewardspanelData = Global.AddWidget<OnLineRewardspanelData>(base.transform, this.OnLineRewardspanel_pref);
-				if (!this.m_CachePanel.ContainsKey(num))
+				if (!this.m_CachePanel.ContainsKey(showType))
 				{
-					this.m_CachePanel[num] = this.onLineRewardspanelData.gameObject;
+					this.m_CachePanel[showType] = this.onLineRewardspanelData.gameObject;
 				}
 			}
 			UIManager.GetInstance().ChangeInternalLayer(this.onLineRewardspanelData.gameObject, 10, 0);
@@ -342,9 +342,9 @@ public class FuLiPanelData : CustomBehavior
 			if (this.zhaoHuiPanelData == null)
 			{
 				this.zhaoHuiPanelData = Global.AddWidget<ZhaoHuiPanelData>(base.transform, this.ZhaoHuiPanel_pref);
-				if (!this.m_CachePanel.ContainsKey(num))
+				if (!this.m_CachePanel.ContainsKey(showType))
 				{
-					this.m_CachePanel[num] = this.zhaoHuiPanelData.gameObject;
+					this.m_CachePanel[showType] = this.zhaoHuiPanelData.gameObject;
 				}
 			}
 			UIManager.GetInstance().ChangeInternalLayer(this.zhaoHuiPanelData.gameObject, 10, 0);
@@ -353,9 +353,9 @@ public class FuLiPanelData : CustomBehavior
 			if (this.bulletinPanelData == null)
 			{
 				this.bulletinPanelData = Global.AddWidget<BulletinPanelData>(base.transform, this.BulletinPanel_pref);
-				if (!this.m_CachePanel.ContainsKey(num))
+				if (!this.m_CachePanel.ContainsKey(showType))
 				{
-					this.m_CachePanel[num] = this.bulletinPanelData.gameObject;
+					this.m_CachePanel[showType] = this.bulletinPanelData.gameObject;
 				}
 			}
 			UIManager.GetInstance().ChangeInternalLayer(this.bulletinPanelData.gameObject, 10, 0);
@@ -364,9 +364,9 @@ public class FuLiPanelData : CustomBehavior
 			if (this.cDKeyData == null)
 			{
 				this.cDKeyData = Global.AddWidget<CDKeyData>(base.transform, this.cdkeypanel_pref);
-				if (!this.m_CachePanel.ContainsKey(num))
+				if (!this.m_CachePanel.ContainsKey(showType))
 				{
-					this.m_CachePanel[num] = this.cDKeyData.gameObject;
+					this.m_CachePanel[showType] = this.cDKeyData.gameObject;
 				}
 			}
 			UIManager.GetInstance().ChangeInternalLayer(this.cDKeyData.gameObject, 10, 0);
@@ -375,8 +375,8 @@ public class FuLiPanelData : CustomBehavior
 		// Runs even for indices without a page (e.g. 7), then hides every cached page other than
 		// this one and notifies script logic of the selection.
 		this.ChangeBg();
-		this.ChangePanel(num);
-		AllaNor.MsgDispatch.SendMsg("FuLiPanelData_Left_Click", num);
+		this.ChangePanel(showType);
+		AllaNor.MsgDispatch.SendMsg("FuLiPanelData_Left_Click", showType);
 	}
 
 	/// <summary>
