@@ -128,23 +128,23 @@ public class MountBossLeftPanelData : MonoBehaviour
 		Dictionary<string, object> dictionary = new Dictionary<string, object>();
 		// Fallback item type, used when no MountBossDB entry matches the current map. The first
 		// matching entry wins.
-		int num = 1016;
+		int fatigueItemId = 1016;
 		foreach (MountBossDB value in JsonDB.MountBossDBDict.Values)
 		{
 			if (value._map_id == Global.mInterClient.mMap.mMap_ID)
 			{
-				num = value._fatigue_itemid;
+				fatigueItemId = value._fatigue_itemid;
 				break;
 			}
 		}
-		dictionary.Add("typeid", num);
+		dictionary.Add("typeid", fatigueItemId);
 		// With none in the bag, the tip is sent with only "typeid" and no "interitem" or "buttons"
 		// entries.
-		if (InterMsg.InterItemDef.GetItemNumInBag(num) > 0)
+		if (InterMsg.InterItemDef.GetItemNumInBag(fatigueItemId) > 0)
 		{
 			foreach (InterMsg.InterItem item in Global.mInterClient.BagItemDic.Values)
 			{
-				if (item.mTypeID == num)
+				if (item.mTypeID == fatigueItemId)
 				{
 					dictionary.Add("interitem", item);
 					List<UtilButtonParam> list = new List<UtilButtonParam>();
@@ -260,14 +260,14 @@ public class MountBossLeftPanelData : MonoBehaviour
 			return;
 		}
 		// Convert.ToInt32 turns null into 0, so the null check afterwards is still reached.
-		int num = Convert.ToInt32(param);
+		int bossId = Convert.ToInt32(param);
 		if (param == null)
 		{
 			return;
 		}
 		foreach (MountBossLeftPanelItemData cacheItem in cacheItems)
 		{
-			if (cacheItem.bossId == num)
+			if (cacheItem.bossId == bossId)
 			{
 				cacheItem.ClickLabel();
 			}
@@ -330,7 +330,7 @@ public class MountBossLeftPanelData : MonoBehaviour
 			return;
 		}
 		selectEffect_spr.gameObject.AFHide();
-		int num = 0;
+		int itemIndex = 0;
 		foreach (handbook_seedeDB value in JsonDB.handbook_seedeDBDict.Values)
 		{
 			if (value._type != 0)
@@ -361,10 +361,10 @@ public class MountBossLeftPanelData : MonoBehaviour
 				}
 				flag = true;
 				// The pool is checked once per matching spawn but filled once per entry, so index
-				// num is guaranteed to exist before SetStaticInfo.
-				if (num < cacheItems.Count)
+				// itemIndex is guaranteed to exist before SetStaticInfo.
+				if (itemIndex < cacheItems.Count)
 				{
-					cacheItems[num].gameObject.AFShow();
+					cacheItems[itemIndex].gameObject.AFShow();
 				}
 				else
 				{
@@ -375,13 +375,13 @@ public class MountBossLeftPanelData : MonoBehaviour
 			}
 			if (flag)
 			{
-				cacheItems[num].SetStaticInfo(value._monid, value._name, value._lv, list);
-				num++;
+				cacheItems[itemIndex].SetStaticInfo(value._monid, value._name, value._lv, list);
+				itemIndex++;
 			}
 		}
-		if (num < cacheItems.Count)
+		if (itemIndex < cacheItems.Count)
 		{
-			for (int j = num; j < cacheItems.Count; j++)
+			for (int j = itemIndex; j < cacheItems.Count; j++)
 			{
 				cacheItems[j].gameObject.AFHide();
 			}
@@ -418,32 +418,32 @@ public class MountBossLeftPanelData : MonoBehaviour
 		{
 			return;
 		}
-		int num = StringExpand.AFToInt(array[0]);
-		int num2 = StringExpand.AFToInt(array[1]);
+		int fatigue = StringExpand.AFToInt(array[0]);
+		int maxFatigue = StringExpand.AFToInt(array[1]);
 		// Zero or negative current fatigue uses the "zero" texts, and the max flag stays false
 		// even when max is also 0.
-		if (num > 0)
+		if (fatigue > 0)
 		{
 			if (Global.mInterClient.mMap.mMap_ID.Contains("shenliboss"))
 			{
-				fatigue_lbl.text = Global.GetTip("M_B_L_P_D_1", num, num2);
+				fatigue_lbl.text = Global.GetTip("M_B_L_P_D_1", fatigue, maxFatigue);
 			}
 			else
 			{
-				fatigue_lbl.text = Global.GetTip("TIP_MOUNTBOSSLEFTPANEL_FATIGUEDEFAULT", num, num2);
+				fatigue_lbl.text = Global.GetTip("TIP_MOUNTBOSSLEFTPANEL_FATIGUEDEFAULT", fatigue, maxFatigue);
 			}
-			if (num >= num2)
+			if (fatigue >= maxFatigue)
 			{
 				isMaxFatigue = true;
 			}
 		}
 		else if (Global.mInterClient.mMap.mMap_ID.Contains("shenliboss"))
 		{
-			fatigue_lbl.text = Global.GetTip("M_B_L_P_D_2", num, num2);
+			fatigue_lbl.text = Global.GetTip("M_B_L_P_D_2", fatigue, maxFatigue);
 		}
 		else
 		{
-			fatigue_lbl.text = Global.GetTip("TIP_MOUNTBOSSLEFTPANEL_FATIGUEZERO", num, num2);
+			fatigue_lbl.text = Global.GetTip("TIP_MOUNTBOSSLEFTPANEL_FATIGUEZERO", fatigue, maxFatigue);
 		}
 	}
 
