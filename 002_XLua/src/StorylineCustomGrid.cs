@@ -11,10 +11,10 @@ public class StorylineCustomGrid : UIGrid, DataTarget
 	protected override void ResetPosition(List<Transform> list)
 	{
 		mReposition = false;
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
+		int x = 0;
+		int y = 0;
+		int maxX = 0;
+		int maxY = 0;
 		Transform transform = base.transform;
 		for (int i = 0; i < list.Count; i++)
 		{
@@ -34,7 +34,7 @@ public class StorylineCustomGrid : UIGrid, DataTarget
 			}
 			else
 			{
-				localPosition = ((arrangement == Arrangement.Horizontal) ? new Vector3((float)num * cellWidth, (float)(-(float)num2) * cellHeight, z) : new Vector3((float)num2 * cellWidth, -(float)num * cellHeight, z));
+				localPosition = ((arrangement == Arrangement.Horizontal) ? new Vector3((float)x * cellWidth, (float)(-(float)y) * cellHeight, z) : new Vector3((float)y * cellWidth, -(float)x * cellHeight, z));
 			}
 			// With a non-TopLeft pivot every entry springs, even one already in place, because the
 			// pivot shift below moves the spring targets afterwards.
@@ -64,38 +64,38 @@ public class StorylineCustomGrid : UIGrid, DataTarget
 					transform2.localPosition = localPosition;
 				}
 			}
-			num3 = Mathf.Max(num3, num);
-			num4 = Mathf.Max(num4, num2);
-			num++;
+			maxX = Mathf.Max(maxX, x);
+			maxY = Mathf.Max(maxY, y);
+			x++;
 			// A maxPerLine of zero or less never wraps, so all entries stay on one line.
-			if (num >= maxPerLine && maxPerLine > 0)
+			if (x >= maxPerLine && maxPerLine > 0)
 			{
-				num = 0;
+				x = 0;
 				if (direction == UIGrid.Direction.Down)
 				{
-					num2++;
+					y++;
 				}
 				else
 				{
-					num2--;
+					y--;
 				}
 			}
 		}
 		if (pivot != UIWidget.Pivot.TopLeft)
 		{
 			Vector2 pivotOffset = NGUIMath.GetPivotOffset(pivot);
-			float num5;
-			float num6;
+			float offsetX;
+			float offsetY;
 			if (arrangement == Arrangement.Horizontal)
 			{
 				// Example: 3 columns of width 100 with a centre pivot gives a shift of 150 on x.
-				num5 = Mathf.Lerp(0f, (float)num3 * cellWidth, pivotOffset.x);
-				num6 = Mathf.Lerp((float)(-(float)num4) * cellHeight, 0f, pivotOffset.y);
+				offsetX = Mathf.Lerp(0f, (float)maxX * cellWidth, pivotOffset.x);
+				offsetY = Mathf.Lerp((float)(-(float)maxY) * cellHeight, 0f, pivotOffset.y);
 			}
 			else
 			{
-				num5 = Mathf.Lerp(0f, (float)num4 * cellWidth, pivotOffset.x);
-				num6 = Mathf.Lerp((float)(-(float)num3) * cellHeight, 0f, pivotOffset.y);
+				offsetX = Mathf.Lerp(0f, (float)maxY * cellWidth, pivotOffset.x);
+				offsetY = Mathf.Lerp((float)(-(float)maxX) * cellHeight, 0f, pivotOffset.y);
 			}
 			for (int j = 0; j < transform.childCount; j++)
 			{
@@ -105,15 +105,15 @@ public class StorylineCustomGrid : UIGrid, DataTarget
 				{
 					// The spring is disabled while its target is edited and re-enabled afterwards.
 					component.enabled = false;
-					component.target.x = component.target.x - num5;
-					component.target.y = component.target.y - num6;
+					component.target.x = component.target.x - offsetX;
+					component.target.y = component.target.y - offsetY;
 					component.enabled = true;
 				}
 				else
 				{
 					Vector3 localPosition2 = child.localPosition;
-					localPosition2.x -= num5;
-					localPosition2.y -= num6;
+					localPosition2.x -= offsetX;
+					localPosition2.y -= offsetY;
 					child.localPosition = localPosition2;
 				}
 			}
