@@ -199,8 +199,8 @@ namespace LogicLibrary
 			else
 			{
 				var text = input;
-				var text2 = text;
-				var text3 = "";
+				var mainText = text;
+				var subText = "";
 				if (text.Contains("#"))
 				{
 					var array = text.Split(new char[]
@@ -209,16 +209,16 @@ namespace LogicLibrary
 					});
 					if (array.Length != 0)
 					{
-						text2 = array[0];
+						mainText = array[0];
 					}
 					if (array.Length > 1)
 					{
-						text3 = array[1];
+						subText = array[1];
 					}
 				}
-				label.text = text2;
+				label.text = mainText;
 				NGUITools.UpdateWidgetCollider(label.gameObject);
-				if (!string.IsNullOrEmpty(text3))
+				if (!string.IsNullOrEmpty(subText))
 				{
 					// The child label is found by the name "ChildLabel", so a label that is reused
 					// keeps its single child instead of getting a second one. It sits 140 units to
@@ -234,7 +234,7 @@ namespace LogicLibrary
 						uilabel.name = "ChildLabel";
 					}
 					uilabel.gameObject.AFShow();
-					uilabel.text = text3;
+					uilabel.text = subText;
 					uilabel.width = 110;
 					NGUITools.UpdateWidgetCollider(uilabel.gameObject);
 				}
@@ -292,17 +292,17 @@ namespace LogicLibrary
 											var text2 = array[1];
 											if (!string.IsNullOrEmpty(text2))
 											{
-												var num = AFUtil.ParseInt(text2, 0);
-												num--;
-												if (num < 1)
+												var countdown = AFUtil.ParseInt(text2, 0);
+												countdown--;
+												if (countdown < 1)
 												{
-													num = 15;
+													countdown = 15;
 												}
 												this.LabelText[current.Key] = StringHelper.BuildString(new object[]
 												{
 													array[0],
 													"|",
-													num,
+													countdown,
 													"|",
 													array[2]
 												});
@@ -887,13 +887,13 @@ namespace LogicLibrary
 			}
 			else
 			{
-				var num = AFUtil.ParseInt(((GameObject)param).name, 0);
+				var buttonKey = AFUtil.ParseInt(((GameObject)param).name, 0);
 				var enumerator = this.GWGCList.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					var current = enumerator.Current;
 					var nKey = current.nKey;
-					if (nKey == num)
+					if (nKey == buttonKey)
 					{
 						var fbleftdisplyDB = JsonDB.Get_fbleftdisplyDB(current.nKey);
 						var _tips = fbleftdisplyDB._tips;
@@ -971,19 +971,19 @@ namespace LogicLibrary
 				this.StringDesp = "";
 				this.SetBG(0, 0, Vector3.up * 3f);
 				this.SetHelpMsg(120, true);
-				var num = (int)param;
-				if (this.activityMsgDic.ContainsKey(num))
+				var msgId = (int)param;
+				if (this.activityMsgDic.ContainsKey(msgId))
 				{
-					switch (num)
+					switch (msgId)
 					{
 					case 200601:
-						this.hotSpringLeftData.Init(this.activityMsgDic[num] as Sauna.Msg_S2C_Sauna_Update_Main_Info);
+						this.hotSpringLeftData.Init(this.activityMsgDic[msgId] as Sauna.Msg_S2C_Sauna_Update_Main_Info);
 						break;
 					case 200602:
-						this.hotSpringLeftData.InitExp(this.activityMsgDic[num] as Sauna.Msg_S2C_Sauna_Update_Exp_Info);
+						this.hotSpringLeftData.InitExp(this.activityMsgDic[msgId] as Sauna.Msg_S2C_Sauna_Update_Exp_Info);
 						break;
 					case 200603:
-						this.hotSpringLeftData.InitBossTime(this.activityMsgDic[num] as Sauna.Msg_S2C_Send_BossRefreshTime);
+						this.hotSpringLeftData.InitBossTime(this.activityMsgDic[msgId] as Sauna.Msg_S2C_Send_BossRefreshTime);
 						break;
 					}
 				}
