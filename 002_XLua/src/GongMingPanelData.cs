@@ -165,15 +165,15 @@ public class GongMingPanelData : CustomBehavior
         playUpLevelEffIsCan = false;
         openFirst = true;
         curType = 1;
-        int num = 0;
+        int trackType = 0;
         // Param 2 opens the military track, and anything else opens civil.
-        if (param != null && int.TryParse(param.ToString(), out num))
+        if (param != null && int.TryParse(param.ToString(), out trackType))
         {
-            if (num == 1)
+            if (trackType == 1)
             {
                 curType = 1;
             }
-            else if (num == 2)
+            else if (trackType == 2)
             {
                 curType = 2;
             }
@@ -745,25 +745,25 @@ public class GongMingPanelData : CustomBehavior
     /// <param name="level">Level.</param>
     public bool GetGuanZhiIsUnLock(int level = 1)
 	{
-		bool flag = false;
+		bool unlocked = false;
 		// A rank is unlocked when it is not above the held level; level 1 or below always counts
 		// as unlocked.
 		if (GetCurLevel >= 1 && GetCurLevel >= level)
 		{
-			flag = true;
+			unlocked = true;
 		}
 		else
 		{
 			if (level <= 1)
 			{ //默认武官1级开启
-				flag = true;
+				unlocked = true;
 			}
 			else
 			{
-				flag = false;
+				unlocked = false;
 			}
 		}
-		return flag;
+		return unlocked;
 	}
     #endregion
 
@@ -824,29 +824,29 @@ public class GongMingPanelData : CustomBehavior
                     string leftName = Global.GetAttributeName(amuletDB._attribute[i]._key);
 
                     character_attributeDB attDB = JsonDB.Get_character_attributeDB(amuletDB._attribute[i]._key);
-                    bool flag = GetGuanZhiIsUnLock(amuletDB._level);
-                    string str1 = amuletDB._attribute[i]._value.ToString();
+                    bool unlocked = GetGuanZhiIsUnLock(amuletDB._level);
+                    string valueText = amuletDB._attribute[i]._value.ToString();
                     float number1;
-                    if (float.TryParse(str1, out number1))
+                    if (float.TryParse(valueText, out number1))
                     {
-                        str1 = Global.GetAttributeNum(amuletDB._attribute[i]._key, number1);
+                        valueText = Global.GetAttributeNum(amuletDB._attribute[i]._key, number1);
                     }
-                    string str2 = "";
+                    string pairValueText = "";
                     if (amuletDB._attribute[i]._key == (int)BasicProperty.DODGE_RATE || amuletDB._attribute[i]._key == (int)BasicProperty.NIMBLE)
                     {
                         // Dodge rate and nimble rows are shown as a pair with the following
                         // attribute on one item, so i is advanced to skip that partner. The i + 1
                         // index assumes the table always places a partner after these keys, and
                         // the skip happens only if the partner's value parses as a float.
-                        str2 = amuletDB._attribute[i + 1]._value.ToString();
+                        pairValueText = amuletDB._attribute[i + 1]._value.ToString();
                         float number2;
-                        if (float.TryParse(str2, out number2))
+                        if (float.TryParse(pairValueText, out number2))
                         {
-                            str2 = Global.GetAttributeNum(amuletDB._attribute[i]._key, number2);
+                            pairValueText = Global.GetAttributeNum(amuletDB._attribute[i]._key, number2);
                             i++;
                         }
                     }
-                    attrItemGo.transform.GetComponent<AttrItemView>().InitInfo(leftName, str1, flag, str2);
+                    attrItemGo.transform.GetComponent<AttrItemView>().InitInfo(leftName, valueText, unlocked, pairValueText);
                     // Items stay inactive until all rows are built, then are activated together
                     // before Reposition lays out the grid in one pass.
                     attrItemGo.SetActive(false);
@@ -862,25 +862,25 @@ public class GongMingPanelData : CustomBehavior
                     string leftName = Global.GetAttributeName(amuletDB._attribute[i]._key);
 
                     character_attributeDB attDB = JsonDB.Get_character_attributeDB(amuletDB._attribute[i]._key);
-                    bool flag = GetGuanZhiIsUnLock(amuletDB._level);
-                    string str1 = amuletDB._attribute[i]._value.ToString();
+                    bool unlocked = GetGuanZhiIsUnLock(amuletDB._level);
+                    string valueText = amuletDB._attribute[i]._value.ToString();
                     float number1;
-                    if (float.TryParse(str1, out number1))
+                    if (float.TryParse(valueText, out number1))
                     {
-                        str1 = Global.GetAttributeNum(amuletDB._attribute[i]._key, number1);
+                        valueText = Global.GetAttributeNum(amuletDB._attribute[i]._key, number1);
                     }
-                    string str2 = "";
+                    string pairValueText = "";
                     if (amuletDB._attribute[i]._key == (int)BasicProperty.DODGE_RATE || amuletDB._attribute[i]._key == (int)BasicProperty.NIMBLE)
                     {
-                        str2 = amuletDB._attribute[i+1]._value.ToString();
+                        pairValueText = amuletDB._attribute[i+1]._value.ToString();
                         float number2;
-                        if (float.TryParse(str2, out number2))
+                        if (float.TryParse(pairValueText, out number2))
                         {
-                            str2 = Global.GetAttributeNum(amuletDB._attribute[i]._key, number2);
+                            pairValueText = Global.GetAttributeNum(amuletDB._attribute[i]._key, number2);
                             i++;
                         }
                     }
-                    attrItemGo.transform.GetComponent<AttrItemView>().InitInfo(leftName, str1, flag, str2);
+                    attrItemGo.transform.GetComponent<AttrItemView>().InitInfo(leftName, valueText, unlocked, pairValueText);
                     attrItemGo.SetActive(false);
                     objToActive.Add(attrItemGo);
                 }
@@ -998,7 +998,7 @@ public class GongMingPanelData : CustomBehavior
     /// <param name="curDb">Current db.</param>
     public bool UpLevelIsCan(int curType = (int)amulet.amulet_data_proto.C_Amuletpreview_Type.IT_CULTURE, achieve_amuletDB curDb = null)
     {
-        bool flag = false;
+        bool canUp = false;
         if (curDb != null)
         {
             long exp;
@@ -1011,14 +1011,14 @@ public class GongMingPanelData : CustomBehavior
                 exp = forceExp;
             }
             long need = GetNeed_ach_point(curDb._level, curType);
-            flag = exp >= need;
+            canUp = exp >= need;
             //保护
             if (need < 0)
             {
-                flag = false;
+                canUp = false;
             }
         }
-        return flag;
+        return canUp;
     }
 
     /// <summary>
