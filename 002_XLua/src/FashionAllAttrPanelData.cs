@@ -105,18 +105,18 @@ public class FashionAllAttrPanelData : UnityEngine.MonoBehaviour
 				};
 				list.Add(item2);
 			}
-			int num3 = 0;
+			int itemCount = 0;
 			for (num = 0; num < list.Count; num++)
 			{
 				Global.AddWidget<FashionAllAttrItemData>(allAttribute_grid.transform, fashionAllAttrItem_pref).Init(list[num].attrKey, list[num].attrValue, list[num].sttrConvRateIs);
-				num3++;
+				itemCount++;
 			}
 			// One background strip covers two rows, rounded up. For example, 7 rows use 4 strips.
 			// Strips beyond attrBgList are never shown.
-			int num4 = ((num3 % 2 != 1) ? (num3 / 2) : (num3 / 2 + 1));
+			int bgCount = ((itemCount % 2 != 1) ? (itemCount / 2) : (itemCount / 2 + 1));
 			for (num2 = 0; num2 < attrBgList.Count; num2++)
 			{
-				if (num2 < num4)
+				if (num2 < bgCount)
 				{
 					attrBgList[num2].AFShow();
 				}
