@@ -91,10 +91,10 @@ namespace LogicLibrary
         {
             if (param != null)
             {
-                GameObject obj2 = (GameObject)param;
-                if (obj2 != null)
+                GameObject labelObject = (GameObject)param;
+                if (labelObject != null)
                 {
-                    UILabel component = obj2.GetComponent<UILabel>();
+                    UILabel component = labelObject.GetComponent<UILabel>();
                     if (component != null)
                     {
                         string str = component.GetUrlAtPosition(UICamera.lastHit.point);
@@ -132,10 +132,10 @@ namespace LogicLibrary
                 {
                     this.mLogs.Clear();
                     Dictionary<int, object>.ValueCollection values = (param as Dictionary<int, object>).Values;
-                    foreach (object obj3 in values)
+                    foreach (object entry in values)
                     {
                         UnionEventLog item = new UnionEventLog();
-                        Dictionary<string, object> dictionary2 = obj3 as Dictionary<string, object>;
+                        Dictionary<string, object> dictionary2 = entry as Dictionary<string, object>;
                         item.nType = (int)dictionary2["nType"];
                         item.nTime = (int)dictionary2["nTime"];
                         item.szName1 = (string)dictionary2["szName1"];
@@ -167,8 +167,8 @@ namespace LogicLibrary
                 UnionEventLog item = this.mLogs[k];
                 // Types 0x12, 0x13 and 20 (18, 19, 20) are the depot item entries rendered with
                 // item links in SetLabel. Only these pass when the filter is on.
-                bool flag = ((item.nType == 0x12) || (item.nType == 0x13)) || (item.nType == 20);
-                if (!this.UnionEvent.Gou.activeSelf || ((flag && this.UnionEvent.Gou.activeSelf) && this.UnionEvent.Gou.activeSelf))
+                bool isItemEvent = ((item.nType == 0x12) || (item.nType == 0x13)) || (item.nType == 20);
+                if (!this.UnionEvent.Gou.activeSelf || ((isItemEvent && this.UnionEvent.Gou.activeSelf) && this.UnionEvent.Gou.activeSelf))
                 {
                     list.Add(item);
                 }
@@ -177,8 +177,8 @@ namespace LogicLibrary
             // matching logs produce 7 blank rows, so the grid always shows at least 10 rows.
             if (list.Count < this.minItemNum)
             {
-                int num4 = this.minItemNum - list.Count;
-                for (int m = 0; m < num4; m++)
+                int fillCount = this.minItemNum - list.Count;
+                for (int m = 0; m < fillCount; m++)
                 {
                     UnionEventLog log2 = new UnionEventLog
                     {
@@ -243,14 +243,14 @@ namespace LogicLibrary
                 if (label2 != null)
                 {
                     string shortName = StringHelper.GetShortName(info.szName1);
-                    string str2 = StringHelper.GetShortName(info.szName2);
+                    string shortName2 = StringHelper.GetShortName(info.szName2);
                     if (!string.IsNullOrEmpty(shortName))
                     {
                         shortName = StringHelper.BuildString(new object[] { ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.green_lihgt_6, true), "[url=", info.szName1, "]", shortName, "[/url][-]" });
                     }
-                    if (!string.IsNullOrEmpty(str2))
+                    if (!string.IsNullOrEmpty(shortName2))
                     {
-                        str2 = StringHelper.BuildString(new object[] { ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.green_lihgt_6, true), "[url=", info.szName2, "]", str2, "[/url][-]" });
+                        shortName2 = StringHelper.BuildString(new object[] { ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.green_lihgt_6, true), "[url=", info.szName2, "]", shortName2, "[/url][-]" });
                     }
                     switch (info.nType)
                     {
@@ -269,7 +269,7 @@ namespace LogicLibrary
                         case 4:
                             {
                                 string titleName = ModelManager.Instance.Get<GuildSystemViewData>().GetTitleName(info.nParam1);
-                                label2.text = Global.GetTip("U_E_L_11093", new object[] { shortName, str2, titleName });
+                                label2.text = Global.GetTip("U_E_L_11093", new object[] { shortName, shortName2, titleName });
                                 break;
                             }
                         case 5:
@@ -285,7 +285,7 @@ namespace LogicLibrary
                             break;
 
                         case 8:
-                            label2.text = Global.GetTip("U_E_L_11097", new object[] { shortName, info.nParam1.ToString(), str2 });
+                            label2.text = Global.GetTip("U_E_L_11097", new object[] { shortName, info.nParam1.ToString(), shortName2 });
                             break;
 
                         case 9:
@@ -297,11 +297,11 @@ namespace LogicLibrary
                             break;
 
                         case 0x10:
-                            label2.text = Global.GetTip("U_E_L_11100", new object[] { shortName, str2 });
+                            label2.text = Global.GetTip("U_E_L_11100", new object[] { shortName, shortName2 });
                             break;
 
                         case 0x11:
-                            label2.text = Global.GetTip("U_E_L_11101", new object[] { shortName, str2 });
+                            label2.text = Global.GetTip("U_E_L_11101", new object[] { shortName, shortName2 });
                             break;
 
                         // If the item id in nParam2 is not in the item table, the label keeps
@@ -322,8 +322,8 @@ namespace LogicLibrary
                                 InterItemDef id;
                                 if (InterClient.mItemDesp2.TryGetValue(info.nParam2, out id))
                                 {
-                                    string str5 = Global.GetTip("U_D_O_P_2", new object[0]);
-                                    label2.text = StringHelper.BuildString(new object[] { shortName, str5, EquipUtil.GetEffectLabelColor(id._DB._quality), "[url=", info.nParam2, "][", id._DB._name, "x", info.nParam1, "][/url][-]" });
+                                    string tipText = Global.GetTip("U_D_O_P_2", new object[0]);
+                                    label2.text = StringHelper.BuildString(new object[] { shortName, tipText, EquipUtil.GetEffectLabelColor(id._DB._quality), "[url=", info.nParam2, "][", id._DB._name, "x", info.nParam1, "][/url][-]" });
                                 }
                                 break;
                             }
@@ -332,13 +332,13 @@ namespace LogicLibrary
                                 InterItemDef def3;
                                 if (InterClient.mItemDesp2.TryGetValue(info.nParam2, out def3))
                                 {
-                                    string str6 = Global.GetTip("U_D_P_3", new object[0]);
-                                    label2.text = StringHelper.BuildString(new object[] { shortName, str6, EquipUtil.GetEffectLabelColor(def3._DB._quality), "[url=", info.nParam2, "][", def3._DB._name, "x", info.nParam1, "][/url][-]" });
+                                    string tipText = Global.GetTip("U_D_P_3", new object[0]);
+                                    label2.text = StringHelper.BuildString(new object[] { shortName, tipText, EquipUtil.GetEffectLabelColor(def3._DB._quality), "[url=", info.nParam2, "][", def3._DB._name, "x", info.nParam1, "][/url][-]" });
                                 }
                                 break;
                             }
                         case 0x15:
-                            label2.text = Global.GetTip("U_E_L_110921", new object[] { shortName, str2, info.nParam1, info.nParam2 });
+                            label2.text = Global.GetTip("U_E_L_110921", new object[] { shortName, shortName2, info.nParam1, info.nParam2 });
                             break;
 
                         case 0x16:
