@@ -60,12 +60,12 @@ public class WarIngPanelView : MonoBehaviour
 
     void SetTeleportCount()
     {
-        string num = info.remainFreeFlyNum.ToString();
+        string countText = info.remainFreeFlyNum.ToString();
         if (info.remainFreeFlyNum > 0)
-            num = ColorFormatHelper.ChangeSingleUIColor(num, UtilUIColor.Green);
+            countText = ColorFormatHelper.ChangeSingleUIColor(countText, UtilUIColor.Green);
         else
-            num = ColorFormatHelper.ChangeSingleUIColor(num, UtilUIColor.Red);
-        teleportNum_lbl.text = num;
+            countText = ColorFormatHelper.ChangeSingleUIColor(countText, UtilUIColor.Red);
+        teleportNum_lbl.text = countText;
 
     }
 
@@ -82,16 +82,16 @@ public class WarIngPanelView : MonoBehaviour
             // A remainAddHpNum of -1 hides the button even when healing is otherwise allowed.
             addBlood_go.SetActive(info.remainAddHpNum != -1 && CheckAddHpLimits());
 
-            string num = info.remainAddHpNum.ToString();
+            string countText = info.remainAddHpNum.ToString();
 
             if (info.remainAddHpNum > 0)
-                num = ColorFormatHelper.ChangeSingleUIColor(num, UtilUIColor.Green);
+                countText = ColorFormatHelper.ChangeSingleUIColor(countText, UtilUIColor.Green);
             else
-                num = ColorFormatHelper.ChangeSingleUIColor(num, UtilUIColor.Red);
+                countText = ColorFormatHelper.ChangeSingleUIColor(countText, UtilUIColor.Red);
 
             // Shows the remaining heals against the configured total, e.g. "3/5" with the 3 in
             // green, or "0/5" with the 0 in red.
-            addNum_lbl.text = StringHelper.BuildString(num, "/", DB._war_addhp_num);
+            addNum_lbl.text = StringHelper.BuildString(countText, "/", DB._war_addhp_num);
         }
 
         hp_go.SetActive(addBlood_go.activeSelf);
@@ -303,7 +303,7 @@ public class WarIngPanelView : MonoBehaviour
             string[] cost_arry = DB._way_fly_def_cost.Split(';');
             string effectLabel = "";
             string str = "";
-            string str2 = "";
+            string itemText = "";
             if (Global.mInterClient.mMainCharacter.officeId > 0)
             {
                 costtype = int.Parse(cost_arry[0]);
@@ -317,9 +317,9 @@ public class WarIngPanelView : MonoBehaviour
                 InterMsg.InterItemDef def2;
                 if (InterClient.mItemDesp2.TryGetValue(costtype, out def2))
                 {
-                    str2 = StringHelper.BuildString(EquipUtil.GetEffectLabelColor(def2._DB._quality), def2._DB._name);
+                    itemText = StringHelper.BuildString(EquipUtil.GetEffectLabelColor(def2._DB._quality), def2._DB._name);
                 }
-                effectLabel = StringHelper.BuildString(str, "[-]", ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("J_Y_P_D_11651"), UtilUIColor.Brown_Dark), "[-]", str2, "[-]", ColorFormatHelper.GetUIColorStr(UtilUIColor.Brown_Dark, true));
+                effectLabel = StringHelper.BuildString(str, "[-]", ColorFormatHelper.ChangeSingleUIColor(Global.GetTip("J_Y_P_D_11651"), UtilUIColor.Brown_Dark), "[-]", itemText, "[-]", ColorFormatHelper.GetUIColorStr(UtilUIColor.Brown_Dark, true));
             }
             else
             {
@@ -332,8 +332,8 @@ public class WarIngPanelView : MonoBehaviour
                 effectLabel = StringHelper.BuildString(str, "[-]");
             }
 
-            int num = CheckFuncHelper.GetShopPrice(19017, costtype);
-            tip.Text = Global.GetTip("FLY_WAR_TIP4", effectLabel, num);
+            int price = CheckFuncHelper.GetShopPrice(19017, costtype);
+            tip.Text = Global.GetTip("FLY_WAR_TIP4", effectLabel, price);
             tip.itemType = costtype;
             tip.RButtonFont = Global.GetTip("FLY_WAR2");
             tip.RCallBack = () =>
@@ -355,13 +355,13 @@ public class WarIngPanelView : MonoBehaviour
     /// </summary>
     int CompareItem(Country.CellInfo left,Country.CellInfo right)
     {
-        int num;
-        num = left.cellId.CompareTo(right.cellId);
-        if (num == 0)
+        int result;
+        result = left.cellId.CompareTo(right.cellId);
+        if (result == 0)
         {
-            num = left.line.CompareTo(right.line);
+            result = left.line.CompareTo(right.line);
         }
-        return num;
+        return result;
     }
 
     void CreateItem()
