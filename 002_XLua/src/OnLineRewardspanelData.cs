@@ -120,14 +120,14 @@ public class OnLineRewardspanelData : MonoBehaviour
 			// Every cast here can throw if the payload has an unexpected shape; the catch below
 			// logs and drops the message.
 			Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
-			int num = (int)dictionary["windowid"];
-			int num2 = (int)dictionary["talkid"];
+			int windowId = (int)dictionary["windowid"];
+			int talkId = (int)dictionary["talkid"];
 			Stream data = (Stream)dictionary["msg"];
 			// Only window 56 belongs to this panel. Other talk ids within it still re-sort the
 			// rows, but leave their states as they are.
-			if (num == 56)
+			if (windowId == 56)
 			{
-				if (num2 == 1)
+				if (talkId == 1)
 				{
 					this.info = Global.ProtoDeserialize<Msg_S2C_OnLine_SendOnLineRewardAllInfo>(data);
 					for (int i = 0; i < this.info.OnLineRewardAllInfo.Count; i++)
@@ -141,13 +141,13 @@ public class OnLineRewardspanelData : MonoBehaviour
 				// Sorting by the mapped state puts claimable rows (0) first, then counting ones
 				// (1), then claimed ones (2), with ties ordered by id.
 				this.caCheItems.Sort(new Comparison<OnLineItemPrefabData>(this.ComparedChllengItems));
-				int num3 = 0;
+				int siblingIndex = 0;
 				foreach (OnLineItemPrefabData onLineItemPrefabData in this.caCheItems)
 				{
 					// The grid lays out children in sibling order, so the sibling order has to be
 					// set before Reposition.
-					onLineItemPrefabData.transform.SetSiblingIndex(num3);
-					num3++;
+					onLineItemPrefabData.transform.SetSiblingIndex(siblingIndex);
+					siblingIndex++;
 				}
 				this.m_Grid.Reposition();
 			}
@@ -200,7 +200,7 @@ public class OnLineRewardspanelData : MonoBehaviour
 		}
 		this.mObjs.Clear();
 		this.caCheItems.Clear();
-		int num = 0;
+		int count = 0;
 		foreach (online_rewardDB online_rewardDB in JsonDB.online_rewardDBDict.Values)
 		{
 			int id = online_rewardDB._id;
@@ -213,10 +213,10 @@ public class OnLineRewardspanelData : MonoBehaviour
 			this.caCheItems.Add(component);
 			this.mObjs[id].name = id.ToString();
 			// The table time is shown in minutes, so 1800 is shown as 30.
-			int num2 = online_rewardDB._time / 60;
+			int minutes = online_rewardDB._time / 60;
 			Global.GetComponentInChild<UILabel>(this.mObjs[id], "0_Level").text = Global.GetTip("O_L_R_D_11395", new object[]
 			{
-				num2
+				minutes
 			});
 			// The row's id is captured by the closure, so each button reports its own id to the
 			// server.
@@ -226,7 +226,7 @@ public class OnLineRewardspanelData : MonoBehaviour
 				this.SendLuaMsg(101, id.ToString());
 			};
 			this.CreateItems(Global.GetComponentInChild<Transform>(this.mObjs[id], "1_ItemTran"), online_rewardDB._reward);
-			num++;
+			count++;
 		}
 	}
 
@@ -250,7 +250,7 @@ public class OnLineRewardspanelData : MonoBehaviour
 		{
 			'|'
 		});
-		int num = 0;
+		int itemIndex = 0;
 		for (int i = 0; i < array.Length; i++)
 		{
 			if (!(array[i] == ""))
@@ -262,12 +262,12 @@ public class OnLineRewardspanelData : MonoBehaviour
 				UtilItemParam utilItemParam = new UtilItemParam();
 				utilItemParam.mParent = parent;
 				utilItemParam.mLocalScale = Vector3.one;
-				utilItemParam.mLocalPos = new Vector3((float)(0x54 * num), 0f);
+				utilItemParam.mLocalPos = new Vector3((float)(0x54 * itemIndex), 0f);
 				utilItemParam.mTypeID = AFUtil.ParseInt(array2[0], 0);
 				utilItemParam.mZipNum = AFUtil.ParseInt(array2[1], 0);
 				// Item creation is delegated to whichever listener handles message 100017.
 				MsgDispatch.SendMsg(100017, utilItemParam, false);
-				num++;
+				itemIndex++;
 			}
 		}
 	}
@@ -333,9 +333,9 @@ public class OnLineRewardspanelData : MonoBehaviour
 		UILabel componentInChild4 = Global.GetComponentInChild<UILabel>(go, "timer");
 		UISprite componentInChild5 = Global.GetComponentInChild<UISprite>(go, "RedPoint");
 		OnLineItemPrefabData component2 = go.GetComponent<OnLineItemPrefabData>();
-		int num = this.SetState(state);
-		component2.m_State = num;
-		switch (num)
+		int itemState = this.SetState(state);
+		component2.m_State = itemState;
+		switch (itemState)
 		{
 		case 0:
 			GameObjectExpand.AFHide(componentInChild4.gameObject);
@@ -404,8 +404,8 @@ public class OnLineRewardspanelData : MonoBehaviour
 			this.min = this.lefttime % 3600 / 60;
 			this.hour = this.lefttime / 3600;
 			this.sec = this.lefttime % 60;
-			string text = TimeFormatHelper.TimeToDisplay(this.hour, this.min, this.sec, true, true, true);
-			label.text = text;
+			string timeText = TimeFormatHelper.TimeToDisplay(this.hour, this.min, this.sec, true, true, true);
+			label.text = timeText;
 			yield return null;
 		}
 	}
