@@ -128,46 +128,46 @@ namespace LogicLibrary
 			// always relative to "pos".
 			Numkeyboard.transform.localPosition += Vector3.up * 126.0f;
 
-			int num = 0;
+			int posX = 0;
 			if (dict.ContainsKey("PosX") && int.TryParse(dict["PosX"].ToString(),out int result))
 			{
-				num = result;
+				posX = result;
 			}
-			int num2 = 0 ;
+			int posY = 0 ;
 			if (dict.ContainsKey("PosY") && int.TryParse(dict["PosY"].ToString(),out int result2))
 			{
-				num2 = result2;
+				posY = result2;
 			}
 			// PosX and PosY move the inner mObj and default to 0 when missing or not an integer
 			// string.
-			Numkeyboard.mObj.transform.localPosition = new Vector3(num, num2, 0);
+			Numkeyboard.mObj.transform.localPosition = new Vector3(posX, posY, 0);
 		}
 
 		private void InputNum(string input)
 		{
-			string num = totoalInputNum.ToString();
+			string inputText = totoalInputNum.ToString();
 			// The first digit replaces the default value instead of being appended, so a default
 			// of 5 followed by "3" gives 3, not 53.
 			if(FirstInput)
 			{
-				num = input;
+				inputText = input;
 				FirstInput = false;
 			}
 			else
 			{
-				num += input;
+				inputText += input;
 			}
 
-			if(num.Length > 1)
+			if(inputText.Length > 1)
 			{
 				// Strips leading zeros so "007" becomes "7"; a single "0" is kept because of the
 				// length check.
-				num = num.TrimStart(new char[]{'0'});
+				inputText = inputText.TrimStart(new char[]{'0'});
 			}
 
 			// Overflowing input is clamped to maxNum rather than rejected, so 99 followed by "5"
 			// with max 99 shows 99 again.
-			if(AFUtil.ParseInt(num, 0) > maxNum)
+			if(AFUtil.ParseInt(inputText, 0) > maxNum)
 			{
 				///设置提示文字
 				if(mOutMaxTips == null || mOutMaxTips == string.Empty)
@@ -182,7 +182,7 @@ namespace LogicLibrary
 				FreshNumMsg();
 				return;
 			}
-			totoalInputNum = StringExpand.AFToInt(num, 0);
+			totoalInputNum = StringExpand.AFToInt(inputText, 0);
 			FreshNumMsg();
 		}
 
@@ -190,14 +190,14 @@ namespace LogicLibrary
 		{
 			// Deleting the only remaining digit resets the value to 1 and re-arms FirstInput, so
 			// the next digit replaces it.
-			string num = totoalInputNum.ToString();
-			if(num.Length > 1)
+			string inputText = totoalInputNum.ToString();
+			if(inputText.Length > 1)
 			{
-				num = num.Substring(0, num.Length - 1);
+				inputText = inputText.Substring(0, inputText.Length - 1);
 			}
 			else
 			{
-				num = "1";
+				inputText = "1";
 				FirstInput = true;
 			}
 
@@ -211,7 +211,7 @@ namespace LogicLibrary
 					return;
 				}
 			}
-			totoalInputNum = StringExpand.AFToInt(num, 0);
+			totoalInputNum = StringExpand.AFToInt(inputText, 0);
 			FreshNumMsg();
 		}
 
