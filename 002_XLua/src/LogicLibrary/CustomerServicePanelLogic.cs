@@ -95,12 +95,12 @@ namespace LogicLibrary
 				return;
 			}
 			// All four keys must be present and of these exact types, or the casts throw.
-			string text = (string)dictionary["content"];
-			int num = (int)dictionary["type"];
-			int num2 = (int)dictionary["status"];
-			string text2 = (string)dictionary["replyContentint"];
-			this.DataClass.mShowContent.text = text;
-			this.DataClass.mReply.text = text2;
+			string content = (string)dictionary["content"];
+			int type = (int)dictionary["type"];
+			int status = (int)dictionary["status"];
+			string reply = (string)dictionary["replyContentint"];
+			this.DataClass.mShowContent.text = content;
+			this.DataClass.mReply.text = reply;
 			BoxCollider component = this.DataClass.mShowContent.GetComponent<BoxCollider>();
 			component.size = this.DataClass.mShowContent.localSize;
 			// The collider is centred half the label height below the anchor, e.g. height 120
@@ -111,27 +111,27 @@ namespace LogicLibrary
 			component2.center = new Vector3(0f, (float)(-this.DataClass.mReply.height / 2), 0f);
 			// Status 1 replaces any reply text with the pending tip; status 2 keeps the reply and
 			// offers delete. Other statuses leave the button label unchanged.
-			if (num2 == 1)
+			if (status == 1)
 			{
 				this.DataClass.mReply.text = Global.GetTip("C_S_P_L_10709");
 				this.DataClass.Button_Label.text = Global.GetTip("C_S_P_L_10710");
 			}
-			else if (num2 == 2)
+			else if (status == 2)
 			{
 				this.DataClass.Button_Label.text = Global.GetTip("E_P_delete");
 			}
 			// Types outside 1-3 all fall through to the fourth label.
-			if (num == 1)
+			if (type == 1)
 			{
 				this.DataClass.mEmail_Type.text = Global.GetTip("C_S_P_L_10711");
 				return;
 			}
-			if (num == 2)
+			if (type == 2)
 			{
 				this.DataClass.mEmail_Type.text = Global.GetTip("C_S_P_L_10712");
 				return;
 			}
-			if (num == 3)
+			if (type == 3)
 			{
 				this.DataClass.mEmail_Type.text = Global.GetTip("C_S_P_L_10713");
 				return;
@@ -198,13 +198,13 @@ namespace LogicLibrary
 			{
 				return;
 			}
-			int num = AFUtil.ParseInt((string)dictionary["num"], 0);
+			int showType = AFUtil.ParseInt((string)dictionary["num"], 0);
 			// Re-selecting the current tab does nothing, including the reload below.
-			if (this.mShowType == num)
+			if (this.mShowType == showType)
 			{
 				return;
 			}
-			this.mShowType = num;
+			this.mShowType = showType;
 			// Only the presence of "isChanege" matters, not its value. Old rows are destroyed
 			// first so the reload does not duplicate them.
 			if (this.mShowType == 1 && dictionary.ContainsKey("isChanege"))
@@ -300,12 +300,12 @@ namespace LogicLibrary
 			this.mNowTitle = this.DataClass.mInPutTitle.text;
 			this.mNowContent = this.DataClass.mInPutContent.text;
 			this.time = this.GetTimeStamp(true);
-			string text = this.mNowTitle;
-			string text2 = this.mNowContent;
-			string text3 = this.mType.ToString();
+			string title = this.mNowTitle;
+			string content = this.mNowContent;
+			string typeText = this.mType.ToString();
 			// The order of {0}-{10} must match the argument array in LoadItemData.
-			string text4 = "zone_id={0}&server_id={1}&user_id={2}&role_id={3}&role_name={4}&role_level={5}&role_gold={6}&role_scene={7}&issue_type={8}&issue_subject={9}&issue_content={10}";
-			this.DataClass.StartCoroutine(this.LoadItemData(text4, text3, text, text2));
+			string urlFormat = "zone_id={0}&server_id={1}&user_id={2}&role_id={3}&role_name={4}&role_level={5}&role_gold={6}&role_scene={7}&issue_type={8}&issue_subject={9}&issue_content={10}";
+			this.DataClass.StartCoroutine(this.LoadItemData(urlFormat, typeText, title, content));
 		}
 
 		private IEnumerator LoadItemData(string data, string type, string title, string content)
