@@ -224,31 +224,31 @@ public class FlowerRecordPanelView : MonoBehaviour
 					int value = 0;
 					// A missing or non-numeric field keeps its default: number 0, country 1. For
 					// example, "Ann;5" gives name "Ann", number 5 and country 1.
-					int value2 = 1;
+					int country = 1;
 					if (array2.Length != 0)
 					{
 						name = array2[0];
 					}
-					int num;
-					if (array2.Length >= 2 && int.TryParse(array2[1], out num))
+					int parsedValue;
+					if (array2.Length >= 2 && int.TryParse(array2[1], out parsedValue))
 					{
-						value = num;
+						value = parsedValue;
 					}
-					int num2;
-					if (array2.Length >= 3 && int.TryParse(array2[2], out num2))
+					int parsedCountry;
+					if (array2.Length >= 3 && int.TryParse(array2[2], out parsedCountry))
 					{
-						value2 = num2;
+						country = parsedCountry;
 					}
 					if (j < recordLists.Count)
 					{
 						GameObjectExpand.AFShow(recordLists[j].gameObject);
 						// The last argument is the 1-based rank shown for the row.
-						recordLists[j].Init(name, value, value2, recordsv_sv, j + 1);
+						recordLists[j].Init(name, value, country, recordsv_sv, j + 1);
 					}
 					else
 					{
 						RecordItemView recordItemView = Global.AddWidget<RecordItemView>(recordGrid_grid.transform, recordItem_pre);
-						recordItemView.Init(name, value, value2, recordsv_sv, j + 1);
+						recordItemView.Init(name, value, country, recordsv_sv, j + 1);
 						recordLists.Add(recordItemView);
 					}
 				}
