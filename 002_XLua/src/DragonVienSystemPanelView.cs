@@ -196,14 +196,14 @@ public class DragonVienSystemPanelView : CustomBehavior
 			if (dbInfo != null)
 			{
 				int type = dbInfo._type;
-				int num = 0;
+				int wornCount = 0;
 				if (typeNumDic.ContainsKey(type))
 				{
-					num = typeNumDic[type];
+					wornCount = typeNumDic[type];
 				}
 				// maxTypeNumDic is filled from _canWearTypeNum in Awake. A bead type with no entry
 				// there makes this indexer throw.
-				if (num < viewData.maxTypeNumDic[type])
+				if (wornCount < viewData.maxTypeNumDic[type])
 				{
 					return true;
 				}
@@ -217,16 +217,16 @@ public class DragonVienSystemPanelView : CustomBehavior
 	{
 		// Bag order is highest quality first, then ascending type id, then newest creation time
 		// first.
-		int num = -left._DB._quality.CompareTo(right._DB._quality);
-		if (num == 0)
+		int result = -left._DB._quality.CompareTo(right._DB._quality);
+		if (result == 0)
 		{
-			num = left.mTypeID.CompareTo(right.mTypeID);
-			if (num == 0)
+			result = left.mTypeID.CompareTo(right.mTypeID);
+			if (result == 0)
 			{
-				num = -left.mCreateTime.CompareTo(right.mCreateTime);
+				result = -left.mCreateTime.CompareTo(right.mCreateTime);
 			}
 		}
-		return num;
+		return result;
 	}
 
 	private void SetPage()
@@ -404,15 +404,15 @@ public class DragonVienSystemPanelView : CustomBehavior
 		if (InterItemDef.IsDragonBeadType(info.mPosition))
 		{
 			int type = (int)dic["type"];
-			int num = 0;
+			int wornCount = 0;
 			if (typeNumDic.ContainsKey(type))
 			{
-				num = typeNumDic[type];
+				wornCount = typeNumDic[type];
 			}
 			// A bag bead is refused before any hit test once its type has reached the wear limit.
-			if (num >= viewData.maxTypeNumDic[type])
+			if (wornCount >= viewData.maxTypeNumDic[type])
 			{
-				Global.Alert(Global.GetTip("UN_EQUIP_BEAD", num), false);
+				Global.Alert(Global.GetTip("UN_EQUIP_BEAD", wornCount), false);
 				return;
 			}
 			for (int i = 0; i < lairList.Count; i++)
@@ -864,10 +864,10 @@ public class DragonVienSystemPanelView : CustomBehavior
 			string[] typesList = viewData.miscDB._canWearTypeNum.Split('|');
 			for (int i = 0; i < typesList.Length; i++)
 			{
-				var str1 = typesList[i].Split(';');
-				var type = System.Convert.ToInt32(str1[0]);
-				var num = System.Convert.ToInt32(str1[1]);
-				viewData.maxTypeNumDic.Add(type, num);
+				var parts = typesList[i].Split(';');
+				var type = System.Convert.ToInt32(parts[0]);
+				var maxNum = System.Convert.ToInt32(parts[1]);
+				viewData.maxTypeNumDic.Add(type, maxNum);
 			}
 		}
 		SetFindUIPrice();
