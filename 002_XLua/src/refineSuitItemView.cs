@@ -23,9 +23,9 @@ public class refineSuitItemView : MonoBehaviour
 	public void SetInfo(int _suitType, Dictionary<int, Dictionary<int, int>> suitDic)
 	{
 		this.suitType = _suitType;
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int line = 0;
+		int x = 0;
+		int y = 0;
 		foreach (KeyValuePair<int, Dictionary<int, int>> keyValuePair in suitDic)
 		{
 			int key = keyValuePair.Key;
@@ -34,7 +34,7 @@ public class refineSuitItemView : MonoBehaviour
 			TransformExpand.AFSetScaleAll(gameObject.transform, 1f);
 			TransformExpand.AFSetXY(gameObject.transform, 0f, 0f);
 			gameObject.name = key.ToString();
-			int num4 = 0;
+			int row = 0;
 			// Keys are visited in dictionary order, so maxNum ends as the last tier's count, taken
 			// as the full set size.
 			this.maxNum = keyValuePair.Key;
@@ -42,11 +42,11 @@ public class refineSuitItemView : MonoBehaviour
 			{
 				refineAttriItemView refineAttriItemView = Global.AddWidget<refineAttriItemView>(gameObject.transform, this.refineAttriItem_pref);
 				// Rows go two per line, 300 apart, each line 25 lower; e.g. the third attribute
-				// (num4 = 2) sits at x 0 on the next line.
-				int num5 = num4 / 2;
-				num2 = num4 % 2 * 300;
-				num3 = num * -25;
-				if (num4 == 0)
+				// (row = 2) sits at x 0 on the next line.
+				int num5 = row / 2;
+				x = row % 2 * 300;
+				y = line * -25;
+				if (row == 0)
 				{
 					refineAttriItemView.SetInfo(keyValuePair2.Key, keyValuePair2.Value, key);
 				}
@@ -55,16 +55,16 @@ public class refineSuitItemView : MonoBehaviour
 					refineAttriItemView.SetInfo(keyValuePair2.Key, keyValuePair2.Value, 0);
 				}
 				refineAttriItemView.SetGrey(true);
-				TransformExpand.AFSetXY(refineAttriItemView.transform, (float)num2, (float)num3);
-				num4++;
+				TransformExpand.AFSetXY(refineAttriItemView.transform, (float)x, (float)y);
+				row++;
 				// After each second row, the line counter moves down when more rows follow.
-				if (num4 % 2 == 0 && num4 < keyValuePair.Value.Count)
+				if (row % 2 == 0 && row < keyValuePair.Value.Count)
 				{
-					num++;
+					line++;
 				}
 			}
 			// One more line so the next tier starts below this one.
-			num++;
+			line++;
 		}
 		this.suitName_lbl.text = StringHelper.BuildString(new object[]
 		{
@@ -89,8 +89,8 @@ public class refineSuitItemView : MonoBehaviour
 		{
 			GameObject gameObject = this.refineAttri_tf.GetChild(i).gameObject;
 			// Every child of refineAttri_tf must be named with an integer, or Parse throws.
-			int num = int.Parse(gameObject.name);
-			Global.SetGreyRecursively(gameObject, activeNum < num);
+			int needNum = int.Parse(gameObject.name);
+			Global.SetGreyRecursively(gameObject, activeNum < needNum);
 		}
 		this.suitName_lbl.text = StringHelper.BuildString(new object[]
 		{
