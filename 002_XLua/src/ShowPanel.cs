@@ -67,7 +67,7 @@ public class ShowPanel : MonoBehaviour
 			else
 			{
 				this.mEffectTime = 0f;
-				int num = 0;
+				int frame = 0;
 				// Glow sprite names end in _N; the frame number cycles 0 to 3 every 0.25 seconds.
 				string[] array = this.EffectSP.spriteName.Split(new char[]
 				{
@@ -75,14 +75,14 @@ public class ShowPanel : MonoBehaviour
 				});
 				if (array.Length > 1)
 				{
-					int.TryParse(array[1], out num);
+					int.TryParse(array[1], out frame);
 				}
-				num++;
-				if (num > 3)
+				frame++;
+				if (frame > 3)
 				{
-					num = 0;
+					frame = 0;
 				}
-				this.EffectSP.spriteName = array[0] + "_" + num.ToString();
+				this.EffectSP.spriteName = array[0] + "_" + frame.ToString();
 			}
 		}
 	}
@@ -91,9 +91,9 @@ public class ShowPanel : MonoBehaviour
 	{
 		GameObjectExpand.AFHide(this.EffectSP.gameObject);
 		this._uiMsgRec = Global.mUIReceive.GetComponent<UIMsgReceive>();
-		bool flag = false;
-		int num = 0;
-		bool flag2 = false;
+		bool found = false;
+		int quality = 0;
+		bool show = false;
 		// The item table is shared with the network client, so it is locked while searched.
 		lock (InterClient.mItemDesp2)
 		{
@@ -101,15 +101,15 @@ public class ShowPanel : MonoBehaviour
 			{
 				if (!(current._DB._name != item_name))
 				{
-					num = current._DB._quality;
-					flag = true;
+					quality = current._DB._quality;
+					found = true;
 					break;
 				}
 			}
 		}
 		// An item not yet known is requested from the server and checked again every half second,
 		// up to 10 tries in all across both methods.
-		if (!flag && this.mIndex < 10)
+		if (!found && this.mIndex < 10)
 		{
 			this.mIndex++;
 			Global.mInterClient.GetItemDesp(0, item_name);
@@ -118,46 +118,46 @@ public class ShowPanel : MonoBehaviour
 			return;
 		}
 		// After the tries run out, the glow is shown with quality 0.
-		flag2 = true;
-		if (flag2)
+		show = true;
+		if (show)
 		{
 			GameObjectExpand.AFShow(this.EffectSP.gameObject);
 			this.EffectSP.atlas = this._uiMsgRec.Res_ItemEffect;
-			this.EffectSP.spriteName = EquipUtil.GetEffectColor(num);
+			this.EffectSP.spriteName = EquipUtil.GetEffectColor(quality);
 		}
-		this.mShowEffect = flag2;
+		this.mShowEffect = show;
 	}
 
 	private IEnumerator UpdateData(string item_name)
 	{
 		yield return new WaitForSeconds(0.5f);
-		bool flag = false;
-		int num = 0;
+		bool found = false;
+		int quality = 0;
 		lock (InterClient.mItemDesp2)
 		{
 			foreach (InterMsg.InterItemDef current in InterClient.mItemDesp2.Values)
 			{
 				if (!(current._DB._name != item_name))
 				{
-					num = current._DB._quality;
-					flag = true;
+					quality = current._DB._quality;
+					found = true;
 					break;
 				}
 			}
 		}
 		// Retries restart this coroutine; the current run still falls through to the check below.
-		if (!flag && this.mIndex < 10)
+		if (!found && this.mIndex < 10)
 		{
 			this.mIndex++;
 			Global.mInterClient.GetItemDesp(0, item_name);
 			base.StopCoroutine("UpdateData");
 			base.StartCoroutine(this.UpdateData(item_name));
 		}
-		if (flag)
+		if (found)
 		{
 			GameObjectExpand.AFShow(this.EffectSP.gameObject);
 			this.EffectSP.atlas = this._uiMsgRec.Res_ItemEffect;
-			this.EffectSP.spriteName = EquipUtil.GetEffectColor(num);
+			this.EffectSP.spriteName = EquipUtil.GetEffectColor(quality);
 		}
 		yield break;
 	}
