@@ -70,24 +70,24 @@ public class NationStrategryPanelView : MonoBehaviour
         }
         // Item views are reused by position. New ones are parented under the num2-th child of
         // item_tf, so item_tf needs at least as many children as there are skill ids.
-        int num2 = 0;
+        int itemIndex = 0;
         using (Dictionary<int, UtilStrategryParam>.ValueCollection.Enumerator enumerator2 = this.ItemDic.Values.GetEnumerator())
         {
             while (enumerator2.MoveNext())
             {
                 UtilStrategryParam current = enumerator2.Current;
                 strategryItemView item;
-                if (num2 < this.itemList.Count)
+                if (itemIndex < this.itemList.Count)
                 {
-                    item = this.itemList[num2];
+                    item = this.itemList[itemIndex];
                 }
                 else
                 {
-                    item = Global.AddWidget<strategryItemView>(this.item_tf.GetChild(num2), this.strategryItem_pref);
+                    item = Global.AddWidget<strategryItemView>(this.item_tf.GetChild(itemIndex), this.strategryItem_pref);
                     this.itemList.Add(item);
                 }
                 item.SetInfo(current, this.can);
-                num2++;
+                itemIndex++;
             }
         }
     }
@@ -98,17 +98,17 @@ public class NationStrategryPanelView : MonoBehaviour
         this.treasury_lbl.text = Global.GetTip("TREASURY_N", new object[] { this.Info.funds });
         this.lv_lbl.text = Global.GetTip("P_S_A_P_M_3", new object[] { this.Info.techLevel });
         country_techLevelDB db = JsonDB.Get_country_techLevelDB(this.Info.techLevel);
-        int num = 0;
+        int exp = 0;
         if (db != null)
         {
-            num = this.Info.techLevelExp;
+            exp = this.Info.techLevelExp;
         }
         // The fill amount is exp over needed exp; for example, 30 exp of 120 needed gives a fill
-        // of 0.25. If db is null, num and the needed exp stay 0 and the fill is 0.
-        float num2 = (db != null) ? db._need_exp : 0f;
-        float num3 = (db != null) ? (((float) num) / num2) : 0f;
-        this.bar_spr.fillAmount = num3;
-        this.bar_lbl.text = StringHelper.BuildString(new object[] { num, "/", num2 });
+        // of 0.25. If db is null, exp and needExp stay 0 and the fill is 0.
+        float needExp = (db != null) ? db._need_exp : 0f;
+        float fill = (db != null) ? (((float) exp) / needExp) : 0f;
+        this.bar_spr.fillAmount = fill;
+        this.bar_lbl.text = StringHelper.BuildString(new object[] { exp, "/", needExp });
     }
 
     private void Update_OpenInfo(object param)
