@@ -212,12 +212,12 @@ public class NationPanelView : MonoBehaviour
     /// </summary>
     private int CompareOffice(OfficeRoleData left, OfficeRoleData right)
     {
-        int num = left.office.CompareTo(right.office);
-        if (num == 0)
+        int result = left.office.CompareTo(right.office);
+        if (result == 0)
         {
-            num = left.roleId.CompareTo(right.roleId);
+            result = left.roleId.CompareTo(right.roleId);
         }
-        return num;
+        return result;
     }
 
     /// <summary>
