@@ -31,11 +31,11 @@ namespace LogicLibrary
             }
             // param must be a boxed int, or the cast throws. Only key 2704 pushes cached data. For
             // any other key the panel stays empty until the next update.
-            int num = (int)param;
-            if (num == 2704)
+            int msgId = (int)param;
+            if (msgId == 2704)
             {
                 // This indexer throws if nothing was stored under 2704 before the load finished.
-                this.guildWarTopPanelData.SetStatusData(this.activityMsgDic[num] as GuildWar.Msg_S2C_GuildWar_Update_War_Info);
+                this.guildWarTopPanelData.SetStatusData(this.activityMsgDic[msgId] as GuildWar.Msg_S2C_GuildWar_Update_War_Info);
             }
         }
 
@@ -138,14 +138,14 @@ namespace LogicLibrary
             // Sizes the background for the wedding panel. 139 is the help entry shown with it.
             this.SetBG(274, 294, Vector3.up * 5f);
             this.SetHelpMsg(139, true);
-            int num = (int)param;
+            int msgId = (int)param;
             // Unlike the top-bar callback, this checks the key first, so a missing cache entry
             // does not throw here.
-            if (this.activityMsgDic.ContainsKey(num))
+            if (this.activityMsgDic.ContainsKey(msgId))
             {
-                if (num == 10301)
+                if (msgId == 10301)
                 {
-                    this.weddingLeftPanelData.SetStatusData(this.activityMsgDic[num] as WeddingParty.S_C_LeftRankPanel);
+                    this.weddingLeftPanelData.SetStatusData(this.activityMsgDic[msgId] as WeddingParty.S_C_LeftRankPanel);
                     return;
                 }
             }
@@ -175,10 +175,10 @@ namespace LogicLibrary
                 LoggerHelper.Error("初始化婚宴顶部面板失败！！！", null, false);
                 return;
             }
-            int num = (int)param;
-            if (num == 10302)
+            int msgId = (int)param;
+            if (msgId == 10302)
             {
-                this.weddingTopPanelData.SetStatusData(this.activityMsgDic[num] as WeddingParty.S_C_TopInfo);
+                this.weddingTopPanelData.SetStatusData(this.activityMsgDic[msgId] as WeddingParty.S_C_TopInfo);
             }
         }
 
@@ -294,10 +294,10 @@ namespace LogicLibrary
                 this.stopCoroutine(info.nKey);
                 yield break;
             }
-            int num = AFUtil.ParseInt(match.Value.Replace("$", ""), 0);
-            label.text = str.Replace(match.Value, this.sec2string(num));
+            int remainSeconds = AFUtil.ParseInt(match.Value.Replace("$", ""), 0);
+            label.text = str.Replace(match.Value, this.sec2string(remainSeconds));
             float sec = 0f;
-            while (num >= 0)
+            while (remainSeconds >= 0)
             {
                 yield return 1;
                 sec += Time.deltaTime;
@@ -306,9 +306,9 @@ namespace LogicLibrary
                 if (sec >= 1f)
                 {
                     sec -= 1f;
-                    int num2 = num;
-                    num = num2 - 1;
-                    label.text = str.Replace(match.Value, this.sec2string(num));
+                    int num2 = remainSeconds;
+                    remainSeconds = num2 - 1;
+                    label.text = str.Replace(match.Value, this.sec2string(remainSeconds));
                 }
             }
             this.stopCoroutine(info.nKey);
