@@ -92,11 +92,11 @@ public class JinJiePanelData : CustomBehavior
     {
         Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
         int moduleType = (int)dictionary["windowid"];
-        int num = (int)dictionary["talkid"];
+        int talkId = (int)dictionary["talkid"];
         Stream stream = (Stream)dictionary["msg"];
         if (moduleType == 31)
         {
-            if (num == 1)
+            if (talkId == 1)
             {
                 JinJieProto.Panel_info panel_info = Global.ProtoDeserialize<JinJieProto.Panel_info>(stream);
                 try
@@ -133,12 +133,12 @@ public class JinJiePanelData : CustomBehavior
                         this.ItemDataList[i].SetHasTimes(panel_info.strLable[i].Contains(Global.GetTip("D_D_U_P_L_10133", new object[0])));
                     }
                     // Falls back to item 0 when no item shows a red point.
-                    int num2 = 0;
+                    int rpIndex = 0;
                     for (int i = 0; i < (int)this.ItemDataList.Count; i++)
                     {
                         if (this.ItemDataList[i].redPoint.activeSelf)
                         {
-                            num2 = i;
+                            rpIndex = i;
                             break;
                         }
                     }
@@ -161,9 +161,9 @@ public class JinJiePanelData : CustomBehavior
                     else
                     {
                         // Otherwise scroll to the first item with a red point and click it
-                        float scrollBarValue = Global.GetScrollBarValue(this.mItemParent, this.mListList, this.ItemDataList[num2].transform);
+                        float scrollBarValue = Global.GetScrollBarValue(this.mItemParent, this.mListList, this.ItemDataList[rpIndex].transform);
                         Global.FindChild(base.transform, "ItemLists_srollBar").GetComponent<UIScrollBar>().value = scrollBarValue;
-                        this.ItemDataList[num2].OnClickItem();
+                        this.ItemDataList[rpIndex].OnClickItem();
                     }
                 }
                 catch (Exception ex)
@@ -171,7 +171,7 @@ public class JinJiePanelData : CustomBehavior
                     LoggerHelper.Error(ex.Message, null);
                 }
             }
-            else if (num == 2)
+            else if (talkId == 2)
             {
                 JinJieProto.CloseWindowFlag closeWindowFlag = Global.ProtoDeserialize<JinJieProto.CloseWindowFlag>(stream);
                 try
@@ -217,7 +217,7 @@ public class JinJiePanelData : CustomBehavior
             for (int i = 0; i < list.Count; i++)
             {
                 int typeId = list[i].typeId;
-                int num = list[i].num;
+                int count = list[i].num;
                 if (InterClient.mItemDesp2.ContainsKey(typeId))
                 {
                     InterMsg.InterItemDef itemDesp = InterClient.mItemDesp2[typeId];
@@ -226,9 +226,9 @@ public class JinJiePanelData : CustomBehavior
                     utilItemParam.mTypeID = typeId;
                     utilItemParam.ShowTag = false;
                     // A count of 1 leaves mZipNum unset, so no number is drawn on single rewards.
-                    if (num > 1)
+                    if (count > 1)
                     {
-                        utilItemParam.mZipNum = num;
+                        utilItemParam.mZipNum = count;
                     }
                     AllaNor.MsgDispatch.SendMsg(100017, utilItemParam, true);
                 }
@@ -343,10 +343,9 @@ public class JinJiePanelData : CustomBehavior
                 return;
             }
 
-            int num = this.mTipWindId;
             // mTipWindId values: 0 enters directly, 1/4/5 ask for VIP, 2 asks for a top-up, 3 asks
             // to confirm a paid reset. Any other value does nothing.
-            switch (num)
+            switch (this.mTipWindId)
             {
                 case 0:
                     this.Sure();
@@ -506,9 +505,9 @@ public class JinJiePanelData : CustomBehavior
     private IEnumerator CreateItem()
     {
         List<int> li = new List<int>();
-        foreach (int num in JsonDB.jinjie_fb_configDBDict.Keys)
+        foreach (int configId in JsonDB.jinjie_fb_configDBDict.Keys)
         {
-            li.Add(num);
+            li.Add(configId);
         }
         // Sorting keys makes the list order, and so the list positions used as severInfo_dic keys,
         // follow ascending dungeon ID.
@@ -567,8 +566,8 @@ public class JinJiePanelData : CustomBehavior
     private void InitGuide()
     {
         GuideManagerLogic guideManagerLogic = ModelManager.Instance.Get<GuideManagerLogic>();
-        bool flag = guideManagerLogic.CheckIsGuideInPanel(GuideManagerLogic.GuideIdentify.GuideCopyMaterialDailyItem) || guideManagerLogic.CheckLastStepIsOpenPanel(1002);
-        if (flag)
+        bool inGuide = guideManagerLogic.CheckIsGuideInPanel(GuideManagerLogic.GuideIdentify.GuideCopyMaterialDailyItem) || guideManagerLogic.CheckLastStepIsOpenPanel(1002);
+        if (inGuide)
         {
             // With no items the guide cannot point at anything, so it is ended.
             if (this.ItemDataList.Count <= 0)
