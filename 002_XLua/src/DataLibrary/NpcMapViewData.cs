@@ -23,18 +23,18 @@ namespace DataLibrary
 				{
 					// Only the first label that contains the boss name is updated, because of the
 					// break at the end.
-					bool flag = this.mEliteMonsterNameDataList[j].name_lbl.text.Contains(mapBoss.listInfo[i].strBossName);
-					if (flag)
+					bool nameMatches = this.mEliteMonsterNameDataList[j].name_lbl.text.Contains(mapBoss.listInfo[i].strBossName);
+					if (nameMatches)
 					{
-						bool flag2 = 1 == mapBoss.listInfo[i].nReliveState;
-						if (flag2)
+						bool relived = 1 == mapBoss.listInfo[i].nReliveState;
+						if (relived)
 						{
 							// If a boss is in relive state 1, its timer is only set when the label
 							// already has a "(...)" suffix, for example "Dragon(Lv50)".
 							Regex regex = new Regex("\\(\\S{1,}\\)");
 							Match match = regex.Match(this.mEliteMonsterNameDataList[j].name_lbl.text);
-							bool flag3 = match != null && !string.IsNullOrEmpty(match.Value);
-							if (!flag3)
+							bool hasMatch = match != null && !string.IsNullOrEmpty(match.Value);
+							if (!hasMatch)
 							{
 								break;
 							}
@@ -44,8 +44,8 @@ namespace DataLibrary
 						{
 							// In any other relive state, a relive time of 0 or less leaves the
 							// timer as it is.
-							bool flag4 = mapBoss.listInfo[i].nReliveTime <= 0;
-							if (flag4)
+							bool noReliveTime = mapBoss.listInfo[i].nReliveTime <= 0;
+							if (noReliveTime)
 							{
 								break;
 							}
@@ -66,15 +66,15 @@ namespace DataLibrary
 			foreach (handbook_seedeDB handbook_seedeDB in JsonDB.handbook_seedeDBDict.Values)
 			{
 				// An entry with _map_show_type 0 is never placed on the map.
-				bool flag = handbook_seedeDB._map_show_type == 0;
-				if (!flag)
+				bool hidden = handbook_seedeDB._map_show_type == 0;
+				if (!hidden)
 				{
 					string[] array = handbook_seedeDB._pos.Split(new char[]
 					{
 						';'
 					});
-					bool flag2 = array.Length == 0;
-					if (!flag2)
+					bool noPos = array.Length == 0;
+					if (!noPos)
 					{
 						for (int i = 0; i < array.Length; i++)
 						{
@@ -84,11 +84,11 @@ namespace DataLibrary
 							});
 							// Parts with fewer than three fields are skipped. A coordinate that
 							// does not parse becomes 0.
-							bool flag3 = array2.Length <= 2;
-							if (!flag3)
+							bool tooShort = array2.Length <= 2;
+							if (!tooShort)
 							{
-								string text = array2[0];
-								new List<string>().Add(text);
+								string mapId = array2[0];
+								new List<string>().Add(mapId);
 								// The result of this loop is never used.
 								foreach (CountryMapDB countryMapDB in JsonDB.CountryMapDBDict.Values)
 								{
@@ -96,14 +96,14 @@ namespace DataLibrary
 									{
 										';'
 									}).ToList<string>();
-									bool flag4 = list.Contains(text);
-									if (flag4)
+									bool inGroup = list.Contains(mapId);
+									if (inGroup)
 									{
 										break;
 									}
 								}
-								bool flag5 = text == map_id;
-								if (flag5)
+								bool onThisMap = mapId == map_id;
+								if (onThisMap)
 								{
 									Dictionary<string, object> dictionary2 = new Dictionary<string, object>();
 									dictionary2.Add("type", 0);
@@ -115,8 +115,8 @@ namespace DataLibrary
 									// The key is "defID", and its case differs from the "defId"
 									// that MiniMapNpcPointViewData reads.
 									dictionary2.Add("defID", handbook_seedeDB._monid);
-									bool flag12 = handbook_seedeDB._country > 0;
-									if (flag12)
+									bool hasCountry = handbook_seedeDB._country > 0;
+									if (hasCountry)
 									{
 										dictionary2.Add("country", handbook_seedeDB._country);
 									}
