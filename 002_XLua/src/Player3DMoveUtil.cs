@@ -29,13 +29,13 @@ public class Player3DMoveUtil
     public static int FindMinIndex(List<float> dis)
     {
         int result = 0;
-        float num = dis[0];
+        float minDis = dis[0];
         for (int i = 1; i < dis.Count; i++)
         {
-            if (dis[i] < num)
+            if (dis[i] < minDis)
             {
                 result = i;
-                num = dis[i];
+                minDis = dis[i];
             }
         }
         return result;
@@ -43,10 +43,10 @@ public class Player3DMoveUtil
 
     public static Vector3 LongDistanceAttackPointHandle(float x, float z, float range = 0.02f)
     {
-        bool flag = false;
+        bool isMask = false;
         // The point is snapped onto the navmesh. A null result means no walkable position exists
         // there.
-        float[] array = GameRecastManager._instance.fixposition(new Vector3(x, 0.0f, z), ref flag, true);
+        float[] array = GameRecastManager._instance.fixposition(new Vector3(x, 0.0f, z), ref isMask, true);
         if (array == null)
         {
             LoggerHelper.Warning("LongDistanceAttackPointHandle无法寻路到指定地点！x;" + x + "y;" + z, null, true);
@@ -60,25 +60,25 @@ public class Player3DMoveUtil
         Player3DMain mTarget = DisplayMap.mTarget;
         Vector3 vector = new Vector3(array[0], array[1], array[2]);
         List<Vector3> list = GameRecastManager._instance.FindRoad(mTarget.GetTransformXYZ(), vector);
-        float num = 0f;
+        float bestDis = 0f;
         Vector3 result = vector;
         // The tolerance is range minus 0.1, clamped to 0.01. With the default 0.02 this gives
         // 0.01.
-        float num2 = range - 0.1f;
-        if (num2 <= 0f)
+        float maxDis = range - 0.1f;
+        if (maxDis <= 0f)
         {
-            num2 = 0.01f;
+            maxDis = 0.01f;
         }
         if (list != null)
         {
             for (int i = 0; i < list.Count; i++)
             {
-                float num3 = Vector2.Distance(new Vector2(vector.x, vector.z), new Vector2(list[i].x, list[i].z));
+                float dis = Vector2.Distance(new Vector2(vector.x, vector.z), new Vector2(list[i].x, list[i].z));
                 // Among path nodes within tolerance of both the requested and the snapped point,
                 // keeps the farthest one. If none qualifies, returns the snapped point.
-                if (UtilGameHelper.CheckPosIsEqual(x, z, list[i].x, list[i].z, num2) && num3 <= num2 && (num == 0f || num < num3))
+                if (UtilGameHelper.CheckPosIsEqual(x, z, list[i].x, list[i].z, maxDis) && dis <= maxDis && (bestDis == 0f || bestDis < dis))
                 {
-                    num = num3;
+                    bestDis = dis;
                     result = list[i];
                 }
             }
@@ -131,16 +131,16 @@ public class Player3DMoveUtil
     {
         // Atan covers only ±90°, so the sign of dx picks the half-plane. When dx is 0, the
         // division gives ±infinity and atan yields ±90°.
-        float num = 57.29578f * Mathf.Atan((target.z - self.z) / (target.x - self.x));
+        float angle = 57.29578f * Mathf.Atan((target.z - self.z) / (target.x - self.x));
         if (target.x - self.x < 0f)
         {
-            num -= 90f;
+            angle -= 90f;
         }
         else
         {
-            num += 90f;
+            angle += 90f;
         }
-        return -num;
+        return -angle;
     }
 
     /// <summary>
