@@ -221,11 +221,11 @@ private int CompareCard(card_itemDB left, card_itemDB right)
 }
 IEnumerator CreateBag()
 {
-	int num = 0;
+	int itemIndex = 0;
 	foreach(var v in bagTypeDic[showType])
 	{
        card_itemDB info = v;
-       if (num < itemList.Count)
+       if (itemIndex < itemList.Count)
        {
          if (ShowType != 0 && info._camp != ShowType)
          {
@@ -235,20 +235,20 @@ IEnumerator CreateBag()
          {
            continue;
          }
-         itemList [num].SetInfo (info, false);
-         GameObjectExpand.AFShow (itemList [num].gameObject);
+         itemList [itemIndex].SetInfo (info, false);
+         GameObjectExpand.AFShow (itemList [itemIndex].gameObject);
        } else
        {
-         if (num % 10 == 0)
+         if (itemIndex % 10 == 0)
            yield return WaitForSecondsCache.WaitForSeconds_005;
          CardBagItemView tmp = Global.AddWidget<CardBagItemView> (item_tf, CardBagItem_pref);
          tmp.SetInfo (info, false);
          itemList.Add (tmp);
          item_tf.GetComponent<UIGrid>().Reposition();
        }
-       num++;
+       itemIndex++;
       }
-	   for (int i = num; i < itemList.Count; i++)
+	   for (int i = itemIndex; i < itemList.Count; i++)
 	   {
 		   GameObjectExpand.AFHide (itemList [i].gameObject);
 	   }
@@ -270,10 +270,10 @@ private void OnClickGou()
 private void CreateItem()
 {
   card_itemDB info;
-  int num = 0;
+  int itemIndex = 0;
   foreach (var o in JsonDB.card_itemDBDict) {
     info = o.Value;
-    if (num < itemList.Count)
+    if (itemIndex < itemList.Count)
     {
       if (ShowType != 0 && info._camp != ShowType)
       {
@@ -286,19 +286,19 @@ private void CreateItem()
           continue;
         }
       }
-      itemList [num].SetInfo (info, false);
-      GameObjectExpand.AFShow (itemList [num].gameObject);
+      itemList [itemIndex].SetInfo (info, false);
+      GameObjectExpand.AFShow (itemList [itemIndex].gameObject);
     } else
     {
-      if(num == 20){
+      if(itemIndex == 20){
         break;
       }
       Global.AddWidget<CardBagItemView> (item_tf, CardBagItem_pref).SetInfo (info, false);
     }
-    num += 1;
+    itemIndex += 1;
   }
 
-  for (int i = num; i < itemList.Count; i++)
+  for (int i = itemIndex; i < itemList.Count; i++)
   {
     GameObjectExpand.AFHide (itemList [i].gameObject);
   }
