@@ -27,11 +27,11 @@ public class ButtonMsg : MonoBehaviour
 	/// </summary>
 	private void OnClick()
 	{
-		bool flag3 = CheckFuncHelper.CheckClickTime(ref this.clickTime);
-		if (flag3)
+		bool canClick = CheckFuncHelper.CheckClickTime(ref this.clickTime);
+		if (canClick)
 		{
-			bool flag4 = this.trigger == ButtonMsg.Trigger.OnClick;
-			if (flag4)
+			bool isOnClick = this.trigger == ButtonMsg.Trigger.OnClick;
+			if (isOnClick)
 			{
 				this.SendMsg();
 			}
@@ -44,8 +44,8 @@ public class ButtonMsg : MonoBehaviour
 	/// </summary>
 	private void SendMsg()
 	{
-		bool flag3 = this.Msg != null;
-		if (flag3)
+		bool hasMsg = this.Msg != null;
+		if (hasMsg)
 		{
 			this.target.SendMessage(this.functionName, this.Msg, SendMessageOptions.DontRequireReceiver);
 		}
@@ -61,19 +61,18 @@ public class ButtonMsg : MonoBehaviour
 	/// </summary>
 	private void OnPress(bool isDown)
 	{
-		bool flag3 = isDown;
-		if (flag3)
+		if (isDown)
 		{
-			bool flag4 = this.trigger == ButtonMsg.Trigger.OnPressDown;
-			if (flag4)
+			bool isOnPressDown = this.trigger == ButtonMsg.Trigger.OnPressDown;
+			if (isOnPressDown)
 			{
 				this.SendMsg();
 			}
 		}
 		else
 		{
-			bool flag5 = this.trigger == ButtonMsg.Trigger.OnPressUp;
-			if (flag5)
+			bool isOnPressUp = this.trigger == ButtonMsg.Trigger.OnPressUp;
+			if (isOnPressUp)
 			{
 				this.SendMsg();
 			}
@@ -82,8 +81,8 @@ public class ButtonMsg : MonoBehaviour
 
 	public void OpenChatPanel()
 	{
-		bool flag3 = this.Msg != null;
-		if (flag3)
+		bool hasMsg = this.Msg != null;
+		if (hasMsg)
 		{
 			this.target.SendMessage(this.functionName, this.Msg, SendMessageOptions.DontRequireReceiver);
 		}
