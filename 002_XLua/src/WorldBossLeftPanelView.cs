@@ -90,9 +90,9 @@ public class WorldBossLeftPanelView : MonoBehaviour
 	public void FreshPanel(S_C_HurtRank info)
 	{
 		int id = info.id;
-		bool flag = this.IsBianJingBoss(id.ToString());
+		bool isBianJing = this.IsBianJingBoss(id.ToString());
 		this.hurtRankInfo = info;
-		if (flag)
+		if (isBianJing)
 		{
 			if (this.GetCurShowRankType == 2)
 			{
@@ -139,7 +139,7 @@ public class WorldBossLeftPanelView : MonoBehaviour
 			this.CreateItem(info.list);
 		}
 		// Menu buttons are visible only for border bosses.
-		this.SettingMenuBtnState(flag);
+		this.SettingMenuBtnState(isBianJing);
 	}
 
 	/// <summary>
@@ -148,16 +148,16 @@ public class WorldBossLeftPanelView : MonoBehaviour
 	/// </summary>
 	private bool IsBianJingBoss(string mUniqueID = "")
 	{
-		string text = "";
+		string ghostUniqueId = "";
 		foreach (string current in Global.mInterClient.mMap.mGhosts.Keys)
 		{
 			if (mUniqueID == current)
 			{
-				text = Global.mInterClient.mMap.mGhosts[current].mUniqueID;
+				ghostUniqueId = Global.mInterClient.mMap.mGhosts[current].mUniqueID;
 				break;
 			}
 		}
-		return Global.IsBianJingBoss(text);
+		return Global.IsBianJingBoss(ghostUniqueId);
 	}
 
 	/// <summary>
@@ -169,8 +169,8 @@ public class WorldBossLeftPanelView : MonoBehaviour
 		this.injuryRankingInfo = info;
 		if (this.GetCurShowRankType == 1)
 		{
-			int num = info.nId;
-			bool flag = this.IsBianJingBoss(num.ToString());
+			int bossId = info.nId;
+			bool isBianJing = this.IsBianJingBoss(bossId.ToString());
 			bool flag2 = false;
 			Dictionary<string, InterGhost> ghosts = Global.mInterClient.mMap.mGhosts;
 			if (ghosts.ContainsKey(info.nId.ToString()))
@@ -184,19 +184,19 @@ public class WorldBossLeftPanelView : MonoBehaviour
 					this.GetCurShowRankType = 1;
 				}
 			}
-			if (this.GetCurShowRankType == 1 && (flag || flag2))
+			if (this.GetCurShowRankType == 1 && (isBianJing || flag2))
 			{
 				LoggerHelper.Debug("边境Boss==nType-->" + this.injuryRankingInfo.nType.ToString(), null, false);
 				this.SettingMenuBtnState(!flag2);
 				// If the player's nation is absent from the list, the shown damage is 0 while
 				// myCountryRank and nCountryHurt keep their previous values.
-				long num2 = 0L;
+				long damage = 0L;
 				for (int i = 0; i < info.list.Count; i++)
 				{
 					if (info.list[i].nId == Global.mInterClient.mMainCharacter.mNation)
 					{
 						this.myCountryRank = info.list[i].nRank;
-						num2 = info.list[i].nDamage;
+						damage = info.list[i].nDamage;
 						this.nCountryHurt = info.list[i].nDamage;
 						break;
 					}
@@ -210,7 +210,7 @@ public class WorldBossLeftPanelView : MonoBehaviour
 					"：",
 					this.myCountryRank.ToString()
 				});
-				this.mAtk_lbl.text = StringHelper.ParseNumber(num2);
+				this.mAtk_lbl.text = StringHelper.ParseNumber(damage);
 				this.CreatItem_CountryRank(info.list);
 			}
 		}
