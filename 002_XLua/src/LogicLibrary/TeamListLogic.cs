@@ -119,11 +119,11 @@ namespace LogicLibrary
                 {
                     return;
                 }
-                int num = (int) param;
+                int groupId = (int) param;
                 for (int i = 0; i < this.mTeamList.Count; i++)
                 {
                     InterGroup group = this.mTeamList[i];
-                    if (group.m_groupId == num)
+                    if (group.m_groupId == groupId)
                     {
                         group.m_hadApply = 1;
                         // Walks a copy of the keys. A direct mTeamObjs.ContainsKey(num) would
@@ -131,7 +131,7 @@ namespace LogicLibrary
                         List<int> list = new List<int>(this.mTeamObjs.Keys);
                         for (int j = 0; j < list.Count; j++)
                         {
-                            if (list[j] == num)
+                            if (list[j] == groupId)
                             {
                                 this.mTeamObjs[list[j]].SetData(group);
                             }
@@ -257,12 +257,12 @@ namespace LogicLibrary
                 return function.Invoke(this, left, right);
             }
             uint createTime = left.createTime;
-            uint num2 = right.createTime;
-            if (createTime < num2)
+            uint rightCreateTime = right.createTime;
+            if (createTime < rightCreateTime)
             {
                 return 1;
             }
-            if (createTime > num2)
+            if (createTime > rightCreateTime)
             {
                 return -1;
             }
@@ -280,12 +280,12 @@ namespace LogicLibrary
                 return function.Invoke(this, left, right);
             }
             int level = left.m_groupLv;
-            int num2 = right.m_groupLv;
-            if (level < num2)
+            int rightLevel = right.m_groupLv;
+            if (level < rightLevel)
             {
                 return 1;
             }
-            if (level > num2)
+            if (level > rightLevel)
             {
                 return -1;
             }
@@ -303,12 +303,12 @@ namespace LogicLibrary
                 return function.Invoke(this, left, right);
             }
             int level = left.m_groupLv;
-            int num2 = right.m_groupLv;
-            if (level > num2)
+            int rightLevel = right.m_groupLv;
+            if (level > rightLevel)
             {
                 return 1;
             }
-            if (level < num2)
+            if (level < rightLevel)
             {
                 return -1;
             }
