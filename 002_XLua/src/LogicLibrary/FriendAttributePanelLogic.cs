@@ -210,24 +210,24 @@ namespace LogicLibrary
 			// Counts the visible optional buttons and adds one 46-pixel row for every two,
 			// rounding up; for example three visible buttons give (3+1)/2 = 2 rows, so the height
 			// is 270 + 92 = 362.
-			int num = 0;
+			int rowCount = 0;
 			if (m_data.mQiuHun_Button.activeSelf)
 			{
-				num++;
+				rowCount++;
 			}
 			if (m_data.mSongHua_Button.activeSelf)
 			{
-				num++;
+				rowCount++;
 			}
 			if (m_data.mTiChu_Button.activeSelf)
 			{
-				num++;
+				rowCount++;
 			}
 			if (m_data.mDoubleMount_Button.activeSelf)
 			{
-				num++;
+				rowCount++;
 			}
-			m_data.mBg.height += 46 * ((num + 1) / 2);
+			m_data.mBg.height += 46 * ((rowCount + 1) / 2);
 			// A present but null guild name leaves the guild label and marriage row exactly as
 			// they were.
 			if (dictionary.ContainsKey("guildName"))
@@ -562,27 +562,27 @@ namespace LogicLibrary
 				{
 					m_data.mMarryState.text = Global.GetTip("F_A_P_L_10962");
 				}
-				int num = 270;
-				int num2 = 0;
+				int baseHeight = 270;
+				int rowCount = 0;
 				if (m_data.mQiuHun_Button.activeSelf)
 				{
-					num2++;
+					rowCount++;
 				}
 				if (m_data.mSongHua_Button.activeSelf)
 				{
-					num2++;
+					rowCount++;
 				}
 				if (m_data.mTiChu_Button.activeSelf)
 				{
-					num2++;
+					rowCount++;
 				}
 				if (m_data.mDoubleMount_Button.activeSelf)
 				{
-					num2++;
+					rowCount++;
 				}
 				// The height is recomputed from the 270 base rather than added to, so repeated
 				// replies do not make the card grow.
-				m_data.mBg.height = num + 46 * ((num2 + 1) / 2);
+				m_data.mBg.height = baseHeight + 46 * ((rowCount + 1) / 2);
 				m_data.mButtonGrid.repositionNow = true;
 				if (dictionary.ContainsKey("head_icon_id") && dictionary.ContainsKey("job"))
 				{
