@@ -229,16 +229,16 @@ public class GodPowerEquipCompositePanelView : MonoBehaviour
 		int haveNum;
 		if (!needItem)
 		{
-			int num = configDB._upGradeConsume[0]._value;
+			int needCount = configDB._upGradeConsume[0]._value;
 			haveNum = InterItemDef.GetItemNumInBag(configDB._upGradeConsume[0]._key);
 			// When the consumed item is a god power equip of the same type as this bag item, the
 			// required count grows by another _value. With _value 2 the check needs 4 in the bag,
 			// because the bag count also includes the item being upgraded.
 			if (InterItemDef.IsGodPowerEquip(configDB._upGradeConsume[0]._key) && Global.mInterClient.BagItemDic.ContainsKey(it.mPosition) && it.mTypeID == configDB._upGradeConsume[0]._key)
 			{
-				num += configDB._upGradeConsume[0]._value;
+				needCount += configDB._upGradeConsume[0]._value;
 			}
-			needItem = (haveNum >= num);
+			needItem = (haveNum >= needCount);
 		}
 		if (!needMoney)
 		{
@@ -285,7 +285,7 @@ public class GodPowerEquipCompositePanelView : MonoBehaviour
 						needNum += godPowerEquipConfigDB._upGradeConsume[0]._value;
 					}
 				}
-				int num = 0;
+				int haveCount = 0;
 				int phase = 0;
 				int phase_grade = 0;
 				itemdefDB itemDB = JsonDB.Get_itemdefDB(it.mTypeID);
@@ -310,12 +310,12 @@ public class GodPowerEquipCompositePanelView : MonoBehaviour
 							// itself.
 							if (itemDB2._phase == phase && itemDB2._phase_grade == phase_grade && typeId3 == typeId2)
 							{
-								num++;
+								haveCount++;
 							}
 							// The scan stops at the first point where enough matches are found,
 							// and it also lights the slot tag. Tags missing from tagRPDic are left
 							// alone.
-							if (num >= needNum)
+							if (haveCount >= needNum)
 							{
 								haveEqu = true;
 								upPhaseRPDic[it.mPosition] = true;
@@ -675,19 +675,19 @@ public class GodPowerEquipCompositePanelView : MonoBehaviour
 			Global.Alert(Global.GetTip("NO_EQUIP_TIP"), false);
 			return;
 		}
-		int num = 0;
+		int addIndex = 0;
 		for (int i = 0; i < comList.Count; i++)
 		{
 			// Only slots still showing their add button are filled, in slot order. Keys are slot
 			// indices, and values are bag positions.
 			if (comList[i].add_go.activeSelf)
 			{
-				if (num < canAddList.Count)
+				if (addIndex < canAddList.Count)
 				{
-					comList[i].SetInfo(canAddList[num].mTypeID, 1, canAddList[num], checkGrey: true);
-					selectPos.Add(i, canAddList[num].mPosition);
+					comList[i].SetInfo(canAddList[addIndex].mTypeID, 1, canAddList[addIndex], checkGrey: true);
+					selectPos.Add(i, canAddList[addIndex].mPosition);
 				}
-				num++;
+				addIndex++;
 			}
 		}
 		SetDownUI();
