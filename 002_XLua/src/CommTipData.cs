@@ -248,8 +248,8 @@ public class CommTipData : MonoBehaviour
             if (tipParam.TextOverFlow != UILabel.Overflow.ResizeHeight)
             {
                 content_lbl.overflowMethod = tipParam.TextOverFlow;
-                float num = blackClip_spr.transform.localPosition.y - blackClip_spr.height / 2;
-                content_lbl.transform.AFSetY(num);
+                float contentY = blackClip_spr.transform.localPosition.y - blackClip_spr.height / 2;
+                content_lbl.transform.AFSetY(contentY);
             }
         }
         this.OnEnablemObj(tipParam.isSystemTip);
@@ -455,9 +455,9 @@ public class CommTipData : MonoBehaviour
         {
             // The tick state is read from the tick object itself and flipped, so the callback
             // always receives the state now displayed.
-            bool flag = !this.gou_go.activeSelf;
-            this.gou_go.SetActive(flag);
-            this.ClickGou(flag);
+            bool isChecked = !this.gou_go.activeSelf;
+            this.gou_go.SetActive(isChecked);
+            this.ClickGou(isChecked);
         }
     }
 
@@ -573,13 +573,13 @@ public class CommTipData : MonoBehaviour
         this.gouObj_go.transform.localPosition = new Vector3(0f, this.blackClip_spr.transform.localPosition.y - this.blackClip_spr.height - 40f);
         // Button spread scales with width but never drops under 107, so narrow dialogs keep the
         // two buttons apart.
-        float num = width * 111 / 500f;
-        if (num < 107f)
+        float buttonX = width * 111 / 500f;
+        if (buttonX < 107f)
         {
-            num = 107f;
+            buttonX = 107f;
         }
-        this.lButton_tf.localPosition = new Vector3(-num, (float)(-height / 2 + 87 + btnOffsetY));
-        this.rButton_tf.localPosition = new Vector3(num, (float)(-height / 2 + 87 + btnOffsetY));
+        this.lButton_tf.localPosition = new Vector3(-buttonX, (float)(-height / 2 + 87 + btnOffsetY));
+        this.rButton_tf.localPosition = new Vector3(buttonX, (float)(-height / 2 + 87 + btnOffsetY));
         this.mButton_tf.localPosition = new Vector3(0f, (float)(-height / 2 + 87 + btnOffsetY));
     }
 
@@ -643,8 +643,8 @@ public class CommTipData : MonoBehaviour
     /// </summary>
     private void SetTextDrag()
     {
-        int num = this.blackClip_spr.width - 30;
-        int num2 = this.blackClip_spr.height - 20;
+        int clipWidth = this.blackClip_spr.width - 30;
+        int clipHeight = this.blackClip_spr.height - 20;
         float y = this.blackClip_spr.transform.localPosition.y - this.blackClip_spr.height / 2;
         UIPanel uIPanel = this.drag_tf.gameObject.GetComponent<UIPanel>();
         if (uIPanel == null)
@@ -654,7 +654,7 @@ public class CommTipData : MonoBehaviour
         uIPanel.depth = base.GetComponent<UIPanel>().depth + 2;
         uIPanel.clipping = UIDrawCall.Clipping.SoftClip;
         uIPanel.clipOffset = new Vector2(0f, y);
-        uIPanel.baseClipRegion = new Vector4(0f, 0f, (float)num, (float)num2);
+        uIPanel.baseClipRegion = new Vector4(0f, 0f, (float)clipWidth, (float)clipHeight);
         uIPanel.clipSoftness = Vector2.one;
         UIScrollView uIScrollView = this.drag_tf.gameObject.GetComponent<UIScrollView>();
         if (uIScrollView == null)
