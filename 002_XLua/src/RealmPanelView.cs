@@ -190,8 +190,8 @@ public class RealmPanelView : MonoBehaviour
 
     private void SetBtnState(float num)
     {
-        string str1 = Global.GetTip("REALM_NUM", mInfo.curPracticeValue, curLevelDB._need_pravtice);
-        string str2 = "";
+        string practiceText = Global.GetTip("REALM_NUM", mInfo.curPracticeValue, curLevelDB._need_pravtice);
+        string breakText = "";
         change_lbl.text = Global.GetTip("P&R_P&5");
         challenge_lbl.text = "";
         GameObjectExpand.AFShow(challenge_lbl.gameObject);
@@ -206,7 +206,7 @@ public class RealmPanelView : MonoBehaviour
             if (curLevelDB._can_break > 0)
             {
                 break_lbl.text = Global.GetTip("P&R_P&3");
-                str2 = Global.GetTip("R_BREAK");
+                breakText = Global.GetTip("R_BREAK");
                 SetBreakMoney();
             }
             else if (curLevelDB._can_instance > 0)
@@ -223,7 +223,7 @@ public class RealmPanelView : MonoBehaviour
             GameObjectExpand.AFHide(breakgo_go);
             SetUpMoney();
         }
-        barNum_lbl.text = str1 + str2;
+        barNum_lbl.text = practiceText + breakText;
     }
     private void SetTextureIcon(UITexture tex, string name)
     {
@@ -256,12 +256,12 @@ public class RealmPanelView : MonoBehaviour
                 SetTextureIcon(priceIcon_tex, arr1[0]);
         }
 
-        string str1 = "";
+        string colorPrefix = "";
         if (CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(int.Parse(arr1[0]), int.Parse(arr1[1]), false, false))
-            str1 = "[DECEB4]";
+            colorPrefix = "[DECEB4]";
         else
-            str1 = "[dc4a62]";
-        priceNum_lbl.text = str1 + arr1[1];
+            colorPrefix = "[dc4a62]";
+        priceNum_lbl.text = colorPrefix + arr1[1];
 
         if (price2Icon_spr.spriteName != arr2[0])
         {
