@@ -42,19 +42,19 @@ public class PigGrowthProgressPanelView : CustomBehavior
 			// _needExp entries are '|'-separated "x;needed" pairs; the entry index is level-1,
 			// clamped to the last entry for levels past the table.
 			string[] array = GetPanelLogic().GetGuildRaisePigsPublicDB(1)._needExp.Split('|');
-			int num = s_C_PigGrowthProgress.nPigLevel - 1;
-			if (num >= array.Length)
+			int levelIndex = s_C_PigGrowthProgress.nPigLevel - 1;
+			if (levelIndex >= array.Length)
 			{
-				num = array.Length - 1;
+				levelIndex = array.Length - 1;
 			}
-			growth_lbl.text = Global.GetTip("RaiseTip_Tip_11", s_C_PigGrowthProgress.nPigExp, array[num].Split(';')[1]);
+			growth_lbl.text = Global.GetTip("RaiseTip_Tip_11", s_C_PigGrowthProgress.nPigExp, array[levelIndex].Split(';')[1]);
 			cutDownTime = s_C_PigGrowthProgress.nUpLevelCountdown;
 			// Seconds split into h:m:s, e.g. 3725 gives 1, 2 and 5.
-			int num2 = cutDownTime % 3600 / 60;
-			int num3 = cutDownTime / 3600;
-			int num4 = cutDownTime % 60;
-			string text = TimeFormatHelper.TimeToDisplay(num3, num2, num4, isShowHour: true, isShowMin: true, isShowSec: true);
-			timer_lbl.text = text;
+			int minutes = cutDownTime % 3600 / 60;
+			int hours = cutDownTime / 3600;
+			int seconds = cutDownTime % 60;
+			string timeText = TimeFormatHelper.TimeToDisplay(hours, minutes, seconds, isShowHour: true, isShowMin: true, isShowSec: true);
+			timer_lbl.text = timeText;
 		}
 		catch
 		{
@@ -117,12 +117,12 @@ public class PigGrowthProgressPanelView : CustomBehavior
 		if (counttime >= 1f)
 		{
 			cutDownTime -= (int)counttime;
-			int num = cutDownTime % 3600 / 60;
-			int num2 = cutDownTime / 3600;
-			int num3 = cutDownTime % 60;
+			int minutes = cutDownTime % 3600 / 60;
+			int hours = cutDownTime / 3600;
+			int seconds = cutDownTime % 60;
 			counttime = 0f;
-			string text = TimeFormatHelper.TimeToDisplay(num2, num, num3, isShowHour: true, isShowMin: true, isShowSec: true);
-			timer_lbl.text = text;
+			string timeText = TimeFormatHelper.TimeToDisplay(hours, minutes, seconds, isShowHour: true, isShowMin: true, isShowSec: true);
+			timer_lbl.text = timeText;
 		}
 		// Once the countdown reaches or passes zero the label is pinned to 0:0:0 rather than
 		// showing negative time.
