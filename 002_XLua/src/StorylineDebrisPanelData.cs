@@ -128,14 +128,14 @@ public class StorylineDebrisPanelData : CustomBehavior
 	private void CommonLuaMsg(object param)
 	{
 		Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
-		int num = (int)dictionary["windowid"];
-		int num2 = (int)dictionary["talkid"];
+		int windowId = (int)dictionary["windowid"];
+		int talkId = (int)dictionary["talkid"];
 		// Only window 1002 with talk id 22 carries fragment info; other messages on this channel
 		// are ignored.
-		if (num == 1002)
+		if (windowId == 1002)
 		{
 			Stream stream = (Stream)dictionary["msg"];
-			if (num2 == 22)
+			if (talkId == 22)
 			{
 				this.Info = Global.ProtoDeserialize<TaskInfo.msg_s_c_task_systemOpen_info>(stream);
 			}
@@ -144,15 +144,15 @@ public class StorylineDebrisPanelData : CustomBehavior
 
 	private int ComparedItem(TaskInfo.SystemOpenTaskState left, TaskInfo.SystemOpenTaskState right)
 	{
-		int num = 0;
+		int result = 0;
 		// Sort order: state 1 first, then state 0, then every other state; equal ranks fall back
 		// to ascending key.
-		num = this.ChangeState(left.state).CompareTo(this.ChangeState(right.state));
-		if (num == 0)
+		result = this.ChangeState(left.state).CompareTo(this.ChangeState(right.state));
+		if (result == 0)
 		{
-			num = left.key.CompareTo(right.key);
+			result = left.key.CompareTo(right.key);
 		}
-		return num;
+		return result;
 	}
 
 	private int ChangeState(int state)
