@@ -142,32 +142,32 @@ public class MessageItemNewView : MonoBehaviour
 	private void SetTime()
 	{
 		DateTime dateTimeFrom1970Ticks = TimeFormatHelper.GetDateTimeFrom1970Ticks(mTime);
-		string text = "";
+		string hourText = "";
 		if (dateTimeFrom1970Ticks.Hour < 10)
 		{
-			text = "0";
+			hourText = "0";
 		}
-		string text2 = text;
+		string hourPrefix = hourText;
 		int hour = dateTimeFrom1970Ticks.Hour;
-		text = text2 + hour;
-		string text3 = "";
+		hourText = hourPrefix + hour;
+		string minuteText = "";
 		if (dateTimeFrom1970Ticks.Minute < 10)
 		{
-			text3 = "0";
+			minuteText = "0";
 		}
-		string text4 = text3;
+		string minutePrefix = minuteText;
 		hour = dateTimeFrom1970Ticks.Minute;
-		text3 = text4 + hour;
-		string text5 = "";
+		minuteText = minutePrefix + hour;
+		string secondText = "";
 		if (dateTimeFrom1970Ticks.Second < 10)
 		{
-			text5 = "0";
+			secondText = "0";
 		}
-		string text6 = text5;
+		string secondPrefix = secondText;
 		hour = dateTimeFrom1970Ticks.Second;
-		text5 = text6 + hour;
+		secondText = secondPrefix + hour;
 		dateTime_lbl.text = StringHelper.BuildString(dateTimeFrom1970Ticks.Year, "/", dateTimeFrom1970Ticks.Month, "/", dateTimeFrom1970Ticks.Day);
-		dayTime_lbl.text = StringHelper.BuildString(text, ":", text3, ":", text5);
+		dayTime_lbl.text = StringHelper.BuildString(hourText, ":", minuteText, ":", secondText);
 	}
 
 	public void PlaySound()
