@@ -254,7 +254,7 @@ public class HardenSuitPanelView : CustomBehavior
             EquipHardenSuitDB maxSuitDB = null; //最终展示数据
             EquipHardenSuitDB effectSuitDB = null; //追加属性
 
-            int num = 0; //炼金等级的总个数
+            int levelCount = 0; //炼金等级的总个数
             for (int i = 0; i < sortedHardenLevel.Count; i++)
             {
                 int hardenLevel = sortedHardenLevel[i];
@@ -275,7 +275,7 @@ public class HardenSuitPanelView : CustomBehavior
                             maxIndex = suitDB._num;
                             // This is the equipped count at that level and can be larger than the
                             // set's requirement. The label clamps it.
-                            num = tmpHardenLevelDic[hardenLevel]; //id的值代表个数的总值
+                            levelCount = tmpHardenLevelDic[hardenLevel]; //id的值代表个数的总值
 
                             //追加属性
                             for (int j = 0; j < suitDB._attr.Length; j++)
@@ -306,14 +306,14 @@ public class HardenSuitPanelView : CustomBehavior
                 key.Sort();
 
                 var hardenLevel = key[0];
-                var num2 = tmpSuitDBDic[hardenLevel].Keys.ToList();
-                num2.Sort();
+                var sortedKeys = tmpSuitDBDic[hardenLevel].Keys.ToList();
+                sortedKeys.Sort();
                 if (tmpHardenLevelDic.ContainsKey(hardenLevel))
                 {
-                    // If no item reaches that level, num keeps 0 from its initial value.
-                    num = tmpHardenLevelDic[hardenLevel]; 
+                    // If no item reaches that level, levelCount keeps 0 from its initial value.
+                    levelCount = tmpHardenLevelDic[hardenLevel]; 
                 }
-                int id = num2[0];
+                int id = sortedKeys[0];
 
                 maxSuitDB = tmpSuitDBDic[hardenLevel][id];
             }
@@ -387,7 +387,7 @@ public class HardenSuitPanelView : CustomBehavior
                 
                 // The count is capped at the requirement, so having 6 pieces against a 4-piece set
                 // shows 4/4.
-                suitName_lbl.text = StringHelper.BuildString(hasActive ? "[E8C23E]" : "[87898F]", maxSuitDB._suitName, " (", num > maxSuitDB._num ? maxSuitDB._num : num, "/", maxSuitDB._num, ")", hasActive ? "" : "[-]");
+                suitName_lbl.text = StringHelper.BuildString(hasActive ? "[E8C23E]" : "[87898F]", maxSuitDB._suitName, " (", levelCount > maxSuitDB._num ? maxSuitDB._num : levelCount, "/", maxSuitDB._num, ")", hasActive ? "" : "[-]");
                 string attrColor = hasActive ? "[64AFF1]" : "";
 
                 string valueColor = hasActive ? "[64F193]" : "";
@@ -452,14 +452,14 @@ public class HardenSuitPanelView : CustomBehavior
                 {
                     GameObjectExpand.AFShow(nextSuit_go);
                     var nextSuitDB = JsonDB.Get_EquipHardenSuitDB(maxSuitDB._nextId);
-                    int num2 = 0;
+                    int nextCount = 0;
                     // Counts pieces at the next tier's level. These already include pieces above
                     // that level.
                     if (tmpHardenLevelDic.ContainsKey(nextSuitDB._hardenLevel))
                     {
-                        num2 = tmpHardenLevelDic[nextSuitDB._hardenLevel];
+                        nextCount = tmpHardenLevelDic[nextSuitDB._hardenLevel];
                     }
-                    nextSuitName_lbl.text = StringHelper.BuildString(nextSuitDB._suitName, " (", num2, "/", nextSuitDB._num, ")");
+                    nextSuitName_lbl.text = StringHelper.BuildString(nextSuitDB._suitName, " (", nextCount, "/", nextSuitDB._num, ")");
 
                     string actDesp_lbl_next = StringHelper.BuildString(Global.GetTip("P&H_S_P&2", nextSuitDB._activeDesp), "\n");
                     if (!String.IsNullOrEmpty(nextSuitDB._attrType) && !nextSuitDB._attrType.Equals("0"))
