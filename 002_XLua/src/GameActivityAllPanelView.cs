@@ -82,24 +82,24 @@ public class GameActivityAllPanelView : CustomBehavior
             return;
         }
         // "enterId" must hold a boxed int; any other boxed type throws on this unbox.
-        int num = (int)dictionary["enterId"];
-        int num2 = this.ShowUIType(num);
+        int enterId = (int)dictionary["enterId"];
+        int uiType = this.ShowUIType(enterId);
         // Both lists are indexed by style, so a style past either list is skipped instead of
         // throwing.
-        if (num2 < this.uiTypeList.Count)
+        if (uiType < this.uiTypeList.Count)
         {
-            GameObjectExpand.AFShow(this.uiTypeList[num2]);
+            GameObjectExpand.AFShow(this.uiTypeList[uiType]);
         }
-        if (num2 < this.btnList.Count)
+        if (uiType < this.btnList.Count)
         {
-            this.typeBtn = this.btnList[num2];
+            this.typeBtn = this.btnList[uiType];
         }
         // Runs after typeBtn is picked, since every button is cloned from it.
-        this.LoadActivityButtons(num);
-        this.CheckCommonAwardShow(num2);
+        this.LoadActivityButtons(enterId);
+        this.CheckCommonAwardShow(uiType);
         // The effect waits one cached delay before loading, then sits on the style's effect
         // sprite.
-        base.StartCoroutine(this.DelayShowEffect(num2));
+        base.StartCoroutine(this.DelayShowEffect(uiType));
     }
 
     private IEnumerator DelayShowEffect(int uiType)
@@ -111,21 +111,21 @@ public class GameActivityAllPanelView : CustomBehavior
  
     private void ShowEffect(int uiType)
     {
-        string text = "";
+        string effectName = "";
         switch (uiType)
         {
             case 0:
-                text = "hlqp_effect";
+                effectName = "hlqp_effect";
                 break;
             case 1:
-                text = "xianmengtq_effect";
+                effectName = "xianmengtq_effect";
                 break;
         }
-        if (!string.IsNullOrEmpty(text))
+        if (!string.IsNullOrEmpty(effectName))
         {
             // The effect's panel is raised to the same +100 depth as the scroll view.
             this.effect_spr.GetComponentInParent<UIPanel>().depth = base.GetComponent<UIPanel>().depth + 100;
-            Global.LoadEffect(text, this.effect_spr, null, true);
+            Global.LoadEffect(effectName, this.effect_spr, null, true);
         }
     }
 
@@ -222,13 +222,13 @@ public class GameActivityAllPanelView : CustomBehavior
             "==IconId-->",
             gameActivityBtnView.IconPicData.nEnterIconID
         }), null, false);
-        string text = "";
+        string panelPath = "";
         // The bundle name comes from func_dynamic_openDB, else from xluasysDB; with neither row
         // nothing loads and the old panel stays.
         func_dynamic_openDB func_dynamic_openDB = JsonDB.Get_func_dynamic_openDB(nID);
         if (func_dynamic_openDB != null)
         {
-            text = StringHelper.BuildString(new object[]
+            panelPath = StringHelper.BuildString(new object[]
             {
                 AssetsManager.ab_dir,
                 func_dynamic_openDB._sourceName,
@@ -240,7 +240,7 @@ public class GameActivityAllPanelView : CustomBehavior
             xluasysDB xluasysDB = JsonDB.Get_xluasysDB(nID);
             if (xluasysDB != null)
             {
-                text = StringHelper.BuildString(new object[]
+                panelPath = StringHelper.BuildString(new object[]
                 {
                     AssetsManager.ab_dir,
                     xluasysDB._sourceName,
@@ -248,11 +248,11 @@ public class GameActivityAllPanelView : CustomBehavior
                 });
             }
         }
-        if (!string.IsNullOrEmpty(text))
+        if (!string.IsNullOrEmpty(panelPath))
         {
             // The event id rides along as the callback param and is passed to the new panel's
             // Init.
-            Global.netload.LoadPanelAsset(text, new LoadCallback(this.LoadResourceDone), nID, null, false);
+            Global.netload.LoadPanelAsset(panelPath, new LoadCallback(this.LoadResourceDone), nID, null, false);
         }
     }
 
@@ -264,15 +264,15 @@ public class GameActivityAllPanelView : CustomBehavior
         }
         // nPanelAwardFlag 1 means the reward can be claimed: red dot on, button in colour; any
         // other value greys it.
-        bool flag = this.curSelectBtnView.IconPicData.nPanelAwardFlag == 1;
-        this.commonAwardRp_go.SetActive(flag);
-        Global.SetGreyRecursively(this.getCommonAward_go, !flag);
+        bool canClaim = this.curSelectBtnView.IconPicData.nPanelAwardFlag == 1;
+        this.commonAwardRp_go.SetActive(canClaim);
+        Global.SetGreyRecursively(this.getCommonAward_go, !canClaim);
     }
 
     private void LoadResourceDone(object retValue, object param)
     {
         // param is the event id given when the load was requested.
-        int num = (int)param;
+        int eventId = (int)param;
         UnityEngine.Object @object = retValue as UnityEngine.Object;
         if (@object == null)
         {
@@ -298,7 +298,7 @@ public class GameActivityAllPanelView : CustomBehavior
         CustomBehavior component = gameObject.GetComponent<CustomBehavior>();
         if (component != null)
         {
-            component.Init(num);
+            component.Init(eventId);
         }
         // Moves the new panel into internal layer 10 under this screen.
         UIManager.GetInstance().ChangeInternalLayer(gameObject, 10, 0);
