@@ -158,18 +158,18 @@ public class guildMemberItemView : MonoBehaviour
                     empty = Global.GetTip("U_M_L_11107", Array.Empty<object>());
                 else if (this.info.mLastTime < 3600)
                 {
-                    int num2 = this.info.mLastTime / 60;
-                    empty = num2.ToString() + Global.GetTip("T_F_H_10533", Array.Empty<object>());
+                    int minutes = this.info.mLastTime / 60;
+                    empty = minutes.ToString() + Global.GetTip("T_F_H_10533", Array.Empty<object>());
                 }
                 else if (this.info.mLastTime < 86400)
                 {
-                    int num2 = this.info.mLastTime / 3600;
-                    empty = num2.ToString() + Global.GetTip("T_F_H_10532", Array.Empty<object>());
+                    int hours = this.info.mLastTime / 3600;
+                    empty = hours.ToString() + Global.GetTip("T_F_H_10532", Array.Empty<object>());
                 }
                 else if (this.info.mLastTime < 2592000)
                 {
-                    int num2 = this.info.mLastTime / 86400;
-                    empty = num2.ToString() + Global.GetTip("T_F_H_10531", Array.Empty<object>());
+                    int days = this.info.mLastTime / 86400;
+                    empty = days.ToString() + Global.GetTip("T_F_H_10531", Array.Empty<object>());
                 }
                 else
                     empty = Global.GetTip("U_M_L_11108", Array.Empty<object>());
@@ -206,17 +206,17 @@ public class guildMemberItemView : MonoBehaviour
         dictionary1.Add("name", this.info.mName);
         dictionary1.Add("ullRoleID", this.info.mRoldId);
         dictionary1.Add("countryId", this.info.mNation);
-        int num1 = 0;
+        int title = 0;
         // The title is taken from the friend list; a member who is not a friend keeps title 0.
         foreach (Dictionary<object, object> dictionary2 in Global.mInterClient.mMainCharacter.mFriends.Values)
         {
             if (this.info.mRoldId.Equals((long)dictionary2["ullRoleID"]))
             {
-                num1 = (int)dictionary2["title"];
+                title = (int)dictionary2["title"];
                 break;
             }
         }
-        dictionary1.Add("title", num1);
+        dictionary1.Add("title", title);
         dictionary1.Add("guildName", Global.mInterClient.mMainCharacter.mGuildName);
         dictionary1.Add("online", this.info.mOnline);
         dictionary1.Add("isNear", false);
@@ -226,22 +226,22 @@ public class guildMemberItemView : MonoBehaviour
         dictionary1.Add("online_state", this.info.mOnline);
         dictionary1.Add("head_icon", this.info.mHeadId);
         GuildTitleDB titleDb = JsonDB.Get_GuildTitleDB(Global.mInterClient.mMainCharacter.mGuildTitle);
-        bool flag = false;
+        bool canAppoint = false;
         // appoint is true when the viewer's title has a change list other than "0" and the
         // target's title is not in that list; int.Parse throws if any entry is not a number.
         if (titleDb != null && !titleDb._canChgTitle.Equals("0"))
         {
-            flag = true;
+            canAppoint = true;
             foreach (string s in titleDb._canChgTitle.Split(new char[1]
             {
                 ';'
             }))
             {
-                if (int.Parse(s) == num1)
-                    flag = false;
+                if (int.Parse(s) == title)
+                    canAppoint = false;
             }
         }
-        dictionary1.Add("appoint", flag);
+        dictionary1.Add("appoint", canAppoint);
         dictionary1.Add("joinTime", this.info.mJoinTime);
         dictionary1.Add("guildTitle", this.info.mTitle);
         // The card is placed at the mouse position converted to world space, with the coordinates
