@@ -726,16 +726,16 @@ public class ShopMiddleItemView : NGUIScrollItemBase
         }
         else if (mShopId == (int) ShopType_Enum.TYPE_COMPETESHOP)
         {
-            int num = InterItemDef.GetItemNumInBag(mMoneyid);
-            if (num < mJson._price)
+            int haveNum = InterItemDef.GetItemNumInBag(mMoneyid);
+            if (haveNum < mJson._price)
             {
                 // When the bag holds less than the price, the held amount is wrapped in an NGUI
                 // red colour tag. For example, 3 of 5 shows "[FF0000FF]3[-]/5".
-                curPrice_lbl.text = "[FF0000FF]" + num.ToString() + "[-]/" + mJson._price;
+                curPrice_lbl.text = "[FF0000FF]" + haveNum.ToString() + "[-]/" + mJson._price;
             }
             else
             {
-                curPrice_lbl.text = num.ToString() + "/" + mJson._price;
+                curPrice_lbl.text = haveNum.ToString() + "/" + mJson._price;
             }
         }
         else
@@ -925,22 +925,22 @@ public class ShopMiddleItemView : NGUIScrollItemBase
     {
         var param = new LogicLibrary.BuySellItemData();
         param.typeID = dataItem.itemId;
-        var num = -1;
+        var limit = -1;
         if (dataItem.sumTimes > 0)
         {
-            num = dataItem.haveTimes;
+            limit = dataItem.haveTimes;
         }
         // This is how many units the bag can pay for, using integer division. For example, 25
         // consume items at a unit cost of 10 gives 2. A partial unit never counts.
-        var num2 = InterItemDef.GetItemNumInBag(godPowerdb._consumeItemId) / godPowerdb._consumeNum;
+        var affordNum = InterItemDef.GetItemNumInBag(godPowerdb._consumeItemId) / godPowerdb._consumeNum;
         // -1 means no purchase limit, when sumTimes is 0. In that case, or when the remaining
         // limit exceeds what can be afforded, the affordable count is used. For example, 5
         // remaining with 2 affordable gives limitNum 2.
-        if (num < 0 || num > num2)
+        if (limit < 0 || limit > affordNum)
         {
-            num = num2;
+            limit = affordNum;
         }
-        param.limitNum = num;
+        param.limitNum = limit;
         param.price = godPowerdb._consumeNum; //单价
         param.consumeItemId = godPowerdb._consumeItemId; //消耗货币
         // FARSERVER-type limits are sent as -1. Every other limit type passes the configured
