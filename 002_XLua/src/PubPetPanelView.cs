@@ -256,9 +256,9 @@ public class PubPetPanelView : CustomBehavior
         selectBtnGo.transform.Find("btnName").GetComponent<UILabel>().color = selectBtnLblColor;
 
         GameObjectExpand.AFShow(selectBtnGo.transform.Find("selectGo").gameObject);
-        string str2 = selectBtnGo.transform.Find("icon").GetComponent<UISprite>().spriteName;
-        str2 = str2.Substring(0, str2.Length - 1);
-        selectBtnGo.transform.Find("icon").GetComponent<UISprite>().spriteName = str2 + "2";
+        string spriteName = selectBtnGo.transform.Find("icon").GetComponent<UISprite>().spriteName;
+        spriteName = spriteName.Substring(0, spriteName.Length - 1);
+        selectBtnGo.transform.Find("icon").GetComponent<UISprite>().spriteName = spriteName + "2";
 
         // The button's GameObject name must be its numeric panel id.
         SelectBtnId = int.Parse(go.name);
@@ -532,12 +532,12 @@ public class PubPetPanelView : CustomBehavior
     /// </summary>
     private void SetBar()
     {
-        int num = InterMsg.InterItemDef.GetItemNumInBag(SelectPetItem.GetParam().activeItemId);
+        int haveNum = InterMsg.InterItemDef.GetItemNumInBag(SelectPetItem.GetParam().activeItemId);
         int needNum = SelectPetItem.GetParam().needNum;
-        numBar_lbl.text = string.Concat(num, '/', needNum);
+        numBar_lbl.text = string.Concat(haveNum, '/', needNum);
         // Example: 3 owned of 10 needed shows "3/10" and fills 0.3. Owning more than needed fills
         // past 1.
-        float fill = (float)(num) / (float)(needNum);
+        float fill = (float)(haveNum) / (float)(needNum);
         numBar_spr.fillAmount = fill;
     }
 
@@ -954,16 +954,16 @@ public class PubPetPanelView : CustomBehavior
         TransformExpand.AFSetY(fight_lbl.transform, baseAttri_lbl.transform.localPosition.y - baseAttri_lbl.height - 8);
         if (!string.IsNullOrEmpty(talentStr))
         {
-            string str2 = string.Concat(Global.GetTip("P&P_B_P&9"), "\n");
+            string fightText = string.Concat(Global.GetTip("P&P_B_P&9"), "\n");
 
             foreach (string words in talentStr.Split('|'))
             {
                 string[] strArray = words.Split(';');
                 int type = int.Parse(strArray[0]);
-                int num = int.Parse(strArray[1]);
+                int attrValue = int.Parse(strArray[1]);
 
-                str2 = string.Concat(str2, Global.GetDBAttriTypeName(type), "+", Global.GetAttributeNum(type, num), "\n");
-                fight_lbl.text = str2;
+                fightText = string.Concat(fightText, Global.GetDBAttriTypeName(type), "+", Global.GetAttributeNum(type, attrValue), "\n");
+                fight_lbl.text = fightText;
             }
         }
         else
