@@ -149,7 +149,7 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
         {
             // Item sub_type encodes system and slot: for example, system 3, slot 4 gives
             // (75+3)*100+4 = 7804.
-            int num = (75 + this.subSysDB._subSystemId) * 100 + i;
+            int subType = (75 + this.subSysDB._subSystemId) * 100 + i;
             InterItem interItem = null;
             using (Dictionary<int, InterItem>.ValueCollection.Enumerator enumerator = Global.mInterClient.BagItemDic.Values.GetEnumerator())
             {
@@ -159,7 +159,7 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                     itemdefDB itemdefDB = JsonDB.Get_itemdefDB(current.mTypeID);
                     if (itemdefDB != null)
                     {
-                        if (itemdefDB._sub_type == num)
+                        if (itemdefDB._sub_type == subType)
                         {
                             // Keeps the highest-phase bag item for this sub_type. Ties keep the
                             // first one found.
@@ -179,7 +179,7 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                     }
                 }
             }
-            int godPowerEquipPos = InterItemDef.GetGodPowerEquipPos(num);
+            int godPowerEquipPos = InterItemDef.GetGodPowerEquipPos(subType);
             if (Global.mInterClient.mMainCharacter.mItems.ContainsKey(godPowerEquipPos))
             {
                 InterItem interItem2 = (InterItem)Global.mInterClient.mMainCharacter.mItems[godPowerEquipPos];
@@ -205,7 +205,7 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                 }
                 // The enhancement level stays 0 when no strengthen node matches this system and
                 // slot.
-                int num2 = 0;
+                int level = 0;
                 if (godPowerEquipPanelLogic != null && godPowerEquipPanelLogic.godPowerEquipData != null)
                 {
                     for (int j = 0; j < godPowerEquipPanelLogic.godPowerEquipData.Strengthenlist.Count; j++)
@@ -213,7 +213,7 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                         GodPowerEquip.StrengthenNode strengthenNode = godPowerEquipPanelLogic.godPowerEquipData.Strengthenlist[j];
                         if (strengthenNode != null && strengthenNode.nSystemId == this.subSysDB._subSystemId && strengthenNode.nPos == godPowerEquipPos)
                         {
-                            num2 = strengthenNode.nLevel;
+                            level = strengthenNode.nLevel;
                             break;
                         }
                     }
@@ -225,7 +225,7 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                     "_",
                     i,
                     "_",
-                    num2
+                    level
                 });
                 if (this.strengthenDBDic.ContainsKey(key))
                 {
@@ -235,7 +235,7 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                         "_",
                         i,
                         "_",
-                        num2 + 1
+                        level + 1
                     });
                     // A next-level entry must exist, so a slot at max level shows no enhancement
                     // hint.
@@ -246,16 +246,16 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                         // enhancement counts.
                         if (itemdefDB3 != null && itemdefDB3._phase >= godPowerEquipStrengthenDB._phaseLimit)
                         {
-                            bool flag = true;
+                            bool canStrengthen = true;
                             for (int k = 0; k < godPowerEquipStrengthenDB._consume.Length; k++)
                             {
                                 if (InterItemDef.GetItemNumInBag(godPowerEquipStrengthenDB._consume[k]._key) < godPowerEquipStrengthenDB._consume[k]._value)
                                 {
-                                    flag = false;
+                                    canStrengthen = false;
                                     break;
                                 }
                             }
-                            if (flag)
+                            if (canStrengthen)
                             {
                                 this.redPoint_go.AFShow();
                                 return;
@@ -268,16 +268,16 @@ public class GodPowerEquipTypeItemData : MonoBehaviour
                 // in the bag. This line reads godPowerEquipData without the null check used above.
                 if (godPowerEquipConfigDB != null && godPowerEquipConfigDB._getEqpId > 0 && godPowerEquipPanelLogic.godPowerEquipData.nGodPowerValue >= godPowerEquipConfigDB._upGradeNeedGodPowerVal)
                 {
-                    bool flag2 = true;
+                    bool canUpPhase = true;
                     for (int l = 0; l < godPowerEquipConfigDB._upGradeConsume.Length; l++)
                     {
                         if (InterItemDef.GetItemNumInBag(godPowerEquipConfigDB._upGradeConsume[l]._key) < godPowerEquipConfigDB._upGradeConsume[l]._value)
                         {
-                            flag2 = false;
+                            canUpPhase = false;
                             break;
                         }
                     }
-                    if (flag2)
+                    if (canUpPhase)
                     {
                         this.redPoint_go.AFShow();
                         return;
