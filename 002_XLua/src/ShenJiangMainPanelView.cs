@@ -390,9 +390,9 @@ public class ShenJiangMainPanelView : CustomBehavior
         DeityShogunItemView value = null;
         if (petInfoItemDict.TryGetValue(petID, out value))
         {
-            ShenJiangData value2 = null;
+            ShenJiangData shenJiangData = null;
             ShenJiangSystemViewData shenJiangSystemViewData = ModelManager.Instance.Get<ShenJiangSystemViewData>();
-            if (shenJiangSystemViewData.ShenJiangDataDict.TryGetValue(petID, out value2))
+            if (shenJiangSystemViewData.ShenJiangDataDict.TryGetValue(petID, out shenJiangData))
             {
                 RestartFrame2Frame();
             }
@@ -430,8 +430,7 @@ public class ShenJiangMainPanelView : CustomBehavior
             // A preselected companion opens the training screen on page 1.
             if (SalveId > 0)
             {
-                int value2 = 1;
-                dictionary.Add("openPage", value2);
+                dictionary.Add("openPage", 1);
             }
 
             UIManager.GetInstance().Open("shenjiangpeiyangpanel", dictionary);
@@ -472,38 +471,38 @@ public class ShenJiangMainPanelView : CustomBehavior
     /// </summary>
     private void CheckRedPoint(ShenJiangData jiangData)
     {
-        bool flag = false;
+        bool hasRedPoint = false;
         // An act way of 2 means unlocking by spending _cost_egg_num of the _egg_id item or
         // currency.
         if (jiangData.pet_baseDB._act_way == 2 && jiangData.sSlaveInfo == null)
         {
-            flag = CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(jiangData.pet_baseDB._egg_id,
+            hasRedPoint = CheckFuncHelper.CheckBagNumOrCurrencyIsEnough(jiangData.pet_baseDB._egg_id,
                 jiangData.pet_baseDB._cost_egg_num);
         }
 
-        if (!flag && jiangData.sSlaveInfo != null)
+        if (!hasRedPoint && jiangData.sSlaveInfo != null)
         {
-            int num = jiangData.sSlaveInfo.slaveExtraDataList.nStarExp;
+            int starExp = jiangData.sSlaveInfo.slaveExtraDataList.nStarExp;
             // The feed row key packs the id and the current star: id 12 at star 3 looks up 12003.
             pet_feedDB pet_feedDB = JsonDB.Get_pet_feedDB(jiangData.sSlaveInfo.nSlaveID * 1000 +
                                                           jiangData.sSlaveInfo.slaveExtraDataList.nStar);
             // Training only counts while the star exp is below the row's target. It needs at least
             // one listed item in the bag and a next star to exist.
-            if (num < pet_feedDB._exp)
+            if (starExp < pet_feedDB._exp)
             {
                 List<Vector2> list = Global.SplitItemConfig(pet_feedDB._condition);
                 for (int i = 0; i < list.Count; i++)
                 {
                     if (InterItemDef.GetItemNumInBag((int)list[i].x) > 0 && pet_feedDB._next_star != 0)
                     {
-                        flag = true;
+                        hasRedPoint = true;
                         break;
                     }
                 }
             }
         }
 
-        if (!flag && jiangData.sSlaveInfo != null)
+        if (!hasRedPoint && jiangData.sSlaveInfo != null)
         {
             // Level-up items come from the shared row 1 of slave_publicDB and are the same for
             // every companion.
@@ -513,14 +512,14 @@ public class ShenJiangMainPanelView : CustomBehavior
             // lights the point.
             if (JsonDB.Get_pet_levelDB(jiangData.sSlaveInfo.slaveExtraDataList.nLevel + 1) == null)
             {
-                flag = false;
+                hasRedPoint = false;
             }
             else if (pet_levelDB._need_break == 1 && jiangData.sSlaveInfo.slaveExtraDataList.nExp >= pet_levelDB._exp)
             {
                 if (InterItemDef.GetItemNumInBag((int)pet_levelDB._break_consume._key) >=
                     pet_levelDB._break_consume._value)
                 {
-                    flag = true;
+                    hasRedPoint = true;
                 }
             }
             else
@@ -529,14 +528,14 @@ public class ShenJiangMainPanelView : CustomBehavior
                 {
                     if (InterItemDef.GetItemNumInBag((int)list2[j].x) > 0 && pet_levelDB._next_id != 0)
                     {
-                        flag = true;
+                        hasRedPoint = true;
                         break;
                     }
                 }
             }
         }
 
-        if (!flag && jiangData.sSlaveInfo != null)
+        if (!hasRedPoint && jiangData.sSlaveInfo != null)
         {
             // Same key packing as training, using the awaken level: id 12 at awaken 2 looks up
             // 12002.
@@ -549,12 +548,12 @@ public class ShenJiangMainPanelView : CustomBehavior
                 // cost item must be held strictly above its listed count.
                 List<Vector2> list3 = Global.SplitItemConfig(slave_awakeDB._cost);
 
-                flag = true;
+                hasRedPoint = true;
                 for (int i = 0; i < list3.Count; i++)
                 {
                     if (InterItemDef.GetItemNumInBag((int)list3[i].x) <= (int)list3[i].y)
                     {
-                        flag = false;
+                        hasRedPoint = false;
                         break;
                     }
                 }
@@ -566,7 +565,7 @@ public class ShenJiangMainPanelView : CustomBehavior
         // before this call.
         if (petInfoItemDict.TryGetValue(jiangData.pet_baseDB._id, out value))
         {
-            value.ChangeRedPoint(flag);
+            value.ChangeRedPoint(hasRedPoint);
         }
     }
 
@@ -576,8 +575,8 @@ public class ShenJiangMainPanelView : CustomBehavior
     /// </summary>
     private void SelectType(object param)
     {
-        int num = Convert.ToInt32(param);
-        if (num == seletType)
+        int type = Convert.ToInt32(param);
+        if (type == seletType)
         {
             return;
         }
@@ -587,7 +586,7 @@ public class ShenJiangMainPanelView : CustomBehavior
         UILabel componentInChildren = btnList[seletType].GetComponentInChildren<UILabel>();
         component.spriteName = "btn_ltxmfgaj2";
         componentInChildren.color = AFUtil.BuildColor(132f, 103f, 93f, 255f);
-        seletType = num;
+        seletType = type;
         componentInChildren = btnList[seletType].GetComponentInChildren<UILabel>();
         component = btnList[seletType].GetComponent<UISprite>();
         component.spriteName = "btn_ltxmfgaj1";
