@@ -194,22 +194,22 @@ public class FlyUpRoadPanelData : MonoBehaviour
 	{
 		Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
 		// Unboxing casts: these keys must hold boxed ints, or the cast throws.
-		int num = (int)dictionary["windowid"];
-		int num2 = (int)dictionary["talkid"];
+		int windowId = (int)dictionary["windowid"];
+		int talkId = (int)dictionary["talkid"];
 		Stream stream = (Stream)dictionary["msg"];
 		if (stream != null)
 		{
 			// Window 65, talk 4 triggers a fresh data request; window 2009, talk 27 carries the
 			// panel data itself.
-			if (num != 65)
+			if (windowId != 65)
 			{
-				if (num == 2009 && num2 == 27)
+				if (windowId == 2009 && talkId == 27)
 				{
 					panelData = Global.ProtoDeserialize<s_c_flyUpRoad_data>(stream);
 					RefreshPanel();
 				}
 			}
-			else if (num2 == 4)
+			else if (talkId == 4)
 			{
 				Global.mInterClient.LuaMsg("misc", 125, "");
 			}
@@ -226,24 +226,24 @@ public class FlyUpRoadPanelData : MonoBehaviour
 		// position; a missing entry counts as 0 progress.
 		List<int> list = JsonDB.flyUpRoad_confDBDict.Keys.ToList<int>();
 		list.Sort();
-		string text = "";
+		string despText = "";
 		int i = 0;
 		while (i < list.Count)
 		{
-			int num = 0;
+			int progress = 0;
 			if (i < panelData.finishList.Count)
 			{
-				num = panelData.finishList[i];
+				progress = panelData.finishList[i];
 			}
 			int index = list[i];
 			flyUpRoad_confDB flyUpRoad_confDB = JsonDB.Get_flyUpRoad_confDB(index);
 			flyUpRoad_TaskDespDB flyUpRoad_TaskDespDB = JsonDB.Get_flyUpRoad_TaskDespDB(index);
 			if (flyUpRoad_confDB != null && flyUpRoad_TaskDespDB != null)
 			{
-				if (!string.IsNullOrEmpty(text))
+				if (!string.IsNullOrEmpty(despText))
 				{
-					text = StringHelper.BuildString(new object[]{
-						text,
+					despText = StringHelper.BuildString(new object[]{
+						despText,
 						"\n"
 					});
 				}
@@ -251,20 +251,20 @@ public class FlyUpRoadPanelData : MonoBehaviour
 				// param_2); the others pass progress then param.
 				if (flyUpRoad_confDB._param_2 > 1)
 				{
-					text = StringHelper.BuildString(new object[]{
-						text,
-						string.Format(flyUpRoad_TaskDespDB._desp, flyUpRoad_confDB._param, num, flyUpRoad_confDB._param_2)
+					despText = StringHelper.BuildString(new object[]{
+						despText,
+						string.Format(flyUpRoad_TaskDespDB._desp, flyUpRoad_confDB._param, progress, flyUpRoad_confDB._param_2)
 					});
 				}
 				else
 				{
-					text = StringHelper.BuildString(new object[]{
-						text,
-						string.Format(flyUpRoad_TaskDespDB._desp, num, flyUpRoad_confDB._param)
+					despText = StringHelper.BuildString(new object[]{
+						despText,
+						string.Format(flyUpRoad_TaskDespDB._desp, progress, flyUpRoad_confDB._param)
 					});
 				}
 			}
-			taskDesp_lbl.text = text;
+			taskDesp_lbl.text = despText;
 			i++;
 		}
 		// State 0 means not yet paid (buy enabled, button leads to the boss). State 1 means paid
