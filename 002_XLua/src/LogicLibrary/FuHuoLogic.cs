@@ -303,14 +303,14 @@ namespace LogicLibrary
         {
             if (costMoney > 0)
             {
-                int num;
+                int ownedNum;
                 // Currencies come from the client currency table; anything not listed there is
                 // counted as a bag item.
-                if (!Global.mInterClient.CurrencyNumDic.TryGetValue(moneyId, out num))
+                if (!Global.mInterClient.CurrencyNumDic.TryGetValue(moneyId, out ownedNum))
                 {
-                    num = ItemUtil.CountItemNumber(moneyId);
+                    ownedNum = ItemUtil.CountItemNumber(moneyId);
                 }
-                if (num < costMoney)
+                if (ownedNum < costMoney)
                 {
                     itemdefDB itemDB = JsonDB.Get_itemdefDB(moneyId);
                     if (itemDB != null)
