@@ -1129,8 +1129,8 @@ public class FaZhenSystemPanelView : CustomBehavior
                         }
 
                     }
-                    int num = InterItemDef.GetItemNumInBag(upOneLevelItemID);
-                    if (num > 0)
+                    int bagNum = InterItemDef.GetItemNumInBag(upOneLevelItemID);
+                    if (bagNum > 0)
                     {
                         Global.SetGrey(upOneStarSpr, upOneStarLab, false);
                         upOneStarBox.enabled = true;
@@ -1511,8 +1511,8 @@ public class FaZhenSystemPanelView : CustomBehavior
         kList.Sort(ComparedPeiYang);
         for (int i = 0; i < kList.Count; i++)
         {
-            long num = 0;
-            attriDict.TryGetValue(kList[i], out num);
+            long attrValue = 0;
+            attriDict.TryGetValue(kList[i], out attrValue);
 
             GameObject fazhenAttr;
             if (i < attrObjList.Count)
@@ -1527,7 +1527,7 @@ public class FaZhenSystemPanelView : CustomBehavior
                 attrObjList.Add(fazhenAttr);
             }
             fazhenAttr.SetActive(true);
-            fazhenAttr.transform.GetComponent<FaZhenRightAttrView>().SettingInfo(Global.GetTip("F_Z_AttrColor1", Global.GetAttributeNameWithSpace(kList[i])), Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(kList[i], num)), "", false);
+            fazhenAttr.transform.GetComponent<FaZhenRightAttrView>().SettingInfo(Global.GetTip("F_Z_AttrColor1", Global.GetAttributeNameWithSpace(kList[i])), Global.GetTip("F_Z_AttrColor2", Global.GetAttributeNum(kList[i], attrValue)), "", false);
         }
 
         SettAttrUpIconState();
@@ -1543,8 +1543,8 @@ public class FaZhenSystemPanelView : CustomBehavior
         kList.Sort(ComparedPeiYang);
         for (int i = 0; i < kList.Count; i++)
         {
-            long num;
-            attriDict.TryGetValue(kList[i], out num);
+            long attrValue;
+            attriDict.TryGetValue(kList[i], out attrValue);
 
             int att1;
             matt1.attributecolumn.TryGetValue(kList[i], out att1);
