@@ -81,8 +81,8 @@ public class CardCollectPanelView : MonoBehaviour
 			}
 		}
 
-		string str = "";
-		string str2 = "";
+		string attrName = "";
+		string attrText = "";
 		int idCount = 0;
 		for (int i = 0; i < list.Count; i++)
 		{
@@ -91,21 +91,21 @@ public class CardCollectPanelView : MonoBehaviour
 				continue;
 			}
 			//武将天赋类型
-			str = Global.GetCardTypeName(list[i].attrId);
+			attrName = Global.GetCardTypeName(list[i].attrId);
 			// Integer division: attrValue 1550 shows as "+15%", and anything under 100 shows as
 			// "+0%".
-			str2 = "+" + list[i].attrValue / 100 + "%";
+			attrText = "+" + list[i].attrValue / 100 + "%";
 
 			// idCount counts only shown entries, so pooled views past the new count keep their old
 			// text and stay visible.
 			if (idCount < attriList.Count)
 			{
-				attriList[idCount].SetInfo(str, str2);
+				attriList[idCount].SetInfo(attrName, attrText);
 			}
 			else
 			{
 				var item = Global.AddWidget<attributeItemData>(attri_tf, attributeItem_pref);
-				item.SetInfo(str, str2);
+				item.SetInfo(attrName, attrText);
 				item.SetPos(185);
 				item.SetColor(ColorFormatHelper.GetUIColor(UtilUIColor.Orange));
 				attriList.Add(item);
@@ -113,24 +113,24 @@ public class CardCollectPanelView : MonoBehaviour
 
 			idCount++;
 		}		
-		string str3;
+		string valueText;
 		for (int i = 0; i < list2.Count; i++)
 		{
 			if (list2[i].attrId == 3)
 			{
 				continue;
 			}
-			str = Global.GetDBAttriTypeName(list2[i].attrId);
-			str3 = Global.GetAttributeNum(list2[i].attrId, list2[i].attrValue);
-			str2 = "+" + str3;
+			attrName = Global.GetDBAttriTypeName(list2[i].attrId);
+			valueText = Global.GetAttributeNum(list2[i].attrId, list2[i].attrValue);
+			attrText = "+" + valueText;
 			if (idCount < attriList.Count)
 			{
-				attriList[idCount].SetInfo(str, str2);
+				attriList[idCount].SetInfo(attrName, attrText);
 			}
 			else
 			{
 				var item = Global.AddWidget<attributeItemData>(attri_tf, attributeItem_pref);
-				item.SetInfo(str, str2);
+				item.SetInfo(attrName, attrText);
 				item.SetPos(193);
 				item.SetColor(ColorFormatHelper.GetUIColor(UtilUIColor.Orange));
 				attriList.Add(item);
