@@ -1732,11 +1732,11 @@ public partial class Global
 
 		foreach(string temp in str)
 		{
-			string[] str2 = StringHelper.SplitString(temp, ';');
-			if(str2.Length == 2)
+			string[] parts = StringHelper.SplitString(temp, ';');
+			if(parts.Length == 2)
 			{
-				var key = StringExpand.AFToInt(str2[0]);
-				var value = StringExpand.AFToInt(str2[1]);
+				var key = StringExpand.AFToInt(parts[0]);
+				var value = StringExpand.AFToInt(parts[1]);
 				
 				list.Add(new Vector2(key, value));
 			}
@@ -3111,8 +3111,8 @@ public partial class Global
         {
             // Areas 3301 to 3600 cycle through 1, 2, 3. 3301 gives 1, 3302 gives 2, 3303 gives 0 +
             // 3 = 3, and 3304 gives 1 again.
-            var num = (area - 3300) % 3;
-            return num > 0 ? num : num + 3;
+            var remainder = (area - 3300) % 3;
+            return remainder > 0 ? remainder : remainder + 3;
         }
         else if (area >= 3601 && area <= 3900)
         {
@@ -3153,11 +3153,11 @@ public partial class Global
 
         foreach (string temp in str)
         {
-            string[] str2 = StringHelper.SplitString(temp, ';');
-            if (str2.Length == 2)
+            string[] parts = StringHelper.SplitString(temp, ';');
+            if (parts.Length == 2)
             {
-                var x = StringExpand.AFToFloat(str2[0]);
-                var y = StringExpand.AFToFloat(str2[1]);
+                var x = StringExpand.AFToFloat(parts[0]);
+                var y = StringExpand.AFToFloat(parts[1]);
 
                 list.Add(new Vector2(x, y));
             }
