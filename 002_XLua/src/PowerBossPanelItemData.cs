@@ -451,30 +451,30 @@ public class ResurgenceBossPanelData : CustomBehavior
             });
             if (array.Length > 1)
             {
-                int num = int.Parse(array[0]);
-                int num2 = int.Parse(array[1]);
-                int itemNumInBag = InterMsg.InterItemDef.GetItemNumInBag(num);
-                string str = (itemNumInBag >= num2) ? "[078707]" : "[FF0000]";
+                int itemId = int.Parse(array[0]);
+                int needNum = int.Parse(array[1]);
+                int itemNumInBag = InterMsg.InterItemDef.GetItemNumInBag(itemId);
+                string colorTag = (itemNumInBag >= needNum) ? "[078707]" : "[FF0000]";
                 // With enough items it shows owned/needed in green. Otherwise it shows the total
                 // price, for example price 20 times 3 needed gives "60", and swaps the icon to the
                 // id assigned below.
-                if (itemNumInBag >= num2)
+                if (itemNumInBag >= needNum)
                 {
                     this.downTip_lbl.text = string.Concat(new string[]
                     {
-                        str,
+                        colorTag,
                         itemNumInBag.ToString(),
                         "[-][461A18FF]/",
-                        num2.ToString()
+                        needNum.ToString()
                     });
                 }
                 else
                 {
-                    this.downTip_lbl.text = "[461A18FF]" + (this.InShopPrice(num) * num2).ToString();
-                    num = 19008;
+                    this.downTip_lbl.text = "[461A18FF]" + (this.InShopPrice(itemId) * needNum).ToString();
+                    itemId = 19008;
                 }
                 UITextureParam uitextureParam = new UITextureParam(this.icon_tex.gameObject);
-                uitextureParam.texturePath = AssetsManager.data_GoodIconPath + num.ToString();
+                uitextureParam.texturePath = AssetsManager.data_GoodIconPath + itemId.ToString();
                 uitextureParam.texture = this.icon_tex;
                 UITextureManager.Instance.LoadTexture(uitextureParam, true);
             }
