@@ -294,12 +294,12 @@ public class UnionDepotOperatePanelData : CustomBehavior
         if (operateType == 0)
         {
             //当前堆叠的个数
-            int num = currentItem.mZipNum;
+            int stackNum = currentItem.mZipNum;
             // For a deposit the cap is the stack count alone. Points are shown but do not limit
             // it.
-            if (num > 1)
+            if (stackNum > 1)
             {
-                maxBuyNum = num;
+                maxBuyNum = stackNum;
             }
             string str = Global.GetTip("U_D_O_P_D_11737");//存入上限
             this.moneyNum_lbl.text = StringHelper.BuildString(ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.brown_dark_11,true),str,"[-]",ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.blue_dark_12,true),price,"[-]");
@@ -308,24 +308,24 @@ public class UnionDepotOperatePanelData : CustomBehavior
         {
             //持有贡献度
             int allMoney = ModelManager.Instance.Get<UnionSystemLogic>().depotMoneyNum;
-            int num = 1;
+            int affordNum = 1;
             // A price of zero or less has no point limit, so the cap is just the stack size.
             if (this.singlePrice > 0)
             {
                 // The withdraw cap is the smaller of what the points can pay for and the stack
                 // size. For example, 250 points at a price of 30 gives 8, and a stack of 5 limits
                 // it to 5. Integer division rounds down, so a partial unit is never counted.
-                num = Mathf.Min(allMoney / this.singlePrice, currentItem.mZipNum);
+                affordNum = Mathf.Min(allMoney / this.singlePrice, currentItem.mZipNum);
             }
             else
             {
-                num = currentItem.mZipNum;
+                affordNum = currentItem.mZipNum;
             }
             // maxBuyNum is only raised when the computed cap is above 1. Otherwise it keeps its
             // previous value, which starts at 1.
-            if (num > 1)
+            if (affordNum > 1)
             {
-                maxBuyNum = num;
+                maxBuyNum = affordNum;
             }
             string str = Global.GetTip("U_D_O_P_D_11738");//取出上限
             this.moneyNum_lbl.text = StringHelper.BuildString(ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.brown_dark_11,true),str,ColorFormatHelper.NewGetPanelColorStr(NewPanelColor.blue_dark_12,true),allMoney,"[-]/",price,"[-]");
