@@ -433,12 +433,12 @@ public class BlockbusterPanelView : CustomBehavior
 		for (int i = 0; i < dbv.Length; i++)
 		{
 			var typeid = dbv[i]._value_x;
-			var num = dbv[i]._value_y;
+			var count = dbv[i]._value_y;
 			UtilItemParam param = new UtilItemParam();
 			param.mLocalScale = UnityEngine.Vector3.one * 0.8f;
 			param.mParent = item_tf;
 			param.mTypeID = typeid;
-			param.mZipNum = num;
+			param.mZipNum = count;
 			if (i < itemList.Count)
 			{
 				itemList[i].SetActive(true);
@@ -473,12 +473,12 @@ public class BlockbusterPanelView : CustomBehavior
 			for (int i = 0; i < vec3.Count; i++)
 			{
 				var typeid = vec3[i].typeId;
-				var num = vec3[i].num;
+				var count = vec3[i].num;
 				UtilItemParam param = new UtilItemParam();
 				param.mParent = fightAwardItem_tf;
 				param.mLocalScale = UnityEngine.Vector3.one * 0.8f;
 				param.mTypeID = typeid;
-				param.mZipNum = num;
+				param.mZipNum = count;
 				if (i == 0)
 				{
 					param.otherTipState1 = true;
@@ -689,12 +689,12 @@ public class BlockbusterPanelView : CustomBehavior
 			{
 				string[] str = awardArr[i].Split(';');
 				int typeid = AFUtil.ParseInt(str[0]);
-				int num = AFUtil.ParseInt(str[1]);
+				int count = AFUtil.ParseInt(str[1]);
 				UtilItemParam param = new UtilItemParam();
 				param.mLocalScale = UnityEngine.Vector3.one * 0.8f;
 				param.mParent = item_tf;
 				param.mTypeID = typeid;
-				param.mZipNum = num;
+				param.mZipNum = count;
 				if (i < itemList.Count)
 				{
 					itemList[i].SetActive(true);
@@ -734,12 +734,12 @@ public class BlockbusterPanelView : CustomBehavior
 				{
 					string[] str = awardArr[i].Split(';');
 					int typeid = AFUtil.ParseInt(str[0]);
-					int num = AFUtil.ParseInt(str[1]);
+					int count = AFUtil.ParseInt(str[1]);
 					UtilItemParam param = new UtilItemParam();
 					param.mLocalScale = UnityEngine.Vector3.one * 0.8f;
 					param.mParent = fightAwardItem_tf;
 					param.mTypeID = typeid;
-					param.mZipNum = num;
+					param.mZipNum = count;
 					if (i < itemList.Count)
 					{
 						itemList[i].SetActive(true);
