@@ -188,20 +188,20 @@ public class WeddingLeftPanelData : MonoBehaviour
     public void SetStatusData(S_C_LeftRankPanel S_C_LeftRankPanel)
     {
         this.S_C_LeftRankPanel = S_C_LeftRankPanel;
-        int num = 0;
+        int rankIndex = 0;
         for (int i = 0; i < this.nameLabelList.Count; i++)
         {
             // RankLabelList is indexed by the count of nameLabelList, so it must hold at least as
             // many labels. Otherwise this throws.
             UILabel rankLabel = this.RankLabelList[i];
-            int num2 = i + 1;
-            rankLabel.text = num2.ToString();
+            int rank = i + 1;
+            rankLabel.text = rank.ToString();
             if (i < S_C_LeftRankPanel.listRank.Count)
             {
-                // num always equals i inside this branch, so row i shows listRank[i].
-                this.nameLabelList[i].text = StringHelper.GetShortName(S_C_LeftRankPanel.listRank[num].strName);
-                this.scoreLabelList[i].text = StringHelper.GetShortNum(S_C_LeftRankPanel.listRank[num].nScore);
-                num++;
+                // rankIndex always equals i inside this branch, so row i shows listRank[i].
+                this.nameLabelList[i].text = StringHelper.GetShortName(S_C_LeftRankPanel.listRank[rankIndex].strName);
+                this.scoreLabelList[i].text = StringHelper.GetShortNum(S_C_LeftRankPanel.listRank[rankIndex].nScore);
+                rankIndex++;
             }
             else
             {
