@@ -75,14 +75,14 @@ public class UpGradeLotteryPanelView : MonoBehaviour
 			{
 				';'
 			});
-			int num = Convert.ToInt32(array[0]);
-			int num2 = Convert.ToInt32(array[1]);
+			int typeId = Convert.ToInt32(array[0]);
+			int count = Convert.ToInt32(array[1]);
 			if (i < this.award_tf.childCount)
 			{
 				UtilItemParam utilItemParam = new UtilItemParam();
 				utilItemParam.mParent = this.award_tf.GetChild(i);
-				utilItemParam.mTypeID = num;
-				utilItemParam.mZipNum = (long)num2;
+				utilItemParam.mTypeID = typeId;
+				utilItemParam.mZipNum = (long)count;
 				utilItemParam.mLocalScale = new UnityEngine.Vector3(0.8f, 0.8f, 0.8f);
 				Global.uiMsgReceive.CreatPubItem(utilItemParam);
 			}
@@ -189,10 +189,10 @@ public class UpGradeLotteryPanelView : MonoBehaviour
 		{
 			';'
 		});
-		int value = Convert.ToInt32(array[0]);
-		int value2 = Convert.ToInt32(array[1]);
-		dictionary["typeId"] = value;
-		dictionary["num"] = value2;
+		int typeId = Convert.ToInt32(array[0]);
+		int count = Convert.ToInt32(array[1]);
+		dictionary["typeId"] = typeId;
+		dictionary["num"] = count;
 		// Passes the won prize on for the announcement. The keys "typeId" and "num" are what
 		// receivers read.
 		MsgDispatch.SendMsg(100203, dictionary, false);
