@@ -418,9 +418,9 @@ public class SendGiftsPanelView : MonoBehaviour
 
 	public void NumClick(GameObject go)
 	{
-		bool flag = !this.showNum_go.activeSelf;
-		this.showNum_go.SetActive(flag);
-		if (flag)
+		bool show = !this.showNum_go.activeSelf;
+		this.showNum_go.SetActive(show);
+		if (show)
 		{
 			this.arrow_spr.flip = UIBasicSprite.Flip.Vertically;
 		}
