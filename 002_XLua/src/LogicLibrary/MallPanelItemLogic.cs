@@ -78,7 +78,7 @@ namespace LogicLibrary
             try
             {
                 Dictionary<string, int> dictionary = param as Dictionary<string, int>;
-                int num = dictionary["position"];
+                int position = dictionary["position"];
             }
             catch (Exception)
             {
@@ -138,22 +138,22 @@ namespace LogicLibrary
                 return;
             }
             int count = (int) dictionary["havetime"];
-            int num2 = (int) dictionary["sumTime"];
+            int sumTime = (int) dictionary["sumTime"];
             // mJson must have been set by SetJsonData first, or this dereferences null.
             this.mbuyTimes = this.mJson._buytimes;
             this.mHaveTime = count;
             // A sumTime of 0 means no purchase limit, so the counter and its background are
             // hidden. For example, havetime 0 and sumTime 5 shows "0/5" in red, and havetime 3
             // shows it in green.
-            if (num2 != 0)
+            if (sumTime != 0)
             {
                 if (count == 0)
                 {
-                    this.DataClass.buyTimes.text = "[FF0000]" + count.ToString() + "[-]/" + num2.ToString();
+                    this.DataClass.buyTimes.text = "[FF0000]" + count.ToString() + "[-]/" + sumTime.ToString();
                 }
                 else
                 {
-                    this.DataClass.buyTimes.text = "[00FF00]" + count.ToString() + "[-]/" + num2.ToString();
+                    this.DataClass.buyTimes.text = "[00FF00]" + count.ToString() + "[-]/" + sumTime.ToString();
                 }
                 GameObjectExpand.AFShow(this.DataClass.shuLiangBg.gameObject);
             }
@@ -171,8 +171,8 @@ namespace LogicLibrary
             // currency trigger a redraw.
             if (dictionary["clientmsg"] != 1)
             {
-                int num = dictionary["typeID"];
-                if (num == this.mMoneyid)
+                int typeId = dictionary["typeID"];
+                if (typeId == this.mMoneyid)
                 {
                     this.ShowMoney();
                 }
