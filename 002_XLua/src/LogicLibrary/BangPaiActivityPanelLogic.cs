@@ -582,22 +582,22 @@ namespace LogicLibrary
             if (msg.nResult != 1) {
                 // 使用物品失败
                 // 如果在蒙节or绝影大营就不弹窗
-                string flag1;
-                string flag2;
+                string mojieMapId;
+                string jydyMapId;
                 // For nations above 1, the map-id markers get a suffix of nation minus one. For
                 // example, nation 3 gives "mojie2" and "jydy2". Nation 1 or lower uses the bare
                 // markers.
                 if (Global.mInterClient.mMainCharacter.mNation > 1) {
-                    flag1 = "mojie" + ((int)(Global.mInterClient.mMainCharacter.mNation - 1)).ToString();
-                    flag2 = "jydy" + ((int)(Global.mInterClient.mMainCharacter.mNation - 1)).ToString();
+                    mojieMapId = "mojie" + ((int)(Global.mInterClient.mMainCharacter.mNation - 1)).ToString();
+                    jydyMapId = "jydy" + ((int)(Global.mInterClient.mMainCharacter.mNation - 1)).ToString();
                 }
                 else {
-                    flag1 = "mojie";
-                    flag2 = "jydy";
+                    mojieMapId = "mojie";
+                    jydyMapId = "jydy";
                 }
                 // This is a substring test, so any map id that contains a marker suppresses the
                 // tip.
-                if (!Global.mInterClient.mMap.mMap_ID.Contains(flag1) && !Global.mInterClient.mMap.mMap_ID.Contains(flag2)) {
+                if (!Global.mInterClient.mMap.mMap_ID.Contains(mojieMapId) && !Global.mInterClient.mMap.mMap_ID.Contains(jydyMapId)) {
                     UIManager.GetInstance().Open("grazingpigtippanel", null, 0, null, null, false, UIManager.UILayerType.Default);
                 }
             }
@@ -818,7 +818,7 @@ namespace LogicLibrary
         {
             // If several tasks match, the state of the last one visited wins. It returns 0 when no
             // matching task exists.
-            int flag = 0;
+            int state = 0;
             var taskList = new List<object>(Global.mInterClient.mMainCharacter.mTasks.Values);
             for (int i = 0; i < taskList.Count; i++) {
                 // This assumes every entry in mTasks is an InterTask. Any other type gives null,
@@ -826,10 +826,10 @@ namespace LogicLibrary
                 InterTask data = taskList[i] as InterTask;
                 if (InterTask.GongChengLueDi(data.mTaskID))
                 {
-                    flag = data.mState;
+                    state = data.mState;
                 }
             }
-            return flag;
+            return state;
         }
 
         /// <summary>
@@ -863,14 +863,14 @@ namespace LogicLibrary
         /// </summary>
         public bool TargetMapIsGuildMap(GuildActCfgDB guildActCfg = null)
         {
-            bool flag = false;
+            bool result = false;
             if (guildActCfg != null)
             {
                 // Any positive _guildMapIs counts as a guild map. A null config counts as not a
                 // guild map.
-                flag = guildActCfg._guildMapIs > 0;
+                result = guildActCfg._guildMapIs > 0;
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
