@@ -735,18 +735,18 @@ public class LeftTopControllerView : AFBaseData
 		InterMsg.InterCharacter mMainCharacter = Global.mInterClient.mMainCharacter;
 		// The ratio is computed before the zero check. With floats, 0/0 gives NaN and x/0 gives
 		// Infinity rather than throwing, and both are then replaced by 0 below.
-		float num = (float)mMainCharacter.mHp / (float)mMainCharacter.mMaxHp;
+		float hpRate = (float)mMainCharacter.mHp / (float)mMainCharacter.mMaxHp;
 		if (mMainCharacter.mMaxHp == 0L)
 		{
-			num = 0f;
+			hpRate = 0f;
 		}
-		hp_spr.fillAmount = num;
+		hp_spr.fillAmount = hpRate;
 		UILabel uILabel = hp_lbl;
 		object[] args = new object[2] { null, null };
 		// Shown as a percentage with one decimal place. For example, 4500/6000 gives 0.75, shown
 		// as "75.0%".
-		float num2 = num * 100f;
-		args[0] = num2.ToString("f1");
+		float hpPercent = hpRate * 100f;
+		args[0] = hpPercent.ToString("f1");
 		args[1] = "%";
 		uILabel.text = StringHelper.BuildString(args);
 	}
@@ -762,8 +762,8 @@ public class LeftTopControllerView : AFBaseData
 		// example, 123456 becomes "12.3" plus the suffix. Exactly 10000 stays "10000".
 		if (value > 10000)
 		{
-			float num = (float)value / 10000f;
-			return num.ToString("0.0") + Global.GetTip("S_H_10529");
+			float inTenThousands = (float)value / 10000f;
+			return inTenThousands.ToString("0.0") + Global.GetTip("S_H_10529");
 		}
 		return value.ToString();
 	}
