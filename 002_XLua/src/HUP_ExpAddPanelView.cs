@@ -44,8 +44,8 @@ public class HUP_ExpAddPanelView : MonoBehaviour
                 list.Add(value);
             }
         }
-        int num = -1;
-        int num2 = -1;
+        int bestItemId = -1;
+        int bestPhase = -1;
         for (int j = 0; j < list.Count; j++)
         {
             GameObject gameObject;
@@ -62,13 +62,13 @@ public class HUP_ExpAddPanelView : MonoBehaviour
             }
             // Tracks the owned item with the strictly highest _phase; on equal phases the first
             // one in dictionary order wins.
-            if (num2 < list[j]._phase)
+            if (bestPhase < list[j]._phase)
             {
                 _ = InterClient.mItemDesp2[list[j]._item_id];
                 if (InterItemDef.GetItemNumInBag(list[j]._item_id) > 0)
                 {
-                    num2 = list[j]._phase;
-                    num = list[j]._item_id;
+                    bestPhase = list[j]._phase;
+                    bestItemId = list[j]._item_id;
                 }
             }
             gameObject.transform.GetComponent<HUP_AddExpItemView>().InitShowInfo(expItem_sv, list[j]);
@@ -76,10 +76,10 @@ public class HUP_ExpAddPanelView : MonoBehaviour
         expItem_grid.Reposition();
         // Simulates a click on the best owned item so it becomes selected; when none is owned
         // nothing is preselected.
-        if (num > 0)
+        if (bestItemId > 0)
         {
             // Must match HUP_AddExpItemView.bgClickStr.
-            MsgDispatch.SendMsg("BgClick", num);
+            MsgDispatch.SendMsg("BgClick", bestItemId);
         }
     }
 
