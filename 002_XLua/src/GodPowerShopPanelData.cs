@@ -128,13 +128,13 @@ public class GodPowerShopPanelData : CustomBehavior
             {
                 ';'
             });
-            int num = StringExpand.AFToInt(array3[0], 0);
+            int shopId = StringExpand.AFToInt(array3[0], 0);
             // Add throws if one shop id appears twice in the config.
-            dictionary.Add(num, array3);
+            dictionary.Add(shopId, array3);
             // With no requested shop, the first configured shop becomes the initial one.
             if (this.initShopId <= 0)
             {
-                this.initShopId = num;
+                this.initShopId = shopId;
             }
         }
         // Tabs come from the shop table, not the config, sorted by id. A shop missing from the
@@ -143,15 +143,15 @@ public class GodPowerShopPanelData : CustomBehavior
         list.Sort();
         for (int j = 0; j < list.Count; j++)
         {
-            int num2 = list[j];
+            int shopId = list[j];
             GodPowerShopTagItemData godPowerShopTagItemData = Global.AddWidget<GodPowerShopTagItemData>(this.leftTagItem_grid.transform, this.GodPowerShopTagItem_pref);
-            if (dictionary.ContainsKey(num2))
+            if (dictionary.ContainsKey(shopId))
             {
-                godPowerShopTagItemData.InitData(num2, StringExpand.AFToInt(dictionary[num2][1], 0), dictionary[num2][2], this.leftTagItem_sv);
+                godPowerShopTagItemData.InitData(shopId, StringExpand.AFToInt(dictionary[shopId][1], 0), dictionary[shopId][2], this.leftTagItem_sv);
             }
             // Clicking here sends the tab-select message, so the initial tab's cards are built
             // during creation.
-            if (this.initShopId == num2)
+            if (this.initShopId == shopId)
             {
                 godPowerShopTagItemData.ItemClick();
             }
