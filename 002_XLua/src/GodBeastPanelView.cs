@@ -311,7 +311,7 @@ public class GodBeastPanelView : CustomBehavior
         int attriType = System.Convert.ToInt32(nowArr[0]);
         int attriNum = System.Convert.ToInt32(nowArr[1]);
         string name = Global.GetDBAttriTypeName(attriType);
-        string num = Global.GetAttributeNum(attriType, attriNum);
+        string valueText = Global.GetAttributeNum(attriType, attriNum);
 
         if (tempDB != null && canUp)
         {
@@ -326,7 +326,7 @@ public class GodBeastPanelView : CustomBehavior
             upRp_go.SetActive(hasNum >= needAllNum);
         }
         nextType_lbl.text = name;
-        nextAllAttri_lbl.text = (canUp ? "" : "+") + num;
+        nextAllAttri_lbl.text = (canUp ? "" : "+") + valueText;
         // The label moves right to x = 88 when there is no arrow in front of it.
         add_lbl.transform.AFSetX((canUp && tempDB != null) ? 70 : 88);
     }
@@ -470,8 +470,7 @@ public class GodBeastPanelView : CustomBehavior
     private int CompareBtnItem(GodBeast.SingleRedPoint left, GodBeast.SingleRedPoint right)
     {
         // Red point entries are sorted by beast type so that list index i lines up with button i.
-        int num = left.tp;
-        return num.CompareTo(right.tp);
+        return left.tp.CompareTo(right.tp);
     }
 
     /// <summary>
@@ -510,7 +509,7 @@ public class GodBeastPanelView : CustomBehavior
     private void CreateAttri(List<GodBeast.AttrNode> nodeList)
     {
         powerDic.Clear();
-        int num = 0;
+        int itemIndex = 0;
         // 属性排序
         nodeList.Sort(delegate (GodBeast.AttrNode data1, GodBeast.AttrNode data2)
         {
@@ -544,9 +543,9 @@ public class GodBeastPanelView : CustomBehavior
             string name = Global.GetDBAttriTypeName(attribute.attrId);
             string value = "+" + Global.GetAttributeNum(attribute.attrId, attribute.attrValue);
             data.SetInfo(name, value, 0);
-            num++;
+            itemIndex++;
         }
-        for (int i = num; i < attriList.Count; i++)
+        for (int i = itemIndex; i < attriList.Count; i++)
         {
             attriList[i].gameObject.AFHide();
         }
