@@ -238,11 +238,11 @@ public class WingLingFuGzPanelView : CustomBehavior
       {
         int itemId = result1;
         InterItemDef.GetItemNum(itemId);
-        int num = result2;
+        int costNum = result2;
         UtilItemParam up = new UtilItemParam();
         up.mParent = this.costItem1_tf;
         up.mTypeID = itemId;
-        up.mZipNum = (long) num;
+        up.mZipNum = (long) costNum;
         up.freshNum = true;
         up.ShowNumInBag = true;
         // The cost item view is reused once created; the first time, message 100017 is sent with
@@ -291,16 +291,16 @@ public class WingLingFuGzPanelView : CustomBehavior
       int result4;
       if (!int.TryParse(strArray2[0], out result3) || !int.TryParse(strArray2[1], out result4))
         return;
-      string str1 = result3.ToString();
-      if ((UnityEngine.Object) this.costIcon2_spr.atlas != (UnityEngine.Object) null && this.costIcon2_spr.atlas.GetSprite(str1) != null)
+      string costIconName = result3.ToString();
+      if ((UnityEngine.Object) this.costIcon2_spr.atlas != (UnityEngine.Object) null && this.costIcon2_spr.atlas.GetSprite(costIconName) != null)
       {
-        this.costIcon2_spr.spriteName = str1;
+        this.costIcon2_spr.spriteName = costIconName;
         GameObjectExpand.AFHide(((Component) this.costIcon2_tex).gameObject);
       }
       else
       {
         UITextureParam param = new UITextureParam(((Component) this.costIcon2_tex).gameObject);
-        param.texturePath = AssetsManager.data_GoodIconPath + str1;
+        param.texturePath = AssetsManager.data_GoodIconPath + costIconName;
         param.texture = this.costIcon2_tex;
         UITextureManager.Instance.LoadTexture(param, true);
         GameObjectExpand.AFShow(((Component) this.costIcon2_tex).gameObject);
