@@ -46,12 +46,12 @@ namespace LogicLibrary
                     if (param1 != null && param2 != null)
                     {
                         int userId = 0;
-                        int num = 0;
-                        if (Int32.TryParse(param1.ToString(), out userId) && Int32.TryParse(param2.ToString(), out num))
+                        int count = 0;
+                        if (Int32.TryParse(param1.ToString(), out userId) && Int32.TryParse(param2.ToString(), out count))
                         {
                             TaskQdtf.C_S_Use_TaoFaLing c_S_Use_TaoFaLing = new TaskQdtf.C_S_Use_TaoFaLing();
                             c_S_Use_TaoFaLing.taoFaLingId = userId;
-                            c_S_Use_TaoFaLing.nNum = num;
+                            c_S_Use_TaoFaLing.nNum = count;
                             Global.SendLuaMsg("TaskQdtf", id, c_S_Use_TaoFaLing);
                         }
                     }
@@ -60,12 +60,12 @@ namespace LogicLibrary
                     if (param1 != null && param2 != null)
                     {
                         int hechengId = 0;
-                        int num = 0;
-                        if (Int32.TryParse(param1.ToString(), out hechengId) && Int32.TryParse(param2.ToString(), out num))
+                        int count = 0;
+                        if (Int32.TryParse(param1.ToString(), out hechengId) && Int32.TryParse(param2.ToString(), out count))
                         {
                             TaskQdtf.C_S_HeCheng_TaoFaLing c_S_HeCheng_TaoFaLing = new TaskQdtf.C_S_HeCheng_TaoFaLing();
                             c_S_HeCheng_TaoFaLing.nCompositeId = hechengId;
-                            c_S_HeCheng_TaoFaLing.nNum = num;
+                            c_S_HeCheng_TaoFaLing.nNum = count;
                             Global.SendLuaMsg("TaskQdtf", id, c_S_HeCheng_TaoFaLing);
                         }
                     }
