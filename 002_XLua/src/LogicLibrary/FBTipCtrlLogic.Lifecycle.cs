@@ -484,10 +484,10 @@ namespace LogicLibrary
                                         if (int.TryParse(awardArr[0], out index) && int.TryParse(awardArr[1], out value))
                                         {
                                             var typeId = index;
-                                            var num = value;
+                                            var count = value;
                                             var ai = new CommonAwardInfo();
                                             ai.typeId = typeId;
-                                            ai.num = num;
+                                            ai.num = count;
                                             DataLibrary.InstanceDungeonViewData.InstanceDungeonAward.Add(ai);
                                         }
                                     }
@@ -591,10 +591,10 @@ namespace LogicLibrary
                                                         int.TryParse(awardArr[1], out value))
                                                     {
                                                         var typeId = index;
-                                                        var num = value;
+                                                        var count = value;
                                                         var ai = new CommonAwardInfo();
                                                         ai.typeId = typeId;
-                                                        ai.num = num;
+                                                        ai.num = count;
                                                         DataLibrary.InstanceDungeonViewData.InstanceDungeonAward
                                                             .Add(ai);
                                                     }
