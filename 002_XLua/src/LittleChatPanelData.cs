@@ -365,9 +365,9 @@ public class LittleChatPanelData : MonoBehaviour
         // A medicine ID of 0 or less means no quick-use item is set, and the click does nothing.
         if (curMedicineTypeId > 0)
         {
-            int num = InterItemDef.GetItemNumInBag(curMedicineTypeId);
+            int medicineNum = InterItemDef.GetItemNumInBag(curMedicineTypeId);
 
-            if (num > 0)
+            if (medicineNum > 0)
             {
                 List<InterItem> itList = InterItemDef.GetItListInBag(curMedicineTypeId);
 
@@ -530,15 +530,15 @@ public class LittleChatPanelData : MonoBehaviour
             param.texture = medicineIcon_tex;
             UITextureManager.Instance.LoadTexture(param, true);
 
-            int num = InterItemDef.GetItemNumInBag(curMedicineTypeId);
+            int medicineNum = InterItemDef.GetItemNumInBag(curMedicineTypeId);
 
             // The count is capped at 9999 for display, so 12000 shows as "9999".
-            if (num > 9999)
+            if (medicineNum > 9999)
             {
-                num = 9999;
+                medicineNum = 9999;
             }
 
-            medicineNum_lbl.text = num.ToString();
+            medicineNum_lbl.text = medicineNum.ToString();
         }
     }
 
