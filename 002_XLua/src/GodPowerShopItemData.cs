@@ -58,22 +58,22 @@ public class GodPowerShopItemData : MonoBehaviour
         buySellItemData.typeID = this.shopItemDB._itemId;
         // -1 means no server cap; it is kept only when the server reports a positive total buy
         // count.
-        int num = -1;
+        int limit = -1;
         if (this.serverNode != null && this.serverNode.nTotalBuyCount > 0)
         {
-            num = this.serverNode.nRemainBuyCount;
+            limit = this.serverNode.nRemainBuyCount;
         }
         int itemNumInBag = InterItemDef.GetItemNumInBag(this.shopItemDB._consumeItemId);
         // Whole purchases the bag can pay for, e.g. 25 held at a cost of 10 gives 2. A zero
         // _consumeNum would throw here.
-        int num2 = itemNumInBag / this.shopItemDB._consumeNum;
+        int affordNum = itemNumInBag / this.shopItemDB._consumeNum;
         // The smaller of the remaining server count and the affordable count wins, e.g. remaining
         // 5 with 2 affordable sends 2.
-        if (num < 0 || num > num2)
+        if (limit < 0 || limit > affordNum)
         {
-            num = num2;
+            limit = affordNum;
         }
-        buySellItemData.limitNum = num;
+        buySellItemData.limitNum = limit;
         buySellItemData.price = this.shopItemDB._consumeNum;
         buySellItemData.consumeItemId = this.shopItemDB._consumeItemId;
         // Limit type 1 sends -1 as buyTimes; every other type sends the configured _limitNum.
