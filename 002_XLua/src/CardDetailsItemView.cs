@@ -40,9 +40,9 @@ public class CardDetailsItemView : NGUIScrollItemBase
 	private void SetUI()
 	{
 		var attrStr = "";
-		var str = "";
-		var str2 = "";
-		var str3 = "";
+		var attrName = "";
+		var valueText = "";
+		var percentText = "";
 		// The table uses the literal string "null" for no value. Each entry is "id;value", and
 		// entries are separated by '|'.
 		if (!DB._attr.Equals("null"))
@@ -54,9 +54,9 @@ public class CardDetailsItemView : NGUIScrollItemBase
 				var attrParam = attr.Split(';');
 				if (attrParam.Length > 1)
 				{
-					str = Global.GetDBAttriTypeName(int.Parse(attrParam[0]));
-					str2 = Global.GetAttributeNum(int.Parse(attrParam[0]), int.Parse(attrParam[1]));
-					attrStr += str + "+" + str2 + "    ";
+					attrName = Global.GetDBAttriTypeName(int.Parse(attrParam[0]));
+					valueText = Global.GetAttributeNum(int.Parse(attrParam[0]), int.Parse(attrParam[1]));
+					attrStr += attrName + "+" + valueText + "    ";
 				}
 			}
 		}
@@ -65,9 +65,9 @@ public class CardDetailsItemView : NGUIScrollItemBase
 			var attris2 = DB._level_attr_scale.Split('|');
 			// Only the first percentage entry is shown; the value is divided by 100 as an integer.
 			var attrParam2 = attris2[0].Split(';');
-			str = Global.GetCardTypeName(int.Parse(attrParam2[0]));
-			str3 = (int.Parse(attrParam2[1]) / 100).ToString();
-			attrStr += str + "+" + str3 + "%";					
+			attrName = Global.GetCardTypeName(int.Parse(attrParam2[0]));
+			percentText = (int.Parse(attrParam2[1]) / 100).ToString();
+			attrStr += attrName + "+" + percentText + "%";					
 		}
 		attri_lbl.text = attrStr;
 
