@@ -32,8 +32,8 @@ public class SkillEffect3DOwnerAngle : SkillEffect3D
 			base.transform.localPosition = localPosition;
 			// The y is read from the animator's local angles, not the root, so baseAngle is added
 			// to the model's facing; with facing 90 and baseAngle 30 the yaw is 120.
-			float num = ((player3D.mPlayer3DRenderComponent != null && player3D.mPlayer3DRenderComponent.playerAnimator != null) ? player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y : player3D.transform.localEulerAngles.y) + baseAngle;
-			Vector3 vector = new Vector3(0f, num, 0f);
+			float yaw = ((player3D.mPlayer3DRenderComponent != null && player3D.mPlayer3DRenderComponent.playerAnimator != null) ? player3D.mPlayer3DRenderComponent.playerAnimator.transform.localEulerAngles.y : player3D.transform.localEulerAngles.y) + baseAngle;
+			Vector3 vector = new Vector3(0f, yaw, 0f);
 			if (flag)
 			{
 				vector = Vector3.zero;
@@ -46,10 +46,10 @@ public class SkillEffect3DOwnerAngle : SkillEffect3D
 		}
 		// The skill id is parsed from the object name, so "skill3d1203(Clone)" gives 1203; a name
 		// that does not parse gives 0 and the play time stays as set.
-		int num2 = StringExpand.AFToInt(base.name.Replace("skill3d", "").Replace("(Clone)", ""), 0);
-		if (num2 > 0)
+		int skillId = StringExpand.AFToInt(base.name.Replace("skill3d", "").Replace("(Clone)", ""), 0);
+		if (skillId > 0)
 		{
-			skilldefDB defByIDAndLevel = SkillUtil.GetDefByIDAndLevel(num2, -1);
+			skilldefDB defByIDAndLevel = SkillUtil.GetDefByIDAndLevel(skillId, -1);
 			if (defByIDAndLevel != null && defByIDAndLevel._t_effect_time > 0)
 			{
 				// _t_effect_time is in milliseconds; 1500 gives playTime 1.5.
