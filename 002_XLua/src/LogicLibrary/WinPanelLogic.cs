@@ -58,7 +58,7 @@ namespace LogicLibrary
         /// <param name="param2"></param>
         public void SendMsg(int msgId, object param1 = null, object param2 = null)
         {
-            int num;
+            int clickType;
             int selectBuy;
             int ClickResult;
             switch (msgId)
@@ -73,14 +73,14 @@ namespace LogicLibrary
                     // curClickType keeps its previous value.
                     if (param1 != null && param2 != null)
                     {
-                        if (int.TryParse(param1.ToString(), out num) && int.TryParse(param2.ToString(), out selectBuy))
+                        if (int.TryParse(param1.ToString(), out clickType) && int.TryParse(param2.ToString(), out selectBuy))
                         {
                             // Records the click type before sending, so it holds the last request
                             // made, not a confirmed result.
-                            curClickType = num;
-                            MyDebugLog("请求升级/突破===" + num + "===" + selectBuy);
+                            curClickType = clickType;
+                            MyDebugLog("请求升级/突破===" + clickType + "===" + selectBuy);
                             var creatMsg = new C_S_ClickButton();
-                            creatMsg.nClickType = num;
+                            creatMsg.nClickType = clickType;
                             // The second parameter is parsed as int and passed as bSelectBuy
                             // unchanged.
                             creatMsg.bSelectBuy = selectBuy;
