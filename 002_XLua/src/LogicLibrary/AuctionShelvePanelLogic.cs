@@ -942,17 +942,17 @@ namespace LogicLibrary
         private void NumkeyboardCompleteEnter(object param)
         {
             if (mData == null) { return; }
-            var num = (int)param;
+            var inputNum = (int)param;
             // mSetNumkeyState decides which label receives the entered number: 1 is the count, and
             // 2 or 3 is the price.
             switch (mSetNumkeyState)
             {
                 case 1:
-                    mData.mItemNumLab.text = num.ToString();
+                    mData.mItemNumLab.text = inputNum.ToString();
                     break;
                 case 2:
                 case 3:
-                    mData.mMaxPriceLab.text = num.ToString();
+                    mData.mMaxPriceLab.text = inputNum.ToString();
                     break;
             }
         }
