@@ -54,11 +54,11 @@ public class GuardianItemView : MonoBehaviour
         {
             this.serverOrFaction_lbl.text = StringHelper.GetShortName(dic["guild"].ToString());
         }
-        int num = Convert.ToInt32(dic["gender"]);
-        int num2 = Convert.ToInt32(dic["job"]);
-        this.roleIcon_spr.spriteName = Global.GetPlayerHeadIconName(0, num, num2, false);
-        int num3 = Convert.ToInt32(dic["country"]);
-        this.countrySpr_spr.spriteName = Global.GetNationSprName((UtilCountryType) num3);
+        int gender = Convert.ToInt32(dic["gender"]);
+        int job = Convert.ToInt32(dic["job"]);
+        this.roleIcon_spr.spriteName = Global.GetPlayerHeadIconName(0, gender, job, false);
+        int country = Convert.ToInt32(dic["country"]);
+        this.countrySpr_spr.spriteName = Global.GetNationSprName((UtilCountryType) country);
     }
 
     private void SetRnakIcon(int rank)
