@@ -110,16 +110,16 @@ public class GameActivityBtnView : MonoBehaviour
             return;
         }
         // param must be a boxed int event id.
-        int num = (int)param;
-        if (num != this.iconPic.nID)
+        int eventId = (int)param;
+        if (eventId != this.iconPic.nID)
         {
             return;
         }
-        bool flag = RedPointTipsData.HasRedPoint(this.iconPic.nID);
+        bool hasRedPoint = RedPointTipsData.HasRedPoint(this.iconPic.nID);
         // SetActive runs only on change.
-        if (this.redPoint_go.activeSelf != flag)
+        if (this.redPoint_go.activeSelf != hasRedPoint)
         {
-            this.redPoint_go.SetActive(flag);
+            this.redPoint_go.SetActive(hasRedPoint);
         }
     }
 
@@ -127,8 +127,8 @@ public class GameActivityBtnView : MonoBehaviour
     {
         // Unboxes windowid and talkid as ints; a missing key or other type throws.
         Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
-        int num = (int)dictionary["windowid"];
-        int num2 = (int)dictionary["talkid"];
+        int windowId = (int)dictionary["windowid"];
+        int talkId = (int)dictionary["talkid"];
         Stream stream = (Stream)dictionary["msg"];
         if (stream == null)
         {
@@ -136,7 +136,7 @@ public class GameActivityBtnView : MonoBehaviour
         }
         // Window 61 talk 148 is the free-award success; only the button whose id matches
         // refreshes.
-        if (num == 61 && num2 == 148)
+        if (windowId == 61 && talkId == 148)
         {
             GameActivity2.S_C_GetActivityFreeAwardsSucc s_C_GetActivityFreeAwardsSucc = Global.ProtoDeserialize<GameActivity2.S_C_GetActivityFreeAwardsSucc>(stream);
             this.OnUpdateRedPoint(s_C_GetActivityFreeAwardsSucc.nIconId);
