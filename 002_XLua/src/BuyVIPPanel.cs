@@ -46,8 +46,8 @@ public class BuyVIPPanel : MonoBehaviour
 		Global.OpenCloseSound();
 		// Needs at least 680 diamonds. Otherwise it shows the shortfall prompt and repoints the
 		// button to BuyYuanbao.
-		bool flag3 = Global.mInterClient.mMainCharacter.mDiamond >= 680;
-		if (flag3)
+		bool enoughDiamond = Global.mInterClient.mMainCharacter.mDiamond >= 680;
+		if (enoughDiamond)
 		{
 			SystemOpenUtil.OpenPanel(0x454, null, false, null, 0);
 			UnityEngine.Object.Destroy(this.gameObject);
