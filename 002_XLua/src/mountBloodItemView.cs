@@ -109,7 +109,7 @@ public class mountBloodItemView : MonoBehaviour {
         upIdex = -1;
         isUpRp = false;
         int quality = 0;
-        int num = 0;
+        int maxHaveNum = 0;
 
         // _upConsume is split on '|' into entries and each entry on ';', with the item id first.
         string[] items1 = DB._upConsume.Split('|');
@@ -141,13 +141,13 @@ public class mountBloodItemView : MonoBehaviour {
                     {
                         upIdex = i;
                         quality = idb._quality;
-                        num = haveNum;
+                        maxHaveNum = haveNum;
                     }
-                    else if(num < haveNum)
+                    else if(maxHaveNum < haveNum)
                     {
                         upIdex = i;
                         quality = idb._quality;
-                        num = haveNum;
+                        maxHaveNum = haveNum;
                     }
                 }
 
