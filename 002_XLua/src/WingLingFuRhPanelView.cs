@@ -212,7 +212,7 @@ public class WingLingFuRhPanelView : CustomBehavior
         // Rebuilds the left column from scratch. Runs once from Init, so any lock the player set
         // earlier is dropped: both lock flags are forced off below.
         var fuId = this.selectInterItem.mTypeID;
-        var num = InterMsg.InterItemDef.GetItemNum(fuId);
+        var ownedNum = InterMsg.InterItemDef.GetItemNum(fuId);
         var param = new UtilItemParam();
         param.mParent = this.item1_tf;
         param.mTypeID = fuId;
@@ -356,7 +356,7 @@ public class WingLingFuRhPanelView : CustomBehavior
     private void RefreshLeftPanelInfo()
     {
         var fuId = this.selectInterItem.mTypeID;
-        var num = InterMsg.InterItemDef.GetItemNum(fuId);
+        var ownedNum = InterMsg.InterItemDef.GetItemNum(fuId);
         var param = new UtilItemParam
         {
             mParent = this.item1_tf,
@@ -727,7 +727,7 @@ public class WingLingFuRhPanelView : CustomBehavior
             // price, is left as it was.
             if (int.TryParse(costInfo4LArray[0], out var lItemId) && int.TryParse(costInfo4LArray[1], out var lItemNum))
             {
-                var num = InterMsg.InterItemDef.GetItemNum(lItemId);
+                var ownedNum = InterMsg.InterItemDef.GetItemNum(lItemId);
                 var param = new UtilItemParam();
                 param.mParent = this.lItem_tf;//item挂那个父物体，而且父物体下不需要有其他物体
                 param.mTypeID = lItemId;
@@ -790,7 +790,7 @@ public class WingLingFuRhPanelView : CustomBehavior
             var costInfo4RArray = costInfo4Array[1].Split(';');
             if (int.TryParse(costInfo4RArray[0], out var rItemId) && int.TryParse(costInfo4RArray[1], out var rItemNum))
             {
-                var num = InterMsg.InterItemDef.GetItemNum(rItemId);
+                var ownedNum = InterMsg.InterItemDef.GetItemNum(rItemId);
                 var param = new UtilItemParam();
                 param.mParent = this.rItem_tf;//item挂那个父物体，而且父物体下不需要有其他物体
                 param.mTypeID = rItemId;
