@@ -463,14 +463,14 @@ public class MarryCouplePanelDataView : CustomBehavior
 			{
 				loveDates.gameObject.SetActive(true);
 				DateTime dateTimeFrom1970Ticks = TimeFormatHelper.GetDateTimeFrom1970Ticks(nMarryDay);
-				string text = dateTimeFrom1970Ticks.ToString("yyyy-MM-dd");
+				string marryDate = dateTimeFrom1970Ticks.ToString("yyyy-MM-dd");
 				// Days are whole days from the wedding time to the local clock, truncated. For
 				// example, 2 days and 23 hours shows 2.
 				TimeSpan timeSpan = DateTime.Now - dateTimeFrom1970Ticks;
 				int days = timeSpan.Days;
-				string text2 = days.ToString();
-				loveDates.text = Global.GetTip("M_C_P_D_11515", text2);
-				time_lbl.text = text;
+				string daysText = days.ToString();
+				loveDates.text = Global.GetTip("M_C_P_D_11515", daysText);
+				time_lbl.text = marryDate;
 			}
 			// The love value is stored before InitLoveFunction, because the reward rows read
 			// loveNum.
@@ -744,8 +744,8 @@ public class MarryCouplePanelDataView : CustomBehavior
 			object value;
 			// A partner who is not in the friend list gets title 0. A friend entry must hold an
 			// int "title".
-			int value2 = (!Global.mInterClient.mMainCharacter.mFriends.TryGetValue(coupleInterGhost.roleID, out value)) ? 0 : ((int)(value as Dictionary<object, object>)["title"]);
-			dictionary["title"] = value2;
+			int title = (!Global.mInterClient.mMainCharacter.mFriends.TryGetValue(coupleInterGhost.roleID, out value)) ? 0 : ((int)(value as Dictionary<object, object>)["title"]);
+			dictionary["title"] = title;
 			dictionary["level"] = coupleInterGhost.mLevel;
 			dictionary["name"] = coupleInterGhost.mName;
 			dictionary["ullRoleID"] = coupleInterGhost.roleID;
