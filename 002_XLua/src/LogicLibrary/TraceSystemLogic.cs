@@ -182,17 +182,17 @@ namespace LogicLibrary
 
             // When the cost item has no definition, both num and need stay unchanged at 0, so the
             // material check passes and a missing item counts as no cost.
-            var num = 0;
+            var haveNum = 0;
             var need = 0;
             if (InterClient.mItemDesp2.TryGetValue(upgradeCost._key, out var info2))
             {
                 need = upgradeCost._value;
-                num = InterItemDef.GetItemNumInBag(upgradeCost._key);
+                haveNum = InterItemDef.GetItemNumInBag(upgradeCost._key);
             }
 
             // Both the grade requirement and the material count must hold. Any missing config
             // leaves levelCondition at 0, which passes once the material check passes.
-            return traceLv >= levelCondition && num >= need;
+            return traceLv >= levelCondition && haveNum >= need;
         }
 
         /// <summary>
