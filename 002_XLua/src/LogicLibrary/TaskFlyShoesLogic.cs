@@ -46,7 +46,7 @@ namespace LogicLibrary
 
         private void ProcessUseFlyingShoesSuccsess(object param)
         {
-            string text2;
+            string taskLink;
             S_C_UseSuccess success = param as S_C_UseSuccess;
             if (success != null)
             {
@@ -64,13 +64,13 @@ namespace LogicLibrary
                     if (Global.mInterClient.mMainCharacter.mTasks.TryGetValue(success.nTaskId, out target) && (target is InterMsg.InterTask))
                     {
                         InterMsg.InterTask task = target as InterMsg.InterTask;
-                        string text = JsonDB.Get_taskRunBusinessDB(this.GetTaskRunBusinessDBKey(task.mTaskID, task.mState))._t_shortdesp;
-                        if (!string.IsNullOrEmpty(text))
+                        string shortDesp = JsonDB.Get_taskRunBusinessDB(this.GetTaskRunBusinessDBKey(task.mTaskID, task.mState))._t_shortdesp;
+                        if (!string.IsNullOrEmpty(shortDesp))
                         {
-                            text2 = XmlDataParse.mInstance.LuaHtmlPaser(text, task.mTaskID, task.mParam_1, task.mParam_2, task.mParam_3, task.mParam_4, Global.mInterClient.mMainCharacter.mName);
-                            if (!string.IsNullOrEmpty(text2))
+                            taskLink = XmlDataParse.mInstance.LuaHtmlPaser(shortDesp, task.mTaskID, task.mParam_1, task.mParam_2, task.mParam_3, task.mParam_4, Global.mInterClient.mMainCharacter.mName);
+                            if (!string.IsNullOrEmpty(taskLink))
                             {
-                                XmlDataParse.mInstance.StartToGetTask(text2, task.mTaskID);
+                                XmlDataParse.mInstance.StartToGetTask(taskLink, task.mTaskID);
                             }
                         }
                     }
@@ -172,7 +172,7 @@ namespace LogicLibrary
         /// </summary>
         public bool IsTheMapIDCanUse(string mapID)
         {
-            bool flag = false;
+            bool result = false;
             if (!string.IsNullOrEmpty(mapID))
             {
                 if (this.flyingShoesDB == null)
@@ -186,13 +186,13 @@ namespace LogicLibrary
                     {
                         if (mapID.Equals(strArray[i]))
                         {
-                            flag = true;
+                            result = true;
                             break;
                         }
                     }
                 }
             }
-            return flag;
+            return result;
         }
 
         /// <summary>
@@ -201,17 +201,17 @@ namespace LogicLibrary
         /// </summary>
         public bool IsCanFreeUseFlyShoes()
         {
-            bool flag = false;
+            bool result = false;
             if (this.flyingShoesDB == null)
             {
                 this.flyingShoesDB = JsonDB.Get_FlyingShoesDB(1);
             }
-            return flag;
+            return result;
         }
 
         public bool IsOpenFlyShoes()
         {
-            bool flag = false;
+            bool result = false;
             if (this.flyingShoesDB == null)
             {
                 this.flyingShoesDB = JsonDB.Get_FlyingShoesDB(1);
@@ -220,9 +220,9 @@ namespace LogicLibrary
             // closed.
             if ((this.flyingShoesDB != null) && (Global.mInterClient.mMainCharacter.mLevel >= this.flyingShoesDB._openLevel))
             {
-                flag = true;
+                result = true;
             }
-            return flag;
+            return result;
         }
     }
 }
