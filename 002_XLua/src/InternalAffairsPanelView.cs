@@ -200,8 +200,8 @@ public class InternalAffairsPanelView : CustomBehavior
         if (needGuildFund > 0)
         {
             bar1_lbl.text = mGuildMoney + "/" + needGuildFund;
-            float num = mGuildMoney / (float)needGuildFund;
-            bar1_spr.fillAmount = num;
+            float fill = mGuildMoney / (float)needGuildFund;
+            bar1_spr.fillAmount = fill;
         }
     }
 
@@ -544,8 +544,8 @@ public class InternalAffairsPanelView : CustomBehavior
         if (needGuildFund > 0)
         {
             bar1_lbl.text = mGuildMoney + "/" + needGuildFund;
-            float num = mGuildMoney / (float)needGuildFund;
-            bar1_spr.fillAmount = num;
+            float fill = mGuildMoney / (float)needGuildFund;
+            bar1_spr.fillAmount = fill;
         }
     }
 
