@@ -132,7 +132,7 @@ public class FuBenFailData : CustomBehavior
 		Dictionary<string, object> dictionary = (Dictionary<string, object>)param;
 		MsgDispatch.SendMsg("hook", false);
 		// "time" is required; a missing key throws before any buttons or stars are set.
-		int num = (int)dictionary["time"];
+		int seconds = (int)dictionary["time"];
 		if (dictionary.ContainsKey("nCopyTypeID"))
 		{
 			typeId = (int)dictionary["nCopyTypeID"];
@@ -144,13 +144,13 @@ public class FuBenFailData : CustomBehavior
 		if (dictionary.ContainsKey("star"))
 		{
 			star_go.AFShow();
-			int num2 = (int)dictionary["star"];
+			int stars = (int)dictionary["star"];
 			for (int i = 0; i < mStars.Length; i++)
 			{
 				mStars[i].gameObject.AFShow();
 				// Stars below the earned count get the lit sprite, the rest the dark one; for
 				// example 2 earned of 3 lights stars 0 and 1.
-				if (i < num2)
+				if (i < stars)
 				{
 					mStars[i].spriteName = "img_scxx1";
 				}
@@ -165,7 +165,7 @@ public class FuBenFailData : CustomBehavior
 			star_go.AFHide();
 		}
 		SetButtons();
-		StartCoroutine(MoveTimeDown(num));
+		StartCoroutine(MoveTimeDown(seconds));
 	}
 
 	private void SetButtons()
