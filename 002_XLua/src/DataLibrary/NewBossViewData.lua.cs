@@ -367,18 +367,18 @@ namespace DataLibrary
                                 // to show: a _time of 60 or less uses the first ';'-separated
                                 // entry, anything larger uses the second. A missing or non-numeric
                                 // entry reads as 0 through AFToInt's default.
-                                int num = (cdb._time <= 60) ? strArray[0].AFToInt(0) : strArray[1].AFToInt(0);
+                                int refreshTime = (cdb._time <= 60) ? strArray[0].AFToInt(0) : strArray[1].AFToInt(0);
                                 // Values of 60 or more are shown in whole minutes using integer
                                 // division, so 150 becomes "2" plus the minute suffix and the
                                 // leftover 30 is dropped. Values below 60 are shown as they are
                                 // with the other suffix.
-                                string str = (num >= 60) ? (((int) (num / 60)).ToString() + Global.GetTip("N_B_L_10941")) : (num.ToString() + Global.GetTip("P_S_10285"));
+                                string timeText = (refreshTime >= 60) ? (((int) (refreshTime / 60)).ToString() + Global.GetTip("N_B_L_10941")) : (refreshTime.ToString() + Global.GetTip("P_S_10285"));
                                 // A level with a positive reborn level is formatted by the shared
                                 // total-level helper. Otherwise the raw level is followed by the
                                 // plain level suffix.
-                                string str2 = (Global.GetRebornLevel(gdb._lvl) <= 0) ? (gdb._lvl + Global.GetTip("G_10437")) : Global.GetTotalLevelString(gdb._lvl, true, false, false);
+                                string levelText = (Global.GetRebornLevel(gdb._lvl) <= 0) ? (gdb._lvl + Global.GetTip("G_10437")) : Global.GetTotalLevelString(gdb._lvl, true, false, false);
                                 TipParam tParam = new TipParam();
-                                tParam.Text = Global.GetTip("TIP_BOSSATTENTIONSUCCESSS_TEXT", new object[] { str2, gdb._name, str });
+                                tParam.Text = Global.GetTip("TIP_BOSSATTENTIONSUCCESSS_TEXT", new object[] { levelText, gdb._name, timeText });
                                 tParam.TextFontSize = 0x16;
                                 tParam.MButtonFont = Global.GetTip("N_B_L_10942");
                                 tParam.GouFont = Global.GetTip("TIP_COMMON_NOT_LOGIN_SHOW");
