@@ -22,11 +22,10 @@ public class ButtonStatus : MonoBehaviour
 	/// </summary>
 	private void OnPress(bool IsDown)
 	{
-		bool flag3 = this.ChangeTarget == null;
-		if (!flag3)
+		bool noTarget = this.ChangeTarget == null;
+		if (!noTarget)
 		{
-			bool flag4 = IsDown;
-			if (flag4)
+			if (IsDown)
 			{
 				this.ChangeTarget.spriteName = this.DownName;
 			}
