@@ -27,8 +27,8 @@ public class BangPaiActivityPanelView : MonoBehaviour
     private void RefreshListItemShow(object param = null)
     {
         GuildActivity.S_C_PanelInfo s_C_PanelInfo = null;
-        bool flag = param != null;
-        if (flag)
+        bool hasParam = param != null;
+        if (hasParam)
         {
             try
             {
@@ -51,8 +51,8 @@ public class BangPaiActivityPanelView : MonoBehaviour
         for (int j = 0; j < list2.Count; j++)
         {
             GameObject gameObject2;
-            bool flag2 = j < list.Count;
-            if (flag2)
+            bool hasPooled = j < list.Count;
+            if (hasPooled)
             {
                 gameObject2 = list[j];
                 GameObjectExpand.AFShow(gameObject2);
@@ -68,8 +68,8 @@ public class BangPaiActivityPanelView : MonoBehaviour
             }
             // Only the activity with _id 1 receives the server status; every other row is given
             // null, and a null or non-matching param leaves that first row with null too.
-            bool flag3 = list2[j]._id == 1;
-            if (flag3)
+            bool isFirstActivity = list2[j]._id == 1;
+            if (isFirstActivity)
             {
                 gameObject2.transform.GetComponent<BpActivetyItemView>().InitInfoShow(listItem_sv, list2[j], s_C_PanelInfo);
             }
@@ -118,8 +118,8 @@ public class BangPaiActivityPanelView : MonoBehaviour
 
     private global::LogicLibrary.BangPaiActivityPanelLogic GetPanelLogic()
     {
-        bool flag = this.panelLogic == null;
-        if (flag)
+        bool notCached = this.panelLogic == null;
+        if (notCached)
         {
             this.panelLogic = ModelManager.Instance.Get<global::LogicLibrary.BangPaiActivityPanelLogic>();
         }
@@ -146,8 +146,8 @@ public class BangPaiActivityPanelView : MonoBehaviour
     {
         // Each click moves the scroll bar by a tenth. The check skips the step when less than a
         // tenth remains, so a value of 0.05 stays where it is.
-        bool flag = scrollBar.value >= 0.1f;
-        if (flag)
+        bool canScroll = scrollBar.value >= 0.1f;
+        if (canScroll)
         {
             scrollBar.value -= 0.1f;
         }
@@ -157,8 +157,8 @@ public class BangPaiActivityPanelView : MonoBehaviour
     {
         // At or below 0.9 the step is taken, so a value of 0.9 moves to 1.0 and anything above 0.9
         // stays.
-        bool flag = scrollBar.value <= 0.9f;
-        if (flag)
+        bool canScroll = scrollBar.value <= 0.9f;
+        if (canScroll)
         {
             scrollBar.value += 0.1f;
         }
