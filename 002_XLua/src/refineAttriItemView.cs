@@ -12,22 +12,22 @@ public class refineAttriItemView : MonoBehaviour
 	/// </summary>
 	public void SetInfo(int type, int value, int suitNum = 0)
 	{
-		string text = Global.GetDBAttriTypeName(type, false);
+		string attrText = Global.GetDBAttriTypeName(type, false);
 		string attributeNum = Global.GetAttributeNum(type, value, false, 2);
-		string text2 = string.Empty;
+		string suitTip = string.Empty;
 		if (suitNum > 0)
 		{
-			text2 = Global.GetTip("G_N_T", new object[]
+			suitTip = Global.GetTip("G_N_T", new object[]
 			{
 				suitNum
 			});
 		}
-		text = StringHelper.BuildString(new object[]
+		attrText = StringHelper.BuildString(new object[]
 		{
-			text2,
-			text
+			suitTip,
+			attrText
 		});
-		this.num_lbl.text = text;
+		this.num_lbl.text = attrText;
 		this.value_lbl.text = attributeNum;
 	}
 
