@@ -77,24 +77,24 @@ public class hiddenWeaponRefineItemView : MonoBehaviour
 		});
 		int nSuitLv = this.Info.nSuitLv;
 		int nLevel = this.Info.nLevel;
-		string text = string.Empty;
+		string levelText = string.Empty;
 		// The suit level text shows only above zero; otherwise the label is cleared so a reused
 		// entry drops stale text.
 		if (nSuitLv > 0)
 		{
-			text = StringHelper.BuildString(new object[]
+			levelText = StringHelper.BuildString(new object[]
 			{
 				Global.GetTip("P&H_W_P&13", new object[0]),
 				"+",
 				nSuitLv
 			});
 		}
-		this.lv_lbl.text = text;
+		this.lv_lbl.text = levelText;
 		this.quaBg_spr.spriteName = EquipUtil.GetQualityBgSprName(this.Info.nQuality);
 		this.tag_spr.spriteName = ModelManager.Instance.Get<HiddenWeaponSystemViewData>().GetSuitType(this.Info.nSuitType);
-		string text2 = string.Empty;
-		text2 = "+" + nLevel;
-		this.num_lbl.text = text2;
+		string numText = string.Empty;
+		numText = "+" + nLevel;
+		this.num_lbl.text = numText;
 		// SetLock hides the tag, so it is shown again here for entries that switch from locked to
 		// unlocked.
 		GameObjectExpand.AFShow(this.tag_spr.gameObject);
