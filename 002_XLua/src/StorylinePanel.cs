@@ -611,13 +611,13 @@ public class StorylinePanel : CustomBehavior
 
     void RefreshTickets()
     {
-        var num = 0;
+        var ticketNum = 0;
         if (Global.mInterClient.BagItemNumDic.ContainsKey(1017))
         {
-            num = Global.mInterClient.BagItemNumDic[1017];
+            ticketNum = Global.mInterClient.BagItemNumDic[1017];
         }
 
-        challengeTickets.text = num.ToString();
+        challengeTickets.text = ticketNum.ToString();
     }
 
     public void OnClickClose()
