@@ -250,12 +250,12 @@ public class ShenBingPracticeSpiritPanelView : MonoBehaviour
                 else
                 {
                     var lab2 = attrDataItem[i].transform.GetComponentInChildren<UILabel>();
-                    int num = 0;    //加成属性
+                    int addValue = 0;    //加成属性
                     if (lab2 != null && guaItemDB != null)
                     {
-                        if (Int32.TryParse(guaItemDB._attributes, out num))
+                        if (Int32.TryParse(guaItemDB._attributes, out addValue))
                         {
-                            lab2.text = Global.GetTip("WingLianLing_Tip_14", GetPanelLogic.AttrValueGetPercent(num));
+                            lab2.text = Global.GetTip("WingLianLing_Tip_14", GetPanelLogic.AttrValueGetPercent(addValue));
                         }
                     }
 
@@ -475,14 +475,14 @@ public class ShenBingPracticeSpiritPanelView : MonoBehaviour
 
         //--------三、升级按钮的状态--------
         //1.八卦阵升级按钮（没有红点就什么都不显示）
-        bool flag = GetPanelLogic.GuaIsAllGetToOpenCondition();  //八个方位是否已经放满了物品
+        bool allPlaced = GetPanelLogic.GuaIsAllGetToOpenCondition();  //八个方位是否已经放满了物品
         // The upgrade-active state and the level label both depend on every slot meeting its open
         // condition; otherwise the label shows level 0.
-        active_go.SetActive(flag);
-        SettingGuaActiveIconState(!flag);
+        active_go.SetActive(allPlaced);
+        SettingGuaActiveIconState(!allPlaced);
 
 
-        if (flag)
+        if (allPlaced)
         {
             lv_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_3", GetPanelLogic.GetGuaLevel());
             //有加成百分比
@@ -494,7 +494,7 @@ public class ShenBingPracticeSpiritPanelView : MonoBehaviour
 
 
         //2.八卦阵特效
-        if (flag)
+        if (allPlaced)
         {
             LoadEffect("lianling_bagua_effect1", middleEffect_tf, 0, true);
         }
