@@ -60,7 +60,7 @@ public class RaiseDragonCapeTrainAttrItemView : MonoBehaviour
 		posId = pos_id;
 		this.level = level;
 		RaiseDragonsCultureDB raiseDragonsCultureDB = JsonDB.Get_RaiseDragonsCultureDB(InterMsg.InterItemDef.GetRaiseDragonCulturelDBId(pos_id, level));
-		bool flag = false;
+		bool canUp = false;
 		if (raiseDragonsCultureDB != null)
 		{
 			// _attr_1 is read as "attributeId;value"; with fewer than two parts, the label, level
@@ -68,9 +68,9 @@ public class RaiseDragonCapeTrainAttrItemView : MonoBehaviour
 			string[] array = raiseDragonsCultureDB._attr_1.Split(';');
 			if (array.Length > 1)
 			{
-				int num = StringExpand.AFToInt(array[0], 0);
-				int num2 = StringExpand.AFToInt(array[1], 0);
-				attr_lbl.text = Global.GetAttributeName(num) + ": " + Global.GetAttributeNum(num, num2);
+				int attrId = StringExpand.AFToInt(array[0], 0);
+				int attrValue = StringExpand.AFToInt(array[1], 0);
+				attr_lbl.text = Global.GetAttributeName(attrId) + ": " + Global.GetAttributeNum(attrId, attrValue);
 				level_lbl.text = level + "/" + max_lv;
 				// A max_lv of 0 gives a fill of NaN or infinity; a level of 3 with max_lv 10 gives
 				// a fill of 0.3.
@@ -86,10 +86,10 @@ public class RaiseDragonCapeTrainAttrItemView : MonoBehaviour
 				DBVector2 dBVector = raiseDragonsCultureDB._consume[0];
 				consumeId = dBVector._key;
 				needNum = dBVector._value;
-				flag = InterMsg.InterItemDef.GetItemNumInBag(consumeId) >= needNum;
+				canUp = InterMsg.InterItemDef.GetItemNumInBag(consumeId) >= needNum;
 			}
 		}
-		redPoint_go.SetActive(flag && level < max_lv && _show);
+		redPoint_go.SetActive(canUp && level < max_lv && _show);
 	}
 
 	public void ItemClick(GameObject go)
