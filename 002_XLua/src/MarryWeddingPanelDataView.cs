@@ -78,9 +78,9 @@ public class MarryWeddingPanelDataView : CustomBehavior
 	{
 		// These casts throw if the message does not carry int windowid and talkid entries.
 		Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
-		int num = (int)dictionary["windowid"];
-		int num2 = (int)dictionary["talkid"];
-		if (num == 102 && num2 == 14)
+		int windowId = (int)dictionary["windowid"];
+		int talkId = (int)dictionary["talkid"];
+		if (windowId == 102 && talkId == 14)
 		{
 			Stream stream = (Stream)dictionary["msg"];
 			if (stream != null)
