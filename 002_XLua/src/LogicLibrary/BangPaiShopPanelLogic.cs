@@ -70,14 +70,14 @@ namespace LogicLibrary
 				case 102:
 				{
 					int itemId = 0;
-					int num = 0;
+					int count = 0;
 					// Both item id and count must parse as integers, otherwise no buy request is
 					// sent.
-					if (param1 != null && int.TryParse(param1.ToString(), out itemId) && param2 != null && int.TryParse(param2.ToString(), out num))
+					if (param1 != null && int.TryParse(param1.ToString(), out itemId) && param2 != null && int.TryParse(param2.ToString(), out count))
 					{
 						var data = new GuildWineShop.C_S_Buy();
 						data.nItemID = itemId;
-						data.nNum = num;
+						data.nNum = count;
 						Global.SendLuaMsg(systemName, msgId, data);
 					}
 					break;
