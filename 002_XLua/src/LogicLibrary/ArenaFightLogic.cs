@@ -56,12 +56,12 @@ namespace LogicLibrary
 			try
 			{
 				Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
-				int num = (int)dictionary["windowid"];
-				int num2 = (int)dictionary["talkid"];
+				int windowId = (int)dictionary["windowid"];
+				int talkId = (int)dictionary["talkid"];
 				System.IO.Stream memoryStream = (System.IO.Stream)dictionary["msg"];
 				// Only window 39, talk 8 carries the battle info; other messages on channel 219
 				// are ignored.
-				if (num == 39 && num2 == 8)
+				if (windowId == 39 && talkId == 8)
 				{
 					this.PKType = 1;
 					Msg_S_C_Arena_Answer_Battle_Info arena_Answer_Battle_Info = Global.ProtoDeserialize<Msg_S_C_Arena_Answer_Battle_Info>(memoryStream);
@@ -332,8 +332,8 @@ namespace LogicLibrary
 					this.min = this.lefttime % 3600 / 60;
 					this.hour = this.lefttime / 3600;
 					this.sec = this.lefttime % 60;
-					string text = TimeFormatHelper.TimeToDisplay(this.hour, this.min, this.sec, true, true, true);
-					this.ArenaFightDataMono.fubenTime.text = text;
+					string timeText = TimeFormatHelper.TimeToDisplay(this.hour, this.min, this.sec, true, true, true);
+					this.ArenaFightDataMono.fubenTime.text = timeText;
 					if (this.lefttime == 0)
 					{
 						this.ArenaFightDataMono.mLeaveButton.AFHide();
