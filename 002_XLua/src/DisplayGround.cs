@@ -613,9 +613,9 @@ public class DisplayGround : MonoBehaviour
         initflag = 0;
         if (Global.mInterClient != null && Global.mInterClient.mMap != null)
         {
-            string str1 = Global.mInterClient.mMap.mMapFile;
-            string str2 = Global.mInterClient.mMap.mLastMapFile;
-            LoggerHelper.Debug("<color=blue>CleanMap-------------------->>>>>>>>>>>." + str1 + "  " + str2 + "</color>");
+            string mapFile = Global.mInterClient.mMap.mMapFile;
+            string lastMapFile = Global.mInterClient.mMap.mLastMapFile;
+            LoggerHelper.Debug("<color=blue>CleanMap-------------------->>>>>>>>>>>." + mapFile + "  " + lastMapFile + "</color>");
         }
         base.StopAllCoroutines();
         DisplayMap.mMapName = "";
