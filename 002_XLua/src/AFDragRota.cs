@@ -322,13 +322,13 @@ public class AFDragRota : MonoBehaviour
         {
             RaycastHit hit = AFRay(inputpos);
 
-            GameObject obj1 = hit.collider.gameObject;
+            GameObject hitObject = hit.collider.gameObject;
 
-            BuildPath(obj1.transform);
+            BuildPath(hitObject.transform);
 
             int ngui = LayerMask.NameToLayer("NGUI");
 
-            if (obj1.layer == ngui)
+            if (hitObject.layer == ngui)
             {
                 return true;
             }
