@@ -196,8 +196,8 @@ public class VoiceController : MonoBehaviour
     {
         // Wire format is "soundKey#time#base64path#text#". Receivers split on '#', so the path is
         // Base64-encoded to keep it free of that separator.
-        string str2 = Base64.EncodeBase64(filePath);
-        string json = "soundKey#" + soundTime + "#" + str2 + "#" + text + "#";
+        string encodedPath = Base64.EncodeBase64(filePath);
+        string json = "soundKey#" + soundTime + "#" + encodedPath + "#" + text + "#";
         // Oversized messages are cut to chatMaxLength - 1 characters plus a closing '#', giving
         // exactly chatMaxLength; a cut can fall inside the path or the text.
         if (json.Length > (InterClient.chatMaxLength - 1))
