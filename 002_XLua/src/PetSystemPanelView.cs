@@ -1133,13 +1133,13 @@ public class PetSystemPanelView : CustomBehavior
         foreach (var tempDB in JsonDB.housePet_refineDBDict.Values)
         {
             int id = tempDB._item_id;
-            int num = tempDB._item_num;
+            int count = tempDB._item_num;
             UtilItemParam para = new UtilItemParam();
             para.mParent = washItem_tf;
             para.mLocalScale = Vector3.one;
             para.mLocalPos = Vector3.zero;
             para.mTypeID = id;
-            para.mZipNum = num;
+            para.mZipNum = count;
             para.freshNum = true;
             para.ShowNumInBag = true;
             para.BgClick = ClickItem;
