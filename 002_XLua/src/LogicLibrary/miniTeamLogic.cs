@@ -115,8 +115,8 @@ namespace LogicLibrary
             {
                 Dictionary<object, object> dictionary = (Dictionary<object, object>) param;
                 int key = (int) dictionary["windowid"];
-                int num2 = (int) dictionary["talkid"];
-                if ((key == 0x2e) && (num2 == 1))
+                int talkId = (int) dictionary["talkid"];
+                if ((key == 0x2e) && (talkId == 1))
                 {
                     Stream stream = (Stream) dictionary["msg"];
                     try
@@ -168,9 +168,9 @@ namespace LogicLibrary
         {
             if (this.miniTeam)
             {
-                bool flag = this.inTeam();
-                this.miniTeam.tip_lbl.gameObject.SetActive(!flag);
-                if (flag)
+                bool isInTeam = this.inTeam();
+                this.miniTeam.tip_lbl.gameObject.SetActive(!isInTeam);
+                if (isInTeam)
                 {
                     MiniMemberData ds;
                     int index = 0;
