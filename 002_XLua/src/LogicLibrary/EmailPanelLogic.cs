@@ -387,7 +387,7 @@ namespace LogicLibrary
             for (int i = 0; i < items.Count; i++)
             {
                 int id = items[i]["type_id"];
-                int num = items[i]["num"];
+                int count = items[i]["num"];
 
                 // Ids missing from the item table are skipped, so the number of children can be
                 // smaller than the number of attachments.
@@ -396,7 +396,7 @@ namespace LogicLibrary
                     UtilItemParam temp_param = new UtilItemParam();
                     temp_param.mParent = DataClass.mFuJianParent.transform;
                     temp_param.mTypeID = id;
-                    temp_param.mZipNum = num;
+                    temp_param.mZipNum = count;
                     // Attachments of a mail in state 2 are created already greyed.
                     if(istate == 2)
                         temp_param.IsSetGrey = true;
