@@ -135,12 +135,12 @@ namespace LogicLibrary
                     // then claimed (2).
                     caCheItems.Sort(ComparedChllengItems);
                     int i = 0;
-                    foreach (DengjilibaoItemPrefabData obj1 in caCheItems)
+                    foreach (DengjilibaoItemPrefabData cacheItem in caCheItems)
                     {
 
                         // Sibling order must match the sorted list before Reposition, because the
                         // grid lays children out in hierarchy order.
-                        obj1.transform.SetSiblingIndex(i);
+                        cacheItem.transform.SetSiblingIndex(i);
                         i = i + 1;
                     }
                     DengJiLiBao.grid.Reposition();
