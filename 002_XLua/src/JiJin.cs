@@ -144,10 +144,10 @@ public class JiJin : MonoBehaviour {
 	void BuyDown (object msg ){
 		// The reply text before '?' is a fund id. The first fund with that id switches to bought;
 		// an unknown id changes nothing.
-		string num = ((string)msg).Split(new char[] { '?' })[0];
+		string btnMsg = ((string)msg).Split(new char[] { '?' })[0];
 		for (int i =0;i<BTMsg.Count;i ++)
 		{
-			if (BTMsg[i] == num)
+			if (BTMsg[i] == btnMsg)
 			{
 				GameObjectExpand.AFHide(E[i]);
 				GameObjectExpand.AFShow(D[i]);
