@@ -706,10 +706,10 @@ public class FashionSurfacePanelView : CustomBehavior
                             if (i < attrNexString.Length)
                             {
                                 string[] att2 = attrNexString[i].Split('*');
-                                if (int.TryParse(att2[0], out int type2) &&
-                                             int.TryParse(att2[1], out int value2))
+                                if (int.TryParse(att2[0], out int nextType) &&
+                                             int.TryParse(att2[1], out int nextValue))
                                 {
-                                    DBVector2 b = new DBVector2(type2, value2);
+                                    DBVector2 b = new DBVector2(nextType, nextValue);
                                     item.transform.GetComponent<Fashion_AttrItemView>().InitShowInfo(a, b, "", "", true);
                                 }
                             }
