@@ -252,7 +252,7 @@ public class EmailPanelNewView : MonoBehaviour
 		for (int i = 0; i < items.Count; i++)
 		{
 			int typeId = items[i]["type_id"];
-			int num = items[i]["num"];
+			int count = items[i]["num"];
 			GetPanelLogic().MyDebugLog("邮件==附件==Item ID==" + typeId.ToString());
 			// Unknown type ids are skipped, but the loop index i still advances. Slot i and the
 			// attribute match on mailSubIndex both use the raw position in the mail, not the count
@@ -264,7 +264,7 @@ public class EmailPanelNewView : MonoBehaviour
 			UtilItemParam itemParam = new UtilItemParam();
 			itemParam.mParent = fuJian_grid.transform;
 			itemParam.mTypeID = typeId;
-			itemParam.mZipNum = num;
+			itemParam.mZipNum = count;
 			// Counts from 1,000,000 up use the short number format.
 			itemParam.shortNum = itemParam.mZipNum >= 1000000;
 			// State 2 is the state this panel treats as claimed, so those attachments are drawn
