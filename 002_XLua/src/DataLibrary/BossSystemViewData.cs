@@ -46,15 +46,15 @@ namespace DataLibrary
 		/// </summary>
 		public void InitDic()
 		{
-			bool flag = BossSystemViewData.bossDbDic.Count > 0;
-			if (!flag)
+			bool hasBosses = BossSystemViewData.bossDbDic.Count > 0;
+			if (!hasBosses)
 			{
 				foreach (WorldBossDB current in JsonDB.WorldBossDBDict.Values)
 				{
 					// Groups bosses by _country, creating each list on first sight, so every key
 					// has at least one entry.
-					bool flag2 = !BossSystemViewData.bossDbDic.ContainsKey(current._country);
-					if (flag2)
+					bool newCountry = !BossSystemViewData.bossDbDic.ContainsKey(current._country);
+					if (newCountry)
 					{
 						BossSystemViewData.bossDbDic.Add(current._country, new List<WorldBossDB>());
 					}
@@ -129,8 +129,8 @@ namespace DataLibrary
 		public void Update_S_C_CanbeDamage(Stream stream)
 		{
 			S_C_CanbeDamage s_C_CanbeDamage = Global.ProtoDeserialize<S_C_CanbeDamage>(stream);
-			bool flag = Global.mInterClient != null && Global.mInterClient.mMap != null && Global.mInterClient.mMap.mGhosts.ContainsKey(s_C_CanbeDamage.id.ToString());
-			if (flag)
+			bool hasGhost = Global.mInterClient != null && Global.mInterClient.mMap != null && Global.mInterClient.mMap.mGhosts.ContainsKey(s_C_CanbeDamage.id.ToString());
+			if (hasGhost)
 			{
 				Global.mInterClient.mMap.mGhosts[s_C_CanbeDamage.id.ToString()].mIsBeHurt = s_C_CanbeDamage.canBeDamaged;
 				// Unlike the other handlers, this dispatch passes true as the last argument.
