@@ -216,19 +216,19 @@ public class SelfExperiencePanelView : CustomBehavior
                 LoggerHelper.Info("全局杂项表FUBEN_TYPE_OPEN_CONTROL格式错误，单双人副本用|分割", null, true);
                 return;
             }
-            string str2 = str.Split('|')[0];
-            if (!str2.Contains(";"))
+            string selfTypes = str.Split('|')[0];
+            if (!selfTypes.Contains(";"))
             {
                 LoggerHelper.Info("全局杂项表FUBEN_TYPE_OPEN_CONTROL格式错误，副本类型之间用;分割，至少填两种副本类型", null, true);
                 return;
             }
-            if (str2.Split(';').Length < 2)
+            if (selfTypes.Split(';').Length < 2)
             {
                 LoggerHelper.Info("全局杂项表FUBEN_TYPE_OPEN_CONTROL格式错误，副本类型之间用;分割，至少填两种副本类型", null, true);
                 return;
             }
 
-            string[] array = str2.Split(';');
+            string[] array = selfTypes.Split(';');
             int index = 0;
             for (int i = 0; i < array.Length; i++)
             {
