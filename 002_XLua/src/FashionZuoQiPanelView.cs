@@ -831,7 +831,7 @@ public class FashionZuoQiPanelView : CustomBehavior
         if (fd == null)
             return;
 
-        var text = wear_go.transform.GetComponentInChildren<UILabel>();
+        var wearLabel = wear_go.transform.GetComponentInChildren<UILabel>();
 
         //如果玩家有这个坐骑
         if (FashionDataList_RoleFashion.Contains(fd))
@@ -842,15 +842,15 @@ public class FashionZuoQiPanelView : CustomBehavior
             {
                 case 0:
                     wear_go.SetActive(false);
-                    text.text = "";
+                    wearLabel.text = "";
                     break;
                 case 1:
                     wear_go.SetActive(true);
-                    text.text = Global.GetTip("P&F_S_P&6");
+                    wearLabel.text = Global.GetTip("P&F_S_P&6");
                     break;
                 case 2: //激活时
                     wear_go.SetActive(true);
-                    text.text = Global.GetTip("P&F_S_P&7");
+                    wearLabel.text = Global.GetTip("P&F_S_P&7");
                     break;
             }
 
@@ -859,7 +859,7 @@ public class FashionZuoQiPanelView : CustomBehavior
         else
         {
             wear_go.SetActive(false);
-            text.text = "";
+            wearLabel.text = "";
         }
     }
 
