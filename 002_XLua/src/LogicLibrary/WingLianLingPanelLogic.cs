@@ -1321,13 +1321,13 @@ namespace LogicLibrary
         /// </summary>
         public bool ConfirmWearPosition(int pos = 0, bool showTips = false)
         {
-            bool flag = false;
+            bool result = false;
             if (!GetBaGuaItemDataDic().ContainsKey(pos))
             {
-                flag = true;
+                result = true;
             }
 
-            if (!flag)
+            if (!result)
             {
                 if (showTips)
                 {
@@ -1335,7 +1335,7 @@ namespace LogicLibrary
                 }
 
             }
-            return flag;
+            return result;
         }
 
         public void RefreshGwItemData(gossipArrayData data)
