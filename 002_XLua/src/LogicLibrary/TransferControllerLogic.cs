@@ -85,20 +85,20 @@ namespace LogicLibrary
 					if (array.Length > 1)
 					{
 						// State 0 gives "event:talk_<id>" and state 1 gives "event:itemtalk_<id>".
-						string text = "event:";
+						string link = "event:";
 						switch (mState)
 						{
 						case 0:
-							text += "talk_";
+							link += "talk_";
 							break;
 						case 1:
-							text += "itemtalk_";
+							link += "itemtalk_";
 							break;
 						default:
 							LoggerHelper.Debug("mTransferStateError!!!", null, false);
 							break;
 						}
-						text += array[1];
+						link += array[1];
 						if (gameObject.transform.parent != null && gameObject.transform.parent.parent != null)
 						{
 							UnityEngine.Transform parent = gameObject.transform.parent.parent;
@@ -109,7 +109,7 @@ namespace LogicLibrary
 								_xmlDataParse.PlayFlyEffect();
 							}
 						}
-						_xmlDataParse.ParseLinkText(text, "", false, 0, false);
+						_xmlDataParse.ParseLinkText(link, "", false, 0, false);
 						// The menu closes once the link has been handed off.
 						Close();
 					}
