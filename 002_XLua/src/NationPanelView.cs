@@ -290,31 +290,31 @@ public class NationPanelView : MonoBehaviour
     /// </summary>
     private void SetOffice()
     {
-        int num3;
+        int i;
         this.officDic.Clear();
         this.Info.officeList.Sort(new Comparison<OfficeRoleData>(this.CompareOffice));
-        for (num3 = 0; num3 < this.Info.officeList.Count; num3++)
+        for (i = 0; i < this.Info.officeList.Count; i++)
         {
-            int office = this.Info.officeList[num3].office;
+            int office = this.Info.officeList[i].office;
             if (this.officDic.ContainsKey(office))
             {
-                this.officDic[office] = this.Info.officeList[num3];
+                this.officDic[office] = this.Info.officeList[i];
             }
             else
             {
-                this.officDic.Add(office, this.Info.officeList[num3]);
+                this.officDic.Add(office, this.Info.officeList[i]);
             }
         }
         // nameArr and jobArr are indexed in step, and slot i stands for office id i + 1; jobArr
         // must be at least as long as nameArr.
-        for (num3 = 0; num3 < this.nameArr.Length; num3++)
+        for (i = 0; i < this.nameArr.Length; i++)
         {
-            country_officeDB bdb = JsonDB.Get_country_officeDB(num3 + 1);
-            this.jobArr[num3].text = bdb._name;
-            if (this.officDic.ContainsKey(num3 + 1))
+            country_officeDB bdb = JsonDB.Get_country_officeDB(i + 1);
+            this.jobArr[i].text = bdb._name;
+            if (this.officDic.ContainsKey(i + 1))
             {
-                OfficeRoleData data = this.officDic[num3 + 1];
-                this.nameArr[num3].text = StringHelper.GetShortName(data.name);
+                OfficeRoleData data = this.officDic[i + 1];
+                this.nameArr[i].text = StringHelper.GetShortName(data.name);
                 // Records the local player's own office in a static field on
                 // NationSystemPanelViewData, where later permission checks can read it.
                 if ((long)data.roleId == Global.mInterClient.mMainCharacter.roleID)
@@ -324,7 +324,7 @@ public class NationPanelView : MonoBehaviour
             }
             else
             {
-                this.nameArr[num3].text = Global.GetTip("NONE_TEXT", new object[0]);
+                this.nameArr[i].text = Global.GetTip("NONE_TEXT", new object[0]);
             }
         }
         this.SetSprArr();
