@@ -68,7 +68,7 @@ public class NationStrategryPanelView : MonoBehaviour
                 }
             }
         }
-        // Item views are reused by position. New ones are parented under the num2-th child of
+        // Item views are reused by position. New ones are parented under the itemIndex-th child of
         // item_tf, so item_tf needs at least as many children as there are skill ids.
         int itemIndex = 0;
         using (Dictionary<int, UtilStrategryParam>.ValueCollection.Enumerator enumerator2 = this.ItemDic.Values.GetEnumerator())
@@ -125,12 +125,12 @@ public class NationStrategryPanelView : MonoBehaviour
     /// </summary>
     private void Result_LearnInfo(object param)
     {
-        int num2;
+        int i;
         s_c_country_learn_techSkill skill = param as s_c_country_learn_techSkill;
         this.feat_lbl.text = Global.GetTip("FEAT_N", new object[] { StringHelper.GetMoneyShortNum(Global.mInterClient.mMainCharacter.mCourage, 0L) });
-        for (num2 = 0; num2 < this.itemList.Count; num2++)
+        for (i = 0; i < this.itemList.Count; i++)
         {
-            strategryItemView view = this.itemList[num2];
+            strategryItemView view = this.itemList[i];
             UtilStrategryParam param2 = view.GetParam();
             if (skill.newInfo.id == param2.db._id)
             {
