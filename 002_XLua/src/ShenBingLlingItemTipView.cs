@@ -536,12 +536,12 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 					';'
 				});
 				// "count;value" is expected. A group without ';' makes array[1] throw.
-				int num3 = AFUtil.ParseInt(array[0], 0);
+				int count = AFUtil.ParseInt(array[0], 0);
 				attrPercent = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array[1], 0), 1, 100f);
 				this.GetPanelLogic.MyDebugLog("属性激活==111==addAttr-->" + addGodweaponAttr + "==guaNum-->" + this.GetGuaNum.ToString());
 				this.guaDesc_1_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_6", new object[]
 				{
-					num3,
+					count,
 					weaponName,
 					attrPercent
 				});
@@ -573,12 +573,12 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 				{
 					';'
 				});
-				int num4 = AFUtil.ParseInt(array3[0], 0);
+				int count = AFUtil.ParseInt(array3[0], 0);
 				this.GetPanelLogic.MyDebugLog("属性激活==222==addAttr-->" + addGodweaponAttr);
 				attrPercent = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array3[1], 0), 1, 100f);
 				this.guaDesc_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_5", new object[]
 				{
-					num4,
+					count,
 					weaponName,
 					attrPercent
 				});
@@ -592,11 +592,11 @@ public class ShenBingLLingItemTipView : MonoBehaviour
 					{
 						';'
 					});
-					int num5 = AFUtil.ParseInt(array4[0], 0);
+					int nextCount = AFUtil.ParseInt(array4[0], 0);
 					string nextAttrPercent = this.GetPanelLogic.AttrValueGetPercent(AFUtil.ParseInt(array4[1], 0), 1, 100f);
 					this.guaDesc_1_lbl.text = Global.GetTip("ShenBingLianLingPanel_Tip_6", new object[]
 					{
-						num5,
+						nextCount,
 						weaponName,
 						nextAttrPercent
 					});
