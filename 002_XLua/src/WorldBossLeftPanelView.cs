@@ -171,7 +171,7 @@ public class WorldBossLeftPanelView : MonoBehaviour
 		{
 			int bossId = info.nId;
 			bool isBianJing = this.IsBianJingBoss(bossId.ToString());
-			bool flag2 = false;
+			bool isBossType14 = false;
 			Dictionary<string, InterGhost> ghosts = Global.mInterClient.mMap.mGhosts;
 			if (ghosts.ContainsKey(info.nId.ToString()))
 			{
@@ -179,15 +179,15 @@ public class WorldBossLeftPanelView : MonoBehaviour
 				if (mondefDB != null)
 				{
 					// Boss type 14 gets the nation list but no tab buttons
-					// (SettingMenuBtnState(!flag2)).
-					flag2 = (mondefDB._boss_type == 14);
+					// (SettingMenuBtnState(!isBossType14)).
+					isBossType14 = (mondefDB._boss_type == 14);
 					this.GetCurShowRankType = 1;
 				}
 			}
-			if (this.GetCurShowRankType == 1 && (isBianJing || flag2))
+			if (this.GetCurShowRankType == 1 && (isBianJing || isBossType14))
 			{
 				LoggerHelper.Debug("边境Boss==nType-->" + this.injuryRankingInfo.nType.ToString(), null, false);
-				this.SettingMenuBtnState(!flag2);
+				this.SettingMenuBtnState(!isBossType14);
 				// If the player's nation is absent from the list, the shown damage is 0 while
 				// myCountryRank and nCountryHurt keep their previous values.
 				long damage = 0L;
