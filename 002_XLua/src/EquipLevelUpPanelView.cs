@@ -573,21 +573,21 @@ public class EquipLevelUpPanelView : CustomBehavior
 			bool hasMoney = false;
 			for (int k = 0; k < equipUpLevelDB._upLevelConsume.Length; k++)
 			{
-				int key2 = equipUpLevelDB._upLevelConsume[k]._key;
-				int value2 = equipUpLevelDB._upLevelConsume[k]._value;
-				if (InterMsg.InterItemDef.IsResourcesItem(key2))
+				int consumeId = equipUpLevelDB._upLevelConsume[k]._key;
+				int consumeNum = equipUpLevelDB._upLevelConsume[k]._value;
+				if (InterMsg.InterItemDef.IsResourcesItem(consumeId))
 				{
-					phaseUpNeedMoney_spr.spriteName = key2.ToString();
-					phaseUpNeedMoney_lbl.text = value2.ToString();
-					phaseUpNeedMoney_lbl.color = ColorFormatHelper.GetEnoughColor(InterMsg.InterItemDef.GetItemNumInBag(key2) >= value2);
+					phaseUpNeedMoney_spr.spriteName = consumeId.ToString();
+					phaseUpNeedMoney_lbl.text = consumeNum.ToString();
+					phaseUpNeedMoney_lbl.color = ColorFormatHelper.GetEnoughColor(InterMsg.InterItemDef.GetItemNumInBag(consumeId) >= consumeNum);
 					hasMoney = true;
 					continue;
 				}
 				UtilItemParam utilItemParam3 = new UtilItemParam();
 				utilItemParam3.mParent = phaseUpConsumeItem_grid.transform;
-				utilItemParam3.mTypeID = key2;
-				utilItemParam3.mZipNum = value2;
-				LoggerHelper.Debug("锻造==TypeId-->" + key2 + "==Num-->" + value2);
+				utilItemParam3.mTypeID = consumeId;
+				utilItemParam3.mZipNum = consumeNum;
+				LoggerHelper.Debug("锻造==TypeId-->" + consumeId + "==Num-->" + consumeNum);
 				utilItemParam3.ShowNumInBag = true;
 				if (itemIndex >= phaseUpNeedItemList.Count)
 				{
