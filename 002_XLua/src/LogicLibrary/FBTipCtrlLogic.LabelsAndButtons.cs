@@ -289,10 +289,10 @@ namespace LogicLibrary
 										// third is lost when the text is rebuilt.
 										if (array.Length > 2)
 										{
-											var text2 = array[1];
-											if (!string.IsNullOrEmpty(text2))
+											var countdownText = array[1];
+											if (!string.IsNullOrEmpty(countdownText))
 											{
-												var countdown = AFUtil.ParseInt(text2, 0);
+												var countdown = AFUtil.ParseInt(countdownText, 0);
 												countdown--;
 												if (countdown < 1)
 												{
