@@ -847,14 +847,14 @@ public class HiddenWeaponPanelView : CustomBehavior
             char[] chArray3 = new char[] { ';' };
             string[] strArray2 = strArray[0].Split(chArray3);
             int key = int.Parse(strArray2[0]);
-            int num2 = int.Parse(strArray2[1]);
+            int suitNum = int.Parse(strArray2[1]);
             if (!this.viewData.suitAttriDic.ContainsKey(key))
             {
                 this.viewData.suitAttriDic.Add(key, new Dictionary<int, Dictionary<int, int>>());
             }
-            if (!this.viewData.suitAttriDic[key].ContainsKey(num2))
+            if (!this.viewData.suitAttriDic[key].ContainsKey(suitNum))
             {
-                this.viewData.suitAttriDic[key].Add(num2, new Dictionary<int, int>());
+                this.viewData.suitAttriDic[key].Add(suitNum, new Dictionary<int, int>());
             }
             char[] chArray4 = new char[] { '|' };
             foreach (string attrText in strArray[1].Split(chArray4))
@@ -863,9 +863,9 @@ public class HiddenWeaponPanelView : CustomBehavior
                 string[] strArray3 = attrText.Split(chArray5);
                 int attrKey = int.Parse(strArray3[0]);
                 int attrValue = int.Parse(strArray3[1]);
-                if (!this.viewData.suitAttriDic[key][num2].ContainsKey(attrKey))
+                if (!this.viewData.suitAttriDic[key][suitNum].ContainsKey(attrKey))
                 {
-                    this.viewData.suitAttriDic[key][num2].Add(attrKey, attrValue);
+                    this.viewData.suitAttriDic[key][suitNum].Add(attrKey, attrValue);
                 }
             }
         }
