@@ -61,11 +61,11 @@ public class MiJingBossPanelView : CustomBehavior
 		}
 		// Only row 0 can get the killer marker; the loop below clears the flag from index 1 on, so
 		// a killer row is always first and shown once.
-		bool flag = false;
+		bool isKillerRow = false;
 		List<GuildSecretPlaceRankNode> list2 = new List<GuildSecretPlaceRankNode>();
 		if (s_C_GuildSecretPlaceKillBossDisplayer.killerInfo != null && !string.IsNullOrEmpty(s_C_GuildSecretPlaceKillBossDisplayer.killerInfo.sName))
 		{
-			flag = true;
+			isKillerRow = true;
 			list2.Add(s_C_GuildSecretPlaceKillBossDisplayer.killerInfo);
 		}
 		List<GuildSecretPlaceRankNode> rankInfo = s_C_GuildSecretPlaceKillBossDisplayer.rankInfo;
@@ -99,9 +99,9 @@ public class MiJingBossPanelView : CustomBehavior
 			}
 			if (k != 0)
 			{
-				flag = false;
+				isKillerRow = false;
 			}
-			gameObject2.transform.GetComponent<MJBossListItemView>().InitShowInfo(listItem_sv, list2[k], flag);
+			gameObject2.transform.GetComponent<MJBossListItemView>().InitShowInfo(listItem_sv, list2[k], isKillerRow);
 		}
 		// Reposition must run after all rows are shown or added, then ResetPosition scrolls the
 		// view back to the top for the new content.
@@ -148,17 +148,17 @@ public class MiJingBossPanelView : CustomBehavior
 		}
 		// Reward tiers are read from the config entry with id 1.
 		GuildSecretPlaceCfgDB guildSecretPlaceCfgDB = GetPanelLogic().GetGuildSecretPlaceCfgDB(1);
-		string text = "";
-		string text2 = "";
+		string killAward = "";
+		string rankAward = "";
 		if (guildSecretPlaceCfgDB != null)
 		{
 			if (guildSecretPlaceCfgDB._killAwards.Contains("|"))
 			{
-				text = guildSecretPlaceCfgDB._killAwards.Split('|')[0];
+				killAward = guildSecretPlaceCfgDB._killAwards.Split('|')[0];
 			}
 			else
 			{
-				text = guildSecretPlaceCfgDB._killAwards;
+				killAward = guildSecretPlaceCfgDB._killAwards;
 			}
 			string[] array = guildSecretPlaceCfgDB._rankAwards.Split('#');
 			for (int i = 0; i < array.Length; i++)
@@ -166,7 +166,7 @@ public class MiJingBossPanelView : CustomBehavior
 				// Each '#' entry reads "min;max*reward". For example "1;3*501;2" means ranks 1 to
 				// 3 get reward "501;2".
 				string[] array2 = array[i].Split('*')[0].Split(';');
-				string text3 = array[i].Split('*')[1];
+				string tierAward = array[i].Split('*')[1];
 				// Entries whose lower bound is not a number are skipped.
 				if (!int.TryParse(array2[0], out var result))
 				{
@@ -183,20 +183,20 @@ public class MiJingBossPanelView : CustomBehavior
 				if (int.TryParse(array2[1], out var result2) && s_C_GuildSecretPlaceKillBossDisplayer.myInfo.nRank >= result && (result2 <= 0 || s_C_GuildSecretPlaceKillBossDisplayer.myInfo.nRank <= result2))
 				{
 					// Only the part before the first '|' is used when a reward lists alternatives.
-					if (text3.Contains("|"))
+					if (tierAward.Contains("|"))
 					{
-						text2 = text3.Split('|')[0];
+						rankAward = tierAward.Split('|')[0];
 						break;
 					}
-					text2 = text3;
+					rankAward = tierAward;
 					break;
 				}
 			}
-			if (!string.IsNullOrEmpty(text2))
+			if (!string.IsNullOrEmpty(rankAward))
 			{
 				// A reward string reads "typeID;count"; message 100017 builds the item icon under
 				// the given parent.
-				string[] array3 = text2.Split(';');
+				string[] array3 = rankAward.Split(';');
 				if (int.TryParse(array3[0], out var result3) && int.TryParse(array3[1], out var result4))
 				{
 					int nTypeID = result3;
@@ -218,7 +218,7 @@ public class MiJingBossPanelView : CustomBehavior
 				}
 				// The kill reward is only shown when a rank reward was found; otherwise both
 				// labels show the no-reward tip.
-				string[] array4 = text.Split(';');
+				string[] array4 = killAward.Split(';');
 				if (int.TryParse(array4[0], out var result5) && int.TryParse(array4[1], out var result6))
 				{
 					int nTypeID2 = result5;
