@@ -871,12 +871,12 @@ public class EquipBagView : MonoBehaviour
             }
         }
 
-        // flag is true when the item should be hidden. The final check changes the active state
+        // hide is true when the item should be hidden. The final check changes the active state
         // only when it differs, which also hides any widget this position had before.
-        bool flag = true;
+        bool hide = true;
         if (decompose && it != null)
         {
-            flag = false;
+            hide = false;
             EQItemData data = null;
             if (!AllItemDataInBag.TryGetValue(pos, out data))
             {
@@ -889,8 +889,8 @@ public class EquipBagView : MonoBehaviour
                 GameObjectExpand.AFHide(data.select_go);
             bagItem_grid.Reposition();
         }
-        if (AllItemDataInBag.ContainsKey(pos) && AllItemDataInBag[pos].gameObject.activeSelf == flag)
-            AllItemDataInBag[pos].gameObject.SetActive(!flag);
+        if (AllItemDataInBag.ContainsKey(pos) && AllItemDataInBag[pos].gameObject.activeSelf == hide)
+            AllItemDataInBag[pos].gameObject.SetActive(!hide);
     }
 
     void Add_DecomposeItem(object param)
