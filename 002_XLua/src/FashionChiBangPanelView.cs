@@ -471,7 +471,7 @@ public class FashionChiBangPanelView : CustomBehavior
 					list.Add(gameObject);
 				}
 			}
-			// num2 counts pooled children already used by attribute columns. The feature loop
+			// itemIndex counts pooled children already used by attribute columns. The feature loop
 			// below relies on it to avoid overwriting them.
 			int itemIndex = 0;
 			for (int j = 0; j < attributecolumn.Length; j++)
@@ -540,7 +540,7 @@ public class FashionChiBangPanelView : CustomBehavior
 					for (int k = 0; k < array2.Length; k++)
 					{
 						GameObject gameObject3;
-						// num2 carries on from the attribute-column loop, so feature rows reuse
+						// itemIndex carries on from the attribute-column loop, so feature rows reuse
 						// the pooled children left after the column rows before new ones are
 						// instantiated.
 						if (itemIndex < list.Count)

@@ -795,7 +795,7 @@ public class OneKeyResult : MonoBehaviour
                         }
                     }
                 }
-                // Items per line: fewer than 4 items gives 0. Otherwise it is ceil(num / 3), so 5
+                // Items per line: fewer than 4 items gives 0. Otherwise it is ceil(itemCount / 3), so 5
                 // items give 2 and 6 items give 2.
                 if (itemCount < 4)
                 {

@@ -212,7 +212,7 @@ namespace LogicLibrary
                             if (strArray2.Length > 1)
                             {
                                 rangeStart = 0;
-                                // With a "|" list, num3 and num4 only mark how many buttons were
+                                // With a "|" list, rangeStart and rangeEnd only mark how many buttons were
                                 // filled (Length - 1 past the first), so the hide loop below
                                 // leaves exactly that many active.
                                 rangeEnd = strArray2.Length - 1;
@@ -275,9 +275,9 @@ namespace LogicLibrary
                                     UIEventListener.Get(transform4.gameObject).onClick = new UIEventListener.VoidDelegate(this.ClickLevel);
                                 }
                             }
-                            // Hides pooled buttons past the last one used. For a range "3_7", num4
-                            // - num3 is 4, so buttons 0 to 4 stay active and index 5 onward is
-                            // hidden. For the "|" list, num4 - num3 is Length - 1. For an empty or
+                            // Hides pooled buttons past the last one used. For a range "3_7", rangeEnd
+                            // - rangeStart is 4, so buttons 0 to 4 stay active and index 5 onward is
+                            // hidden. For the "|" list, rangeEnd - rangeStart is Length - 1. For an empty or
                             // "0" string both are 0, so button 0 keeps whatever state it had.
                             if ((rangeEnd - rangeStart) < (this.mItemList.Count - 1))
                             {

@@ -126,7 +126,7 @@ namespace LogicLibrary
                     if (group.m_groupId == groupId)
                     {
                         group.m_hadApply = 1;
-                        // Walks a copy of the keys. A direct mTeamObjs.ContainsKey(num) would
+                        // Walks a copy of the keys. A direct mTeamObjs.ContainsKey(groupId) would
                         // reach the same row.
                         List<int> list = new List<int>(this.mTeamObjs.Keys);
                         for (int j = 0; j < list.Count; j++)

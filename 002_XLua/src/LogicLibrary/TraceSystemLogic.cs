@@ -180,7 +180,7 @@ namespace LogicLibrary
                 traceLv = tracePlayerSystemDef.grade;
             }
 
-            // When the cost item has no definition, both num and need stay unchanged at 0, so the
+            // When the cost item has no definition, both haveNum and need stay unchanged at 0, so the
             // material check passes and a missing item counts as no cost.
             var haveNum = 0;
             var need = 0;
