@@ -907,7 +907,7 @@ public class FashionChiBangPanelView : CustomBehavior
 	private float GetItemScrollValue(int Id = 0)
 	{
 		float result = 0f;
-		// count is the number of two-item rows, rounded up: 5 wings give 3 rows. num is the
+		// count is the number of two-item rows, rounded up: 5 wings give 3 rows. row is the
 		// 1-based row of the match, so a match at index 2 gives 1/3*2 ≈ 0.67. A wing that is not
 		// found gives -1.
 		int count = this.fashionsystemDBList_RoleFashion.Count / 2;
