@@ -367,7 +367,7 @@ namespace DataLibrary
 
             // The dialog is raised through the dispatcher by numeric id 100095 rather than a named
             // event.
-            MsgDispatch.SendMsg(100095, param);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
         public void Result_NationCall(string nameStr)
         {

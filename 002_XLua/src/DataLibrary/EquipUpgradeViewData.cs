@@ -253,7 +253,7 @@ namespace DataLibrary
             Global.mInterClient.mRedPointDic[104804] = isSignRp ? 1 : 0;
             Global.mInterClient.mRedPointDic[104803] = isHardenRp ? 1 : 0;
 
-            MsgDispatch.SendMsg(100121, null, true);
+            MsgDispatch.SendMsg(LocalMsgType.FRESH_RED_POINT, null, true);
         }
 
         /// <summary>

@@ -449,7 +449,7 @@ namespace DataLibrary
 
                         // Both the removal and the addition use message id 100034; IsShow 0 with
                         // zeroed ids clears the button at buttonPos.
-                        MsgDispatch.SendMsg(100034, updateInfo);
+                        MsgDispatch.SendMsg(LocalMsgType.RIGHTROTARY_ADD, updateInfo);
                     }
 
                     playerSkillDict.Remove(petID);
@@ -475,7 +475,7 @@ namespace DataLibrary
                     updateInfo["Button_Pos"] = freePos;
                     updateInfo["IsShow"] = 1;
 
-                    MsgDispatch.SendMsg(100034, updateInfo);
+                    MsgDispatch.SendMsg(LocalMsgType.RIGHTROTARY_ADD, updateInfo);
                 }
 
                 // The skill is recorded even when no free button position was found, so it is not

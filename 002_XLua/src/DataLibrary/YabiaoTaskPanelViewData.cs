@@ -226,7 +226,7 @@ namespace DataLibrary
                 }
             };
             // Message 100095 shows the tip dialog built from the TipParam.
-            AllaNor.MsgDispatch.SendMsg(100095, param);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace DataLibrary
             {
                 TipParam param = new TipParam();
                 param.Text = Global.GetTip("YabiaoTaskTips_1");
-                AllaNor.MsgDispatch.SendMsg(100095, param);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
             }
             else if (data.nType == 2)
             {
@@ -253,7 +253,7 @@ namespace DataLibrary
                 {
                     MiniTaskControllerData.Instance.ClickFirstTask(UtilClickTaskType.Yabiao);
                 };
-                AllaNor.MsgDispatch.SendMsg(100095, param);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
             }
 
             AllaNor.MsgDispatch.SendMsg(ResEventPopWindow, data, true);

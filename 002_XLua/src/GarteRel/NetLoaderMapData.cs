@@ -44,7 +44,7 @@ namespace GarteRel
             if (retVal != null)
             {
                 mapdata = GameRecastManager._instance.LoadNavMesh(file);
-                MsgDispatch.SendMsg(100002, true, true);
+                MsgDispatch.SendMsg(LocalMsgType.VDMLOADOK, true, true);
             }
             // Set even when retVal is null, so the waiting side proceeds; mapdata then keeps
             // false.

@@ -100,13 +100,13 @@ namespace GarteRel
             mCur++;
             var maxok = MaxOKCount;
             string showWord=LoadingPanel.GetEnterGameWord();//获得随机的进入游戏的提示语
-            MsgDispatch.SendMsg(100029, showWord);
+            MsgDispatch.SendMsg(LocalMsgType.UPDATE_PROGRESS_TEXT, showWord);
             
-            MsgDispatch.SendMsg(100032,50);//50，资源加载完成后剩余进度都往前移动 ，触发进度进行修改
+            MsgDispatch.SendMsg(LocalMsgType.UPDATE_PROGRESS,50);//50，资源加载完成后剩余进度都往前移动 ，触发进度进行修改
 
             if (mCur >= maxok)
             {
-                MsgDispatch.SendMsg(100001);
+                MsgDispatch.SendMsg(LocalMsgType.ENTERGAME);
                 mCur = 0;
                 mDependencyFirstTime = false;
             }
@@ -235,7 +235,7 @@ namespace GarteRel
             if (++abdependencyCount >= ABDNames.Length)
             {
                 //资源读取完成通知
-                MsgDispatch.SendMsg(100240, 1, true);
+                MsgDispatch.SendMsg(LocalMsgType.UPDATE_LOAD_DEP_COMPLETE, 1, true);
                 //预加载技能三方序列帧
                 for (int j = 0; j < 400; j += 100)
                 {
@@ -374,7 +374,7 @@ namespace GarteRel
             param.MButtonFont = Global.GetTip("Sure_tip2");
             param.MCallBack = callback;
 
-            MsgDispatch.SendMsg(100095, param);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
 
         /// <summary>

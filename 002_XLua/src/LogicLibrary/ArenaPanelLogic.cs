@@ -421,7 +421,7 @@ namespace LogicLibrary
                 // Receives the "don't show again" checkbox. True turns the prompt off for the
                 // session.
                 param.GCallBack = GShowChallengeAllConfirm;
-                MsgDispatch.SendMsg(100095, param);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
             }
             else
             {
@@ -460,7 +460,7 @@ namespace LogicLibrary
                 param.TextPivot = UIWidget.Pivot.Center;
                 param.RCallBack = RRequestBuyCountConfirm;
                 param.GCallBack = GRequestBuyCountConfirm;
-                MsgDispatch.SendMsg(100095, param);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
             }
             else
             {
@@ -1098,7 +1098,7 @@ namespace LogicLibrary
                     param.mTypeID = mInfo.itemList[j].nItemID;
                     param.mZipNum = mInfo.itemList[j].nCount;
 
-                    MsgDispatch.SendMsg(100017, param);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param);
 
                 }
 
@@ -1179,7 +1179,7 @@ namespace LogicLibrary
             // Uses the same buy request and "don't ask again" setting as the challenge buy.
             param.RCallBack = RRequestBuyCountConfirm;
             param.GCallBack = GRequestBuyCountConfirm;
-            MsgDispatch.SendMsg(100095, param);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
 
         #endregion

@@ -129,7 +129,7 @@ namespace LogicLibrary
             // 允许关闭背景
             prefabParam.isBgShieldClosed = true;
 
-            MsgDispatch.SendMsg(100202, prefabParam, false);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, prefabParam, false);
 
             if (mData.uiPanelState != AuctionUIPanelState.AttentionPanel)
             {

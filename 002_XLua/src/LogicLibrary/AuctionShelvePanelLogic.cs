@@ -97,11 +97,11 @@ namespace LogicLibrary
 
             PubBgPrefabParam bgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_S_P_L_10580"), mData.mRecordBgParent, mData.CloseSaleRecord, PubBgPrefabType.BgType1, 481, 614);
             bgParam.isBgShieldClosed = true;
-            MsgDispatch.SendMsg(100202, bgParam);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam);
 
             PubBgPrefabParam bgParam2 = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("Good_putaway_tip"), mData.mBgParent, mData.CloseItemMsg, PubBgPrefabType.BgType1, 703, 435);
             bgParam2.isBgShieldClosed = true;
-            MsgDispatch.SendMsg(100202, bgParam2);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam2);
 
             mData.StartCoroutine(CheckIfNoData());
 
@@ -916,7 +916,7 @@ namespace LogicLibrary
                 data.Add("outMinTips", Global.GetTip("TIP_AUCTIONSHELVEPANEL_OUTMINTIPS1"));
                 data.Add("outMaxTips", Global.GetTip("TIP_AUCTIONSHELVEPANEL_OUTMAXTIPS1"));
             }
-            MsgDispatch.SendMsg(100114, (object)data);
+            MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, (object)data);
         }
 
         private void SetUpItemMaxPrice(object param)
@@ -936,7 +936,7 @@ namespace LogicLibrary
             data.Add("outMinTips", Global.GetTip("TIP_AUCTIONSHELVEPANEL_PRICEOUTMINTIPS", systemMinPrice));
             data.Add("outMaxTips", Global.GetTip("TIP_AUCTIONSHELVEPANEL_PRICEOUTMAXTIPS", systemMaxPrice));
             data.Add("pos", mData.mMaxPriceLab.transform.position);
-            MsgDispatch.SendMsg(100114, data);
+            MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, data);
         }
 
         private void NumkeyboardCompleteEnter(object param)

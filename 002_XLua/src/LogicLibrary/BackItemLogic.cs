@@ -44,7 +44,7 @@ namespace LogicLibrary
 				, 518
 				, 378);
 			_pubBgPrefabParam.ShowBgShield = true;
-			MsgDispatch.SendMsg(100202, _pubBgPrefabParam, true);
+			MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, _pubBgPrefabParam, true);
 
 
 
@@ -61,7 +61,7 @@ namespace LogicLibrary
 				var _index = id * 10 + 2;
 				Global.mInterClient.LuaMsg("activitywindow", 200, _index.ToString());
 				GameObject.Destroy(DataClass.gameObject);
-				MsgDispatch.SendMsg(100233, null, true);
+				MsgDispatch.SendMsg(LocalMsgType.ZHAOHUI_REPOSITION, null, true);
 			};
 		}
 		private void zhuanShi(object param)
@@ -81,7 +81,7 @@ namespace LogicLibrary
 				, 518
 				, 378);
 			_pubBgPrefabParam.ShowBgShield = true;
-			MsgDispatch.SendMsg(100202, _pubBgPrefabParam, true);
+			MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, _pubBgPrefabParam, true);
 
 			DataClass.jinB.text = Global.GetTip("B_I_L_10970", _zhuan);
 			_ = (JsonDB.ActivitywindowDBDict[id])._perc_100_resource;
@@ -93,7 +93,7 @@ namespace LogicLibrary
 				var _index = id * 10 + 3;
 				Global.mInterClient.LuaMsg("activitywindow", 200, _index.ToString());
 				GameObject.Destroy(DataClass.gameObject);
-				MsgDispatch.SendMsg(100233, null, true);
+				MsgDispatch.SendMsg(LocalMsgType.ZHAOHUI_REPOSITION, null, true);
 			};
 		}
 		private void Close()
@@ -191,7 +191,7 @@ namespace LogicLibrary
 					break;
 			}
 			GameObject.Destroy(DataClass.gameObject);
-			MsgDispatch.SendMsg(100233, null, true);
+			MsgDispatch.SendMsg(LocalMsgType.ZHAOHUI_REPOSITION, null, true);
 		}
 		/// <summary>
 		/// With nFlag 1, rewards come from findData's parallel lists; otherwise they come from the

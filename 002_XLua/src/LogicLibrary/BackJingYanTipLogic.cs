@@ -150,7 +150,7 @@ namespace LogicLibrary
             }
 
             // Message 100095 carries the dialog parameters to the tip display.
-            MsgDispatch.SendMsg(100095, param);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
 
         void MakeSure1()

@@ -676,7 +676,7 @@ namespace LogicLibrary
                                 if (item._itemid == GetShonesId())
                                 {
                                     var id = StringHelper.BuildString(GetShonesId(), "_", item._shopid, "_", item._maxbuycount);
-                                    MsgDispatch.SendMsg(100137, id, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, id, true);
                                     return;
                                 }
                             }
@@ -686,7 +686,7 @@ namespace LogicLibrary
                     }
                 };
 
-                MsgDispatch.SendMsg(100095, data1);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, data1);
             }
             else if (notifyType == 2)
             {
@@ -703,7 +703,7 @@ namespace LogicLibrary
                 data2.RButtonFont = Global.GetTip("GCLD_Tip_3");
                 data2.Height = 340;
                 data2.Width = 500;
-                MsgDispatch.SendMsg(100095, data2);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, data2);
             }
             else if (notifyType == 3)
             {
@@ -748,7 +748,7 @@ namespace LogicLibrary
                                 if (item._itemid == GetShonesId())
                                 {
                                     var id = StringHelper.BuildString(GetShonesId(), "_", item._shopid, "_", item._maxbuycount);
-                                    MsgDispatch.SendMsg(100137, id, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, id, true);
                                     return;
                                 }
                             }
@@ -758,7 +758,7 @@ namespace LogicLibrary
                     }
                 };
 
-                MsgDispatch.SendMsg(100095, data3);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, data3);
             }
         }
 #endregion

@@ -726,7 +726,7 @@ namespace LogicLibrary
                         // room chat copy above is sent either way.
                         if (UtilGameHelper.CheckMessagesCanBeSent(false))
                         {
-                            AllaNor.MsgDispatch.SendMsg(100300, t_msg, false);
+                            AllaNor.MsgDispatch.SendMsg(LocalMsgType.RECV_YM_MESSAGE, t_msg, false);
                         }
 
                         mData.mInputMsg.value = "";

@@ -249,7 +249,7 @@ namespace LogicLibrary
                 para.mLocalPos = new Vector3(84 * startx, 0);
                 para.mTypeID = AFUtil.ParseInt(temp0[0]);
                 para.mZipNum = AFUtil.ParseInt(temp0[1]);
-                MsgDispatch.SendMsg(100017, para);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, para);
                 startx = startx + 1;
             }
         }

@@ -74,7 +74,7 @@ namespace LogicLibrary
 			AllaNor.MsgDispatch.RemoveListener("dialogController_CloseDialog", CloseDialog);
 			// This listener is added in Start rather than the constructor, so it is removed here
 			// with the rest.
-			AllaNor.MsgDispatch.RemoveListener(100085, UpdateDialogUI);
+			AllaNor.MsgDispatch.RemoveListener(LocalMsgType.UPDATEDIALOGUI, UpdateDialogUI);
 			AllaNor.MsgDispatch.RemoveListener("dialogController_GetTaskButton", GetTaskButton);
 			StopAutoFinish();
 		}
@@ -92,7 +92,7 @@ namespace LogicLibrary
 			// ResetOffSetAndDestroySpring.
 			_orgSpringPos = mRewardTranUIPanel.transform.localPosition;
 			// 消息动态注册
-			AllaNor.MsgDispatch.AddListener(100085, UpdateDialogUI);
+			AllaNor.MsgDispatch.AddListener(LocalMsgType.UPDATEDIALOGUI, UpdateDialogUI);
 		}
 
 		private void OnDescLabelClick(object param)
@@ -536,7 +536,7 @@ namespace LogicLibrary
 			StopAutoFinish();
 
 			// 发送关闭对话界面消息
-			AllaNor.MsgDispatch.SendMsg(100084, null);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.QUITDIALOGPANEL, null);
 		}
 
 		public void StopMoveDown()

@@ -364,7 +364,7 @@ namespace LogicLibrary
             }
             this.data.button_sv.ResetPosition();
             this.FreshAllButtons(null);
-            MsgDispatch.SendMsg(100255, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.DOWNCONTROLLERBTNLOADFINISH, null, false);
         }
 
         private void InitButtonNew()
@@ -417,7 +417,7 @@ namespace LogicLibrary
                 }
             }
             this.FreshAllButtons(null);
-            MsgDispatch.SendMsg(100255, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.DOWNCONTROLLERBTNLOADFINISH, null, false);
         }
 
         public void isShowButton(object param)
@@ -546,7 +546,7 @@ namespace LogicLibrary
                 MsgDispatch.SendMsg("IconButtonData_ShowEffect", false, true);
                 GameObjectExpand.AFShow(this.data.buttons);
                 this.PlayiTweenShow(this.data.buttons);
-                MsgDispatch.SendMsg(100201, show, true);
+                MsgDispatch.SendMsg(LocalMsgType.SWITCH_RIGHT_DOWN, show, true);
                 this.data.buttonArrow.transform.DORotate(new Vector3(0f, 0f, -135f), 0.3f, RotateMode.Fast).SetEase(Ease.Linear);
                 this.BeginDelayClose();
                 MsgDispatch.SendMsg("NOTIFY_NEARBY_NPC_STATUS_CLOSE", 0, false);
@@ -578,7 +578,7 @@ namespace LogicLibrary
                 GameObjectExpand.AFShow(Global.uiMsgReceive.littleMap.IconsManagerDynamicParent_tf.gameObject);
                 MsgDispatch.SendMsg("SettingShouChongEffectState", true, false);
                 MsgDispatch.SendMsg("IconButtonData_ShowEffect", true, true);
-                MsgDispatch.SendMsg(100201, show, true);
+                MsgDispatch.SendMsg(LocalMsgType.SWITCH_RIGHT_DOWN, show, true);
                 this.data.buttonArrow.transform.DORotate(Vector3.zero, 0.3f, RotateMode.Fast).SetEase(Ease.Linear);
                 // The panel is re-shown only after the 0.6 s fade window; KeepShowingButtons stops
                 // this coroutine so it cannot undo a forced open.

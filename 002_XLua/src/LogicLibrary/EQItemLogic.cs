@@ -1017,7 +1017,7 @@ namespace LogicLibrary
                 tp.Title = Global.GetTip("EQI_L_10611");
                 tp.Text = Global.GetTip("EQI_L_10612");
                 tp.RCallBack = onConfirmDiscardResult;
-                AllaNor.MsgDispatch.SendMsg(100095, tp);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tp);
                 return;
             }
             catch
@@ -1049,7 +1049,7 @@ namespace LogicLibrary
                 TipParam tp = new TipParam();
                 tp.Text = Global.GetTip("TIP_ITEM_DESTORY");
                 tp.RCallBack = onConfirmDestroyResult;
-                AllaNor.MsgDispatch.SendMsg(100095, tp);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tp);
                 return;
             }
             catch

@@ -187,7 +187,7 @@ namespace LogicLibrary
             {
                 mIsGouSelect = gou;
             };
-            MsgDispatch.SendMsg(100095, tip, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip, true);
         }
 
         /// <summary>

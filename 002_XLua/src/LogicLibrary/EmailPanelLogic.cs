@@ -409,7 +409,7 @@ namespace LogicLibrary
                         temp_InterItem.mPurifyLevel = 0;
                         temp_param.mItem = temp_InterItem;
                     }
-                    MsgDispatch.SendMsg(100017, temp_param, true);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, temp_param, true);
                 }
             }
             //排列更新列表
@@ -494,7 +494,7 @@ namespace LogicLibrary
                 param.RCallBack = MakeSure;
             else if (type == 1)
                 param.RCallBack = MakeSure1;
-            MsgDispatch.SendMsg(100095, param, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
         }
         void MakeSure()
         {

@@ -198,7 +198,7 @@ namespace LogicLibrary
                                                     SystemOpenUtil.OpenPanel((int)OpenSystemName.DaLiYuan,
                                                         (int)DaLiYuanView.PageTyp.JinBi, false, null, 0);
                                                 };
-                                                MsgDispatch.SendMsg(100095, tp);
+                                                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tp);
                                                 return;
                                             }
                                             // The confirmation sends back the quantity quoted by
@@ -208,7 +208,7 @@ namespace LogicLibrary
                                             Global.SendLuaMsg("bagdepot", 104,
                                                 msgreq);
                                         };
-                                        MsgDispatch.SendMsg(100095, tempParam);
+                                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tempParam);
                                     }
                                     break;
                             }

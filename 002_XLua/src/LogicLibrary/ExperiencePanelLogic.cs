@@ -254,7 +254,7 @@ namespace LogicLibrary
             {
                 Global.SendLuaMsg("copy", EXPERIENCE_SELF_PALACE, info);
             };
-            AllaNor.MsgDispatch.SendMsg(100095, param, true);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
         }
         /// <summary>
         /// 宫殿广场扫荡 历练天无极圣壁扫荡

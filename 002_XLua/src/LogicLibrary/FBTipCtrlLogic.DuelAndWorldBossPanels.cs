@@ -545,7 +545,7 @@ public partial class FBTipCtrlLogic
 				Global.uiMsgReceive._GamePanelController.StopCampWarCountTime(); //关闭阵营战倒计时
 				GameObjectExpand.AFShow(FBTipCtrl.mObj);
 				GameObjectExpand.AFHide(FBTipCtrl.TopObj);
-				MsgDispatch.SendMsg(100176, false, true);
+				MsgDispatch.SendMsg(LocalMsgType.SET_TASK_ACTIVE, false, true);
 				if (Global.uiMsgReceive.littleMap != null)
 				{
 					Global.uiMsgReceive.littleMap.CheckShowSevenDayUI(false); //隐藏七日奖励窗口

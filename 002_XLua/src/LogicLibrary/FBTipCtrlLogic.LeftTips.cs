@@ -796,7 +796,7 @@ namespace LogicLibrary
                     param.mZipNum = awardList[i].num;
                 }
                 param.mLocalScale = new Vector3(0.7f, 0.7f, 1f);
-                MsgDispatch.SendMsg(100017, param, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
             }
             giftTable.repositionNow = true;
 

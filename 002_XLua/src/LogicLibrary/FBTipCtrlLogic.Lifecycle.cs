@@ -118,8 +118,8 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener(219, CommonLuaMsg);
             MsgDispatch.RemoveListener(175, cNotifyGameMoneyChange);
 
-            MsgDispatch.RemoveListener(100074, Close);
-            MsgDispatch.RemoveListener(100075, Close);
+            MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, Close);
+            MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, Close);
             MsgDispatch.RemoveListener(17, Close);
 
             MsgDispatch.RemoveListener(1000001, DisConnect);
@@ -845,7 +845,7 @@ namespace LogicLibrary
             
             // This is sent only after all panel data has been cleared, so receivers see the panel
             // already reset.
-            MsgDispatch.SendMsg(100176, true, true);
+            MsgDispatch.SendMsg(LocalMsgType.SET_TASK_ACTIVE, true, true);
 
             // The seven-day UI check is skipped when the little map does not exist.
             if (Global.uiMsgReceive.littleMap != null)

@@ -205,7 +205,7 @@ namespace LogicLibrary
                 {
                     rightID = info.listLiBaoInfo[i].nItem;
                 }
-                MsgDispatch.SendMsg(100017, para, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, para, true);
                 // Repositions after each item; WaitReposition repeats it a frame later once the
                 // items exist.
                 Reposition();

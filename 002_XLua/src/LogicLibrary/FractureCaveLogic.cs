@@ -24,7 +24,7 @@ namespace LogicLibrary
             Dictionary<string, object> dictionary = new Dictionary<string, object>();
             dictionary.Add("key", 0);
             dictionary.Add("floor", floorTips.nFloor);
-            MsgDispatch.SendMsg(100150, dictionary, false);
+            MsgDispatch.SendMsg(LocalMsgType.TOPTIPS_SHOW, dictionary, false);
         }
 
         public void ShowAccount(Stream stream)

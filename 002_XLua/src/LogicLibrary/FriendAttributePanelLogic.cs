@@ -439,7 +439,7 @@ namespace LogicLibrary
 				tipParam.LButtonFont = Global.GetTip("C_cancel2");
 				tipParam.RButtonFont = Global.GetTip("Sure_tip2");
 				tipParam.RCallBack = KickGuild;
-				MsgDispatch.SendMsg(100095, tipParam);
+				MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
 			}
 		}
 

@@ -50,11 +50,11 @@ namespace LogicLibrary
 			MsgDispatch.AddListener("IconsManagerData_ShowHuoDongSub", ShowHuoDongSub);
 			MsgDispatch.AddListener("IconsManager_ShowStateChange", ShowStateChange);
 			MsgDispatch.AddListener("IconsManager_SubisClicked", SubisClicked);
-			MsgDispatch.AddListener(100018, RefershShow); 
-			MsgDispatch.AddListener(100074, BackLogin);
-			MsgDispatch.AddListener(100075, BackLogin);
-			MsgDispatch.AddListener(100033, BackLogin);
-			MsgDispatch.AddListener(100171, FRESH_SUB_ICON);
+			MsgDispatch.AddListener(LocalMsgType.LEVELUP, RefershShow); 
+			MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLogin);
+			MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, BackLogin);
+			MsgDispatch.AddListener(LocalMsgType.ResetGameData, BackLogin);
+			MsgDispatch.AddListener(LocalMsgType.FRESH_SUB_ICON, FRESH_SUB_ICON);
 			MsgDispatch.AddListener(1000001, DisConnect);
 			MsgDispatch.AddListener(17, BackLogin);
             MsgDispatch.AddListener(222, cNotifyWindowIcon);
@@ -62,8 +62,8 @@ namespace LogicLibrary
 			MsgDispatch.AddListener(219, CommonLuaMsg);//lua模块通信接口
 			MsgDispatch.AddListener(1073, cNotifyMapLeave);
 			MsgDispatch.AddListener("IconsManager_RefreshRedPoint", RefreshRedPoint);//处理小红点
-			MsgDispatch.AddListener(100242, OnBigNewChangeState);
-			MsgDispatch.AddListener(100252, OnCloseBigNewEvent);
+			MsgDispatch.AddListener(LocalMsgType.UPDATABIGNEW, OnBigNewChangeState);
+			MsgDispatch.AddListener(LocalMsgType.CLOSEBIGNEW, OnCloseBigNewEvent);
 			MsgDispatch.AddListener("IconsManager_ShowBossIcon", ShowBossIcon);
             MsgDispatch.AddListener("IconsManager_SettingDownGridPos", SettingDownGridPos_ShouChongTip);
             MsgDispatch.AddListener("IconsManager_SettingShouChongBtnDataPos", SettingButtonDic_ShouChongBtnPosData);
@@ -127,11 +127,11 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener("IconsManagerData_ShowHuoDongSub", ShowHuoDongSub);
             MsgDispatch.RemoveListener("IconsManager_ShowStateChange", ShowStateChange);
             MsgDispatch.RemoveListener("IconsManager_SubisClicked", SubisClicked);
-            MsgDispatch.RemoveListener(100018, RefershShow);
-            MsgDispatch.RemoveListener(100074, BackLogin);
-            MsgDispatch.RemoveListener(100075, BackLogin);
-            MsgDispatch.RemoveListener(100033, BackLogin);
-            MsgDispatch.RemoveListener(100171, FRESH_SUB_ICON);
+            MsgDispatch.RemoveListener(LocalMsgType.LEVELUP, RefershShow);
+            MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, BackLogin);
+            MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, BackLogin);
+            MsgDispatch.RemoveListener(LocalMsgType.ResetGameData, BackLogin);
+            MsgDispatch.RemoveListener(LocalMsgType.FRESH_SUB_ICON, FRESH_SUB_ICON);
             MsgDispatch.RemoveListener(1000001, DisConnect);
             MsgDispatch.RemoveListener(17, BackLogin);
             MsgDispatch.RemoveListener(222, cNotifyWindowIcon);
@@ -139,8 +139,8 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener(219, CommonLuaMsg);//lua模块通信接口
             MsgDispatch.RemoveListener(1073, cNotifyMapLeave);
             MsgDispatch.RemoveListener("IconsManager_RefreshRedPoint", RefreshRedPoint);
-            MsgDispatch.RemoveListener(100242, OnBigNewChangeState);
-            MsgDispatch.RemoveListener(100252, OnCloseBigNewEvent);
+            MsgDispatch.RemoveListener(LocalMsgType.UPDATABIGNEW, OnBigNewChangeState);
+            MsgDispatch.RemoveListener(LocalMsgType.CLOSEBIGNEW, OnCloseBigNewEvent);
             MsgDispatch.RemoveListener("IconsManager_ShowBossIcon", ShowBossIcon);
             MsgDispatch.RemoveListener("IconsManager_SettingDownGridPos", SettingDownGridPos_ShouChongTip);
             MsgDispatch.RemoveListener("IconsManager_SettingShouChongBtnDataPos", SettingButtonDic_ShouChongBtnPosData);

@@ -66,7 +66,7 @@ namespace LogicLibrary
 
             PubBgPrefabParam pubBgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("I_N_L_11079"), InputNotice.mBG.transform, this.Close, PubBgPrefabType.BgType1,642,392);
             // 发送消息初始化预设
-            AllaNor.MsgDispatch.SendMsg(100202, pubBgParam, true);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubBgParam, true);
 
         }
 

@@ -83,7 +83,7 @@ namespace LogicLibrary
         void LogicStart(object param)
         {
             PubBgPrefabParam pubParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("K_L_10811"), data.bgParent_tf, Close, PubBgPrefabType.BgType1,755,492);
-            MsgDispatch.SendMsg(100202, pubParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubParam, true);
 
             ChangeBtnState(true);
             // The first tab's records are requested once when the panel starts.

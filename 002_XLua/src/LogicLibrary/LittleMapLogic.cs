@@ -46,11 +46,11 @@ namespace LogicLibrary
             MsgDispatch.AddListener(204, Process_FB_COUNT_DOWN);
             MsgDispatch.AddListener(1075, ShowMapLine);
             MsgDispatch.AddListener(1071, Process_MAP_ENTER);
-            MsgDispatch.AddListener(100002, processVDMOK);
-            MsgDispatch.AddListener(100201, SwithcRightDown);
-            MsgDispatch.AddListener(100074, BackLoginOrSelectCharacter);
-            MsgDispatch.AddListener(100075, BackLoginOrSelectCharacter);
-            MsgDispatch.AddListener(100183, OnFunctionPreviewActiveHandle);
+            MsgDispatch.AddListener(LocalMsgType.VDMLOADOK, processVDMOK);
+            MsgDispatch.AddListener(LocalMsgType.SWITCH_RIGHT_DOWN, SwithcRightDown);
+            MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLoginOrSelectCharacter);
+            MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, BackLoginOrSelectCharacter);
+            MsgDispatch.AddListener(LocalMsgType.CHANGE_FUNCTION_PREVIEW_ACTIVE, OnFunctionPreviewActiveHandle);
             MsgDispatch.AddListener("QitianLe_PanelInfo", QitianLe_PanelInfo);
             MsgDispatch.AddListener("QitianLe_UpdatePanelInfo", QitianLe_UpdatePanelInfo);
         }
@@ -87,11 +87,11 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener(204, Process_FB_COUNT_DOWN);
             MsgDispatch.RemoveListener(1075, ShowMapLine);
             MsgDispatch.RemoveListener(1071, Process_MAP_ENTER);
-            MsgDispatch.RemoveListener(100002, processVDMOK);
-            MsgDispatch.RemoveListener(100201, SwithcRightDown);
-            MsgDispatch.RemoveListener(100074, BackLoginOrSelectCharacter);
-            MsgDispatch.RemoveListener(100075, BackLoginOrSelectCharacter);
-            MsgDispatch.RemoveListener(100183, OnFunctionPreviewActiveHandle);
+            MsgDispatch.RemoveListener(LocalMsgType.VDMLOADOK, processVDMOK);
+            MsgDispatch.RemoveListener(LocalMsgType.SWITCH_RIGHT_DOWN, SwithcRightDown);
+            MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, BackLoginOrSelectCharacter);
+            MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, BackLoginOrSelectCharacter);
+            MsgDispatch.RemoveListener(LocalMsgType.CHANGE_FUNCTION_PREVIEW_ACTIVE, OnFunctionPreviewActiveHandle);
             MsgDispatch.RemoveListener("QitianLe_PanelInfo", QitianLe_PanelInfo);
             MsgDispatch.RemoveListener("QitianLe_UpdatePanelInfo", QitianLe_UpdatePanelInfo);
         }
@@ -580,7 +580,7 @@ namespace LogicLibrary
             data.RButtonFont = Global.GetTip("Sure_tip2");
             data.RCallBack = SureLeaveFB;
             data.TextPivot = UIWidget.Pivot.Center;
-            MsgDispatch.SendMsg(100095, data, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, data, false);
         }
 
         private void SureLeaveFB()
@@ -726,7 +726,7 @@ namespace LogicLibrary
                 m_TipParam.isOneButton = true;
                 m_TipParam.MButtonFont = Global.GetTip("A_leave");
             }
-            MsgDispatch.SendMsg(100095, m_TipParam, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, m_TipParam, false);
         }
 
         bool mIsClickButton = false;
@@ -1220,7 +1220,7 @@ namespace LogicLibrary
                             int.TryParse(TempMessageArray[3], out XmlDataParse.mInstance.mX);
                             int.TryParse(TempMessageArray[4], out XmlDataParse.mInstance.mY);
                             XmlDataParse.mInstance.mFlyLevel = 1;
-                            MsgDispatch.SendMsg(100025, 0, false);
+                            MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
                             XmlDataParse.mInstance.GotoGPSPos();
                         }
                         catch

@@ -50,7 +50,7 @@ namespace LogicLibrary
                 Global.SendLuaMsg(protoFileName, 104, data);
             };
             // The tip goes out with a 10-second countdown.
-            MsgDispatch.SendMsg(100095, tip);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip);
         }
 
         public void SetPlayerBoatMsg()

@@ -259,7 +259,7 @@ namespace LogicLibrary
                 {
                     // The request payload is "itemId_shopId_remaining", for example "1001_1_3".
                     string content = this.mItemId.ToString() + "_" + this.mShopId.ToString() + "_" + this.mHaveTime.ToString();
-                    AllaNor.MsgDispatch.SendMsg(100137, content, true);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, content, true);
                 }
             }
         }

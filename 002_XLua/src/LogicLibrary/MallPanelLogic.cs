@@ -276,7 +276,7 @@ namespace LogicLibrary
                 TipParam para = new TipParam();
                 para.Text = Global.GetTip("M_P_L_10804", resetmoney.ToString());
                 para.RCallBack = MakeSure;
-                AllaNor.MsgDispatch.SendMsg(100095, para, false);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, para, false);
             }
             else
             {

@@ -26,10 +26,10 @@ namespace LogicLibrary
         public NewLoginLogic()
         {
             MsgDispatch.AddListener("NewLogin_Awake", new Action<object>(Awake));
-            MsgDispatch.AddListener(100133, new Action<object>(processServerchange));
-            MsgDispatch.AddListener(100129, new Action<object>(DISCONNECTPanel));
+            MsgDispatch.AddListener(LocalMsgType.CHAGESERVER, new Action<object>(processServerchange));
+            MsgDispatch.AddListener(LocalMsgType.DISCONNECT, new Action<object>(DISCONNECTPanel));
             MsgDispatch.AddListener("NewLogin_ResetStartCollider", new Action<object>(DISCONNECTPanel));
-            MsgDispatch.AddListener(100246, new Action<object>(MsgRefreshState));
+            MsgDispatch.AddListener(LocalMsgType.LGFIN_POINT_STATE_SPRITE, new Action<object>(MsgRefreshState));
         }
 
         private void OnDestroy(object param)
@@ -37,10 +37,10 @@ namespace LogicLibrary
             // Removal matches on the same target and method, so new delegates built here remove
             // the ones added in the constructor.
             MsgDispatch.RemoveListener("NewLogin_Awake", new Action<object>(Awake));
-            MsgDispatch.RemoveListener(100133, new Action<object>(processServerchange));
-            MsgDispatch.RemoveListener(100129, new Action<object>(DISCONNECTPanel));
+            MsgDispatch.RemoveListener(LocalMsgType.CHAGESERVER, new Action<object>(processServerchange));
+            MsgDispatch.RemoveListener(LocalMsgType.DISCONNECT, new Action<object>(DISCONNECTPanel));
             MsgDispatch.RemoveListener("NewLogin_ResetStartCollider", new Action<object>(DISCONNECTPanel));
-            MsgDispatch.RemoveListener(100246, new Action<object>(MsgRefreshState));
+            MsgDispatch.RemoveListener(LocalMsgType.LGFIN_POINT_STATE_SPRITE, new Action<object>(MsgRefreshState));
             // Clearing the flag alone would still let one pending wait finish, so the coroutine is
             // stopped as well.
             this.autoRefreshServerList = false;
@@ -305,7 +305,7 @@ namespace LogicLibrary
                             bool notVerified = !GameSdkManager._instance.LoginVerifySucceed;
                             if (notVerified)
                             {
-                                MsgDispatch.SendMsg(100095, new TipParam
+                                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, new TipParam
                                 {
                                     isSystemTip = true,
                                     Width = 640,
@@ -347,7 +347,7 @@ namespace LogicLibrary
                     // enables it again. Every failing branch there re-enables it.
                     this.newLogin.StartCollider.enabled = false;
                     this.newLogin.StartCoroutine(this.OriginEnterGame());
-                    MsgDispatch.SendMsg(100206, "clickloginbutton", true);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "clickloginbutton", true);
                 }
             }
         }
@@ -396,7 +396,7 @@ namespace LogicLibrary
                             {
                                 return true;
                             }
-                            MsgDispatch.SendMsg(100095, new TipParam
+                            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, new TipParam
                             {
                                 Title = Global.GetTip("A_U_G_P_L_10119", new object[0]),
                                 isOneButton = true,
@@ -517,7 +517,7 @@ namespace LogicLibrary
                     UnusualTipParam content = default(UnusualTipParam);
                     content.Type = 105;
                     content.Tips = Global.GetTip("N_L_L_10834", new object[0]);
-                    MsgDispatch.SendMsg(100134, content, false);
+                    MsgDispatch.SendMsg(LocalMsgType.UNUSUALTIPS, content, false);
                 }
                 else
                 {
@@ -535,7 +535,7 @@ namespace LogicLibrary
                         GameSdkManager._instance.SetBuglyUserId(DisplayMap.mLoginName);
                         UIMsgReceive.instance.mNetLoadingIcon.AFShow();
                         GameSdkManager._instance.ReportEnterZone(true);
-                        MsgDispatch.SendMsg(100128, null, false);
+                        MsgDispatch.SendMsg(LocalMsgType.CONNECTSERVER, null, false);
                         bool saveLastServer = LoginController.crossPlayiMasterCrossServerID == 0;
                         if (saveLastServer)
                         {

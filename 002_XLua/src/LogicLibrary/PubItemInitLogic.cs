@@ -1226,7 +1226,7 @@ namespace LogicLibrary
                                             Global.mInterClient.BagUseItem(pos, this.mParam.mItem.mTypeID, 1, systemId);
                                         }
                                     };
-                                    MsgDispatch.SendMsg(100095, tipParam, false);
+                                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
                                     return;
                                 }
                             }
@@ -1315,7 +1315,7 @@ namespace LogicLibrary
                             Global.mInterClient.UndressItem(mParam.mItem.mPosition);
                         }
                     };
-                    MsgDispatch.SendMsg(100095, tipParam, false);
+                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
                 }
                 else
                 {
@@ -1332,7 +1332,7 @@ namespace LogicLibrary
             {
                 Global.mInterClient.DestoryItem(position, typeid);
             };
-            MsgDispatch.SendMsg(100095, tipParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, true);
         }
 
 

@@ -566,7 +566,7 @@ namespace LogicLibrary
                         param.mLocalPos = new Vector3(110 * j, 0);
                         param.mTypeID = AFUtil.ParseInt(split2[0]);
                         param.mZipNum = AFUtil.ParseInt(split2[1]);
-                        MsgDispatch.SendMsg(100017, param);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param);
                         j++;
 
                     }

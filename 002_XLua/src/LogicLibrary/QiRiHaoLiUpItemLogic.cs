@@ -159,7 +159,7 @@ namespace LogicLibrary
                     param.mZipNum = AFUtil.ParseInt(parts[1], 0);
                     // Item creation goes through the dispatcher message 100017, with this grid as
                     // the parent. Count is only tallied and never read.
-                    AllaNor.MsgDispatch.SendMsg(100017, param, true);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                     count++;
                 }
                 catch

@@ -227,7 +227,7 @@ namespace LogicLibrary
                     param.mLocalPos = (Vector3.up * -92f);
                     param.mTypeID = AFUtil.ParseInt(rewardParts[0], 0);
                     param.mZipNum = AFUtil.ParseInt(rewardParts[1], 0);
-                    AllaNor.MsgDispatch.SendMsg(100017, param, false);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, false);
                     this.SetLQState(item, current.nState, false);
                     // VIP double is shown only when the day has a VIP requirement and the player's
                     // VIP level reaches it. A value of 0 means no double.
@@ -281,7 +281,7 @@ namespace LogicLibrary
                             weeklyParam.mLocalScale = Vector3.one;
                             weeklyParam.mTypeID = AFUtil.ParseInt(itemParts[0], 0);
                             weeklyParam.mZipNum = AFUtil.ParseInt(itemParts[1], 0);
-                            AllaNor.MsgDispatch.SendMsg(100017, weeklyParam, false);
+                            AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, weeklyParam, false);
                         }
                     }
                     this.QianDao.mGrid.Reposition();
@@ -439,7 +439,7 @@ namespace LogicLibrary
                 tipParam.LButtonFont = Global.GetTip("C_cancel2");
                 tipParam.RButtonFont = Global.GetTip("Sure_tip2");
                 tipParam.RCallBack = new CommTipData.ButtonClick(this.SureSendMsg);
-                AllaNor.MsgDispatch.SendMsg(100095, tipParam, true);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, true);
             }
             else if (this.DayState[key] == 3)
             {

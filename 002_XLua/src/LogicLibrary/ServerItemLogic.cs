@@ -99,7 +99,7 @@ namespace LogicLibrary
                 PlayerPrefs.SetString("savedip", Global.serverIP);
             UIManager.GetInstance().Close("serverlistpanel");
 
-            MsgDispatch.SendMsg(100133, m_serverData, false);
+            MsgDispatch.SendMsg(LocalMsgType.CHAGESERVER, m_serverData, false);
         }
     }
 }

@@ -164,9 +164,9 @@ namespace LogicLibrary
 			PlayerPrefs.SetInt("Setting_Quality", quality);
 			//同屏显示人数
 			PlayerPrefs.SetInt("Setting_Player_Value", Setting3DStatic.showPlayerNumber);
-            MsgDispatch.SendMsg(100148, null, false);
-            MsgDispatch.SendMsg(100154, null, false);
-            MsgDispatch.SendMsg(100157, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.SETTING_PLAYER_ACTIVE, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.SETTING_TITLE_ACTIVE, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.SETTING_OTHER_NAME_ACTIVE, null, false);
             //人物技能显示
             PlayerPrefs.SetInt("Setting_Hide_Other_Skill_Effect", data.objGouOtherSkillEffect.activeSelf ? 1 : 0);
             Setting3DStatic.hideOtherSkillEffect = data.objGouOtherSkillEffect.activeSelf;
@@ -182,9 +182,9 @@ namespace LogicLibrary
             //人物随从显示
             PlayerPrefs.SetInt("Setting_Hide_Other_Attendants", data.objGouOtherSuiCong.activeSelf ? 1 : 0);
             Setting3DStatic.hideOtherAttendants = data.objGouOtherSuiCong.activeSelf;
-            MsgDispatch.SendMsg(100153, null, false);
-            MsgDispatch.SendMsg(100160, null, false);
-            MsgDispatch.SendMsg(100172, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.SETTING_PET_ACTIVE, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.SETTING_EFFECTS_ACTIVE, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.REFRESH_LITTLE_MAP_UI_SETTING, null, false);
 		}
 
 		private void SaveMusicSound()
@@ -292,7 +292,7 @@ namespace LogicLibrary
 
 		void LogicOnReturnCharacter(System.Object param)
 		{
-			MsgDispatch.SendMsg(100075, null, true);
+			MsgDispatch.SendMsg(LocalMsgType.BACKSELECTCHAR, null, true);
 			// This clears auto-login so that returning does not log straight back into the game.
 			// It is cleared after the return message is sent.
 			DisplayMap.mIsAutoLogin = false;
@@ -309,7 +309,7 @@ namespace LogicLibrary
 
             Global.DeleteSocialMessage();
 
-            MsgDispatch.SendMsg(100074, true, true);
+            MsgDispatch.SendMsg(LocalMsgType.BACKLOGIN, true, true);
 			DisplayMap.mIsAutoLogin = false;
             //换账号成功
             MsgDispatch.SendMsg("Recieve_SwitchAccount", true, true);

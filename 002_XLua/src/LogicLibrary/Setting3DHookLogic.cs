@@ -544,7 +544,7 @@ namespace LogicLibrary
                     {
                         SystemOpenUtil.OpenPanel(1220, null, false, null, 0);
                     };
-                    MsgDispatch.SendMsg(100095, param, false);
+                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
                 }
                 else
                 {
@@ -562,7 +562,7 @@ namespace LogicLibrary
         void LogicOnReturnCharacter(object param)
         {
             // The auto-login flag is cleared after the return-to-character message is sent.
-            MsgDispatch.SendMsg(100075, null, true);
+            MsgDispatch.SendMsg(LocalMsgType.BACKSELECTCHAR, null, true);
             DisplayMap.mIsAutoLogin = false;
         }
         void LogicOnSwitchAccount(object param)
@@ -576,7 +576,7 @@ namespace LogicLibrary
             Global.DeleteSocialMessage();
             // As with returning to character select, the auto-login flag is cleared after the
             // switch message is sent and before Recieve_SwitchAccount is broadcast.
-            MsgDispatch.SendMsg(100074, true, true);
+            MsgDispatch.SendMsg(LocalMsgType.BACKLOGIN, true, true);
             DisplayMap.mIsAutoLogin = false;
             MsgDispatch.SendMsg("Recieve_SwitchAccount", true, true);
         }

@@ -158,14 +158,14 @@ namespace LogicLibrary
 
         private void LogicOnReturnCharacter(object param)
         {
-            MsgDispatch.SendMsg(100075);
+            MsgDispatch.SendMsg(LocalMsgType.BACKSELECTCHAR);
             DisplayMap.mIsAutoLogin = false;
         }
 
         private void LogicOnSwitchAccount(object param)
         {
             LoggerHelper.Debug("!!! LogicOnSwitchAccount" + Time.time);
-            MsgDispatch.SendMsg(100074, true);
+            MsgDispatch.SendMsg(LocalMsgType.BACKLOGIN, true);
             DisplayMap.mIsAutoLogin = false;
             MsgDispatch.SendMsg("Recieve_SwitchAccount", true);
         }

@@ -97,7 +97,7 @@ namespace LogicLibrary
             // Joined as "itemid_shopid_remaining", e.g. item 501 in shop 2 with 3 left gives
             // "501_2_3"; listeners split on "_".
             string value = StringHelper.BuildString(GetItemBuyTimes_Data.itemid, "_", GetItemBuyTimes_Data.shopid, "_", GetItemBuyTimes_Data.nRemainBuyTimes);
-            AllaNor.MsgDispatch.SendMsg(100137, value, true);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, value, true);
         }
     }
 }

@@ -154,7 +154,7 @@ namespace LogicLibrary
                                         SendCallBack();
                                     }
                                 };
-                                MsgDispatch.SendMsg(100095, data, false);
+                                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, data, false);
                             }
                         }
                         else

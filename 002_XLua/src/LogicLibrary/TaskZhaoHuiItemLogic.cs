@@ -164,7 +164,7 @@ namespace LogicLibrary
 					utilItemParam.mLocalPos=new UnityEngine.Vector3((float)(88*i),0f);
 					utilItemParam.mTypeID=AFUtil.ParseInt(array2[0]);
 					utilItemParam.mZipNum=(long)AFUtil.ParseInt(array2[1]);
-					MsgDispatch.SendMsg(100017,utilItemParam,false);
+					MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM,utilItemParam,false);
 				}
 				catch
 				{

@@ -42,7 +42,7 @@ namespace LogicLibrary
             }
 
             PubBgPrefabParam bgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("F_invited_team"), TeamInvitorList.mBG, new Action(Close), PubBgPrefabType.BgType1, 756, 515);
-            MsgDispatch.SendMsg(100202, bgParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam, true);
         }
 
         private void OnDestroy(object param)

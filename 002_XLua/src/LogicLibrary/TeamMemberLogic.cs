@@ -60,7 +60,7 @@ namespace LogicLibrary
             }
             
             // Sent before the listeners are removed.
-            AllaNor.MsgDispatch.SendMsg(100188, null, true);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.DESTROY_MODE_UI, null, true);
             AllaNor.MsgDispatch.RemoveListener("TeamMember_Awake", Awake);
             AllaNor.MsgDispatch.RemoveListener("TeamMember_Start", Start);
             AllaNor.MsgDispatch.RemoveListener("TeamMember_OnDestroy", OnDestroy);

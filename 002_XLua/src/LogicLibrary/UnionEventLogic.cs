@@ -48,7 +48,7 @@ namespace LogicLibrary
                 this.UnionEvent.mBG.transform, new Action(this.Close), PubBgPrefabType.BgType0, 0x2ff, 0x1ef);
             // With this set, clicking the shielding background closes the window through Close.
             param2.isBgShieldClosed = true;
-            MsgDispatch.SendMsg(100202, param2, true);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param2, true);
         }
 
         /// <summary>

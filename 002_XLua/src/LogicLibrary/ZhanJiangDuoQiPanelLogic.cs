@@ -79,7 +79,7 @@ namespace LogicLibrary
             { return; }
             
             // Sends message 100096 to leave the team before the success panel opens or refreshes.
-            AllaNor.MsgDispatch.SendMsg(100096, null, false);//退出队伍
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.CLOSE_PUBCONFIRMWINDOWS, null, false);//退出队伍
 
             // The open flag is not set here, so the code that owns the panel must keep it up to
             // date.

@@ -25,7 +25,7 @@ namespace LogicLibrary
             AllaNor.MsgDispatch.AddListener("ZuDuiYaoQingData_OnDestroy", OnDestroy);
             AllaNor.MsgDispatch.AddListener("ZuDuiYaoQingData_Button_Click", Button_Click);
             // Registered for the object's life, unlike 219, which waits until a window is bound.
-            AllaNor.MsgDispatch.AddListener(100074, BackLogin);
+            AllaNor.MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLogin);
         }
 
         void Awake(System.Object param)
@@ -55,7 +55,7 @@ namespace LogicLibrary
             AllaNor.MsgDispatch.RemoveListener("ZuDuiYaoQingData_Awake", Awake);
             AllaNor.MsgDispatch.RemoveListener("ZuDuiYaoQingData_OnDestroy", OnDestroy);
             AllaNor.MsgDispatch.RemoveListener("ZuDuiYaoQingData_Button_Click", Button_Click);
-            AllaNor.MsgDispatch.RemoveListener(100074, BackLogin);
+            AllaNor.MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, BackLogin);
             AllaNor.MsgDispatch.RemoveListener(219, CommonLuaMsg);
         }
 

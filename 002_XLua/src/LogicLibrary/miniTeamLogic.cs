@@ -49,8 +49,8 @@ namespace LogicLibrary
             MsgDispatch.AddListener(11, new System.Action<object>(this.Get_Group_Member_List));
             MsgDispatch.AddListener(0x396, new System.Action<object>(this.Group_Leader_Follow));
             MsgDispatch.AddListener(0xdb, new System.Action<object>(this.CommonLuaMsg));
-            MsgDispatch.AddListener(100074, new System.Action<object>(this.CloseTeam));
-            MsgDispatch.AddListener(100075, new System.Action<object>(this.CloseTeam));
+            MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, new System.Action<object>(this.CloseTeam));
+            MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, new System.Action<object>(this.CloseTeam));
             MsgDispatch.AddListener(0x11, new System.Action<object>(this.CloseTeam));
             // DisConnect closes team management only for a nonzero parameter.
             MsgDispatch.AddListener(0xf4241, new System.Action<object>(this.DisConnect));
@@ -262,7 +262,7 @@ namespace LogicLibrary
             tipParam.RButtonFont = Global.GetTip("Sure_tip2");
             tipParam.RCallBack = new CommTipData.ButtonClick(this.SureFollow);
             // Only the confirm button has a callback; cancel just closes the dialog.
-            MsgDispatch.SendMsg(100095, tipParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, true);
         }
 
         /// <summary>
@@ -378,8 +378,8 @@ namespace LogicLibrary
             MsgDispatch.RemoveListener(11, new System.Action<object>(this.Get_Group_Member_List));
             MsgDispatch.RemoveListener(0x396, new System.Action<object>(this.Group_Leader_Follow));
             MsgDispatch.RemoveListener(0xdb, new System.Action<object>(this.CommonLuaMsg));
-            MsgDispatch.RemoveListener(100074, new System.Action<object>(this.CloseTeam));
-            MsgDispatch.RemoveListener(100075, new System.Action<object>(this.CloseTeam));
+            MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, new System.Action<object>(this.CloseTeam));
+            MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, new System.Action<object>(this.CloseTeam));
             MsgDispatch.RemoveListener(0x11, new System.Action<object>(this.CloseTeam));
             MsgDispatch.RemoveListener(0xf4241, new System.Action<object>(this.DisConnect));
             MsgDispatch.RemoveListener(0x431, new System.Action<object>(this.CloseTeam));
@@ -481,7 +481,7 @@ namespace LogicLibrary
             vParam.RButtonFont = this.TipParam.rbtfont;
             vParam.LCallBack = new CommTipData.ButtonClick(this.LCallBack);
             vParam.RCallBack = new CommTipData.ButtonClick(this.RCallBack);
-            MsgDispatch.SendMsg(100095, vParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, vParam, true);
         }
 
         private void SureFollow()

@@ -200,7 +200,7 @@ namespace TELVABEX
                         {
                             SystemOpenUtil.OpenPanel(122901, null, false, null, 0);
                         };
-                        MsgDispatch.SendMsg(100095, tipParam, false);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
                     }
                     else
                     {
