@@ -36,12 +36,12 @@ public class AFSocket : MonoBehaviour
     bool isDomainName;
     void OnEnable()
     {
-        MsgDispatch.AddListener(100139, DestoryToEnd);
+        MsgDispatch.AddListener(LocalMsgType.CLEARSOCKET, DestoryToEnd);
     }
 
     void OnDisable()
     {
-        MsgDispatch.RemoveListener(100139, DestoryToEnd);
+        MsgDispatch.RemoveListener(LocalMsgType.CLEARSOCKET, DestoryToEnd);
     }
 
     void Start()
@@ -322,13 +322,13 @@ public class AFSocket : MonoBehaviour
             if (UIMsgReceive.instance.mIsSessionClosed)
             {
                 UIMsgReceive.instance.mIsSessionClosed = false;
-                MsgDispatch.SendMsg(100232);
+                MsgDispatch.SendMsg(LocalMsgType.CONNECT_AGAIN);
             }
             else
             {
                 LoggerHelper.Debug("gamenet--->>af connectCallback cResConnetSta 0");
                 MsgDispatch.SendMsg(1000001, 0);
-                MsgDispatch.SendMsg(100140);
+                MsgDispatch.SendMsg(LocalMsgType.CONNECTCALLBACK);
 
             }
         }

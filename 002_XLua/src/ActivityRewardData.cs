@@ -86,7 +86,7 @@ public class ActivityRewardData : CustomBehavior
     {
         // Closes this panel when message 1073 arrives; the listener is removed in OnDestroy.
         MsgDispatch.AddListener(1073, cNotifyMapLeave);
-        MsgDispatch.SendMsg(100206, "activitydone");
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "activitydone");
         awardGrid_grid.onReposition = () =>
         {
             // More than 10 reward items anchor the scroll content to the top so it can scroll;

@@ -36,12 +36,12 @@ public class ActivityTips : MonoBehaviour
         messages = new Queue<string>();
         // Message 100047 closes the ticker from outside. It is removed in OnDestroy so a destroyed
         // object gets no callbacks.
-        AllaNor.MsgDispatch.AddListener(100047, CloseActivity);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.CLOSEACTIVITYTIPS, CloseActivity);
     }
 
     private void OnDestroy()
     {
-        AllaNor.MsgDispatch.RemoveListener(100047, CloseActivity);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.CLOSEACTIVITYTIPS, CloseActivity);
     }
 
     public void SetContentY(int y)

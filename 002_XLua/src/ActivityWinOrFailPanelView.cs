@@ -215,7 +215,7 @@ public class ActivityWinOrFailPanelView : CustomBehavior
 				}
 				else
 				{
-					MsgDispatch.SendMsg(100206, "fbfailure", true);
+					MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "fbfailure", true);
 					Global.LoadEffect("duijuejiesuan_shengli_effect", eff_spr, null, true);
 					Global.LoadEffect("guojia_jiesuan_shengli_effect", longEff_spr, null, true);
 					StartCoroutine(SetLayer());
@@ -630,7 +630,7 @@ public class ActivityWinOrFailPanelView : CustomBehavior
 	{
 		// Paired with RemoveListeners in OnDestroy, so the handler never outlives the panel.
 		MsgDispatch.AddListener(1073, cNotifyMapLeave);
-		MsgDispatch.SendMsg(100206, "activitydone", true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "activitydone", true);
 	}
 
 	private void RemoveListeners()

@@ -16,7 +16,7 @@ public class AfMenuContentView : MonoBehaviour
     {
         // Paired with the "openui" message sent after a load, so listeners see every open matched
         // by a close.
-        AllaNor.MsgDispatch.SendMsg(100206, "closeui", true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "closeui", true);
     }
 
     public void SetWhichMenu(FullShieldWindowMsg menu)
@@ -86,8 +86,8 @@ public class AfMenuContentView : MonoBehaviour
             panel.Init(param);
         }
 
-        AllaNor.MsgDispatch.SendMsg(100182, null, false);
-        AllaNor.MsgDispatch.SendMsg(100206,"openui", true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.REFRESH_GAME_FRAME, null, false);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND,"openui", true);
 
     }
 

@@ -148,7 +148,7 @@ public class AfMenuControllerView : MonoBehaviour
         // The window is closed and the cache cleared before close listeners get the message.
         afFullShield.Close(true);
         AfWindowCacheMgr.GetInstance().ClearCache();
-        AllaNor.MsgDispatch.SendMsg(100097, afFullShield, false);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.AFMENU_CLOSE, afFullShield, false);
 
         if (Global.mInterClient != null)
         {

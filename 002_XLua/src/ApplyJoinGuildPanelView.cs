@@ -78,7 +78,7 @@ public class ApplyJoinGuildPanelView : CustomBehavior
     {
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("m_8"),
             bg_tf, OnClickClose, PubBgPrefabType.BgType1, 790 + 12, 540);
-        MsgDispatch.SendMsg(100202, param);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
     }
 
     void OnClickClose()

@@ -73,7 +73,7 @@ public class AttactButton : MonoBehaviour
     void Tab_Click(int type)
     {
         Global.PlayTabSound();
-        AllaNor.MsgDispatch.SendMsg(100105, type);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.TAB_TARGET, type);
     }
 
     void Drag()

@@ -28,12 +28,12 @@ public class AttributeChangePanelData : MonoBehaviour
 
 	private void Awake()
 	{
-		MsgDispatch.AddListener(100098, new Action<object>(this.OnAttributeChange));
+		MsgDispatch.AddListener(LocalMsgType.SHOW_ATTRIBUTE_CHANGE, new Action<object>(this.OnAttributeChange));
 	}
 
 	private void OnDestroy()
 	{
-		MsgDispatch.RemoveListener(100098, new Action<object>(this.OnAttributeChange));
+		MsgDispatch.RemoveListener(LocalMsgType.SHOW_ATTRIBUTE_CHANGE, new Action<object>(this.OnAttributeChange));
 	}
 
 	private void OnAttributeChange(object param)

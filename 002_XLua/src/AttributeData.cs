@@ -201,7 +201,7 @@ public class AttributeData : CustomBehavior
     public override void OnStart()
     {
         // Sent once the panel starts, with a null payload.
-        MsgDispatch.SendMsg(100121, null, false);
+        MsgDispatch.SendMsg(LocalMsgType.FRESH_RED_POINT, null, false);
     }
 
     public void RoleAttribute()

@@ -107,10 +107,10 @@ public class AttributePupUpPanelData : CustomBehavior
                 param = new TipParam();
                 param.Text = Global.GetTip("TIP_HEADICONBUY_NOTENUTH1");
                 param.RCallBack = delegate { SystemOpenUtil.OpenPanel(1108, 2); };
-                MsgDispatch.SendMsg(100095, param);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
             }
         };
-        MsgDispatch.SendMsg(100095, param);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
     }
     /// <summary>
     /// 点击称号

@@ -45,29 +45,29 @@ public class AudioManager : MonoBehaviour
 	    // the dispatcher keeps calling a destroyed object.
 	    MsgDispatch.AddListener(1071, cNotifyMapEnter);
 	
-	    MsgDispatch.AddListener(100166, STOP_MAP_MUSIC);
-	    MsgDispatch.AddListener(100206, PlaySound);
-	    MsgDispatch.AddListener(100207, StopSound);
-	    MsgDispatch.AddListener(100208, PlayBackgroundMusic);
-	    MsgDispatch.AddListener(100209, StopBackgroundMusic);
-	    MsgDispatch.AddListener(100256, PlayNPCTalkVoice);
-	    MsgDispatch.AddListener(100257, StopNPCTalkVoice);
-	    MsgDispatch.AddListener(100210, SetSoundVolume);
-	    MsgDispatch.AddListener(100211, PlayLoginMusic);
+	    MsgDispatch.AddListener(LocalMsgType.STOP_MAP_MUSIC, STOP_MAP_MUSIC);
+	    MsgDispatch.AddListener(LocalMsgType.PLAY_SOUND, PlaySound);
+	    MsgDispatch.AddListener(LocalMsgType.STOP_SOUND, StopSound);
+	    MsgDispatch.AddListener(LocalMsgType.PLAY_BACKGROUND_SOUND, PlayBackgroundMusic);
+	    MsgDispatch.AddListener(LocalMsgType.STOP_BACKGROUND_SOUND, StopBackgroundMusic);
+	    MsgDispatch.AddListener(LocalMsgType.PLAY_NPC_SOUND, PlayNPCTalkVoice);
+	    MsgDispatch.AddListener(LocalMsgType.STOP_NPC_SOUND, StopNPCTalkVoice);
+	    MsgDispatch.AddListener(LocalMsgType.SET_SOUND_VOLUME, SetSoundVolume);
+	    MsgDispatch.AddListener(LocalMsgType.PLAY_LOGIN_SOUND, PlayLoginMusic);
 	
 	}
 	void OnDestroy()
 	{
 	    MsgDispatch.RemoveListener(1071, cNotifyMapEnter);
-	    MsgDispatch.RemoveListener(100166, STOP_MAP_MUSIC);
-	    MsgDispatch.RemoveListener(100206, PlaySound);
-	    MsgDispatch.RemoveListener(100207, StopSound);
-	    MsgDispatch.RemoveListener(100208, PlayBackgroundMusic);
-	    MsgDispatch.RemoveListener(100209, StopBackgroundMusic);
-	    MsgDispatch.RemoveListener(100256, PlayNPCTalkVoice);
-	    MsgDispatch.RemoveListener(100257, StopNPCTalkVoice);
-	    MsgDispatch.RemoveListener(100210, SetSoundVolume);
-	    MsgDispatch.RemoveListener(100211, PlayLoginMusic);
+	    MsgDispatch.RemoveListener(LocalMsgType.STOP_MAP_MUSIC, STOP_MAP_MUSIC);
+	    MsgDispatch.RemoveListener(LocalMsgType.PLAY_SOUND, PlaySound);
+	    MsgDispatch.RemoveListener(LocalMsgType.STOP_SOUND, StopSound);
+	    MsgDispatch.RemoveListener(LocalMsgType.PLAY_BACKGROUND_SOUND, PlayBackgroundMusic);
+	    MsgDispatch.RemoveListener(LocalMsgType.STOP_BACKGROUND_SOUND, StopBackgroundMusic);
+	    MsgDispatch.RemoveListener(LocalMsgType.PLAY_NPC_SOUND, PlayNPCTalkVoice);
+	    MsgDispatch.RemoveListener(LocalMsgType.STOP_NPC_SOUND, StopNPCTalkVoice);
+	    MsgDispatch.RemoveListener(LocalMsgType.SET_SOUND_VOLUME, SetSoundVolume);
+	    MsgDispatch.RemoveListener(LocalMsgType.PLAY_LOGIN_SOUND, PlayLoginMusic);
 	}
 	private void Initialize()
 	{
@@ -124,7 +124,7 @@ public class AudioManager : MonoBehaviour
 	    {
 	        // Map entry re-sends its music id through the dispatcher, so it goes through
 	        // PlayBackgroundMusic and its load-on-demand path.
-	        MsgDispatch.SendMsg(100208, data._musicid, false);
+	        MsgDispatch.SendMsg(LocalMsgType.PLAY_BACKGROUND_SOUND, data._musicid, false);
 	
 	    }
 	}

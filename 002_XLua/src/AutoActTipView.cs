@@ -170,7 +170,7 @@ public class AutoActTipView: MonoBehaviour
                         // Shop message payload is "itemId_shopId_maxBuyCount"; only the first shop
                         // entry selling this item is used.
                         string content = StringHelper.BuildString(curShoesId, "_", item._shopid, "_", item._maxbuycount);
-                        AllaNor.MsgDispatch.SendMsg(100137, content, true);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, content, true);
                         return;
                     }
                 }
@@ -225,7 +225,7 @@ public class AutoActTipView: MonoBehaviour
                 {
                     // Message 100025 is sent with 0 whenever the panel hides or fight or collect
                     // state is shown.
-                    AllaNor.MsgDispatch.SendMsg(100025, 0, false);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
                     Content.AFHide();
                 }
             }
@@ -237,7 +237,7 @@ public class AutoActTipView: MonoBehaviour
                     HideAll();
                     objAutoFight.AFShow();
                 }
-                AllaNor.MsgDispatch.SendMsg(100025, 0, false);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
                 Content.AFShow();
             }
 			else if (DisplayMap.mAutoFightState == 1)
@@ -248,14 +248,14 @@ public class AutoActTipView: MonoBehaviour
                     HideAll();
                     objAutoFight.AFShow();
                 }
-                AllaNor.MsgDispatch.SendMsg(100025, 0, false);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
                 Content.AFShow();
             }
 			else if (DisplayMap.mIsCollecting)
 			{
 				//采集状态下
                 HideAll();
-                AllaNor.MsgDispatch.SendMsg(100025, 0, false);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
                 Content.AFShow();
 			}
 			else if(DisplayMap.mIsSitting)
@@ -291,7 +291,7 @@ public class AutoActTipView: MonoBehaviour
 			{
                 if (Content.activeSelf)
                 {
-                    AllaNor.MsgDispatch.SendMsg(100025, 0, false);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
                     Content.AFHide();
                 }
 			}
@@ -341,7 +341,7 @@ public class AutoActTipView: MonoBehaviour
     {
         if (Content.activeSelf)
         {
-            AllaNor.MsgDispatch.SendMsg(100025, 0, false);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
             Content.AFHide();
         }
     }

@@ -57,7 +57,7 @@ public class AwardItemData : MonoBehaviour
             param.mZipNum = mnum;
             param.mLocalScale = new Vector3(1f, 1f, 1f);
             // Message 100017 builds the item under mWardParent.
-            MsgDispatch.SendMsg(100017, param);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param);
             
         }
         // Repositions once after every item has been requested.

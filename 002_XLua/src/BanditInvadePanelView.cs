@@ -23,7 +23,7 @@ public class BanditInvadePanelView : MonoBehaviour
             , PubBgPrefabType.BgType1,476,287);
         // Shields the background, so clicks cannot reach what lies behind the popup.
         param.ShowBgShield = true;
-        MsgDispatch.SendMsg(100202, param);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
 
         AddUIListeners();
     }

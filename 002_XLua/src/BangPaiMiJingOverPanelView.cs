@@ -186,7 +186,7 @@ public class BangPaiMiJingOverPanelView : CustomBehavior
 
                     // Message 100017 spawns one item icon under mParent; Reposition below then
                     // lays out every icon that was sent.
-                    MsgDispatch.SendMsg(100017, param, true);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                 }
             }
 
@@ -247,7 +247,7 @@ public class BangPaiMiJingOverPanelView : CustomBehavior
                                     param.mItem = item;
                                 }
 
-                                MsgDispatch.SendMsg(100017, param, true);
+                                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                             }
                         }
 

@@ -320,7 +320,7 @@ public class BangPaiShopPanelView : MonoBehaviour
                 {
                     GetPanelLogic().SendMsg(msgId_4, (index + 1));
                 };
-                MsgDispatch.SendMsg(100095, param);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
             }
         }
     }
@@ -604,7 +604,7 @@ public class GangShopItemView : MonoBehaviour
         // mShopId is never assigned in the shown code, so the string always carries its default of
         // 0.
         string mgs = mItemId + "_" + mShopId + "_" + mHaveTime;
-        MsgDispatch.SendMsg(100137, mgs, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, mgs, true);
     }
 
     private BangPaiShopPanelLogic GetPanelLogic()
@@ -623,7 +623,7 @@ public class GangShopItemView : MonoBehaviour
             Global.Alert(Global.GetTip("M_D_H_I_L_10796"));
             return;
         }
-        MsgDispatch.SendMsg(100137, this, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, this, true);
     }
     /// <summary>
     /// 按键音效

@@ -30,7 +30,7 @@ public class BangPaiWageView : MonoBehaviour
         // behind the panel.
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("B_P_G_Z", new object[0]), this.bg_tf, new Action(this.Close), PubBgPrefabType.BgType1, 633, 377);
         param.ShowBgShield = true;
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     private void AddListeners()

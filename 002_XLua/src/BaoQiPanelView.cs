@@ -1000,7 +1000,7 @@ public class BaoQiPanelView : CustomBehavior
         }
         MsgDispatch.AddListener(175, new Action<object>(this.NotifyItemChange));
         MsgDispatch.AddListener(1000003, new Action<object>(this.NotifyItemChange));
-        MsgDispatch.AddListener(100121, new Action<object>(this.FRESH_RED_POINT));
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.FRESH_RED_POINT));
         MsgDispatch.AddListener("Bp_StopCo", new Action<object>(this.stopCo));
         MsgDispatch.AddListener("BqInitPanelShow", new Action<object>(this.InitPanelInfoShow));
         MsgDispatch.AddListener("BqRefreshRequestShow", new Action<object>(this.BackRequestRefreshShow));
@@ -1024,7 +1024,7 @@ public class BaoQiPanelView : CustomBehavior
         MsgDispatch.RemoveListener(175, new Action<object>(this.NotifyItemChange));
         MsgDispatch.RemoveListener(1000003, new Action<object>(this.NotifyItemChange));
         MsgDispatch.RemoveListener("Bp_StopCo", new Action<object>(this.stopCo));
-        MsgDispatch.RemoveListener(100121, new Action<object>(this.FRESH_RED_POINT));
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.FRESH_RED_POINT));
         MsgDispatch.RemoveListener("BqInitPanelShow", new Action<object>(this.InitPanelInfoShow));
         MsgDispatch.RemoveListener("BqRefreshRequestShow", new Action<object>(this.BackRequestRefreshShow));
         MsgDispatch.RemoveListener("BqRefreshItemInfoShow", new Action<object>(this.RefreshPanelDataShow));
@@ -1637,7 +1637,7 @@ public class BaoQiPanelView : CustomBehavior
                         }
                         else
                         {
-                            MsgDispatch.SendMsg(100017, utilItemParam, true);
+                            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
                         }
                         if (this.peiYang_go.activeSelf)
                         {
@@ -1847,7 +1847,7 @@ public class BaoQiPanelView : CustomBehavior
                             }
                             else
                             {
-                                MsgDispatch.SendMsg(100017, utilItemParam, true);
+                                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
                             }
                         }
                         string[] array4 = treasureWareStarDB._consume1.Split(new char[]
@@ -1886,7 +1886,7 @@ public class BaoQiPanelView : CustomBehavior
                             }
                             else
                             {
-                                MsgDispatch.SendMsg(100017, utilItemParam2, true);
+                                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam2, true);
                             }
                         }
                         this.upStarJianTou_spr.gameObject.AFShow();
@@ -2337,7 +2337,7 @@ public class BaoQiPanelView : CustomBehavior
                         }
                         else
                         {
-                            MsgDispatch.SendMsg(100017, utilItemParam, true);
+                            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
                         }
                     }
                 }

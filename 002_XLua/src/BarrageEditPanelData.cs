@@ -122,7 +122,7 @@ public class BarrageEditPanelData : CustomBehavior
 			{
 				weddingModel.isPopWindow = !isShow;
 			};
-			AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
 		}
 	}
 
@@ -139,7 +139,7 @@ public class BarrageEditPanelData : CustomBehavior
 		Reset();
 		var buildParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("B_E_P_D_11285"), bg_tf, Close, PubBgPrefabType.BgType1, 495, 330);
 		buildParam.isBgShieldClosed = true;
-		AllaNor.MsgDispatch.SendMsg(100202, buildParam, false);
+		AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, buildParam, false);
 
 		AllaNor.MsgDispatch.AddListener("BarrageLogic_SET_EDIT_NOTICE_STATUS", UpdateEditNoticeStatus);
 		AllaNor.MsgDispatch.AddListener("BarrageLogic_UPDATE_EDIT_NOTICE_TIME", UpdateEditNoticeTime);

@@ -236,7 +236,7 @@ public class BecomeStrongData : MonoBehaviour
         // The check mark is lit when m_ifShow is false, so it reads as "do not show".
         m_ifShow = !m_ifShow;
         m_gou.enabled = !m_ifShow;
-        MsgDispatch.SendMsg(100179, m_ifShow);
+        MsgDispatch.SendMsg(LocalMsgType.SET_BECOME_STRONG_BUTTON_ACTIVE, m_ifShow);
     }
     #endregion
 }

@@ -308,7 +308,7 @@ public class BorderFightItemView : AFBaseData
         param.ShowTag = false;
         // Reward items are created through a message; each one is parented to the grid through
         // mParent, and Reposition then lays them out.
-        MsgDispatch.SendMsg(100017, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
     }
 
     /// <summary>

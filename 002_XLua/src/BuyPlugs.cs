@@ -151,7 +151,7 @@ public class BuyPlugs : MonoBehaviour
 			mParent = this.ItemTran,
 			mTypeID = this.mType_ID
 		};
-		MsgDispatch.SendMsg(100017, body, false);
+		MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, body, false);
 		Global.mInterClient.VcoinShopList(20, 0);
 		base.StartCoroutine(this.SetName(0f));
 	}

@@ -93,13 +93,13 @@ public class CameraController : MonoBehaviour
     {
         instance = this;
  
-        MsgDispatch.AddListener(100239, UpdateCheckComplete);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_CHECK_COMPLETE, UpdateCheckComplete);
         MsgDispatch.AddListener((int)KernelCustomDefine.ClientMsg.C_NOTIFY_MAP_ENTER, cNotifyMapEnter);
     }
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100239, UpdateCheckComplete);
+        MsgDispatch.RemoveListener(LocalMsgType.UPDATE_CHECK_COMPLETE, UpdateCheckComplete);
         MsgDispatch.RemoveListener((int)KernelCustomDefine.ClientMsg.C_NOTIFY_MAP_ENTER, cNotifyMapEnter);
     }
 

@@ -245,7 +245,7 @@ public class ChangeNamePanelData : CustomBehavior
 
             // 100095 is the confirm-dialog message. The rename is sent only from its right-hand
             // callback.
-            AllaNor.MsgDispatch.SendMsg(100095, param);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
     }
 

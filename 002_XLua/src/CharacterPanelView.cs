@@ -713,8 +713,8 @@ public class CharacterPanelView : MonoBehaviour
         GameObjectExpand.AFHide(createRole_go);
         GameObjectExpand.AFShow(selectNation_go);
 
-        MsgDispatch.SendMsg(100135, true, true);
-        MsgDispatch.SendMsg(100032, -1, false);
+        MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true, true);
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_PROGRESS, -1, false);
         GameTimeWatchLog.GameStartGameToRoleWatchPrint("调用CharacterPanelView方法OnAwake");
         inputName.defaultText = Global.GetTip("c_1");//请输入角色名称
         SetSelectDic();
@@ -765,8 +765,8 @@ public class CharacterPanelView : MonoBehaviour
         // Runs even if the map asset failed, so nation and job are still picked.
         CheckJson();
 
-        MsgDispatch.SendMsg(100170, null, false);
-        MsgDispatch.SendMsg(100136, null, true);
+        MsgDispatch.SendMsg(LocalMsgType.HIDE_PROGRESS, null, false);
+        MsgDispatch.SendMsg(LocalMsgType.HIDEBG, null, true);
         StartCoroutine(DelayHideMask());
         GameTimeWatchLog.GameStartGameToRoleWatchPrint("调用CharacterPanelView方法HIDEBG");
         GameTimeWatchLog.GameStartGameToRoleWatchStop();
@@ -800,7 +800,7 @@ public class CharacterPanelView : MonoBehaviour
         GameObjectExpand.AFShow(select_tf.gameObject);
         DOTween.To(() => { return ui_panel.alpha; }, (x) => { ui_panel.alpha = x; }, 1f, 1.0f);
         LoadEffectSelect();
-        MsgDispatch.SendMsg(100136, true, true);
+        MsgDispatch.SendMsg(LocalMsgType.HIDEBG, true, true);
     }
 
     void AddAniControl()
@@ -1077,7 +1077,7 @@ public class CharacterPanelView : MonoBehaviour
     //停止角色语音
     void StopSound()
     {
-        MsgDispatch.SendMsg(100207, soundIndex.ToString(), false);
+        MsgDispatch.SendMsg(LocalMsgType.STOP_SOUND, soundIndex.ToString(), false);
     }
     //角色语音
     void PlaySoundRole()
@@ -1129,7 +1129,7 @@ public class CharacterPanelView : MonoBehaviour
         }
         // For job 0, 104 or 105, soundIndex keeps its last value, so the previous voice plays
         // again.
-        MsgDispatch.SendMsg(100206, soundIndex.ToString(), false);
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, soundIndex.ToString(), false);
     }
 
     //选择国家
@@ -1150,9 +1150,9 @@ public class CharacterPanelView : MonoBehaviour
         int result = (int)ret["result"];
         if (result == 100)
         {
-            MsgDispatch.SendMsg(100032, 50, false);
-            MsgDispatch.SendMsg(100135, true, true);
-            MsgDispatch.SendMsg(100188, null, true);
+            MsgDispatch.SendMsg(LocalMsgType.UPDATE_PROGRESS, 50, false);
+            MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true, true);
+            MsgDispatch.SendMsg(LocalMsgType.DESTROY_MODE_UI, null, true);
 
             // The panel is closed and managed loads cleared before the enter-map message 100000 is
             // sent.
@@ -1169,7 +1169,7 @@ public class CharacterPanelView : MonoBehaviour
             param1.Add("enterCharName", resName);
             param1.Add("enterCharUid", ullRoleID);
             
-            MsgDispatch.SendMsg(100000, param1, true);
+            MsgDispatch.SendMsg(LocalMsgType.USERENTERGAME, param1, true);
 
             GameHttpReportedManager._instance.ReportedCreateRoleLogEnd(ret);
             GameSdkManager._instance.ReportCreateRole(resName, ullRoleID);

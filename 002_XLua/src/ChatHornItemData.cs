@@ -52,7 +52,7 @@ public class ChatHornItemData : MonoBehaviour {
     }
 
     private void Awake() {
-        MsgDispatch.AddListener(100239, UpdateCheckComplete);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_CHECK_COMPLETE, UpdateCheckComplete);
         MsgDispatch.AddListener(ChangeAccountHide, StateChange);
     }
 
@@ -77,7 +77,7 @@ public class ChatHornItemData : MonoBehaviour {
     }
 
     private void OnDestroy() {
-        MsgDispatch.RemoveListener(100239, UpdateCheckComplete);
+        MsgDispatch.RemoveListener(LocalMsgType.UPDATE_CHECK_COMPLETE, UpdateCheckComplete);
         MsgDispatch.RemoveListener(ChangeAccountHide, StateChange);
     }
 
@@ -92,7 +92,7 @@ public class ChatHornItemData : MonoBehaviour {
     private void ClearData() {
         GameObjectExpand.AFHide(gameObject);
         // Undoes the height added in InitMsg; the 5 offsets the -5 sent there.
-        MsgDispatch.SendMsg(100147, -1 * chatItemHeight + 5);
+        MsgDispatch.SendMsg(LocalMsgType.LITTLECHATSIZECHANGE, -1 * chatItemHeight + 5);
         mIfShowPanel = false;
     }
 
@@ -254,7 +254,7 @@ public class ChatHornItemData : MonoBehaviour {
         this.mStartCountTime = TimerManager.GetUnixTimeStamp();
         mIfShowPanel = true;
         // Tells the chat list to shift by the banner height so the two don't overlap.
-        MsgDispatch.SendMsg(100147, this.chatItemHeight - 5);
+        MsgDispatch.SendMsg(LocalMsgType.LITTLECHATSIZECHANGE, this.chatItemHeight - 5);
     }
 
     private string GetSpace(string serverName)

@@ -155,7 +155,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
 
     void OnEnable()
     {
-        MsgDispatch.AddListener(100110, OnMouseEvent);  //鼠标点击事件
+        MsgDispatch.AddListener(LocalMsgType.Mouse_Click, OnMouseEvent);  //鼠标点击事件
 
         MsgDispatch.AddListener(618, processHornChat);  // 公告
 
@@ -171,7 +171,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
 
         MsgDispatch.AddListener(609, processGuildChat);  //帮派
 
-        MsgDispatch.AddListener(100300, Result_AchorMsg);  //主播消息
+        MsgDispatch.AddListener(LocalMsgType.RECV_YM_MESSAGE, Result_AchorMsg);  //主播消息
 
         MsgDispatch.AddListener(178, RecieveEXPMessage);   //接受经验信息
         MsgDispatch.AddListener(612, processTeamChat);  //队伍
@@ -201,12 +201,12 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
         MsgDispatch.AddListener("ChatMessage_UpBgSound", UpBgSound);//调高背景音
         MsgDispatch.AddListener("ChatMessage_DownBgSound", DownBgSound);//调低背景音
         MsgDispatch.AddListener("ChatMessage_ChangeTreeDoAnim", ChangeTreeDoAnim);
-        MsgDispatch.AddListener(100203, ClientHandleItemChange);//物品变化
+        MsgDispatch.AddListener(LocalMsgType.CLIENT_GET_ITEM_CHATMESSAGE, ClientHandleItemChange);//物品变化
     }
 
     void OnDisable()
     {
-        MsgDispatch.RemoveListener(100110, OnMouseEvent);  //鼠标点击事件
+        MsgDispatch.RemoveListener(LocalMsgType.Mouse_Click, OnMouseEvent);  //鼠标点击事件
 
         MsgDispatch.RemoveListener(618, processHornChat); // 公告
 
@@ -247,9 +247,9 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
         MsgDispatch.RemoveListener("ChatMessage_StopAutoPlaySoundChat", StopAutoPlaySoundChat);//取消聊天文字自动播放语音
         MsgDispatch.RemoveListener("ChatMessage_UpBgSound", UpBgSound);//调高背景音
         MsgDispatch.RemoveListener("ChatMessage_DownBgSound", DownBgSound);//调低背景音
-        MsgDispatch.RemoveListener(100203, ClientHandleItemChange);
+        MsgDispatch.RemoveListener(LocalMsgType.CLIENT_GET_ITEM_CHATMESSAGE, ClientHandleItemChange);
         MsgDispatch.RemoveListener("ChatMessage_ChangeTreeDoAnim", ChangeTreeDoAnim);
-        MsgDispatch.RemoveListener(100300, Result_AchorMsg);
+        MsgDispatch.RemoveListener(LocalMsgType.RECV_YM_MESSAGE, Result_AchorMsg);
     }
 
     private bool isTreeDoAnim=false;
@@ -345,7 +345,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                 Global.uiMsgReceive.StopCoroutine(mDownSoundCor);
                 mDownSoundCor = null;
             }
-            MsgDispatch.SendMsg(100210, AnchorSystemViewData.IsGetPlayMusic());
+            MsgDispatch.SendMsg(LocalMsgType.SET_SOUND_VOLUME, AnchorSystemViewData.IsGetPlayMusic());
         }
     }
 
@@ -657,7 +657,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
         MsgDispatch.SendMsg("sendFriendMsg", sendParam, true);
 
         //发送信息到聊天面板列表
-        MsgDispatch.SendMsg(100224, Global.mInterClient.mMainCharacter.mListPrivate[playerid], true);
+        MsgDispatch.SendMsg(LocalMsgType.PRIVATEMESSAGE, Global.mInterClient.mMainCharacter.mListPrivate[playerid], true);
     }
 
     /// <summary>
@@ -1142,7 +1142,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
             Dictionary<string, object> p = new Dictionary<string, object>();
             p.Add("msg", tmpMsg);
             p.Add("flag", flag);
-            MsgDispatch.SendMsg(100052, p);
+            MsgDispatch.SendMsg(LocalMsgType.ADDTASKTIPS, p);
         }
 
         // The tens digit of lv is 1: centre-screen notice, for flags 4 or 5 only. For example, lv
@@ -1156,7 +1156,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
                     Dictionary<string, object> p = new Dictionary<string, object>();
                     p.Add("msg", tmpMsg);
                     p.Add("flag", flag);
-                    MsgDispatch.SendMsg(100052, p);
+                    MsgDispatch.SendMsg(LocalMsgType.ADDTASKTIPS, p);
                 }
             }
         }
@@ -1248,7 +1248,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
 
             if (null != DisplayMap.mGround && DisplayMap.mGround.initflag == 2)
             {
-                MsgDispatch.SendMsg(100046, p);
+                MsgDispatch.SendMsg(LocalMsgType.ADDACTIVITYTIPS, p);
             }
         }
     }
@@ -1306,7 +1306,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
         p.Add("type", 6);
         p.Add("msg", msg);
 
-        MsgDispatch.SendMsg(100119, p);
+        MsgDispatch.SendMsg(LocalMsgType.CHAT_GET_MSG_FROM_SERVER, p);
     }
 
     public  string ReplaceTag(string mess)
@@ -1840,7 +1840,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
         p.Add("type", type);
         p.Add("msg", msg);
 
-        MsgDispatch.SendMsg(100119, p);
+        MsgDispatch.SendMsg(LocalMsgType.CHAT_GET_MSG_FROM_SERVER, p);
     }
 
     /// <summary>
@@ -2439,7 +2439,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
     /// </summary>
     void jwhy_Click()
     {
-        MsgDispatch.SendMsg(100023, NameStr);
+        MsgDispatch.SendMsg(LocalMsgType.ADDFRIEND, NameStr);
         CloseButtonPanel();
     }
 
@@ -2465,7 +2465,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
             return;
         }
 
-        MsgDispatch.SendMsg(100019, NameStr);
+        MsgDispatch.SendMsg(LocalMsgType.INVITEJOINTEAM, NameStr);
         CloseButtonPanel();
     }
 
@@ -2829,7 +2829,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
     IEnumerator LateUpBgSound()
     {
         yield return new WaitForSecondsRealtime(mCurSoundTime);
-        MsgDispatch.SendMsg(100210, AnchorSystemViewData.IsGetPlayMusic());
+        MsgDispatch.SendMsg(LocalMsgType.SET_SOUND_VOLUME, AnchorSystemViewData.IsGetPlayMusic());
         AnchorSystemViewData.SetMute(false);
     }
 
@@ -2841,7 +2841,7 @@ public class ChatMessage: MonoBehaviour, ChatEventHandler
     {
         base.StopCoroutine("LateUpBgSound");
         AnchorSystemViewData.SetMute(true);
-        MsgDispatch.SendMsg(100210, 0);
+        MsgDispatch.SendMsg(LocalMsgType.SET_SOUND_VOLUME, 0);
     }
 
 

@@ -69,7 +69,7 @@ public class CityInfoPanelView : CustomBehavior
     {
         var pubParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("CICTINFOTIP"), 
             bg_tf, OnClickClose, PubBgPrefabType.BgType1,756, 515);
-        MsgDispatch.SendMsg(100202, pubParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubParam, true);
     }
 
     void OnClickClose()
@@ -335,7 +335,7 @@ public class CityInfoPanelView : CustomBehavior
                 UIManager.GetInstance().CloseAll();
             };
 
-            MsgDispatch.SendMsg(100095, param, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
             return;
         }
         

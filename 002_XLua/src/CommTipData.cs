@@ -91,8 +91,8 @@ public class CommTipData : MonoBehaviour
 
     private void Awake()
     {
-        MsgDispatch.AddListener(100095, new Action<object>(this.pubConfirm));
-        MsgDispatch.AddListener(100096, new Action<object>(this.ClosePubConfirm));
+        MsgDispatch.AddListener(LocalMsgType.PUBCONFIRMWINDOWS, new Action<object>(this.pubConfirm));
+        MsgDispatch.AddListener(LocalMsgType.CLOSE_PUBCONFIRMWINDOWS, new Action<object>(this.ClosePubConfirm));
         this.InitDefault();
     }
 
@@ -109,9 +109,9 @@ public class CommTipData : MonoBehaviour
         black_go.GetComponent<BoxCollider>().enabled = true;
         TipParam tipParam = (TipParam) param;
         PubBgPrefabParam pubBgPrefabParam = PubBgPrefabView.BuildPubBgPrefabParam(tipParam.Title, this.bg_tex.transform, new Action(this.Close), PubBgPrefabType.BgType1, tipParam.Width, tipParam.Height);
-        MsgDispatch.SendMsg(100202, pubBgPrefabParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubBgPrefabParam, true);
         PubBgPrefabParam pubBgPrefabParam2 = PubBgPrefabView.BuildPubBgPrefabParam(tipParam.Title, this.magnifier_go.transform, new Action(this.Close), PubBgPrefabType.BgType1, tipParam.Width, tipParam.Height);
-        MsgDispatch.SendMsg(100202, pubBgPrefabParam2, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubBgPrefabParam2, true);
         this.isAutoClose = tipParam.isAutoClose;
         // While loading is shown the right button and the backdrop ignore input, so confirm cannot
         // be sent twice.

@@ -467,7 +467,7 @@ public class CommercialTaskItem : MonoBehaviour
                     Global.SendLuaMsg("TaskRunBusiness", 101, c_S_ReqAid);
                     Global.Alert(Global.GetTip("TIP_TASKRUNBUSINESS_HELPPANEL_SUCCESS"));
                 };
-                MsgDispatch.SendMsg(100095, tipParam, false);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
             }
             else
             {

@@ -481,11 +481,11 @@ public class CounterAttackPanelData : MonoBehaviour
         AllaNor.MsgDispatch.AddListener("CounterAttackPanelLogic_Counterattack_Result", UpdateCounterAttackResult);
 
         AllaNor.MsgDispatch.AddListener(169, Process_cNotifyInjury);
-        AllaNor.MsgDispatch.AddListener(100074/*S_C_REFRESH_WINDOW*/, BackLogin);
-        AllaNor.MsgDispatch.AddListener(100075/*C_S_BREAK_CONNECT_GAME*/, BackLogin);
-        AllaNor.MsgDispatch.AddListener(100033/* Relogin */, BackLogin);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.BACKLOGIN/*S_C_REFRESH_WINDOW*/, BackLogin);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR/*C_S_BREAK_CONNECT_GAME*/, BackLogin);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.ResetGameData/* Relogin */, BackLogin);
 
-        AllaNor.MsgDispatch.AddListener(100239/*UPDATE_CHECK_INFO_EVENT_MSGID*/, UpdateCheckComplete);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.UPDATE_CHECK_COMPLETE/*UPDATE_CHECK_INFO_EVENT_MSGID*/, UpdateCheckComplete);
 
         AllaNor.MsgDispatch.AddListener("CounterAttackItemData_ItemClick", OnClickItem);
     }
@@ -494,11 +494,11 @@ public class CounterAttackPanelData : MonoBehaviour
         AllaNor.MsgDispatch.RemoveListener("CounterAttackPanelLogic_Counterattack_Result", UpdateCounterAttackResult);
 
         AllaNor.MsgDispatch.RemoveListener(169, Process_cNotifyInjury);
-        AllaNor.MsgDispatch.RemoveListener(100074/*S_C_REFRESH_WINDOW*/, BackLogin);
-        AllaNor.MsgDispatch.RemoveListener(100075/*C_S_BREAK_CONNECT_GAME*/, BackLogin);
-        AllaNor.MsgDispatch.RemoveListener(100033/* Relogin */, BackLogin);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN/*S_C_REFRESH_WINDOW*/, BackLogin);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR/*C_S_BREAK_CONNECT_GAME*/, BackLogin);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.ResetGameData/* Relogin */, BackLogin);
 
-        AllaNor.MsgDispatch.RemoveListener(100239/*UPDATE_CHECK_INFO_EVENT_MSGID*/, UpdateCheckComplete);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.UPDATE_CHECK_COMPLETE/*UPDATE_CHECK_INFO_EVENT_MSGID*/, UpdateCheckComplete);
 
         AllaNor.MsgDispatch.RemoveListener("CounterAttackItemData_ItemClick", OnClickItem);
     }

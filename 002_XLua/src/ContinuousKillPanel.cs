@@ -35,14 +35,14 @@ public class ContinuousKillPanel : MonoBehaviour
     {
         // Message 100181 adds one kill and 100249 shows or hides the whole panel with a bool
         // payload.
-        MsgDispatch.AddListener(100181, OnAddContinuousKill);
-        MsgDispatch.AddListener(100249, ContinuousKill_showOrhide);
+        MsgDispatch.AddListener(LocalMsgType.ADD_CONTINUOUS_KILL, OnAddContinuousKill);
+        MsgDispatch.AddListener(LocalMsgType.CONTINUOU_SKILL_PANEL, ContinuousKill_showOrhide);
     }
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100181, OnAddContinuousKill);
-        MsgDispatch.RemoveListener(100249, ContinuousKill_showOrhide);
+        MsgDispatch.RemoveListener(LocalMsgType.ADD_CONTINUOUS_KILL, OnAddContinuousKill);
+        MsgDispatch.RemoveListener(LocalMsgType.CONTINUOU_SKILL_PANEL, ContinuousKill_showOrhide);
         DOTween.Kill(labelCount.gameObject, true);
         DOTween.Kill(tranZhan.gameObject, true);
         DOTween.Kill(gameObject, true);

@@ -105,7 +105,7 @@ public class CrossServerBossPanelData : MonoBehaviour
 
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-        MsgDispatch.AddListener(100121, RefreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
 
     void RemoveListeners()
@@ -116,7 +116,7 @@ public class CrossServerBossPanelData : MonoBehaviour
 
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
 
     private void RefreshRedPoint(object param) 

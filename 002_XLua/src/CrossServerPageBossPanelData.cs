@@ -88,13 +88,13 @@ public class CrossServerPageBossPanelData : CustomBehavior
     private void AddListeners()
     {
         MsgDispatch.AddListener("CrossServerPageBossItemData_ClickItem", OnClickItem);
-        MsgDispatch.AddListener(100121, FreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FreshRedPoint);
     }
 
     private void RemoveListeners()
     {
         MsgDispatch.RemoveListener("CrossServerPageBossItemData_ClickItem", OnClickItem);
-        MsgDispatch.RemoveListener(100121, FreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FreshRedPoint);
     }
     #endregion 
 

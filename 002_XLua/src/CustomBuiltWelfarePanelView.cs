@@ -363,7 +363,7 @@ public class CustomBuiltWelfarePanelView : CustomBehavior
     void AddListeners()
     {
         MsgDispatch.AddListener(175, GameMoneyChange);
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.AddListener("Blue_ClickShopVipBtn", OnClickShopVipBtn);
 
         MsgDispatch.AddListener("Blue_LoginOpenInfo", Result_LoginOpenInfo);
@@ -378,7 +378,7 @@ public class CustomBuiltWelfarePanelView : CustomBehavior
     void RemoveListeners()
     {
         MsgDispatch.RemoveListener(175, GameMoneyChange);
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.RemoveListener("Blue_ClickShopVipBtn", OnClickShopVipBtn);
 
         MsgDispatch.RemoveListener("Blue_LoginOpenInfo", Result_LoginOpenInfo);

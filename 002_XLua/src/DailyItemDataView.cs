@@ -74,12 +74,12 @@ public class DailyItemDataView : MonoBehaviour {
     private void AddListeners()
     {
         //红点刷新
-        MsgDispatch.AddListener(100121, OnRedPointFresh);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnRedPointFresh);
     }
 
     private void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100121, OnRedPointFresh);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnRedPointFresh);
     }
 
     void Awake(){

@@ -139,7 +139,7 @@ public class DailyPanelDataView : CustomBehavior
 
         MsgDispatch.AddListener(LogicLibrary.DailyPanelLogic.SomeActivity_Data, OnSomeActivityData);
 
-        MsgDispatch.AddListener(100121, OnRedPointFresh);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnRedPointFresh);
 
         MsgDispatch.AddListener("DailyItemData_ClickItem", OnClickItem);
 
@@ -157,7 +157,7 @@ public class DailyPanelDataView : CustomBehavior
 
         MsgDispatch.RemoveListener(LogicLibrary.DailyPanelLogic.SomeActivity_Data, OnSomeActivityData);
 
-        MsgDispatch.RemoveListener(100121, OnRedPointFresh);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnRedPointFresh);
 
         MsgDispatch.RemoveListener("DailyItemData_ClickItem", OnClickItem);
 
@@ -1046,7 +1046,7 @@ public class DailyPanelDataView : CustomBehavior
             }
             else
             {
-                MsgDispatch.SendMsg(100017, temp);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, temp);
             }                       
         }
 

@@ -135,7 +135,7 @@ public class DeadHelpPanel : CustomBehavior
         itemParam.ShowTag = true;
         // Item icon creation is handled by the listener for message 100017, parented under the
         // reward grid.
-        MsgDispatch.SendMsg(100017, itemParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
     }
 
     [Hotfix]
@@ -170,7 +170,7 @@ public class DeadHelpPanel : CustomBehavior
                     1056, 662);
 
         param.ShowBgShield = true;
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     [Hotfix]

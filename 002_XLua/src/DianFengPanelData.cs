@@ -88,7 +88,7 @@ public class DianFengPanelData : MonoBehaviour
             TipParam tip = new TipParam();
             tip.Text = Global.GetTip("TIP_MATCHING_QUIT_TEAM");
             tip.RCallBack = Dissolve;
-            MsgDispatch.SendMsg(100095, tip, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip, false);
         }
         else
         {
@@ -214,7 +214,7 @@ public class DianFengPanelData : MonoBehaviour
         tip.Text = Global.GetTip("TIP_STOP_MATCHING");
         tip.LCallBack = Cancel_Stop_Match;
         tip.RCallBack = Stop_Match;
-        MsgDispatch.SendMsg(100095, tip, false);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip, false);
         // The matching panel and effect are hidden as soon as the prompt opens. If the player
         // declines, Cancel_Stop_Match shows them again. Only Stop_Match sends the cancel request
         // and stops the countdown.

@@ -81,7 +81,7 @@ public class DiplomacyPupupView : MonoBehaviour {
     {
         var pubParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("DIPLOMACYTIP"), 
             bg_tf, OnClickClose, PubBgPrefabType.BgType1,756, 515);
-        MsgDispatch.SendMsg(100202, pubParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubParam, true);
     }
     
     void OnClickClose()
@@ -133,7 +133,7 @@ public class DiplomacyPupupView : MonoBehaviour {
             ModelManager.Instance.Get<NationSystemPanelViewData>().Send_ApplyAlly(selectInfo.countryId, tp);
         };
 
-        MsgDispatch.SendMsg(100095, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
     }
 
     //点击“开战”按钮
@@ -159,7 +159,7 @@ public class DiplomacyPupupView : MonoBehaviour {
                 
             };
             
-            MsgDispatch.SendMsg(100095, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
         }
         else
         {

@@ -108,8 +108,8 @@ public class DisplayGround : MonoBehaviour
         Application.targetFrameRate = maxFrame;
         mTimeInterval = new TimeInterval();
         mTimeInterval.StartTime();
-        MsgDispatch.AddListener(100002, processVDMOK);
-        MsgDispatch.AddListener(100074, BackLogin);
+        MsgDispatch.AddListener(LocalMsgType.VDMLOADOK, processVDMOK);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLogin);
     }
 
     private void processVDMOK(object param)
@@ -700,7 +700,7 @@ public class DisplayGround : MonoBehaviour
                 // zero.
                 if (waigua > 1)
                 {
-                    MsgDispatch.SendMsg(100074, false);
+                    MsgDispatch.SendMsg(LocalMsgType.BACKLOGIN, false);
                     DisplayMap.mIsAutoLogin = false;
                     waigua = 0;
                 }
@@ -846,7 +846,7 @@ public class DisplayGround : MonoBehaviour
             // set as the attack target.
             if ((mTarget.mObjectType == InterGhost.GHOST_TYPE_PLAYER || mTarget.mObjectType == InterGhost.GHOST_TYPE_SLAVE) || isSetDis)
             {
-                MsgDispatch.SendMsg(100036, (object)mTarget.mParam);
+                MsgDispatch.SendMsg(LocalMsgType.OPEN_OTHER_PANEL, (object)mTarget.mParam);
             }
             SetAttackTarget(mTarget);
             if (!mRangeMapPlayerList.ContainsKey(mTarget.mParam))
@@ -1411,7 +1411,7 @@ public class DisplayGround : MonoBehaviour
         // 100074 is sent.
         if (Global.mInterClient == null)
         {
-            MsgDispatch.SendMsg(100074, false);
+            MsgDispatch.SendMsg(LocalMsgType.BACKLOGIN, false);
             return;
         }
         CloseAllLoadingMapUI();
@@ -1456,11 +1456,11 @@ public class DisplayGround : MonoBehaviour
     {
         UnityEngine.Debug.Log("-------------------------------CloseAllLoadingMapUI");
         DisplayMap.ChangeMapLoading = false;
-        MsgDispatch.SendMsg(100068);
-        MsgDispatch.SendMsg(100170);
-        MsgDispatch.SendMsg(100136, null, true);
+        MsgDispatch.SendMsg(LocalMsgType.QUITMAPLOADING);
+        MsgDispatch.SendMsg(LocalMsgType.HIDE_PROGRESS);
+        MsgDispatch.SendMsg(LocalMsgType.HIDEBG, null, true);
         LessLifeWarn.couldShow = true;//可以显示补状态了
-        MsgDispatch.SendMsg(100038, true);//进地图显示最近任务
+        MsgDispatch.SendMsg(LocalMsgType.HOTKEYSTATE, true);//进地图显示最近任务
     }
 
     /// <summary>

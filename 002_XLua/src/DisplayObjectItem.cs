@@ -32,7 +32,7 @@ public class DisplayObjectItem : DisplayPixesObject
         if (mCheckAutoPickUpCor != null)
             StopCoroutine(mCheckAutoPickUpCor);
         // Message 100213 carries this object's instance ID with false.
-        MsgDispatch.SendMsg(100213, gameObject.GetInstanceID(), false);
+        MsgDispatch.SendMsg(LocalMsgType.DESTROY_SCENE_PLAYER_HEAD_INFO, gameObject.GetInstanceID(), false);
     }
     
     
@@ -239,6 +239,6 @@ public class DisplayObjectItem : DisplayPixesObject
                 this.objEff3 = UnityEngine.Object.Instantiate(retValue as GameObject, this.objEffect3.transform);
                 break;
         }
-        MsgDispatch.SendMsg(100206,"dropitem", true);
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND,"dropitem", true);
     }
 }

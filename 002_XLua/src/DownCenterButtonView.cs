@@ -121,7 +121,7 @@ public class DownCenterButtonView : AFBaseData
 
                 if (UID == "1034")
                 {
-                    MsgDispatch.AddListener(100226, OnUpdateRedPoint);
+                    MsgDispatch.AddListener(LocalMsgType.PLAYERSYSTEM_CHANGE, OnUpdateRedPoint);
                 }
             }
 
@@ -132,22 +132,22 @@ public class DownCenterButtonView : AFBaseData
 
     private void AddListeners()
     {
-        MsgDispatch.AddListener(100018, UpdateView);
-        MsgDispatch.AddListener(100121, OnUpdateRedPoint);
-        MsgDispatch.AddListener(100151, OnUpdateRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.LEVELUP, UpdateView);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.BAGSLOTCHANGE, OnUpdateRedPoint);
         MsgDispatch.AddListener(704, OnNpcTalkWindow);
         MsgDispatch.AddListener(222, RefreshUIOpen);
-        MsgDispatch.AddListener(100074, BackLogin);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLogin);
     }
 
     private void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100018, UpdateView);
-        MsgDispatch.RemoveListener(100121, OnUpdateRedPoint);
-        MsgDispatch.RemoveListener(100151, OnUpdateRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.LEVELUP, UpdateView);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.BAGSLOTCHANGE, OnUpdateRedPoint);
         MsgDispatch.RemoveListener(704, OnNpcTalkWindow);
         MsgDispatch.RemoveListener(222, RefreshUIOpen);
-        MsgDispatch.RemoveListener(100074, BackLogin);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, BackLogin);
     }
 
     void UpdateView(object param = null)

@@ -104,11 +104,11 @@ public class DownControllerView : MonoBehaviour
         typeObj = HotInterface.InitObject("LogicLibrary.DownControllerLogic");
         MsgDispatch.SendMsg("DownController_Awake", this);
         //监听在挂机吧状态改变
-        MsgDispatch.AddListener(100178, OnSetHookButtonActive);
+        MsgDispatch.AddListener(LocalMsgType.SET_HOOK_BUTTON_ACTIVE, OnSetHookButtonActive);
         //监听玩家挂机状态改变
-        MsgDispatch.AddListener(100217, OnChangePlayerHookStatus);
+        MsgDispatch.AddListener(LocalMsgType.CHANGE_PLAYER_HOOK_STATUS, OnChangePlayerHookStatus);
         //红点监听
-        MsgDispatch.AddListener(100121, RefreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
 
         MsgDispatch.AddListener("DownController_ChangeRightDown2", OnChangeRightDown2BtnPos);
 
@@ -283,9 +283,9 @@ public class DownControllerView : MonoBehaviour
     {
         // Every AddListener in Awake has a matching RemoveListener here; a listener added there
         // without one keeps calling into this destroyed view.
-        MsgDispatch.RemoveListener(100178, OnSetHookButtonActive);
-        MsgDispatch.RemoveListener(100217, OnChangePlayerHookStatus);
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.SET_HOOK_BUTTON_ACTIVE, OnSetHookButtonActive);
+        MsgDispatch.RemoveListener(LocalMsgType.CHANGE_PLAYER_HOOK_STATUS, OnChangePlayerHookStatus);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
 
         MsgDispatch.SendMsg("DownController_OnDestroy");
 

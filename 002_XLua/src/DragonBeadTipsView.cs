@@ -336,7 +336,7 @@ public class DragonBeadTipsView : CustomBehavior
 			{
 				ModelManager.Instance.Get<DragonVienSystemViewData>().Send_HandleBead(4, mInfo.mPosition, 0);
 			};
-			AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
 		}
 		else
 		{

@@ -713,7 +713,7 @@ public class DragonVienSystemPanelView : CustomBehavior
 
 	private void AddListeners()
 	{
-		MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+		MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
 		MsgDispatch.AddListener(1000003, this.Process_Item_Change);
 		MsgDispatch.AddListener("Dragon_CloseGetAward", this.Process_Item_Change);
 
@@ -730,7 +730,7 @@ public class DragonVienSystemPanelView : CustomBehavior
 	//移除监听
 	private void RemoveListeners()
 	{
-		MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+		MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
 		MsgDispatch.RemoveListener(1000003, this.Process_Item_Change);
 		MsgDispatch.RemoveListener("Dragon_CloseGetAward", this.Process_Item_Change);
 

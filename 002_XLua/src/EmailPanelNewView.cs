@@ -333,7 +333,7 @@ public class EmailPanelNewView : MonoBehaviour
 			}
 			else
 			{
-				MsgDispatch.SendMsg(100017, itemParam, true);
+				MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
 			}
 		}
 		base.StartCoroutine(Reposition_FuJian());
@@ -460,7 +460,7 @@ public class EmailPanelNewView : MonoBehaviour
 		{
 			tipParam.RCallBack = MakeSure1;
 		}
-		MsgDispatch.SendMsg(100095, tipParam, false);
+		MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
 	}
 
 	private void MakeSure()

@@ -172,7 +172,7 @@ public class EquipCapeTrainPanelView : CustomBehavior
 		MsgDispatch.AddListener("EquipUpgradeViewData_SelectCapeCultureAttrItem", SelectCapeCultureAttrItem);
 		MsgDispatch.AddListener("EquipUpgradeViewData_EquipCapeCultureResult", UpdateCapeCultureResult);
 		MsgDispatch.AddListener(1000003, NotifyItemChange);
-		MsgDispatch.AddListener(100121, OnUpdateRedPointTip);
+		MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
 	}
 
 	private void RemoveListeners()
@@ -181,7 +181,7 @@ public class EquipCapeTrainPanelView : CustomBehavior
 		MsgDispatch.RemoveListener("EquipUpgradeViewData_SelectCapeCultureAttrItem", SelectCapeCultureAttrItem);
 		MsgDispatch.RemoveListener("EquipUpgradeViewData_EquipCapeCultureResult", UpdateCapeCultureResult);
 		MsgDispatch.RemoveListener(1000003, NotifyItemChange);
-		MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
+		MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
 	}
 
 	private void Awake()

@@ -36,13 +36,13 @@ public class EquipCapeUpgradePanelView : CustomBehavior
 
         // Red dots are refreshed whenever message 100121 arrives. The listener is removed in
         // OnDestroy.
-        MsgDispatch.AddListener(100121, OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
     }
 
     void RemoveListeners()
     {
 
-        MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
     }
 
 

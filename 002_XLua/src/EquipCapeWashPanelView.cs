@@ -73,7 +73,7 @@ public class EquipCapeWashPanelView : CustomBehavior
         MsgDispatch.AddListener("EquipUpgradeViewData_EquipCapeWashAttrLockChange", EquipCapeWashAttrLockChange);
 
         MsgDispatch.AddListener(1000003, NotifyItemChange);
-        MsgDispatch.AddListener(100121, OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
     }
 
   
@@ -82,7 +82,7 @@ public class EquipCapeWashPanelView : CustomBehavior
         MsgDispatch.RemoveListener("EquipUpgradeViewData_SelectUpgradeEquipItem", SelectUpgradeEquipItem);
         MsgDispatch.RemoveListener("EquipUpgradeViewData_EquipCapeWashAttrLockChange", EquipCapeWashAttrLockChange);
         MsgDispatch.RemoveListener(1000003, NotifyItemChange);
-        MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
     }
 
     void Awake()

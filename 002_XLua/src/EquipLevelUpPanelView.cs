@@ -288,7 +288,7 @@ public class EquipLevelUpPanelView : CustomBehavior
 			RCallBack = OkOneKeySynthetic,
 			GouFont = Global.GetTip("TIP_COMMON_NOT_LOGIN_SHOW")
 		};
-		MsgDispatch.SendMsg(100095, value);
+		MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, value);
 	}
 
 	/// <summary>

@@ -633,7 +633,7 @@ public class EquipSignaturePanelView : CustomBehavior
                         {
                             ReqSingature();
                         };
-                        MsgDispatch.SendMsg(100095, tipParam, false);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
                         return;
                     }
                 }

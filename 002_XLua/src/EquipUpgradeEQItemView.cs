@@ -64,14 +64,14 @@ public class EquipUpgradeEQItemView : MonoBehaviour
 	{
 		// Message 100121 re-runs the red-dot check; it is removed in OnDestroy so a destroyed tile
 		// is not called.
-		MsgDispatch.AddListener(100121, CheckRedPoint);
+		MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, CheckRedPoint);
 
 	}
 
 
 	void RemoveListeners()
 	{
-		MsgDispatch.RemoveListener(100121, CheckRedPoint);
+		MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, CheckRedPoint);
 	}
 
 	void Awake()

@@ -33,14 +33,14 @@ public class EquipUpgradePanelView : CustomBehavior
 
 	void AddListeners()
 	{
-		 MsgDispatch.AddListener(100121, this.NotifyItemChange);
+		 MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, this.NotifyItemChange);
 		
 	}
 
 
 	void RemoveListeners()
 	{
-		 MsgDispatch.RemoveListener(100121, this.NotifyItemChange);
+		 MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, this.NotifyItemChange);
 	}
 
 	void Awake()

@@ -427,7 +427,7 @@ public class EscortPrincessMsgPanelView : MonoBehaviour
             param.Text = Global.GetTip("P&E_P_M_P&17",infoPublic._addHpConsumeCountryMoney,addHp%1 > 0 ? addHp.ToString("f1"):((int)addHp).ToString(),itemNeed,princessMsg.nRemainAddHpTimes,infoPublic._addPrincessHpTimes);
             param.RCallBack = ReqAddPrincessBlood;
             // Shows a confirm dialog. The heal request is sent only if the player confirms.
-            MsgDispatch.SendMsg(100095, param, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
         }
         else
         {

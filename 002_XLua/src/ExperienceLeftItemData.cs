@@ -54,7 +54,7 @@ private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
         if (__Hotfix0_Awake != null) { __Hotfix0_Awake(this); return; }
 { 
         //数据刷新
-        MsgDispatch.AddListener(100121, FreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FreshRedPoint);
 
         // Init repeats this lookup because Init may be called before Awake has run on a freshly
         // created entry.
@@ -67,7 +67,7 @@ private static XLua.__XLua_Gen_Delegate0 _c__Hotfix0_ctor;
     {
         if (__Hotfix0_OnDestroy != null) { __Hotfix0_OnDestroy(this); return; }
 
-        MsgDispatch.RemoveListener(100121, FreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FreshRedPoint);
     }
 
     public void Init(int typeId, int openLevel, int systemId)

@@ -78,7 +78,7 @@ public class FactionBattlePanelView : MonoBehaviour
         MsgDispatch.AddListener("Guild_DomainWarData", SetData);
         MsgDispatch.AddListener("Guild_Settlement", SettlementPanel);
         MsgDispatch.AddListener(17, BackLogin);
-        MsgDispatch.AddListener(100129, ClosePanel);
+        MsgDispatch.AddListener(LocalMsgType.DISCONNECT, ClosePanel);
     }
 
     private void RemoveListeners()

@@ -33,7 +33,7 @@ public class FactionBattleRankingView : MonoBehaviour
         AddListeners();
         var param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("L_D_J_L_2"), transform, Close, PubBgPrefabType.BgType1, 978, 585);
         param.ShowBgShield = true;
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     private void OnDestroy()

@@ -52,7 +52,7 @@ public class FashionAllAttrPanelData : UnityEngine.MonoBehaviour
 		// Opens the shared background frame at 710x460. Clicking the shade closes it.
 		PubBgPrefabParam pubBgPrefabParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("L_C_1"), bg_tf, Close, PubBgPrefabType.BgType1, 710, 460);
 		pubBgPrefabParam.isBgShieldClosed = true;
-		MsgDispatch.SendMsg(100202, pubBgPrefabParam, false);
+		MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubBgPrefabParam, false);
 		// Requests the totals. The rows are built in ResFashionActAllAttr when the reply arrives.
 		GetPanelLogic().SendMsg(105, null, null);
 		pubPowerData = Global.AddWidget<PubPowerData>(allPower_tf, pubPower_pref);

@@ -680,7 +680,7 @@ public class FashionChiBangPanelView : CustomBehavior
 						}
 						else
 						{
-							MsgDispatch.SendMsg(100017, utilItemParam, true);
+							MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
 						}
 					}
 				}
@@ -774,7 +774,7 @@ public class FashionChiBangPanelView : CustomBehavior
 						}
 						else
 						{
-							MsgDispatch.SendMsg(100017, utilItemParam2, true);
+							MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam2, true);
 						}
 					}
 				}

@@ -749,7 +749,7 @@ public class FashionLiaoTianPanelView : CustomBehavior
                         }
                         else
                         {
-                            AllaNor.MsgDispatch.SendMsg(100017, itemParam, true);
+                            AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
                         }
                     }
                 }
@@ -844,7 +844,7 @@ public class FashionLiaoTianPanelView : CustomBehavior
                             }
                             else
                             {
-                                AllaNor.MsgDispatch.SendMsg(100017, itemParam, true);
+                                AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
                             }
                         }
                     }

@@ -258,7 +258,7 @@ public class FashionSnatchPanelData : CustomBehavior
             // The request is sent only when the confirmation's right button is pressed.
             item.RCallBack =() =>{ SendBuyItem(buyItem.index, 1);//确认购买
         };
-        MsgDispatch.SendMsg(100095, item);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, item);
         }
     }
     void SendBuyItem(int index, int num)

@@ -813,7 +813,7 @@ public class FashionSurfacePanelView : CustomBehavior
                         }
                         else
                         {
-                            MsgDispatch.SendMsg(100017, param, true);
+                            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                         }
                     }
                 }
@@ -933,7 +933,7 @@ public class FashionSurfacePanelView : CustomBehavior
                                 }
                                 else
                                 {
-                                    MsgDispatch.SendMsg(100017, param, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                                 }
                             }
                         }

@@ -760,7 +760,7 @@ public class FashionTouXiangPanelView : CustomBehavior
                             }
                             else
                             {
-                                MsgDispatch.SendMsg(100017, itemData, true);
+                                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemData, true);
                             }
                         }
                     }
@@ -856,7 +856,7 @@ public class FashionTouXiangPanelView : CustomBehavior
                                 }
                                 else
                                 {
-                                    MsgDispatch.SendMsg(100017, itemData, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemData, true);
                                 }
                             }
                         }

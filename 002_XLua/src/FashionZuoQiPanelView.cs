@@ -669,7 +669,7 @@ public class FashionZuoQiPanelView : CustomBehavior
                         }
                         else
                         {
-                            MsgDispatch.SendMsg(100017, param, true);
+                            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                         }
                     }
                 }
@@ -764,7 +764,7 @@ public class FashionZuoQiPanelView : CustomBehavior
                             }
                             else
                             {
-                                MsgDispatch.SendMsg(100017, param, true);
+                                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                             }
                         }
                     }

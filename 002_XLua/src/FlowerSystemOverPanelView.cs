@@ -168,7 +168,7 @@ public class FlowerSystemOverPanelView : CustomBehavior
                         C_S_ClickGiveButtonTmp.nNum = bagNum;
                         Global.SendLuaMsg(systemName, 103, C_S_ClickGiveButtonTmp);
                     };
-                    AllaNor.MsgDispatch.SendMsg(100095, param);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
                 }
             } else {
                 UIManager.GetInstance().Close(flowerSystemOverPanel);
@@ -194,7 +194,7 @@ public class FlowerSystemOverPanelView : CustomBehavior
                             C_S_ClickGiveButtonTmp.nNum = bagNum;
                             Global.SendLuaMsg(systemName, 103, C_S_ClickGiveButtonTmp);
                         };
-                        AllaNor.MsgDispatch.SendMsg(100095, param);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
                         // Returning after the batch prompt keeps the single-send branches below
                         // from also running.
                         return;
@@ -219,7 +219,7 @@ public class FlowerSystemOverPanelView : CustomBehavior
                             // resends skip these confirmation dialogs.
                             flowerModel.isPopWindow = !isShow;
                         };
-                        AllaNor.MsgDispatch.SendMsg(100095, param);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
                     }
                 }
             } else {
@@ -244,7 +244,7 @@ public class FlowerSystemOverPanelView : CustomBehavior
                     UIManager.GetInstance().Close(flowerSystemOverPanel);
                     flowerModel.isPopWindow = !isShow;
                 };
-                AllaNor.MsgDispatch.SendMsg(100095, param);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
             }
         }
     }

@@ -522,7 +522,7 @@ public class FlowerSystemPanelView : CustomBehavior
             }
             else
             {
-                MsgDispatch.SendMsg(100017, param);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param);
             }
 
             LoggerHelper.Debug("鲜花ID==1==" + itemID);
@@ -621,7 +621,7 @@ public class FlowerSystemPanelView : CustomBehavior
                         Global.SendLuaMsg<FlowerSystem.C_S_ClickGiveButton>("flower", 103, C_S_ClickGiveButtonTmp);
                     };
 
-                    MsgDispatch.SendMsg(100095, tipParam);
+                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
                     LoggerHelper.Debug("社交系统==送花===1");
                     return;
                 }
@@ -673,7 +673,7 @@ public class FlowerSystemPanelView : CustomBehavior
                             Global.SendLuaMsg<FlowerSystem.C_S_ClickGiveButton>("flower", 103, C_S_ClickGiveButtonTmp);
                         };
 
-                        MsgDispatch.SendMsg(100095, tipParam);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
                         LoggerHelper.Debug("社交系统==送花===3");
                         return;
                     }
@@ -735,7 +735,7 @@ public class FlowerSystemPanelView : CustomBehavior
                         }
 
                         tipParam.Text = Global.GetTip("TIP_FLOWER_BUY_FRIEND_ITEM", priceTmp, itemName, strItemName, friendShortName);
-                        MsgDispatch.SendMsg(100095, tipParam);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
                         LoggerHelper.Debug("社交系统==送花===5===" + curSelectFlowerData._id);
                         return;
                     }
@@ -794,7 +794,7 @@ public class FlowerSystemPanelView : CustomBehavior
                     tipParam.Text = Global.GetTip("TIP_FLOWER_BUY_NOT_FRIEND_NOT_ITEM", priceTmp, itemName, strItemName, friendShortName);
                 }
 
-                MsgDispatch.SendMsg(100095, tipParam);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
                 LoggerHelper.Debug("社交系统==送花===6");
             }
         }

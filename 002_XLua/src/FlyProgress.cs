@@ -21,14 +21,14 @@ public class FlyProgress : MonoBehaviour
 
     void Awake()
     {
-        MsgDispatch.AddListener(100040, Begin);
-        MsgDispatch.AddListener(100162, OnAfterFlyCheckResult);
+        MsgDispatch.AddListener(LocalMsgType.FLY_PROGRESS_BEGIN, Begin);
+        MsgDispatch.AddListener(LocalMsgType.FLY_AFTER_CHECK_RESULT, OnAfterFlyCheckResult);
     }
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100040, Begin);
-        MsgDispatch.RemoveListener(100162, OnAfterFlyCheckResult);
+        MsgDispatch.RemoveListener(LocalMsgType.FLY_PROGRESS_BEGIN, Begin);
+        MsgDispatch.RemoveListener(LocalMsgType.FLY_AFTER_CHECK_RESULT, OnAfterFlyCheckResult);
     }
 
     void Update()

@@ -78,14 +78,14 @@ public class ForeverVipPanelView : MonoBehaviour
     private void AddListeners()
     {
         //添加界面监听方法
-        MsgDispatch.AddListener<object>(100121, RefreshRedPoint);                  //福利卡子界面物品事件返回
+        MsgDispatch.AddListener<object>(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);                  //福利卡子界面物品事件返回
         MsgDispatch.AddListener<object>(VIPPanelViewData.VIPPanelLogic_ForeverCard, ForeverVipInfo);
     }
 
     private void RemoveListeners()
     {
         //移除界面监听方法
-        MsgDispatch.RemoveListener<object>(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener<object>(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
         MsgDispatch.RemoveListener<object>(VIPPanelViewData.VIPPanelLogic_ForeverCard, ForeverVipInfo);
     }
 

@@ -62,7 +62,7 @@ public class FourStrongEquipItemData : AFBaseData
 
                 // Message 100017 builds the item icon under itemParent_tf; ShowItemTips reads that
                 // child, so the parent is cleared first to keep child 0 the current icon.
-                MsgDispatch.SendMsg(100017, param, false);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, false);
 
                 // At or past the configured strengthen cap the max level tip shows; the add button
                 // stays hidden either way.
@@ -261,7 +261,7 @@ public class FourSuitEquipItemData : AFBaseData
             param.mItem = it;
             param.UIType = UtilPubItemUIType.FourSysSuit;
 
-            MsgDispatch.SendMsg(100017, param, false);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, false);
         }
 
         // 红点
@@ -516,7 +516,7 @@ public class FourSystemBagItemData : AFBaseData
             GameObjectExpand.AFHide(frontBox_go);
         }
 
-        MsgDispatch.SendMsg(100017, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, false);
     }
 
     public void ClickSelect()

@@ -17,12 +17,12 @@ public class FractureCaveData : MonoBehaviour
     private void Awake()
     {
         // Keeps the red point in step with RedPointTipsData while the panel is open.
-        AllaNor.MsgDispatch.AddListener(100121, UpDateMonthRed);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, UpDateMonthRed);
     }
 
     private void OnDestroy()
     {
-        AllaNor.MsgDispatch.RemoveListener(100121, UpDateMonthRed);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, UpDateMonthRed);
     }
 
     private void Start()

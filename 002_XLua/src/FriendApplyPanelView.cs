@@ -150,7 +150,7 @@ public class FriendApplyPanelView : CustomBehavior
 
     public void Close()
     {
-        MsgDispatch.SendMsg(100230, null);//关闭好友申请面板
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_FRIEND_TIP, null);//关闭好友申请面板
         UIManager.GetInstance().Close("friendapplypanel");
         //更新好友的小红点
         MsgDispatch.SendMsg("FriendData_RefreshRP", null);

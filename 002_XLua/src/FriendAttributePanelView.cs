@@ -702,7 +702,7 @@ public class FriendAttributePanelView : MonoBehaviour {
         sendParam.Title = Global.GetTip("G_O_T");
         sendParam.Text = Global.GetTip("G_O_TIP", StringHelper.GetShortName(playerName));
         sendParam.RCallBack = KickGuild;
-        MsgDispatch.SendMsg(100095, sendParam, false);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, sendParam, false);
     }
 
     /// <summary>
@@ -895,7 +895,7 @@ public class FriendAttributePanelView : MonoBehaviour {
                 Global.SendLuaMsg<Country.c_s_country_deny_chat>("Country", 115, nReq);
             };
         }
-        MsgDispatch.SendMsg(100095, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
         gameObject.AFHide();
     }
 

@@ -120,7 +120,7 @@ public class FriendData : CustomBehavior
     void Awake()
     {
         MsgDispatch.AddListener(982, ChangeInfo);
-        MsgDispatch.AddListener(100231, DeleteFriend);
+        MsgDispatch.AddListener(LocalMsgType.DELETE_FRIEND, DeleteFriend);
         MsgDispatch.AddListener(605, GetResPrivate);
         MsgDispatch.AddListener("sendFriendMsg", AddMsg);
         MsgDispatch.AddListener("FriendData_GetBiaoQingName", GetBiaoQingName);
@@ -181,7 +181,7 @@ public class FriendData : CustomBehavior
     void OnDestroy()
     {
         MsgDispatch.RemoveListener(982, ChangeInfo);
-        MsgDispatch.RemoveListener(100231, DeleteFriend);
+        MsgDispatch.RemoveListener(LocalMsgType.DELETE_FRIEND, DeleteFriend);
         MsgDispatch.RemoveListener(605, GetResPrivate);
         MsgDispatch.RemoveListener("FriendData_GetBiaoQingName", GetBiaoQingName);
         MsgDispatch.RemoveListener("FriendData_GetIconName", GetBagOrZhanChongName);
@@ -198,7 +198,7 @@ public class FriendData : CustomBehavior
         }
 
         //向服务器/关闭私聊界面
-        MsgDispatch.SendMsg(100224);
+        MsgDispatch.SendMsg(LocalMsgType.PRIVATEMESSAGE);
     }
 
     void AddMsg(object param)

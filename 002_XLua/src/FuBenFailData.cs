@@ -107,7 +107,7 @@ public class FuBenFailData : CustomBehavior
 
 	private void Awake()
 	{
-		MsgDispatch.SendMsg(100206, "fbfailure");
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "fbfailure");
 		StartCoroutine(SetLayer());
 		StartCoroutine(DoAnim());
 	}

@@ -111,7 +111,7 @@ public class FuBenWinData : CustomBehavior
     void Awake()
     {
         Reset();
-        MsgDispatch.SendMsg(100206, "fbsuccess");
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "fbsuccess");
 
         // Waits a short real-time moment before moving to the foreground layer so the panel is
         // placed after opening.

@@ -149,7 +149,7 @@ public class FuLiPanelData : CustomBehavior
 		}
 		// The listener is added as a new delegate, and OnDestroy removes a different delegate
 		// instance; removal depends on the dispatcher comparing delegates by target and method.
-		AllaNor.MsgDispatch.AddListener(100121, new Action<object>(this.RefreshRedPoint));
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.RefreshRedPoint));
 		this.AddBtn();
 		this.SetIcon();
 	}
@@ -167,7 +167,7 @@ public class FuLiPanelData : CustomBehavior
 
     private void OnDestroy()
 	{
-		AllaNor.MsgDispatch.RemoveListener(100121, new Action<object>(this.RefreshRedPoint));
+		AllaNor.MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.RefreshRedPoint));
 	}
 
 	/// <summary>
