@@ -33,13 +33,13 @@ public class GameActivityBtnView : MonoBehaviour
     private void AddListeners()
     {
         // Every button hears these messages and filters by its own event id.
-        MsgDispatch.AddListener(100121, new Action<object>(this.OnUpdateRedPoint));
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.OnUpdateRedPoint));
         MsgDispatch.AddListener(219, new Action<object>(this.CommonLuaMsg));
     }
 
     private void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100121, new Action<object>(this.OnUpdateRedPoint));
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.OnUpdateRedPoint));
         MsgDispatch.RemoveListener(219, new Action<object>(this.CommonLuaMsg));
     }
 

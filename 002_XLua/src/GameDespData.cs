@@ -31,7 +31,7 @@ public class GameDespData : CustomBehavior
 			UIManager.GetInstance().Close("playmovieobj");
 			// Reports the end of this movie by name; sent once per component because of the flag
 			// above.
-			MsgDispatch.SendMsg(100163, movieName, false);
+			MsgDispatch.SendMsg(LocalMsgType.PLAY_MOVIE_OVER, movieName, false);
 		}
 	}
 

@@ -129,12 +129,12 @@ public class GameHttpManager : MonoBehaviour
         LoggerHelper.Debug("GameTimeWatchLog-->GameHttpManager Awake!");
         GameTimeWatchLog.GameUpdateLoadWatchStart();
 
-        MsgDispatch.AddListener(100240, LoadDepeAbCallback);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_LOAD_DEP_COMPLETE, LoadDepeAbCallback);
     }
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100240, LoadDepeAbCallback);
+        MsgDispatch.RemoveListener(LocalMsgType.UPDATE_LOAD_DEP_COMPLETE, LoadDepeAbCallback);
     }
     #region 旧资源的1个方法 已废弃
     public void Init(System.Action initCallback)
@@ -340,7 +340,7 @@ public class GameHttpManager : MonoBehaviour
                 param1.isOneButton = true;
                 param1.MButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Retry");
                 param1.MCallBack = R_Get_Http_InitInfo;
-                MsgDispatch.SendMsg(100095, param1, false);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param1, false);
             }
         }
         else
@@ -356,7 +356,7 @@ public class GameHttpManager : MonoBehaviour
             param1.isOneButton = true;
             param1.MButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Retry");
             param1.MCallBack = R_Get_Http_InitInfo;
-            MsgDispatch.SendMsg(100095, param1, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param1, false);
         }
     }
     void R_Get_Http_InitInfo()
@@ -519,7 +519,7 @@ public class GameHttpManager : MonoBehaviour
                 param1.isOneButton = true;
                 param1.MButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Retry");
                 param1.MCallBack = R_Get_Http_InitInfo;
-                MsgDispatch.SendMsg(100095, param1, false);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param1, false);
 
                 return true;
             }
@@ -614,7 +614,7 @@ public class GameHttpManager : MonoBehaviour
                         {
                             Application.Quit();
                         };
-                        MsgDispatch.SendMsg(100095, param, false);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
                         return true;
                     }
                 }
@@ -670,7 +670,7 @@ public class GameHttpManager : MonoBehaviour
                             };
 
                         }
-                        MsgDispatch.SendMsg(100095, param, false);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
                         return true;
                     }
                 }
@@ -722,7 +722,7 @@ public class GameHttpManager : MonoBehaviour
                             };
 
                         }
-                        MsgDispatch.SendMsg(100095, param, false);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
                         return true;
                     }
                 }
@@ -736,7 +736,7 @@ public class GameHttpManager : MonoBehaviour
 
         if (switch_listJson != null)
         {
-            MsgDispatch.SendMsg(100238, AssetsManager._instance.GetPreLoadConfigConfig("Check_Local_Res_Ing"), false);
+            MsgDispatch.SendMsg(LocalMsgType.UPDATE_LOADING_TIP, AssetsManager._instance.GetPreLoadConfigConfig("Check_Local_Res_Ing"), false);
             bool result = false;
             result = GetPHPSwitchListState("update_assets");
             //服务器最新的资源地址
@@ -812,7 +812,7 @@ public class GameHttpManager : MonoBehaviour
                 param1.isOneButton = true;
                 param1.MButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Retry");
                 param1.MCallBack = R_Get_Http_AssetsUpdateFile;
-                MsgDispatch.SendMsg(100095, param1, false);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param1, false);
             }
 
         }
@@ -829,7 +829,7 @@ public class GameHttpManager : MonoBehaviour
             param1.isOneButton = true;
             param1.MButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Retry");
             param1.MCallBack = R_Get_Http_AssetsUpdateFile;
-            MsgDispatch.SendMsg(100095, param1, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param1, false);
         }
     }
     public static string get_uft8(string unicodeString)
@@ -1143,7 +1143,7 @@ public class GameHttpManager : MonoBehaviour
     void CheckAssetsUpdate()
     {
         LoggerHelper.Debug("对比更新文件,检测是否需要更新------------------->>>>>>.");
-        MsgDispatch.SendMsg(100238, AssetsManager._instance.GetPreLoadConfigConfig("Comparing_File_Lists"), false);
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_LOADING_TIP, AssetsManager._instance.GetPreLoadConfigConfig("Comparing_File_Lists"), false);
         needDown.Clear();
 
         if (AssetsManager._instance.ServerUnpackAssetsDataDic.Count <= 0)
@@ -1217,14 +1217,14 @@ public class GameHttpManager : MonoBehaviour
                     param.MButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Sure");
                     param.MCallBack = delegate ()
                     {
-                        MsgDispatch.SendMsg(100238, AssetsManager._instance.GetPreLoadConfigConfig("Now_Loading_Res"), false);
+                        MsgDispatch.SendMsg(LocalMsgType.UPDATE_LOADING_TIP, AssetsManager._instance.GetPreLoadConfigConfig("Now_Loading_Res"), false);
                         NetLoadAsset();
                     };
-                    MsgDispatch.SendMsg(100095, param, false);
+                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
                 }
                 else
                 {
-                    MsgDispatch.SendMsg(100238, AssetsManager._instance.GetPreLoadConfigConfig("Now_Loading_Res"), false);
+                    MsgDispatch.SendMsg(LocalMsgType.UPDATE_LOADING_TIP, AssetsManager._instance.GetPreLoadConfigConfig("Now_Loading_Res"), false);
                     NetLoadAsset();
                 }
 
@@ -1289,7 +1289,7 @@ public class GameHttpManager : MonoBehaviour
         }
         LoggerHelper.Debug("---------->>" + url);
         string progressAnt = AssetsManager._instance.GetPreLoadConfigConfig("Now_Loading_Res") + AssetsManager._instance.ConvertToFileSizeString(CurrentUpdateSize, TotalUpdateSize);
-        MsgDispatch.SendMsg(100238, progressAnt, false);
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_LOADING_TIP, progressAnt, false);
 
         Global.netload.LoadNetworkData(url, NetAssetsLoadDown, item, false, true);
     }
@@ -1341,7 +1341,7 @@ public class GameHttpManager : MonoBehaviour
                     update_retry_times = 0;
                     NetLoadAsset(downloadItem);
                 };
-                MsgDispatch.SendMsg(100095, param1, false);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param1, false);
             }
             else
             {
@@ -1686,7 +1686,7 @@ public class GameHttpManager : MonoBehaviour
         param.isOneButton = true;
         param.MButtonFont = AssetsManager._instance.GetPreLoadConfigConfig("Sure");
         param.MCallBack = callback;
-        MsgDispatch.SendMsg(100095, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
 
     }
     void OpenLogin()
@@ -1694,7 +1694,7 @@ public class GameHttpManager : MonoBehaviour
         GameTimeWatchLog.GameUpdateLoadWatchPrint("调用GameHttpManager方法OpenLogin0");
         LoggerHelper.Debug("发送检测完更新资源流程");
         AssetsManager.FinishUpdateProcess = true;
-        MsgDispatch.SendMsg(100239, null, true);
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_CHECK_COMPLETE, null, true);
 
         LuaCallFun();
         GameTimeWatchLog.GameUpdateLoadWatchPrint("调用GameHttpManager方法OpenLogin1 OpenLoginPanel");

@@ -48,7 +48,7 @@ public class GameMsgReceive : MonoBehaviour
 		private set
 		{
 			this._NearNPCscrid = value;
-			MsgDispatch.SendMsg(100218, this._NearNPCscrid);
+			MsgDispatch.SendMsg(LocalMsgType.NOTIFY_NEARBY_NPC_STATUS, this._NearNPCscrid);
 		}
 	}
 	public uint NearPlantScrid
@@ -63,7 +63,7 @@ public class GameMsgReceive : MonoBehaviour
 			if (value != this._NearPlantScrid)
 			{
 				this._NearPlantScrid = value;
-				MsgDispatch.SendMsg(100222, this._NearPlantScrid);
+				MsgDispatch.SendMsg(LocalMsgType.NOTIFY_NEARBY_PLANT_STATUS, this._NearPlantScrid);
 			}
 		}
 	}
@@ -132,9 +132,9 @@ public class GameMsgReceive : MonoBehaviour
 		MsgDispatch.AddListener(208, new Action<object>(this.processMainPlayerPosition));
 		MsgDispatch.AddListener(224, new Action<object>(this.processPickUpEffect));
 		MsgDispatch.AddListener(1000002, new Action<object>(this.processResRun));
-		MsgDispatch.AddListener(100112, new Action<object>(this.processGotoEnd));
-		MsgDispatch.AddListener(100216, new Action<object>(this.StopMainPlayerAction));
-		MsgDispatch.AddListener(100009, new Action<object>(this.processPlay_Effect));
+		MsgDispatch.AddListener(LocalMsgType.GOTOEND, new Action<object>(this.processGotoEnd));
+		MsgDispatch.AddListener(LocalMsgType.STOP_MAIN_PLAYER_ACTION, new Action<object>(this.StopMainPlayerAction));
+		MsgDispatch.AddListener(LocalMsgType.PLAY_EFFECT, new Action<object>(this.processPlay_Effect));
 		MsgDispatch.AddListener(128, new Action<object>(this.processUseLeap));
 		MsgDispatch.AddListener(131, new Action<object>(this.processSkillBuffPicture));
 		MsgDispatch.AddListener(126, ChangeSitting);
@@ -252,9 +252,9 @@ public class GameMsgReceive : MonoBehaviour
 		{
 			// initflag is set once a map has been entered: a map change tears down the old scene
 			// state, while the first entry records the login time and opens mail.
-			MsgDispatch.SendMsg(100076, false);
+			MsgDispatch.SendMsg(LocalMsgType.ChANGEMAP, false);
 			DisplayMap.ChangeMapLoading = true;
-			MsgDispatch.SendMsg(100038, false);
+			MsgDispatch.SendMsg(LocalMsgType.HOTKEYSTATE, false);
 			DisplayMap.SetmAutoFightState(0);
 			if (DisplayMap.mTarget != null)
 			{
@@ -311,7 +311,7 @@ public class GameMsgReceive : MonoBehaviour
 		{
 			HookController.instance.SetWait();
 		}
-		MsgDispatch.SendMsg(100109, null);
+		MsgDispatch.SendMsg(LocalMsgType.PRE_LOAD_ON_LOADING, null);
 		// A missing item 1456 in either dictionary throws KeyNotFoundException; it is swallowed
 		// and the button is simply not shown.
 		try
@@ -346,11 +346,11 @@ public class GameMsgReceive : MonoBehaviour
 		//同地图切换地图时显示新地图加载进度条
 		if (DisplayMap.IsSameMapVdm())
 		{
-			MsgDispatch.SendMsg(100067, 1, true);
+			MsgDispatch.SendMsg(LocalMsgType.OPENMAPLOADING, 1, true);
 		}
 		else
 		{
-			MsgDispatch.SendMsg(100067, 0, true);
+			MsgDispatch.SendMsg(LocalMsgType.OPENMAPLOADING, 0, true);
 			UIManager.GetInstance().CloseAll("chatpanel");
 		}
 		//清除boss技能特效
@@ -407,7 +407,7 @@ public class GameMsgReceive : MonoBehaviour
 	{
 		if (DisplayMap.mFollowTargetID == playerid)
 		{
-			MsgDispatch.SendMsg(100093, null, true);
+			MsgDispatch.SendMsg(LocalMsgType.FOLLOWTARGETMOVE, null, true);
 		}
 	}
 
@@ -1077,7 +1077,7 @@ public class GameMsgReceive : MonoBehaviour
 		kvPairs["objectType"] = ig.mType;
 		kvPairs["show"] = show;
 
-		MsgDispatch.SendMsg(100212, kvPairs);
+		MsgDispatch.SendMsg(LocalMsgType.UPDATE_SCENE_PLAYER_HEAD_INFO, kvPairs);
 	}
 
 	private bool IsEscortCar(int monster_id)
@@ -1231,7 +1231,7 @@ public class GameMsgReceive : MonoBehaviour
 				if (DisplayMap.mTarget != null && objId == DisplayMap.mTarget.mParam)
 				{
 					//addBuff服务器端不会重发，需要刷新一次前端
-					MsgDispatch.SendMsg(100117, null);
+					MsgDispatch.SendMsg(LocalMsgType.EQUIP_RESET_POWER_TITLE, null);
 				}
 			}
 		}
@@ -1336,7 +1336,7 @@ public class GameMsgReceive : MonoBehaviour
 					// previous update. LastMainCharacterHP starts at 0, so the first update never
 					// counts as a drop.
 					bool main_cha_hp_reduce = hp < this.LastMainCharacterHP;
-					MsgDispatch.SendMsg(100111, main_cha_hp_reduce);
+					MsgDispatch.SendMsg(LocalMsgType.MAIN_CHARACTER_HP_CHANGE, main_cha_hp_reduce);
 					this.LastMainCharacterHP = hp;
 				}
 				if (interGhost.mOwnerID == Global.mInterClient.mMainCharacter.mID)
@@ -1678,7 +1678,7 @@ public class GameMsgReceive : MonoBehaviour
         {
             if (player3D.mIsMain)
             {
-                MsgDispatch.SendMsg(100018, null);
+                MsgDispatch.SendMsg(LocalMsgType.LEVELUP, null);
                 if (LeftTopControllerView.Instance != null)
                 {
                     LeftTopControllerView.Instance.UpdateLevelAndName();
@@ -1804,7 +1804,7 @@ public class GameMsgReceive : MonoBehaviour
             {
                 if (!CheckFuncHelper.CheckBinary(player3D.mTeXiao, 6))
                 {
-                    MsgDispatch.SendMsg(100181);
+                    MsgDispatch.SendMsg(LocalMsgType.ADD_CONTINUOUS_KILL);
                 }
 
                 string killMaps = JsonDB.Get_client_configDB(1)._continuous_kill_map;
@@ -1834,13 +1834,13 @@ public class GameMsgReceive : MonoBehaviour
                         {
                             DisplayMap.mTarget.hasFirstKillInThisMap = true;
                             string sound = this.GetContinuousKillSound(DisplayMap.mTarget.continuousKillCount);
-                            MsgDispatch.SendMsg(100003, sound);
+                            MsgDispatch.SendMsg(LocalMsgType.KILLING_SOUND, sound);
                         }
                     }
                     else
                     {
                         string sound = this.GetContinuousKillSound(DisplayMap.mTarget.continuousKillCount);
-                        MsgDispatch.SendMsg(100003, sound);
+                        MsgDispatch.SendMsg(LocalMsgType.KILLING_SOUND, sound);
                     }
                     DisplayMap.mTarget.continuousKillTime = now;
                 }
@@ -1865,13 +1865,13 @@ public class GameMsgReceive : MonoBehaviour
         }
         if (player3D.mParam == Global.mInterClient.mMainCharacter.mID)
         {
-            MsgDispatch.SendMsg(100038, false);
+            MsgDispatch.SendMsg(LocalMsgType.HOTKEYSTATE, false);
             DisplayMap.mTarget.StopAutoMove();
             if (DisplayMap.mIsCrossAuto)
             {
                 DisplayMap.mIsCrossAuto = false;
                 DisplayMap.ResetLastFindData();
-                MsgDispatch.SendMsg(100025, 0);
+                MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0);
             }
             // When the map has auto-revive, only the death tip and the camera and UI masks are
             // set, and the method returns before the revive panel message.
@@ -1888,7 +1888,7 @@ public class GameMsgReceive : MonoBehaviour
 
             // 若在押镖状态下死亡则不显示自动复活面板
             if (Global.mInterClient.mMainCharacter.escortCarStatus != 2)
-                MsgDispatch.SendMsg(100086);
+                MsgDispatch.SendMsg(LocalMsgType.SHOWRELIVEPANEL);
         }
         else
         {
@@ -1959,13 +1959,13 @@ public class GameMsgReceive : MonoBehaviour
         }
         if (srcId == Global.mInterClient.mMainCharacter.mID)
         {
-            MsgDispatch.SendMsg(100038, true);
+            MsgDispatch.SendMsg(LocalMsgType.HOTKEYSTATE, true);
             if (DisplayMap.mTarget != null)
             {
                 DisplayMap.mTarget.StopAutoMove();
             }
-            MsgDispatch.SendMsg(100087, null);
-            MsgDispatch.SendMsg(100113, null);
+            MsgDispatch.SendMsg(LocalMsgType.QUITRELIVEPANEL, null);
+            MsgDispatch.SendMsg(LocalMsgType.WORLD_LEVEL_EFF_EXP, null);
         }
         // A monster that is not yet in its die state is only marked to relive. Anything else
         // relives now.
@@ -2152,7 +2152,7 @@ public class GameMsgReceive : MonoBehaviour
                 var equip = new BuffWordManagerData.PlayParam();
                 equip.buffID = interStatus.id;
                 equip.time = interStatus.dura;
-                MsgDispatch.SendMsg(100164, equip);
+                MsgDispatch.SendMsg(LocalMsgType.PLAY_BUFF_WORD, equip);
             }
         }
         if (BuffManagerData.InstanceOther != null && interGhost.mID == BuffManagerData.InstanceOther.LogicGetTargetParam())
@@ -2315,7 +2315,7 @@ public class GameMsgReceive : MonoBehaviour
                 {
                     DisplayMap.mIsCrossAuto = false;
                     DisplayMap.mContinuFindRoud = "";
-                    MsgDispatch.SendMsg(100025, 0);
+                    MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0);
                 }
             }
         }
@@ -2475,7 +2475,7 @@ public class GameMsgReceive : MonoBehaviour
                         {
                             Global.mInterClient.LuaMsg("misc", 117, "");
                         };
-                        MsgDispatch.SendMsg(100095, param);
+                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
                         return false;
                     }
                     else

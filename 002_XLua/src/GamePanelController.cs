@@ -41,11 +41,11 @@ public class GamePanelController : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        AllaNor.MsgDispatch.AddListener(100150, ShowTopTips);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.TOPTIPS_SHOW, ShowTopTips);
 		AllaNor.MsgDispatch.AddListener(219, CommonLuaMsg);
         AllaNor.MsgDispatch.AddListener("ShowNextLabaContent", ShowNextLabaContent);
 
-        AllaNor.MsgDispatch.AddListener(100184, QuitMapLoading);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.END_MAP_LOADING, QuitMapLoading);
     }
 
     // Use this for initialization
@@ -114,7 +114,7 @@ public class GamePanelController : MonoBehaviour
                                 Dictionary<string, object> info = new Dictionary<string, object>();
                                 info.Add("key", (int)msg.nType);
                                 info.Add("second", (int)msg.nTime);
-                                AllaNor.MsgDispatch.SendMsg(100150, info);
+                                AllaNor.MsgDispatch.SendMsg(LocalMsgType.TOPTIPS_SHOW, info);
                                 break;
                             }
                 }
@@ -173,7 +173,7 @@ public class GamePanelController : MonoBehaviour
                     Global.SendLuaMsg<Mount.Msg_C2S_Mount_Forbid_Love>("mount", 203, tParam);
 
                 };
-                AllaNor.MsgDispatch.SendMsg(100095, tTipParam);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tTipParam);
             }
 		}
 	}
@@ -271,7 +271,7 @@ public class GamePanelController : MonoBehaviour
         // 100142 at the end.
         if (!Global.mInterClient.mMap.mMap_ID.Equals("ghcj"))
         {
-            AllaNor.MsgDispatch.SendMsg(100141);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.NPCTALK_SLIDE_OUT);
         }
 
 
@@ -288,7 +288,7 @@ public class GamePanelController : MonoBehaviour
             if (time == 0)
             {
                 mBossEffect.AFHide();
-                AllaNor.MsgDispatch.SendMsg(100142);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.NPCTALK_SLIDE_IN);
             }
         }
         mBossEffect.AFHide();

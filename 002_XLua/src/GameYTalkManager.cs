@@ -242,11 +242,11 @@ public class GameYTalkManager : MonoBehaviour
                 PrintLog("OnEvent:播放音乐结束");
                 // Message 100301 carries "1" when the music ended normally and "0" when the file
                 // could not be played.
-                MsgDispatch.SendMsg(100301, "1", false);
+                MsgDispatch.SendMsg(LocalMsgType.PLAY_MP3_FINISH, "1", false);
                 break;
             case LanlaBexEvent.LANLABEX_EVENT_BGM_FAILED:
                 PrintLog("OnEvent:音乐文件无法播放（比如文件损坏，格式不支持等）");
-                MsgDispatch.SendMsg(100301, "0", false);
+                MsgDispatch.SendMsg(LocalMsgType.PLAY_MP3_FINISH, "0", false);
                 break;
             default:
                 PrintLog("OnEvent:事件类型" + eventType.ToString() + "#errorCode=" + eventErrorCode.ToString());

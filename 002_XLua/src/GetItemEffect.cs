@@ -68,8 +68,8 @@ public class GetItemEffect : MonoBehaviour
     void Awake()
     {
         MsgDispatch.AddListener(219, CommonLuaMsg);
-        MsgDispatch.AddListener(100074, Close);
-        MsgDispatch.AddListener(100075, Close);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, Close);
+        MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, Close);
         MsgDispatch.AddListener(17, Close);
         MsgDispatch.AddListener(1000001, DisConnect);
         MsgDispatch.AddListener(1073, Close);
@@ -93,8 +93,8 @@ public class GetItemEffect : MonoBehaviour
     void OnDestroy()
     {
         MsgDispatch.RemoveListener(219, CommonLuaMsg);
-        MsgDispatch.RemoveListener(100074, Close);
-        MsgDispatch.RemoveListener(100075, Close);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, Close);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, Close);
         MsgDispatch.RemoveListener(17, Close);
         MsgDispatch.RemoveListener(1000001, DisConnect);
         MsgDispatch.RemoveListener(1073, Close);

@@ -473,19 +473,19 @@ public partial class Global
 	/// 界面开启或者关闭音效
 	/// </summary>
 	public static void OpenCloseSound() {
-		MsgDispatch.SendMsg(100206, "clickbutton", true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "clickbutton", true);
     }
     /// <summary>
     /// 界面关闭音效
     /// </summary>
     public static void CloseButtonSound() {
-		MsgDispatch.SendMsg(100206, "closeui", true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "closeui", true);
     }
 	/// <summary>
 	/// 界面开启音效
 	/// </summary>
 	public static void UIOpenSound() {
-		MsgDispatch.SendMsg(100206, "openui", true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "openui", true);
 	}
 
 	/// <summary>
@@ -687,7 +687,7 @@ public partial class Global
 		msg = isKey ? GetTip(msg, param) : msg;
         Dictionary<string, object> dict = new Dictionary<string, object>();
         dict.Add("msg", msg);
-        MsgDispatch.SendMsg(100052, dict, false);        
+        MsgDispatch.SendMsg(LocalMsgType.ADDTASKTIPS, dict, false);        
 	}
     /// <summary>
     /// 弹幕
@@ -699,7 +699,7 @@ public partial class Global
         {
             return;
         }
-        MsgDispatch.SendMsg(100251, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.BARRAGE_TIP, param, false);
     }
 
 	/// <summary>
@@ -1307,7 +1307,7 @@ public partial class Global
 		if (DownControllerView.Instance != null) {
 			DownControllerView.Instance.ShowButtons (false);
 		}
-		MsgDispatch.SendMsg(100141, null, true);
+		MsgDispatch.SendMsg(LocalMsgType.NPCTALK_SLIDE_OUT, null, true);
 	}
 
 	/// <summary>
@@ -1315,7 +1315,7 @@ public partial class Global
 	/// </summary>
 	public static void UISlideIn()
 	{
-		MsgDispatch.SendMsg(100142, null, true);//播放UI滑动进来的特效
+		MsgDispatch.SendMsg(LocalMsgType.NPCTALK_SLIDE_IN, null, true);//播放UI滑动进来的特效
 	}
 
     /// <summary>
@@ -2701,7 +2701,7 @@ public partial class Global
             }
             
         };
-        MsgDispatch.SendMsg(100095, tempData, true);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tempData, true);
     }
 
     public static bool IsDoubleMount(int model_id)

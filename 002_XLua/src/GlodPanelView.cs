@@ -608,7 +608,7 @@ public class GlodPanelView : MonoBehaviour
                 // A count is shown only for stacks above one.
                 if (num > 1)
                     Param.mZipNum = num;
-                AllaNor.MsgDispatch.SendMsg(100017, Param);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, Param);
 
             }
         }
@@ -676,7 +676,7 @@ public class GlodPanelView : MonoBehaviour
             // Ticking the "no more today" box turns off the full star warning for later refreshes.
             ModelManager.Instance.Get<InstanceDungeonViewData>().isShowCardStarTip = !isShow;
         };
-        AllaNor.MsgDispatch.SendMsg(100095, param);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
     }
 
     private void Update_OpenInfo_Card(object param)
@@ -903,7 +903,7 @@ public class GlodPanelView : MonoBehaviour
                                 tipParam.Text = Global.GetTip("TIP_TEAM_MARRY_BUY_DOUBLE", price, gold);
                                 tipParam.RCallBack = ModelManager.Instance.Get<ExperiencePanelLogic>().CoupleBuyScale;
                                 //弹框确认操作
-                                AllaNor.MsgDispatch.SendMsg(100095, tipParam);
+                                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
                             }
                         }
                     }

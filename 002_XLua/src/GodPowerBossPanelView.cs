@@ -788,7 +788,7 @@ public class GodPowerBossPanelView : CustomBehavior
         {
             Global.mInterClient.LuaMsg("GodPowerEquip", 105);
         };
-        MsgDispatch.SendMsg(100095, tipParam);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
     }
 
     public void ShopClick(GameObject go)

@@ -190,7 +190,7 @@ public class GodPowerLeftItemView : MonoBehaviour
             // OkFuHuo, and cancelling keeps nothing.
             param.GCallBack = new CommTipData.GouClick(this.SetRefreshStarSelectCheck);
             param.RCallBack = new CommTipData.ButtonClick(this.OkFuHuo);
-            MsgDispatch.SendMsg(100095, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
         }
     }
 

@@ -273,7 +273,7 @@ public class GodPowerLeftPanelView : CustomBehavior
                 }
             };
             // The confirm dialog sends the buy request only from its right-button callback.
-            AllaNor.MsgDispatch.SendMsg(100095, tp, true);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tp, true);
         }
     }
 

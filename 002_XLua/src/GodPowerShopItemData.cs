@@ -85,7 +85,7 @@ public class GodPowerShopItemData : MonoBehaviour
         {
             this.shopItemDB._goodsId
         };
-        AllaNor.MsgDispatch.SendMsg(100137, buySellItemData, true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, buySellItemData, true);
     }
 
     public void PlaySound()

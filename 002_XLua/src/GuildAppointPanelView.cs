@@ -25,7 +25,7 @@ public class GuildAppointPanelView : CustomBehavior
     private void SetBg()
     {
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("G_APPOINT_T"), bg_tf, OnClickClose, PubBgPrefabType.BgType1, 642, 392);
-        AllaNor.MsgDispatch.SendMsg(100202, param, true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     //初始化
@@ -232,7 +232,7 @@ public class GuildAppointPanelView : CustomBehavior
                     action.Send_ChangeTitle(this.roleID, 1, this.GuildTitle);
                 }
             };
-            AllaNor.MsgDispatch.SendMsg(100095, tipP, false);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipP, false);
         }
         else
         {

@@ -12,7 +12,7 @@ public class GuildFlagView : CustomBehavior
     private void SetBg()
     {
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("G_FLAG_T"), bg_tf, OnClickClose, PubBgPrefabType.BgType1, 538, 605);
-        AllaNor.MsgDispatch.SendMsg(100202, param, true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
     private void OnClickClose()
     {

@@ -256,7 +256,7 @@ public class GuildInfoPanelView : UnityEngine.MonoBehaviour
 		tipparam.TextOverFlow = UILabel.Overflow.ResizeFreely;
 		tipparam.isOneButton = true;
 		tipparam.MButtonFont = Global.GetTip("Sure_tip2");
-		MsgDispatch.SendMsg(100095, tipparam);
+		MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipparam);
 	}
 
 	void OnClickOfficeHelp()
@@ -297,7 +297,7 @@ public class GuildInfoPanelView : UnityEngine.MonoBehaviour
 		{
 			Global.Alert("确认踢人");
 		};
-		MsgDispatch.SendMsg(100095, tipparam);
+		MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipparam);
 	}
 
 	public void OnClickApplySet()
@@ -315,7 +315,7 @@ public class GuildInfoPanelView : UnityEngine.MonoBehaviour
 		string content = "";
 		param.Text = content;
 		param.mIsNoButton = true;
-		MsgDispatch.SendMsg(100095, param);
+		MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
 	}
 
 	/// <summary>
@@ -360,7 +360,7 @@ public class GuildInfoPanelView : UnityEngine.MonoBehaviour
 		MsgDispatch.AddListener("Guild_OpenInfo", Result_GuildInfo);
 		MsgDispatch.AddListener("Guild_ChangeFlag", Result_flag);
 		MsgDispatch.AddListener(175, GameMoneyChange);
-		MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+		MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
 	}
 
 	void RemoveListeners()
@@ -369,7 +369,7 @@ public class GuildInfoPanelView : UnityEngine.MonoBehaviour
 		MsgDispatch.RemoveListener("Guild_OpenInfo", Result_GuildInfo);
 		MsgDispatch.RemoveListener("Guild_ChangeFlag", Result_flag);
 		MsgDispatch.RemoveListener(175, GameMoneyChange);
-		MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+		MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
 	}
 
 	public void FlagClick(UnityEngine.GameObject go)
@@ -424,7 +424,7 @@ public class GuildInfoPanelView : UnityEngine.MonoBehaviour
 			ModelManager.Instance.Get<BangPaiDuiZhanViewData>().Send_FlyDomain(info.sDomain);
 			UIManager.GetInstance().CloseAll("");
 		};
-		MsgDispatch.SendMsg(100095, tipparam);
+		MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipparam);
 	}
 
 	public void DonateClick(UnityEngine.GameObject go)

@@ -25,7 +25,7 @@ public class GuildJoinSetView : UnityEngine.MonoBehaviour
     void SetBg()
     {
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("u_32"), bg_tf, OnClickClose, PubBgPrefabType.BgType1, 642, 392);
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     void OnClickClose()

@@ -373,7 +373,7 @@ public class GuildMemberPanelView : MonoBehaviour
         {
             ModelManager.Instance.Get<GuildSystemViewData>().Send_dissolveBtn();
         };
-        MsgDispatch.SendMsg(100095, tipParam);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
     }
 
     [DoNotGen]
@@ -389,7 +389,7 @@ public class GuildMemberPanelView : MonoBehaviour
                 Global.mInterClient.LeaveGuild();
             }
         };
-        MsgDispatch.SendMsg(100095, tipParam);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
     }
 
     [DoNotGen]
@@ -551,7 +551,7 @@ public class GuildMemberPanelView : MonoBehaviour
     [DoNotGen]
     private void AddListeners()
     {
-        MsgDispatch.AddListener(100121, new Action<object>(this.FRESH_RED_POINT));
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.FRESH_RED_POINT));
         MsgDispatch.AddListener(789, new Action<object>(this.GetmUnionMember));
         MsgDispatch.AddListener("Guild_OnClickAppoint", new Action<object>(this.OnClickAppoint));
     }
@@ -560,7 +560,7 @@ public class GuildMemberPanelView : MonoBehaviour
     private void RemoveListeners()
     {
         // These must match the registrations made in AddListeners.
-        MsgDispatch.RemoveListener(100121, new Action<object>(this.FRESH_RED_POINT));
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.FRESH_RED_POINT));
         MsgDispatch.RemoveListener(789, new Action<object>(this.GetmUnionMember));
         MsgDispatch.RemoveListener("Guild_OnClickAppoint", new Action<object>(this.OnClickAppoint));
     }

@@ -375,7 +375,7 @@ public class GuildPanelView : MonoBehaviour
             param.isOneButton = true;
             param.isShowDrag = true;
             param.MButtonFont = Global.GetTip("Sure_tip2");
-            MsgDispatch.SendMsg(100095, param);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
     }
 
@@ -463,7 +463,7 @@ public class GuildPanelView : MonoBehaviour
         param.isOneButton = true;
         param.MButtonFont = Global.GetTip("Sure_tip2");
 
-        MsgDispatch.SendMsg(100095, param);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
     }
 
     /// <summary>
@@ -565,8 +565,8 @@ public class GuildPanelView : MonoBehaviour
         MsgDispatch.AddListener(798, OnNotifyApplyGuildChange);
         MsgDispatch.AddListener(800, GuildStateChange);
         MsgDispatch.AddListener("Guild_CreateSucc", Result_CreatSucc);
-        MsgDispatch.AddListener(100074, Close);
-        MsgDispatch.AddListener(100075, Close);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, Close);
+        MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, Close);
         MsgDispatch.AddListener(17, Close);
         MsgDispatch.AddListener(1000001, DisConnect);
         MsgDispatch.AddListener(1073, Close);
@@ -580,8 +580,8 @@ public class GuildPanelView : MonoBehaviour
         MsgDispatch.RemoveListener(798, OnNotifyApplyGuildChange);
         MsgDispatch.RemoveListener(800, GuildStateChange);
         MsgDispatch.RemoveListener("Guild_CreateSucc", Result_CreatSucc);
-        MsgDispatch.RemoveListener(100074, Close);
-        MsgDispatch.RemoveListener(100075, Close);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, Close);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, Close);
         MsgDispatch.RemoveListener(17, Close);
         MsgDispatch.RemoveListener(1000001, DisConnect);
         MsgDispatch.RemoveListener(1073, Close);

@@ -164,7 +164,7 @@ public class GuildTaskPanelData : CustomBehavior
                     PubBgPrefabParent,
                     OnOneKeyRewardClose, PubBgPrefabType.BgType2, 480, 364);
                 p1.isBgShieldClosed = true;
-                MsgDispatch.SendMsg(100202, p1, true);
+                MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, p1, true);
             }
 
             int taskType = panelType.Equals("1110") ? 4 : 3; //不同任务类型的id不一样 公会悬赏3 公会4
@@ -245,7 +245,7 @@ public class GuildTaskPanelData : CustomBehavior
                 // and it carries the current task id.
                 Global.mInterClient.LuaMsg("task", panelType.Equals("1109") ? 104 : 105, nowTask.mTaskID.ToString());
             };
-            MsgDispatch.SendMsg(100095, tParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tParam, true);
             return;
         }
         if (isNoGuild)
@@ -479,7 +479,7 @@ public class GuildTaskPanelData : CustomBehavior
         rewardItemParam.mTypeID = typeID;
         rewardItemParam.mZipNum = number;
         rewardItemParam.ShowTag = false;
-        MsgDispatch.SendMsg(100017, rewardItemParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, rewardItemParam, true);
     }
 
     private void ShowAllFinish(List<TaskInfo.ItemInfo> itemList)

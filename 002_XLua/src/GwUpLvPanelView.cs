@@ -454,7 +454,7 @@ public class GwUpLvPanelView : CustomBehavior
                     {
                         // No spare child exists, so creation is delegated by message with this
                         // grid as the parent.
-                        MsgDispatch.SendMsg(100017, param, true);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                     }
                 }
             }
@@ -533,7 +533,7 @@ public class GwUpLvPanelView : CustomBehavior
 						}
 						else
 						{
-							MsgDispatch.SendMsg(100017, param, true);
+							MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
 						}
 					}
 				}

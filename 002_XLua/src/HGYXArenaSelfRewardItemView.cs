@@ -332,7 +332,7 @@ public class HGYXArenaSelfRewardItemView : MonoBehaviour
                         grid.localScale = UnityEngine.Vector3.one;
                         GameObjectExpand.AFShow(grid.gameObject);
                         itemParam.mParent = grid;
-                        MsgDispatch.SendMsg(100017, itemParam, false);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, false);
                     }
                 }
             }

@@ -1692,7 +1692,7 @@ public class HiddenWeaponPanelView : CustomBehavior
         AllaNor.MsgDispatch.AddListener("HiddenWeapon_ClickJump", new Action<object>(this.OnClickJump));
         AllaNor.MsgDispatch.AddListener("HiddenWeapon_ClickItem", new Action<object>(this.OnClickItem));
         AllaNor.MsgDispatch.AddListener(1000003, new Action<object>(this.Process_Item_Change));
-        AllaNor.MsgDispatch.AddListener(100121, new Action<object>(this.FRESH_RED_POINT));
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.FRESH_RED_POINT));
     }
 
     private void RemoveListeners()
@@ -1707,7 +1707,7 @@ public class HiddenWeaponPanelView : CustomBehavior
         AllaNor.MsgDispatch.RemoveListener("HiddenWeapon_ClickLeftItem", new Action<object>(this.OnClickLeftItem));
         AllaNor.MsgDispatch.RemoveListener("HiddenWeapon_ClickJump", new Action<object>(this.OnClickJump));
         AllaNor.MsgDispatch.RemoveListener("HiddenWeapon_ClickItem", new Action<object>(this.OnClickItem));
-        AllaNor.MsgDispatch.RemoveListener(100121, new Action<object>(this.FRESH_RED_POINT));
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.FRESH_RED_POINT));
     }
 
     /// <summary>
@@ -1859,7 +1859,7 @@ public class HiddenWeaponPanelView : CustomBehavior
             param.RCallBack = delegate {
                 this.viewData.Send_Recast(3, this.lastSelectInfo.nId);
             };
-            AllaNor.MsgDispatch.SendMsg(100095, param, true);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
         }
     }
 

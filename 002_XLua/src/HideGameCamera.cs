@@ -8,11 +8,11 @@ public class HideGameCamera : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        MsgDispatch.SendMsg(100155, false);
+        MsgDispatch.SendMsg(LocalMsgType.GAME_CAMERA_SHOW, false);
     }
 
     void OnDisable()
     {
-        MsgDispatch.SendMsg(100155, true);
+        MsgDispatch.SendMsg(LocalMsgType.GAME_CAMERA_SHOW, true);
     }
 }

@@ -132,7 +132,7 @@ public class HotSpringSelectPlayerPanelData : MonoBehaviour
     void LoadBg()
     {
         PubBgPrefabParam pubBgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("H_S_S_P_P_D_11469"), bgParent_tf, Close, PubBgPrefabType.BgType1, 604, 462);
-        MsgDispatch.SendMsg(100202, pubBgParam);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubBgParam);
     }
 
     void Close()

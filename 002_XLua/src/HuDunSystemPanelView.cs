@@ -179,7 +179,7 @@ public class HuDunSystemPanelView : CustomBehavior
 	private void AddListeners()
 	{
 		MsgDispatch.AddListener(1000003, Process_Item_Change);
-		MsgDispatch.AddListener(100121, this.FRESH_RED_POINT);
+		MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, this.FRESH_RED_POINT);
 		MsgDispatch.AddListener("FaZhenSystemLogic_SYSTEM_DATE", UpdateSystemDate); // 宝箱系统等级信息
 		MsgDispatch.AddListener("FaZhenSystemLogic_AUTO_JJ_STATUS", UpdateAutoStatus); // 宝箱系统自动进阶信息
 		MsgDispatch.AddListener("FaZhenSystemLogic_RIGHT_DATE", UpdateRightDate);
@@ -195,7 +195,7 @@ public class HuDunSystemPanelView : CustomBehavior
 	private void RemoveListeners()
 	{
 		MsgDispatch.RemoveListener(1000003, Process_Item_Change);
-		MsgDispatch.RemoveListener(100121, this.FRESH_RED_POINT);
+		MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, this.FRESH_RED_POINT);
 		MsgDispatch.RemoveListener("FaZhenSystemLogic_SYSTEM_DATE", UpdateSystemDate); // 宝箱系统等级信息
 		MsgDispatch.RemoveListener("FaZhenSystemLogic_AUTO_JJ_STATUS", UpdateAutoStatus); // 宝箱系统自动进阶信息
 		MsgDispatch.RemoveListener("FaZhenSystemLogic_RIGHT_DATE", UpdateRightDate);
@@ -477,7 +477,7 @@ public class HuDunSystemPanelView : CustomBehavior
 					param1.mTypeID = item.mTypeID;
 					param1.mItem = item;
 					param1.UIType = UtilPubItemUIType.FazhenSystem;
-					MsgDispatch.SendMsg(100017, param1, false);
+					MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param1, false);
 					GameObjectExpand.AFHide(equipLabList[i]);
 					GameObjectExpand.AFHide(equipAddList[i]);
 
@@ -665,7 +665,7 @@ public class HuDunSystemPanelView : CustomBehavior
 			{
 				this.ShowCostItem(def.consumeID, def.consumeNum);
                 this.ShowGradeAwardItem(def);
-				MsgDispatch.SendMsg(100206, "upgradequality", true);
+				MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "upgradequality", true);
             }
 
             PlayCritEffect(msg.nCrit);
@@ -836,7 +836,7 @@ public class HuDunSystemPanelView : CustomBehavior
 					par.mTypeID = item.mTypeID;
 					par.mItem = item;
 					par.UIType = UtilPubItemUIType.FazhenSystem;
-					MsgDispatch.SendMsg(100017, par, false);
+					MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, par, false);
 					GameObjectExpand.AFHide(equipLabList[i]);
 					GameObjectExpand.AFHide(equipAddList[i]);
 

@@ -327,7 +327,7 @@ public class HuHuaItemView : MonoBehaviour
         {
             // Charm list sends a friend request for the row's role id; throws if the id is absent
             // or not a long.
-            MsgDispatch.SendMsg(100023, long.Parse(dic["DDRoleID"].ToString()));
+            MsgDispatch.SendMsg(LocalMsgType.ADDFRIEND, long.Parse(dic["DDRoleID"].ToString()));
         }
         else if (itemType == 0)
         {

@@ -51,10 +51,10 @@ public class IconButtonData : AFBaseData
     {
         // Listeners are added here and removed in OnDestroy, so they stay active while the object
         // is disabled.
-        MsgDispatch.AddListener(100102, HandleOpenEffect);
-        MsgDispatch.AddListener(100018, UpdateView);
-        MsgDispatch.AddListener(100171, UpdateView);
-        MsgDispatch.AddListener(100121, OnUpdateRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.ICON_OPEN_EFFECT, HandleOpenEffect);
+        MsgDispatch.AddListener(LocalMsgType.LEVELUP, UpdateView);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_SUB_ICON, UpdateView);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPoint);
         MsgDispatch.AddListener(222, UpdateView);
         MsgDispatch.AddListener("IconButtonData_ShowEffect", ShowEffect);
         MsgDispatch.AddListener("LeftTopControllerLogic_FlyUpRodeCD", UpdateFlyUpRodeCD);
@@ -114,10 +114,10 @@ public class IconButtonData : AFBaseData
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100102, HandleOpenEffect);
-        MsgDispatch.RemoveListener(100018, UpdateView);
-        MsgDispatch.RemoveListener(100171, UpdateView);
-        MsgDispatch.RemoveListener(100121, OnUpdateRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.ICON_OPEN_EFFECT, HandleOpenEffect);
+        MsgDispatch.RemoveListener(LocalMsgType.LEVELUP, UpdateView);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_SUB_ICON, UpdateView);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPoint);
         MsgDispatch.RemoveListener(222, UpdateView);
         MsgDispatch.RemoveListener("IconButtonData_ShowEffect", ShowEffect);
         MsgDispatch.RemoveListener("LeftTopControllerLogic_FlyUpRodeCD", UpdateFlyUpRodeCD);

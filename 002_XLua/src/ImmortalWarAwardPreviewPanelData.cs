@@ -21,7 +21,7 @@ public class ImmortalWarAwardPreviewPanelData : CustomBehavior
         // click on the shield close the panel too.
         PubBgPrefabParam data = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("G_W_L_P_5"), this.bg_tf, new Action(this.Close), PubBgPrefabType.BgType1, 618, 550);
         data.isBgShieldClosed = true;
-        MsgDispatch.SendMsg(100202, (object)data);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, (object)data);
     }
 
     private void InitMsg()

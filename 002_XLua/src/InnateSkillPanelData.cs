@@ -501,7 +501,7 @@ public class InnateSkillPanelData : CustomBehavior
         param.mTypeID = id;
 
 
-        AllaNor.MsgDispatch.SendMsg(100017, param, false);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, false);
     }
 
 

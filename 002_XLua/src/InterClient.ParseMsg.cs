@@ -517,7 +517,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     attrChange.Add("baoju", baoju);
                 }
-                this.dispatchMsg(100098, attrChange);
+                this.dispatchMsg(LocalMsgType.SHOW_ATTRIBUTE_CHANGE, attrChange);
                 break;
             }
             case InterProtocol.cNotifyRebornAttributeChange:
@@ -605,7 +605,7 @@ public partial class InterClient : MonoBehaviour
                 this.mMainCharacter.mX = 0f;
                 this.mMainCharacter.mY = 0f;
                 this.dispatchMsg(command, null);
-                MsgDispatch.SendMsg(100244, null);
+                MsgDispatch.SendMsg(LocalMsgType.OPEN_FAILED_UI, null);
                 break;
             case InterProtocol.cNotifyMapBye:
             {
@@ -1027,7 +1027,7 @@ public partial class InterClient : MonoBehaviour
                 // as an upgrade.
                 if (mLevel != 0 && interSkill.mLevel > mLevel)
                 {
-                    MsgDispatch.SendMsg(100206, "upgradeskill", true);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "upgradeskill", true);
                 }
                 // A skill type of 0 resets the whole skill table. The entry just written for type
                 // 0 is discarded along with everything else.

@@ -788,7 +788,7 @@ public partial class InterClient : MonoBehaviour
 				try
 				{
 					Global.mInterClient.serverOpenEffectDic.Remove(sys_id);
-                    MsgDispatch.SendMsg(100102, null, true);
+                    MsgDispatch.SendMsg(LocalMsgType.ICON_OPEN_EFFECT, null, true);
 				}
 				catch
 				{

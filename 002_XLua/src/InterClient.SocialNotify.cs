@@ -439,7 +439,7 @@ public partial class InterClient : MonoBehaviour
             if (title < 0)
             {
                 mMainCharacter.mFriends.Remove(roleID);
-                AllaNor.MsgDispatch.SendMsg(100231, roleID);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.DELETE_FRIEND, roleID);
                 return;
             }
 
@@ -678,8 +678,8 @@ public partial class InterClient : MonoBehaviour
             if (ghost.mID == Global.mInterClient.mMainCharacter.mID)
             {
                 if (Global.IsInCrossServer() && !UIMsgReceive.instance._DisplayGround.isSYZB())
-                    dispatchMsg(100235);
-                dispatchMsg(100186, ghost);
+                    dispatchMsg(LocalMsgType.ZHENYING_SHOW);
+                dispatchMsg(LocalMsgType.GUILD_WAR_ROLE_CAMP, ghost);
             }
         }
     }

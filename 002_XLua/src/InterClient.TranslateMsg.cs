@@ -1905,7 +1905,7 @@ public partial class InterClient : MonoBehaviour
 							soulDiscountInfo = Global.ProtoDeserialize<funcsystem.s_c_soul_discount>(msg);
 							if (soulDiscountInfo != null)
 							{
-								MsgDispatch.SendMsg(100250, soulDiscountInfo);
+								MsgDispatch.SendMsg(LocalMsgType.SOUL_DISCOUNT, soulDiscountInfo);
 							}
 							break;
 						case 17:

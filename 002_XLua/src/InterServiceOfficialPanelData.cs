@@ -188,7 +188,7 @@ public class InterServiceOfficialPanelData : MonoBehaviour
            Global.GetTip("I_S_O_Officials_reward"), mAwardPanel_go.transform, CloseAward, PubBgPrefabType.BgType1, 650, 580);
         awardPanel.isBgShieldClosed = true;
         awardPanel.LocalPostion = new Vector3(13, -20, 0);
-        MsgDispatch.SendMsg(100202, awardPanel);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, awardPanel);
         // One pooled 3D model per model parent, so ui3DModels shares the slot indexing of
         // Role_ModeParenst.
         for (int i = 0; i < Role_ModeParenst.Count; i++)

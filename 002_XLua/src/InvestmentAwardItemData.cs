@@ -97,7 +97,7 @@ public class InvestmentAwardItemData : MonoBehaviour
                 param.mZipNum = info.zipNum;
                 param.mParent = award_grid.transform;
 
-                AllaNor.MsgDispatch.SendMsg(100017, param, true);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
             }
             award_grid.repositionNow = true;
             award_sv.ResetPosition();

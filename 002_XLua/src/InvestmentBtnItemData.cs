@@ -34,7 +34,7 @@ public class InvestmentBtnItemData : AFBaseData
 
         // Message 100121 triggers a recheck of this button's red point. The listener is removed in
         // OnDestroy.
-        AllaNor.MsgDispatch.AddListener(100121, RefreshRedPoint);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
 
     private void OnDestroy()
@@ -45,7 +45,7 @@ public class InvestmentBtnItemData : AFBaseData
                 return ;
             }
 
-        AllaNor.MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
 
     public void InitData(string name)

@@ -39,7 +39,7 @@ public class ItemComposePanelView : CustomBehavior
             width:491,
             height:472);
         param.isBgShieldClosed = true;
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     void OnDestroy()

@@ -46,7 +46,7 @@ public partial class ItemTipsPanelView : MonoBehaviour
         MsgDispatch.AddListener("ItemTipsViewData_CloseTips", CloseTips);
 
         // On reset all tips are closed, so none stays open over the new data.
-        MsgDispatch.AddListener(100033, ResetGameData);
+        MsgDispatch.AddListener(LocalMsgType.ResetGameData, ResetGameData);
        
     }
 
@@ -57,7 +57,7 @@ public partial class ItemTipsPanelView : MonoBehaviour
         MsgDispatch.RemoveListener("ItemTipsViewData_ShowTips", ShowTips);
         MsgDispatch.RemoveListener("ItemTipsViewData_CloseTips", CloseTips);
 
-        MsgDispatch.RemoveListener(100033, ResetGameData);
+        MsgDispatch.RemoveListener(LocalMsgType.ResetGameData, ResetGameData);
     }
 
 

@@ -85,7 +85,7 @@ public class ItemUser
                 {
                     if (itemDef._DB._need_level > mainCha.mLevel) continue; // 当前角色等级不够用不了的药
 
-                    MsgDispatch.SendMsg(100206, "2003", false);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "2003", false);
                     LittleChatPanelData.Instance.UseMedicine(it);
                     // The timestamp is only set after a potion is actually used, so a purchase
                     // does not start the 5000 tick wait.
@@ -158,7 +158,7 @@ public class ItemUser
                 {
                     if (itemDef._DB._need_level > mainCha.mLevel) continue; // 当前角色等级不够用不了的药
 
-                    MsgDispatch.SendMsg(100206, "2003", false);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "2003", false);
 
                     UseItem(it);
 

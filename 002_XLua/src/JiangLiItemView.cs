@@ -108,7 +108,7 @@ public class JiangLiItemView : MonoBehaviour
                 _param.mZipNum = AFUtil.ParseInt(contentStr[1]);
                 // Item icons are created by a message handler, not here; each is scaled to 0.8
                 // under the row grid.
-                AllaNor.MsgDispatch.SendMsg(100017, _param);  
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, _param);  
             }
   
             //设置条目名字

@@ -230,7 +230,7 @@ public class JinJiePanelData : CustomBehavior
                     {
                         utilItemParam.mZipNum = count;
                     }
-                    AllaNor.MsgDispatch.SendMsg(100017, utilItemParam, true);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
                 }
             }
             // Repositioning waits a short delay so the newly created icons exist under the grid
@@ -377,7 +377,7 @@ public class JinJiePanelData : CustomBehavior
                     tipParam.LButtonFont = Global.GetTip("C_cancel2", new object[0]);
                     tipParam.RButtonFont = Global.GetTip("Sure_tip2", new object[0]);
                     tipParam.RCallBack = new CommTipData.ButtonClick(this.OpenVIPPanel);
-                    AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
                     break;
                 case 2:
                     TipParam tipParam2 = new TipParam();
@@ -386,7 +386,7 @@ public class JinJiePanelData : CustomBehavior
                     tipParam2.LButtonFont = Global.GetTip("C_cancel2", new object[0]);
                     tipParam2.RButtonFont = Global.GetTip("Sure_tip2", new object[0]);
                     tipParam2.RCallBack = new CommTipData.ButtonClick(this.ChongZhiPanel);
-                    AllaNor.MsgDispatch.SendMsg(100095, tipParam2, false);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam2, false);
                     break;
                 case 3:
                     // The reset prompt can be turned off by ticking its checkbox; cancelling turns
@@ -411,7 +411,7 @@ public class JinJiePanelData : CustomBehavior
                         {
                             Global.JinJieItemData_Reset_isPopWindow = (isShow == false);
                         };
-                        AllaNor.MsgDispatch.SendMsg(100095, tipParam3, false);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam3, false);
                     }
                     else
                     {

@@ -160,7 +160,7 @@ public class JingJiFailPanelView : CustomBehavior
                 param.mZipNum = infoList[i].num;    
             }
             param.mParent = awardGridTF;
-            MsgDispatch.SendMsg(100017, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
 
         }
         // Reposition lays out the children before DoAwardScale walks them by index.

@@ -185,7 +185,7 @@ public class JingJiWinPanelView : CustomBehavior
                 item.mPurifyLevel = 0;
                 param.mItem = item;            
             }   
-            MsgDispatch.SendMsg(100017, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
         }
         awardGrid.Reposition();
         StartCoroutine(DoAwardScale());

@@ -562,7 +562,7 @@ public class JingYanPanelData : MonoBehaviour
         // The chest type is kept so GetButton can send it with the claim request.
         this.type = type;
         PubBgPrefabParam pubPrefabData = PubBgPrefabView.BuildPubBgPrefabParam(type + ExperiencePanelLogic.UNIT_DREAM + Global.GetTip("P_I_D_11350"), BgParent_tf, CloseTipPanel, PubBgPrefabType.BgType1, 596, 324);
-        MsgDispatch.SendMsg(100202, pubPrefabData, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubPrefabData, true);
         CreateItem(rewerdData);
         // State 2 means already claimed, so the claimed mark replaces the claim button.
         if (state == 2)
@@ -749,7 +749,7 @@ public class JingYanPanelData : MonoBehaviour
                 SweepClick();
             };
 
-            MsgDispatch.SendMsg(100095, tp, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tp, true);
         }
         else
         {

@@ -385,7 +385,7 @@ public class LeftTopControllerView : AFBaseData
 		AllaNor.MsgDispatch.SendMsg("LeftTopController_Awake", this, true);
 		// The listener is added in Awake and removed only in OnDestroy, so discount updates still
 		// arrive while the view is disabled.
-		AllaNor.MsgDispatch.AddListener(100250, ShowSoulDiscount);
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.SOUL_DISCOUNT, ShowSoulDiscount);
 		AddUIListeners();
 	}
 
@@ -405,7 +405,7 @@ public class LeftTopControllerView : AFBaseData
 		// once on start with the cached info.
 		if (Global.mInterClient.soulDiscountInfo != null)
 		{
-			AllaNor.MsgDispatch.SendMsg(100250, Global.mInterClient.soulDiscountInfo, false);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.SOUL_DISCOUNT, Global.mInterClient.soulDiscountInfo, false);
 		}
 	}
 
@@ -417,7 +417,7 @@ public class LeftTopControllerView : AFBaseData
 			__XLua_Gen_Delegate.Invoke(this);
 			return;
 		}
-		AllaNor.MsgDispatch.RemoveListener(100250, ShowSoulDiscount);
+		AllaNor.MsgDispatch.RemoveListener(LocalMsgType.SOUL_DISCOUNT, ShowSoulDiscount);
 		LogicOnDestroy(null);
 	}
 

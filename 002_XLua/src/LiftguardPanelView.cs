@@ -48,7 +48,7 @@ public class LiftguardPanelView : MonoBehaviour
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("P&N_P&7"),
            bg_tf, OnClickClose, PubBgPrefabType.BgType1, 756, 515
            );
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     private void OnClickClose()

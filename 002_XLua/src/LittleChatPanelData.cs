@@ -397,9 +397,9 @@ public class LittleChatPanelData : MonoBehaviour
 
         // Every listener registered here is removed in OnDestroy, so both lists must be kept in
         // step.
-        MsgDispatch.AddListener(100218, OnNotifyNearbyNpcStatus);
+        MsgDispatch.AddListener(LocalMsgType.NOTIFY_NEARBY_NPC_STATUS, OnNotifyNearbyNpcStatus);
         MsgDispatch.AddListener("NOTIFY_NEARBY_NPC_STATUS_CLOSE", HideTalkBtn);
-        MsgDispatch.AddListener(100074, BackLogin);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLogin);
         MsgDispatch.AddListener("ChatPanel_SendMsg", AddMsg);
 
         MsgDispatch.AddListener(219, CommonLuaMsg);
@@ -408,10 +408,10 @@ public class LittleChatPanelData : MonoBehaviour
         MsgDispatch.AddListener(11, CheckDiscoveryAndEquip);
         MsgDispatch.AddListener(179, CheckDiscoveryAndEquip);
         MsgDispatch.AddListener(175, CheckEquipBtnShow);
-        MsgDispatch.AddListener(100121, RefreshRedPoint);
-        MsgDispatch.AddListener(100033, OnResetGameData);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.ResetGameData, OnResetGameData);
         MsgDispatch.AddListener(1000003, Process_Item_Change);
-        MsgDispatch.AddListener(100076, ChangeMapHide);
+        MsgDispatch.AddListener(LocalMsgType.ChANGEMAP, ChangeMapHide);
 
         // Chat line views are created before anything else can add messages.
         NewChatTexts();
@@ -428,22 +428,22 @@ public class LittleChatPanelData : MonoBehaviour
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100218, OnNotifyNearbyNpcStatus);
+        MsgDispatch.RemoveListener(LocalMsgType.NOTIFY_NEARBY_NPC_STATUS, OnNotifyNearbyNpcStatus);
         MsgDispatch.RemoveListener("NOTIFY_NEARBY_NPC_STATUS_CLOSE", HideTalkBtn);
-        MsgDispatch.RemoveListener(100074, BackLogin);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, BackLogin);
         MsgDispatch.RemoveListener("ChatPanel_SendMsg", AddMsg);
         MsgDispatch.RemoveListener(219, CommonLuaMsg);
         MsgDispatch.RemoveListener(1071, OnNtyMapEnter);
         MsgDispatch.RemoveListener(11, CheckDiscoveryAndEquip);
         MsgDispatch.RemoveListener(179, CheckDiscoveryAndEquip);
         MsgDispatch.RemoveListener(175, CheckEquipBtnShow);
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
 
-        MsgDispatch.RemoveListener(100033, OnResetGameData);
+        MsgDispatch.RemoveListener(LocalMsgType.ResetGameData, OnResetGameData);
 
         MsgDispatch.RemoveListener(1000003, Process_Item_Change);
 
-        MsgDispatch.RemoveListener(100076, ChangeMapHide);
+        MsgDispatch.RemoveListener(LocalMsgType.ChANGEMAP, ChangeMapHide);
     }
 
     void Update()

@@ -57,7 +57,7 @@ public class LoadingPanel : CustomBehavior
         // 0.25 = 100.
         tranProgressW = progressSprite.width;
         // The listener is removed in OnDestroy so no callback reaches a destroyed panel.
-        MsgDispatch.AddListener(100238, UpdateLoadingTip);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_LOADING_TIP, UpdateLoadingTip);
         ///由于安卓六寸，动态计算
         Global.ComputeAndSetUIScale(progressTran, false, 1280, 720);
     }
@@ -70,7 +70,7 @@ public class LoadingPanel : CustomBehavior
         {
             valueTo.Kill();
         }
-        MsgDispatch.RemoveListener(100238, UpdateLoadingTip);
+        MsgDispatch.RemoveListener(LocalMsgType.UPDATE_LOADING_TIP, UpdateLoadingTip);
     }
 
     /// <summary>

@@ -158,7 +158,7 @@ public class LuckyCloudPurchasingPanelView : UnityEngine.MonoBehaviour
         }
         else
         {
-            AllaNor.MsgDispatch.SendMsg(100017, tempParam);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, tempParam);
         }
 
         twoTip1_lbl.text = Global.GetTip("LuckyCloudBuy_Tip_3", 1, "666");
@@ -190,7 +190,7 @@ public class LuckyCloudPurchasingPanelView : UnityEngine.MonoBehaviour
             }
             else
             {
-                AllaNor.MsgDispatch.SendMsg(100017, tempParam);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, tempParam);
             }
         }
 
@@ -211,7 +211,7 @@ public class LuckyCloudPurchasingPanelView : UnityEngine.MonoBehaviour
         }
         else
         {
-            AllaNor.MsgDispatch.SendMsg(100017, tempParam1);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, tempParam1);
         }
 
         middleMoney_spr.spriteName = "19008";
