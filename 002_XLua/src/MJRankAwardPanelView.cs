@@ -70,7 +70,7 @@ public class MJRankAwardPanelView : CustomBehavior
                 param.mItem = item;
             }
             // The same item-icon message as the end panel uses, parented to this grid.
-            MsgDispatch.SendMsg(100017, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
         }
             
         // Reposition lays out all the icons sent above.

@@ -137,14 +137,14 @@ public class MainPanelIconNotify : MonoBehaviour
 
         ReSetAll();
 
-        MsgDispatch.AddListener(100074, OnBackLogin);
-        MsgDispatch.AddListener(100075, OnBackLogin);
-        MsgDispatch.AddListener(100147, ChatSizeChange);
-        MsgDispatch.AddListener(100224, ShowPrivateMessageIcon);
-        MsgDispatch.AddListener(100228, UpdateEmailTips);
-        MsgDispatch.AddListener(100230, ColseFriendTipOrNot);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, OnBackLogin);
+        MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, OnBackLogin);
+        MsgDispatch.AddListener(LocalMsgType.LITTLECHATSIZECHANGE, ChatSizeChange);
+        MsgDispatch.AddListener(LocalMsgType.PRIVATEMESSAGE, ShowPrivateMessageIcon);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_EMAIL_NUM, UpdateEmailTips);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_FRIEND_TIP, ColseFriendTipOrNot);
         MsgDispatch.AddListener("MarrySystemLogic_SET_PROPOSE_STATUS", SET_PLAYER_PROPOSE_INFO_MINE);
-        MsgDispatch.AddListener(100204, UpdateMarryProposeNotifyIconStatus);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_MARRY_PROPOSE_NOTIFY, UpdateMarryProposeNotifyIconStatus);
         MsgDispatch.AddListener(904, S_C_Be_Invite_Group);
         MsgDispatch.AddListener(920, S_C_Someone_Want_To_Join_Group);
         MsgDispatch.AddListener(983, FriendNode);
@@ -155,19 +155,19 @@ public class MainPanelIconNotify : MonoBehaviour
         MsgDispatch.AddListener(629, ProcessCountryChat);
         MsgDispatch.AddListener(628, ProcessCountryChat);
         MsgDispatch.AddListener(1000003, cNotifyItemChange);
-        MsgDispatch.AddListener(100173, OnEnterGameOver);
+        MsgDispatch.AddListener(LocalMsgType.ENTER_GAME_OVER, OnEnterGameOver);
         MsgDispatch.AddListener("GamePanelController_btnDownLoad", IconStateChange);
         MsgDispatch.AddListener("Msg_S_C_Notify_Kill_Record", ShowKillRecordIcon);
-        MsgDispatch.AddListener(100245, ShowFifteenDayNoticeBtn);
-        MsgDispatch.AddListener(100247, UpdateFairylandBtn);
+        MsgDispatch.AddListener(LocalMsgType.IF_SHOW_FIFTEENDAYNOTIC_BTN, ShowFifteenDayNoticeBtn);
+        MsgDispatch.AddListener(LocalMsgType.IF_SHOW_FAIRYLAND_BTN, UpdateFairylandBtn);
         MsgDispatch.AddListener(625, ShowGMBtnIcon);
         MsgDispatch.AddListener("Msg_S_C_GM_HIDE", HideGMBtnIcon);
-        MsgDispatch.AddListener(100248, ShowSingleBtnIcon);
+        MsgDispatch.AddListener(LocalMsgType.SHOW_SINGLE_BTN, ShowSingleBtnIcon);
         MsgDispatch.AddListener("TeamIconIsShow", IsShowTeamIcon);
         MsgDispatch.AddListener("Guild_DomainBeginIcon", IsShowDomainWarIcon);
         MsgDispatch.AddListener("Nation_HaveAlly", ChangeShowAllyBtn);
-        MsgDispatch.AddListener(100253, OnBigNewChangeState);
-        MsgDispatch.AddListener(100252, OnCloseBigNewEvent);
+        MsgDispatch.AddListener(LocalMsgType.UPDATEBIGNEWSMLLLICON, OnBigNewChangeState);
+        MsgDispatch.AddListener(LocalMsgType.CLOSEBIGNEW, OnCloseBigNewEvent);
         // 加入帮派按钮
         MsgDispatch.AddListener("JoinGuildBtnChange", JoinGuildBtnChange);
     }

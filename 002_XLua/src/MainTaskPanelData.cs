@@ -201,7 +201,7 @@ public class MainTaskPanelData : MonoBehaviour
         param.mTypeID = typeID;
         param.mZipNum = number;
         param.ShowTag = false;
-        MsgDispatch.SendMsg(100017, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
     }
 
 

@@ -31,9 +31,9 @@ public class MapLoading : MonoBehaviour
 
     private void Awake()
     {
-        MsgDispatch.AddListener(100239, OnUpdateCheckComplete);
-        MsgDispatch.AddListener(100067, OpenMapLoading);
-        MsgDispatch.AddListener(100184, QuitMapLoading);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_CHECK_COMPLETE, OnUpdateCheckComplete);
+        MsgDispatch.AddListener(LocalMsgType.OPENMAPLOADING, OpenMapLoading);
+        MsgDispatch.AddListener(LocalMsgType.END_MAP_LOADING, QuitMapLoading);
     }
 
     private void Start()
@@ -87,9 +87,9 @@ public class MapLoading : MonoBehaviour
 
     private void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100239, OnUpdateCheckComplete);
-        MsgDispatch.RemoveListener(100067, OpenMapLoading);
-        MsgDispatch.RemoveListener(100184, QuitMapLoading);
+        MsgDispatch.RemoveListener(LocalMsgType.UPDATE_CHECK_COMPLETE, OnUpdateCheckComplete);
+        MsgDispatch.RemoveListener(LocalMsgType.OPENMAPLOADING, OpenMapLoading);
+        MsgDispatch.RemoveListener(LocalMsgType.END_MAP_LOADING, QuitMapLoading);
     }
 
     void Update()

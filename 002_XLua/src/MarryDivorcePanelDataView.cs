@@ -67,7 +67,7 @@ public class MarryDivorcePanelDataView : CustomBehavior
 			// The shared background is built in Awake and gets Close as its close callback, so the
 			// background's close button and the cancel button act the same.
 			PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_U_G_P_L_10119"), bg_tf, Close, PubBgPrefabType.BgType1, 642, 392);
-			MsgDispatch.SendMsg(100202, param, true);
+			MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
 		}
 	}
 

@@ -272,7 +272,7 @@ public class MarryPanelData : MonoBehaviour
 			// placeholders.
 			tipParam.Text = Global.GetTip(MarryBuyDouble, buyCost, buyScale);
 			tipParam.RCallBack = new CommTipData.ButtonClick(ModelManager.Instance.Get<ExperiencePanelLogic>().CoupleBuyScale);
-			MsgDispatch.SendMsg(100095, tipParam, false);
+			MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
 		}
 	}
 

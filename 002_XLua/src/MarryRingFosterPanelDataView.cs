@@ -60,7 +60,7 @@ public class MarryRingFosterPanelDataView : CustomBehavior
         PubBgPrefabParam param =
             PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("M_R_P_4"), bg_tf, Close, PubBgPrefabType.BgType1,
                 607, 473);
-        MsgDispatch.SendMsg(100202, param);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
         
     }
 

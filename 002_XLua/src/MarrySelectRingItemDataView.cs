@@ -249,7 +249,7 @@ public class MarrySelectRingItemDataView : MonoBehaviour
                 marryModel.isPopWindow = !isShow;
             };
 
-            MsgDispatch.SendMsg(100095, tip, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip, false);
         }
     }
     

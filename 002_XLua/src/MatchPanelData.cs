@@ -286,12 +286,12 @@ public class MatchPanelData : CustomBehavior
     {
         // Must be paired with RemoveListeners in OnDestroy, or the dispatcher keeps calling into a
         // destroyed panel.
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
     }
 
     private void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
     }
 
     /// <summary>
@@ -577,7 +577,7 @@ public class MatchPreviewAwardPanelData:CustomBehavior
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("P&M_P_A_P&2"), bg_tf,
             new Action(Close), PubBgPrefabType.BgType1,
             703, 655);
-        MsgDispatch.SendMsg(100202, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, false);
     }
 
     /// <summary>

@@ -228,7 +228,7 @@ public class MaterialSystemPanelData : CustomBehavior {
         Fusionsystem.Fusionsystem msg = cmd as Fusionsystem.Fusionsystem;
         if (null != msg) {
             if (msg.windowparam == 1) {
-                MsgDispatch.SendMsg(100206, "materialsuccess", true);
+                MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "materialsuccess", true);
 
                 //播放成功特效
                 if (!isInitEffect) {
@@ -558,7 +558,7 @@ public class MaterialSystemPanelData : CustomBehavior {
         paramDic.Add("default", mergeNum);
         paramDic.Add("max", maxNum);
         paramDic.Add("pos", mixNum_lbl.transform.position);
-        MsgDispatch.SendMsg(100114, paramDic, false);
+        MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, paramDic, false);
     }
 
     public void AddClick(GameObject go) {

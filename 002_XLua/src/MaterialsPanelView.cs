@@ -205,7 +205,7 @@ public class MaterialsPanelView : MonoBehaviour
                 {
                     param.mZipNum = num;
                 }
-                MsgDispatch.SendMsg(100017, param, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
             }
         }
         award_tf.GetComponent<UIGrid>().Reposition();

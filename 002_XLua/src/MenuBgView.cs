@@ -72,7 +72,7 @@ public class MenuBgView : MonoBehaviour
             Global.menuBtn_barValue = 0;
         }
         AfWindowCacheMgr.GetInstance().ClearCache();
-        MsgDispatch.SendMsg(100097, afMenuControl.afFullShield);
+        MsgDispatch.SendMsg(LocalMsgType.AFMENU_CLOSE, afMenuControl.afFullShield);
 
         if (Global.mInterClient != null)
         {

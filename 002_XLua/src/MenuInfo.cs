@@ -56,8 +56,8 @@ public class MenuInfo : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        MsgDispatch.AddListener(100121, new Action<object>(OnUpdateRedPointTip));
-        MsgDispatch.AddListener(100151, new Action<object>(OnUpdateRedPointTip));
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(OnUpdateRedPointTip));
+        MsgDispatch.AddListener(LocalMsgType.BAGSLOTCHANGE, new Action<object>(OnUpdateRedPointTip));
 
         SetBtnName();
 
@@ -71,8 +71,8 @@ public class MenuInfo : MonoBehaviour
     {
         // Removal builds a new delegate over the same method and target, which MsgDispatch must
         // match by equality for these listeners to really be dropped.
-        MsgDispatch.RemoveListener(100121, new Action<object>(OnUpdateRedPointTip));
-        MsgDispatch.RemoveListener(100151, new Action<object>(OnUpdateRedPointTip));
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(OnUpdateRedPointTip));
+        MsgDispatch.RemoveListener(LocalMsgType.BAGSLOTCHANGE, new Action<object>(OnUpdateRedPointTip));
         RemoveItemListeners();
     }
 
@@ -85,7 +85,7 @@ public class MenuInfo : MonoBehaviour
         }
         if (listening100226)
         {
-            MsgDispatch.RemoveListener(100226, new Action<object>(OnUpdateRedPointTip));
+            MsgDispatch.RemoveListener(LocalMsgType.PLAYERSYSTEM_CHANGE, new Action<object>(OnUpdateRedPointTip));
             listening100226 = false;
         }
     }
@@ -201,7 +201,7 @@ public class MenuInfo : MonoBehaviour
             listening1000003 = true;
             if (item.UID == "1234" || item.UID == "1235" || item.UID == "1039" || item.UID == "1040" || item.UID == "1146")
             {
-                MsgDispatch.AddListener(100226, new Action<object>(OnUpdateRedPointTip));
+                MsgDispatch.AddListener(LocalMsgType.PLAYERSYSTEM_CHANGE, new Action<object>(OnUpdateRedPointTip));
                 listening100226 = true;
             }
 

@@ -214,7 +214,7 @@ public class MiJingBossPanelView : CustomBehavior
 						interItem.mPurifyLevel = 0;
 						utilItemParam.mItem = interItem;
 					}
-					MsgDispatch.SendMsg(100017, utilItemParam, true);
+					MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
 				}
 				// The kill reward is only shown when a rank reward was found; otherwise both
 				// labels show the no-reward tip.
@@ -234,7 +234,7 @@ public class MiJingBossPanelView : CustomBehavior
 						interItem2.mPurifyLevel = 0;
 						utilItemParam2.mItem = interItem2;
 					}
-					MsgDispatch.SendMsg(100017, utilItemParam2, true);
+					MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam2, true);
 				}
 			}
 			else

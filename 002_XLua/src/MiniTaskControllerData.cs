@@ -158,14 +158,14 @@ public class MiniTaskControllerData : AFBaseData
     void AddListeners()
     {
         MsgDispatch.AddListener("Activity_State", ActivityStateChange);
-        MsgDispatch.AddListener(100176, SetTaskActive);
+        MsgDispatch.AddListener(LocalMsgType.SET_TASK_ACTIVE, SetTaskActive);
         MsgDispatch.AddListener(1071, cNotifyMapEnter);
-        MsgDispatch.AddListener(100074, BackLoginOrSelectCharacter);
-        MsgDispatch.AddListener(100075, BackLoginOrSelectCharacter);
-        MsgDispatch.AddListener(100173, OnEnterGameOver);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLoginOrSelectCharacter);
+        MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, BackLoginOrSelectCharacter);
+        MsgDispatch.AddListener(LocalMsgType.ENTER_GAME_OVER, OnEnterGameOver);
         MsgDispatch.AddListener(219, CommonLuaMsg);
-        MsgDispatch.AddListener(100033, OnResetGameData);
-        MsgDispatch.AddListener(100018, OnLevelUp);
+        MsgDispatch.AddListener(LocalMsgType.ResetGameData, OnResetGameData);
+        MsgDispatch.AddListener(LocalMsgType.LEVELUP, OnLevelUp);
         MsgDispatch.AddListener("TargetPanelLoigc_UpTargetTask", UpdateTargetTask);
         MsgDispatch.AddListener("MiniTaskPanelData_SetClip", SetClip);
     }
@@ -177,14 +177,14 @@ public class MiniTaskControllerData : AFBaseData
     void RemoveListeners()
     {
         MsgDispatch.RemoveListener("Activity_State", ActivityStateChange);
-        MsgDispatch.RemoveListener(100176, SetTaskActive);
+        MsgDispatch.RemoveListener(LocalMsgType.SET_TASK_ACTIVE, SetTaskActive);
         MsgDispatch.RemoveListener(1071, cNotifyMapEnter);
-        MsgDispatch.RemoveListener(100074, BackLoginOrSelectCharacter);
-        MsgDispatch.RemoveListener(100075, BackLoginOrSelectCharacter);
-        MsgDispatch.RemoveListener(100173, OnEnterGameOver);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, BackLoginOrSelectCharacter);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, BackLoginOrSelectCharacter);
+        MsgDispatch.RemoveListener(LocalMsgType.ENTER_GAME_OVER, OnEnterGameOver);
         MsgDispatch.RemoveListener(219, CommonLuaMsg);
-        MsgDispatch.RemoveListener(100033, OnResetGameData);
-        MsgDispatch.RemoveListener(100018, OnLevelUp);
+        MsgDispatch.RemoveListener(LocalMsgType.ResetGameData, OnResetGameData);
+        MsgDispatch.RemoveListener(LocalMsgType.LEVELUP, OnLevelUp);
         MsgDispatch.RemoveListener("TargetPanelLoigc_UpTargetTask", UpdateTargetTask);
         MsgDispatch.RemoveListener("MiniTaskPanelData_SetClip", SetClip);
     }
@@ -637,7 +637,7 @@ public class MiniTaskControllerData : AFBaseData
         }
 
         //亮仙镜按钮的开关
-        MsgDispatch.SendMsg(100247, isShowFairylandBtn, false);
+        MsgDispatch.SendMsg(LocalMsgType.IF_SHOW_FAIRYLAND_BTN, isShowFairylandBtn, false);
 
         if (selectTaskData != null)
         {

@@ -121,7 +121,7 @@ public class MountBossLeftPanelData : MonoBehaviour
 				{
 					Global.mInterClient.LuaMsg("GodPowerEquip", 105, "");
 				};
-				MsgDispatch.SendMsg(100095, tipParam, true);
+				MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, true);
 			}
 			return;
 		}

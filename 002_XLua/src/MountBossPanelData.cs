@@ -100,7 +100,7 @@ public class MountBossPanelData : MonoBehaviour {
                 {
                     Global.mInterClient.LuaMsg("GodPowerEquip", 105, "");
                 };
-                MsgDispatch.SendMsg(100095, vParam, true);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, vParam, true);
             }
         }
     }
@@ -209,7 +209,7 @@ public class MountBossPanelData : MonoBehaviour {
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
 
-        MsgDispatch.AddListener(100121, RefreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
         MsgDispatch.AddListener("GodPowerEquipPanelLogic_UpdateEnergyData", UpdateEnergy);
         MsgDispatch.AddListener("GodPowerEquipPanelLogic_UpdateAwardsCountData", UpdateAwardCount);
     }
@@ -222,7 +222,7 @@ public class MountBossPanelData : MonoBehaviour {
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
 
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
         MsgDispatch.RemoveListener("GodPowerEquipPanelLogic_UpdateEnergyData", UpdateEnergy);
         MsgDispatch.RemoveListener("GodPowerEquipPanelLogic_UpdateAwardsCountData", UpdateAwardCount);
     }

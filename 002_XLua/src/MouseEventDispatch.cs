@@ -88,7 +88,7 @@ public class MouseEventDispatch : MonoBehaviour {
     private void SendMouseButtonEvent(int type)
     {
         // Every button event uses message id 100110, with the event code as the argument.
-        AllaNor.MsgDispatch.SendMsg(100110, type, false);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.Mouse_Click, type, false);
 
     }
 }

@@ -609,7 +609,7 @@ public class MyTeamPanelView: MonoBehaviour
         GameObjectExpand.AFHide(afMenuControl.gameObject);
         afMenuControl.afFullShield.Close(true);
         AfWindowCacheMgr.GetInstance().ClearCache();
-        AllaNor.MsgDispatch.SendMsg(100097, afMenuControl.afFullShield, false);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.AFMENU_CLOSE, afMenuControl.afFullShield, false);
         //客户端自己请求的
         if (Global.mInterClient != null)
         {
@@ -645,7 +645,7 @@ public class MyTeamPanelView: MonoBehaviour
         tp.LButtonFont = Global.GetTip("C_cancel2");
         tp.RButtonFont = Global.GetTip("Sure_tip2");
         tp.RCallBack = SureLeave;
-        AllaNor.MsgDispatch.SendMsg(100095, tp, true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tp, true);
     }
 
 }

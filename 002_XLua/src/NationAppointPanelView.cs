@@ -192,7 +192,7 @@ public class NationAppointPanelView : MonoBehaviour
     {
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("P&N_A_P&7"), bg_tf, OnClickClose, PubBgPrefabType.BgType1, 756, 515);
 
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     private void OnClickClose()
@@ -428,7 +428,7 @@ public class NationAppointPanelView : MonoBehaviour
                     ModelManager.Instance.Get<NationSystemPanelViewData>().Send_Office(roleId, SetOffice, 1);
                 };
 
-            MsgDispatch.SendMsg(100095, tipParam,false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam,false);
         }
 
     }

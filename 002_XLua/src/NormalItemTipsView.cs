@@ -362,7 +362,7 @@ public class NormalItemTipsView : MonoBehaviour
                                         sign.nSoulCardPos = tips_data_copy.pos;
                                         Global.SendLuaMsg("EquipSystem", 130, sign);
                                     };
-                                    MsgDispatch.SendMsg(100095, tips, false);
+                                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tips, false);
                                     // The tip is closed at once in both branches. The confirm
                                     // dialog stays open on its own.
                                     MsgDispatch.SendMsg("ItemTipsViewData_CloseTips", null, true);

@@ -853,7 +853,7 @@ public class NpcMapPanelView : CustomBehavior
             // Auto-fight is stopped before the pathfinding link is parsed so the two do not
             // compete for control of the character.
             DisplayMap.mStartAutoFight = false;
-            MsgDispatch.SendMsg(100025, 0);
+            MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0);
 
 
             NpcNameView targetView = go.GetComponent<NpcNameView>();

@@ -28,16 +28,16 @@ public class NpcTalkSlideOut : MonoBehaviour {
     void Awake()
     {
         // All three listeners are removed in OnDestroy.
-        MsgDispatch.AddListener(100142, OnSlideIn);
-        MsgDispatch.AddListener(100141, OnSlideOut);
-        MsgDispatch.AddListener(100013, UpdateUISize);
+        MsgDispatch.AddListener(LocalMsgType.NPCTALK_SLIDE_IN, OnSlideIn);
+        MsgDispatch.AddListener(LocalMsgType.NPCTALK_SLIDE_OUT, OnSlideOut);
+        MsgDispatch.AddListener(LocalMsgType.CHANGE_UI_SIZE, UpdateUISize);
     }
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100142, OnSlideIn);
-        MsgDispatch.RemoveListener(100141, OnSlideOut);
-        MsgDispatch.RemoveListener(100013, UpdateUISize);
+        MsgDispatch.RemoveListener(LocalMsgType.NPCTALK_SLIDE_IN, OnSlideIn);
+        MsgDispatch.RemoveListener(LocalMsgType.NPCTALK_SLIDE_OUT, OnSlideOut);
+        MsgDispatch.RemoveListener(LocalMsgType.CHANGE_UI_SIZE, UpdateUISize);
     }
 
     public  void UpdateUISize(object param = null)

@@ -35,12 +35,12 @@ public class ObjectPool : MonoBehaviour
   private void Awake()
   {
     this.mThisTf = this.transform;
-    MsgDispatch.AddListener(100239, new Action<object>(this.OnUpdateCheckComplete));
+    MsgDispatch.AddListener(LocalMsgType.UPDATE_CHECK_COMPLETE, new Action<object>(this.OnUpdateCheckComplete));
   }
 
   private void OnDestroy()
   {
-    MsgDispatch.RemoveListener(100239, new Action<object>(this.OnUpdateCheckComplete));
+    MsgDispatch.RemoveListener(LocalMsgType.UPDATE_CHECK_COMPLETE, new Action<object>(this.OnUpdateCheckComplete));
     // Copies still in use are destroyed too, even if they were moved under another parent.
     while (this.m_objectStackUsing.Count > 0)
     {

@@ -266,7 +266,7 @@ public class OnLineRewardspanelData : MonoBehaviour
 				utilItemParam.mTypeID = AFUtil.ParseInt(array2[0], 0);
 				utilItemParam.mZipNum = AFUtil.ParseInt(array2[1], 0);
 				// Item creation is delegated to whichever listener handles message 100017.
-				MsgDispatch.SendMsg(100017, utilItemParam, false);
+				MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, false);
 				itemIndex++;
 			}
 		}

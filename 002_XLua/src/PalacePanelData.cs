@@ -363,7 +363,7 @@ public class PalacePanelData : MonoBehaviour
         {
             SweepClick();
         };
-        MsgDispatch.SendMsg(100095, tip, true);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip, true);
     }
 
     /// <summary>

@@ -115,12 +115,12 @@ public class ParticleEffectControl : MonoBehaviour
     {
         isFirstStart = true;
         // Message 100160 carries either a bool visibility flag or null.
-        MsgDispatch.AddListener(100160, EffectLayerControl);
+        MsgDispatch.AddListener(LocalMsgType.SETTING_EFFECTS_ACTIVE, EffectLayerControl);
     }
 
     void OnDisable()
     {
-        MsgDispatch.RemoveListener(100160, EffectLayerControl);
+        MsgDispatch.RemoveListener(LocalMsgType.SETTING_EFFECTS_ACTIVE, EffectLayerControl);
     }
 
     /// <summary>

@@ -128,7 +128,7 @@ public class PersonalBossPanelData : MonoBehaviour
         MsgDispatch.AddListener(NewBossViewData.Personal_Boss_Data, UpdatePersonalBossData);
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-        MsgDispatch.AddListener(100121, RefreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
 
     void RemoveListeners()
@@ -138,7 +138,7 @@ public class PersonalBossPanelData : MonoBehaviour
         MsgDispatch.RemoveListener(NewBossViewData.Personal_Boss_Data, UpdatePersonalBossData);
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
     #endregion
     void RefreshRedPoint(object param)

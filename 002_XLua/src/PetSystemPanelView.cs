@@ -1997,7 +1997,7 @@ public class PetSystemPanelView : CustomBehavior
         MsgDispatch.AddListener(1000003, Process_Item_Change);
         MsgDispatch.AddListener("Pet_WashInfo", Result_WashInfo);
         MsgDispatch.AddListener("MountBase_ClickUseItem", OnClickUseItem);
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
     }
 
     private void RemoveListeners()
@@ -2012,7 +2012,7 @@ public class PetSystemPanelView : CustomBehavior
         MsgDispatch.RemoveListener(1000003, Process_Item_Change);
         MsgDispatch.RemoveListener("MountBase_ClickUseItem", OnClickUseItem);
         MsgDispatch.RemoveListener("Pet_WashInfo", Result_WashInfo);
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
     }
 
     public void CloseClick(GameObject go)

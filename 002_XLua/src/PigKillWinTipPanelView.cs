@@ -85,7 +85,7 @@ public class PigKillWinTipPanelView : CustomBehavior
                 };
             }
 
-            MsgDispatch.SendMsg(100017, zip_param);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, zip_param);
 
         }
 

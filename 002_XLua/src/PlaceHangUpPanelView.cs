@@ -330,7 +330,7 @@ public class PlaceHangUpPanelView : MonoBehaviour
                     UIManager.GetInstance().Close(PlaceHangUpPanelView.addExpPanelName);
                 }
             };
-            MsgDispatch.SendMsg(100095, tempTipParam, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tempTipParam, false);
             // Returning here leaves the add-exp panel open until the player confirms.
             return;
         }

@@ -252,7 +252,7 @@ public class Player3D : DisplayPixesObject
     {
         base.OnDestroyPlayer();
         this.RemoveAttackOrNameChangeListener();
-        MsgDispatch.SendMsg(100213, base.gameObject.GetInstanceID(), false);
+        MsgDispatch.SendMsg(LocalMsgType.DESTROY_SCENE_PLAYER_HEAD_INFO, base.gameObject.GetInstanceID(), false);
     }
 
     public override void forceUpdateTf()
@@ -497,11 +497,11 @@ public class Player3D : DisplayPixesObject
             switch (this.mGender)
             {
                 case 200:
-                    MsgDispatch.SendMsg(100206, "die1", true);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "die1", true);
                     break;
 
                 case 201:
-                    MsgDispatch.SendMsg(100206, "die2", true);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "die2", true);
                     break;
             }
         }
@@ -521,7 +521,7 @@ public class Player3D : DisplayPixesObject
         if ((this.mObjectType == 0x1f6) && this.IsBoss())
         {
             this.mPlayer3DRenderComponent.SetBossEffectShow(false);
-            MsgDispatch.SendMsg(100206, "bossdie", true);
+            MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "bossdie", true);
         }
     }
 
@@ -550,7 +550,7 @@ public class Player3D : DisplayPixesObject
             {
                 this.mPlayer3DRenderComponent.ShowBossGravestone();
             }
-            MsgDispatch.SendMsg(100206, "bossdie", true);
+            MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "bossdie", true);
         }
     }
 
@@ -1430,7 +1430,7 @@ public class Player3D : DisplayPixesObject
                 }
                 if (this.mIsMain && (eff != null))
                 {
-                    MsgDispatch.SendMsg(100206, "skill_" + eff.skill_type, true);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "skill_" + eff.skill_type, true);
                 }
             }
         }
@@ -1466,7 +1466,7 @@ public class Player3D : DisplayPixesObject
                 }
                 if (this.mIsMain && (eff != null))
                 {
-                    MsgDispatch.SendMsg(100206, "skill_" + eff.skill_type, true);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "skill_" + eff.skill_type, true);
                 }
             }
         }
@@ -1798,7 +1798,7 @@ public class Player3D : DisplayPixesObject
         {
             Global.mInterClient.OperatorMount(1, 0);
             SkillUtil.bestSkillIndex = -1;
-            MsgDispatch.SendMsg(100219, true, false);
+            MsgDispatch.SendMsg(LocalMsgType.UPDATE_MAIN_PLAYER_MOUNT_STATUS, true, false);
             buffParent.AFSetY(0.5f);
         }
         return true;
@@ -1822,7 +1822,7 @@ public class Player3D : DisplayPixesObject
                 if (this.mIsMain)
                 {
                     Global.mInterClient.OperatorMount(2, 0);
-                    MsgDispatch.SendMsg(100219, false, false);
+                    MsgDispatch.SendMsg(LocalMsgType.UPDATE_MAIN_PLAYER_MOUNT_STATUS, false, false);
                     buffParent.AFSetY(0f);
                 }
             }
@@ -2175,7 +2175,7 @@ public class Player3D : DisplayPixesObject
         Dictionary<string, object> aD = new Dictionary<string, object>();
         aD["userTempID"] = this.mParam;
         aD["hpBarColor"] = this.hpBarColor;
-        MsgDispatch.SendMsg(100215, aD, false);
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_SCENE_OBJECT_HP_COLOR, aD, false);
     }
 
     public void SetHP(long cur_hp, long max_hp)
@@ -2186,7 +2186,7 @@ public class Player3D : DisplayPixesObject
         aD["userTempID"] = this.mParam;
         aD["cur_hp"] = cur_hp;
         aD["max_hp"] = max_hp;
-        MsgDispatch.SendMsg(100214, aD, false);
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_SCENE_OBJECT_HP_BY_ATTACK, aD, false);
     }
 
     public bool CheckNeedShowHPBar()

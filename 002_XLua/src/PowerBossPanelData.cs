@@ -120,7 +120,7 @@ public class PowerBossPanelData : MonoBehaviour
 		MsgDispatch.AddListener("PowerBossLayerItemData_ClickLayerItem", OnClickLayerItem);
 		MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
 		MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-		MsgDispatch.AddListener(100121, RefreshRedPoint);
+		MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
 	}
 
 	public void RemoveListeners()
@@ -130,7 +130,7 @@ public class PowerBossPanelData : MonoBehaviour
 		MsgDispatch.RemoveListener("PowerBossLayerItemData_ClickLayerItem", OnClickLayerItem);
 		MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
 		MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-		MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+		MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
 	}
 
 	void RefreshRedPoint(object param)

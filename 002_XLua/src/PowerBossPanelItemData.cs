@@ -520,7 +520,7 @@ public class ResurgenceBossPanelData : CustomBehavior
             // are the frame size handed to the builder, and clicks on the shield also close.
             PubBgPrefabParam value = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("RESURGENCETIP", Array.Empty<object>()), this.bg_tf, new Action(this.OnClickBtn), PubBgPrefabType.BgType1, 458, 319);
             value.isBgShieldClosed = true;
-            AllaNor.MsgDispatch.SendMsg(100202, value, false);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, value, false);
         }
     }
 

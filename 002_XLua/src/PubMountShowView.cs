@@ -232,7 +232,7 @@ public class PubMountShowView : MonoBehaviour
             SendChangeName();
         };
         // The rename request goes out only from the confirm callback, after the fee text is shown.
-        MsgDispatch.SendMsg(100095, param);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
     }
     private void SendChangeName()
     {
@@ -617,7 +617,7 @@ public class PubMountShowView : MonoBehaviour
         MsgDispatch.AddListener("Mount_UpdateInfo", UpdateMountInfo);
         //change a name .
         MsgDispatch.AddListener("Mount_ResultNameInfo", ResultName);
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.AddListener(179, SetEquipOpen);
     }
 
@@ -626,7 +626,7 @@ public class PubMountShowView : MonoBehaviour
         MsgDispatch.RemoveListener(1000003, CreatEquip);
         MsgDispatch.RemoveListener("Mount_UpdateInfo", UpdateMountInfo);
         MsgDispatch.RemoveListener("Mount_ResultNameInfo", ResultName);
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.RemoveListener(179, SetEquipOpen);
     }
 

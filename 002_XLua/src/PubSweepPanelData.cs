@@ -105,7 +105,7 @@ public class PubSweepPanelData : MonoBehaviour
         // The background's close callback routes through CloseSweepPanel, so closing it notifies
         // the story panel the same way a sweep does.
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("B_J_Y_T_L_10974"), BgParent_tf, CloseSweepPanel, PubBgPrefabType.BgType1, 716, 444);
-        MsgDispatch.SendMsg(100202, param);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
     }
     private void CloseSweepPanel()
     {

@@ -288,7 +288,7 @@ public class PubViweingMountShowView : MonoBehaviour
                     {
                         itemParam.playerRoleId = Global.mInterClient.mMainCharacter.roleID;
                     }
-                    AllaNor.MsgDispatch.SendMsg(100017, itemParam);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam);
                     var db = JsonDB.Get_itemdefDB(it.mTypeID);
                     if (db != null)
                     {

@@ -268,7 +268,7 @@ public class QianDaoPanelView : MonoBehaviour
         // idnum needs at least two parts, type id then count; fewer makes the index throw.
         args.mTypeID = AFUtil.ParseInt(idnum[0]);
         args.mZipNum = AFUtil.ParseInt(idnum[1]);
-        MsgDispatch.SendMsg(100017, args, false);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, args, false);
     }
 
     /// <summary>
@@ -455,7 +455,7 @@ public class QianDaoPanelView : MonoBehaviour
             ttp.LButtonFont = Global.GetTip("C_cancel2");//"取 消";
             ttp.RButtonFont = Global.GetTip("Sure_tip2");//"确 定";
             ttp.RCallBack = SureSendMsg;
-            MsgDispatch.SendMsg(100095, ttp, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, ttp, true);
             return;
         }
         if (DayState[ClickDay] == 3)

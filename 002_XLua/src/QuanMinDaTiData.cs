@@ -86,19 +86,19 @@ public class QuanMinDaTiData : CustomBehavior
     {
         // These three messages are sent with false while the panel lives; OnDestroy sends the same
         // ids with true, so any id added here needs its matching call there.
-        MsgDispatch.SendMsg(100178, false);
-        MsgDispatch.SendMsg(100179, false);
-        MsgDispatch.SendMsg(100177, false);
+        MsgDispatch.SendMsg(LocalMsgType.SET_HOOK_BUTTON_ACTIVE, false);
+        MsgDispatch.SendMsg(LocalMsgType.SET_BECOME_STRONG_BUTTON_ACTIVE, false);
+        MsgDispatch.SendMsg(LocalMsgType.SET_FUNCTION_PREVIEW_ACTIVE, false);
         
-        MsgDispatch.AddListener(100201, SwitchRightDown);
+        MsgDispatch.AddListener(LocalMsgType.SWITCH_RIGHT_DOWN, SwitchRightDown);
     }
 
 
     private void OnDestroy()
     {
-        MsgDispatch.SendMsg(100178, true);
-        MsgDispatch.SendMsg(100179, true);
-        MsgDispatch.SendMsg(100177, true);
+        MsgDispatch.SendMsg(LocalMsgType.SET_HOOK_BUTTON_ACTIVE, true);
+        MsgDispatch.SendMsg(LocalMsgType.SET_BECOME_STRONG_BUTTON_ACTIVE, true);
+        MsgDispatch.SendMsg(LocalMsgType.SET_FUNCTION_PREVIEW_ACTIVE, true);
         
         MsgDispatch.SendMsg("TopTips_Close", null);
         // The minimap icon object is shown again only on destroy, so closing the panel by any
@@ -107,7 +107,7 @@ public class QuanMinDaTiData : CustomBehavior
         
         // Removes the listener added in Awake, so a destroyed panel never receives
         // SwitchRightDown.
-        MsgDispatch.RemoveListener(100201, SwitchRightDown);
+        MsgDispatch.RemoveListener(LocalMsgType.SWITCH_RIGHT_DOWN, SwitchRightDown);
     }
     
     

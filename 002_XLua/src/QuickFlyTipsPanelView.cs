@@ -58,7 +58,7 @@ public class QuickFlyTipsPanelView : CustomBehavior
         PubBgPrefabParam pubParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("P&Y_T_P&14"), bg_tf, delegate(){
             CancelClick(null);
         }, PubBgPrefabType.BgType1, 642, 392);
-        MsgDispatch.SendMsg(100202, pubParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubParam, true);
     }
 
     /// <summary>

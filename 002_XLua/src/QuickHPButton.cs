@@ -34,7 +34,7 @@ public class QuickHPButton : MonoBehaviour
     void OnEnable()
     {
         MsgDispatch.AddListener(1000003, OnItemChange);
-        MsgDispatch.AddListener(100143, OnVMHotkeyClick);
+        MsgDispatch.AddListener(LocalMsgType.VMHotkey_Click, OnVMHotkeyClick);
         // Re-selects a potion each time the button is enabled, after the listeners are registered.
         Init();
     }
@@ -42,7 +42,7 @@ public class QuickHPButton : MonoBehaviour
     void OnDisable()
     {
         MsgDispatch.RemoveListener(1000003, OnItemChange);
-        MsgDispatch.RemoveListener(100143, OnVMHotkeyClick);
+        MsgDispatch.RemoveListener(LocalMsgType.VMHotkey_Click, OnVMHotkeyClick);
     }
 
     private void Init()

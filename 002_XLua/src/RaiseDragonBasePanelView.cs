@@ -67,7 +67,7 @@ public class RaiseDragonBasePanelView : MonoBehaviour
         MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_GradOpenPanel, GradOpenPanel);
         MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_UpGrad, UpGrade);
         MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_Activate, ActivateItem);
-        MsgDispatch.AddListener(100121, OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
     }
     private void RemoveListeners()
     {
@@ -76,7 +76,7 @@ public class RaiseDragonBasePanelView : MonoBehaviour
         MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_GradOpenPanel, GradOpenPanel);
         MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_UpGrad, UpGrade);
         MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_Activate, ActivateItem);
-        MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
     }
 
     /// <summary>

@@ -69,7 +69,7 @@ public class RaiseDragonPanelView : MonoBehaviour
         AllaNor.MsgDispatch.AddListener(RaiseDragonViewData.SelectRaiseDragonCultureAttrItem, SelectCapeCultureAttrItem);
         AllaNor.MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_Culture, UpdateRaiseDragonCultureResult);
         AllaNor.MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_HuanHua, UpdateRaiseDragonHuanHua);
-        AllaNor.MsgDispatch.AddListener(100121, OnUpdateRedPointTip);
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
         AllaNor.MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_CultureNoScc, UpdateCultureResult);
     }
 
@@ -81,7 +81,7 @@ public class RaiseDragonPanelView : MonoBehaviour
         AllaNor.MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_Culture, UpdateRaiseDragonCultureResult);
         AllaNor.MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_HuanHua, UpdateRaiseDragonHuanHua);
         AllaNor.MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_CultureNoScc, UpdateCultureResult);
-        AllaNor.MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
     }
 
     void Awake()

@@ -171,7 +171,7 @@ public class RaiseDragonWashPanelView : MonoBehaviour {
         MsgDispatch.AddListener("RaiseDragonItemClick", this.ChangeSelectItem);
         MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_WashOpenPanel, this.WashOpenPanel);
         MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonWashAttrLockChange, this.WashAttrLockChange);
-        MsgDispatch.AddListener(100121, this.OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, this.OnUpdateRedPointTip);
         MsgDispatch.AddListener(RaiseDragonViewData.RaiseDragonPanel_Wash, this.Result_WashData);
     }
 
@@ -179,7 +179,7 @@ public class RaiseDragonWashPanelView : MonoBehaviour {
         MsgDispatch.RemoveListener("RaiseDragonItemClick", this.ChangeSelectItem);
         MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_WashOpenPanel, this.WashOpenPanel);
         MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonWashAttrLockChange, this.WashAttrLockChange);
-        MsgDispatch.RemoveListener(100121, this.OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, this.OnUpdateRedPointTip);
         MsgDispatch.RemoveListener(RaiseDragonViewData.RaiseDragonPanel_Wash, this.Result_WashData);
     }
 

@@ -106,7 +106,7 @@ public class RaisePigPanelView : CustomBehavior
 				}
 				else
 				{
-					MsgDispatch.SendMsg(100017, utilItemParam, true);
+					MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
 				}
 			}
 			// The amount field from _fodder is what the reward text shows. This runs even if the
@@ -148,7 +148,7 @@ public class RaisePigPanelView : CustomBehavior
 				}
 				else
 				{
-					MsgDispatch.SendMsg(100017, utilItemParam, true);
+					MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
 				}
 			}
 			addInfoR_lbl.text = Global.GetTip("RaiseTip_Tip_12", result2);

@@ -96,7 +96,7 @@ public class RecommendFriendItemView : MonoBehaviour
     public void AddFriend()
     {
         //访问数据中心申请添加好友RPC
-        MsgDispatch.SendMsg(100023, roleID, false);
+        MsgDispatch.SendMsg(LocalMsgType.ADDFRIEND, roleID, false);
         //弹出浮动提示
         Global.Alert(Global.GetTip("R_F_I_D_11611"));
         //隐藏掉本预制文件

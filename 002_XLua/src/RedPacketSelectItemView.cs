@@ -113,7 +113,7 @@ public class RedPacketSelectItemView : MonoBehaviour
                     else
                     {
                         //越界的就直接创建
-                        MsgDispatch.SendMsg(100017, itemParam, true);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
                     }
                 }
 

@@ -78,7 +78,7 @@ public class RedPacketThankPanelView: CustomBehavior
 
                     // Items are always created new here, never pooled, so each Init adds more
                     // children to the grid.
-                    MsgDispatch.SendMsg(100017, itemParam, true);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
                 }
 
             }

@@ -400,7 +400,7 @@ public class RoleEquipData : MonoBehaviour
                         SystemOpenUtil.OpenPanel(uid, null, false, null, 0);
                     }
                 };
-                AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
             }
         }
     }

@@ -75,8 +75,8 @@ public class RotaryButton : MonoBehaviour
 	private void Awake()
 	{
 		InitDefault();
-		AllaNor.MsgDispatch.AddListener(100074, BackLogin);
-		AllaNor.MsgDispatch.AddListener(100075, BackLogin);
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, BackLogin);
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, BackLogin);
 		AllaNor.MsgDispatch.AddListener("GodSkillPanelLogic_Update_Appear_Type", UpdateAppearType);
 	}
 
@@ -89,8 +89,8 @@ public class RotaryButton : MonoBehaviour
 		uiMsgReceive = Global.mUIReceive.GetComponent<UIMsgReceive>();
 		effectTweenScale = effect.GetComponent<TweenScale>();
 		effectTweenAlpha = effect.GetComponent<TweenAlpha>();
-		AllaNor.MsgDispatch.AddListener(100144, OnSkillEnterCd);
-		AllaNor.MsgDispatch.AddListener(100112, OnGoToEnd);
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.SKILL_ENTER_CD, OnSkillEnterCd);
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.GOTOEND, OnGoToEnd);
 		if (labelLock != null)
 		{
 			labelLock.text = Global.GetTip("MainUISkill_1", base.transform.parent.name);
@@ -99,15 +99,15 @@ public class RotaryButton : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		AllaNor.MsgDispatch.RemoveListener(100144, OnSkillEnterCd);
-		AllaNor.MsgDispatch.RemoveListener(100074, BackLogin);
-		AllaNor.MsgDispatch.RemoveListener(100075, BackLogin);
+		AllaNor.MsgDispatch.RemoveListener(LocalMsgType.SKILL_ENTER_CD, OnSkillEnterCd);
+		AllaNor.MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, BackLogin);
+		AllaNor.MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, BackLogin);
 		AllaNor.MsgDispatch.RemoveListener("GodSkillPanelLogic_Update_Appear_Type", UpdateAppearType);
 	}
 
 	private void OnEnable()
 	{
-		AllaNor.MsgDispatch.AddListener(100143, OnVMHotkeyClick);
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.VMHotkey_Click, OnVMHotkeyClick);
 		if (SkillCDManager.Instance.IsCDIng(ButtonID))
 		{
 			BeginCD(SkillCDManager.Instance.GetCD(ButtonID));
@@ -116,7 +116,7 @@ public class RotaryButton : MonoBehaviour
 
 	private void OnDisable()
 	{
-		AllaNor.MsgDispatch.RemoveListener(100143, OnVMHotkeyClick);
+		AllaNor.MsgDispatch.RemoveListener(LocalMsgType.VMHotkey_Click, OnVMHotkeyClick);
 		HideEffect();
 	}
 

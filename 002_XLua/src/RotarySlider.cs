@@ -43,12 +43,12 @@ public class RotarySlider : MonoBehaviour
                         if (angle >= 0 && angle < 90)
                         {
                             Global.PlayTabSound();
-                            MsgDispatch.SendMsg(100105, InterMsg.InterGhost.GHOST_TYPE_PLAYER);
+                            MsgDispatch.SendMsg(LocalMsgType.TAB_TARGET, InterMsg.InterGhost.GHOST_TYPE_PLAYER);
                         }
                         else if (angle >= 180 && angle < 270)
                         {
                             Global.PlayTabSound();
-                            MsgDispatch.SendMsg(100105, InterMsg.InterGhost.GHOST_TYPE_MONSTER);
+                            MsgDispatch.SendMsg(LocalMsgType.TAB_TARGET, InterMsg.InterGhost.GHOST_TYPE_MONSTER);
                         }
 
                     }
@@ -57,12 +57,12 @@ public class RotarySlider : MonoBehaviour
                         if (angle >= 90 && angle < 180)
                         {
                             Global.PlayTabSound();
-                            MsgDispatch.SendMsg(100105, InterMsg.InterGhost.GHOST_TYPE_MONSTER);
+                            MsgDispatch.SendMsg(LocalMsgType.TAB_TARGET, InterMsg.InterGhost.GHOST_TYPE_MONSTER);
                         }
                         else if (angle >= 270 && angle < 360)
                         {
                             Global.PlayTabSound();
-                            MsgDispatch.SendMsg(100105, InterMsg.InterGhost.GHOST_TYPE_PLAYER);
+                            MsgDispatch.SendMsg(LocalMsgType.TAB_TARGET, InterMsg.InterGhost.GHOST_TYPE_PLAYER);
                         }
                     }
                 }
