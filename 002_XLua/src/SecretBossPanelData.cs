@@ -137,7 +137,7 @@ public class SecretBossPanelData : CustomBehavior
         MsgDispatch.AddListener("SecretBossLayerItemData_ClickLayerItem", new Action<object>(this.OnClickLayerItem));
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, new Action<object>(this.UpdateAttentionStateRes));
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, new Action<object>(this.UpdateAttentionActionRes));
-        MsgDispatch.AddListener(100121, new Action<object>(this.RefreshRedPoint));
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.RefreshRedPoint));
     }
 
     public void RemoveListeners()
@@ -147,7 +147,7 @@ public class SecretBossPanelData : CustomBehavior
         MsgDispatch.RemoveListener("SecretBossLayerItemData_ClickLayerItem", new Action<object>(this.OnClickLayerItem));
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, new Action<object>(this.UpdateAttentionStateRes));
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, new Action<object>(this.UpdateAttentionActionRes));
-        MsgDispatch.RemoveListener(100121, new Action<object>(this.RefreshRedPoint));
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(this.RefreshRedPoint));
     }
 
     /// <summary>
@@ -574,7 +574,7 @@ public class SecretBossPanelData : CustomBehavior
                 param.RCallBack = delegate {
                     SystemOpenUtil.OpenPanel(1220, null, false, null, 0);
                 };
-                MsgDispatch.SendMsg(100095, param, true);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
             }
             else if (meetsLowVip && !meetsVip)
             {
@@ -609,7 +609,7 @@ public class SecretBossPanelData : CustomBehavior
                     };
                     param2.RCallBack = click2;
                     param2.GCallBack = new CommTipData.GouClick(this.DontShowTipToday);
-                    MsgDispatch.SendMsg(100095, param2, true);
+                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param2, true);
                 }
             }
             else

@@ -435,7 +435,7 @@ public class SelectCrusadeItemPanelView : CustomBehavior
         input_info.Add("max", maxInputNum);
         input_info.Add("pos", inputNumKuang_go.transform.position);
 
-        MsgDispatch.SendMsg(100114, input_info, true);		//打开输数字键盘
+        MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, input_info, true);		//打开输数字键盘
     }
 
     public void AddClick(GameObject go)

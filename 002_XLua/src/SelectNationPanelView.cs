@@ -236,20 +236,20 @@ public class SelectNationPanelView : MonoBehaviour
 			{
 				if (UIMsgReceive.instance.Login.transform.GetComponentInChildren<LoginController>() != null)
 				{
-					AllaNor.MsgDispatch.SendMsg(100135, true, true);  //关闭之前的选服界面
+					AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true, true);  //关闭之前的选服界面
 				}
 				UIManager.GetInstance().Open("selectrolepanel", null, 0, UIMsgReceive.instance.Login.transform, null, false, UIManager.UILayerType.Default);
 			}
 			else
 			{
-				AllaNor.MsgDispatch.SendMsg(100057, 1, false);
-				AllaNor.MsgDispatch.SendMsg(100135, true, false);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.LOGINPANEL, 1, false);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true, false);
 			}
 		}
 		else
 		{
-			AllaNor.MsgDispatch.SendMsg(100057, 1, false);
-			AllaNor.MsgDispatch.SendMsg(100135, true, true);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.LOGINPANEL, 1, false);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true, true);
 		}
 		UIManager.GetInstance().Close("characterpanel");
 	}

@@ -254,14 +254,14 @@ public class SelectRolePanelView : MonoBehaviour
                     LoginController_ClearDataList_Add();
                 }
 
-                MsgDispatch.SendMsg(100000, args);
-                MsgDispatch.SendMsg(100032, 1);
+                MsgDispatch.SendMsg(LocalMsgType.USERENTERGAME, args);
+                MsgDispatch.SendMsg(LocalMsgType.UPDATE_PROGRESS, 1);
             }
         }
         
         // Runs even when nothing is selected or the controller is missing, so the panel always
         // closes on this click.
-        MsgDispatch.SendMsg(100135, true, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true, true);
         UIManager.GetInstance().Close("selectrolepanel");
         Global.ClearLastLoginData();//消除残留数据
     }
@@ -343,12 +343,12 @@ public class SelectRolePanelView : MonoBehaviour
                 .GetComponentInChildren<LoginController>();
             if (loginController != null)
             {
-                MsgDispatch.SendMsg(100032, -1);
+                MsgDispatch.SendMsg(LocalMsgType.UPDATE_PROGRESS, -1);
                 loginController.StartCoroutine(loginController.PlayProgress(1));
             }
             else
             {
-                MsgDispatch.SendMsg(100059, null, true);
+                MsgDispatch.SendMsg(LocalMsgType.SELECTCHARACTERPANEL, null, true);
             }
 
             UIManager.GetInstance().Close("selectrolepanel");
@@ -372,8 +372,8 @@ public class SelectRolePanelView : MonoBehaviour
         }
         else if(_progressIndex == 2)
         {
-            MsgDispatch.SendMsg(100170, null); 
-            MsgDispatch.SendMsg(100136, null, true); 
+            MsgDispatch.SendMsg(LocalMsgType.HIDE_PROGRESS, null); 
+            MsgDispatch.SendMsg(LocalMsgType.HIDEBG, null, true); 
             fg_spr.fillAmount = 1f;
             StartCoroutine(DelayHideMask());  
             GameTimeWatchLog.GameStartGameToRoleWatchPrint("调用SelectRolePanelView方法HIDEBG");
@@ -425,8 +425,8 @@ public class SelectRolePanelView : MonoBehaviour
     /// </summary>
     void BackOnClick()
     {
-        MsgDispatch.SendMsg(100057, 1);
-        MsgDispatch.SendMsg(100135, true);
+        MsgDispatch.SendMsg(LocalMsgType.LOGINPANEL, 1);
+        MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true);
         UIManager.GetInstance().Close("selectrolepanel");
     }
     

@@ -22,12 +22,12 @@ public class SelectTargetRing : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        MsgDispatch.AddListener(100239, OnUpdateCheckComplete);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_CHECK_COMPLETE, OnUpdateCheckComplete);
     }
 
     private void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100239, OnUpdateCheckComplete);
+        MsgDispatch.RemoveListener(LocalMsgType.UPDATE_CHECK_COMPLETE, OnUpdateCheckComplete);
     }
 
     private void OnUpdateCheckComplete(object param)

@@ -440,7 +440,7 @@ public class SellSingleItemPanelView : CustomBehavior
 		// sellIt is not null-checked here, unlike SellClick and MaxNumClick.
 		dictionary.Add("max", sellIt.mZipNum);
 		dictionary.Add("pos", go.transform.position);
-		MsgDispatch.SendMsg(100114, dictionary);
+		MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, dictionary);
 	}
 
 	public void AddNumClick(GameObject go)

@@ -182,7 +182,7 @@ public class SendGiftsPanelView : MonoBehaviour
 			// passes.
 			if (UtilGameHelper.CheckMessagesCanBeSent(false))
 			{
-				AllaNor.MsgDispatch.SendMsg(100300, textMessage, false);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.RECV_YM_MESSAGE, textMessage, false);
 			}
 			// The bag count is read again after a successful send so the next send starts from
 			// what is left.
@@ -259,7 +259,7 @@ public class SendGiftsPanelView : MonoBehaviour
 					});
 					this.SendGift();
 				};
-				AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
 				return;
 			}
 			tipParam.GouFont = Global.GetTip("TIP_COMMON_NOT_LOGIN_SHOW", new object[0]);
@@ -298,7 +298,7 @@ public class SendGiftsPanelView : MonoBehaviour
 				this.SendGift();
 				return;
 			}
-			AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
 		}
 	}
 

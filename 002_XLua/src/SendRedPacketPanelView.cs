@@ -107,8 +107,8 @@ public class SendRedPacketPanelView : CustomBehavior {
         MsgDispatch.AddListener(1073, ClosePanel);
         MsgDispatch.AddListener(17, ClosePanel);
         MsgDispatch.AddListener(1000001, DisConnect);
-        MsgDispatch.AddListener(100074, ClosePanel);
-        MsgDispatch.AddListener(100075, ClosePanel);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, ClosePanel);
+        MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, ClosePanel);
 
         MsgDispatch.AddListener(175, GameMoneyChange);
         MsgDispatch.AddListener(1000003, GameMoneyChange);
@@ -119,8 +119,8 @@ public class SendRedPacketPanelView : CustomBehavior {
         MsgDispatch.RemoveListener(1073, ClosePanel);
         MsgDispatch.RemoveListener(17, ClosePanel);
         MsgDispatch.RemoveListener(1000001, DisConnect);
-        MsgDispatch.RemoveListener(100074, ClosePanel);
-        MsgDispatch.RemoveListener(100075, ClosePanel);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, ClosePanel);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, ClosePanel);
 
         MsgDispatch.RemoveListener(175, GameMoneyChange);
         MsgDispatch.RemoveListener(1000003, GameMoneyChange);
@@ -256,7 +256,7 @@ public class SendRedPacketPanelView : CustomBehavior {
         parameters.Add("default", PackNum);
         parameters.Add("max", maxInput);
         parameters.Add("pos", redPacketInput_go.transform.position);
-        MsgDispatch.SendMsg(100114, parameters);
+        MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, parameters);
     }
 
     /// <summary>
@@ -270,7 +270,7 @@ public class SendRedPacketPanelView : CustomBehavior {
         parameters.Add("default", TotalMoney);
         parameters.Add("max", mDiamond);
         parameters.Add("pos", goldInput_go.transform.position);
-        MsgDispatch.SendMsg(100114, parameters);
+        MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, parameters);
     }
 
     /// <summary>
@@ -327,7 +327,7 @@ public class SendRedPacketPanelView : CustomBehavior {
                         item.mPurifyLevel = 0;
                         param.mItem = item;
                     }
-                    MsgDispatch.SendMsg(100017, param);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param);
                 }
             }
             winItem_grid.Reposition();

@@ -52,7 +52,7 @@ public class SevenDayInvestPanelData : CustomBehavior
                 }
             }
         };
-        AllaNor.MsgDispatch.SendMsg(100095, param, false);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
     }
 
     public void PlaySound()

@@ -435,7 +435,7 @@ public class ShenBingGwUpLvPanelView : CustomBehavior
                     }
                     else
                     {
-                        MsgDispatch.SendMsg(100017, param, true);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                     }
                 }
             }
@@ -513,7 +513,7 @@ public class ShenBingGwUpLvPanelView : CustomBehavior
                     }
                     else
                     {
-                        MsgDispatch.SendMsg(100017, param, true);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                     }
                 }
             }

@@ -374,7 +374,7 @@ public class ShenBingLevelPanelView : MonoBehaviour
             param.mLocalScale = Vector3.one;
             param.mLocalPos = Vector3.zero;
             param.mAlwaysShowNum = true;
-            AllaNor.MsgDispatch.SendMsg(100017, param);          // 创建道具
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param);          // 创建道具
         }
     }
 

@@ -520,7 +520,7 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
                 {
                     // When there is no item view yet, creation is asked for by message and placed
                     // under mParent in data.
-                    MsgDispatch.SendMsg(100017, data);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, data);
                 }
 
                 itemdefDB itemData = JsonDB.Get_itemdefDB(itemID);
@@ -587,7 +587,7 @@ public class ShenBingLingFuRhPanelView : CustomBehavior
                 }
                 else
                 {
-                    MsgDispatch.SendMsg(100017, data);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, data);
                 }
 
                 itemdefDB itemData = JsonDB.Get_itemdefDB(itemID);

@@ -253,7 +253,7 @@ public class ShenBingLockPanelView : MonoBehaviour
             holder.utilItem.mLocalPos = Vector3.zero;
             holder.utilItem.mAlwaysShowNum = true;
             // Message 100017 asks for a new item view built from these parameters under this slot.
-            MsgDispatch.SendMsg(100017, holder.utilItem, true);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, holder.utilItem, true);
         }
     }
 

@@ -106,7 +106,7 @@ public class ShenBingPracticeSpiritPanelView : MonoBehaviour
 
     private void AddListeners()
     {
-        MsgDispatch.AddListener(100121, RefreshRedPoint);//红点刷新消息
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);//红点刷新消息
         MsgDispatch.AddListener("ShenBing_PanelInfo", ReceivePanelInfo);   //打开主面板信息返回
         MsgDispatch.AddListener("ShenBingPracticeSpirit_nCeRefresh", Refresh_nCeShow);   //仅刷新战斗力
         MsgDispatch.AddListener("OperateBack", OperateBackRefresh);   //操作返回，暂时只有使用道具
@@ -115,7 +115,7 @@ public class ShenBingPracticeSpiritPanelView : MonoBehaviour
 
     private void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
         MsgDispatch.RemoveListener("ShenBing_PanelInfo", ReceivePanelInfo);
         MsgDispatch.RemoveListener("ShenBingPracticeSpirit_nCeRefresh", Refresh_nCeShow);
         MsgDispatch.RemoveListener("OperateBack", OperateBackRefresh);

@@ -165,7 +165,7 @@ public class ShenBingPracticeSpiritRItemView : NGUIScrollItemBase
         }
         else
         {
-            MsgDispatch.SendMsg(100017, itemParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
         }
     }
 

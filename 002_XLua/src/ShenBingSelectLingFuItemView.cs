@@ -134,7 +134,7 @@ public class ShenBingSelectLingFuItemView : MonoBehaviour
         param.BgClick = ItemBgOnClick;
         param.mLocalScale = Vector3.one * 0.9f;
         // Message 100017 builds the item icon under item_tf at 0.9 scale with a zip count of zero.
-        MsgDispatch.SendMsg(100017, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
         var dbData = JsonDB.Get_itemdefDB(itemID);
         string color = ColorFormatHelper.GetHexColorByQuality(dbData._quality, false, true);
         // The trailing "[-]" closes the NGUI colour tag opened by the quality colour prefix.

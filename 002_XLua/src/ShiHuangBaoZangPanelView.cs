@@ -61,7 +61,7 @@ public class ShiHuangBaoZangPanelView : MonoBehaviour {
                         GameObjectExpand.AFShow(items[i]);
                     }
                     else
-                        MsgDispatch.SendMsg(100017, item, true);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, item, true);
                 }
             }
             // Reposition after showing and hiding so hidden slots leave no gaps.

@@ -410,8 +410,8 @@ public class ShopNewPanelView : CustomBehavior
         AllaNor.MsgDispatch.AddListener(1000003, new Action<object>(SetMoneyId));
         AllaNor.MsgDispatch.AddListener(upMenuBtn, new Action<object>(RefreshMiddleUpMenuBtnInfo));
         AllaNor.MsgDispatch.AddListener(selectShopItemId, new Action<object>(RefreshSelectItemId));
-        AllaNor.MsgDispatch.AddListener(100121, new Action<object>(OnUpdateRedPointTip));
-        AllaNor.MsgDispatch.AddListener(100151, new Action<object>(OnUpdateRedPointTip));
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(OnUpdateRedPointTip));
+        AllaNor.MsgDispatch.AddListener(LocalMsgType.BAGSLOTCHANGE, new Action<object>(OnUpdateRedPointTip));
         AllaNor.MsgDispatch.AddListener("GodPowerEquipPanelLogic_UpdateShopPanelData", new Action<object>(UpdateShopPanelData));
         AllaNor.MsgDispatch.AddListener("ShopGuide", new Action<object>(ShopGuide));
     }
@@ -428,8 +428,8 @@ public class ShopNewPanelView : CustomBehavior
         AllaNor.MsgDispatch.RemoveListener(upMenuBtn, new Action<object>(RefreshMiddleUpMenuBtnInfo));
         AllaNor.MsgDispatch.RemoveListener(selectShopItemId, new Action<object>(RefreshSelectItemId));
         AllaNor.MsgDispatch.RemoveListener("ShopGuide", new Action<object>(ShopGuide));
-        AllaNor.MsgDispatch.RemoveListener(100121, new Action<object>(OnUpdateRedPointTip));
-        AllaNor.MsgDispatch.RemoveListener(100151, new Action<object>(OnUpdateRedPointTip));
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(OnUpdateRedPointTip));
+        AllaNor.MsgDispatch.RemoveListener(LocalMsgType.BAGSLOTCHANGE, new Action<object>(OnUpdateRedPointTip));
         AllaNor.MsgDispatch.RemoveListener("GodPowerEquipPanelLogic_UpdateShopPanelData", new Action<object>(UpdateShopPanelData));
     }
 

@@ -56,14 +56,14 @@ public class ShopUpMenuItemView : MonoBehaviour
     private void AddListeners()
     {
         // Both messages only trigger a red-dot refresh; the payload is ignored.
-        MsgDispatch.AddListener(100121, OnUpdateRedPointTip);
-        MsgDispatch.AddListener(100151, OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.BAGSLOTCHANGE, OnUpdateRedPointTip);
     }
 
     private void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
-        MsgDispatch.RemoveListener(100151, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.BAGSLOTCHANGE, OnUpdateRedPointTip);
     }
 
     void Awake()

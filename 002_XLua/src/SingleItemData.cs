@@ -50,7 +50,7 @@ public class SingleItemData : UnityEngine.MonoBehaviour
 
 	public void AddClick()
     {
-		AllaNor.MsgDispatch.SendMsg(100023, mInfo.nRoleId, false);
+		AllaNor.MsgDispatch.SendMsg(LocalMsgType.ADDFRIEND, mInfo.nRoleId, false);
 	}
 
 	public void SendClick()
@@ -59,7 +59,7 @@ public class SingleItemData : UnityEngine.MonoBehaviour
 		// before the detail panel opens.
 		if (mInfo.nIsFriend == 0)
         {
-			AllaNor.MsgDispatch.SendMsg(100023, mInfo.nRoleId, false);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.ADDFRIEND, mInfo.nRoleId, false);
 		}
 
 		Ranking3DDetailData.OpenParam param = new Ranking3DDetailData.OpenParam();

@@ -1026,7 +1026,7 @@ public class SkillPanel3DData : MonoBehaviour
         tp.Title = Global.GetTip("Skill_forgetTitle");
         tp.Text = Global.GetTip("Skill_forgetPanelT");
         tp.RCallBack = () => SkillForget_Btn();
-        MsgDispatch.SendMsg(100095, tp);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tp);
 
     }
 

@@ -279,10 +279,10 @@ public class SkillUtil
 					Global.mInterClient.LuaMsg("misc", 117, "");
 				}
 			};
-			MsgDispatch.SendMsg(100095, param, false);
+			MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
 			return;
 		}
-		MsgDispatch.SendMsg(100206, "skill_" + skill_type, true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "skill_" + skill_type, true);
 		float targetX = paramX;
 		float targetZ = paramY;
 		skilldefDB defByIDAndLevel = SkillUtil.GetDefByIDAndLevel(skill_type, 1);

@@ -83,7 +83,7 @@ public class SolvePanelView : CustomBehavior
                 PubBgPrefabType.BgType1, 
                 642, 
                 392);
-            MsgDispatch.SendMsg(100202, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
         }
         else
         {
@@ -95,7 +95,7 @@ public class SolvePanelView : CustomBehavior
                 PubBgPrefabType.BgType1,
                 614,
                 354);
-            MsgDispatch.SendMsg(100202, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
             setCount_go.transform.AFSetY(-18f);
             compound_go.AFShow();
             priceDesc_lbl.text = Global.GetTip("C_C_T");
@@ -296,7 +296,7 @@ public class SolvePanelView : CustomBehavior
         dic.Add("max", max);
         dic.Add("pos", num_lbl.transform.position);
 
-        MsgDispatch.SendMsg(100114, dic);
+        MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, dic);
     }
 
     public void AddClick(GameObject go)

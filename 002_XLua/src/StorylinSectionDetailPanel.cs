@@ -130,7 +130,7 @@ public class StorylinSectionDetailPanel : CustomBehavior
             OnClickClose,
             PubBgPrefabType.BgType1, 1090, 660);
         param.ShowBgShield = true;
-        AllaNor.MsgDispatch.SendMsg(100202, param, true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
 
         if (sectionBG_tex.mainTexture!=null)
         {
@@ -201,7 +201,7 @@ public class StorylinSectionDetailPanel : CustomBehavior
                 mm.mParent = firstPassReward_grid.transform;
                 mm.mTypeID = storylineInfo.FirstPassRewards()[i].typeId;
                 mm.mZipNum = storylineInfo.FirstPassRewards()[i].num;
-                AllaNor.MsgDispatch.SendMsg(100017, mm, false);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, mm, false);
             }
         }
         else
@@ -213,7 +213,7 @@ public class StorylinSectionDetailPanel : CustomBehavior
                 mm.mParent = firstPassReward_grid.transform;
                 mm.mTypeID = storylineInfo.SweepRewrds()[i].typeId;
                 mm.mZipNum = storylineInfo.SweepRewrds()[i].num;
-                AllaNor.MsgDispatch.SendMsg(100017, mm, false);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, mm, false);
             }
         }
         // The grid is repositioned after a short wait instead of right away, so the reward items
@@ -315,7 +315,7 @@ public class StorylinSectionDetailPanel : CustomBehavior
                             StorylineManager.dontTipsThisTime = s;
                         };
 
-                        AllaNor.MsgDispatch.SendMsg(100095, param, true);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
                     }
                     else
                     {
@@ -416,7 +416,7 @@ public class StorylinSectionDetailPanel : CustomBehavior
                             StorylineManager.dontTipsThisTime = s;
                         };
 
-                        AllaNor.MsgDispatch.SendMsg(100095, param, true);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
                     }
                     else
                     {
@@ -497,7 +497,7 @@ public class StorylinSectionDetailPanel : CustomBehavior
                             StorylineManager.dontTipsThisTime = s;
                         };
 
-                        AllaNor.MsgDispatch.SendMsg(100095, param, true);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
                     }
                     else
                     {
@@ -536,7 +536,7 @@ public class StorylinSectionDetailPanel : CustomBehavior
                         buyChangesPanelTran.gameObject.SetActive(false);
                     },
             PubBgPrefabType.BgType2, 660, 360);
-            AllaNor.MsgDispatch.SendMsg(100202, param, true);
+            AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
         }
 
         RefreshLabel(null);

@@ -372,7 +372,7 @@ public class StorylinePanel : CustomBehavior
             {
                 var param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_U_G_P_L_10119"), chapterRewardPanel,
                     OnClickCloseRewardPanel, PubBgPrefabType.BgType2, 630, 380);
-                MsgDispatch.SendMsg(100202, param);
+                MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
             }
             // Old reward icons are cleared before new ones are spawned, so reopening the panel
             // does not stack them.
@@ -392,7 +392,7 @@ public class StorylinePanel : CustomBehavior
                 {
                     util.mZipNum = rewards[i].num;
                 }
-                MsgDispatch.SendMsg(100017, util);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, util);
             }
             SetButtonState();
             chapterRewardPanel.gameObject.SetActive(true);
@@ -529,7 +529,7 @@ public class StorylinePanel : CustomBehavior
         {
             var param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_U_G_P_L_10119"), buyChangesPanelTran,
                 () => { buyChangesPanelTran.gameObject.SetActive(false); }, PubBgPrefabType.BgType2, 660, 360);
-            MsgDispatch.SendMsg(100202, param);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
         }
         OnStorySweep(null);
         buyChangesPanelTran.gameObject.SetActive(true);

@@ -216,7 +216,7 @@ public class StorylineStrengthPanel : MonoBehaviour
                         if (int.Parse(award_list[i][1]) > 1)
                             itemParam.mZipNum = int.Parse(award_list[i][1]);
                         // Message 100017 builds one item cell under mParent.
-                        MsgDispatch.SendMsg(100017, itemParam, true);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
                     }
                 }
                 // Lays out the cells after they have been added.

@@ -53,7 +53,7 @@ public class StorylineSweepPanel : CustomBehavior
         var bgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("StorylineSweepPanel_Title"), bg, OnClickClose,
             PubBgPrefabType.BgType1, 840, 650);
         bgParam.ShowBgShield = false;
-        MsgDispatch.SendMsg(100202, bgParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam, true);
         //扫荡结果通用奖励
         if (commonAwardInfos != null)
         {

@@ -136,7 +136,7 @@ public class SuperInvestPanelData : CustomBehavior
            
         };
         // Message 100095 opens the confirmation dialog built from param.
-        MsgDispatch.SendMsg(100095, param);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
        
           
 

@@ -172,7 +172,7 @@ public class SupremeBossPanelData : MonoBehaviour
         MsgDispatch.AddListener("SupremeBossLayerItemData_ClickLayerItem", OnClickLayerItem);
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-        MsgDispatch.AddListener(100121, RefreshRedPoint); //某个红点更新
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint); //某个红点更新
     }
 
     public void RemoveListeners()
@@ -182,7 +182,7 @@ public class SupremeBossPanelData : MonoBehaviour
         MsgDispatch.RemoveListener("SupremeBossLayerItemData_ClickLayerItem", OnClickLayerItem);
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint); //某个红点更新
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint); //某个红点更新
     }
 
     void RefreshRedPoint(object param)
@@ -559,7 +559,7 @@ public class SupremeBossPanelData : MonoBehaviour
                 });
                 param.RButtonFont = Global.GetTip("VIPP_L_I_L_11137");
                 param.RCallBack = p;
-                MsgDispatch.SendMsg(100095, param, true);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, true);
                 return;
             }
             else

@@ -127,10 +127,10 @@ public class SwitchJobPanelData : CustomBehavior
                     {
                         SystemOpenUtil.OpenPanel(1108, 2);
                     };
-                    MsgDispatch.SendMsg(100095, param);
+                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
                 }
             };
-            MsgDispatch.SendMsg(100095, param);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
         }
     }
 

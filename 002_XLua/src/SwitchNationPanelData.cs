@@ -214,7 +214,7 @@ public class SwitchNationPanelData : CustomBehavior
         {
             ModelManager.Instance.Get<DataLibrary.NationSystemPanelViewData>().Send_Change(selectData.GetInfo().cid);
         };
-        MsgDispatch.SendMsg(100095, param);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
     }
 
     public void PlaySound()

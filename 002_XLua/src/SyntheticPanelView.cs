@@ -285,7 +285,7 @@ public class SyntheticPanelView : CustomBehavior
         diction.Add("default", GetInputNum);
         diction.Add("max", this.maxInputNum);
         diction.Add("pos", this.inputKuang_go.transform.position);
-        MsgDispatch.SendMsg(100114, diction, true);
+        MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, diction, true);
     }
 
     public void AddClick(GameObject go)

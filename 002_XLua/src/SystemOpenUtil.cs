@@ -1848,7 +1848,7 @@ public class SystemOpenUtil
                     //副本结算
                     case 992:
                         // Message 100096 is sent before either settlement panel opens.
-                        MsgDispatch.SendMsg(100096, null);
+                        MsgDispatch.SendMsg(LocalMsgType.CLOSE_PUBCONFIRMWINDOWS, null);
                         // param must be a Dictionary with "nCopyTypeID" and "IsWedding"; a copy
                         // type of 0 together with IsWedding true selects the wedding end screen.
                         Dictionary<string, object> settleMsg = (Dictionary<string, object>)param;

@@ -83,7 +83,7 @@ public class TeamListData : CustomBehavior
         afMenuControl.gameObject.AFHide();
         afMenuControl.afFullShield.Close(true);
         AfWindowCacheMgr.GetInstance().ClearCache();
-        MsgDispatch.SendMsg(100097, afMenuControl.afFullShield, false);
+        MsgDispatch.SendMsg(LocalMsgType.AFMENU_CLOSE, afMenuControl.afFullShield, false);
         if (Global.mInterClient != null)
             Global.mInterClient.mReqAuctionDataPanelState.Clear();
         // The shared effect node is destroyed and the reference cleared, so a later close does not

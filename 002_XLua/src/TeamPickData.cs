@@ -23,9 +23,9 @@ public class TeamPickData : CustomBehavior
 		// Message 219 carries windowid, talkid and a protobuf stream; the three close messages all
 		// shut this panel.
 		MsgDispatch.AddListener(219, CommonLuaMsg);
-        MsgDispatch.AddListener(100074, ClosePanel);
-        MsgDispatch.AddListener(100075, ClosePanel);
-        MsgDispatch.AddListener(100129, ClosePanel);
+        MsgDispatch.AddListener(LocalMsgType.BACKLOGIN, ClosePanel);
+        MsgDispatch.AddListener(LocalMsgType.BACKSELECTCHAR, ClosePanel);
+        MsgDispatch.AddListener(LocalMsgType.DISCONNECT, ClosePanel);
     }
 
     void OnDestroy()
@@ -33,9 +33,9 @@ public class TeamPickData : CustomBehavior
         // Every listener added in Awake is removed here, so a destroyed panel gets no more
         // callbacks.
         MsgDispatch.RemoveListener(219, CommonLuaMsg);
-        MsgDispatch.RemoveListener(100074, ClosePanel);
-        MsgDispatch.RemoveListener(100075, ClosePanel);
-        MsgDispatch.RemoveListener(100129, ClosePanel);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKLOGIN, ClosePanel);
+        MsgDispatch.RemoveListener(LocalMsgType.BACKSELECTCHAR, ClosePanel);
+        MsgDispatch.RemoveListener(LocalMsgType.DISCONNECT, ClosePanel);
     }
 
     void ClosePanel(object param)

@@ -142,7 +142,7 @@ public class TequanGiftItemView : MonoBehaviour
                 reward.mZipNum = rewardList[i].num;
                 // Each reward icon is made by whoever listens to message 100017, with the grid as
                 // its parent.
-                MsgDispatch.SendMsg(100017, reward, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, reward, true);
             }
         }
         else if (itemType == 1)
@@ -154,7 +154,7 @@ public class TequanGiftItemView : MonoBehaviour
                 reward.mParent = giftItem_grid.transform;
                 reward.mTypeID = rewardList[i].typeId;
                 reward.mZipNum = rewardList[i].num;
-                MsgDispatch.SendMsg(100017, reward, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, reward, true);
             }
         }
 
@@ -303,7 +303,7 @@ public class TequanGiftItemView : MonoBehaviour
                         teQuanGift.tp = 2;
                         Global.SendLuaMsg("vip", 101, teQuanGift);
                     };
-                    MsgDispatch.SendMsg(100095, tipParam, false);
+                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
                     break;
                 case 2:
                     Global.Alert(Global.GetTip("L_P_L_11135"));

@@ -59,7 +59,7 @@ public class TerritoryRewardPanelView : MonoBehaviour
     {
         // Message 100202 builds the shared background frame around bg_tf, sized 723 by 449.
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("DomainAward_Title", new object[0]), this.bg_tf, new Action(this.OnClickClose), PubBgPrefabType.BgType1, 723, 449);
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
         this.AddUIListeners();
         this.AddListeners();
         // Sent after the listeners are registered so the reply is not missed.

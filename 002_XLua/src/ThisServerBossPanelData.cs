@@ -101,13 +101,13 @@ public class ThisServerBossPanelData : CustomBehavior
     private void AddListeners()
     {
         MsgDispatch.AddListener("ThisServerBossItemData_ClickItem", OnClickItem);
-        MsgDispatch.AddListener(100121, FreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FreshRedPoint);
     }
 
     private void RemoveListeners()
     {
         MsgDispatch.RemoveListener("ThisServerBossItemData_ClickItem", OnClickItem);
-        MsgDispatch.RemoveListener(100121, FreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FreshRedPoint);
     }
 
     //生成页签

@@ -14,8 +14,8 @@ public class ToolsPlantLoader : MonoBehaviour
 {
     void OnEnable()
     {
-        MsgDispatch.AddListener(100111, OnMainCharacterHpChange);
-        MsgDispatch.AddListener(100222, OnNotifyNearbyPlantStatus);
+        MsgDispatch.AddListener(LocalMsgType.MAIN_CHARACTER_HP_CHANGE, OnMainCharacterHpChange);
+        MsgDispatch.AddListener(LocalMsgType.NOTIFY_NEARBY_PLANT_STATUS, OnNotifyNearbyPlantStatus);
     }
 
 
@@ -30,8 +30,8 @@ public class ToolsPlantLoader : MonoBehaviour
 
     void OnDisable()
     {
-        MsgDispatch.RemoveListener(100111, OnMainCharacterHpChange);
-        MsgDispatch.RemoveListener(100222, OnNotifyNearbyPlantStatus);
+        MsgDispatch.RemoveListener(LocalMsgType.MAIN_CHARACTER_HP_CHANGE, OnMainCharacterHpChange);
+        MsgDispatch.RemoveListener(LocalMsgType.NOTIFY_NEARBY_PLANT_STATUS, OnNotifyNearbyPlantStatus);
     }
 
     

@@ -479,7 +479,7 @@ public class TowerPanelData : MonoBehaviour
             tipParam.RButtonFont = Global.GetTip("Sure_tip2");
             tipParam.LCallBack = () => { logic.EnterCopy((int)ExpBaseType.TYPE_TOWER, logic.GetChallengeLayer(todayMaxLayer, (int)ExpBaseType.TYPE_TOWER)); };
             tipParam.RCallBack = () => { SweepClick(); };
-            MsgDispatch.SendMsg(100095, tipParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, true);
         }
     }
 

@@ -163,7 +163,7 @@ public class TraceSystemPanelView : CustomBehavior
 	private void AddListeners()
 	{
 		AllaNor.MsgDispatch.AddListener(1000003, new Action<object>(Process_Item_Change));
-		AllaNor.MsgDispatch.AddListener(100121, new Action<object>(FRESH_RED_POINT));
+		AllaNor.MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(FRESH_RED_POINT));
 		AllaNor.MsgDispatch.AddListener("TraceSystemLogic_SYSTEM_DATE", new Action<object>(UpdateSystemDate));
 		AllaNor.MsgDispatch.AddListener("TraceSystemLogic_AUTO_JJ_STATUS", new Action<object>(UpdateAutoStatus));
 		AllaNor.MsgDispatch.AddListener("TraceSystemLogic_RIGHT_DATE", new Action<object>(UpdateRightDate));
@@ -181,7 +181,7 @@ public class TraceSystemPanelView : CustomBehavior
 	private void RemoveListeners()
 	{
 		AllaNor.MsgDispatch.RemoveListener(1000003, new Action<object>(Process_Item_Change));
-		AllaNor.MsgDispatch.RemoveListener(100121, new Action<object>(FRESH_RED_POINT));
+		AllaNor.MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(FRESH_RED_POINT));
 		AllaNor.MsgDispatch.RemoveListener("TraceSystemLogic_SYSTEM_DATE", new Action<object>(UpdateSystemDate));
 		AllaNor.MsgDispatch.RemoveListener("TraceSystemLogic_AUTO_JJ_STATUS", new Action<object>(UpdateAutoStatus));
 		AllaNor.MsgDispatch.RemoveListener("TraceSystemLogic_RIGHT_DATE", new Action<object>(UpdateRightDate));
@@ -481,7 +481,7 @@ public class TraceSystemPanelView : CustomBehavior
 				utilItemParam.mTypeID = interItem.mTypeID;
 				utilItemParam.mItem = interItem;
 				utilItemParam.UIType = UtilPubItemUIType.TraceSystem;
-				AllaNor.MsgDispatch.SendMsg(100017, utilItemParam, false);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, false);
 				GameObjectExpand.AFHide(equipLabList[i]);
 				GameObjectExpand.AFHide(equipAddList[i]);
 				itemdefDB itemdefDB = JsonDB.Get_itemdefDB(interItem.mTypeID);
@@ -673,7 +673,7 @@ public class TraceSystemPanelView : CustomBehavior
 			{
 				ShowCostItem(def.consumeID, def.consumeNum);
 				ShowGradeAwardItem(def);
-				AllaNor.MsgDispatch.SendMsg(100206, "upgradequality", true);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "upgradequality", true);
 			}
 			PlayCritEffect(msg.nCrit);
 		}
@@ -849,7 +849,7 @@ public class TraceSystemPanelView : CustomBehavior
 				utilItemParam.mTypeID = interItem.mTypeID;
 				utilItemParam.mItem = interItem;
 				utilItemParam.UIType = UtilPubItemUIType.TraceSystem;
-				AllaNor.MsgDispatch.SendMsg(100017, utilItemParam, false);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, false);
 				GameObjectExpand.AFHide(equipLabList[k]);
 				GameObjectExpand.AFHide(equipAddList[k]);
 				itemdefDB itemdefDB = JsonDB.Get_itemdefDB(interItem.mTypeID);
@@ -1037,7 +1037,7 @@ public class TraceSystemPanelView : CustomBehavior
 			{
 				isSelectDonTip = select;
 			};
-			AllaNor.MsgDispatch.SendMsg(100095, tipParam, true);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, true);
 		}
 		else
 		{

@@ -122,7 +122,7 @@ public class TreasureHuntPanelView : CustomBehavior
                 param.GCallBack = GouCallBack;
                 param.RCallBack = AutoBuy;
                 param.LCallBack = LCallBack;
-                MsgDispatch.SendMsg(100095, param, false);
+                MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
             }
             else
             {
@@ -587,8 +587,8 @@ public class TreasureHuntPanelView : CustomBehavior
         MsgDispatch.AddListener("TreasureHunt_LotteryResult", Result_LotteryInfo);
         MsgDispatch.AddListener("TreasureHunt_ChangePondSucc", Result_ChangePond);
         MsgDispatch.AddListener("TreasureHunt_Again", LotteryAgain);
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
-        MsgDispatch.AddListener(100018, LEVELUP);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.LEVELUP, LEVELUP);
         MsgDispatch.AddListener(175, GameMoneyChange);
     }
 
@@ -598,8 +598,8 @@ public class TreasureHuntPanelView : CustomBehavior
         MsgDispatch.RemoveListener("TreasureHunt_LotteryResult", Result_LotteryInfo);
         MsgDispatch.RemoveListener("TreasureHunt_ChangePondSucc", Result_ChangePond);
         MsgDispatch.RemoveListener("TreasureHunt_Again", LotteryAgain);
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
-        MsgDispatch.RemoveListener(100018, LEVELUP);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.LEVELUP, LEVELUP);
         MsgDispatch.RemoveListener(175, GameMoneyChange);
     }
 

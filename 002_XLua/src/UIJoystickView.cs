@@ -55,7 +55,7 @@ public class UIJoystickView : MonoBehaviour
         MsgDispatch.AddListener(179, cNotifyLevelChange);
 
         // 主角骑乘信息更新
-        MsgDispatch.AddListener(100219, UpdateMainPlayerMountStatus);
+        MsgDispatch.AddListener(LocalMsgType.UPDATE_MAIN_PLAYER_MOUNT_STATUS, UpdateMainPlayerMountStatus);
     }
 
     void RemoveListeners()
@@ -64,7 +64,7 @@ public class UIJoystickView : MonoBehaviour
         MsgDispatch.RemoveListener(179, cNotifyLevelChange);
 
         // 主角骑乘信息更新
-        MsgDispatch.RemoveListener(100219, UpdateMainPlayerMountStatus);
+        MsgDispatch.RemoveListener(LocalMsgType.UPDATE_MAIN_PLAYER_MOUNT_STATUS, UpdateMainPlayerMountStatus);
     }
 
     public void MountStateClick(GameObject go)

@@ -287,7 +287,7 @@ public class UIManager
             }
         }
         //UI关闭界面控制
-        MsgDispatch.SendMsg(100206, "closeui", true);
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "closeui", true);
     }
     #endregion
 

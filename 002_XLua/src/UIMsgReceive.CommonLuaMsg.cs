@@ -62,7 +62,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     {
                                         // Message 100096 is sent before the loss panels open, the
                                         // same way it is sent before the win panels below.
-                                        MsgDispatch.SendMsg(100096, null, false);
+                                        MsgDispatch.SendMsg(LocalMsgType.CLOSE_PUBCONFIRMWINDOWS, null, false);
 
                                         // Arena losses open the dedicated arena panel. The extra
                                         // 1000 argument is passed only to the two arena panels.
@@ -130,7 +130,7 @@ public partial class UIMsgReceive : MonoBehaviour
 
                                             if (IsAwake)
                                             {
-                                                MsgDispatch.SendMsg(100096, null, false);
+                                                MsgDispatch.SendMsg(LocalMsgType.CLOSE_PUBCONFIRMWINDOWS, null, false);
 
                                                 // CoinNum is a member of this class that is read
                                                 // when the message arrives. Both win panels send it
@@ -151,7 +151,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                                 // sent.
                                                 if (!CheckCopyWinIsUnlock(passDisplay.nCopyTypeID, passDisplay.nCopyID, passDisplay.mCountDown))
                                                 {
-                                                    MsgDispatch.SendMsg(100096, null, false);
+                                                    MsgDispatch.SendMsg(LocalMsgType.CLOSE_PUBCONFIRMWINDOWS, null, false);
                                                     panelParam.Add("coinnum", CoinNum);
                                                     panelParam.Add("rewards", passDisplay.mAwards);
                                                     panelParam.Add("time", passDisplay.mCountDown);
@@ -236,7 +236,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                         oneParam.LButtonFont = Global.GetTip("C_cancel2");
                                         oneParam.mCallBackData = windowTip.strButtonParam;
                                     }
-                                    MsgDispatch.SendMsg(100095, oneParam, false);
+                                    MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, oneParam, false);
                                 }
                                 break;
                             case 11:
@@ -271,7 +271,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     {
                                         AddServerOpenEffectDic(iconBlink.tabIconid[i].nIconid);
                                     }
-                                    MsgDispatch.SendMsg(100102, null, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.ICON_OPEN_EFFECT, null, true);
                                 }
                                 break;
                             // Single-icon update. It adds one id without clearing, unlike the full
@@ -281,7 +281,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                 {
                                     IconOpen.IconBlinkID iconBlink = Global.ProtoDeserialize<IconOpen.IconBlinkID>(msgStream);
                                     AddServerOpenEffectDic(iconBlink.nIconid);
-                                    MsgDispatch.SendMsg(100102, null, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.ICON_OPEN_EFFECT, null, true);
                                 }
                                 break;
                         }
@@ -340,7 +340,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                                 }
                                             };
 
-                                        MsgDispatch.SendMsg(100095, padeInfo, false);
+                                        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, padeInfo, false);
                                     }
                                 }
                                 break;
@@ -380,11 +380,11 @@ public partial class UIMsgReceive : MonoBehaviour
                                             Global.mInterClient.mRedPointDic[item.btID] = item.nRedPoint;
                                         else
                                             Global.mInterClient.mRedPointDic.Add(item.btID, item.nRedPoint);
-                                        MsgDispatch.SendMsg(100121, item.btID, true);
+                                        MsgDispatch.SendMsg(LocalMsgType.FRESH_RED_POINT, item.btID, true);
                                     }
                                     // A final 100121 with -1 follows the per-id messages, so
                                     // listeners can refresh once after the whole batch.
-                                    MsgDispatch.SendMsg(100121, -1, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.FRESH_RED_POINT, -1, true);
                                 }
                                 break;
                             case 12:
@@ -395,7 +395,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     else
                                         Global.mInterClient.mRedPointDic.Add(data.btID, data.nRedPoint);
 
-                                    MsgDispatch.SendMsg(100121, data.btID, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.FRESH_RED_POINT, data.btID, true);
                                 }
                                 break;
                             case 11:
@@ -442,7 +442,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     }
                                     // One 100171 is sent after the whole list is stored, not once
                                     // per icon.
-                                    MsgDispatch.SendMsg(100171, null, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.FRESH_SUB_ICON, null, true);
                                 }
                                 break;
                             case 7:
@@ -477,7 +477,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                             Global.mInterClient.mSubIcons.Add(data.Freshicon.nID, data.Freshicon);
                                         }
                                     }
-                                    MsgDispatch.SendMsg(100171, null, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.FRESH_SUB_ICON, null, true);
                                 }
                                 break;
                             case 8:
@@ -572,7 +572,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                         {
                                             Global.mInterClient.nVersion = data.nVersion;
 
-                                            MsgDispatch.SendMsg(100223, null, true);
+                                            MsgDispatch.SendMsg(LocalMsgType.NOTIFY_SYSTEM_VERSION, null, true);
                                         }
                                         // This break ends the inner switch; the break after the
                                         // inner block ends the outer case.
@@ -597,7 +597,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                             // ones overwritten. One 100226 is sent per system.
                                             Global.mInterClient.mMainCharacter.mPlayerSystemDic[data.InfoList[i].nSystemID] = data.InfoList[i].nAttriID;
                                             Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic[data.InfoList[i].nSystemID] = data.InfoList[i].nSystemLevel;
-                                            MsgDispatch.SendMsg(100226, data.InfoList[i].nSystemID, true);
+                                            MsgDispatch.SendMsg(LocalMsgType.PLAYERSYSTEM_CHANGE, data.InfoList[i].nSystemID, true);
                                         }
                                     }
                                     break;
@@ -610,7 +610,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     {
                                         Global.mInterClient.mMainCharacter.mPlayerSystemDic[data.nSystemID] = data.nAttriID;
                                         Global.mInterClient.mMainCharacter.mPlayerSystemLevelDic[data.nSystemID] = data.nSystemLevel;
-                                        MsgDispatch.SendMsg(100226, data.nSystemID, true);
+                                        MsgDispatch.SendMsg(LocalMsgType.PLAYERSYSTEM_CHANGE, data.nSystemID, true);
                                     }
                                 }
                                 break;
@@ -742,10 +742,10 @@ public partial class UIMsgReceive : MonoBehaviour
                                         switch (mapCanEnter)
                                         {
                                             case "-1":
-                                                MsgDispatch.SendMsg(100161, false, false);
+                                                MsgDispatch.SendMsg(LocalMsgType.FLY_BEFORE_CHECK_RESULT, false, false);
                                                 break;
                                             case "0":
-                                                MsgDispatch.SendMsg(100161, true, false);
+                                                MsgDispatch.SendMsg(LocalMsgType.FLY_BEFORE_CHECK_RESULT, true, false);
                                                 break;
                                         }
                                     }
@@ -763,10 +763,10 @@ public partial class UIMsgReceive : MonoBehaviour
                                         switch (result)
                                         {
                                             case "-1":
-                                                MsgDispatch.SendMsg(100162, false, false);
+                                                MsgDispatch.SendMsg(LocalMsgType.FLY_AFTER_CHECK_RESULT, false, false);
                                                 break;
                                             case "0":
-                                                MsgDispatch.SendMsg(100162, true, false);
+                                                MsgDispatch.SendMsg(LocalMsgType.FLY_AFTER_CHECK_RESULT, true, false);
                                                 break;
                                         }
                                     }
@@ -782,7 +782,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     // mFlyLevel is set to 1 and message 100025 is sent before
                                     // GotoGPSPos runs.
                                     XmlDataParse.mInstance.mFlyLevel = 1;
-                                    MsgDispatch.SendMsg(100025, 0, false);
+                                    MsgDispatch.SendMsg(LocalMsgType.FLYSHOESTATE, 0, false);
                                     XmlDataParse.mInstance.GotoGPSPos();
                                 }
                                 break;
@@ -805,11 +805,11 @@ public partial class UIMsgReceive : MonoBehaviour
                                         else
                                             Global.mInterClient.mRedPointDic.Add(item.windowid, item.redpointnum);
 
-                                        MsgDispatch.SendMsg(100243, item.windowid, true);
+                                        MsgDispatch.SendMsg(LocalMsgType.HUODONG_RED_POINT, item.windowid, true);
                                     }
 
                                    
-                                    MsgDispatch.SendMsg(100121, -1, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.FRESH_RED_POINT, -1, true);
                                 }
                                 break;
                             case 2:
@@ -820,7 +820,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     else
                                         Global.mInterClient.mRedPointDic.Add(data.windowid, data.redpointnum);
 
-                                    MsgDispatch.SendMsg(100121, data.windowid, true);
+                                    MsgDispatch.SendMsg(LocalMsgType.FRESH_RED_POINT, data.windowid, true);
                                 }
                                 break;
                         }
@@ -839,7 +839,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                             // The quick-buy payload is the text "itemid_shopid",
                                             // for example item 5 in shop 3 gives "5_3".
                                             string tip = string.Format("{0}_{1}", generalgd2.itemid, generalgd2.shopid);
-                                            MsgDispatch.SendMsg(100137, tip, true);
+                                            MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, tip, true);
                                         }
                                         break;
                                     case 2:
@@ -1209,7 +1209,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                         param2.Add("show", true);
                                         // Message 100245 carries the day and show set to true;
                                         // this message never hides it.
-                                        MsgDispatch.SendMsg(100245, param2, true);
+                                        MsgDispatch.SendMsg(LocalMsgType.IF_SHOW_FIFTEENDAYNOTIC_BTN, param2, true);
                                     }
                                 }
                                 break;
@@ -1223,7 +1223,7 @@ public partial class UIMsgReceive : MonoBehaviour
                                     //广播找情缘信方式的图标
                                     GameActivity2.S_C_WantFindMatePlayerSmallIcon data = Global.ProtoDeserialize<GameActivity2.S_C_WantFindMatePlayerSmallIcon>(msgStream);
 
-                                    MsgDispatch.SendMsg(100248, data.nFlag, true);//刷新图标权限
+                                    MsgDispatch.SendMsg(LocalMsgType.SHOW_SINGLE_BTN, data.nFlag, true);//刷新图标权限
                                 }
                                 break;
                         }

@@ -73,7 +73,7 @@ public partial class UIMsgReceive : MonoBehaviour
 		GameTimeWatchLog.GameUpdateLoadWatchPrint("调用UIMsgReceive方法loadLogin UIManager.GetInstance().Open login");
 		LoginController.serverType = -1;
 		UIManager.GetInstance().Open("login", param, 0, Login);
-		MsgDispatch.SendMsg(100166, null);
+		MsgDispatch.SendMsg(LocalMsgType.STOP_MAP_MUSIC, null);
 		PlayDengLuSound();
 
 		UIManager.GetInstance().CloseAll("login");
@@ -109,7 +109,7 @@ public partial class UIMsgReceive : MonoBehaviour
 	/// <param name="param">Parameter.</param>
 	private void loadChar(object param)
 	{
-		MsgDispatch.SendMsg(100166, null);
+		MsgDispatch.SendMsg(LocalMsgType.STOP_MAP_MUSIC, null);
 		PlayDengLuSound();
 		UIManager.GetInstance().Open("characterpanel", null, 0, Login);
 	}
@@ -226,7 +226,7 @@ public partial class UIMsgReceive : MonoBehaviour
 	/// </summary>
 	public void PlayDengLuSound()
 	{
-        MsgDispatch.SendMsg(100211, "1003");
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_LOGIN_SOUND, "1003");
 	}
 	/// <summary>
 	/// 网络断开之后重连游戏
@@ -254,7 +254,7 @@ public partial class UIMsgReceive : MonoBehaviour
 		{
 			Global.OpenCloseSound();
 			LoggerHelper.Debug("gamenet--->>uim ConnectGameAgain CONNECTAGAINTIPS");
-			MsgDispatch.SendMsg(100092, null);
+			MsgDispatch.SendMsg(LocalMsgType.CONNECTAGAINTIPS, null);
 		}
 	}
 	/// <summary>
@@ -264,7 +264,7 @@ public partial class UIMsgReceive : MonoBehaviour
 	/// <param name="param">Parameter.</param>
 	private void loadConnectAgainTips(GameObject go, object param)
 	{
-		MsgDispatch.SendMsg(100166, null);
+		MsgDispatch.SendMsg(LocalMsgType.STOP_MAP_MUSIC, null);
 		LoggerHelper.Warning("loadConnectAgainTips------------------------------------------->>>", null, true);
 		go.transform.parent = Login;
 		go.transform.localScale = Vector3.one;
@@ -315,7 +315,7 @@ public partial class UIMsgReceive : MonoBehaviour
 		_DisplayGround.CancelInvoke("CloseLoading");
 		CloseRevivalPanel();
 		Global.SetUICameraSize(1);
-		MsgDispatch.SendMsg(100135, shouldCallLogin, true);//页游退出到登陆界面时的逻辑，即便客户端不退出，也要发送与sdk退出的消息，以免sdk那边没有调用退出方法
+		MsgDispatch.SendMsg(LocalMsgType.SHOWBG, shouldCallLogin, true);//页游退出到登陆界面时的逻辑，即便客户端不退出，也要发送与sdk退出的消息，以免sdk那边没有调用退出方法
 		// The back state records where the player is going: 1 for login, 2 for character select, 3
 		// for reconnect.
 		mBackState = 1;
@@ -329,7 +329,7 @@ public partial class UIMsgReceive : MonoBehaviour
 			mDisposeFlag = null;
 		}
 
-        MsgDispatch.SendMsg(100166, null);
+        MsgDispatch.SendMsg(LocalMsgType.STOP_MAP_MUSIC, null);
 
         if (!GameConfigManager.IS_AF_DEMO())
         {
@@ -393,7 +393,7 @@ public partial class UIMsgReceive : MonoBehaviour
         ResetGameData();
         CloseRevivalPanel();
 		Global.SetUICameraSize(1);
-        MsgDispatch.SendMsg(100135, shouldCallLogin, true);//页游退出到登陆界面时的逻辑，即便客户端不退出，也要发送与sdk退出的消息，以免sdk那边没有调用退出方法
+        MsgDispatch.SendMsg(LocalMsgType.SHOWBG, shouldCallLogin, true);//页游退出到登陆界面时的逻辑，即便客户端不退出，也要发送与sdk退出的消息，以免sdk那边没有调用退出方法
         mBackState = 2;
 		mBgState = 2;
 
@@ -402,7 +402,7 @@ public partial class UIMsgReceive : MonoBehaviour
 			mDisposeFlag.Clear();
 			mDisposeFlag = null;
 		}
-        MsgDispatch.SendMsg(100166, null);
+        MsgDispatch.SendMsg(LocalMsgType.STOP_MAP_MUSIC, null);
     }
 
 	/// <summary>
@@ -413,7 +413,7 @@ public partial class UIMsgReceive : MonoBehaviour
 		LoggerHelper.Debug("CleanSelectCharData------------------------------>>>>");
 	    ResetGameData();
         
-        MsgDispatch.SendMsg(100068, null);
+        MsgDispatch.SendMsg(LocalMsgType.QUITMAPLOADING, null);
 		DisplayMap.mPreLoaderFlag = false;
 		Loader.Instance.ClearAllManaged();
 		if (null != DisplayMap.mTarget)
@@ -424,7 +424,7 @@ public partial class UIMsgReceive : MonoBehaviour
 		}
 		XmlDataParse.BeginPickUp = false;
 		Global.mGameMsgReceive.MeetList.Clear();
-		MsgDispatch.SendMsg(100128, null);
+		MsgDispatch.SendMsg(LocalMsgType.CONNECTSERVER, null);
 		Global.ReplaceWelcomeName = true;
         Global.DetectCacheParam = "";
 	}
@@ -456,7 +456,7 @@ public partial class UIMsgReceive : MonoBehaviour
             tip.MButtonFont = Global.GetTip("Sure_tip2");
             tip.MCallBack = ConnectAgain;
 
-            MsgDispatch.SendMsg(100095, tip);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip);
             return;
         }
 
@@ -470,10 +470,10 @@ public partial class UIMsgReceive : MonoBehaviour
         mBackState = 3;
 
         // Sent before the reset, so the countdown is already running while game data is torn down.
-        MsgDispatch.SendMsg(100087, null);//开启重连倒计时
+        MsgDispatch.SendMsg(LocalMsgType.QUITRELIVEPANEL, null);//开启重连倒计时
 
         CleanConnectAgainData(fromConnect2);
-        MsgDispatch.SendMsg(100166, null);
+        MsgDispatch.SendMsg(LocalMsgType.STOP_MAP_MUSIC, null);
         PlayDengLuSound();
     }
 
@@ -493,14 +493,14 @@ public partial class UIMsgReceive : MonoBehaviour
 	private void CleanConnectAgainData(bool fromConnect2 = false)
 	{
         ResetGameData();
-        MsgDispatch.SendMsg(100135, true, true);//页游退出到登陆界面时的逻辑，即便客户端不退出，也要发送与sdk退出的消息，以免sdk那边没有调用退出方法
+        MsgDispatch.SendMsg(LocalMsgType.SHOWBG, true, true);//页游退出到登陆界面时的逻辑，即便客户端不退出，也要发送与sdk退出的消息，以免sdk那边没有调用退出方法
         LoggerHelper.Debug("ShowConnectAgainPanel");
 		// The second connect path sends 100128 straight away. The first path waits for the player
 		// to confirm a tip, whose button runs loadConnectAgainTips11.
 		if(fromConnect2)
 		{
             LoggerHelper.Debug("gamenet--->>uim CleanConnectAgainData fromConnect2");
-			MsgDispatch.SendMsg(100128, null, true);
+			MsgDispatch.SendMsg(LocalMsgType.CONNECTSERVER, null, true);
 		}
 		else
 		{
@@ -512,7 +512,7 @@ public partial class UIMsgReceive : MonoBehaviour
 			tip.isOneButton = true;
             tip.MButtonFont = Global.GetTip("Sure_tip2");
             tip.MCallBack = loadConnectAgainTips11;
-			MsgDispatch.SendMsg(100095, tip);
+			MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip);
             LoggerHelper.Debug("ShowConnectAgainPanel-----------------------------------------Loading");
 			CallNetworkOutage(2);
 		}
@@ -530,7 +530,7 @@ public partial class UIMsgReceive : MonoBehaviour
 	private void loadConnectAgainTips11()
 	{
 		UIManager.GetInstance().CloseAll("login");
-		MsgDispatch.SendMsg(100057, null);
+		MsgDispatch.SendMsg(LocalMsgType.LOGINPANEL, null);
 	}
 
 	/// <summary>
@@ -548,9 +548,9 @@ public partial class UIMsgReceive : MonoBehaviour
     /// </summary>
     private void ResetGameData()
     {
-        MsgDispatch.SendMsg(100033, null);
+        MsgDispatch.SendMsg(LocalMsgType.ResetGameData, null);
         EmailControllerData.mEmail = null;
-        MsgDispatch.SendMsg(100228, 0, true);
+        MsgDispatch.SendMsg(LocalMsgType.UPDATE_EMAIL_NUM, 0, true);
         if (UIManager.GetInstance() != null)
         {
             UIManager.GetInstance().Close("newfunctiontipsspecial");
@@ -560,7 +560,7 @@ public partial class UIMsgReceive : MonoBehaviour
         }
         ControllerShowData cData = new ControllerShowData(ControllerShowData.EventType.All, true);
         MsgDispatch.SendMsg("ControllerShowUIFun", cData);
-        MsgDispatch.SendMsg(100069, null);
+        MsgDispatch.SendMsg(LocalMsgType.BGPANEL, null);
 
         if (null != DisplayMap.mTarget)
         {
@@ -594,7 +594,7 @@ public partial class UIMsgReceive : MonoBehaviour
         DisplayMap.ShowJHM = false;
         DisplayMap.mFollowTargetID = 0;
         SkillUtil.bestSkillIndex = -1;
-        MsgDispatch.SendMsg(100113, 0, true);
+        MsgDispatch.SendMsg(LocalMsgType.WORLD_LEVEL_EFF_EXP, 0, true);
         HDTSData.RecPKHDTS = true;
         mIsShoeLuckTenGou = false;
         todayWillOpenGYGT = false;
@@ -606,7 +606,7 @@ public partial class UIMsgReceive : MonoBehaviour
         }
 
         GameCameraEffect.DestroyMapLoading();
-        MsgDispatch.SendMsg(100038, false);
+        MsgDispatch.SendMsg(LocalMsgType.HOTKEYSTATE, false);
 
         DisplayMap.CleanData(false);
         DisplayMap.DestroyTheEnd(false);
@@ -616,7 +616,7 @@ public partial class UIMsgReceive : MonoBehaviour
         {
             GameObjectExpand.AFHide(ConfirmWindow.Instance.mContent);
         }
-        MsgDispatch.SendMsg(100047, null);
+        MsgDispatch.SendMsg(LocalMsgType.CLOSEACTIVITYTIPS, null);
         // 恢复小地图所有图标【按钮，文字等等】
         LoggerHelper.Debug("ResetGameData send littleMap_ShowHideAllIcon true---------------------------------------");
         MsgDispatch.SendMsg("littleMap_ShowHideAllIcon", true, true);

@@ -198,7 +198,7 @@ public class UnLockPanelView : CustomBehavior
             InitPanel();
         }
 
-        MsgDispatch.SendMsg(100206, "openfunction");
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "openfunction");
     }
 
     private void LoadBoomEffect()

@@ -50,7 +50,7 @@ public class UnionDepotOperatePanelData : CustomBehavior
         d.Add("default", buyNum);
         d.Add("max", maxBuyNum);
         d.Add("pos", keyboard_btn.transform.position);
-        MsgDispatch.SendMsg(100114, d, true);
+        MsgDispatch.SendMsg(LocalMsgType.NUM_KEY_BOARD, d, true);
     }
 
     /// <summary>
@@ -229,7 +229,7 @@ public class UnionDepotOperatePanelData : CustomBehavior
             PubBgPrefabParam param1 = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("p_10172"), bg_tf, Close, PubBgPrefabType.BgType1, 681, 388);
             // Clicking the background shield closes the panel through the Close callback.
             param1.isBgShieldClosed = true;
-            MsgDispatch.SendMsg(100202, param1, false);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param1, false);
             this.numName_lbl.text = Global.GetTip("U_D_O_P_D_11735");
             this.operateName_lbl.text = Global.GetTip("p_10172");
         }
@@ -237,7 +237,7 @@ public class UnionDepotOperatePanelData : CustomBehavior
         {
             PubBgPrefabParam param1 =PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("U_D_O_P_2"), bg_tf, Close, PubBgPrefabType.BgType1, 681, 388);
             param1.isBgShieldClosed = true;
-            MsgDispatch.SendMsg(100202, param1, false);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param1, false);
             this.numName_lbl.text = Global.GetTip("U_D_O_P_D_11736");
             this.operateName_lbl.text = Global.GetTip("U_D_O_P_2");
         }

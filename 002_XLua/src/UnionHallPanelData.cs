@@ -214,7 +214,7 @@ public class UnionHallPanelData : MonoBehaviour
 
             Global.mInterClient.LuaMsg("enterguildmap", 100, "");
         };
-        MsgDispatch.SendMsg(100095, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
     }
 
     //捐献
@@ -272,7 +272,7 @@ public class UnionHallPanelData : MonoBehaviour
     {
         // Each listener added here must be removed with the same key and handler in OnDestroy, or
         // the dispatcher keeps calling into a destroyed panel.
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.AddListener(784, GetmUnionInfo);
         MsgDispatch.AddListener("Guild_MainInfo", UpdateInfo);
         MsgDispatch.AddListener("Guild_ChangeFlag", Result_flag);
@@ -286,7 +286,7 @@ public class UnionHallPanelData : MonoBehaviour
 
     void OnDestroy()
     {
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.RemoveListener(784, GetmUnionInfo);
         MsgDispatch.RemoveListener("Guild_MainInfo", UpdateInfo);
         MsgDispatch.RemoveListener("Guild_ChangeFlag", Result_flag);

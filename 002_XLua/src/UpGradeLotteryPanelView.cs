@@ -195,7 +195,7 @@ public class UpGradeLotteryPanelView : MonoBehaviour
 		dictionary["num"] = count;
 		// Passes the won prize on for the announcement. The keys "typeId" and "num" are what
 		// receivers read.
-		MsgDispatch.SendMsg(100203, dictionary, false);
+		MsgDispatch.SendMsg(LocalMsgType.CLIENT_GET_ITEM_CHATMESSAGE, dictionary, false);
 		for (int i = this.log_tf.childCount - 1; i >= 0; i--)
 		{
 			Transform child = this.log_tf.GetChild(i);

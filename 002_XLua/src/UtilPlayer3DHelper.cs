@@ -293,7 +293,7 @@ public class UtilPlayer3DHelper
                     {
                         InterGhost ig =
                             Global.mInterClient.mMap.mGhosts[player3d.mParam.ToString()];
-                        AllaNor.MsgDispatch.SendMsg(100185, ig);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.GUILD_WAR_MOSTER_NAME, ig);
                     }
 
                     player3d.ShowNameJointLv = false;

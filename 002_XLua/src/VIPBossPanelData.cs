@@ -90,7 +90,7 @@ public class VIPBossPanelData : MonoBehaviour
         MsgDispatch.AddListener(NewBossViewData.VIP_Boss_Data, new Action<object>(UpdateVIPBossData));
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, new Action<object>(UpdateAttentionStateRes));
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, new Action<object>(UpdateAttentionActionRes));
-        MsgDispatch.AddListener(100121, new Action<object>(RefreshRedPoint));
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(RefreshRedPoint));
     }
     void RemoveListeners()
     {
@@ -98,7 +98,7 @@ public class VIPBossPanelData : MonoBehaviour
         MsgDispatch.RemoveListener(NewBossViewData.VIP_Boss_Data, new Action<object>(UpdateVIPBossData));
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, new Action<object>(UpdateAttentionStateRes));
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, new Action<object>(UpdateAttentionActionRes));
-        MsgDispatch.RemoveListener(100121, new Action<object>(RefreshRedPoint));
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, new Action<object>(RefreshRedPoint));
     }
     //红点监听响应方法
     void RefreshRedPoint(object param)
@@ -265,7 +265,7 @@ public class VIPBossPanelData : MonoBehaviour
         {
             Global.mInterClient.LuaMsg("bosswindow", 200, curItem.mDB._id.ToString());
         });
-        MsgDispatch.SendMsg(100095, tip, true);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip, true);
     }
     //帮助按钮
     public void ClickHelp()

@@ -162,13 +162,13 @@ public class VIPPanelBaseView : CustomBehavior
     private void AddListeners()
     {
         MsgDispatch.AddListener(DataLibrary.VIPPanelViewData.VIPPanelLogic_VipLv, VipPanelState);
-        MsgDispatch.AddListener(100121, UpDateMonthRed);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, UpDateMonthRed);
     }
 
     private void RemoveListeners()
     {
         MsgDispatch.RemoveListener(DataLibrary.VIPPanelViewData.VIPPanelLogic_VipLv, VipPanelState);
-        MsgDispatch.RemoveListener(100121, UpDateMonthRed);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, UpDateMonthRed);
     }
 
     public void VipPanelState(object param)

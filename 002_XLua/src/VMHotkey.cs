@@ -130,7 +130,7 @@ public class VMHotkey : MonoBehaviour
     void Awake()
     {
         // Registered in Awake, so the state message can arrive before Start has built mHotKey.
-        MsgDispatch.AddListener(100038, ChangeState);
+        MsgDispatch.AddListener(LocalMsgType.HOTKEYSTATE, ChangeState);
     }
 
     // Use this for initialization

@@ -64,9 +64,9 @@ public class VoiceController : MonoBehaviour
 
         // Fired with the sound key once an upload is cached; the key is looked up to build the
         // chat message.
-        MsgDispatch.AddListener(100303, SendVoideMsg);   // 上传语音
+        MsgDispatch.AddListener(LocalMsgType.SEND_VOIDE_MAG_TO_SERVER, SendVoideMsg);   // 上传语音
         // Fired with the download URL when a download completes.
-        MsgDispatch.AddListener(100304, SendDownVoideFinish);     // 下载语音
+        MsgDispatch.AddListener(LocalMsgType.DOWN_VOIDE_FINIDH, SendDownVoideFinish);     // 下载语音
     }
 
 
@@ -164,7 +164,7 @@ public class VoiceController : MonoBehaviour
         }
 
         // 关闭语音时根据背景声音是否开启处理背景音乐
-        MsgDispatch.SendMsg(100210, DataLibrary.AnchorSystemViewData.IsGetPlayMusic());
+        MsgDispatch.SendMsg(LocalMsgType.SET_SOUND_VOLUME, DataLibrary.AnchorSystemViewData.IsGetPlayMusic());
         //关闭静音
         DataLibrary.AnchorSystemViewData.SetMute(false);
 

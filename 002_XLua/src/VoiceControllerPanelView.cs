@@ -649,7 +649,7 @@ public class VoiceControllerPanelView : MonoBehaviour
 
     public void SoundClick(GameObject go)
     {
-        MsgDispatch.SendMsg(100301, "1");
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_MP3_FINISH, "1");
     }
 
     public void PlayModeClick(GameObject go)
@@ -845,7 +845,7 @@ public class VoiceControllerPanelView : MonoBehaviour
                 NationSystemPanelViewData nationSystemPanelViewData = ModelManager.Instance.Get<NationSystemPanelViewData>();
                 nationSystemPanelViewData.Send_GrabMic(NationSystemPanelViewData.channelId, 1);
             };
-            MsgDispatch.SendMsg(100095, tipData);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipData);
         }
         else
         {

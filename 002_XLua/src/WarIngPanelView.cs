@@ -162,7 +162,7 @@ public class WarIngPanelView : MonoBehaviour
         };
         // Message 100095 opens the shared confirm prompt; the heal request is sent only from its
         // right-button callback.
-        MsgDispatch.SendMsg(100095, tip);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip);
     }
 
 
@@ -346,7 +346,7 @@ public class WarIngPanelView : MonoBehaviour
                 AutoFlyClick();
             };
         }
-        MsgDispatch.SendMsg(100095, tip);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tip);
     }
 
     /// <summary>

@@ -759,7 +759,7 @@ public class WeddingTopPanelData : MonoBehaviour
         if (item != null)
         {
             // Restores the current map's music after the cutscene.
-            MsgDispatch.SendMsg(100208, item._musicid);
+            MsgDispatch.SendMsg(LocalMsgType.PLAY_BACKGROUND_SOUND, item._musicid);
         }
 
         HideStoryCamera();
@@ -822,7 +822,7 @@ public class WeddingTopPanelData : MonoBehaviour
         GameObjectExpand.AFShow(cacheStoryObj);
 
         // Sent just before playback starts. Its handlers are not shown here.
-        MsgDispatch.SendMsg(100216, null);
+        MsgDispatch.SendMsg(LocalMsgType.STOP_MAIN_PLAYER_ACTION, null);
         //开始播放timeline
         cacheStory.Play();
         //关闭timeline物体

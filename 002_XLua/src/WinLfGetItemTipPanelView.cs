@@ -182,7 +182,7 @@ public class WinLfGetItemTipPanelView : CustomBehavior
 
                             // Each reward item is sent as message 100017 with the grid as parent.
                             // The cells come from whoever handles that message.
-                            MsgDispatch.SendMsg(100017, param1, true);
+                            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param1, true);
                         }
                     }
 

@@ -341,7 +341,7 @@ public class WinLookingForPanelView : MonoBehaviour
             mTipParam.Title = Global.GetTip("WinLooking_Tip_4");
             mTipParam.Text = Global.GetTip("WinLooking_Tip_5", mJinZi);
             mTipParam.RCallBack = new CommTipData.ButtonClick(() => RDBtn2Confirm());
-            MsgDispatch.SendMsg(100095, mTipParam);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, mTipParam);
         }
         else
         {

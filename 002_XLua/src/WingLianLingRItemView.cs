@@ -145,7 +145,7 @@ public class WingLianLingRItemView : NGUIScrollItemBase
 		}
 		else
 		{
-			MsgDispatch.SendMsg(100017, utilItemParam, true);
+			MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
 		}
 	}
 

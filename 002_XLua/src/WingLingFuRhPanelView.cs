@@ -751,7 +751,7 @@ public class WingLingFuRhPanelView : CustomBehavior
                 {
                     // With no child yet, message 100017 is asked to build the item view under
                     // param.mParent.
-                    MsgDispatch.SendMsg(100017, param, true);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                 }
 
                 itemdefDB item2 = JsonDB.Get_itemdefDB(lItemId);
@@ -808,7 +808,7 @@ public class WingLingFuRhPanelView : CustomBehavior
                 }
                 else
                 {
-                    MsgDispatch.SendMsg(100017, param, true);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                 }
 
                 itemdefDB item2 = JsonDB.Get_itemdefDB(rItemId);

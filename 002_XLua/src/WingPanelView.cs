@@ -419,7 +419,7 @@ public class WingPanelView : MonoBehaviour {
                             }
                             else
                             {
-                                MsgDispatch.SendMsg(100017, utilItemParam, true);
+                                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
                             }
                         }
                     }
@@ -535,7 +535,7 @@ public class WingPanelView : MonoBehaviour {
                             }
                             else
                             {
-                                MsgDispatch.SendMsg(100017, utilItemParam, true);
+                                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
                             }
                         }
                     }

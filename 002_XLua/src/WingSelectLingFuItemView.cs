@@ -104,7 +104,7 @@ public class WingSelectLingFuItemView : MonoBehaviour
             item.mPurifyLevel = 0;
             param.mItem = item;
         }
-        MsgDispatch.SendMsg(100017, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
 
         itemdefDB itemdb = JsonDB.Get_itemdefDB(id);
         string color = ColorFormatHelper.GetHexColorByQuality(itemdb._quality, false, true);

@@ -692,7 +692,7 @@ public class WingWashSpiritPanelView : MonoBehaviour
             {
                GetPanelLogic.GRequestWashSpiritConfirm(param);
             };
-            MsgDispatch.SendMsg(100095, tipParam);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam);
         }
         else{
             int typeId = 0;

@@ -208,7 +208,7 @@ public class WingWashSpiritRightItemView : MonoBehaviour
         // The unlock request is sent only from the confirm callback, never straight from the
         // click.
         param.RCallBack = UnlockConfirmClick;
-        MsgDispatch.SendMsg(100095, param);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
     }
 
     private void UnlockConfirmClick()

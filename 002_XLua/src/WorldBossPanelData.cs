@@ -136,7 +136,7 @@ public class WorldBossPanelData : CustomBehavior
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.AddListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
         MsgDispatch.AddListener(NewBossViewData.World_Boss_Fatigue_Msg, UpdateWorldFatigueData);
-        MsgDispatch.AddListener(100121, RefreshRedPoint);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
 
     public void RemoveListeners()
@@ -147,7 +147,7 @@ public class WorldBossPanelData : CustomBehavior
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_State_Res, UpdateAttentionStateRes);
         MsgDispatch.RemoveListener(NewBossViewData.Boss_Attention_Action_Res, UpdateAttentionActionRes);
         MsgDispatch.RemoveListener(NewBossViewData.World_Boss_Fatigue_Msg, UpdateWorldFatigueData);
-        MsgDispatch.RemoveListener(100121, RefreshRedPoint);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, RefreshRedPoint);
     }
 
     private void RefreshRedPoint(object param)

@@ -562,7 +562,7 @@ public class WorldBossPanelView : MonoBehaviour {
                                 else
                                     newBossViewData.isPopAttentionSuccessTip_WorldBoss = true;
                             };
-                            AllaNor.MsgDispatch.SendMsg(100095, msgParam, false);
+                            AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, msgParam, false);
                         }
                     }
                 }

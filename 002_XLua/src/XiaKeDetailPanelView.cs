@@ -215,7 +215,7 @@ public class XiaKeDetailPanelView : CustomBehavior
         }
         else
         {
-            MsgDispatch.SendMsg(100017, param, true);
+            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
         }
         kaPaiName_lbl.text = heroDb._name;
         kaPaiInfo1_lbl.text = heroDb._Introduction;
@@ -591,7 +591,7 @@ public class XiaKeDetailPanelView : CustomBehavior
                         }
                         else
                         {
-                            MsgDispatch.SendMsg(100017, param, true);
+                            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                         }
                     }
 
@@ -638,7 +638,7 @@ public class XiaKeDetailPanelView : CustomBehavior
                         }
                         else
                         {
-                            MsgDispatch.SendMsg(100017, param, true);
+                            MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                         }
                     }
                 }
@@ -711,7 +711,7 @@ public class XiaKeDetailPanelView : CustomBehavior
                     }
                     else
                     {
-                        MsgDispatch.SendMsg(100017, param, true);
+                        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, param, true);
                     }
                 }
                 xiaKeCurJinDu_lbl.text = Global.GetTip("XK_DetailJinDu", selfStarHunShiID, upStarNeedHunShiStoneNum);

@@ -327,7 +327,7 @@ public class XiaKeZhaoMuPanelView : CustomBehavior
 
         // The popup's right button opens panel 1108 on page 2 via OpenChongZhi. The goldId
         // argument is not used.
-        MsgDispatch.SendMsg(100095, tipParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, true);
     }
 
     private void OpenChongZhi()

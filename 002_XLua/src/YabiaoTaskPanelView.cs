@@ -23,7 +23,7 @@ public class YabiaoTaskPanelView : MonoBehaviour
             , this.bg_tf, OnClickClose, PubBgPrefabType.BgType1, 642, 392);
         // The shared background is sent by message and wired to OnClickClose, so its close button
         // shuts this panel too.
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     void AddUIListeners()

@@ -97,13 +97,13 @@ public class YunShiPanelView : CustomBehavior
 
     void AddListeners()
     {
-        MsgDispatch.AddListener(100004, OnMainCharacterHpChange);
+        MsgDispatch.AddListener(LocalMsgType.DIE, OnMainCharacterHpChange);
         MsgDispatch.AddListener(177, OnTaskChange);
     }
 
     void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100004, OnMainCharacterHpChange);
+        MsgDispatch.RemoveListener(LocalMsgType.DIE, OnMainCharacterHpChange);
         MsgDispatch.RemoveListener(177, OnTaskChange);
     }
 

@@ -91,7 +91,7 @@ public class ZZDAttributePanelView : UnityEngine.MonoBehaviour
         MsgDispatch.AddListener("ZZDAttribute_CloseClick", CloseClick2);
         MsgDispatch.AddListener("ZZDAttribute_ShowZZDAttr", ShowZZDAttr);
         MsgDispatch.AddListener(1000003, Process_Item_Change);
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.AddListener("FaZhenSystemLogic_UPDATE_PANEL_REDPOINT", UpdatePanelRedPointState);
         MsgDispatch.AddListener("HorseSystemLogic_SYSTEM_DATE", UpdateSystemDate);
         MsgDispatch.AddListener("JadeSystemLogic_SYSTEM_DATE", UpdateSystemDate);
@@ -112,7 +112,7 @@ public class ZZDAttributePanelView : UnityEngine.MonoBehaviour
         MsgDispatch.RemoveListener("ZZDAttribute_CloseClick", CloseClick2);
         MsgDispatch.RemoveListener("ZZDAttribute_ShowZZDAttr", ShowZZDAttr);
         MsgDispatch.RemoveListener(1000003, Process_Item_Change);
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
         MsgDispatch.RemoveListener("FaZhenSystemLogic_UPDATE_PANEL_REDPOINT", UpdatePanelRedPointState);
         MsgDispatch.RemoveListener("HorseSystemLogic_SYSTEM_DATE", UpdateSystemDate);
         MsgDispatch.RemoveListener("JadeSystemLogic_SYSTEM_DATE", UpdateSystemDate);
@@ -145,7 +145,7 @@ public class ZZDAttributePanelView : UnityEngine.MonoBehaviour
         // closes the panel.
         PubBgPrefabParam tmp = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("ZZDA_D_11572"), bg_tf, CloseClick, PubBgPrefabType.BgType1, 574, 491);
         tmp.isBgShieldClosed = true;
-        MsgDispatch.SendMsg(100202, tmp, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, tmp, true);
     }
     
     public void SetSystem(int _systemId = 0)

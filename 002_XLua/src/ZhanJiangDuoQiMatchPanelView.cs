@@ -189,7 +189,7 @@ public class ZhanJiangDuoQiMatchPanelView : CustomBehavior
                 Global.SendLuaMsg<GrabFlagWar.Msg_C2S_CancelSignUp>("grab_flag_war", 102, msg);
                 UIManager.GetInstance().Close(panelName);
             };
-            MsgDispatch.SendMsg(100095, param, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
         }
     }
 

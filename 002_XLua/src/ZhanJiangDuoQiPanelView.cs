@@ -68,7 +68,7 @@ public class ZhanJiangDuoQiPanelView : MonoBehaviour
 			{
 				// Awards beyond the reused children are requested through message 100017 with the
 				// same parameters instead of being created here.
-				AllaNor.MsgDispatch.SendMsg(100017, itemParam, true);
+				AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
 			}
 		}
 		// The grid and scroll view are reset after the items change so the new set is laid out
@@ -143,7 +143,7 @@ public class ZhanJiangDuoQiPanelView : MonoBehaviour
 			{
 				Global.mInterClient.GroupDisband();
 			});
-			AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+			AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
 			return;
 		}
 		this.GetPanelLogic().MyDebugLog("请求报名");

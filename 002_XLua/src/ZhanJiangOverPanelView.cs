@@ -209,7 +209,7 @@ public class ZhanJiangOverPanelView : CustomBehavior
                     // When there are more awards than pooled slots, creation is left to the
                     // message 100017 handler with itemParam.mParent set to this grid, so the new
                     // item lands in the grid.
-                    MsgDispatch.SendMsg(100017, itemParam, true);
+                    MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
                 }
             }
         }

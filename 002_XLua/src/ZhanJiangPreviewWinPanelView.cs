@@ -150,7 +150,7 @@ public class ZhanJiangPreviewWinPanelView : CustomBehavior
             }
             else
             {
-                MsgDispatch.SendMsg(100017, itemParam, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
             }
         }
 
@@ -195,7 +195,7 @@ public class ZhanJiangPreviewWinPanelView : CustomBehavior
             }
             else
             {
-                MsgDispatch.SendMsg(100017, itemParam, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
             }
         }
 
@@ -240,7 +240,7 @@ public class ZhanJiangPreviewWinPanelView : CustomBehavior
             }
             else
             {
-                MsgDispatch.SendMsg(100017, itemParam, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
             }
         }
 

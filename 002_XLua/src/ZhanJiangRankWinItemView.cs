@@ -163,7 +163,7 @@ public class ZhanJiangRankWinItemView: MonoBehaviour
             }
             else
             {
-                MsgDispatch.SendMsg(100017, itemParam, true);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, true);
             }
 
         }
