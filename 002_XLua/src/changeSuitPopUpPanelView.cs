@@ -32,7 +32,7 @@ public class changeSuitPopUpPanelView : MonoBehaviour
         // through the same path as the left button.
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_U_G_P_L_10119"),bg_tf,OnClickClose,PubBgPrefabType.BgType1,588,334);
 
-        AllaNor.MsgDispatch.SendMsg(100202, param,true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param,true);
     }
     #endregion
 

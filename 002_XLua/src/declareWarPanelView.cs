@@ -41,7 +41,7 @@ public class declareWarPanelView : CustomBehavior
 			PubBgPrefabType.BgType1, 
 			756, 
 			515);
-		MsgDispatch.SendMsg(100202, param_, true);
+		MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param_, true);
 	}
 
 	private void OnClickClose()
@@ -130,7 +130,7 @@ public class declareWarPanelView : CustomBehavior
 		{
 			OnClickSure();
 		};
-		MsgDispatch.SendMsg(100095, param_, false);
+		MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param_, false);
 	}
 
 	/// <summary>

@@ -120,7 +120,7 @@ public class donatePupupView : CustomBehavior
     private void SetBg(string str)
     {
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip(str), bg_tf, OnClickClose, PubBgPrefabType.BgType1, 802, 540);
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     /// <summary>

@@ -35,7 +35,7 @@ public class dragonResolvePanelView : MonoBehaviour
     {
 
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("S_D_Q_TIP"), bg_tf, OnClickClose, PubBgPrefabType.BgType1, 410, 524);
-        MsgDispatch.SendMsg(100202, param);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
     }
 
     void OnClickClose()

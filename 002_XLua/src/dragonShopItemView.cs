@@ -98,7 +98,7 @@ public class dragonShopItemView : MonoBehaviour
 
         //传递 物品id,shopid,剩余购买次数
         string _data = mItemId.ToString() + "_" + mShopId + "_" + mHaveTime.ToString();
-        MsgDispatch.SendMsg(100137, _data);
+        MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, _data);
     }
 
     void SetName()

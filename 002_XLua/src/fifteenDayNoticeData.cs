@@ -161,7 +161,7 @@ public class fifteenDayNoticeData : CustomBehavior
                     uiItemParam.mLocalPos= new Vector3 (110f*itemIndex,0f);
                     uiItemParam.mTypeID = AFUtil.ParseInt(tempString[0], 0);
                     uiItemParam.mZipNum = AFUtil.ParseInt(tempString[1], 0);
-                    AllaNor.MsgDispatch.SendMsg(100017, uiItemParam, true);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, uiItemParam, true);
                     itemIndex++;
                 }
             }
@@ -215,7 +215,7 @@ public class fifteenDayNoticeData : CustomBehavior
             {
                 Dictionary<string, object> dirParam = new Dictionary<string, object>();
                 dirParam.Add("show", false);
-                AllaNor.MsgDispatch.SendMsg(100245, dirParam, true);
+                AllaNor.MsgDispatch.SendMsg(LocalMsgType.IF_SHOW_FIFTEENDAYNOTIC_BTN, dirParam, true);
                 DoAniEnd();
             }
         }

@@ -39,7 +39,7 @@ public class gPCanUseEquipPanelView : CustomBehavior
     private void SetBg()
     {
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("P&E_S_P&1", new object[0]), this.bg_tf, new Action(this.OnClickClose), PubBgPrefabType.BgType1, 473, 614);
-        AllaNor.MsgDispatch.SendMsg(100202, param, true);
+        AllaNor.MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     private void OnClickClose()

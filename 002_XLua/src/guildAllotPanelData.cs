@@ -54,7 +54,7 @@ public class guildAllotPanelData : CustomBehavior
         MsgDispatch.AddListener(219, CommonLuaMsg);
         PubBgPrefabParam pubParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("ALLOT_TIP"), bg_tf, OnClickCloseBtn, PubBgPrefabType.BgType1,1058,666);
         pubParam.ShowBgShield = true;
-        MsgDispatch.SendMsg(100202, pubParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubParam, true);
     }
 
     private void Start()

@@ -69,7 +69,7 @@ public class guildRebateRankPanelData: CustomBehavior
             SetUI(Type);
             PubBgPrefabParam mParam = PubBgPrefabView.BuildPubBgPrefabParam(title, bg_tf, OnClickCloseBtn, PubBgPrefabType.BgType1,668,610);
             mParam.ShowBgShield = true;
-            MsgDispatch.SendMsg(100202, mParam, true);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, mParam, true);
         }
     }
 

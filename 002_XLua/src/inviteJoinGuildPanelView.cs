@@ -21,7 +21,7 @@ public class inviteJoinGuildPanelView : CustomBehavior
     private void SetBg()
     {
         PubBgPrefabParam bgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("T_I_L_11056", Array.Empty<object>()), this.bg_tf, new Action(this.OnClickClose), PubBgPrefabType.BgType1, 782, 480);
-        MsgDispatch.SendMsg(100202, bgParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam, true);
     }
 
     /// <summary>

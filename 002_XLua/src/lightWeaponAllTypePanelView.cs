@@ -71,7 +71,7 @@ public class lightWeaponAllTypePanelView : CustomBehavior
         // The shared background frame is built at 673 by 395, and its close button closes this
         // panel through OnClickClose.
         PubBgPrefabParam param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("F_A_A_P_D_11361"), bg_tf, () => { OnClickClose(); }, PubBgPrefabType.BgType1, 673, 395);
-        MsgDispatch.SendMsg(100202, param, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param, true);
     }
 
     private void OnClickClose()

@@ -180,7 +180,7 @@ public class lightWeaponInlayPanelView : CustomBehavior
   {
     PubBgPrefabParam pubParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("LW_INLAY_TIP"), bg_tf, OnClickClose, PubBgPrefabType.BgType1, 538, 594);
 
-    MsgDispatch.SendMsg(100202, pubParam, true);
+    MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubParam, true);
   }
 
   private void OnClickClose()

@@ -42,7 +42,7 @@ public class lightWeaponUpPanelView : CustomBehavior
 	private void SetBg()
 	{
 		PubBgPrefabParam bgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_U_L_P_D_11260"), bg_tf, new Action(OnClickClose), PubBgPrefabType.BgType1, 538, 594);
-		MsgDispatch.SendMsg(100202, bgParam, true);
+		MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam, true);
 	}
 
 	public override void Init(object param)

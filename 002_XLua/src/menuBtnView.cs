@@ -78,14 +78,14 @@ public class menuBtnView : MonoBehaviour
         // Listeners of an earlier assignment of Item are removed first, so the handler is
         // registered once; OnDestroy removes them too.
         MsgDispatch.RemoveListener(1000003, OnUpdateRedPointTip);
-        MsgDispatch.RemoveListener(100226, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.PLAYERSYSTEM_CHANGE, OnUpdateRedPointTip);
         if(item.UID == "1234" || item.UID == "1235" || item.UID == "1040" || item.UID == "1039" || item.UID == "1146" || item.UID == "1051")
         {
             MsgDispatch.AddListener(1000003, OnUpdateRedPointTip);
             // Every UID in the outer list except 1051 also listens to 100226.
             if (item.UID == "1234" || item.UID == "1235" || item.UID == "1040" || item.UID == "1039" || item.UID == "1146")
             {
-                MsgDispatch.AddListener(100226, OnUpdateRedPointTip);
+                MsgDispatch.AddListener(LocalMsgType.PLAYERSYSTEM_CHANGE, OnUpdateRedPointTip);
             }
         }
    
@@ -341,16 +341,16 @@ public class menuBtnView : MonoBehaviour
 
     private void AddListeners()
     {
-        MsgDispatch.AddListener(100121, OnUpdateRedPointTip);
-        MsgDispatch.AddListener(100151, OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
+        MsgDispatch.AddListener(LocalMsgType.BAGSLOTCHANGE, OnUpdateRedPointTip);
     }
 
     private void RemoveListeners()
     {
-        MsgDispatch.RemoveListener(100121, OnUpdateRedPointTip);
-        MsgDispatch.RemoveListener(100151, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.BAGSLOTCHANGE, OnUpdateRedPointTip);
         MsgDispatch.RemoveListener(1000003, OnUpdateRedPointTip);
-        MsgDispatch.RemoveListener(100226, OnUpdateRedPointTip);
+        MsgDispatch.RemoveListener(LocalMsgType.PLAYERSYSTEM_CHANGE, OnUpdateRedPointTip);
     }
     public void PlaySound()
     {

@@ -122,7 +122,7 @@ public class nationOfficeItemView : MonoBehaviour
             // the dialog opens.
             ModelManager.Instance.Get<NationSystemPanelViewData>().Send_Office(targetRoleId, targetOfficeId,2);
         };
-        MsgDispatch.SendMsg(100095, param);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param);
     }
 
     public void BgClick(GameObject go)

@@ -28,7 +28,7 @@ public class treasureHuntRecordPanelView : CustomBehavior
 	{
 		// Close is wired through the shared background, so its close button drives OnClickClose.
 		PubBgPrefabParam bgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("P&B_T_T_P&7"), this.bg_tf, new Action(this.OnClickClose), PubBgPrefabType.BgType1, 542, 392);
-		MsgDispatch.SendMsg(100202, bgParam, true);
+		MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam, true);
 
 	}
 

@@ -55,7 +55,7 @@ public class warLikePanelView : CustomBehavior
 
     private void SetBg(int w, int h) {
         PubBgPrefabParam bgParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("WARINFOTIP"), bg_tf, new Action(OnClickClose), PubBgPrefabType.BgType1, w, h);
-        MsgDispatch.SendMsg(100202, bgParam, true);
+        MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, bgParam, true);
     }
 
     private void SetLikeUI() {
@@ -117,7 +117,7 @@ public class warLikePanelView : CustomBehavior
             parent.GetComponentInChildren<PubItemView>().Create(itemParam);
             return;
         }
-        MsgDispatch.SendMsg(100017, itemParam, false);
+        MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, itemParam, false);
     }
 
 	private void OnClickClose()
@@ -480,9 +480,9 @@ public class warLikePanelView : CustomBehavior
             param.RCallBack = () => {
                 SystemOpenUtil.OpenPanel(1108, 2, false, null, 0);
             };
-            MsgDispatch.SendMsg(100095, param, false);
+            MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
         };
-        MsgDispatch.SendMsg(100095, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, param, false);
     }
 
     //花wuli购买

@@ -104,7 +104,7 @@ public class welfareShopItemView : MonoBehaviour
 		data.Add("useItemNum", dB._useItemNum);
 		data.Add("useItemID", dB._useItemID);
 		data.Add("nCanBuyTimes", Node.nCanBuyTimes);
-		MsgDispatch.SendMsg(100137, data, true);
+		MsgDispatch.SendMsg(LocalMsgType.BUYSELLITEM, data, true);
 	}
 
 	private void AddUIListeners()

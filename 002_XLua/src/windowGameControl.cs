@@ -51,7 +51,7 @@ public class windowGameControl : MonoBehaviour
             lastwidth = Screen.width;
             lastheight = Screen.height;
             Global.mRTAnchor.enabled = true;
-            MsgDispatch.SendMsg(100013, null, false);
+            MsgDispatch.SendMsg(LocalMsgType.CHANGE_UI_SIZE, null, false);
         }
 
         if (DisplayMap.mTarget == null)
