@@ -18,9 +18,8 @@ public class MainPanelButtonTests : IDisposable
     /// <summary>The first map entered (MapTests), the start settled, with the shipped bundles the clicks open.</summary>
     void EnterFirstMap()
     {
-        CameraController cameraController;
         AssetsManager.FinishUpdateProcess = false;
-        map.EnterFirstMap(out cameraController);
+        map.EnterFirstMap(out _);
         // The start, once its update check ends (it stops short when its dependency list is not read yet),
         // opens its login panel 0.4 s later, closing every window: that passes first.
         PlayerLoopStandIn.RunUntil(() => AssetsManager.FinishUpdateProcess, 300, 5);
@@ -62,7 +61,7 @@ public class MainPanelButtonTests : IDisposable
         PlayerLoopStandIn.RunFrames(2);
         // What InterClient reads from the server's message 222: friends (1055) open.
         Global.mInterClient.serverSystemOpenDic[1055] = 1;
-        MsgDispatch.SendMsg(222, null);
+        MsgDispatch.SendMsg(InterMsg.InterProtocol.cNotifyWindowIcon, null);
 
         // Pets (1087) the server left out: its system_open row opens it at level 20.
         down.transform.Find("Btn_OnPet").gameObject.SendMessage("OnClick");

@@ -52,7 +52,7 @@ public class FashionAllAttrPanelData : UnityEngine.MonoBehaviour
 		// Opens the shared background frame at 710x460. Clicking the shade closes it.
 		PubBgPrefabParam pubBgPrefabParam = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("L_C_1"), bg_tf, Close, PubBgPrefabType.BgType1, 710, 460);
 		pubBgPrefabParam.isBgShieldClosed = true;
-		MsgDispatch.SendMsg(100202, pubBgPrefabParam, false);
+		MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, pubBgPrefabParam, false);
 		// Requests the totals. The rows are built in ResFashionActAllAttr when the reply arrives.
 		GetPanelLogic().SendMsg(105, null, null);
 		pubPowerData = Global.AddWidget<PubPowerData>(allPower_tf, pubPower_pref);
@@ -105,18 +105,18 @@ public class FashionAllAttrPanelData : UnityEngine.MonoBehaviour
 				};
 				list.Add(item2);
 			}
-			int num3 = 0;
+			int itemCount = 0;
 			for (num = 0; num < list.Count; num++)
 			{
 				Global.AddWidget<FashionAllAttrItemData>(allAttribute_grid.transform, fashionAllAttrItem_pref).Init(list[num].attrKey, list[num].attrValue, list[num].sttrConvRateIs);
-				num3++;
+				itemCount++;
 			}
 			// One background strip covers two rows, rounded up. For example, 7 rows use 4 strips.
 			// Strips beyond attrBgList are never shown.
-			int num4 = ((num3 % 2 != 1) ? (num3 / 2) : (num3 / 2 + 1));
+			int bgCount = ((itemCount % 2 != 1) ? (itemCount / 2) : (itemCount / 2 + 1));
 			for (num2 = 0; num2 < attrBgList.Count; num2++)
 			{
-				if (num2 < num4)
+				if (num2 < bgCount)
 				{
 					attrBgList[num2].AFShow();
 				}

@@ -473,19 +473,19 @@ public partial class Global
 	/// 界面开启或者关闭音效
 	/// </summary>
 	public static void OpenCloseSound() {
-		MsgDispatch.SendMsg(100206, "clickbutton", true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "clickbutton", true);
     }
     /// <summary>
     /// 界面关闭音效
     /// </summary>
     public static void CloseButtonSound() {
-		MsgDispatch.SendMsg(100206, "closeui", true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "closeui", true);
     }
 	/// <summary>
 	/// 界面开启音效
 	/// </summary>
 	public static void UIOpenSound() {
-		MsgDispatch.SendMsg(100206, "openui", true);
+		MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "openui", true);
 	}
 
 	/// <summary>
@@ -687,7 +687,7 @@ public partial class Global
 		msg = isKey ? GetTip(msg, param) : msg;
         Dictionary<string, object> dict = new Dictionary<string, object>();
         dict.Add("msg", msg);
-        MsgDispatch.SendMsg(100052, dict, false);        
+        MsgDispatch.SendMsg(LocalMsgType.ADDTASKTIPS, dict, false);        
 	}
     /// <summary>
     /// 弹幕
@@ -699,7 +699,7 @@ public partial class Global
         {
             return;
         }
-        MsgDispatch.SendMsg(100251, param, false);
+        MsgDispatch.SendMsg(LocalMsgType.BARRAGE_TIP, param, false);
     }
 
 	/// <summary>
@@ -1307,7 +1307,7 @@ public partial class Global
 		if (DownControllerView.Instance != null) {
 			DownControllerView.Instance.ShowButtons (false);
 		}
-		MsgDispatch.SendMsg(100141, null, true);
+		MsgDispatch.SendMsg(LocalMsgType.NPCTALK_SLIDE_OUT, null, true);
 	}
 
 	/// <summary>
@@ -1315,7 +1315,7 @@ public partial class Global
 	/// </summary>
 	public static void UISlideIn()
 	{
-		MsgDispatch.SendMsg(100142, null, true);//播放UI滑动进来的特效
+		MsgDispatch.SendMsg(LocalMsgType.NPCTALK_SLIDE_IN, null, true);//播放UI滑动进来的特效
 	}
 
     /// <summary>
@@ -1732,11 +1732,11 @@ public partial class Global
 
 		foreach(string temp in str)
 		{
-			string[] str2 = StringHelper.SplitString(temp, ';');
-			if(str2.Length == 2)
+			string[] parts = StringHelper.SplitString(temp, ';');
+			if(parts.Length == 2)
 			{
-				var key = StringExpand.AFToInt(str2[0]);
-				var value = StringExpand.AFToInt(str2[1]);
+				var key = StringExpand.AFToInt(parts[0]);
+				var value = StringExpand.AFToInt(parts[1]);
 				
 				list.Add(new Vector2(key, value));
 			}
@@ -2701,7 +2701,7 @@ public partial class Global
             }
             
         };
-        MsgDispatch.SendMsg(100095, tempData, true);
+        MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tempData, true);
     }
 
     public static bool IsDoubleMount(int model_id)
@@ -3111,8 +3111,8 @@ public partial class Global
         {
             // Areas 3301 to 3600 cycle through 1, 2, 3. 3301 gives 1, 3302 gives 2, 3303 gives 0 +
             // 3 = 3, and 3304 gives 1 again.
-            var num = (area - 3300) % 3;
-            return num > 0 ? num : num + 3;
+            var remainder = (area - 3300) % 3;
+            return remainder > 0 ? remainder : remainder + 3;
         }
         else if (area >= 3601 && area <= 3900)
         {
@@ -3153,11 +3153,11 @@ public partial class Global
 
         foreach (string temp in str)
         {
-            string[] str2 = StringHelper.SplitString(temp, ';');
-            if (str2.Length == 2)
+            string[] parts = StringHelper.SplitString(temp, ';');
+            if (parts.Length == 2)
             {
-                var x = StringExpand.AFToFloat(str2[0]);
-                var y = StringExpand.AFToFloat(str2[1]);
+                var x = StringExpand.AFToFloat(parts[0]);
+                var y = StringExpand.AFToFloat(parts[1]);
 
                 list.Add(new Vector2(x, y));
             }

@@ -92,11 +92,11 @@ public class JinJiePanelData : CustomBehavior
     {
         Dictionary<object, object> dictionary = (Dictionary<object, object>)param;
         int moduleType = (int)dictionary["windowid"];
-        int num = (int)dictionary["talkid"];
+        int talkId = (int)dictionary["talkid"];
         Stream stream = (Stream)dictionary["msg"];
         if (moduleType == 31)
         {
-            if (num == 1)
+            if (talkId == 1)
             {
                 JinJieProto.Panel_info panel_info = Global.ProtoDeserialize<JinJieProto.Panel_info>(stream);
                 try
@@ -133,12 +133,12 @@ public class JinJiePanelData : CustomBehavior
                         this.ItemDataList[i].SetHasTimes(panel_info.strLable[i].Contains(Global.GetTip("D_D_U_P_L_10133", new object[0])));
                     }
                     // Falls back to item 0 when no item shows a red point.
-                    int num2 = 0;
+                    int rpIndex = 0;
                     for (int i = 0; i < (int)this.ItemDataList.Count; i++)
                     {
                         if (this.ItemDataList[i].redPoint.activeSelf)
                         {
-                            num2 = i;
+                            rpIndex = i;
                             break;
                         }
                     }
@@ -161,9 +161,9 @@ public class JinJiePanelData : CustomBehavior
                     else
                     {
                         // Otherwise scroll to the first item with a red point and click it
-                        float scrollBarValue = Global.GetScrollBarValue(this.mItemParent, this.mListList, this.ItemDataList[num2].transform);
+                        float scrollBarValue = Global.GetScrollBarValue(this.mItemParent, this.mListList, this.ItemDataList[rpIndex].transform);
                         Global.FindChild(base.transform, "ItemLists_srollBar").GetComponent<UIScrollBar>().value = scrollBarValue;
-                        this.ItemDataList[num2].OnClickItem();
+                        this.ItemDataList[rpIndex].OnClickItem();
                     }
                 }
                 catch (Exception ex)
@@ -171,7 +171,7 @@ public class JinJiePanelData : CustomBehavior
                     LoggerHelper.Error(ex.Message, null);
                 }
             }
-            else if (num == 2)
+            else if (talkId == 2)
             {
                 JinJieProto.CloseWindowFlag closeWindowFlag = Global.ProtoDeserialize<JinJieProto.CloseWindowFlag>(stream);
                 try
@@ -217,7 +217,7 @@ public class JinJiePanelData : CustomBehavior
             for (int i = 0; i < list.Count; i++)
             {
                 int typeId = list[i].typeId;
-                int num = list[i].num;
+                int count = list[i].num;
                 if (InterClient.mItemDesp2.ContainsKey(typeId))
                 {
                     InterMsg.InterItemDef itemDesp = InterClient.mItemDesp2[typeId];
@@ -226,11 +226,11 @@ public class JinJiePanelData : CustomBehavior
                     utilItemParam.mTypeID = typeId;
                     utilItemParam.ShowTag = false;
                     // A count of 1 leaves mZipNum unset, so no number is drawn on single rewards.
-                    if (num > 1)
+                    if (count > 1)
                     {
-                        utilItemParam.mZipNum = num;
+                        utilItemParam.mZipNum = count;
                     }
-                    AllaNor.MsgDispatch.SendMsg(100017, utilItemParam, true);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, utilItemParam, true);
                 }
             }
             // Repositioning waits a short delay so the newly created icons exist under the grid
@@ -343,10 +343,9 @@ public class JinJiePanelData : CustomBehavior
                 return;
             }
 
-            int num = this.mTipWindId;
             // mTipWindId values: 0 enters directly, 1/4/5 ask for VIP, 2 asks for a top-up, 3 asks
             // to confirm a paid reset. Any other value does nothing.
-            switch (num)
+            switch (this.mTipWindId)
             {
                 case 0:
                     this.Sure();
@@ -378,7 +377,7 @@ public class JinJiePanelData : CustomBehavior
                     tipParam.LButtonFont = Global.GetTip("C_cancel2", new object[0]);
                     tipParam.RButtonFont = Global.GetTip("Sure_tip2", new object[0]);
                     tipParam.RCallBack = new CommTipData.ButtonClick(this.OpenVIPPanel);
-                    AllaNor.MsgDispatch.SendMsg(100095, tipParam, false);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam, false);
                     break;
                 case 2:
                     TipParam tipParam2 = new TipParam();
@@ -387,7 +386,7 @@ public class JinJiePanelData : CustomBehavior
                     tipParam2.LButtonFont = Global.GetTip("C_cancel2", new object[0]);
                     tipParam2.RButtonFont = Global.GetTip("Sure_tip2", new object[0]);
                     tipParam2.RCallBack = new CommTipData.ButtonClick(this.ChongZhiPanel);
-                    AllaNor.MsgDispatch.SendMsg(100095, tipParam2, false);
+                    AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam2, false);
                     break;
                 case 3:
                     // The reset prompt can be turned off by ticking its checkbox; cancelling turns
@@ -412,7 +411,7 @@ public class JinJiePanelData : CustomBehavior
                         {
                             Global.JinJieItemData_Reset_isPopWindow = (isShow == false);
                         };
-                        AllaNor.MsgDispatch.SendMsg(100095, tipParam3, false);
+                        AllaNor.MsgDispatch.SendMsg(LocalMsgType.PUBCONFIRMWINDOWS, tipParam3, false);
                     }
                     else
                     {
@@ -506,9 +505,9 @@ public class JinJiePanelData : CustomBehavior
     private IEnumerator CreateItem()
     {
         List<int> li = new List<int>();
-        foreach (int num in JsonDB.jinjie_fb_configDBDict.Keys)
+        foreach (int configId in JsonDB.jinjie_fb_configDBDict.Keys)
         {
-            li.Add(num);
+            li.Add(configId);
         }
         // Sorting keys makes the list order, and so the list positions used as severInfo_dic keys,
         // follow ascending dungeon ID.
@@ -567,8 +566,8 @@ public class JinJiePanelData : CustomBehavior
     private void InitGuide()
     {
         GuideManagerLogic guideManagerLogic = ModelManager.Instance.Get<GuideManagerLogic>();
-        bool flag = guideManagerLogic.CheckIsGuideInPanel(GuideManagerLogic.GuideIdentify.GuideCopyMaterialDailyItem) || guideManagerLogic.CheckLastStepIsOpenPanel(1002);
-        if (flag)
+        bool inGuide = guideManagerLogic.CheckIsGuideInPanel(GuideManagerLogic.GuideIdentify.GuideCopyMaterialDailyItem) || guideManagerLogic.CheckLastStepIsOpenPanel(1002);
+        if (inGuide)
         {
             // With no items the guide cannot point at anything, so it is ended.
             if (this.ItemDataList.Count <= 0)

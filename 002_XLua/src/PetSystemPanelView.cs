@@ -1133,13 +1133,13 @@ public class PetSystemPanelView : CustomBehavior
         foreach (var tempDB in JsonDB.housePet_refineDBDict.Values)
         {
             int id = tempDB._item_id;
-            int num = tempDB._item_num;
+            int count = tempDB._item_num;
             UtilItemParam para = new UtilItemParam();
             para.mParent = washItem_tf;
             para.mLocalScale = Vector3.one;
             para.mLocalPos = Vector3.zero;
             para.mTypeID = id;
-            para.mZipNum = num;
+            para.mZipNum = count;
             para.freshNum = true;
             para.ShowNumInBag = true;
             para.BgClick = ClickItem;
@@ -1997,7 +1997,7 @@ public class PetSystemPanelView : CustomBehavior
         MsgDispatch.AddListener(1000003, Process_Item_Change);
         MsgDispatch.AddListener("Pet_WashInfo", Result_WashInfo);
         MsgDispatch.AddListener("MountBase_ClickUseItem", OnClickUseItem);
-        MsgDispatch.AddListener(100121, FRESH_RED_POINT);
+        MsgDispatch.AddListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
     }
 
     private void RemoveListeners()
@@ -2012,7 +2012,7 @@ public class PetSystemPanelView : CustomBehavior
         MsgDispatch.RemoveListener(1000003, Process_Item_Change);
         MsgDispatch.RemoveListener("MountBase_ClickUseItem", OnClickUseItem);
         MsgDispatch.RemoveListener("Pet_WashInfo", Result_WashInfo);
-        MsgDispatch.RemoveListener(100121, FRESH_RED_POINT);
+        MsgDispatch.RemoveListener(LocalMsgType.FRESH_RED_POINT, FRESH_RED_POINT);
     }
 
     public void CloseClick(GameObject go)

@@ -372,7 +372,7 @@ public class StorylinePanel : CustomBehavior
             {
                 var param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_U_G_P_L_10119"), chapterRewardPanel,
                     OnClickCloseRewardPanel, PubBgPrefabType.BgType2, 630, 380);
-                MsgDispatch.SendMsg(100202, param);
+                MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
             }
             // Old reward icons are cleared before new ones are spawned, so reopening the panel
             // does not stack them.
@@ -392,7 +392,7 @@ public class StorylinePanel : CustomBehavior
                 {
                     util.mZipNum = rewards[i].num;
                 }
-                MsgDispatch.SendMsg(100017, util);
+                MsgDispatch.SendMsg(LocalMsgType.BUILDPUBLICITEM, util);
             }
             SetButtonState();
             chapterRewardPanel.gameObject.SetActive(true);
@@ -529,7 +529,7 @@ public class StorylinePanel : CustomBehavior
         {
             var param = PubBgPrefabView.BuildPubBgPrefabParam(Global.GetTip("A_U_G_P_L_10119"), buyChangesPanelTran,
                 () => { buyChangesPanelTran.gameObject.SetActive(false); }, PubBgPrefabType.BgType2, 660, 360);
-            MsgDispatch.SendMsg(100202, param);
+            MsgDispatch.SendMsg(LocalMsgType.SHOW_PUBBGPREFAB, param);
         }
         OnStorySweep(null);
         buyChangesPanelTran.gameObject.SetActive(true);
@@ -611,13 +611,13 @@ public class StorylinePanel : CustomBehavior
 
     void RefreshTickets()
     {
-        var num = 0;
+        var ticketNum = 0;
         if (Global.mInterClient.BagItemNumDic.ContainsKey(1017))
         {
-            num = Global.mInterClient.BagItemNumDic[1017];
+            ticketNum = Global.mInterClient.BagItemNumDic[1017];
         }
 
-        challengeTickets.text = num.ToString();
+        challengeTickets.text = ticketNum.ToString();
     }
 
     public void OnClickClose()

@@ -26,7 +26,7 @@ public class XmlDataParse : MonoBehaviour
     /// <summary>
     /// Id of the main task line, the task the main task panel and StartToDoTask(150) run.
     /// </summary>
-    private const int MAIN_TASK_ID = 150;
+    private const int MAIN_TASK_ID = (int)TaskIdx.Task_Type_main;
 
     // ---- tasks ----------------------------------------------------------------------------
 
@@ -56,7 +56,7 @@ public class XmlDataParse : MonoBehaviour
 
     /// <summary>
     /// A position shared from another server, "server_?_map_x_y"; read after the cross-server
-    /// jump to go on to that spot. Nothing in the client fills it yet.
+    /// jump to go on to that spot. Nothing in the client fills it.
     /// </summary>
     public string mGPSPosMsg = "";
     public string mMapName = "";
@@ -89,7 +89,7 @@ public class XmlDataParse : MonoBehaviour
     /// </summary>
     public List<string> mRewardImgUrlList = new List<string>();
     /// <summary>
-    /// Whether the NPC shop open now sells to the player. Nothing in the client sets it yet.
+    /// Whether the NPC shop open now sells to the player. Nothing in the client sets it.
     /// </summary>
     public bool mIsSell = false;
 

@@ -934,11 +934,11 @@ public partial class UIMsgReceive : MonoBehaviour {
             return;
         }
         int type = param is int ? (int)param : 0;
-        if (type == 501)
+        if (type == InterMsg.InterGhost.GHOST_TYPE_PLAYER)
         {
             Rotary.TabClickPlayer();
         }
-        else if (type == 502)
+        else if (type == InterMsg.InterGhost.GHOST_TYPE_MONSTER)
         {
             Rotary.TabClickMonster();
         }
@@ -961,10 +961,10 @@ public partial class UIMsgReceive : MonoBehaviour {
         }
     }
 
-    // The guide voice goes to AudioManager (100206 plays a sound id).
+    // The guide voice goes to AudioManager, which plays a sound id sent as PLAY_SOUND.
     private void PLAY_ZHIYIN_SOUND(object param)
     {
-        MsgDispatch.SendMsg(100206, param);
+        MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, param);
     }
 
     private void ResetFriendlyTipsCountTime(object param)

@@ -17,52 +17,52 @@ public partial class InterClient : MonoBehaviour
     /// </summary>
     private void ParseMsg(ByteArray mMsg)
     {
-        int num = mMsg.readShort();
+        int command = mMsg.readShort();
         // Shared by the guild-list and guild-info cases so each one can build a fresh InterGuild
         // without declaring its own local.
         InterGuild interguild = null;
-        switch (num)
+        switch (command)
         {
-            case 2:
+            case InterProtocol.cResAuthenticate:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
-            case 10:
+            case InterProtocol.cResEnterGame:
             {
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cResEnterGame 0开始");
-                int num13 = mMsg.readInt();
+                int result = mMsg.readInt();
                 // A result of 100 is treated as success: it starts the ping cycle by recording the
                 // start time and tick, bumping the watchdog and sending command 157. Case 158
                 // resets the watchdog to zero, so the counter only grows while replies to 157 are
                 // outstanding.
-                if (num13 == 100)
+                if (result == 100)
                 {
                     InterClient interClient = this;
                     DateTime now = DateTime.Now;
                     interClient.startdt = now.ToLocalTime();
                     this.mPingTick = this.getcurtime();
                     this.mPingWatchDog += 1U;
-                    ByteArray nMsg = this.BuildBA(157);
+                    ByteArray nMsg = this.BuildBA(InterProtocol.cReqPing);
                     this.SendMsg(nMsg);
                 }
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cResEnterGame 1结束");
-                this.dispatchMsg(num, num13);
+                this.dispatchMsg(command, result);
                 break;
             }
-            case 4:
+            case InterProtocol.cResListCharacter:
             {
                 // The limit value and the tick it arrived at are stored together, so later code
                 // can tell how old the limit is.
                 this.mCharListChinaLimit = mMsg.readInt();
                 this.mCharListChinaLimitTick = this.getcurtime();
-                int num2 = mMsg.readInt();
+                int charCount = mMsg.readInt();
                 // The character list and the role id list are cleared together and refilled in the
                 // same loop, so index i in ullRoleIDList always belongs to mCharList[i].
                 this.mCharList.Clear();
                 LoginController.ullRoleIDList.Clear();
-                for (int i = 0; i < num2; i++)
+                for (int i = 0; i < charCount; i++)
                 {
                     // The role id comes before the other fields in each record, so it has to be
                     // read first even though it is stored in a separate list.
@@ -85,74 +85,74 @@ public partial class InterClient : MonoBehaviour
                     interChar.nCE = mMsg.readInt64();
                     this.mCharList.Add(interChar);
                 }
-                int num3 = mMsg.readInt();
+                int nationCount = mMsg.readInt();
                 // Type0CountryList is rebuilt from scratch on every packet, but NationStateDic is
                 // only upserted, so nations missing from this packet keep their last known state.
                 Global.Type0CountryList.Clear();
-                for (int num4 = 0; num4 < num3; num4++)
+                for (int i = 0; i < nationCount; i++)
                 {
-                    int num5 = mMsg.readInt();
-                    int num6 = mMsg.readInt();
-                    if (Global.NationStateDic.ContainsKey(num5))
+                    int nationId = mMsg.readInt();
+                    int nationState = mMsg.readInt();
+                    if (Global.NationStateDic.ContainsKey(nationId))
                     {
-                        Global.NationStateDic[num5] = num6;
+                        Global.NationStateDic[nationId] = nationState;
                     }
                     else
                     {
-                        Global.NationStateDic.Add(num5, num6);
+                        Global.NationStateDic.Add(nationId, nationState);
                     }
                     // Only nations whose state is 1 go into Type0CountryList.
-                    if (num6 == 1)
+                    if (nationState == 1)
                     {
-                        Global.Type0CountryList.Add(num5);
+                        Global.Type0CountryList.Add(nationId);
                     }
                 }
                 // The payload is the character count, not the list; listeners read mCharList
                 // directly.
-                this.dispatchMsg(num, num2);
+                this.dispatchMsg(command, charCount);
                 break;
             }
-            case 123:
+            case InterProtocol.cResPlayerStatusCollecting:
             {
                 int srcId = mMsg.readInt();
                 int plantId = mMsg.readInt();
                 Dictionary<string, object> nValue13 = new Dictionary<string, object>(2);
                 nValue13.Add("src_id", srcId);
                 nValue13.Add("plantID", plantId);
-                this.dispatchMsg(num, nValue13);
+                this.dispatchMsg(command, nValue13);
                 break;
             }
-            case 124:
+            case InterProtocol.cResPPlayerStatusEndCollect:
             {
                 int srcId = mMsg.readInt();
                 Dictionary<string, object> nValue14 = new Dictionary<string, object>(1);
                 nValue14.Add("src_id", srcId);
-                this.dispatchMsg(num, nValue14);
+                this.dispatchMsg(command, nValue14);
                 break;
             }
-            case 6:
+            case InterProtocol.cResCreateCharacter:
             {
-                long num7 = mMsg.readInt64();
-                int num8 = mMsg.readInt();
+                long roleId = mMsg.readInt64();
+                int result = mMsg.readInt();
                 string nodeValue = this.readString(mMsg);
                 // mCreatTime is overwritten even when creation fails, because the field has to be
                 // consumed to keep the reads aligned.
                 this.mMainCharacter.mCreatTime = mMsg.readUnsignedInt();
-                int num9 = mMsg.readInt();
-                int num10 = mMsg.readInt();
-                int num11 = mMsg.readInt();
-                int num12 = mMsg.readInt();
+                int job = mMsg.readInt();
+                int gender = mMsg.readInt();
+                int level = mMsg.readInt();
+                int country = mMsg.readInt();
                 // The new character is added locally only on result 100. It has no role id or
                 // appearance fields, which will only show up when a later character list packet
                 // replaces it.
-                if (num8 == 100)
+                if (result == 100)
                 {
                     InterChar interChar2 = new InterChar();
-                    interChar2.mLevel = num11;
-                    interChar2.mJob = num9;
-                    interChar2.mGender = num10;
+                    interChar2.mLevel = level;
+                    interChar2.mJob = job;
+                    interChar2.mGender = gender;
                     interChar2.mName = nodeValue;
-                    interChar2.country = num12;
+                    interChar2.country = country;
                     this.mCharList.Add(interChar2);
                 }
                 // The capacity hint is 4 but six entries are added. The dictionary simply grows,
@@ -161,7 +161,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     {
                         "result",
-                        num8
+                        result
                     },
                     {
                         "resname",
@@ -169,25 +169,25 @@ public partial class InterClient : MonoBehaviour
                     },
                     {
                         "ullRoleID",
-                        num7
+                        roleId
                     },
                     {
                         "country",
-                        num12
+                        country
                     },
                     {
                         "job",
-                        num9
+                        job
                     },
                     {
                         "gender",
-                        num10
+                        gender
                     }
                 };
-                this.dispatchMsg(num, nValue2);
+                this.dispatchMsg(command, nValue2);
                 break;
             }
-            case 8:
+            case InterProtocol.cResDeleteCharacter:
             {
                 int nValue = mMsg.readInt();
                 string b = this.readString(mMsg);
@@ -205,10 +205,10 @@ public partial class InterClient : MonoBehaviour
                         }
                     }
                 }
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
-            case 11:
+            case InterProtocol.cNotifyCharacterLoad:
             {
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyCharacterLoad 0开始");
                 // The field order here must match the server's character-load layout exactly.
@@ -242,7 +242,7 @@ public partial class InterClient : MonoBehaviour
                 this.mMainCharacter.mGhostGender = this.mMainCharacter.mGender;
                 this.mMainCharacter.mGhostJob = this.mMainCharacter.mJob;
                 // 999 is the type tag used for the main character object.
-                this.mMainCharacter.mType = 999;
+                this.mMainCharacter.mType = InterGhost.GHOST_TYPE_THIS;
                 this.mMainCharacter.mLoadtime = mMsg.readInt();
                 this.mMainCharacter.mCreatTime = mMsg.readUnsignedInt();
                 this.mMainCharacter.mFromServerID = mMsg.readInt();
@@ -280,10 +280,10 @@ public partial class InterClient : MonoBehaviour
                 // the main character object itself.
                 this.mMap.mGhosts[this.mMainCharacter.mID.ToString()] = this.mMainCharacter;
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyCharacterLoad 1结束");
-                this.dispatchMsg(num, this.mMainCharacter);
+                this.dispatchMsg(command, this.mMainCharacter);
                 break;
             }
-            case 173:
+            case InterProtocol.cNotifyAttributeChange:
             {
                 // The previous combat power is saved before it is overwritten, so listeners can
                 // show both the old and the new value.
@@ -310,7 +310,7 @@ public partial class InterClient : MonoBehaviour
                     return;
                 }
                 Dictionary<int, object> attriDic = new Dictionary<int, object>();
-                for (int num61 = 0; num61 < intAttrCount; num61++)
+                for (int i = 0; i < intAttrCount; i++)
                 {
                     int attrKey = mMsg.readInt();
                     int attrValue = mMsg.readInt();
@@ -324,7 +324,7 @@ public partial class InterClient : MonoBehaviour
                 {
                     return;
                 }
-                for (int num62 = 0; num62 < longAttrCount; num62++)
+                for (int i = 0; i < longAttrCount; i++)
                 {
                     int attrKey = mMsg.readInt();
                     long attrValue = mMsg.readInt64();
@@ -486,7 +486,7 @@ public partial class InterClient : MonoBehaviour
                 nValue15.Add("walkSpeed", this.mMainCharacter.mWalkSpeed);
                 nValue15.Add("oldAllce", oldAllce);
                 nValue15.Add("newAllce", this.mMainCharacter.mAllce);
-                this.dispatchMsg(num, nValue15);
+                this.dispatchMsg(command, nValue15);
                 // Each difference below compares the new value with the snapshot taken at the
                 // start of this case, before the fields were updated.
                 Dictionary<string, int> attrChange = new Dictionary<string, int>(14);
@@ -517,13 +517,13 @@ public partial class InterClient : MonoBehaviour
                 {
                     attrChange.Add("baoju", baoju);
                 }
-                this.dispatchMsg(100098, attrChange);
+                this.dispatchMsg(LocalMsgType.SHOW_ATTRIBUTE_CHANGE, attrChange);
                 break;
             }
-            case 203:
-                this.Character_NotifyRebornAttributeChange(mMsg, num);
+            case InterProtocol.cNotifyRebornAttributeChange:
+                this.Character_NotifyRebornAttributeChange(mMsg, command);
                 break;
-            case 1071:
+            case InterProtocol.cNotifyMapEnter:
             {
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyMapEnter 0开始");
                 // Entering a map drops every delayed HP message still queued, so damage from the
@@ -560,19 +560,19 @@ public partial class InterClient : MonoBehaviour
                 this.mMap.mMiniMapID = mMsg.readInt();
                 this.mMap.mMapFile = this.readString(mMsg);
                 this.mMap.mName = this.readString(mMsg);
-                int num35 = mMsg.readInt();
-                int num36 = mMsg.readInt();
+                int mapFlags = mMsg.readInt();
+                int pkModeCount = mMsg.readInt();
                 this.mMap.pkMode.Clear();
                 // The PK mode list is rebuilt from the packet, so an empty list means the map
                 // allows no listed mode.
-                for (int num37 = 0; num37 < num36; num37++)
+                for (int i = 0; i < pkModeCount; i++)
                 {
                     this.mMap.pkMode.Add(mMsg.readInt());
                 }
                 // Bit 0 of the flags enables mRunMonster and bit 1 enables mRunPlayer, so 3
                 // enables both and 2 enables players only.
-                this.mMap.mRunMonster = ((num35 & 1) != 0);
-                this.mMap.mRunPlayer = ((num35 & 2) != 0);
+                this.mMap.mRunMonster = ((mapFlags & 1) != 0);
+                this.mMap.mRunPlayer = ((mapFlags & 2) != 0);
                 // Safe areas and block positions are kept when the new map uses the same VDM, so
                 // they are reset only when the map layout actually changes.
                 if (!DisplayMap.IsSameMapVdm())
@@ -589,13 +589,13 @@ public partial class InterClient : MonoBehaviour
                     DisplayMap.mGround.ResetMapState();
                 }
                 GameTimeWatchLog.GameEnterMapWatchPrint("调用InterClient方法cNotifyMapEnter 1结束");
-                this.dispatchMsg(num, this.mMap);
+                this.dispatchMsg(command, this.mMap);
                 break;
             }
-            case 1072:
+            case InterProtocol.cNotifyMapMeet:
                 this.netNotifyMapMeet(mMsg);
                 break;
-            case 1073:
+            case InterProtocol.cNotifyMapLeave:
                 // The old map id and file are kept as the "last" map before the current id is
                 // cleared, so map-entry code can tell where the player came from.
                 this.mMap.mLastMap_ID = this.mMap.mMap_ID;
@@ -604,23 +604,23 @@ public partial class InterClient : MonoBehaviour
                 this.mMap.mMap_ID = "";
                 this.mMainCharacter.mX = 0f;
                 this.mMainCharacter.mY = 0f;
-                this.dispatchMsg(num, null);
-                MsgDispatch.SendMsg(100244, null);
+                this.dispatchMsg(command, null);
+                MsgDispatch.SendMsg(LocalMsgType.OPEN_FAILED_UI, null);
                 break;
-            case 1074:
+            case InterProtocol.cNotifyMapBye:
             {
                 uint nValue3 = mMsg.readUnsignedInt();
                 string key4 = nValue3.ToString();
                 // Listeners are notified before the ghost is removed, so they can still look up
                 // its data by id.
-                this.dispatchMsg(num, nValue3);
+                this.dispatchMsg(command, nValue3);
                 if (this.mMap.mGhosts.ContainsKey(key4))
                 {
                     this.mMap.mGhosts.Remove(key4);
                 }
                 break;
             }
-            case 603:
+            case InterProtocol.cNotifyMapChat:
             {
                 Dictionary<object, object> dictionary19 = new Dictionary<object, object>(5);
                 dictionary19.Add("srcid", mMsg.readUnsignedInt());
@@ -635,14 +635,14 @@ public partial class InterClient : MonoBehaviour
                 // the count passes 300, the oldest one is dropped. Because only one is removed per
                 // message, the list stays at 300 or 301 entries.
                 this.mChatHistroy.Add(dictionary19);
-                this.dispatchMsg(num, dictionary19);
+                this.dispatchMsg(command, dictionary19);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
                 }
                 break;
             }
-            case 618:
+            case InterProtocol.cNotifyHornChat:
             {
                 Dictionary<object, object> dictionary22 = new Dictionary<object, object>(12);
                 dictionary22.Add("srcid", mMsg.readUnsignedInt());
@@ -658,14 +658,14 @@ public partial class InterClient : MonoBehaviour
                 dictionary22.Add("countryId", mMsg.readInt());
                 dictionary22.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary22);
-                this.dispatchMsg(num, dictionary22);
+                this.dispatchMsg(command, dictionary22);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
                 }
                 break;
             }
-            case 621:
+            case InterProtocol.cNotifyWorldChat:
             {
                 LoggerHelper.Debug("频道消息==世界频道", null);
                 Dictionary<object, object> dictionary23 = new Dictionary<object, object>(16);
@@ -686,7 +686,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary23.Add("countryId", mMsg.readInt());
                 dictionary23.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary23);
-                this.dispatchMsg(num, dictionary23);
+                this.dispatchMsg(command, dictionary23);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -694,7 +694,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 629:
+            case InterProtocol.cNotifyCountryChat:
             {
                 LoggerHelper.Debug("频道消息==国家频道", null);
                 Dictionary<object, object> dictionary20 = new Dictionary<object, object>();
@@ -714,7 +714,7 @@ public partial class InterClient : MonoBehaviour
                 // used.
                 dictionary20.Add("countryId", Global.mInterClient.mMainCharacter.mNation);
                 this.mChatHistroy.Add(dictionary20);
-                this.dispatchMsg(num, dictionary20);
+                this.dispatchMsg(command, dictionary20);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -722,7 +722,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 632:
+            case InterProtocol.cNotifyCountryAllyChat:
             {
                 LoggerHelper.Debug("频道消息==盟国频道", null);
                 Dictionary<object, object> dictionary21 = new Dictionary<object, object>();
@@ -738,7 +738,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary21.Add("countryId", mMsg.readInt());
                 dictionary21.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary21);
-                this.dispatchMsg(num, dictionary21);
+                this.dispatchMsg(command, dictionary21);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -746,7 +746,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 606:
+            case InterProtocol.cNotifyPrivateChat:
             {
                 Dictionary<object, object> dictionary24 = new Dictionary<object, object>(15);
                 dictionary24.Add("srcid", mMsg.readUnsignedInt());
@@ -765,7 +765,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary24.Add("countryId", mMsg.readInt());
                 dictionary24.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary24);
-                this.dispatchMsg(num, dictionary24);
+                this.dispatchMsg(command, dictionary24);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -774,7 +774,7 @@ public partial class InterClient : MonoBehaviour
                 MsgDispatch.SendMsg("RedPointState", dictionary24);
                 break;
             }
-            case 609:
+            case InterProtocol.cNotifyGuildChat:
             {
                 LoggerHelper.Debug("频道消息==帮派频道", null);
                 Dictionary<object, object> dictionary25 = new Dictionary<object, object>(14);
@@ -792,7 +792,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary25.Add("sex", mMsg.readInt());
                 dictionary25.Add("countryId", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary25);
-                this.dispatchMsg(num, dictionary25);
+                this.dispatchMsg(command, dictionary25);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -800,7 +800,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 105:
+            case InterProtocol.cNotifyTurn:
             {
                 Dictionary<object, object> dictionary26 = new Dictionary<object, object>(2);
                 dictionary26.Add("srcid", mMsg.readUnsignedInt());
@@ -812,10 +812,10 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mMap.mGhosts[key9].mDir = (int)dictionary26["dir"];
                 }
-                this.dispatchMsg(num, dictionary26);
+                this.dispatchMsg(command, dictionary26);
                 break;
             }
-            case 103:
+            case InterProtocol.cNotifyWalk:
             {
                 Dictionary<object, object> dictionary27 = new Dictionary<object, object>(5);
                 dictionary27.Add("newx", mMsg.readFloat());
@@ -834,10 +834,10 @@ public partial class InterClient : MonoBehaviour
                     interGhost9.mX = (float)dictionary27["newx"];
                     interGhost9.mY = (float)dictionary27["newy"];
                 }
-                this.dispatchMsg(num, dictionary27);
+                this.dispatchMsg(command, dictionary27);
                 break;
             }
-            case 180:
+            case InterProtocol.cNotifyForceMove:
             {
                 Dictionary<object, object> dictionary28 = new Dictionary<object, object>(5);
                 dictionary28.Add("srcid", mMsg.readUnsignedInt());
@@ -853,10 +853,10 @@ public partial class InterClient : MonoBehaviour
                     interGhost10.mX = (float)dictionary28["newx"];
                     interGhost10.mY = (float)dictionary28["newy"];
                 }
-                this.dispatchMsg(num, dictionary28);
+                this.dispatchMsg(command, dictionary28);
                 break;
             }
-            case 102:
+            case InterProtocol.cResWalk:
             {
                 int moveStep = mMsg.readInt();
                 // A negative move step does not touch mMoveStepRes; a step of zero or more is
@@ -887,11 +887,11 @@ public partial class InterClient : MonoBehaviour
                     {
                         dictionary29.Add("moveStep", moveStep);
                     }
-                    this.dispatchMsg(1000002, dictionary29);
+                    this.dispatchMsg(InterProtocol.cResRun, dictionary29);
                 }
                 break;
             }
-            case 702:
+            case InterProtocol.cResNPCTalk:
             {
                 Dictionary<object, object> dictionary30 = new Dictionary<object, object>(5);
                 dictionary30.Add("srcid", mMsg.readUnsignedInt());
@@ -899,20 +899,20 @@ public partial class InterClient : MonoBehaviour
                 dictionary30.Add("param", mMsg.readInt());
                 dictionary30.Add("title", this.readString(mMsg));
                 dictionary30.Add("msg", this.readString(mMsg));
-                this.dispatchMsg(num, dictionary30);
+                this.dispatchMsg(command, dictionary30);
                 break;
             }
-            case 704:
+            case InterProtocol.cResNPCTalkWindow:
             {
                 Dictionary<object, object> dictionary31 = new Dictionary<object, object>(4);
                 dictionary31.Add("srcid", mMsg.readUnsignedInt());
                 dictionary31.Add("windowid", mMsg.readInt());
                 dictionary31.Add("talkid", mMsg.readInt());
                 dictionary31.Add("msg", this.readString(mMsg));
-                this.dispatchMsg(num, dictionary31);
+                this.dispatchMsg(command, dictionary31);
                 break;
             }
-            case 1091:
+            case InterProtocol.cNotifyNpcName:
             {
                 Dictionary<object, object> nValue5 = new Dictionary<object, object>(4)
                 {
@@ -933,10 +933,10 @@ public partial class InterClient : MonoBehaviour
                         this.readString(mMsg)
                     }
                 };
-                this.dispatchMsg(num, nValue5);
+                this.dispatchMsg(command, nValue5);
                 break;
             }
-            case 169:
+            case InterProtocol.cNotifyInjury:
             {
                 Dictionary<object, object> dictionary = new Dictionary<object, object>(10);
                 dictionary.Add("msgid", 169);
@@ -958,43 +958,43 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 170:
+            case InterProtocol.cNotifyDie:
                 LoggerHelper.Debug("死亡复活==收到数据==333==死亡通知", null);
                 this.netNotifyPlayerDie(mMsg);
                 break;
-            case 198:
-                this.dispatchMsg(num, mMsg.readInt());
+            case InterProtocol.cNotifySlaveState:
+                this.dispatchMsg(command, mMsg.readInt());
                 break;
-            case 171:
+            case InterProtocol.cNotifyPlayerChange:
                 this.netNotifyPlayerChange(mMsg);
                 break;
-            case 213:
+            case InterProtocol.cNotyfyInfoAvatarChange:
                 this.netNotyfyInfoAvatarChange(mMsg);
                 break;
-            case 224:
+            case InterProtocol.cNtyPickUpEffect:
                 this.netNotifyPickUpEffect(mMsg);
                 break;
-            case 216:
+            case InterProtocol.cNotifyItemChangePack:
                 this.netNotifyItemChangePackage(mMsg);
                 break;
-            case 217:
+            case InterProtocol.cNotifyGemStonePosChange:
                 this.notifyGemStonePosChange(mMsg);
                 break;
-            case 1085:
+            case InterProtocol.cNotifyNameAdd:
             {
                 InterGhost interGhost3 = null;
-                uint num40 = mMsg.readUnsignedInt();
+                uint ghostId = mMsg.readUnsignedInt();
                 string nodeValue2 = this.readString(mMsg);
                 string ticket = this.readString(mMsg);
                 // Unknown ids get an empty ghost first, so the name prefix and suffix can be
                 // attached before the full entity data arrives.
-                if (!this.mMap.mGhosts.ContainsKey(num40.ToString()))
+                if (!this.mMap.mGhosts.ContainsKey(ghostId.ToString()))
                 {
-                    this.mMap.mGhosts[num40.ToString()] = new InterGhost();
+                    this.mMap.mGhosts[ghostId.ToString()] = new InterGhost();
                 }
-                if (this.mMap.mGhosts.ContainsKey(num40.ToString()))
+                if (this.mMap.mGhosts.ContainsKey(ghostId.ToString()))
                 {
-                    interGhost3 = this.mMap.mGhosts[num40.ToString()];
+                    interGhost3 = this.mMap.mGhosts[ghostId.ToString()];
                     interGhost3.mNamePre = nodeValue2;
                     if (interGhost3.mNamePre.IndexOf("##icon##") >= 0)
                     {
@@ -1003,35 +1003,35 @@ public partial class InterClient : MonoBehaviour
                         interGhost3.mNamePre = interGhost3.mNamePre.Replace("##icon##", "");
                     }
                     interGhost3.mNamePro = ticket;
-                    this.dispatchMsg(num, num40);
+                    this.dispatchMsg(command, ghostId);
                 }
                 break;
             }
-            case 172:
+            case InterProtocol.cNotifySkillChange:
             {
-                int num14 = -1;
-                num14 = mMsg.readInt();
-                int num15 = mMsg.readInt();
+                int skillType = -1;
+                skillType = mMsg.readInt();
+                int skillLevel = mMsg.readInt();
                 int nValue4 = mMsg.readInt();
-                if (!this.mMainCharacter.mSkills.ContainsKey(num14))
+                if (!this.mMainCharacter.mSkills.ContainsKey(skillType))
                 {
-                    this.mMainCharacter.mSkills[num14] = new InterSkill();
+                    this.mMainCharacter.mSkills[skillType] = new InterSkill();
                 }
-                InterSkill interSkill = (InterSkill)this.mMainCharacter.mSkills[num14];
+                InterSkill interSkill = (InterSkill)this.mMainCharacter.mSkills[skillType];
                 int mLevel = interSkill.mLevel;
-                interSkill.mTypeID = num14;
-                interSkill.mLevel = num15;
+                interSkill.mTypeID = skillType;
+                interSkill.mLevel = skillLevel;
                 interSkill.mPos = nValue4;
                 // The upgrade notice fires only when the skill already had a non-zero level and
                 // the new level is higher, so learning a skill for the first time does not count
                 // as an upgrade.
                 if (mLevel != 0 && interSkill.mLevel > mLevel)
                 {
-                    MsgDispatch.SendMsg(100206, "upgradeskill", true);
+                    MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "upgradeskill", true);
                 }
                 // A skill type of 0 resets the whole skill table. The entry just written for type
                 // 0 is discarded along with everything else.
-                if (num14 == 0)
+                if (skillType == 0)
                 {
                     this.mMainCharacter.mSkills = new Dictionary<object, object>();
                 }
@@ -1039,11 +1039,11 @@ public partial class InterClient : MonoBehaviour
                 {
                     {
                         "skill_type",
-                        num14
+                        skillType
                     },
                     {
                         "skill_Level",
-                        num15
+                        skillLevel
                     },
                     {
                         "skill_Exp",
@@ -1054,10 +1054,10 @@ public partial class InterClient : MonoBehaviour
                         nValue4
                     }
                 };
-                this.dispatchMsg(num, nValue5);
+                this.dispatchMsg(command, nValue5);
                 break;
             }
-            case 111:
+            case InterProtocol.cNotifyUseSkill:
             {
                 Dictionary<object, object> dictionary32 = new Dictionary<object, object>(7);
                 dictionary32.Add("srcid", mMsg.readUnsignedInt());
@@ -1068,22 +1068,22 @@ public partial class InterClient : MonoBehaviour
                 dictionary32.Add("paramID", mMsg.readUnsignedInt());
                 dictionary32.Add("skill_id", mMsg.readInt());
                 dictionary32.Add("godSkillAppearType", mMsg.readInt());
-                this.dispatchMsg(num, dictionary32);
+                this.dispatchMsg(command, dictionary32);
                 break;
             }
-            case 112:
+            case InterProtocol.cNotifyBossUseSkill:
             {
                 int nSrcId2 = mMsg.readInt();
                 int nSelectIndex = mMsg.readInt();
-                int num49 = mMsg.readInt();
+                int type = mMsg.readInt();
                 Dictionary<object, object> nValue9 = new Dictionary<object, object>();
                 nValue9.Add("srcId", nSrcId2);
                 nValue9.Add("skillTypeId", nSelectIndex);
-                nValue9.Add("type", num49);
-                this.dispatchMsg(num, nValue9);
+                nValue9.Add("type", type);
+                this.dispatchMsg(command, nValue9);
                 break;
             }
-            case 128:
+            case InterProtocol.S_C_TriggerJump:
             {
                 Dictionary<object, object> nValue9 = new Dictionary<object, object>(7);
                 nValue9.Add("result", mMsg.readInt());
@@ -1093,50 +1093,50 @@ public partial class InterClient : MonoBehaviour
                 nValue9.Add("endX", mMsg.readFloat());
                 nValue9.Add("endY", mMsg.readFloat());
                 nValue9.Add("type", mMsg.readInt());
-                this.dispatchMsg(num, nValue9);
+                this.dispatchMsg(command, nValue9);
                 break;
             }
-            case 108:
+            case InterProtocol.cNotifyTriggerGhostItem:
                 mMsg.readUnsignedInt();
                 mMsg.readUnsignedInt();
                 break;
-            case 113:
+            case InterProtocol.cNotifyPlayerRoleID:
             {
-                int num50 = mMsg.readInt();
-                long num51 = mMsg.readInt64();
-                string text6 = num50.ToString();
-                if (!this.mMap.mGhosts.ContainsKey(text6))
+                int ghostId = mMsg.readInt();
+                long roleId = mMsg.readInt64();
+                string ghostKey = ghostId.ToString();
+                if (!this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
                     InterGhost interGhost6 = new InterGhost();
-                    interGhost6.mID = (uint)num50;
-                    this.mMap.mGhosts.Add(text6, interGhost6);
+                    interGhost6.mID = (uint)ghostId;
+                    this.mMap.mGhosts.Add(ghostKey, interGhost6);
                 }
-                this.mMap.mGhosts[text6].roleID = num51;
+                this.mMap.mGhosts[ghostKey].roleID = roleId;
                 break;
             }
-            case 175:
+            case InterProtocol.cNotifyGameMoneyChange:
             {
                 Dictionary<object, object> dictionary2 = new Dictionary<object, object>(15);
-                int num16 = mMsg.readInt();
+                int currencyCount = mMsg.readInt();
                 // Each entry holds a currency id, a new total and a delta. Totals overwrite both
                 // the character field and CurrencyNumDic, while deltas go to the UI. Unknown ids
                 // are skipped without any change.
-                for (int k = 0; k < num16; k++)
+                for (int k = 0; k < currencyCount; k++)
                 {
-                    int num17 = mMsg.readInt();
-                    int num18 = mMsg.readInt();
-                    int num19 = mMsg.readInt();
-                    switch (num17)
+                    int currencyId = mMsg.readInt();
+                    int total = mMsg.readInt();
+                    int change = mMsg.readInt();
+                    switch (currencyId)
                     {
                         case 19000:
-                            this.mMainCharacter.mCourage = num18;
-                            CurrencyNumDic[19000] = num18;
-                            dictionary2.Add("courage_change", num19);
+                            this.mMainCharacter.mCourage = total;
+                            CurrencyNumDic[19000] = total;
+                            dictionary2.Add("courage_change", change);
                             break;
                         case 19007:
-                            this.mMainCharacter.mHonor = num18;
-                            CurrencyNumDic[19007] = num18;
-                            dictionary2.Add("honor_change", num19);
+                            this.mMainCharacter.mHonor = total;
+                            CurrencyNumDic[19007] = total;
+                            dictionary2.Add("honor_change", change);
                             break;
                         case 19008:
                         {
@@ -1144,147 +1144,147 @@ public partial class InterClient : MonoBehaviour
                             // old total goes to the SDK before the stored value is overwritten.
                             // The order matters, because after the assignment the difference would
                             // always be 0.
-                            int num20 = num18 - this.mMainCharacter.mDiamond;
-                            GameSdkManager._instance.CommonUToS("transactionInfo", num20.ToString());
-                            this.mMainCharacter.mDiamond = num18;
-                            CurrencyNumDic[19008] = num18;
-                            dictionary2.Add("diamond_change", num19);
+                            int diamondDelta = total - this.mMainCharacter.mDiamond;
+                            GameSdkManager._instance.CommonUToS("transactionInfo", diamondDelta.ToString());
+                            this.mMainCharacter.mDiamond = total;
+                            CurrencyNumDic[19008] = total;
+                            dictionary2.Add("diamond_change", change);
                             break;
                         }
                         case 19009:
                         {
-                            int num21 = num18 - this.mMainCharacter.mDiamondBind;
-                            GameSdkManager._instance.CommonUToS("bindCoinUpload", num21.ToString());
-                            this.mMainCharacter.mDiamondBind = num18;
-                            CurrencyNumDic[19009] = num18;
-                            dictionary2.Add("diamond_bind_change", num19);
+                            int bindDiamondDelta = total - this.mMainCharacter.mDiamondBind;
+                            GameSdkManager._instance.CommonUToS("bindCoinUpload", bindDiamondDelta.ToString());
+                            this.mMainCharacter.mDiamondBind = total;
+                            CurrencyNumDic[19009] = total;
+                            dictionary2.Add("diamond_bind_change", change);
                             break;
                         }
                         case 19010:
-                            this.mMainCharacter.mSkillPotential = num18;
-                            CurrencyNumDic[19010] = num18;
-                            dictionary2.Add("skill_potential_change", num19);
+                            this.mMainCharacter.mSkillPotential = total;
+                            CurrencyNumDic[19010] = total;
+                            dictionary2.Add("skill_potential_change", change);
                             break;
                         case 19011:
-                            this.mMainCharacter.mGold = num18;
-                            CurrencyNumDic[19011] = num18;
-                            dictionary2.Add("gold_change", num19);
+                            this.mMainCharacter.mGold = total;
+                            CurrencyNumDic[19011] = total;
+                            dictionary2.Add("gold_change", change);
                             break;
                         case 19012:
-                            this.mMainCharacter.mBangGong = num18;
-                            CurrencyNumDic[19012] = num18;
-                            dictionary2.Add("banggong_change", num19);
+                            this.mMainCharacter.mBangGong = total;
+                            CurrencyNumDic[19012] = total;
+                            dictionary2.Add("banggong_change", change);
                             break;
                         case 19013:
-                            this.mMainCharacter.mHuntingIntegrate = num18;
-                            CurrencyNumDic[19013] = num18;
-                            dictionary2.Add("huntintegrate_change", num19);
+                            this.mMainCharacter.mHuntingIntegrate = total;
+                            CurrencyNumDic[19013] = total;
+                            dictionary2.Add("huntintegrate_change", change);
                             break;
                         case 19014:
-                            this.mMainCharacter.mGangMoney = num18;
-                            CurrencyNumDic[19014] = num18;
-                            dictionary2.Add("gangmoney_change", num19);
+                            this.mMainCharacter.mGangMoney = total;
+                            CurrencyNumDic[19014] = total;
+                            dictionary2.Add("gangmoney_change", change);
                             break;
                         case 19015:
-                            this.mMainCharacter.mGangConstruction = num18;
-                            CurrencyNumDic[19015] = num18;
-                            dictionary2.Add("gangconstruction_change", num19);
+                            this.mMainCharacter.mGangConstruction = total;
+                            CurrencyNumDic[19015] = total;
+                            dictionary2.Add("gangconstruction_change", change);
                             break;
                         case 19016:
-                            this.mMainCharacter.mShengWang = num18;
-                            CurrencyNumDic[19016] = num18;
-                            dictionary2.Add("shengwang_change", num19);
+                            this.mMainCharacter.mShengWang = total;
+                            CurrencyNumDic[19016] = total;
+                            dictionary2.Add("shengwang_change", change);
                             break;
                         case 19017:
-                            this.mMainCharacter.mYinzi = num18;
-                            CurrencyNumDic[19017] = num18;
-                            dictionary2.Add("yinzi_change", num19);
+                            this.mMainCharacter.mYinzi = total;
+                            CurrencyNumDic[19017] = total;
+                            dictionary2.Add("yinzi_change", change);
                             break;
                         case 19019:
-                            this.mMainCharacter.mGongXun = num18;
-                            CurrencyNumDic[19019] = num18;
-                            dictionary2.Add("gongxun_change", num19);
+                            this.mMainCharacter.mGongXun = total;
+                            CurrencyNumDic[19019] = total;
+                            dictionary2.Add("gongxun_change", change);
                             break;
                         case 19021:
-                            this.mMainCharacter.mAchievePoint = num18;
-                            CurrencyNumDic[19021] = num18;
-                            dictionary2.Add("achievepoint_change", num19);
+                            this.mMainCharacter.mAchievePoint = total;
+                            CurrencyNumDic[19021] = total;
+                            dictionary2.Add("achievepoint_change", change);
                             break;
                         case 19022:
-                            this.mMainCharacter.mGnosisValue = num18;
-                            CurrencyNumDic[19022] = num18;
-                            dictionary2.Add("gnosisValue_change", num19);
+                            this.mMainCharacter.mGnosisValue = total;
+                            CurrencyNumDic[19022] = total;
+                            dictionary2.Add("gnosisValue_change", change);
                             break;
                         case 19030:
-                            this.mMainCharacter.mSpiritValue = num18;
-                            CurrencyNumDic[19030] = num18;
-                            dictionary2.Add("spiritValue_change", num19);
+                            this.mMainCharacter.mSpiritValue = total;
+                            CurrencyNumDic[19030] = total;
+                            dictionary2.Add("spiritValue_change", change);
                             break;
                         case 19033:
-                            this.mMainCharacter.mGodPowerScore = num18;
-                            CurrencyNumDic[19033] = num18;
-                            dictionary2.Add("godpowerscore_change", num19);
+                            this.mMainCharacter.mGodPowerScore = total;
+                            CurrencyNumDic[19033] = total;
+                            dictionary2.Add("godpowerscore_change", change);
                             break;
                         case 19034:
-                            this.mMainCharacter.mBloodValue = num18;
-                            CurrencyNumDic[19034] = num18;
-                            dictionary2.Add("bloodValue_change", num19);
+                            this.mMainCharacter.mBloodValue = total;
+                            CurrencyNumDic[19034] = total;
+                            dictionary2.Add("bloodValue_change", change);
                             break;
                         // 19035 has no matching character field, so it is tracked only in
                         // CurrencyNumDic.
                         case 19035:
-                            CurrencyNumDic[19035] = num18;
-                            dictionary2.Add("heroValue_change", num19);
+                            CurrencyNumDic[19035] = total;
+                            dictionary2.Add("heroValue_change", change);
                             break;
                         case 19036:
-                            this.mMainCharacter.mRedPacketIntegral = num18;
-                            CurrencyNumDic[19036] = num18;
-                            dictionary2.Add("redPacketIntegral_change", num19);
-                            LoggerHelper.Info("收到的红包积分----》" + num18 + "===" + num19, null, true);
+                            this.mMainCharacter.mRedPacketIntegral = total;
+                            CurrencyNumDic[19036] = total;
+                            dictionary2.Add("redPacketIntegral_change", change);
+                            LoggerHelper.Info("收到的红包积分----》" + total + "===" + change, null, true);
                             break;
                         case 19037:
-                            this.mMainCharacter.mFashionClothCoin = num18;
-                            CurrencyNumDic[19037] = num18;
-                            dictionary2.Add("fashionClothCoin_change", num19);
+                            this.mMainCharacter.mFashionClothCoin = total;
+                            CurrencyNumDic[19037] = total;
+                            dictionary2.Add("fashionClothCoin_change", change);
                             break;
                         case 19038:
-                            this.mMainCharacter.mDragonSuol = num18;
-                            CurrencyNumDic[19038] = num18;
-                            dictionary2.Add("dragonSoulValue_change", num19);
+                            this.mMainCharacter.mDragonSuol = total;
+                            CurrencyNumDic[19038] = total;
+                            dictionary2.Add("dragonSoulValue_change", change);
                             break;
                         case 19039:
-                            this.mMainCharacter.mDragonCrystal = num18;
-                            CurrencyNumDic[19039] = num18;
-                            dictionary2.Add("dragonCrystalValue_change", num19);
+                            this.mMainCharacter.mDragonCrystal = total;
+                            CurrencyNumDic[19039] = total;
+                            dictionary2.Add("dragonCrystalValue_change", change);
                             break;
                         case 19040:
-                            this.mMainCharacter.mAnchorScore = num18;
-                            CurrencyNumDic[19040] = num18;
-                            dictionary2.Add("anchor_score_change", num19);
+                            this.mMainCharacter.mAnchorScore = total;
+                            CurrencyNumDic[19040] = total;
+                            dictionary2.Add("anchor_score_change", change);
                             break;
                         case 19041:
-                            this.mMainCharacter.mElreFen = num18;
-                            CurrencyNumDic[19041] = num18;
-                            dictionary2.Add("elreFen_change", num19);
+                            this.mMainCharacter.mElreFen = total;
+                            CurrencyNumDic[19041] = total;
+                            dictionary2.Add("elreFen_change", change);
                             break;
                         case 19042:
-                            this.mMainCharacter.mEquipTreasureHuntScore = num18;
-                            CurrencyNumDic[19042] = num18;
-                            dictionary2.Add("equiptreasurehuntscore_change", num19);
+                            this.mMainCharacter.mEquipTreasureHuntScore = total;
+                            CurrencyNumDic[19042] = total;
+                            dictionary2.Add("equiptreasurehuntscore_change", change);
                             break;
                         case 19043:
-                            this.mMainCharacter.mDiamondTreasureHuntScore = num18;
-                            CurrencyNumDic[19043] = num18;
-                            dictionary2.Add("diamondtreasurehuntscore_change", num19);
+                            this.mMainCharacter.mDiamondTreasureHuntScore = total;
+                            CurrencyNumDic[19043] = total;
+                            dictionary2.Add("diamondtreasurehuntscore_change", change);
                             break;
                         default:
                             continue;
                     }
                 }
-                this.dispatchMsg(num, dictionary2);
+                this.dispatchMsg(command, dictionary2);
                 break;
             }
-            case 176:
+            case InterProtocol.cNotifyHPMPChange:
             {
                 Dictionary<object, object> dictionary3 = new Dictionary<object, object>(5);
                 dictionary3.Add("id", mMsg.readUnsignedInt());
@@ -1316,10 +1316,10 @@ public partial class InterClient : MonoBehaviour
                     this.mMap.mGhosts[key2].mHp = (long)dictionary3["hp"];
                     this.mMap.mGhosts[key2].mMp = (long)dictionary3["mp"];
                 }
-                this.dispatchMsg(num, dictionary3);
+                this.dispatchMsg(command, dictionary3);
                 break;
             }
-            case 177:
+            case InterProtocol.cNotifyTaskChange:
             {
                 InterTask interTask = new InterTask();
                 interTask.mTaskID = mMsg.readInt();
@@ -1334,10 +1334,10 @@ public partial class InterClient : MonoBehaviour
                 interTask.taskTime = interTask.mParam_4;
                 InterTask.IsShouHuBianJinTask(interTask.mTaskID);
                 this.mMainCharacter.mTasks[interTask.mTaskID] = interTask;
-                this.dispatchMsg(num, interTask);
+                this.dispatchMsg(command, interTask);
                 break;
             }
-            case 178:
+            case InterProtocol.cNotifyExpChange:
             {
                 this.mMainCharacter.mExperience = mMsg.readInt64();
                 this.mMainCharacter.mExperienceNext = mMsg.readInt64();
@@ -1352,34 +1352,34 @@ public partial class InterClient : MonoBehaviour
                         mMsg.readInt()
                     }
                 };
-                this.dispatchMsg(num, nValue6, true);
+                this.dispatchMsg(command, nValue6, true);
                 break;
             }
-            case 179:
+            case InterProtocol.cNotifyLevelChange:
             {
                 this.mMainCharacter.mLevel = mMsg.readInt();
                 this.mMainCharacter.mLevelUpTime = mMsg.readUnsignedInt();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 GameHttpReportedManager._instance.ReportedRoleDataUpdateLog(1);
                 break;
             }
-            case 152:
+            case InterProtocol.cNotLoadSetting:
             {
                 List<int> list2 = new List<int>();
-                int num56 = mMsg.readInt();
-                for (int num57 = 0; num57 < num56; num57++)
+                int count = mMsg.readInt();
+                for (int i = 0; i < count; i++)
                 {
                     list2.Add(mMsg.readInt());
                 }
-                this.dispatchMsg(num, list2);
+                this.dispatchMsg(command, list2);
                 break;
             }
-            case 798:
+            case InterProtocol.cNotApplyGuildChange:
             {
                 List<string> guildNames = new List<string>();
                 int changeType = mMsg.readInt();
                 int nameCount = mMsg.readInt();
-                for (int num63 = 0; num63 < nameCount; num63++)
+                for (int i = 0; i < nameCount; i++)
                 {
                     guildNames.Add(this.readString(mMsg));
                 }
@@ -1417,10 +1417,10 @@ public partial class InterClient : MonoBehaviour
                         this.applyGuildNameList = guildNames;
                         break;
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
-            case 800:
+            case InterProtocol.cNotGuildStateChange:
             {
                 int joinState = mMsg.readInt();
                 string guildName = this.readString(mMsg);
@@ -1433,10 +1433,10 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mMainCharacter.mGuildName = guildName;
                 }
-                this.dispatchMsg(num, joinState);
+                this.dispatchMsg(command, joinState);
                 break;
             }
-            case 803:
+            case InterProtocol.cNotifyGuildInfo:
             {
                 int lastGuildTitle = this.mMainCharacter.mGuildTitle;
                 string lastGuildName = this.mMainCharacter.mGuildName;
@@ -1459,10 +1459,10 @@ public partial class InterClient : MonoBehaviour
                 {
                     ModelManager.Instance.Get<NationSystemPanelViewData>().ChangeOffice();
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
-            case 814:
+            case InterProtocol.cReqGuildMemberEnd:
             {
                 // End of a paged member fetch for mode 101: the pages collected in
                 // mRealMembersCeche are copied into mRealMembers and the cache is cleared, ready
@@ -1479,20 +1479,20 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 804:
+            case InterProtocol.cNotifyListGuildBegin:
                 this.mMainCharacter.mReqGuildTime = mMsg.readInt();
                 // The requested guild time is stored and the cached guild list is dropped; the
                 // following list packets refill it.
                 this.mGuildList.Clear();
                 break;
-            case 805:
-                this.dispatchMsg(num, null);
+            case InterProtocol.cNotifyListGuildEnd:
+                this.dispatchMsg(command, null);
                 break;
-            case 782:
+            case InterProtocol.cNotifyListGuildItem:
             {
                 this.mGuildList.Clear();
-                int num23 = mMsg.readInt();
-                for (int m = 0; m < num23; m++)
+                int guildCount = mMsg.readInt();
+                for (int m = 0; m < guildCount; m++)
                 {
                     interguild = new InterGuild();
                     interguild.mName = this.readString(mMsg);
@@ -1522,11 +1522,11 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 802:
+            case InterProtocol.cNotifyGuildEventLog:
             {
-                int num33 = mMsg.readInt();
-                Dictionary<int, object> nValue5 = new Dictionary<int, object>(num33);
-                for (int num34 = 0; num34 < num33; num34++)
+                int eventCount = mMsg.readInt();
+                Dictionary<int, object> nValue5 = new Dictionary<int, object>(eventCount);
+                for (int i = 0; i < eventCount; i++)
                 {
                     Dictionary<string, object> dictionary14 = new Dictionary<string, object>(5);
                     dictionary14.Add("nType", mMsg.readInt());
@@ -1535,15 +1535,15 @@ public partial class InterClient : MonoBehaviour
                     dictionary14.Add("szName2", this.readString(mMsg));
                     dictionary14.Add("nParam1", mMsg.readInt());
                     dictionary14.Add("nParam2", mMsg.readInt());
-                    nValue5.Add(num34, dictionary14);
+                    nValue5.Add(i, dictionary14);
                 }
-                this.dispatchMsg(num, nValue5);
+                this.dispatchMsg(command, nValue5);
                 break;
             }
-            case 158:
+            case InterProtocol.cResPing:
                 this.mPingWatchDog = 0U;
                 break;
-            case 784:
+            case InterProtocol.cResGetGuildInfo:
             {
                 interguild = new InterGuild();
                 interguild.mName = this.readString(mMsg);
@@ -1565,9 +1565,9 @@ public partial class InterClient : MonoBehaviour
                 interguild.mGuildStruction = mMsg.readInt();
                 interguild.mRank = mMsg.readInt();
                 interguild.mNation = Global.mInterClient.mMainCharacter.mNation;
-                int num25 = mMsg.readInt();
+                int facadeCount = mMsg.readInt();
                 Dictionary<string, object> dictionary6 = new Dictionary<string, object>();
-                for (int num26 = 0; num26 < num25; num26++)
+                for (int i = 0; i < facadeCount; i++)
                 {
                     string key3 = this.readString(mMsg);
                     Dictionary<string, int> dictionary7 = new Dictionary<string, int>();
@@ -1592,17 +1592,17 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mGuildList.Add(interguild.mName, interguild);
                 }
-                this.dispatchMsg(num, interguild);
+                this.dispatchMsg(command, interguild);
                 break;
             }
-            case 789:
+            case InterProtocol.cResListGuildMember:
             {
-                string text = this.readString(mMsg);
+                string guildName = this.readString(mMsg);
                 int getGuildMemberType = mMsg.readInt();
                 GuildSystemViewData.GetGuildMemberType = getGuildMemberType;
-                int num27 = mMsg.readInt();
-                Dictionary<object, object> dictionary8 = new Dictionary<object, object>(num27);
-                for (int num28 = 0; num28 < num27; num28++)
+                int memberCount = mMsg.readInt();
+                Dictionary<object, object> dictionary8 = new Dictionary<object, object>(memberCount);
+                for (int i = 0; i < memberCount; i++)
                 {
                     Dictionary<object, object> dictionary9 = new Dictionary<object, object>(14);
                     dictionary9.Add("rollid", mMsg.readInt64());
@@ -1625,9 +1625,9 @@ public partial class InterClient : MonoBehaviour
                     // last one.
                     dictionary8[dictionary9["nick_name"]] = dictionary9;
                 }
-                if (this.mGuildList.ContainsKey(text))
+                if (this.mGuildList.ContainsKey(guildName))
                 {
-                    InterGuild interGuild = this.mGuildList[text];
+                    InterGuild interGuild = this.mGuildList[guildName];
                     if (getGuildMemberType == 101)
                     {
                         if (interGuild.mRealMembersCeche == null || interGuild.mRealMembersCeche.Count == 0)
@@ -1646,26 +1646,26 @@ public partial class InterClient : MonoBehaviour
                         interGuild.mEnteringMembers = dictionary8;
                     }
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
-            case 791:
+            case InterProtocol.cResListGuildEnemy:
             {
-                string text2 = this.readString(mMsg);
-                int num29 = mMsg.readInt();
-                Dictionary<object, object> dictionary10 = new Dictionary<object, object>(num29);
-                for (int num30 = 0; num30 < num29; num30++)
+                string guildName = this.readString(mMsg);
+                int enemyCount = mMsg.readInt();
+                Dictionary<object, object> dictionary10 = new Dictionary<object, object>(enemyCount);
+                for (int i = 0; i < enemyCount; i++)
                 {
                     Dictionary<object, object> dictionary11 = new Dictionary<object, object>(2);
                     dictionary11.Add("guild_name", this.readString(mMsg));
                     dictionary10[dictionary11["guild_name"]] = dictionary11;
                 }
-                if (this.mGuildList.ContainsKey(text2))
+                if (this.mGuildList.ContainsKey(guildName))
                 {
-                    InterGuild interGuild2 = this.mGuildList[text2];
+                    InterGuild interGuild2 = this.mGuildList[guildName];
                     // An empty enemy list is stored as null, not as an empty dictionary, so
                     // readers must check for null.
-                    if (num29 == 0)
+                    if (enemyCount == 0)
                     {
                         interGuild2.mEnemys = null;
                     }
@@ -1674,28 +1674,28 @@ public partial class InterClient : MonoBehaviour
                         interGuild2.mEnemys = dictionary10;
                     }
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
-            case 793:
+            case InterProtocol.cResListGuildFriend:
             {
-                string text3 = this.readString(mMsg);
-                int num31 = mMsg.readInt();
-                Dictionary<object, object> dictionary12 = new Dictionary<object, object>(num31);
-                for (int num32 = 0; num32 < num31; num32++)
+                string guildName = this.readString(mMsg);
+                int friendCount = mMsg.readInt();
+                Dictionary<object, object> dictionary12 = new Dictionary<object, object>(friendCount);
+                for (int i = 0; i < friendCount; i++)
                 {
                     Dictionary<object, object> dictionary13 = new Dictionary<object, object>(1);
                     dictionary13.Add("guild_name", this.readString(mMsg));
                     dictionary12[dictionary13["guild_name"]] = dictionary13;
                 }
-                if (this.mGuildList.ContainsKey(text3))
+                if (this.mGuildList.ContainsKey(guildName))
                 {
-                    this.mGuildList[text3].mFriends = dictionary12;
+                    this.mGuildList[guildName].mFriends = dictionary12;
                 }
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
             }
-            case 163:
+            case InterProtocol.cNotifyGhostGuildInfo:
             {
                 Dictionary<object, object> nValue12 = new Dictionary<object, object>(3);
                 nValue12.Add("id", mMsg.readUnsignedInt());
@@ -1715,10 +1715,10 @@ public partial class InterClient : MonoBehaviour
                     interGhost8.mGuildTitle = (int)nValue12["guild_title"];
                     this.mMap.mGhosts[interGhost8.mID.ToString()] = interGhost8;
                 }
-                this.dispatchMsg(num, nValue12);
+                this.dispatchMsg(command, nValue12);
                 break;
             }
-            case 928:
+            case InterProtocol.cNotifyGroupInfo:
             {
                 Dictionary<object, object> dictionary33 = new Dictionary<object, object>(4);
                 dictionary33.Add("id", mMsg.readUnsignedInt());
@@ -1732,10 +1732,10 @@ public partial class InterClient : MonoBehaviour
                     this.mMap.mGhosts[key12].mGroupName = (string)dictionary33["group_name"];
                     this.mMap.mGhosts[key12].mGroupLeader = (long)dictionary33["group_leader"];
                 }
-                this.dispatchMsg(num, dictionary33);
+                this.dispatchMsg(command, dictionary33);
                 break;
             }
-            case 182:
+            case InterProtocol.cNotifyAlert:
             {
                 Dictionary<object, object> nValue7 = new Dictionary<object, object>(3)
                 {
@@ -1752,14 +1752,14 @@ public partial class InterClient : MonoBehaviour
                         this.readString(mMsg)
                     }
                 };
-                this.dispatchMsg(num, nValue7);
+                this.dispatchMsg(command, nValue7);
                 break;
             }
-            case 115:
+            case InterProtocol.cNotifyRelive:
             {
                 Dictionary<object, object> nValue10 = new Dictionary<object, object>(2);
-                uint num52 = mMsg.readUnsignedInt();
-                nValue10.Add("srcid", num52);
+                uint srcId = mMsg.readUnsignedInt();
+                nValue10.Add("srcid", srcId);
                 nValue10.Add("type", mMsg.readInt());
                 List<object> delayMsg = this.mDelayMsg;
                 lock (delayMsg)
@@ -1786,21 +1786,21 @@ public partial class InterClient : MonoBehaviour
                 {
                     this.mMap.mGhosts[key6].mDead = 0;
                 }
-                if (num52 == Global.mInterClient.mMainCharacter.mID)
+                if (srcId == Global.mInterClient.mMainCharacter.mID)
                 {
                     MsgDispatch.SendMsg("FuHuo_Close", null);
                 }
-                this.dispatchMsg(num, nValue10);
+                this.dispatchMsg(command, nValue10);
                 break;
             }
-            case 183:
+            case InterProtocol.cNotifyCharmChange:
                 this.mMainCharacter.mSumCharm = mMsg.readInt();
                 this.mMainCharacter.mWeekCharm = mMsg.readInt();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
-            case 134:
+            case InterProtocol.cResChangeAttackMode:
                 this.mMainCharacter.mAttackMode = mMsg.readInt();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 // When the attack mode changes to anything other than 100, the current target is
                 // checked against the new mode's filter (101 peace, 102 team, 103 guild) and
                 // cleared if it no longer qualifies.
@@ -1827,7 +1827,7 @@ public partial class InterClient : MonoBehaviour
                     }
                 }
                 break;
-            case 1087:
+            case InterProtocol.cNotifyMapMiniNpc:
             {
                 InterMapMiniNpc interMapMiniNpc = new InterMapMiniNpc();
                 interMapMiniNpc.mMapID = this.readString(mMsg);
@@ -1848,23 +1848,23 @@ public partial class InterClient : MonoBehaviour
                 }
                 break;
             }
-            case 1078:
+            case InterProtocol.cNotifyNpcShowFlags:
             {
-                uint num38 = mMsg.readUnsignedInt();
-                int num39 = mMsg.readInt();
-                string key5 = num38.ToString();
+                uint ghostId = mMsg.readUnsignedInt();
+                int npcShowFlags = mMsg.readInt();
+                string key5 = ghostId.ToString();
                 if (this.mMap.mGhosts.ContainsKey(key5))
                 {
                     InterGhost interGhost2 = this.mMap.mGhosts[key5];
-                    interGhost2.mNpcShowFlags = num39;
-                    this.dispatchMsg(num, interGhost2);
+                    interGhost2.mNpcShowFlags = npcShowFlags;
+                    this.dispatchMsg(command, interGhost2);
                 }
                 break;
             }
-            case 118:
+            case InterProtocol.cResInfoPlayer:
                 this.netResInfoPlayer(mMsg);
                 break;
-            case 184:
+            case InterProtocol.cNotifyFindRoadGotoNotify:
             {
                 Dictionary<object, object> dictionary34 = new Dictionary<object, object>(5);
                 dictionary34.Add("map", this.readString(mMsg));
@@ -1872,10 +1872,10 @@ public partial class InterClient : MonoBehaviour
                 dictionary34.Add("y", mMsg.readFloat());
                 dictionary34.Add("target", this.readString(mMsg));
                 dictionary34.Add("walk", mMsg.readInt());
-                this.dispatchMsg(num, dictionary34);
+                this.dispatchMsg(command, dictionary34);
                 break;
             }
-            case 612:
+            case InterProtocol.cNotifyGroupChat:
             {
                 LoggerHelper.Debug("频道消息==组队频道", null);
                 Dictionary<object, object> dictionary35 = new Dictionary<object, object>(8);
@@ -1894,7 +1894,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary35.Add("countryId", mMsg.readInt());
                 dictionary35.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary35);
-                this.dispatchMsg(num, dictionary35);
+                this.dispatchMsg(command, dictionary35);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -1902,7 +1902,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 615:
+            case InterProtocol.cNotifyNoramlChat:
             {
                 LoggerHelper.Debug("频道消息==附近频道", null);
                 Dictionary<object, object> dictionary36 = new Dictionary<object, object>(8);
@@ -1921,7 +1921,7 @@ public partial class InterClient : MonoBehaviour
                 dictionary36.Add("countryId", mMsg.readInt());
                 dictionary36.Add("office", mMsg.readInt());
                 this.mChatHistroy.Add(dictionary36);
-                this.dispatchMsg(num, dictionary36);
+                this.dispatchMsg(command, dictionary36);
                 if (this.mChatHistroy.Count > 300)
                 {
                     this.mChatHistroy.RemoveRange(0, 1);
@@ -1929,7 +1929,7 @@ public partial class InterClient : MonoBehaviour
                 Global.AutoPlaySoundMessage();
                 break;
             }
-            case 983:
+            case InterProtocol.S_C_Been_Friend_By:
             {
                 Dictionary<object, object> dictionary18 = new Dictionary<object, object>(7);
                 dictionary18.Add("ullRoleID", mMsg.readInt64());
@@ -1941,28 +1941,28 @@ public partial class InterClient : MonoBehaviour
                 dictionary18.Add("combat_effectiveness", mMsg.readInt64());
                 dictionary18.Add("head_icon", mMsg.readInt());
                 dictionary18.Add("head_bg_id", mMsg.readInt());
-                int num60 = mMsg.readInt();
-                dictionary18.Add("countryId", num60);
-                LoggerHelper.Debug("countryId==1==" + num60.ToString(), null);
-                this.dispatchMsg(num, dictionary18);
+                int countryId = mMsg.readInt();
+                dictionary18.Add("countryId", countryId);
+                LoggerHelper.Debug("countryId==1==" + countryId.ToString(), null);
+                this.dispatchMsg(command, dictionary18);
                 break;
             }
-            case 110:
+            case InterProtocol.cResUseSkill:
             {
                 Dictionary<object, object> dictionary37 = new Dictionary<object, object>(2);
                 dictionary37.Add("skill_param", mMsg.readInt());
                 dictionary37.Add("skill_type", mMsg.readInt());
-                this.dispatchMsg(num, dictionary37);
+                this.dispatchMsg(command, dictionary37);
                 if (GameConfigManager.IS_AF_DEMO())
                 {
                     LoggerHelper.Debug("cResUseSkill id-->mainID: " + this.mMainCharacter.mID.ToString() + "  skill_param: " + dictionary37["skill_param"], null);
                 }
                 break;
             }
-            case 1079:
+            case InterProtocol.cNotifyMapItemOwner:
                 this.netNotifyMapItemOwner(mMsg);
                 break;
-            case 146:
+            case InterProtocol.cRes_Task_Forbit_Staus:
             {
                 int taskId = mMsg.readInt();
                 int taskState = mMsg.readInt();
@@ -1973,231 +1973,231 @@ public partial class InterClient : MonoBehaviour
                 Dictionary<object, object> dictionary38 = new Dictionary<object, object>(2);
                 dictionary38.Add("TaskId", taskId);
                 dictionary38.Add("State", taskState);
-                this.dispatchMsg(num, dictionary38);
+                this.dispatchMsg(command, dictionary38);
                 break;
             }
-            case 185:
+            case InterProtocol.cNotifyPKStateChange:
                 this.netNotifyPKStateChange(mMsg);
                 break;
-            case 1080:
+            case InterProtocol.cNotifyMonsterAddInfo:
                 this.netNotifyMonsterAddInfo(mMsg);
                 break;
-            case 1082:
+            case InterProtocol.S_C_Plant_Add_InfoNtfy:
                 this.netNotifyPlantAddInfo(mMsg);
                 break;
-            case 1094:
+            case InterProtocol.cNtyNpcAddInfo:
                 this.netNotifyNpcAddInfo(mMsg);
                 break;
-            case 1088:
+            case InterProtocol.cNotifySlaveAddInfo:
                 this.netNotifySlaveAddInfo(mMsg);
                 break;
-            case 174:
+            case InterProtocol.cNotifyActiveObjAttChange:
                 this.netNotifyActiveObjAttChange(mMsg);
                 break;
-            case 121:
+            case InterProtocol.cNotifyStatusChange:
                 this.netNotifyStatusChange(mMsg);
                 break;
-            case 131:
+            case InterProtocol.S_C_SKILLBUFF_PICTURE_Ntfy:
                 this.netNotifySkillBuffPicture(mMsg);
                 break;
-            case 144:
+            case InterProtocol.cNotifyItemTalk:
                 this.netNotifyItemTalk(mMsg);
                 break;
-            case 194:
+            case InterProtocol.cNotifyPlayerTalk:
                 this.netNotifyPlayerTalk(mMsg);
                 break;
-            case 1083:
+            case InterProtocol.cNotifyPlayerAddInfo:
                 this.netNotifyPlayerAddInfo(mMsg);
                 break;
-            case 186:
+            case InterProtocol.cNotifyCountDown:
                 this.netNotifyCountDown(mMsg);
                 break;
-            case 204:
+            case InterProtocol.cNotifyFBCountDown:
                 this.netNotifyFBCountDown(mMsg);
                 break;
-            case 205:
+            case InterProtocol.cNotifyEnableWindown:
                 this.netNotifyEnableWindow(mMsg);
                 break;
-            case 187:
+            case InterProtocol.cNotifyPlayEffect:
                 this.netNotifyPlayEffect(mMsg);
                 break;
-            case 188:
+            case InterProtocol.cNotifyGameParam:
                 this.netNotifyGameParam(mMsg);
                 break;
-            case 189:
+            case InterProtocol.cNotifyInfoItemChange:
                 this.netNotifyInfoItemChange(mMsg);
                 break;
-            case 120:
+            case InterProtocol.cNotifyStatusChangePacket:
                 this.netNotifyStatusChangePacket(mMsg);
                 break;
-            case 17:
+            case InterProtocol.cNotifySessionClosed:
                 this.netNotifySessionClosed(mMsg);
                 break;
-            case 190:
+            case InterProtocol.cNotifyWarInfo:
                 this.netNotifyWarInfo(mMsg);
                 break;
-            case 1084:
+            case InterProtocol.cNotifyMapOption:
                 this.netNotifyMapOption(mMsg);
                 break;
-            case 191:
+            case InterProtocol.cNotifySlotAdd:
                 this.netNotifySlotAdd(mMsg);
                 break;
-            case 192:
+            case InterProtocol.cNotifyInPositionReliveLevel:
                 this.netNotifyInpositionReliveLevel(mMsg);
                 break;
-            case 1051:
+            case InterProtocol.cNotifyTeamInfo:
                 this.netNotifyTeamInfo(mMsg);
                 break;
-            case 1054:
+            case InterProtocol.S_C_Page_Team_Member:
                 this.netNotifyTeamNum(mMsg);
                 break;
-            case 1052:
+            case InterProtocol.S_C_Team_Member_Change:
                 this.S_C_Team_Member_Change(mMsg);
                 break;
-            case 625:
+            case InterProtocol.S_C_GM_Chat_Ntfy:
                 this.netS_CGM_Chat_Ntfy(mMsg);
                 break;
-            case 1055:
+            case InterProtocol.S_C_Team_Member_Info_Change_Packet:
                 this.S_C_Team_Member_Info_Change_Packet(mMsg);
                 break;
-            case 161:
+            case InterProtocol.cResGetChartInfo:
                 this.netResGetChartInfo(mMsg);
                 break;
-            case 602:
+            case InterProtocol.cResMapChat:
                 this.netResMapChat(mMsg);
                 break;
-            case 605:
+            case InterProtocol.cResPrivateChat:
                 this.netResPrivateChat(mMsg);
                 break;
-            case 611:
+            case InterProtocol.cResGroupChat:
                 this.netResGroupChat(mMsg);
                 break;
-            case 608:
+            case InterProtocol.cResGuildChat:
                 this.netResGuildChat(mMsg);
                 break;
-            case 620:
+            case InterProtocol.cResWorldChat:
                 this.netResWorldChat(mMsg);
                 break;
-            case 628:
+            case InterProtocol.cResCountryChat:
                 LoggerHelper.Debug("主界面聊天==消息返回==国家频道", null);
                 this.netResCountryChat(mMsg);
                 break;
-            case 631:
+            case InterProtocol.cResCountryAllyChat:
                 LoggerHelper.Debug("主界面聊天==消息返回==盟国频道", null);
                 this.netResCountryAllyChat(mMsg);
                 break;
-            case 617:
+            case InterProtocol.cResHornChat:
                 this.netResHornChat(mMsg);
                 break;
-            case 614:
+            case InterProtocol.cResNormalChat:
                 this.netResNormalChat(mMsg);
                 break;
-            case 982:
+            case InterProtocol.cResFriendChange:
                 this.netNotifyFriendChange(mMsg);
                 break;
-            case 985:
-                this.dispatchMsg(num, null);
+            case InterProtocol.cResFriendFresh:
+                this.dispatchMsg(command, null);
                 break;
-            case 15:
+            case InterProtocol.cResCrossPlay:
                 this.netResCrossPlay(mMsg);
                 break;
-            case 1089:
+            case InterProtocol.cNotifyBossDie:
                 this.netNotifyBossDie(mMsg);
                 break;
-            case 199:
+            case InterProtocol.cNotifyAutoFight:
                 this.netNotifyAutoFight(mMsg);
                 break;
-            case 1012:
+            case InterProtocol.cNotifyEmailChangePack:
                 this.netNotifyEmailChangePack(mMsg);
                 break;
-            case 200:
+            case InterProtocol.cNotifyVipChange:
                 this.netNotifyVipChange(mMsg);
                 break;
-            case 812:
+            case InterProtocol.cNotifyGuildLevel:
                 this.netNotifyGuildLevel(mMsg);
                 break;
-            case 206:
+            case InterProtocol.cNotifyEveryDayWindowid:
                 this.cNotifyEveryDayWindowid(mMsg);
                 break;
-            case 208:
+            case InterProtocol.cResMainPlayerLocalPosition:
                 this.netNotifyMainPlayerLocalPosition(mMsg);
                 break;
-            case 1001:
+            case InterProtocol.cNotifyNewMail:
                 this.netNotifyNewMail(mMsg);
                 break;
-            case 1003:
+            case InterProtocol.cNotifyDeleteMessages:
                 this.netNotifyDeleteMessages(mMsg);
                 break;
-            case 1005:
+            case InterProtocol.cResMail:
                 this.netNotifyMail(mMsg);
                 break;
-            case 1007:
+            case InterProtocol.cResMailTitle:
                 this.netNotifyMailTitle(mMsg);
                 break;
-            case 1009:
+            case InterProtocol.cResMailData:
                 LoggerHelper.Debug("邮件内容==返回数据", null);
                 this.netNotifyMailData(mMsg);
                 break;
-            case 1011:
+            case InterProtocol.cResMailItem:
                 this.netNotifyMailItem(mMsg);
                 break;
-            case 1093:
+            case InterProtocol.cNotifyNPCNameChange:
                 this.netNotifyNPCNameChange(mMsg);
                 break;
-            case 165:
+            case InterProtocol.cNotifyInfoItemStrongChange:
                 this.netNotifyInfoItemStrongChange(mMsg);
                 break;
-            case 166:
+            case InterProtocol.cNotifyInfoItemTalismanChange:
                 this.netNotifyInfoItemTalismanChange(mMsg);
                 break;
-            case 212:
+            case InterProtocol.cResChartPlayerFacade:
                 this.netNotifyChartPlayerFacade(mMsg);
                 break;
-            case 201:
+            case InterProtocol.cNotifyTitleSysAttributeChange:
                 this.netNotifyTitleSysAttributeChange(mMsg);
                 break;
-            case 1092:
+            case InterProtocol.cNotifyTitleUsed:
                 this.netNotifyTitleUsed(mMsg);
                 break;
-            case 156:
+            case InterProtocol.cNotifyWorldLevelEffectExp:
                 this.netNotifyWorldLevelEffect(mMsg);
                 break;
-            case 219:
+            case InterProtocol.cResCommonLuaMsg:
                 this.netResCommonLuaMsg(mMsg);
                 break;
-            case 181:
+            case InterProtocol.cResCommonItem:
                 this.netcResCommonItemMsg(mMsg);
                 break;
-            case 220:
+            case InterProtocol.cNotifyPlayerSystemData:
                 this.netNotifyPlayerSystem(mMsg);
                 break;
-            case 222:
+            case InterProtocol.cNotifyWindowIcon:
                 this.netNotifyWindowIcon(mMsg);
                 break;
-            case 703:
+            case InterProtocol.S_C_NPCProtoTalk:
                 this.OnS_C_NPCProtoTalk(mMsg);
                 break;
-            case 141:
+            case InterProtocol.S_C_Sort_Item_Begin:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
-            case 142:
+            case InterProtocol.S_C_Sort_Item_End:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
-            case 882:
-                this.dispatchMsg(num, null);
+            case InterProtocol.S_C_Create_Group:
+                this.dispatchMsg(command, null);
                 break;
-            case 884:
+            case InterProtocol.S_C_Group_Get_Group_List_By_Type:
                 this.S_C_Group_Get_Group_List_By_Type(mMsg);
                 break;
-            case 886:
+            case InterProtocol.S_C_Group_Match:
             {
-                int num53 = mMsg.readInt();
+                int state = mMsg.readInt();
                 int nFlag = mMsg.readInt();
                 Dictionary<string, int> nValue11 = new Dictionary<string, int>(2)
                 {
@@ -2207,121 +2207,121 @@ public partial class InterClient : MonoBehaviour
                     },
                     {
                         "state",
-                        num53
+                        state
                     }
                 };
-                this.dispatchMsg(num, nValue11);
+                this.dispatchMsg(command, nValue11);
                 break;
             }
-            case 889:
+            case InterProtocol.S_C_Join_Group:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
-            case 891:
+            case InterProtocol.S_C_Agree_Join_Group:
             {
                 long groupValue = mMsg.readInt64();
-                this.dispatchMsg(num, groupValue);
+                this.dispatchMsg(command, groupValue);
                 break;
             }
-            case 893:
+            case InterProtocol.S_C_Leave_Group:
                 this.mMainCharacter.mGroupID = 0;
                 this.mGroupMemberList.Clear();
-                this.dispatchMsg(num, null);
+                this.dispatchMsg(command, null);
                 break;
-            case 895:
+            case InterProtocol.S_C_Get_Group_Member_List:
                 this.S_C_Get_Group_Member_List(mMsg);
                 break;
-            case 896:
+            case InterProtocol.S_C_Add_Group_Member:
                 this.S_C_Add_Group_Member(mMsg);
                 break;
-            case 897:
+            case InterProtocol.S_C_Update_Group_Member:
                 this.S_C_Update_Group_Member(mMsg);
                 break;
-            case 898:
+            case InterProtocol.S_C_Del_Group_Member:
                 this.S_C_Del_Group_Member(mMsg);
                 break;
-            case 901:
+            case InterProtocol.S_C_Group_Get_Can_Join_Player:
                 this.S_C_Group_Get_Can_Join_Player(mMsg);
                 break;
-            case 903:
+            case InterProtocol.S_C_Invite_Group:
             {
                 long groupValue = mMsg.readInt64();
-                this.dispatchMsg(num, groupValue);
+                this.dispatchMsg(command, groupValue);
                 break;
             }
-            case 904:
+            case InterProtocol.S_C_Be_Invite_Group:
                 this.S_C_Be_Invite_Group(mMsg);
                 break;
-            case 906:
+            case InterProtocol.S_C_Group_Get_Invite_List:
                 this.S_C_Group_Get_Invite_List(mMsg);
                 break;
-            case 909:
+            case InterProtocol.S_C_Agree_Invite_Group:
             {
                 int nValue = mMsg.readInt();
-                this.dispatchMsg(num, nValue);
+                this.dispatchMsg(command, nValue);
                 break;
             }
-            case 914:
+            case InterProtocol.S_C_Group_GET_SET_INFO:
                 this.S_C_Group_GET_SET_INFO(mMsg);
                 break;
-            case 916:
-                this.dispatchMsg(num, null);
+            case InterProtocol.S_C_Group_SET:
+                this.dispatchMsg(command, null);
                 break;
-            case 918:
-                this.dispatchMsg(num, null);
+            case InterProtocol.S_C_Group_Leader_Follow:
+                this.dispatchMsg(command, null);
                 break;
-            case 919:
-                this.dispatchMsg(num, mMsg.readUnsignedInt());
+            case InterProtocol.S_C_Group_Update_Follow_OBJ_ID:
+                this.dispatchMsg(command, mMsg.readUnsignedInt());
                 break;
-            case 920:
+            case InterProtocol.S_C_Someone_Want_To_Join_Group:
                 this.S_C_Someone_Want_To_Join_Group(mMsg);
                 break;
-            case 922:
+            case InterProtocol.S_C_Want_To_Join_List_Group:
                 this.S_C_Want_To_Join_List_Group(mMsg);
                 break;
-            case 1075:
+            case InterProtocol.S_C_Scene_Line_Map_Info:
                 this.S_C_Scene_Line_Map_Info(mMsg);
                 break;
-            case 1077:
+            case InterProtocol.S_C_Map_DBlock_Key_Change:
                 this.S_C_Map_DBlock_Key_Change(mMsg);
                 break;
-            case 1081:
+            case InterProtocol.S_C_Monster_Title_Info_Ntfy:
                 this.S_C_Monster_Title_Info_Ntfy(mMsg);
                 break;
-            case 132:
+            case InterProtocol.S_C_ChangeName:
                 this.S_C_ChangeName(mMsg);
                 break;
-            case 225:
+            case InterProtocol.S_C_Online_Load_Json:
                 this.S_C_OnlineLoadJson(mMsg);
                 break;
-            case 623:
-            case 624:
+            case InterProtocol.S_C_Cross_Server_Horn_Chat:
+            case InterProtocol.S_C_Cross_Server_Horn_Chat_Ntfy:
             {
                 // Both chat commands go to S_C_GetChatMsg wrapped with their command id, because
                 // that method takes a dictionary instead of the raw buffer.
                 Dictionary<int, object> dictionary16 = new Dictionary<int, object>();
-                dictionary16.Add(num, mMsg);
+                dictionary16.Add(command, mMsg);
                 this.S_C_GetChatMsg(dictionary16);
                 break;
             }
-            case 1090:
-                this.S_C_Monster_Dead_Effect_Ntfy(mMsg, num);
+            case InterProtocol.S_C_Monster_Dead_Effect_Ntfy:
+                this.S_C_Monster_Dead_Effect_Ntfy(mMsg, command);
                 break;
-            case 167:
+            case InterProtocol.S_C_Info_Item_Refine_Change_Ntfy:
                 this.S_C_GetOtherPlayerEuqipRefineMsg(mMsg);
                 break;
-            case 1181:
+            case InterProtocol.S_C_Consign_Item_Change_Ntfy:
                 this.S_C_GetConsignItemChangeMsg(mMsg);
                 break;
-            case 1096:
+            case InterProtocol.S_C_MapItemOwner_Ntfy:
                 this.S_C_GetOwnerId(mMsg);
                 break;
-            case 1095:
+            case InterProtocol.S_C_NPC_Team_ID:
                 this.S_C_GetNPCData(mMsg);
                 break;
-            case 168:
+            case InterProtocol.S_C_Info_Item_Spirit_Equip_Purify_Change_Ntfy:
             {
                 uint nSrcId = mMsg.readUnsignedInt();
                 int nEntityClassId = mMsg.readInt();
@@ -2338,20 +2338,20 @@ public partial class InterClient : MonoBehaviour
                         if (interItem != null && interItem.mTypeID == nEntityClassId)
                         {
                             interItem.mPurifyLevel = nValue3;
-                            this.dispatchMsg(num, nSrcId);
+                            this.dispatchMsg(command, nSrcId);
                         }
                     }
                 }
                 break;
             }
-            case 1097:
+            case InterProtocol.S_C_Ntfy_Realm_Info:
             {
                 int nid = mMsg.readInt();
                 int realm = mMsg.readInt();
-                string text4 = nid.ToString();
-                if (this.mMap.mGhosts.ContainsKey(text4))
+                string ghostKey = nid.ToString();
+                if (this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
-                    this.mMap.mGhosts[text4].mRealm = realm;
+                    this.mMap.mGhosts[ghostKey].mRealm = realm;
                 }
                 else
                 {
@@ -2360,40 +2360,40 @@ public partial class InterClient : MonoBehaviour
                     interGhost4.mRealm = realm;
                     this.mMap.mGhosts[interGhost4.mID.ToString()] = interGhost4;
                 }
-                this.dispatchMsg(num, nid);
+                this.dispatchMsg(command, nid);
                 break;
             }
-            case 126:
+            case InterProtocol.S_C_OnLineMeditationStatusChange:
             {
-                int num54 = mMsg.readInt();
-                int num55 = mMsg.readInt();
+                int playerObjId = mMsg.readInt();
+                int sittingState = mMsg.readInt();
                 Dictionary<string, object> nValue12 = new Dictionary<string, object>()
                 {
                     {
                         "nPlayerObjId",
-                        num54
+                        playerObjId
                     },
                     {
                         "nStatus",
-                        num55
+                        sittingState
                     }
                 };
-                string key7 = num54.ToString();
+                string key7 = playerObjId.ToString();
                 if (this.mMap.mGhosts.ContainsKey(key7))
                 {
-                    this.mMap.mGhosts[key7].mSittingState = num55;
+                    this.mMap.mGhosts[key7].mSittingState = sittingState;
                 }
                 else
                 {
                     InterGhost interGhost7 = new InterGhost();
-                    interGhost7.mID = (uint)num54;
-                    interGhost7.mSittingState = num55;
+                    interGhost7.mID = (uint)playerObjId;
+                    interGhost7.mSittingState = sittingState;
                     this.mMap.mGhosts[interGhost7.mID.ToString()] = interGhost7;
                 }
-                this.dispatchMsg(num, nValue12);
+                this.dispatchMsg(command, nValue12);
                 break;
             }
-            case 1098:
+            case InterProtocol.S_C_DoubleMount_State_Ntfy:
             {
                 int srcId = mMsg.readInt();
                 int state = mMsg.readInt();
@@ -2406,16 +2406,16 @@ public partial class InterClient : MonoBehaviour
                 int targetCloth = mMsg.readInt();
                 int targetWeapon = mMsg.readInt();
                 int targetWing = mMsg.readInt();
-                string text7 = srcId.ToString();
+                string ghostKey = srcId.ToString();
                 // Unknown ids get a placeholder ghost, so follow and ship data sent before the
                 // entity itself is not lost.
-                if (!this.mMap.mGhosts.ContainsKey(text7))
+                if (!this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
                     InterGhost interGhost11 = new InterGhost();
                     interGhost11.mID = (uint)srcId;
-                    this.mMap.mGhosts[text7] = interGhost11;
+                    this.mMap.mGhosts[ghostKey] = interGhost11;
                 }
-                InterGhost followGhost = this.mMap.mGhosts[text7];
+                InterGhost followGhost = this.mMap.mGhosts[ghostKey];
                 followGhost.mDoubleMountFollowInfo.nSrcID = srcId;
                 followGhost.mDoubleMountFollowInfo.nState = state;
                 followGhost.mDoubleMountFollowInfo.nTargetID = targetId;
@@ -2427,72 +2427,72 @@ public partial class InterClient : MonoBehaviour
                 followGhost.mDoubleMountFollowInfo.nTCloth = targetCloth;
                 followGhost.mDoubleMountFollowInfo.nTWeapon = targetWeapon;
                 followGhost.mDoubleMountFollowInfo.nTWing = targetWing;
-                this.dispatchMsg(num, text7);
+                this.dispatchMsg(command, ghostKey);
                 break;
             }
-            case 1099:
+            case InterProtocol.S_C_UpdateShipInfo_Ntfy:
             {
-                int num47 = mMsg.readInt();
-                int num48 = mMsg.readInt();
-                string text5 = num47.ToString();
-                if (this.mMap.mGhosts.ContainsKey(text5))
+                int ghostId = mMsg.readInt();
+                int shipId = mMsg.readInt();
+                string ghostKey = ghostId.ToString();
+                if (this.mMap.mGhosts.ContainsKey(ghostKey))
                 {
-                    this.mMap.mGhosts[text5].mShipID = num48;
+                    this.mMap.mGhosts[ghostKey].mShipID = shipId;
                 }
                 else
                 {
                     InterGhost interGhost5 = new InterGhost();
-                    interGhost5.mID = (uint)num47;
-                    interGhost5.mShipID = num48;
-                    this.mMap.mGhosts[text5] = interGhost5;
+                    interGhost5.mID = (uint)ghostId;
+                    interGhost5.mShipID = shipId;
+                    this.mMap.mGhosts[ghostKey] = interGhost5;
                 }
-                this.dispatchMsg(num, text5);
+                this.dispatchMsg(command, ghostKey);
                 break;
             }
-            case 1013:
-                this.netNotifyEmailItemStrongInfo(mMsg, num);
+            case InterProtocol.S_C_EmailItem_StrongInfo_Ntfy:
+                this.netNotifyEmailItemStrongInfo(mMsg, command);
                 break;
-            case 1014:
-                this.netNotifyEmailItemWashPrayInfo(mMsg, num);
+            case InterProtocol.S_C_EmailItem_WashPrayInfo_Ntfy:
+                this.netNotifyEmailItemWashPrayInfo(mMsg, command);
                 break;
-            case 1015:
-                this.netNotifyEmailItemRefineInfo(mMsg, num);
+            case InterProtocol.S_C_EmailItem_RefineInfo_Ntfy:
+                this.netNotifyEmailItemRefineInfo(mMsg, command);
                 break;
-            case 1016:
-                this.netNotifyEmailItemPurifyInfo(mMsg, num);
+            case InterProtocol.S_C_EmailItem_PurifyInfo_Ntfy:
+                this.netNotifyEmailItemPurifyInfo(mMsg, command);
                 break;
-            case 1017:
-                this.netNotifyEmailItemCommonInfoInfo(mMsg, num);
+            case InterProtocol.S_C_EmailItem_CommonInfo_Ntfy:
+                this.netNotifyEmailItemCommonInfoInfo(mMsg, command);
                 break;
-            case 1018:
-                this.netNotifyEmailItemAttrInfoInfo(mMsg, num);
+            case InterProtocol.S_C_EmailItem_AttrInfo_Ntfy:
+                this.netNotifyEmailItemAttrInfoInfo(mMsg, command);
                 break;
-            case 130:
-                this.netNotifyDynamicOwnerInfoChange(mMsg, num);
+            case InterProtocol.S_C_DynamicOwnerInfoChange:
+                this.netNotifyDynamicOwnerInfoChange(mMsg, command);
                 break;
-            case 226:
-                this.netNotifyEquipCEChange(mMsg, num);
+            case InterProtocol.S_C_Equip_CE_Change:
+                this.netNotifyEquipCEChange(mMsg, command);
                 break;
-            case 228:
+            case InterProtocol.cNtyAutoBrokenSetting:
                 this.ReceiveBrokenSetting(mMsg);
                 break;
-            case 229:
+            case InterProtocol.cNtyEscortCarInfo:
                 this.netNotifyEscortCarInfo(mMsg);
                 break;
-            case 1100:
+            case InterProtocol.S_C_DomainWarFlag:
                 this.netNotifyDomainWarFlag(mMsg);
                 break;
-            case 1101:
+            case InterProtocol.cNotifyEscortCarOwner:
                 this.netNotifyEscortCarOwner(mMsg);
                 break;
-            case 1102:
+            case InterProtocol.cNotifyLimitBattleState:
                 this.netNotifyLimitBattleState(mMsg);
                 break;
             default:
-                this.S_C_OnNewMessageReceived(num, mMsg);
+                this.S_C_OnNewMessageReceived(command, mMsg);
                 break;
         }
         // This is reached for every command except the early return in case 173.
-        this.mLastCommand = num;
+        this.mLastCommand = command;
     }
 }
