@@ -108,6 +108,41 @@ public class GameServerTests
     }
 
     /// <summary>
+    /// A download of the patch cut short (its bytes do not match the update list's MD5) is not saved into
+    /// the cache.
+    /// </summary>
+    [Fact]
+    public void UpdateDownloadWhoseBytesDoNotMatchTheListMd5IsNotSaved()
+    {
+        PlayerLoopStandIn.Reset();
+        string repo = RepoDir();
+        string playerData = Path.Combine(Path.GetTempPath(), "game-server-md5-" + Guid.NewGuid().ToString("N"));
+        StandInServers servers = new StandInServers(Path.Combine(repo, "002_XLua", "StreamingAssets"));
+        Environment.SetEnvironmentVariable("UNITY_PLAYER_DATA", playerData);
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS", LoginFlow.ShippedStreamingAssets(servers.HttpPort));
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(repo, "002_XLua", "Resources"));
+        try
+        {
+            new GameObject("GameConfigManager").AddComponent<GameConfigManager>();
+            new GameObject("AssetsCacheManager").AddComponent<AssetsCacheManager>();
+            bool initDone = false;
+            GameHttpManager._instance.Init(() => initDone = true);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => initDone, 500, 2));
+
+            byte[] bytes = File.ReadAllBytes(Path.Combine(repo, "stubs", "GameServers", "update", "patch", "patch_p1.lua.txt"));
+            UnpackAssetsData item = new UnpackAssetsData { n = "patch_p1.lua.txt", p = "patch/patch_p1.lua.txt", f = 1, s = bytes.Length,
+                m = Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(bytes)) };
+            typeof(GameHttpManager).GetMethod("NetAssetsLoadDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(GameHttpManager._instance, new object[] { bytes[..(bytes.Length / 2)], item });
+            Assert.False(File.Exists(item.GetCachePath()));
+        }
+        finally
+        {
+            servers.Dispose();
+        }
+    }
+
+    /// <summary>
     /// The login path through LoginController, AFSocket and InterClient against the stand-in servers: the
     /// channel's sign-in, login verify over HTTP, connect, authenticate (2), list (4, none at first), create,
     /// list again (4, the new role), enter (10, then 11 and 1071).

@@ -1301,7 +1301,9 @@ public class GameHttpManager : MonoBehaviour
         UnpackAssetsData downloadItem = param as UnpackAssetsData;
         byte[] buffer = retValue as byte[];
 
-        if (downloadItem != null && buffer != null)
+        // The bytes are kept only when their MD5 equals the update list's (m); a mismatch is
+        // handled as a failed download.
+        if (downloadItem != null && buffer != null && string.Equals(BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(buffer)).Replace("-", ""), downloadItem.m, StringComparison.OrdinalIgnoreCase))
         {
             //保存下来
             string savePath = downloadItem.GetCachePath();
