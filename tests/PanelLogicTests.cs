@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using AllaNor;
 using UnityEngine;
 using Xunit;
@@ -445,5 +446,30 @@ public class PanelLogicTests
         Assert.False(view.allGouObjs_2[0].activeSelf);
         Assert.True(view.allGouObjs_2[3].activeSelf);
         Object.DestroyImmediate(go);
+    }
+    [Fact]
+    public void TeamInviteSendsATickedPlayerWhoseRoleIdIsPastTheIntRange()
+    {
+        PlayerLoopStandIn.Reset();
+        LogicLibrary.TeamInvitorLogic logic = new LogicLibrary.TeamInvitorLogic();
+        // A row as CreatObjs names it after the player's rollid, with its tick shown.
+        Transform row = new GameObject("3000000000").transform;
+        Widget<UISprite>("duihao|spr", row);
+        ((Dictionary<long, Transform>)typeof(LogicLibrary.TeamInvitorLogic).GetField("mPlayerObjs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logic)).Add(3000000000L, row);
+        Global.mInterClient = new GameObject("net").AddComponent<InterClient>();
+        FieldInfo hotfix = typeof(InterClient).GetField("__Hotfix0_InviteGroup", BindingFlags.Static | BindingFlags.NonPublic);
+        List<long> invited = new List<long>();
+        hotfix.SetValue(null, new XLua.__XLua_Gen_Delegate377((client, rollid) => invited.Add(rollid)));
+        try
+        {
+            typeof(LogicLibrary.TeamInvitorLogic).GetMethod("Button_Invite", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(logic, new object[] { null });
+        }
+        finally
+        {
+            hotfix.SetValue(null, null);
+            Global.mInterClient = null;
+            MsgDispatch.SendMsg("TeamInvitor_OnDestroy", null, true);
+        }
+        Assert.Equal(new List<long> { 3000000000L }, invited);
     }
 }

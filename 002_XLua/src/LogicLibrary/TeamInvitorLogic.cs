@@ -408,7 +408,7 @@ namespace LogicLibrary
                     // checkbox state maps back to the player to invite. Rows hidden from an
                     // earlier list stay in mPlayerObjs, so a box left ticked on a hidden row is
                     // still sent.
-                    Global.mInterClient.InviteGroup(int.Parse(temp.name));
+                    Global.mInterClient.InviteGroup(long.Parse(temp.name));
                     hasSelect = true;
                 }
             }
