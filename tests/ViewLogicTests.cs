@@ -24,4 +24,18 @@ public class ViewLogicTests
 
         Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void AFrameAnimationTakesTheNewPrefixOfAChange()
+    {
+        GameObject go = new GameObject("effect");
+        AFFrameAnimation anim = go.AddComponent<AFFrameAnimation>();
+        anim.spriteList = new System.Collections.Generic.List<UISprite> { go.AddComponent<UISprite>() };
+
+        anim.ChangeAnimation("blue_", 0, 11, 0.1f);
+        anim.ChangeAnimation("purple_", 0, 11, 0.1f);
+        Assert.Equal("purple_0", anim.spriteList[0].spriteName);
+
+        Object.DestroyImmediate(go);
+    }
 }

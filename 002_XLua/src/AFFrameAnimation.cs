@@ -32,8 +32,8 @@ public class AFFrameAnimation : MonoBehaviour
 
 	public void ChangeAnimation(string prefix, int suffixBegin, int suffixEnd, float updateTime)
 	{
-		// The prefix is only taken when none is set yet, so an existing prefix is kept.
-		if (string.IsNullOrEmpty(this.prefix))
+		// A given prefix replaces the current one; an empty one keeps it.
+		if (!string.IsNullOrEmpty(prefix))
 		{
 			this.prefix = prefix;
 		}
