@@ -51,4 +51,27 @@ public class PanelTests
         Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         UnityEngine.Object.DestroyImmediate(login.gameObject);
     }
+
+    [Fact]
+    public void TheActivityResultPanelPlaysTheFailureSoundOnADefeatAndNotOnAVictory()
+    {
+        PlayerLoopStandIn.Reset();
+        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-tests"));
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/activitywinorfailpanel.assetbundle" } });
+        System.Collections.Generic.List<object> sounds = new System.Collections.Generic.List<object>();
+        Action<object> heard = sound => sounds.Add(sound);
+        MsgDispatch.AddListener(LocalMsgType.PLAY_SOUND, heard);
+        Transform root = new GameObject("UI").transform;
+
+        UIManager.GetInstance().Open("activitywinorfailpanel", new System.Collections.Generic.Dictionary<string, object> { { "nWin", true } }, 0, root);
+        Assert.True(PlayerLoopStandIn.RunUntil(() => root.Find("activitywinorfailpanel") != null, 500, 2));
+        Assert.DoesNotContain("fbfailure", sounds);
+        root.Find("activitywinorfailpanel").GetComponent<ActivityWinOrFailPanelView>().Init(new System.Collections.Generic.Dictionary<string, object> { { "nWin", false } });
+        Assert.Contains("fbfailure", sounds);
+
+        MsgDispatch.RemoveListener(LocalMsgType.PLAY_SOUND, heard);
+        UnityEngine.Object.DestroyImmediate(root.gameObject);
+    }
 }

@@ -209,13 +209,13 @@ public class ActivityWinOrFailPanelView : CustomBehavior
 				IsWin = (bool)dictionary["nWin"];
 				if (!IsWin)
 				{
+					MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "fbfailure", true);
 					text = "img_js_zhanbai";
 					name_lbl.text = "";
 					Global.LoadEffect("duijuejiesuan_fail_effect", eff_spr, null, true);
 				}
 				else
 				{
-					MsgDispatch.SendMsg(LocalMsgType.PLAY_SOUND, "fbfailure", true);
 					Global.LoadEffect("duijuejiesuan_shengli_effect", eff_spr, null, true);
 					Global.LoadEffect("guojia_jiesuan_shengli_effect", longEff_spr, null, true);
 					StartCoroutine(SetLayer());
