@@ -38,4 +38,24 @@ public class ViewLogicTests
 
         Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void ALockedBondWhosePrerequisiteIsNotInTheTableStillSetsUpItsRow()
+    {
+        GameObject go = new GameObject("fate");
+        go.SetActive(false);
+        CardDetailsItemView row = go.AddComponent<CardDetailsItemView>();
+        row.lock_lbl = go.AddComponent<UILabel>();
+        row.bg_spr = go.AddComponent<UISprite>();
+        row.state_go = new GameObject("state");
+        row.active_go = new GameObject("active");
+        row.item_tf = new GameObject("items").transform;
+        row.DB = new card_fateDB { _unlock_need_fate_id = 987654 };
+
+        row.SetInfo((CardSystem.FateNode)null);
+        Assert.False(row.state_go.activeSelf);
+        Assert.False(row.active_go.activeSelf);
+
+        Object.DestroyImmediate(go);
+    }
 }

@@ -189,8 +189,7 @@ public class CardDetailsItemView : NGUIScrollItemBase
 			
 			var preFateName = "";
 			var chapterName = "";
-			// Shows which earlier bond unlocks this one. If dbPre is null the tip line still
-			// indexes dbPre and throws.
+			// Shows which earlier bond unlocks this one. If dbPre is null the names are left empty.
 			if (DB._unlock_need_fate_id > 0)
 			{
 				var dbPre = JsonDB.Get_card_fateDB(DB._unlock_need_fate_id);
@@ -199,7 +198,7 @@ public class CardDetailsItemView : NGUIScrollItemBase
 					preFateName = dbPre._name;
 					chapterName = JsonDB.Get_card_baseDB(dbPre._chapter_id)._name;
 				}
-				lock_lbl.text = Global.GetTip("FADE_LOCKTEXT", Global.NumberToCharacter[dbPre._chapter_id], chapterName, preFateName);
+				lock_lbl.text = Global.GetTip("FADE_LOCKTEXT", null != dbPre ? Global.NumberToCharacter[dbPre._chapter_id] : "", chapterName, preFateName);
 			}
 			else
 			{
@@ -232,7 +231,7 @@ public class CardDetailsItemView : NGUIScrollItemBase
 						preFateName = dbPre._name;
 						chapterName = JsonDB.Get_card_baseDB(dbPre._chapter_id)._name;
 					}
-					lock_lbl.text = Global.GetTip("FADE_LOCKTEXT", Global.NumberToCharacter[dbPre._chapter_id], chapterName, preFateName);
+					lock_lbl.text = Global.GetTip("FADE_LOCKTEXT", null != dbPre ? Global.NumberToCharacter[dbPre._chapter_id] : "", chapterName, preFateName);
 
 
 					Global.SetGreyRecursively(bg_spr.gameObject, true);
