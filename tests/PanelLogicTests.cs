@@ -472,4 +472,40 @@ public class PanelLogicTests
         }
         Assert.Equal(new List<long> { 3000000000L }, invited);
     }
+
+    [Fact]
+    public void EquipGemBarShowsTheGlowOfTheGemInEachSocket()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        // Job 1 and the worn slot -4 give the key 104; the second socket holds gem 880001.
+        Global.mInterClient.mMainCharacter.mEquipGemInfoDic[104] = new InterMsg.EquipGemInfo { mGemItemIdList = { 0, 880001 } };
+        InterClient.mItemDesp2[880001] = new InterMsg.InterItemDef(880001, new itemdefDB { _item_id = 880001, _quality = 3 });
+        try
+        {
+            GameObject go = Inactive("gembar");
+            EquipGemBar bar = go.AddComponent<EquipGemBar>();
+            bar.texture1 = Widget<UITexture>("Tex1", go.transform);
+            bar.texture2 = Widget<UITexture>("Tex2", go.transform);
+            bar.texture3 = Widget<UITexture>("Tex3", go.transform);
+            bar.texture4 = Widget<UITexture>("Tex4", go.transform);
+            bar.spriteEffect1 = Widget<UISprite>("Effect1", go.transform);
+            bar.spriteEffect2 = Widget<UISprite>("Effect2", go.transform);
+            bar.spriteEffect3 = Widget<UISprite>("Effect3", go.transform);
+            bar.spriteEffect4 = Widget<UISprite>("Effect4", go.transform);
+            bar.spriteEffect2.gameObject.SetActive(false);
+
+            bar.Init(-4);
+            Assert.Equal("Yellow3", bar.spriteEffect2.spriteName);
+            Assert.True(bar.spriteEffect2.gameObject.activeSelf);
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            InterClient.mItemDesp2.Remove(880001);
+            Global.mInterClient = savedClient;
+        }
+    }
 }

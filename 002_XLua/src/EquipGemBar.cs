@@ -73,13 +73,21 @@ public class EquipGemBar : MonoBehaviour {
 
     public void Init(int position)
     {
+        EquipGemInfo gemInfo;
         if (targetID == -10)
         {
-            EquipUtil.GetEquipGemInfo(position);
+            gemInfo = EquipUtil.GetEquipGemInfo(position);
         }
         else
         {
-            EquipUtil.GetEquipGemInfo(position, targetID);
+            gemInfo = EquipUtil.GetEquipGemInfo(position, targetID);
+        }
+        UITexture[] textures = { texture1, texture2, texture3, texture4 };
+        UISprite[] spriteEffects = { spriteEffect1, spriteEffect2, spriteEffect3, spriteEffect4 };
+        // An empty socket (gem id 0) gets no callback, so its icon and glow stay as they are.
+        for (int i = 0; i < gemInfo.mGemItemIdList.Count && i < textures.Length; i++)
+        {
+            EquipUtil.GetDesp(gemInfo.mGemItemIdList[i], OnGetDesp, new GetDespParam(textures[i], spriteEffects[i]));
         }
     }
 
