@@ -508,4 +508,39 @@ public class PanelLogicTests
             Global.mInterClient = savedClient;
         }
     }
+
+
+    [Fact]
+    public void FashionAttrRowShowsTheNextValueOverItsMaxLikeTheCurrentOne()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        JsonDB.words_configDBDict["Fashion_AttrItem"] = new words_configDB { _content = "{0}/{1}" };
+        JsonDB.character_attributeDBDict[990001] = new character_attributeDB { _show_percent = 0 };
+        try
+        {
+            GameObject go = Inactive("fashionattr");
+            Fashion_AttrItemView row = go.AddComponent<Fashion_AttrItemView>();
+            row.covRateAttr_lbl = Widget<UILabel>("CovRate", go.transform);
+            row.curLifeValue_lbl = Widget<UILabel>("Cur", go.transform);
+            row.lifeTitle_lbl = Widget<UILabel>("Title", go.transform);
+            row.lifeValue_lbl = Widget<UILabel>("Value", go.transform);
+            row.nextLifeValue_lbl = Widget<UILabel>("Next", go.transform);
+            row.nextLv_go = Child("NextLv", go.transform);
+            go.SetActive(true);
+
+            row.InitShowInfo(new DBVector2(990001, 120), new DBVector2(990001, 150), "200", "300");
+            Assert.Equal("120/200", row.curLifeValue_lbl.text);
+            Assert.Equal("150/300", row.nextLifeValue_lbl.text);
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            JsonDB.words_configDBDict.Remove("Fashion_AttrItem");
+            JsonDB.character_attributeDBDict.Remove(990001);
+            Global.mInterClient = savedClient;
+        }
+    }
 }

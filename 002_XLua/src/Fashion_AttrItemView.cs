@@ -134,9 +134,9 @@ public class Fashion_AttrItemView : MonoBehaviour {
         int nextMaxValue;
         if (!string.IsNullOrEmpty(nextAttrMaxValue) && int.TryParse(nextAttrMaxValue, out nextMaxValue))
         {
-            // The next value is shown as the base next value plus the parsed max, for example 120
-            // + 30 shows as 150.
-            nextLifeValue_lbl.text = Global.GetAttributeNum(attrInfos._key, nextAttrInfos._value + nextMaxValue);
+            nextLifeValue_lbl.text = Global.GetTip("Fashion_AttrItem",
+                Global.GetAttributeNum(attrInfos._key, nextAttrInfos._value),
+                Global.GetAttributeNum(attrInfos._key, nextMaxValue));
             if (covRateIs)
             {
                 nextLifeValue_lbl.text = GetPanelLogic().AttrValueGetPercent(nextAttrInfos._value + nextMaxValue);
