@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using AllaNor;
 using GameActivity2;
 using UnityEngine;
@@ -47,6 +48,46 @@ public class GuildPageTests
         finally
         {
             servers.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// One-key apply with ten unapplied guilds listed before three already applied to sends seven requests,
+    /// so no more than ten applications are pending.
+    /// </summary>
+    [Fact]
+    public void OneKeyApplyCountsPendingApplicationsListedAfterTheOthers()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        FieldInfo joinHook = typeof(InterClient).GetField("__Hotfix0_JoinGuild", BindingFlags.Static | BindingFlags.NonPublic);
+        List<string> sent = new List<string>();
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter();
+        joinHook.SetValue(null, new XLua.__XLua_Gen_Delegate73((client, name, flags) => sent.Add((string)name)));
+        try
+        {
+            List<InterMsg.InterGuild> guilds = new List<InterMsg.InterGuild>();
+            for (int i = 0; i < 10; i++)
+                guilds.Add(new InterMsg.InterGuild { mName = "open" + i });
+            for (int i = 0; i < 3; i++)
+            {
+                guilds.Add(new InterMsg.InterGuild { mName = "applied" + i });
+                Global.mInterClient.applyGuildNameList.Add("applied" + i);
+            }
+            GameObject go = new GameObject("guildpanel");
+            go.SetActive(false);
+            GuildPanelView view = go.AddComponent<GuildPanelView>();
+            typeof(GuildPanelView).GetField("unionInfos", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, guilds);
+
+            view.ApplyClick(null);
+            Assert.Equal(7, sent.Count);
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            joinHook.SetValue(null, null);
+            Global.mInterClient = savedClient;
         }
     }
 }

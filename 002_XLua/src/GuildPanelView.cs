@@ -1,6 +1,7 @@
 using DataLibrary;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using guildpack;
 using InterMsg;
@@ -505,9 +506,9 @@ public class GuildPanelView : MonoBehaviour
                     unionInfos.Add(info);
                 }
             }
-            // Requests are sent only after selection finishes, so the cap is decided before any
-            // application changes.
-            foreach (var info in unionInfos)
+            // Requests are sent only after selection finishes, so the cap counts every pending
+            // application, also those listed after the guilds selected.
+            foreach (var info in unionInfos.Take(10 - isReqingCnt))
             {
                 Global.mInterClient.JoinGuild(info.mName, 0);
             }
