@@ -57,6 +57,14 @@ public class SidePanelTests
                 Assert.True(PlayerLoopStandIn.RunUntil(() => added != null, 500, 2), name);
                 Assert.True(((Component)added).gameObject.activeInHierarchy, name);
             }
+            // A point row hidden by a non-positive flag and then shown with a time counts down from that time.
+            ImmortalWarLeftPanelData war = left.GetComponentInChildren<ImmortalWarLeftPanelData>();
+            war.InitLeftItem();
+            ImmortalWarLeftItemData row = war.itemGrid_grid.GetComponentInChildren<ImmortalWarLeftItemData>();
+            row.Init(new FuBenDisplayInfo.sLeftTipsInfo { nKey = row.id, nFlag = 0 });
+            row.Init(new FuBenDisplayInfo.sLeftTipsInfo { nKey = row.id, nFlag = 1, strParam2 = "10" });
+            PlayerLoopStandIn.RunFrames(1);
+            Assert.StartsWith("10", row.counttime_lbl.text);
             PlayerLoopStandIn.RunFrames(5);
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }

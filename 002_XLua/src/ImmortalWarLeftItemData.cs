@@ -36,10 +36,10 @@ public class ImmortalWarLeftItemData : MonoBehaviour
         }
         else
         {
+            this.gameObject.AFShow();
             this.SetTitle(info.nKey);
             this.SetTime(info.strParam4, info.strParam2);
             this.SetTeamLabel(info.strParam1, info.strParam3);
-            this.gameObject.AFShow();
         }
     }
 
