@@ -65,6 +65,10 @@ public class SidePanelTests
             row.Init(new FuBenDisplayInfo.sLeftTipsInfo { nKey = row.id, nFlag = 1, strParam2 = "10" });
             PlayerLoopStandIn.RunFrames(1);
             Assert.StartsWith("10", row.counttime_lbl.text);
+            // A tip of several '@' lines shows its countdown as given: one Update pass for all lines (FreshLabels).
+            typeof(FBTipCtrlLogic).GetProperty("StringDesp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(logic, "Left |5| s@Go@Now");
+            var labels = (System.Collections.Generic.Dictionary<int, UILabel>)typeof(FBTipCtrlLogic).GetField("AllLabels", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logic);
+            Assert.Equal("Left 5 s", labels[0].text);
             PlayerLoopStandIn.RunFrames(5);
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }

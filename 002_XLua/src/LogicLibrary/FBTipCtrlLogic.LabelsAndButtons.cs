@@ -147,12 +147,12 @@ namespace LogicLibrary
 								uilabel.transform.parent = FBTipCtrl.LabelTran.GetComponentInChildren<UITable>().transform;
 								uilabel.transform.localScale = Vector3.one;
 								this.TextPaiBan(uilabel, text);
-								// Runs one Update pass right away, so a new label gets its text,
-								// bars removed, without waiting for the next tick. That pass also
-								// lowers any countdown by one.
-								this.Update(null);
 							}
 						}
+						// Runs one Update pass right away, so the new labels get their text,
+						// bars removed, without waiting for the next tick. That pass also
+						// lowers any countdown by one.
+						this.Update(null);
 						this.SetDownAward();
 						FBTipCtrl.LabelTran.GetComponentInChildren<UITable>().Reposition();
 						FBTipCtrl.LabelTran.GetComponent<UIScrollView>().ResetPosition();
