@@ -31,6 +31,17 @@ public class MainPanelPartsTests
             MsgDispatch.SendMsg(DataLibrary.CampSystemPanelViewData.CampSystem_UpdateLeftPanel, new CampWar.S_C_LeftPanel());
             Assert.NotNull(LoginFlow.Find(TopLeft + "leftTopControllerPrefab(Clone)/rolePanel_go/FBTipCtrl/mObj/LeftObj/campwarleftpanel(Clone)").GetComponent<CampWarLeftPanelView>());
             Assert.NotNull(Global.ShowUIEffectPanel("hongbao_effect", 10f));
+            // A skill bar slot given a skill's icon holds that skill, as the bar's shared list does (JiNengLan.SetIcon).
+            JiNengLan slot = new GameObject("slot").AddComponent<JiNengLan>();
+            slot.skillIcon = new GameObject("icon").AddComponent<UISprite>();
+            slot.objLock1 = new GameObject("lock");
+            slot.canZhuangbei = new GameObject("can");
+            slot.label_canZhuangbei = new GameObject("label").AddComponent<UILabel>();
+            int skill = int.Parse(JsonDB.Get_jobskilldefDB(Global.mInterClient.mMainCharacter.mJob)._skill_type.Split('#', ';')[0]);
+            slot.SetIcon(skill);
+            Assert.Equal(skill, slot.skillid);
+            Assert.Equal(SkillLanType.Aldyeqip, slot.lanType);
+            Assert.Equal(skill, RotaryContrillerView.skillLists[0]);
             PlayerLoopStandIn.RunFrames(5);
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }

@@ -39,6 +39,7 @@ public class JiNengLan : MonoBehaviour {
 
 	public void SetIcon(int skillTypeID, bool iszhu = true)
 	{
+		skillid = skillTypeID;
 		if (skillIcon != null) {
 			skillIcon.spriteName = GetSkillIcon(skillTypeID);
 			isZhuangbei = iszhu;
