@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
+
+using System.IO;
 using AllaNor;
 using UnityEngine;
 using Xunit;
@@ -542,5 +544,27 @@ public class PanelLogicTests
             JsonDB.character_attributeDBDict.Remove(990001);
             Global.mInterClient = savedClient;
         }
+
+    [Fact]
+    public void RechargePanelPassesOverAnEmptyTalkForAnotherWindow()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("rechargeactivitypanel");
+        go.AddComponent<RechargeActivityData>();
+        go.SetActive(true);
+        StringWriter err = new StringWriter();
+        TextWriter console = System.Console.Error;
+        System.Console.SetError(err);
+        try
+        {
+            // Window 1 is not the recharge window (0); its talk carries no text.
+            MsgDispatch.SendMsg(704, new Dictionary<object, object> { { "windowid", 1 }, { "talkid", 1 }, { "msg", "" } }, true);
+        }
+        finally
+        {
+            System.Console.SetError(console);
+        }
+        Assert.DoesNotContain("MsgDispatch 704", err.ToString());
+        Object.DestroyImmediate(go);
     }
 }

@@ -330,9 +330,8 @@ code = 2，成功，返回一个数字id，这是转盘应该在的位置
         int windowId = (int)eventParam["windowid"];
         int byTalkId = (int)eventParam["talkid"];
         string content = (string)eventParam["msg"];
-        content = content.Split(new char[] { '?' }, StringSplitOptions.RemoveEmptyEntries)[0];
-
         if (windowId != 60) return;
+        content = content.Split(new char[] { '?' }, StringSplitOptions.RemoveEmptyEntries)[0];
         switch (byTalkId)
         {
             case 1:

@@ -303,14 +303,13 @@ public class DownCenterButtonView : AFBaseData
     {
         Dictionary<object, object> dic = (Dictionary<object, object>)param;
         int windowid = (int)dic["windowid"];
-
-        // Only the part before the first '?' is kept; a message made only of '?' characters has no
-        // entries and throws here.
-        string msg = ((string)dic["msg"]).Split(new char[] { '?' }, StringSplitOptions.RemoveEmptyEntries)[0];
         switch(windowid)
         {
             // Only window 65 refreshes the view; all other windows are ignored.
             case 65:
+                // Only the part before the first '?' is kept; a message made only of '?' characters
+                // has no entries and throws here.
+                string msg = ((string)dic["msg"]).Split(new char[] { '?' }, StringSplitOptions.RemoveEmptyEntries)[0];
                 UpdateView();
                 break;
         }

@@ -135,11 +135,11 @@ namespace LogicLibrary {
             Dictionary<object, object> paramData = (Dictionary<object, object>)param;
             int window = (int)(paramData["windowid"]);
             int talkid = (int)(paramData["talkid"]);
-            // Throws if msg is empty or consists only of '?', because index 0 would not exist.
-            string msg = ((string)(paramData["msg"])).Split(new char[] { '?' }, System.StringSplitOptions.RemoveEmptyEntries)[0];
             if (window != (int)GameElements.UIWindow.RechargeUI) {
                 return;
             }
+            // Throws if msg is empty or consists only of '?', because index 0 would not exist.
+            string msg = ((string)(paramData["msg"])).Split(new char[] { '?' }, System.StringSplitOptions.RemoveEmptyEntries)[0];
             if (talkid == (int)ServerElements.NPCTalkEvent.REQUEST_ENTER) {
                 Dictionary<string, object> dict = new Dictionary<string, object>();
                 dict.Add("param", param);
