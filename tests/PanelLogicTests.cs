@@ -567,4 +567,27 @@ public class PanelLogicTests
         Assert.DoesNotContain("MsgDispatch 704", err.ToString());
         Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void DepotItemDoubleClickInExtractModeCostsTheTakeOutPrice()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("unionBagItem");
+        UnionBagItemData slot = go.AddComponent<UnionBagItemData>();
+        itemdefDB db = new itemdefDB();
+        db._guild_depot_integral = 1;
+        db._guild_depot_take_out_integral = 20;
+        typeof(UnionBagItemData).GetField("bagItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(slot, new InterMsg.InterItem { _DB = db, mZipNum = 5 });
+        typeof(UnionBagItemData).GetField("operateType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(slot, (int)EnumUnionOperateType.EXTRACT);
+        ModelManager.Instance.Get<LogicLibrary.UnionSystemLogic>().depotMoneyNum = 50;
+        int alerts = 0;
+        System.Action<object> onAlert = _ => alerts++;
+        MsgDispatch.AddListener(LocalMsgType.ADDTASKTIPS, onAlert);
+
+        // 5 items at the take-out price 20 cost 100, more than the depot's 50.
+        slot.OnDoubleClick();
+        MsgDispatch.RemoveListener(LocalMsgType.ADDTASKTIPS, onAlert);
+        Assert.Equal(1, alerts);
+        Object.DestroyImmediate(go);
+    }
 }

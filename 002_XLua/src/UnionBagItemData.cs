@@ -144,7 +144,7 @@ public class UnionBagItemData : MonoBehaviour
             var _curBigDepotExp = ModelManager.Instance.Get<LogicLibrary.UnionSystemLogic>().depotMoneyNum;
             // The cost is the stack size times the per-item guild integral, e.g. 5 items at 20
             // each cost 100.
-            var _toExtractUnionExp = bagItem.mZipNum * bagItem._DB._guild_depot_integral;
+            var _toExtractUnionExp = bagItem.mZipNum * bagItem._DB._guild_depot_take_out_integral;
 
             //工会经验足够才能兑换
             if (_curBigDepotExp >= _toExtractUnionExp)
