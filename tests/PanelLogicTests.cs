@@ -449,6 +449,7 @@ public class PanelLogicTests
         Assert.True(view.allGouObjs_2[3].activeSelf);
         Object.DestroyImmediate(go);
     }
+
     [Fact]
     public void TeamInviteSendsATickedPlayerWhoseRoleIdIsPastTheIntRange()
     {
@@ -510,7 +511,6 @@ public class PanelLogicTests
             Global.mInterClient = savedClient;
         }
     }
-
 
     [Fact]
     public void FashionAttrRowShowsTheNextValueOverItsMaxLikeTheCurrentOne()
