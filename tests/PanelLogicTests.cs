@@ -544,6 +544,7 @@ public class PanelLogicTests
             JsonDB.character_attributeDBDict.Remove(990001);
             Global.mInterClient = savedClient;
         }
+    }
 
     [Fact]
     public void RechargePanelPassesOverAnEmptyTalkForAnotherWindow()
