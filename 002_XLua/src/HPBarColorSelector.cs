@@ -64,9 +64,9 @@ public class HpBarColorSelector
         int mAttackMode = Global.mInterClient.mMainCharacter.mAttackMode;
         switch (mAttackMode)
         {
-            case 100: //和平
+            case 100: //全体
                 return HpBar.HPBarColor.Red;
-            case 101: //全体
+            case 101: //和平
                 return HpBar.HPBarColor.Green;
             case 102: //群体
                 if (DisplayGround.IsSameGroup(ig))
