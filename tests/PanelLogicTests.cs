@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Reflection;
+
+using System.IO;
 using AllaNor;
 using UnityEngine;
 using Xunit;
@@ -444,6 +447,148 @@ public class PanelLogicTests
         Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         Assert.False(view.allGouObjs_2[0].activeSelf);
         Assert.True(view.allGouObjs_2[3].activeSelf);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void TeamInviteSendsATickedPlayerWhoseRoleIdIsPastTheIntRange()
+    {
+        PlayerLoopStandIn.Reset();
+        LogicLibrary.TeamInvitorLogic logic = new LogicLibrary.TeamInvitorLogic();
+        // A row as CreatObjs names it after the player's rollid, with its tick shown.
+        Transform row = new GameObject("3000000000").transform;
+        Widget<UISprite>("duihao|spr", row);
+        ((Dictionary<long, Transform>)typeof(LogicLibrary.TeamInvitorLogic).GetField("mPlayerObjs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logic)).Add(3000000000L, row);
+        Global.mInterClient = new GameObject("net").AddComponent<InterClient>();
+        FieldInfo hotfix = typeof(InterClient).GetField("__Hotfix0_InviteGroup", BindingFlags.Static | BindingFlags.NonPublic);
+        List<long> invited = new List<long>();
+        hotfix.SetValue(null, new XLua.__XLua_Gen_Delegate377((client, rollid) => invited.Add(rollid)));
+        try
+        {
+            typeof(LogicLibrary.TeamInvitorLogic).GetMethod("Button_Invite", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(logic, new object[] { null });
+        }
+        finally
+        {
+            hotfix.SetValue(null, null);
+            Global.mInterClient = null;
+            MsgDispatch.SendMsg("TeamInvitor_OnDestroy", null, true);
+        }
+        Assert.Equal(new List<long> { 3000000000L }, invited);
+    }
+
+    [Fact]
+    public void EquipGemBarShowsTheGlowOfTheGemInEachSocket()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        // Job 1 and the worn slot -4 give the key 104; the second socket holds gem 880001.
+        Global.mInterClient.mMainCharacter.mEquipGemInfoDic[104] = new InterMsg.EquipGemInfo { mGemItemIdList = { 0, 880001 } };
+        InterClient.mItemDesp2[880001] = new InterMsg.InterItemDef(880001, new itemdefDB { _item_id = 880001, _quality = 3 });
+        try
+        {
+            GameObject go = Inactive("gembar");
+            EquipGemBar bar = go.AddComponent<EquipGemBar>();
+            bar.texture1 = Widget<UITexture>("Tex1", go.transform);
+            bar.texture2 = Widget<UITexture>("Tex2", go.transform);
+            bar.texture3 = Widget<UITexture>("Tex3", go.transform);
+            bar.texture4 = Widget<UITexture>("Tex4", go.transform);
+            bar.spriteEffect1 = Widget<UISprite>("Effect1", go.transform);
+            bar.spriteEffect2 = Widget<UISprite>("Effect2", go.transform);
+            bar.spriteEffect3 = Widget<UISprite>("Effect3", go.transform);
+            bar.spriteEffect4 = Widget<UISprite>("Effect4", go.transform);
+            bar.spriteEffect2.gameObject.SetActive(false);
+
+            bar.Init(-4);
+            Assert.Equal("Yellow3", bar.spriteEffect2.spriteName);
+            Assert.True(bar.spriteEffect2.gameObject.activeSelf);
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            InterClient.mItemDesp2.Remove(880001);
+            Global.mInterClient = savedClient;
+        }
+    }
+
+    [Fact]
+    public void FashionAttrRowShowsTheNextValueOverItsMaxLikeTheCurrentOne()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        JsonDB.words_configDBDict["Fashion_AttrItem"] = new words_configDB { _content = "{0}/{1}" };
+        JsonDB.character_attributeDBDict[990001] = new character_attributeDB { _show_percent = 0 };
+        try
+        {
+            GameObject go = Inactive("fashionattr");
+            Fashion_AttrItemView row = go.AddComponent<Fashion_AttrItemView>();
+            row.covRateAttr_lbl = Widget<UILabel>("CovRate", go.transform);
+            row.curLifeValue_lbl = Widget<UILabel>("Cur", go.transform);
+            row.lifeTitle_lbl = Widget<UILabel>("Title", go.transform);
+            row.lifeValue_lbl = Widget<UILabel>("Value", go.transform);
+            row.nextLifeValue_lbl = Widget<UILabel>("Next", go.transform);
+            row.nextLv_go = Child("NextLv", go.transform);
+            go.SetActive(true);
+
+            row.InitShowInfo(new DBVector2(990001, 120), new DBVector2(990001, 150), "200", "300");
+            Assert.Equal("120/200", row.curLifeValue_lbl.text);
+            Assert.Equal("150/300", row.nextLifeValue_lbl.text);
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            JsonDB.words_configDBDict.Remove("Fashion_AttrItem");
+            JsonDB.character_attributeDBDict.Remove(990001);
+            Global.mInterClient = savedClient;
+        }
+    }
+
+    [Fact]
+    public void RechargePanelPassesOverAnEmptyTalkForAnotherWindow()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("rechargeactivitypanel");
+        go.AddComponent<RechargeActivityData>();
+        go.SetActive(true);
+        StringWriter err = new StringWriter();
+        TextWriter console = System.Console.Error;
+        System.Console.SetError(err);
+        try
+        {
+            // Window 1 is not the recharge window (0); its talk carries no text.
+            MsgDispatch.SendMsg(704, new Dictionary<object, object> { { "windowid", 1 }, { "talkid", 1 }, { "msg", "" } }, true);
+        }
+        finally
+        {
+            System.Console.SetError(console);
+        }
+        Assert.DoesNotContain("MsgDispatch 704", err.ToString());
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void DepotItemDoubleClickInExtractModeCostsTheTakeOutPrice()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("unionBagItem");
+        UnionBagItemData slot = go.AddComponent<UnionBagItemData>();
+        itemdefDB db = new itemdefDB();
+        db._guild_depot_integral = 1;
+        db._guild_depot_take_out_integral = 20;
+        typeof(UnionBagItemData).GetField("bagItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(slot, new InterMsg.InterItem { _DB = db, mZipNum = 5 });
+        typeof(UnionBagItemData).GetField("operateType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(slot, (int)EnumUnionOperateType.EXTRACT);
+        ModelManager.Instance.Get<LogicLibrary.UnionSystemLogic>().depotMoneyNum = 50;
+        int alerts = 0;
+        System.Action<object> onAlert = _ => alerts++;
+        MsgDispatch.AddListener(LocalMsgType.ADDTASKTIPS, onAlert);
+
+        // 5 items at the take-out price 20 cost 100, more than the depot's 50.
+        slot.OnDoubleClick();
+        MsgDispatch.RemoveListener(LocalMsgType.ADDTASKTIPS, onAlert);
+        Assert.Equal(1, alerts);
         Object.DestroyImmediate(go);
     }
 }
