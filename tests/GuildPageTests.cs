@@ -90,4 +90,34 @@ public class GuildPageTests
             Global.mInterClient = savedClient;
         }
     }
+
+    /// <summary>
+    /// The join button pressed while the guild list is empty, so no row was ever selected, sends nothing.
+    /// </summary>
+    [Fact]
+    public void JoinWithNoGuildListedSendsNothing()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        FieldInfo joinHook = typeof(InterClient).GetField("__Hotfix0_JoinGuild", BindingFlags.Static | BindingFlags.NonPublic);
+        List<string> sent = new List<string>();
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter();
+        joinHook.SetValue(null, new XLua.__XLua_Gen_Delegate73((client, name, flags) => sent.Add((string)name)));
+        try
+        {
+            GameObject go = new GameObject("guildpanel");
+            go.SetActive(false);
+            GuildPanelView view = go.AddComponent<GuildPanelView>();
+
+            view.JoinClick(null);
+            Assert.Empty(sent);
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            joinHook.SetValue(null, null);
+            Global.mInterClient = savedClient;
+        }
+    }
 }

@@ -599,7 +599,7 @@ public class GuildPanelView : MonoBehaviour
     /// </summary>
     public void JoinClick(GameObject go)
     {
-        if (Global.mInterClient)
+        if (Global.mInterClient && selectItem != null)
         {
             if (ModelManager.Instance.Get<GuildSystemViewData>().IsReqing(selectItem.GetInfo().mName))
             {
