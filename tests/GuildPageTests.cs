@@ -120,4 +120,23 @@ public class GuildPageTests
             Global.mInterClient = savedClient;
         }
     }
+
+    /// <summary>
+    /// A destroyed auction shelve row's logic stops listening: the next row's awake message binds no stale logic.
+    /// </summary>
+    [Fact]
+    public void ADestroyedShelveRowsLogicTakesNoLaterRow()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = new GameObject("shelveitem");
+        go.AddComponent<AuctionShelveItemData>();
+        Object.DestroyImmediate(go);
+
+        GameObject next = new GameObject("shelveitem");
+        next.SetActive(false);
+        AuctionShelveItemData row = next.AddComponent<AuctionShelveItemData>();
+        AllaNor.MsgDispatch.SendMsg("AuctionShelveItemLogic_Awake", row, true);
+        Assert.Null(row.LogicInitData);
+        Object.DestroyImmediate(next);
+    }
 }

@@ -29,6 +29,7 @@ public class AuctionShelveItemData : AFBaseData
     public DataCallLogic LogicDownItemEvent;
     public DataCallLogic LogicUpItemEvent;
     public DataCallLogic LogicClickItem;
+    public DataCallLogic LogicOnDestroy;
 
     private void Awake()
     {
@@ -36,6 +37,11 @@ public class AuctionShelveItemData : AFBaseData
         this.mLogic = base.GetLogic<AuctionShelveItemLogic>();
         MsgDispatch.SendMsg("AuctionShelveItemLogic_Awake", this, true);
         AuctionShelveItemData.showTipsIs = false;
+    }
+
+    private void OnDestroy()
+    {
+        this.LogicOnDestroy(null);
     }
 
     public void InitData(object param)

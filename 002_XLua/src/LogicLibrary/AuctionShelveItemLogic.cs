@@ -31,6 +31,11 @@ namespace LogicLibrary {
             mData.LogicUpItemEvent = UpItemEvent;
             mData.LogicDownItemEvent = DownItemEvent;
             mData.LogicClickItem = ClickItem;
+            mData.LogicOnDestroy = OnDestroy;
+        }
+
+        private void OnDestroy(object param) {
+            MsgDispatch.RemoveListener("AuctionShelveItemLogic_Awake", Awake);
         }
 
         private void InitData(object param) {
