@@ -139,4 +139,39 @@ public class GuildPageTests
         Assert.Null(row.LogicInitData);
         Object.DestroyImmediate(next);
     }
+
+    /// <summary>
+    /// The guild hall given the guild's info below the maximum level shows its donation against the next level's.
+    /// </summary>
+    [Fact]
+    public void TheGuildHallShowsTheExperienceOfAGuildBelowTheMaximumLevel()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mGuildName = "guild" };
+        Global.mInterClient.mGuildList["guild"] = new InterMsg.InterGuild { mName = "guild", mLevel = 1, mDonation = 30, mNextLevelDonation = 120 };
+        JsonDB.Guild_levelDBDict[2] = new Guild_levelDB { _level = 2 };
+        try
+        {
+            GameObject go = new GameObject("unionhallpanel");
+            go.SetActive(false);
+            UnionHallPanelData hall = go.AddComponent<UnionHallPanelData>();
+            hall.name_lbl = new GameObject("name_lbl").AddComponent<UILabel>();
+            hall.level_lbl = new GameObject("level_lbl").AddComponent<UILabel>();
+            hall.exp_lbl = new GameObject("exp_lbl").AddComponent<UILabel>();
+            hall.exp_spr = new GameObject("exp_spr").AddComponent<UISprite>();
+            hall.infoRp_go = hall.welfareRp_go = hall.activityRp_go = hall.interiorRp_go = hall.donationRp_go = new GameObject("rp");
+
+            typeof(UnionHallPanelData).GetMethod("GetmUnionInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(hall, new object[] { null });
+            Assert.Equal("30/120", hall.exp_lbl.text);
+            Assert.Equal(0.25f, hall.exp_spr.fillAmount);
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            JsonDB.Guild_levelDBDict.Remove(2);
+            Global.mInterClient = savedClient;
+        }
+    }
 }

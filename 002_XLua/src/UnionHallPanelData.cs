@@ -362,12 +362,17 @@ public class UnionHallPanelData : MonoBehaviour
         }
         level_lbl.text = StringHelper.BuildString("Lv.", mGuildInfo.mLevel);
         // No level table row for the next level means the maximum level, so the bar is filled and
-        // a tip replaces the experience text. Below the maximum nothing here sets the experience
-        // text or the bar.
+        // a tip replaces the experience text. Below the maximum they show the guild's donation
+        // against the donation the next level needs.
         if (JsonDB.Get_Guild_levelDB(mGuildInfo.mLevel + 1) == null)
         {
             exp_lbl.text = Global.GetTip("P_U_H_P_8");
             exp_spr.fillAmount = 1;
+        }
+        else
+        {
+            exp_lbl.text = StringHelper.BuildString(mGuildInfo.mDonation, "/", mGuildInfo.mNextLevelDonation);
+            exp_spr.fillAmount = (float)mGuildInfo.mDonation / mGuildInfo.mNextLevelDonation;
         }
 
         FRESH_RED_POINT();
