@@ -131,7 +131,8 @@ public class NationCityPanelView : MonoBehaviour
     /// <summary>
     /// Used when paging: every city of NationType is shown in domain id order, reusing existing
     /// widgets and adding new ones under child count of city_tf, so that transform needs as many
-    /// children as the nation has cities.
+    /// children as the nation has cities. The occupant labels name the occupants of the king city
+    /// of NationType and of the other one, as on the first reply.
     /// </summary>
     private void CreatItem(List<GuildDomainWar.DomainPanelNode> nodeList)
     {
@@ -145,6 +146,18 @@ public class NationCityPanelView : MonoBehaviour
         {
             GuildDomainWar.DomainPanelNode node = nodeList[i];
             GuildDomainWarCfgDB db = JsonDB.Get_GuildDomainWarCfgDB(node.sDomainId);
+            if (db._isKingCity == 1)
+            {
+                UILabel occupy_lbl = NationType == db._country ? myOccupy_lbl : enemyOccupy_lbl;
+                if (string.IsNullOrEmpty(node.sGuildName))
+                {
+                    occupy_lbl.text = Global.GetTip("occupy_tip", Global.GetTip("P&H_D_S_P&11"));
+                }
+                else
+                {
+                    occupy_lbl.text = Global.GetTip("occupy_tip", StringHelper.GetShortName(node.sGuildName));
+                }
+            }
             if (db._country == NationType)
             {
                 cityItemView item;
