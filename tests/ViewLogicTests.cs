@@ -58,4 +58,29 @@ public class ViewLogicTests
 
         Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void AFrameAnimationChangedToAShorterRangeRestartsPastItsEnd()
+    {
+        PlayerLoopStandIn.Reset();
+        PlayerLoopStandIn.FixedFrameTime = 0.1f;
+        try
+        {
+            GameObject go = new GameObject("effect");
+            AFFrameAnimation anim = go.AddComponent<AFFrameAnimation>();
+            anim.spriteList = new System.Collections.Generic.List<UISprite> { go.AddComponent<UISprite>() };
+            anim.ChangeAnimation("blue_", 0, 11, 0.1f);
+            PlayerLoopStandIn.RunFrames(11);
+            Assert.Equal("blue_10", anim.spriteList[0].spriteName);
+
+            anim.ChangeAnimation("lvan", 0, 7, 0.125f);
+            Assert.Equal("lvan0", anim.spriteList[0].spriteName);
+
+            Object.DestroyImmediate(go);
+        }
+        finally
+        {
+            PlayerLoopStandIn.FixedFrameTime = 0f;
+        }
+    }
 }

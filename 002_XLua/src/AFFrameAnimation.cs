@@ -42,6 +42,10 @@ public class AFFrameAnimation : MonoBehaviour
 		this.updateTime = updateTime;
 		this.cacheFrameStrings = null;
 		SetupCacheFrameStrings();
+		if (suffixNow < suffixBegin || suffixNow > suffixEnd)
+		{
+			suffixNow = suffixBegin;
+		}
 		SetAllSprite();
 	}
 
