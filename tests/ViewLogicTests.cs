@@ -83,4 +83,32 @@ public class ViewLogicTests
             PlayerLoopStandIn.FixedFrameTime = 0f;
         }
     }
+
+    [Fact]
+    public void AFashionListShownWithoutAScrollBarRefreshesTheWornItem()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = new GameObject("fashion");
+        go.AddComponent<UIPanel>();
+        go.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+        fashionScrollView_svView view = go.AddComponent<fashionScrollView_svView>();
+        view.guanZhiItemGrid_grid = new GameObject("grid").AddComponent<UIGrid>();
+        view.guanZhiItemGrid_grid.transform.parent = go.transform;
+        view.InitShow(new System.Collections.Generic.List<fashion.FashionData>(),
+            new System.Collections.Generic.List<fashionsystemDB>(), null, (int)FashionSysType.ROLEFASHION);
+
+        GameObject item = new GameObject("2_2005");
+        item.transform.parent = view.guanZhiItemGrid_grid.transform;
+        Fashion_ItemView itemView = item.AddComponent<Fashion_ItemView>();
+        itemView.state_spr = new GameObject("state").AddComponent<UISprite>();
+        itemView.state_spr.gameObject.SetActive(false);
+
+        view.RefreshWearState(new System.Collections.Generic.List<fashion.FashionData>
+        {
+            new fashion.FashionData { nID = 2005, nState = 2 },
+        });
+        Assert.True(itemView.state_spr.gameObject.activeSelf);
+
+        Object.DestroyImmediate(go);
+    }
 }

@@ -132,8 +132,8 @@ public class fashionScrollView_svView : MonoBehaviour
         }
         if (uIScrollBar != null)
         {
-            // scrollBar is only assigned on this path; SettingScrollBarValue writes to it, so the
-            // list needs a bar passed in at least once before wear refreshes.
+            // scrollBar is only assigned on this path; SettingScrollBarValue writes to it only
+            // once a bar has been passed in.
             uIScrollView.verticalScrollBar = uIScrollBar;
             uIScrollBar.value = scrollBarValue;
             scrollBarValueCur = scrollBarValue;
@@ -382,7 +382,7 @@ public class fashionScrollView_svView : MonoBehaviour
     public void SettingScrollBarValue()
     {
         UIScrollView uIScrollView = transform.GetComponent<UIScrollView>();
-        if (uIScrollView != null && curFashionTf != null)
+        if (uIScrollView != null && curFashionTf != null && scrollBar != null)
         {
             float tarValue = Global.GetScrollBarValue(guanZhiItemGrid_grid, uIScrollView, curFashionTf);
             scrollBar.value = tarValue;
