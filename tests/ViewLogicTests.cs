@@ -85,6 +85,32 @@ public class ViewLogicTests
     }
 
     [Fact]
+    public void AHorizontalShakeWithAnUnknownIdDoesNotBlockTheNextOne()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = new GameObject("camera");
+        CameraShakeEffect shake = go.AddComponent<CameraShakeEffect>();
+        shake.InitHorizontalShake(987654, false);
+        PlayerLoopStandIn.RunFrames(2);
+
+        JsonDB.camera_shake_eff_configDBDict[987655] = new camera_shake_eff_configDB
+        {
+            _id = 987655, _shake_type = 4, _horizontal_speed = 50, _horizontal_count = 5,
+            _horizontal_strength = 20, _horizontal_decay = 0.8f,
+        };
+        try
+        {
+            shake.InitHorizontalShake(987655, false);
+            Assert.Equal(4, shake.CheckShakingType());
+        }
+        finally
+        {
+            JsonDB.camera_shake_eff_configDBDict.Remove(987655);
+            Object.DestroyImmediate(go);
+        }
+    }
+
+    [Fact]
     public void AFashionListShownWithoutAScrollBarRefreshesTheWornItem()
     {
         PlayerLoopStandIn.Reset();

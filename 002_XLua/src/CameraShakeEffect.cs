@@ -171,10 +171,11 @@ public class CameraShakeEffect : MonoBehaviour
     IEnumerator BeginHorizontalShake(int shakeId, bool isGame = true)
     {
         // The config is read only after the coroutine starts; an unknown id or missing config ends
-        // it at once, but horizontal stays true and horizontalCor stays set, so later requests are
-        // ignored until EndHorizontalShake is called.
+        // it on the next frame, once horizontalCor is set, so that EndHorizontalShake clears it.
         if (!horizontal || cameraTrans == null || !ResetHorizontalValue(shakeId))
         {
+            yield return null;
+            EndHorizontalShake();
             yield break;
         }
 
@@ -309,10 +310,12 @@ public class CameraShakeEffect : MonoBehaviour
     /// <returns></returns>
     IEnumerator BeginVerticalShake(int shakeId, bool isGame = true)
     {
-        // Same early-exit rule as the horizontal shake: a failed config lookup leaves vertical and
-        // verticalCor set.
+        // Same early-exit rule as the horizontal shake: a failed config lookup ends it on the next
+        // frame through EndVerticalShake.
         if (!vertical || cameraTrans == null || !ResetVerticalValue(shakeId))
         {
+            yield return null;
+            EndVerticalShake();
             yield break;
         }
 
