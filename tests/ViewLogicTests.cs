@@ -85,6 +85,32 @@ public class ViewLogicTests
     }
 
     [Fact]
+    public void RandomStartFrameAnimationsShowTheFrameTheyStartOn()
+    {
+        PlayerLoopStandIn.Reset();
+        AFFrameAnimation[] anims = new AFFrameAnimation[3];
+        for (int i = 0; i < anims.Length; i++)
+        {
+            GameObject go = new GameObject("effect" + i);
+            anims[i] = go.AddComponent<AFFrameAnimation>();
+            anims[i].spriteList = new System.Collections.Generic.List<UISprite> { go.AddComponent<UISprite>() };
+            anims[i].prefix = "p";
+            anims[i].suffixBegin = 500;
+            anims[i].suffixEnd = 511;
+            anims[i].updateTime = 10f;
+            anims[i].isRandom = true;
+        }
+
+        // Start runs in the first frame: the third one starts on the shared counter's 501.
+        PlayerLoopStandIn.RunFrame();
+        foreach (AFFrameAnimation anim in anims)
+        {
+            Assert.Equal("p" + anim.suffixBegin, anim.spriteList[0].spriteName);
+            Object.DestroyImmediate(anim.gameObject);
+        }
+    }
+
+    [Fact]
     public void AHorizontalShakeWithAnUnknownIdDoesNotBlockTheNextOne()
     {
         PlayerLoopStandIn.Reset();

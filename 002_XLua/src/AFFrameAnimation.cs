@@ -25,8 +25,8 @@ public class AFFrameAnimation : MonoBehaviour
 
 	private void Start()
 	{
-		SetupCacheFrameStrings();
 		suffixNow = GetBegin();
+		SetupCacheFrameStrings();
 		SetAllSprite();
 	}
 
