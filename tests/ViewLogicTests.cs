@@ -163,4 +163,57 @@ public class ViewLogicTests
 
         Object.DestroyImmediate(go);
     }
+
+    class ScrollCell : NGUIScrollItemBase
+    {
+        public int index = -1;
+        public override void DataConfig(int index) { this.index = index; }
+    }
+
+    static System.Collections.Generic.List<int> ShownIndexes(Transform grid)
+    {
+        System.Collections.Generic.List<int> indexes = new System.Collections.Generic.List<int>();
+        foreach (Transform cell in grid)
+        {
+            indexes.Add(cell.GetComponent<ScrollCell>().index);
+        }
+        return indexes;
+    }
+
+    [Fact]
+    public void AnInfiniteListMovedSeveralLinesAtOnceFillsTheWholeView()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = new GameObject("list");
+        UIPanel panel = go.AddComponent<UIPanel>();
+        panel.clipping = UIDrawCall.Clipping.SoftClip;
+        panel.baseClipRegion = new Vector4(0f, -200f, 100f, 500f);
+        UIScrollView view = go.AddComponent<UIScrollView>();
+        view.movement = UIScrollView.Movement.Vertical;
+        NGUIInfiniteScroll scroll = go.AddComponent<NGUIInfiniteScroll>();
+        scroll.mRow = 1;
+        scroll.ItemHight = 100;
+        scroll.ItemWight = 100;
+        Transform grid = new GameObject("grid").transform;
+        grid.parent = go.transform;
+        GameObject item = new GameObject("item");
+        item.AddComponent<UISprite>().SetDimensions(100, 100);
+        item.AddComponent<ScrollCell>();
+        scroll.InitCellData(50, item, grid);
+        PlayerLoopStandIn.RunFrame();
+
+        // A 500 high view of 100 high lines: a move of five lines down shows lines 5 to 9.
+        view.MoveRelative(new Vector3(0f, 500f, 0f));
+        view.RestrictWithinBounds(true);
+        Assert.Equal(500f, go.transform.localPosition.y, 1);
+        Assert.Contains(9, ShownIndexes(grid));
+
+        view.MoveRelative(new Vector3(0f, -500f, 0f));
+        view.RestrictWithinBounds(true);
+        Assert.Equal(0f, go.transform.localPosition.y, 1);
+        Assert.Contains(0, ShownIndexes(grid));
+
+        Object.DestroyImmediate(go);
+        Object.DestroyImmediate(item);
+    }
 }

@@ -235,9 +235,9 @@ public class NGUIInfiniteScroll : MonoBehaviour
         }
 
         #region 向下滚动
-        // Past the threshold of the next line, one whole line of mRow cells moves from the front
-        // to the tail, stopping at the data end.
-        if (offY >= (off_Value * SmoothOffextY + InitPanelOffect + Compare_Value) && lastIndex != NextIndex &&
+        // For each line threshold passed, one whole line of mRow cells moves from the front to
+        // the tail, stopping at the data end.
+        while (offY >= (off_Value * SmoothOffextY + InitPanelOffect + Compare_Value) && lastIndex != NextIndex &&
             NextIndex < MaxDataCount
         )
         {
@@ -280,9 +280,9 @@ public class NGUIInfiniteScroll : MonoBehaviour
         #endregion
 
         #region 向上滚动
-        // Moves back one line when the offset falls below the previous threshold; SmoothOffextY
-        // never drops below 1.
-        if (offY <= (off_Value * (SmoothOffextY - 1) + InitPanelOffect + Compare_Value) && lastIndex != NextIndex &&
+        // Moves back one line for each threshold the offset falls below; SmoothOffextY never
+        // drops below 1.
+        while (offY <= (off_Value * (SmoothOffextY - 1) + InitPanelOffect + Compare_Value) && lastIndex != NextIndex &&
             SmoothOffextY >= 2
         )
         {
