@@ -74,4 +74,27 @@ public class PanelTests
         MsgDispatch.RemoveListener(LocalMsgType.PLAY_SOUND, heard);
         UnityEngine.Object.DestroyImmediate(root.gameObject);
     }
+
+    [Fact]
+    public void TheSecondRidersWeaponLoadsWhileThePlayerHasNoWeapon()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        GameObject loader = new GameObject("loader");
+        loader.AddComponent<Model3DLoader>();
+        Player3D player = new GameObject("player").AddComponent<Player3D>();
+        Player3DLoadRenderComponent render = player.mPlayer3DRenderComponent;
+        render.playerRoot = new GameObject("root");
+        render.playerRoot.transform.parent = player.transform;
+        GameObject weapon = new GameObject("weapon");
+        weapon.AddComponent<Player3DWeapon>();
+
+        // The second rider's weapon load finishes; the player has loaded no weapon of its own.
+        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWeaponDone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(render, new object[] { weapon, null });
+        Assert.NotNull(render.playerMirrorWeapon);
+        UnityEngine.Object.DestroyImmediate(player.gameObject);
+        UnityEngine.Object.DestroyImmediate(loader);
+        Global.mInterClient = savedClient;
+    }
 }

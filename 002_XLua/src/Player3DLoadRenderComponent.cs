@@ -2960,7 +2960,7 @@ public class Player3DLoadRenderComponent : MonoBehaviour
         this.playerMirrorWeapon.SetBodyShadow(true);
 
         this.mPlayer3d.AdjustAngle();
-        playerWeapon.InitSetIsMain(mPlayer3d.mIsMain);
+        playerMirrorWeapon.InitSetIsMain(mPlayer3d.mIsMain);
 
         OnSettingMirrorWeaponActive();
     }
