@@ -97,4 +97,26 @@ public class PanelTests
         UnityEngine.Object.DestroyImmediate(loader);
         Global.mInterClient = savedClient;
     }
+
+    [Fact]
+    public void TheSecondRidersWingLoadsWhileTheSecondRiderHasNoWeapon()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        GameObject loader = new GameObject("loader");
+        loader.AddComponent<Model3DLoader>();
+        Player3D player = new GameObject("player").AddComponent<Player3D>();
+        Player3DLoadRenderComponent render = player.mPlayer3DRenderComponent;
+        GameObject wing = new GameObject("wing");
+        wing.AddComponent<Player3DAnimator>().renders = new Renderer[] { wing.AddComponent<MeshRenderer>() };
+
+        // The second rider's wing load finishes before any weapon of its own; the wing is then shown.
+        wing.GetComponent<MeshRenderer>().enabled = false;
+        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWingDone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(render, new object[] { wing, null });
+        Assert.True(render.wingMirrorAnimator.GetComponent<MeshRenderer>().enabled);
+        UnityEngine.Object.DestroyImmediate(player.gameObject);
+        UnityEngine.Object.DestroyImmediate(loader);
+        Global.mInterClient = savedClient;
+    }
 }

@@ -2999,7 +2999,7 @@ public class Player3DLoadRenderComponent : MonoBehaviour
         }
         this.wingMirrorAnimator.Init(mPlayer3d);
         this.wingMirrorAnimator.SetBodyShadow(true);
-        playerMirrorWeapon.InitSetIsMain(mPlayer3d.mIsMain);
+        this.wingMirrorAnimator.SetMainShader(mPlayer3d.mIsMain);
         if (mPlayer3d.isDie)
         {
             this.wingMirrorAnimator.gameObject.AFHide();
