@@ -119,4 +119,24 @@ public class PanelTests
         UnityEngine.Object.DestroyImmediate(loader);
         Global.mInterClient = savedClient;
     }
+
+    [Fact]
+    public void TheLightWeaponSkillPopupOpensForASkillWithNoIconRow()
+    {
+        PlayerLoopStandIn.Reset();
+        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-tests"));
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/lightweaponskill.assetbundle" } });
+        Transform root = new GameObject("UI").transform;
+
+        // The skill item adds no "bufftriggerDB" when the skill has no icon row.
+        lightWeaponSkillDB skill = new lightWeaponSkillDB { _buff_id = 990001, _level = 1, _needStrengthenLv = 1 };
+        UIManager.GetInstance().Open("lightweaponskill", new System.Collections.Generic.Dictionary<string, object> { { "strengthenLv", 1 }, { "skillLv", 1 }, { "skillDB", skill } }, 0, root);
+        Assert.True(PlayerLoopStandIn.RunUntil(() => root.Find("lightweaponskill") != null, 500, 2));
+        lightWeaponSkillView view = root.Find("lightweaponskill").GetComponent<lightWeaponSkillView>();
+        // The skill is at its top level (no next level): no upgrade button.
+        Assert.False(view.up_go.activeSelf);
+        UnityEngine.Object.DestroyImmediate(root.gameObject);
+    }
 }

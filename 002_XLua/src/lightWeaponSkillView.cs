@@ -67,10 +67,14 @@ public class lightWeaponSkillView : CustomBehavior
   private void SetState()
   {
     bool isLock = false;
-    // Both db and skillDb must be set here; neither is null-checked before use.
-    desc_lbl.text = Global.GetBuffDesc(skillDb._buff_id, db._desc);
-    name_lbl.text = db._name;
-    DynamicIconAtlasManager._instance.SetSprite(db._icon, icon_spr);
+    // skillDb must be set here; db is null when the skill level has no icon row, and then the
+    // description, name and icon are left as they are.
+    if (db != null)
+    {
+      desc_lbl.text = Global.GetBuffDesc(skillDb._buff_id, db._desc);
+      name_lbl.text = db._name;
+      DynamicIconAtlasManager._instance.SetSprite(db._icon, icon_spr);
+    }
 
     isLock = strengthenLv < skillDb._needStrengthenLv;
 
