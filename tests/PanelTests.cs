@@ -139,4 +139,32 @@ public class PanelTests
         Assert.False(view.up_go.activeSelf);
         UnityEngine.Object.DestroyImmediate(root.gameObject);
     }
+
+    [Fact]
+    public void TheKingNpcDressedWithARaiseDragonKeepsItsGodPowerEffect()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        GameObject loader = new GameObject("loader");
+        loader.AddComponent<Model3DLoader>();
+        Player3D king = new GameObject("king").AddComponent<Player3D>();
+        king.mUniqueID = "10401";
+        GameObject godPower = new GameObject("godPower");
+        System.Reflection.FieldInfo godPowerField = typeof(Player3DLoadRenderComponent).GetField("objGodPower", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        godPowerField.SetValue(king.mPlayer3DRenderComponent, godPower);
+        try
+        {
+            king.mPlayer3DRenderComponent.Dress(FashionHelper.FASHION_RAISE_DRAGON, 990001);
+            Assert.Same(godPower, godPowerField.GetValue(king.mPlayer3DRenderComponent));
+        }
+        finally
+        {
+            Global.mInterClient = savedClient;
+            UnityEngine.Object.DestroyImmediate(king.gameObject);
+            UnityEngine.Object.DestroyImmediate(godPower);
+            UnityEngine.Object.DestroyImmediate(loader);
+        }
+    }
 }

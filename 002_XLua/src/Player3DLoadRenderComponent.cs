@@ -1355,7 +1355,7 @@ public class Player3DLoadRenderComponent : MonoBehaviour
         LoggerHelper.Debug($"时装显示==国王NPC==魂骨==Id-->{_icon}");
         if (dressingRaiseDragon != _icon || (bool)objRaiseDragon)
         {
-            DressGodPower(_icon);
+            DressRaiseDragon(_icon);
             dressingRaiseDragon = _icon;
         }
     }
