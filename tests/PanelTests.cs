@@ -167,4 +167,36 @@ public class PanelTests
             UnityEngine.Object.DestroyImmediate(loader);
         }
     }
+
+    [Fact]
+    public void TheLightWeaponUpgradePanelLoadsTheWeaponModelOnItsIcon()
+    {
+        PlayerLoopStandIn.Reset();
+        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-tests"));
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/lightweaponuppanel.assetbundle" } });
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        JsonDB.lightWeaponStepDBDict[990001] = new lightWeaponStepDB { _base_attributes = new DBVector2[0], _consume = new[] { new DBVector2(1, 10) }, _lightWeapon_model = 77001 };
+        JsonDB.lightWeaponCfgDBDict[990] = new lightWeaponCfgDB { _lightWeapon_name = "Sword" };
+        Transform root = new GameObject("UI").transform;
+        try
+        {
+            // Weapon 990 at step 1 reads step row 990001, whose model is 77001.
+            UIManager.GetInstance().Open("lightweaponuppanel", new LightWeaponSystem.lightWeaponInfo { nId = 990, nStep = 1 }, 0, root);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => root.Find("lightweaponuppanel") != null, 500, 2));
+            UI3DModel model = root.Find("lightweaponuppanel/icon_spr").GetComponent<UI3DModel>();
+            Assert.NotNull(model);
+            Assert.Equal(77001, model.GetCacheUIModelData.instanceID);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(root.gameObject);
+            JsonDB.lightWeaponStepDBDict.Remove(990001);
+            JsonDB.lightWeaponCfgDBDict.Remove(990);
+            Global.mInterClient = savedClient;
+        }
+    }
 }

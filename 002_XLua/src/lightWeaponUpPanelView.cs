@@ -95,8 +95,6 @@ public class lightWeaponUpPanelView : CustomBehavior
 
 	private void ShowModel(int avata)
 	{
-		// Nothing here assigns ui3DModel, so the model is loaded only when it has been set
-		// elsewhere.
 		if (ui3DModel != null)
 		{
 			InterCharacter mainCharacter = Global.mInterClient.mMainCharacter;
@@ -186,6 +184,7 @@ public class lightWeaponUpPanelView : CustomBehavior
 
 	private void Awake()
 	{
+		ui3DModel = UI3DModelMgr.Pool(icon_spr.gameObject);
 		AddUIListeners();
 		AddListeners();
 		SetBg();
