@@ -591,4 +591,22 @@ public class PanelLogicTests
         Assert.Equal(1, alerts);
         Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void ExperienceEntryClickShowsItsPanel()
+    {
+        PlayerLoopStandIn.Reset();
+        GameObject go = Inactive("selfexperiencepanel");
+        SelfExperiencePanelData view = go.AddComponent<SelfExperiencePanelData>();
+        view.PalacePanel_pref = Inactive("PalacePanel");
+        view.PalacePanel_pref.AddComponent<PalacePanelData>().rankBg = Widget<UISprite>("RankBg", view.PalacePanel_pref.transform);
+        go.SetActive(true);
+
+        MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.PalaceButton, true);
+        PlayerLoopStandIn.RunFrame();
+        PalacePanelData palace = go.GetComponentInChildren<PalacePanelData>();
+        Assert.True(palace != null && palace.gameObject.activeSelf);
+        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        Object.DestroyImmediate(go);
+    }
 }

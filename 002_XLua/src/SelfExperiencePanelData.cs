@@ -19,6 +19,7 @@ public class SelfExperiencePanelData : CustomBehavior
 	public GameObject GlodPanel_pref;
 	public GameObject TowerPanel_pref;
 	public GameObject MaterialsPanel_pref;
+	public GameObject PalacePanel_pref;
 	#endregion
 
 	#region 逻辑代码
@@ -243,6 +244,7 @@ public class SelfExperiencePanelData : CustomBehavior
 				{
 					if (palacePanelData == null)
 					{
+						palacePanelData = Global.AddWidget<PalacePanelData>(transform, PalacePanel_pref);
 						palacePanelData.InitItem();
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
