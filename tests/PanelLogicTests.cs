@@ -596,17 +596,32 @@ public class PanelLogicTests
     public void ExperienceEntryClickShowsItsPanel()
     {
         PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new GameObject("net").AddComponent<InterClient>();
         GameObject go = Inactive("selfexperiencepanel");
         SelfExperiencePanelData view = go.AddComponent<SelfExperiencePanelData>();
         view.PalacePanel_pref = Inactive("PalacePanel");
         view.PalacePanel_pref.AddComponent<PalacePanelData>().rankBg = Widget<UISprite>("RankBg", view.PalacePanel_pref.transform);
+        view.DreamPanel_pref = Inactive("DreamPanel");
+        JingYanPanelData dream = view.DreamPanel_pref.AddComponent<JingYanPanelData>();
+        dream.rankBg = Widget<UISprite>("RankBg", view.DreamPanel_pref.transform);
+        dream.challengeTip_lbl = Widget<UILabel>("ChallengeTip", view.DreamPanel_pref.transform);
         go.SetActive(true);
-
-        MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.PalaceButton, true);
-        PlayerLoopStandIn.RunFrame();
-        PalacePanelData palace = go.GetComponentInChildren<PalacePanelData>();
-        Assert.True(palace != null && palace.gameObject.activeSelf);
-        Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        try
+        {
+            // Each entry's click creates its panel and shows it alone.
+            MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.PalaceButton, true);
+            Assert.True(go.GetComponentInChildren<PalacePanelData>() != null);
+            MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.DreamButton, true);
+            Assert.True(go.GetComponentInChildren<JingYanPanelData>() != null);
+            Assert.True(go.GetComponentInChildren<PalacePanelData>() == null);
+            PlayerLoopStandIn.RunFrames(3);
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        }
+        finally
+        {
+            Global.mInterClient = savedClient;
+        }
         Object.DestroyImmediate(go);
     }
 }

@@ -20,6 +20,7 @@ public class SelfExperiencePanelData : CustomBehavior
 	public GameObject TowerPanel_pref;
 	public GameObject MaterialsPanel_pref;
 	public GameObject PalacePanel_pref;
+	public GameObject DreamPanel_pref;
 	#endregion
 
 	#region 逻辑代码
@@ -261,6 +262,7 @@ public class SelfExperiencePanelData : CustomBehavior
 
 					if (dreamPanelData == null)
 					{
+						dreamPanelData = Global.AddWidget<JingYanPanelData>(transform, DreamPanel_pref);
 						dreamPanelData.InitItem();
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
