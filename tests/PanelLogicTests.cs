@@ -606,6 +606,10 @@ public class PanelLogicTests
         JingYanPanelData dream = view.DreamPanel_pref.AddComponent<JingYanPanelData>();
         dream.rankBg = Widget<UISprite>("RankBg", view.DreamPanel_pref.transform);
         dream.challengeTip_lbl = Widget<UILabel>("ChallengeTip", view.DreamPanel_pref.transform);
+        view.JinJiePanel_pref = Inactive("JinJiePanel");
+        JinJiePanelData jinJie = view.JinJiePanel_pref.AddComponent<JinJiePanelData>();
+        jinJie.mItemParent = Widget<UIGrid>("ItemParent", view.JinJiePanel_pref.transform);
+        jinJie.mListList = Widget<UIScrollView>("List", view.JinJiePanel_pref.transform);
         go.SetActive(true);
         try
         {
@@ -615,6 +619,9 @@ public class PanelLogicTests
             MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.DreamButton, true);
             Assert.True(go.GetComponentInChildren<JingYanPanelData>() != null);
             Assert.True(go.GetComponentInChildren<PalacePanelData>() == null);
+            MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.JinJieButton, true);
+            Assert.True(go.GetComponentInChildren<JinJiePanelData>() != null);
+            Assert.True(go.GetComponentInChildren<JingYanPanelData>() == null);
             PlayerLoopStandIn.RunFrames(3);
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }

@@ -21,6 +21,7 @@ public class SelfExperiencePanelData : CustomBehavior
 	public GameObject MaterialsPanel_pref;
 	public GameObject PalacePanel_pref;
 	public GameObject DreamPanel_pref;
+	public GameObject JinJiePanel_pref;
 	#endregion
 
 	#region 逻辑代码
@@ -277,6 +278,7 @@ public class SelfExperiencePanelData : CustomBehavior
 				{
 					if (jinJiePanelData == null)
 					{
+						jinJiePanelData = Global.AddWidget<JinJiePanelData>(transform, JinJiePanel_pref);
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
 							mainPanelDic.Add(typeId, jinJiePanelData.gameObject);
