@@ -22,6 +22,7 @@ public class SelfExperiencePanelData : CustomBehavior
 	public GameObject PalacePanel_pref;
 	public GameObject DreamPanel_pref;
 	public GameObject JinJiePanel_pref;
+	public GameObject TrialPanel_pref;
 	#endregion
 
 	#region 逻辑代码
@@ -218,6 +219,7 @@ public class SelfExperiencePanelData : CustomBehavior
 				{
 					if (trialPanelData == null)
 					{
+						trialPanelData = Global.AddWidget<TrialPanelData>(transform, TrialPanel_pref);
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
 							mainPanelDic.Add(typeId, trialPanelData.gameObject);
