@@ -631,4 +631,41 @@ public class PanelLogicTests
         }
         Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void CounterAttackPanelListsTheAttackersTheServerSends()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        GameObject go = Inactive("counterattackpanel");
+        CounterAttackPanelData view = go.AddComponent<CounterAttackPanelData>();
+        view.content_go = Child("Content", go.transform);
+        view.itemsParent_grid = Widget<UIGrid>("Grid", view.content_go.transform);
+        view.tips_lbl = Widget<UILabel>("Tips", go.transform);
+        view.CounterAttackItem_pref = Inactive("CounterAttackItem");
+        CounterAttackItemData item = view.CounterAttackItem_pref.AddComponent<CounterAttackItemData>();
+        item.headIcon_spr = Widget<UISprite>("HeadIcon", item.transform);
+        item.headIconBg_spr = Widget<UISprite>("HeadIconBg", item.transform);
+        item.name_lbl = Widget<UILabel>("Name", item.transform);
+        item.hp_spr = Widget<UISprite>("Hp", item.transform);
+        view.CounterAttackItem_pref.SetActive(true);
+        go.SetActive(true);
+        // Start, in the next frame, subscribes the panel.
+        PlayerLoopStandIn.RunFrame();
+        try
+        {
+            Counterattack.S_C_AttackerData data = new Counterattack.S_C_AttackerData { iNum = 1 };
+            data.list.Add(new Counterattack.AttackerDataStu { iId = 7, sRoleId = "r7", sAttackerName = "foe" });
+            ModelManager.Instance.Get<LogicLibrary.CounterAttackPanelLogic>().UpdateAttackerData(Global.ProtoSerialize(data));
+            Assert.True(view.content_go.activeSelf);
+            Assert.Equal("foe", view.itemsParent_grid.GetComponentInChildren<CounterAttackItemData>().name_lbl.text);
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        }
+        finally
+        {
+            Global.mInterClient = savedClient;
+        }
+        Object.DestroyImmediate(go);
+    }
 }

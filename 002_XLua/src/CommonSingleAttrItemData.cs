@@ -478,6 +478,7 @@ public class CounterAttackPanelData : MonoBehaviour
 
     void AddListeners()
     {
+        AllaNor.MsgDispatch.AddListener("CounterAttackPanelLogic_Attacker_Data", UpdateAttackerData);
         AllaNor.MsgDispatch.AddListener("CounterAttackPanelLogic_Counterattack_Result", UpdateCounterAttackResult);
 
         AllaNor.MsgDispatch.AddListener(169, Process_cNotifyInjury);
@@ -491,6 +492,7 @@ public class CounterAttackPanelData : MonoBehaviour
     }
     void RemoveListeners()
     {
+        AllaNor.MsgDispatch.RemoveListener("CounterAttackPanelLogic_Attacker_Data", UpdateAttackerData);
         AllaNor.MsgDispatch.RemoveListener("CounterAttackPanelLogic_Counterattack_Result", UpdateCounterAttackResult);
 
         AllaNor.MsgDispatch.RemoveListener(169, Process_cNotifyInjury);
