@@ -47,7 +47,7 @@ public class DrawerSystemWindowTests
         };
         PlayerLoopStandIn.Reset();
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
-        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0])).ToArray();
+        servers.Game.OpenSystems = servers.Game.OpenSystems.Concat(systems.Select(system => (int)system[0])).Concat(new[] { 222203 }).ToArray();
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
         TextWriter captured = TextWriter.Synchronized(log);
@@ -72,6 +72,9 @@ public class DrawerSystemWindowTests
                 Assert.Null(UnityEngine.Object.FindObjectOfType(view));
                 Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
             }
+            // The custom welfare system's third tab shows the welfare window, as its other tabs do.
+            SystemOpenUtil.OpenPanel(222203);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => UnityEngine.Object.FindObjectOfType(typeof(CustomBuiltWelfarePanelView)) != null, 3000, 2));
             // A failure in a menu window's Init is caught and logged by the panel loader.
             lock (captured)
                 Assert.DoesNotContain("LoadPanelAssetDone e.Message", log.ToString());

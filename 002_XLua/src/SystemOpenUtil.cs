@@ -1063,7 +1063,7 @@ public class SystemOpenUtil
                     case 2222:
                     case 222201:
                     case 222202:
-                    case 2222203:
+                    case 222203:
                         UIManager.GetInstance().Open("custombuiltwelfarepanel", uid);
                         break;
                     // 轻武器
