@@ -23,6 +23,25 @@ public class WorldBossNationTests
             LoginFlow.EnterGame(servers.HttpPort);
             LoginFlow.Click(Icons + "0004_1236");
             LoginFlow.Find("UI/Camera/Windows/FullShield(Clone)/Whole/AfMenuContent/thisserverbosspanel(Clone)");
+            // Its world boss tab (WorldBossPanelData), given the world_boss rows 1-3 on floor 1 (their level) as
+            // NewBossViewData.UpdateWorldBossData hands them on, selects that floor and lists its three bosses.
+            WorldBossPanelData tab = LoginFlow.Find("UI/Camera/Windows/FullShield(Clone)/Whole/AfMenuContent/thisserverbosspanel(Clone)/panelParent_tf/WorldBossPanel_pref(Clone)").GetComponent<WorldBossPanelData>();
+            // The boss list's grid sits in its scroll view, as the tab's layout has it.
+            tab.buttonsParent_grid.transform.parent = tab.leftList_sv.transform;
+            WorldBoss.Msg_S2C_WorldBoss_Notify_WorldBossInfo list = new WorldBoss.Msg_S2C_WorldBoss_Notify_WorldBossInfo();
+            for (int id = 1; id <= 3; id++)
+            {
+                JsonDB.Get_WorldBossDB(id)._level = 1;
+                list.WorldBossInfo.Add(new WorldBoss.sWorldBossInfo { nWorldBossID = id, nRemainHp = 10000 });
+            }
+            AllaNor.MsgDispatch.SendMsg("NewBossViewData_World_Boss_Data", list, false);
+            PlayerLoopStandIn.RunFrames(5);
+            Assert.Equal(new[] { 1, 2, 3 }, System.Array.ConvertAll(tab.buttonsParent_grid.GetComponentsInChildren<WorldBossPanelItemData>(), row => row.mDB._id));
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+            for (int id = 1; id <= 3; id++)
+            {
+                JsonDB.Get_WorldBossDB(id)._level = 60;
+            }
             LoginFlow.Click(Tabs + "itemParent_tf/123601/btn_spr");
             string row = Page + "/item_sv/item_tf/bossItem_pref(Clone)";
             // The page's boss list (WorldBoss 100) comes back in its first frames; the page then shows the hero's

@@ -477,8 +477,25 @@ public class WorldBossPanelData : CustomBehavior
             mList.Sort(ComparedWorldBoss);
             for (int g = 0; g < mList.Count; g++)
             {
-                if (JsonDB.Get_WorldBossDB(mList[g].nWorldBossID) != null)
+                WorldBossDB mBossDB = JsonDB.Get_WorldBossDB(mList[g].nWorldBossID);
+                if (mBossDB != null)
                 {
+                    // A boss whose revive time is still running counts down; the others show as ready.
+                    int nIsRefresh = mList[g].nReliveTime > 0 ? 1 : 0;
+                    if (cacheItems.Count > g)
+                    {
+                        cacheItems[g].SetWorldBossData(mBossDB, mList[g].nReliveTime, nIsRefresh, lastTime, num);
+                        if (!cacheItems[g].gameObject.activeSelf)
+                        {
+                            cacheItems[g].gameObject.AFShow();
+                        }
+                    }
+                    else
+                    {
+                        WorldBossPanelItemData bossItem = Global.AddWidget<WorldBossPanelItemData>(buttonsParent_grid.transform, WorldBossPanelItem_pre);
+                        cacheItems.Add(bossItem);
+                        bossItem.SetWorldBossData(mBossDB, mList[g].nReliveTime, nIsRefresh, lastTime, num);
+                    }
                     num++;
                 }
             }
