@@ -55,6 +55,14 @@ public class WorldBossNationTests
                 && GameObject.Find(row).GetComponent<bossItemView>().GetWorldBossDB()._country == other, 300, 2),
                 "the first row does not show nation " + other + "'s boss");
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+            // The kill-devil page (tab 123602) without its config entry 1 opens with its buttons wired.
+            KillDevilCfgDB killDevil = JsonDB.Get_KillDevilCfgDB(1);
+            JsonDB.KillDevilCfgDBDict.Remove(1);
+            LoginFlow.Click(Tabs + "itemParent_tf/123602/btn_spr");
+            TumoBossPanelView tumo = LoginFlow.Find("UI/Camera/Windows/FullShield(Clone)/Whole/AfMenuContent/tumobosspanel(Clone)").GetComponent<TumoBossPanelView>();
+            JsonDB.KillDevilCfgDBDict[1] = killDevil;
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+            Assert.NotNull(UIEventListener.Get(tumo.help_go).onClick);
         }
         finally
         {

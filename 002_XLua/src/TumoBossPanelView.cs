@@ -136,10 +136,9 @@ public class TumoBossPanelView : MonoBehaviour
 		ui3DModel = UI3DModelMgr.Pool(model_tf.gameObject);
 		ui3DModel.SetRotateStatus(true);
 
-		// Reads DB._model before the null check below, so a missing config 1 fails here.
-		ShowModel(DB._model);
 		if (DB != null)
 		{
+			ShowModel(DB._model);
 			SetUI();
 			CreateDropItems(DB._clientDisplayAwards);
 			OnCreateRankItem();
