@@ -750,9 +750,8 @@ public class PubMountShowView : MonoBehaviour
             return;
         }
         showId -= 1;//一系列坐骑
-        // When browsing, showId is used directly as the grade table key, unlike the grade * 1000 +
-        // star key used in Info.
-        MountAdvancedCfgDB advanceData = JsonDB.Get_MountAdvancedCfgDB(showId);
+        // When browsing, the grade table key is the grade's first row, showId * 1000 + star 0.
+        MountAdvancedCfgDB advanceData = JsonDB.Get_MountAdvancedCfgDB(showId * 1000);
         if (advanceData != null)
         {
             SetName(advanceData._name);
@@ -775,7 +774,7 @@ public class PubMountShowView : MonoBehaviour
             return;
         }
         showId += 1;
-        MountAdvancedCfgDB advanceData = JsonDB.Get_MountAdvancedCfgDB(showId);
+        MountAdvancedCfgDB advanceData = JsonDB.Get_MountAdvancedCfgDB(showId * 1000);
         if (advanceData != null)
         {
             SetName(advanceData._name);
