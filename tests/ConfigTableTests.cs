@@ -85,4 +85,20 @@ public class ConfigTableTests
         Assert.False(LoadTables(empty, 200));
         Assert.False(AssetsManager.FinishParseJsonDB);
     }
+
+    /// <summary>A new-json table's values of one column come back keyed by their rows' keys, one for each row.</summary>
+    [Fact]
+    public void AColumnOfANewJsonTableIsKeyedByRow()
+    {
+        ItemDBDictSerializableDictionary rows = new ItemDBDictSerializableDictionary();
+        rows["1"] = new DetailDBDictSerializableDictionary { [0] = "Sword" };
+        rows["2"] = new DetailDBDictSerializableDictionary { [0] = "Shield" };
+        JsonDB.newJson["Items"] = rows;
+        JsonDB.newJsonKeys["name"] = 0;
+
+        var names = Global.Get_newJsondb_GetAllValueTb_byConfigName("Items", "name");
+        Assert.Equal(2, names.Count);
+        Assert.Equal("Sword", names["1"]);
+        Assert.Equal("Shield", names["2"]);
+    }
 }

@@ -3972,13 +3972,13 @@ public partial class Global
         ItemDBDictSerializableDictionary _dicValues = Global.Get_newJsonDB_DBValue(configName);
         if (_dicValues != null)
         {
-            foreach (DetailDBDictSerializableDictionary _item in _dicValues.Values)
+            foreach (KeyValuePair<string, DetailDBDictSerializableDictionary> _item in _dicValues)
             {
-                if (_item != null)
+                if (_item.Value != null)
                 {
-                    var value = Global.Get_newJsonDB_value_byItemValue(_item, keyName);
+                    var value = Global.Get_newJsonDB_value_byItemValue(_item.Value, keyName);
                     //key暂定为keyvalue
-                    returnObj[keyName] = value;
+                    returnObj[_item.Key] = value;
                 }
             }
         }
