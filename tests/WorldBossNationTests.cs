@@ -26,8 +26,6 @@ public class WorldBossNationTests
             // Its world boss tab (WorldBossPanelData), given the world_boss rows 1-3 on floor 1 (their level) as
             // NewBossViewData.UpdateWorldBossData hands them on, selects that floor and lists its three bosses.
             WorldBossPanelData tab = LoginFlow.Find("UI/Camera/Windows/FullShield(Clone)/Whole/AfMenuContent/thisserverbosspanel(Clone)/panelParent_tf/WorldBossPanel_pref(Clone)").GetComponent<WorldBossPanelData>();
-            // The boss list's grid sits in its scroll view, as the tab's layout has it.
-            tab.buttonsParent_grid.transform.parent = tab.leftList_sv.transform;
             WorldBoss.Msg_S2C_WorldBoss_Notify_WorldBossInfo list = new WorldBoss.Msg_S2C_WorldBoss_Notify_WorldBossInfo();
             for (int id = 1; id <= 3; id++)
             {
