@@ -87,7 +87,7 @@ public class GuildPanelView : MonoBehaviour
         foreach (var info in Global.mInterClient.mGuildList.Values)
         {
             //ID 所在的公会
-            if (info.mName.IndexOf(guildId_lbl.text) > 0)
+            if (info.mName.IndexOf(guildId_lbl.text) >= 0)
             {
                 res.Add(info);
             }
