@@ -53,7 +53,8 @@ public class GuildPageTests
 
     /// <summary>
     /// One-key apply with ten unapplied guilds listed before three already applied to sends seven requests,
-    /// so no more than ten applications are pending.
+    /// so no more than ten applications are pending; the join button, pressed while no row was ever selected,
+    /// sends nothing.
     /// </summary>
     [Fact]
     public void OneKeyApplyCountsPendingApplicationsListedAfterTheOthers()
@@ -78,40 +79,12 @@ public class GuildPageTests
             GameObject go = new GameObject("guildpanel");
             go.SetActive(false);
             GuildPanelView view = go.AddComponent<GuildPanelView>();
+            view.JoinClick(null);
+            Assert.Empty(sent);
             typeof(GuildPanelView).GetField("unionInfos", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, guilds);
 
             view.ApplyClick(null);
             Assert.Equal(7, sent.Count);
-            Object.DestroyImmediate(go);
-        }
-        finally
-        {
-            joinHook.SetValue(null, null);
-            Global.mInterClient = savedClient;
-        }
-    }
-
-    /// <summary>
-    /// The join button pressed while the guild list is empty, so no row was ever selected, sends nothing.
-    /// </summary>
-    [Fact]
-    public void JoinWithNoGuildListedSendsNothing()
-    {
-        PlayerLoopStandIn.Reset();
-        InterClient savedClient = Global.mInterClient;
-        FieldInfo joinHook = typeof(InterClient).GetField("__Hotfix0_JoinGuild", BindingFlags.Static | BindingFlags.NonPublic);
-        List<string> sent = new List<string>();
-        Global.mInterClient = new InterClient();
-        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter();
-        joinHook.SetValue(null, new XLua.__XLua_Gen_Delegate73((client, name, flags) => sent.Add((string)name)));
-        try
-        {
-            GameObject go = new GameObject("guildpanel");
-            go.SetActive(false);
-            GuildPanelView view = go.AddComponent<GuildPanelView>();
-
-            view.JoinClick(null);
-            Assert.Empty(sent);
             Object.DestroyImmediate(go);
         }
         finally

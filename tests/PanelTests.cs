@@ -76,7 +76,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void TheSecondRidersWeaponLoadsWhileThePlayerHasNoWeapon()
+    public void TheSecondRidersWeaponAndWingLoadWhileNoWeaponIsLoaded()
     {
         PlayerLoopStandIn.Reset();
         InterClient savedClient = Global.mInterClient;
@@ -87,34 +87,19 @@ public class PanelTests
         Player3DLoadRenderComponent render = player.mPlayer3DRenderComponent;
         render.playerRoot = new GameObject("root");
         render.playerRoot.transform.parent = player.transform;
-        GameObject weapon = new GameObject("weapon");
-        weapon.AddComponent<Player3DWeapon>();
-
-        // The second rider's weapon load finishes; the player has loaded no weapon of its own.
-        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWeaponDone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(render, new object[] { weapon, null });
-        Assert.NotNull(render.playerMirrorWeapon);
-        UnityEngine.Object.DestroyImmediate(player.gameObject);
-        UnityEngine.Object.DestroyImmediate(loader);
-        Global.mInterClient = savedClient;
-    }
-
-    [Fact]
-    public void TheSecondRidersWingLoadsWhileTheSecondRiderHasNoWeapon()
-    {
-        PlayerLoopStandIn.Reset();
-        InterClient savedClient = Global.mInterClient;
-        Global.mInterClient = new InterClient();
-        GameObject loader = new GameObject("loader");
-        loader.AddComponent<Model3DLoader>();
-        Player3D player = new GameObject("player").AddComponent<Player3D>();
-        Player3DLoadRenderComponent render = player.mPlayer3DRenderComponent;
         GameObject wing = new GameObject("wing");
         wing.AddComponent<Player3DAnimator>().renders = new Renderer[] { wing.AddComponent<MeshRenderer>() };
+        GameObject weapon = new GameObject("weapon");
+        weapon.AddComponent<Player3DWeapon>();
+        System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
         // The second rider's wing load finishes before any weapon of its own; the wing is then shown.
         wing.GetComponent<MeshRenderer>().enabled = false;
-        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWingDone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(render, new object[] { wing, null });
+        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWingDone", hidden).Invoke(render, new object[] { wing, null });
         Assert.True(render.wingMirrorAnimator.GetComponent<MeshRenderer>().enabled);
+        // The second rider's weapon load finishes; the player has loaded no weapon of its own.
+        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWeaponDone", hidden).Invoke(render, new object[] { weapon, null });
+        Assert.NotNull(render.playerMirrorWeapon);
         UnityEngine.Object.DestroyImmediate(player.gameObject);
         UnityEngine.Object.DestroyImmediate(loader);
         Global.mInterClient = savedClient;
