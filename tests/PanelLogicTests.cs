@@ -591,4 +591,81 @@ public class PanelLogicTests
         Assert.Equal(1, alerts);
         Object.DestroyImmediate(go);
     }
+
+    [Fact]
+    public void ExperienceEntryClickShowsItsPanel()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new GameObject("net").AddComponent<InterClient>();
+        GameObject go = Inactive("selfexperiencepanel");
+        SelfExperiencePanelData view = go.AddComponent<SelfExperiencePanelData>();
+        view.PalacePanel_pref = Inactive("PalacePanel");
+        view.PalacePanel_pref.AddComponent<PalacePanelData>().rankBg = Widget<UISprite>("RankBg", view.PalacePanel_pref.transform);
+        view.DreamPanel_pref = Inactive("DreamPanel");
+        JingYanPanelData dream = view.DreamPanel_pref.AddComponent<JingYanPanelData>();
+        dream.rankBg = Widget<UISprite>("RankBg", view.DreamPanel_pref.transform);
+        dream.challengeTip_lbl = Widget<UILabel>("ChallengeTip", view.DreamPanel_pref.transform);
+        view.JinJiePanel_pref = Inactive("JinJiePanel");
+        JinJiePanelData jinJie = view.JinJiePanel_pref.AddComponent<JinJiePanelData>();
+        jinJie.mItemParent = Widget<UIGrid>("ItemParent", view.JinJiePanel_pref.transform);
+        jinJie.mListList = Widget<UIScrollView>("List", view.JinJiePanel_pref.transform);
+        go.SetActive(true);
+        try
+        {
+            // Each entry's click creates its panel and shows it alone.
+            MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.PalaceButton, true);
+            Assert.True(go.GetComponentInChildren<PalacePanelData>() != null);
+            MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.DreamButton, true);
+            Assert.True(go.GetComponentInChildren<JingYanPanelData>() != null);
+            Assert.True(go.GetComponentInChildren<PalacePanelData>() == null);
+            MsgDispatch.SendMsg("ExperienceLeftItemData_ItemClick", (int)LogicLibrary.ExperiencePanelLogic.ExperienceSelfType.JinJieButton, true);
+            Assert.True(go.GetComponentInChildren<JinJiePanelData>() != null);
+            Assert.True(go.GetComponentInChildren<JingYanPanelData>() == null);
+            PlayerLoopStandIn.RunFrames(3);
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        }
+        finally
+        {
+            Global.mInterClient = savedClient;
+        }
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
+    public void CounterAttackPanelListsTheAttackersTheServerSends()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        GameObject go = Inactive("counterattackpanel");
+        CounterAttackPanelData view = go.AddComponent<CounterAttackPanelData>();
+        view.content_go = Child("Content", go.transform);
+        view.itemsParent_grid = Widget<UIGrid>("Grid", view.content_go.transform);
+        view.tips_lbl = Widget<UILabel>("Tips", go.transform);
+        view.CounterAttackItem_pref = Inactive("CounterAttackItem");
+        CounterAttackItemData item = view.CounterAttackItem_pref.AddComponent<CounterAttackItemData>();
+        item.headIcon_spr = Widget<UISprite>("HeadIcon", item.transform);
+        item.headIconBg_spr = Widget<UISprite>("HeadIconBg", item.transform);
+        item.name_lbl = Widget<UILabel>("Name", item.transform);
+        item.hp_spr = Widget<UISprite>("Hp", item.transform);
+        view.CounterAttackItem_pref.SetActive(true);
+        go.SetActive(true);
+        // Start, in the next frame, subscribes the panel.
+        PlayerLoopStandIn.RunFrame();
+        try
+        {
+            Counterattack.S_C_AttackerData data = new Counterattack.S_C_AttackerData { iNum = 1 };
+            data.list.Add(new Counterattack.AttackerDataStu { iId = 7, sRoleId = "r7", sAttackerName = "foe" });
+            ModelManager.Instance.Get<LogicLibrary.CounterAttackPanelLogic>().UpdateAttackerData(Global.ProtoSerialize(data));
+            Assert.True(view.content_go.activeSelf);
+            Assert.Equal("foe", view.itemsParent_grid.GetComponentInChildren<CounterAttackItemData>().name_lbl.text);
+            Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
+        }
+        finally
+        {
+            Global.mInterClient = savedClient;
+        }
+        Object.DestroyImmediate(go);
+    }
 }

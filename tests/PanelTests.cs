@@ -74,4 +74,114 @@ public class PanelTests
         MsgDispatch.RemoveListener(LocalMsgType.PLAY_SOUND, heard);
         UnityEngine.Object.DestroyImmediate(root.gameObject);
     }
+
+    [Fact]
+    public void TheSecondRidersWeaponAndWingLoadWhileNoWeaponIsLoaded()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        GameObject loader = new GameObject("loader");
+        loader.AddComponent<Model3DLoader>();
+        Player3D player = new GameObject("player").AddComponent<Player3D>();
+        Player3DLoadRenderComponent render = player.mPlayer3DRenderComponent;
+        render.playerRoot = new GameObject("root");
+        render.playerRoot.transform.parent = player.transform;
+        GameObject wing = new GameObject("wing");
+        wing.AddComponent<Player3DAnimator>().renders = new Renderer[] { wing.AddComponent<MeshRenderer>() };
+        GameObject weapon = new GameObject("weapon");
+        weapon.AddComponent<Player3DWeapon>();
+        System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        // The second rider's wing load finishes before any weapon of its own; the wing is then shown.
+        wing.GetComponent<MeshRenderer>().enabled = false;
+        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWingDone", hidden).Invoke(render, new object[] { wing, null });
+        Assert.True(render.wingMirrorAnimator.GetComponent<MeshRenderer>().enabled);
+        // The second rider's weapon load finishes; the player has loaded no weapon of its own.
+        typeof(Player3DLoadRenderComponent).GetMethod("OnLoadMirrorWeaponDone", hidden).Invoke(render, new object[] { weapon, null });
+        Assert.NotNull(render.playerMirrorWeapon);
+        UnityEngine.Object.DestroyImmediate(player.gameObject);
+        UnityEngine.Object.DestroyImmediate(loader);
+        Global.mInterClient = savedClient;
+    }
+
+    [Fact]
+    public void TheLightWeaponSkillPopupOpensForASkillWithNoIconRow()
+    {
+        PlayerLoopStandIn.Reset();
+        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-tests"));
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/lightweaponskill.assetbundle" } });
+        Transform root = new GameObject("UI").transform;
+
+        // The skill item adds no "bufftriggerDB" when the skill has no icon row.
+        lightWeaponSkillDB skill = new lightWeaponSkillDB { _buff_id = 990001, _level = 1, _needStrengthenLv = 1 };
+        UIManager.GetInstance().Open("lightweaponskill", new System.Collections.Generic.Dictionary<string, object> { { "strengthenLv", 1 }, { "skillLv", 1 }, { "skillDB", skill } }, 0, root);
+        Assert.True(PlayerLoopStandIn.RunUntil(() => root.Find("lightweaponskill") != null, 500, 2));
+        lightWeaponSkillView view = root.Find("lightweaponskill").GetComponent<lightWeaponSkillView>();
+        // The skill is at its top level (no next level): no upgrade button.
+        Assert.False(view.up_go.activeSelf);
+        UnityEngine.Object.DestroyImmediate(root.gameObject);
+    }
+
+    [Fact]
+    public void TheKingNpcDressedWithARaiseDragonKeepsItsGodPowerEffect()
+    {
+        PlayerLoopStandIn.Reset();
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        GameObject loader = new GameObject("loader");
+        loader.AddComponent<Model3DLoader>();
+        Player3D king = new GameObject("king").AddComponent<Player3D>();
+        king.mUniqueID = "10401";
+        GameObject godPower = new GameObject("godPower");
+        System.Reflection.FieldInfo godPowerField = typeof(Player3DLoadRenderComponent).GetField("objGodPower", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        godPowerField.SetValue(king.mPlayer3DRenderComponent, godPower);
+        try
+        {
+            king.mPlayer3DRenderComponent.Dress(FashionHelper.FASHION_RAISE_DRAGON, 990001);
+            Assert.Same(godPower, godPowerField.GetValue(king.mPlayer3DRenderComponent));
+        }
+        finally
+        {
+            Global.mInterClient = savedClient;
+            UnityEngine.Object.DestroyImmediate(king.gameObject);
+            UnityEngine.Object.DestroyImmediate(godPower);
+            UnityEngine.Object.DestroyImmediate(loader);
+        }
+    }
+
+    [Fact]
+    public void TheLightWeaponUpgradePanelLoadsTheWeaponModelOnItsIcon()
+    {
+        PlayerLoopStandIn.Reset();
+        Loader.Instance.Init(Path.Combine(Path.GetTempPath(), "panel-tests"));
+        GameConfigManager.STREAM_PLATFORM_PATH_D = "file:///" + ShippedPlatformFolder() + "/";
+        AssetsManager._instance.ClearServerUnpackAssetsDic();
+        AssetsManager._instance.AddStreamingAssetsUnpackAssetsDic(new[] { new UnpackAssetsData { p = "ab/lightweaponuppanel.assetbundle" } });
+        InterClient savedClient = Global.mInterClient;
+        Global.mInterClient = new InterClient();
+        Global.mInterClient.mMainCharacter = new InterMsg.InterCharacter { mJob = 1 };
+        JsonDB.lightWeaponStepDBDict[990001] = new lightWeaponStepDB { _base_attributes = new DBVector2[0], _consume = new[] { new DBVector2(1, 10) }, _lightWeapon_model = 77001 };
+        JsonDB.lightWeaponCfgDBDict[990] = new lightWeaponCfgDB { _lightWeapon_name = "Sword" };
+        Transform root = new GameObject("UI").transform;
+        try
+        {
+            // Weapon 990 at step 1 reads step row 990001, whose model is 77001.
+            UIManager.GetInstance().Open("lightweaponuppanel", new LightWeaponSystem.lightWeaponInfo { nId = 990, nStep = 1 }, 0, root);
+            Assert.True(PlayerLoopStandIn.RunUntil(() => root.Find("lightweaponuppanel") != null, 500, 2));
+            UI3DModel model = root.Find("lightweaponuppanel/icon_spr").GetComponent<UI3DModel>();
+            Assert.NotNull(model);
+            Assert.Equal(77001, model.GetCacheUIModelData.instanceID);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(root.gameObject);
+            JsonDB.lightWeaponStepDBDict.Remove(990001);
+            JsonDB.lightWeaponCfgDBDict.Remove(990);
+            Global.mInterClient = savedClient;
+        }
+    }
 }

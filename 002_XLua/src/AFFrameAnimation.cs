@@ -25,8 +25,8 @@ public class AFFrameAnimation : MonoBehaviour
 
 	private void Start()
 	{
-		SetupCacheFrameStrings();
 		suffixNow = GetBegin();
+		SetupCacheFrameStrings();
 		SetAllSprite();
 	}
 
@@ -42,6 +42,10 @@ public class AFFrameAnimation : MonoBehaviour
 		this.updateTime = updateTime;
 		this.cacheFrameStrings = null;
 		SetupCacheFrameStrings();
+		if (suffixNow < suffixBegin || suffixNow > suffixEnd)
+		{
+			suffixNow = suffixBegin;
+		}
 		SetAllSprite();
 	}
 

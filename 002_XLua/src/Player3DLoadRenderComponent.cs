@@ -1355,7 +1355,7 @@ public class Player3DLoadRenderComponent : MonoBehaviour
         LoggerHelper.Debug($"时装显示==国王NPC==魂骨==Id-->{_icon}");
         if (dressingRaiseDragon != _icon || (bool)objRaiseDragon)
         {
-            DressGodPower(_icon);
+            DressRaiseDragon(_icon);
             dressingRaiseDragon = _icon;
         }
     }
@@ -2960,7 +2960,7 @@ public class Player3DLoadRenderComponent : MonoBehaviour
         this.playerMirrorWeapon.SetBodyShadow(true);
 
         this.mPlayer3d.AdjustAngle();
-        playerWeapon.InitSetIsMain(mPlayer3d.mIsMain);
+        playerMirrorWeapon.InitSetIsMain(mPlayer3d.mIsMain);
 
         OnSettingMirrorWeaponActive();
     }
@@ -2999,7 +2999,7 @@ public class Player3DLoadRenderComponent : MonoBehaviour
         }
         this.wingMirrorAnimator.Init(mPlayer3d);
         this.wingMirrorAnimator.SetBodyShadow(true);
-        playerMirrorWeapon.InitSetIsMain(mPlayer3d.mIsMain);
+        this.wingMirrorAnimator.SetMainShader(mPlayer3d.mIsMain);
         if (mPlayer3d.isDie)
         {
             this.wingMirrorAnimator.gameObject.AFHide();

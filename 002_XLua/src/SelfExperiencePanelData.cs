@@ -19,6 +19,10 @@ public class SelfExperiencePanelData : CustomBehavior
 	public GameObject GlodPanel_pref;
 	public GameObject TowerPanel_pref;
 	public GameObject MaterialsPanel_pref;
+	public GameObject PalacePanel_pref;
+	public GameObject DreamPanel_pref;
+	public GameObject JinJiePanel_pref;
+	public GameObject TrialPanel_pref;
 	#endregion
 
 	#region 逻辑代码
@@ -215,6 +219,7 @@ public class SelfExperiencePanelData : CustomBehavior
 				{
 					if (trialPanelData == null)
 					{
+						trialPanelData = Global.AddWidget<TrialPanelData>(transform, TrialPanel_pref);
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
 							mainPanelDic.Add(typeId, trialPanelData.gameObject);
@@ -243,6 +248,7 @@ public class SelfExperiencePanelData : CustomBehavior
 				{
 					if (palacePanelData == null)
 					{
+						palacePanelData = Global.AddWidget<PalacePanelData>(transform, PalacePanel_pref);
 						palacePanelData.InitItem();
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
@@ -259,6 +265,7 @@ public class SelfExperiencePanelData : CustomBehavior
 
 					if (dreamPanelData == null)
 					{
+						dreamPanelData = Global.AddWidget<JingYanPanelData>(transform, DreamPanel_pref);
 						dreamPanelData.InitItem();
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
@@ -273,6 +280,7 @@ public class SelfExperiencePanelData : CustomBehavior
 				{
 					if (jinJiePanelData == null)
 					{
+						jinJiePanelData = Global.AddWidget<JinJiePanelData>(transform, JinJiePanel_pref);
 						if (!mainPanelDic.ContainsKey(typeId))
 						{
 							mainPanelDic.Add(typeId, jinJiePanelData.gameObject);
