@@ -21,7 +21,10 @@ public class AttackModeTests
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
-        Console.SetOut(TextWriter.Synchronized(log));
+        TextWriter captured = TextWriter.Synchronized(log);
+        Console.SetOut(captured);
+        // What the servers (on their own threads) and the program have written so far.
+        Func<string> written = () => { lock (captured) return log.ToString(); };
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
@@ -30,16 +33,16 @@ public class AttackModeTests
 
             LoginFlow.Click(LeftTop + "/attackModeBg_spr");
             LoginFlow.Click(LeftTop + "/attackmodepanel/itemGrid/105");
-            Assert.True(PlayerLoopStandIn.RunUntil(() => log.ToString().Contains("game: request 133 "), 1000, 2), "no request 133");
+            Assert.True(PlayerLoopStandIn.RunUntil(() => written().Contains("game: request 133 "), 1000, 2), "no request 133");
             Assert.True(PlayerLoopStandIn.RunUntil(() => box.text == "Camp", 1000, 2), "the box shows \"" + box.text + "\"");
 
-            int sent = Regex.Matches(log.ToString(), "game: request 133 ").Count;
+            int sent = Regex.Matches(written(), "game: request 133 ").Count;
             LoginFlow.Click(LeftTop + "/attackModeBg_spr");
             LoginFlow.Click(LeftTop + "/attackmodepanel/itemGrid/102");
             Assert.True(PlayerLoopStandIn.RunUntil(() => UIMsgReceive.instance.Windows.GetComponentInChildren<TaskTips>() != null, 1000, 5), "no alert");
             Assert.Contains("Join a team first", UIMsgReceive.instance.Windows.GetComponentInChildren<TaskTips>().TaskLabel.text);
             PlayerLoopStandIn.RunFrames(60);
-            Assert.Equal(sent, Regex.Matches(log.ToString(), "game: request 133 ").Count);
+            Assert.Equal(sent, Regex.Matches(written(), "game: request 133 ").Count);
             Assert.Equal("Camp", box.text);
             Assert.Empty(PlayerLoopStandIn.ScriptExceptions);
         }

@@ -18,7 +18,10 @@ public class AttackTests
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
-        Console.SetOut(TextWriter.Synchronized(log));
+        TextWriter captured = TextWriter.Synchronized(log);
+        Console.SetOut(captured);
+        // What the servers (on their own threads) and the program have written so far.
+        Func<string> written = () => { lock (captured) return log.ToString(); };
         try
         {
             LoginFlow.EnterGame(servers.HttpPort);
@@ -26,7 +29,7 @@ public class AttackTests
 
             LoginFlow.Click("UI/Camera/outputPanel/MainPanel/bottomRightPanel/downControllerPrefab(Clone)/Panel/RightDownPanel/rotaryController(Clone)/ButtonTrans8");
 
-            Assert.True(PlayerLoopStandIn.RunUntil(() => log.ToString().Contains("game: request 109 "), 500, 5));
+            Assert.True(PlayerLoopStandIn.RunUntil(() => written().Contains("game: request 109 "), 500, 5));
         }
         finally
         {

@@ -82,7 +82,8 @@ public class DrawerSystemWindowTests
         finally
         {
             Console.SetOut(console);
-            console.Write(log.ToString());
+            lock (captured)
+                console.Write(log.ToString());
             servers.Dispose();
         }
     }

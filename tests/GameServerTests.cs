@@ -74,6 +74,9 @@ public class GameServerTests
         Environment.SetEnvironmentVariable("UNITY_RESOURCES", Path.Combine(repo, "002_XLua", "Resources"));
         TextWriter console = Console.Out;
         StringWriter captured = new StringWriter();
+        TextWriter synchronizedCapture = TextWriter.Synchronized(captured);
+        // What the servers (on their own threads) and the program have written so far.
+        Func<string> written = () => { lock (synchronizedCapture) return captured.ToString(); };
         try
         {
             new GameObject("GameConfigManager").AddComponent<GameConfigManager>();
@@ -86,12 +89,12 @@ public class GameServerTests
             Assert.False(GameConfigManager.IS_AF_DEMO());
             Assert.Equal("OK", AssetsManager._instance.GetPreLoadConfigConfig("Sure"));
 
-            Console.SetOut(captured);
+            Console.SetOut(synchronizedCapture);
             GameHttpManager._instance.Get_Http_InitInfo();
             string cached = Path.Combine(playerData, "Data", "cache", "patch", "patch_p1.lua.txt");
-            bool applied = PlayerLoopStandIn.RunUntil(() => captured.ToString().Contains("patch_p1: hot-fix patch applied"), 1000, 5);
+            bool applied = PlayerLoopStandIn.RunUntil(() => written().Contains("patch_p1: hot-fix patch applied"), 1000, 5);
             Console.SetOut(console);
-            Assert.True(applied, captured.ToString());
+            Assert.True(applied, written());
 
             Assert.Equal("127.0.0.1", GameHttpManager.ServerInfoList[0].server_list[0].ip);
             Assert.Equal(game.Port, GameHttpManager.ServerInfoList[0].server_list[0].port);

@@ -17,7 +17,10 @@ public class RoleJobTests
         GameServerTests.StandInServers servers = new GameServerTests.StandInServers(Path.Combine(StartTests.ProgramData(), "StreamingAssets"));
         TextWriter console = Console.Out;
         StringWriter log = new StringWriter();
-        Console.SetOut(TextWriter.Synchronized(log));
+        TextWriter captured = TextWriter.Synchronized(log);
+        Console.SetOut(captured);
+        // What the servers (on their own threads) and the program have written so far.
+        Func<string> written = () => { lock (captured) return log.ToString(); };
         try
         {
             LoginFlow.EnterGame(servers.HttpPort, () =>
@@ -35,7 +38,7 @@ public class RoleJobTests
                 Assert.Equal(2, view.MNation);
                 Assert.Equal("shuNation_go", view.nationSelect_tf.parent.name);
             });
-            Assert.DoesNotContain("KeyNotFoundException", log.ToString());
+            Assert.DoesNotContain("KeyNotFoundException", written());
             // The character load (11) of the role created and entered.
             Assert.True(PlayerLoopStandIn.RunUntil(() => Global.mInterClient.mMainCharacter.mJob == 103, 500, 5));
         }
